@@ -1,0 +1,651 @@
+namespace LIS
+{
+    using CrystalDecisions.CrystalReports.Engine;
+    using CrystalDecisions.Shared;
+    using CrystalDecisions.Windows.Forms;
+    using LIS.Components;
+    using System;
+    using System.Windows.Forms;
+
+    public partial class FrmChuaDangKy : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Each MoveFocusOnEnterNN handler acts only on Enter (Keys.Return) and moves focus to one
+        /// fixed control, so the chain of handlers sets the field order. Every other key passes
+        /// through untouched. Changing a target reorders data entry, and a target that is hidden or
+        /// disabled leaves focus where it was, because Focus() then returns false.
+        /// </summary>
+        private void MoveFocusOnEnter01(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.gradeBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter02(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.completionYear.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter03(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.miscFooterCodeTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter04(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldHouseAddress.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter05(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.billingTotalTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter06(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldBuildingArea.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter07(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldFloorArea.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter08(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldSharedOwnershipForm.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter09(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldPrivateOwnershipForm.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter10(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingCodeTextBox.Focus();
+            }
+        }
+
+        private void ApplyStructureTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.stockNoteTextBox.Focus();
+                // Focus moves to the next field before the code is checked. On failure the catch
+                // below moves it back, so the user stays on the code box only when the code
+                // matches no list entry.
+                if (this.billingCodeTextBox.Text != string.Empty)
+                {
+                    try
+                    {
+                        // Assigning SelectedValue selects the structure-type entry whose value
+                        // equals the typed text. Any exception here is treated as an unknown code
+                        // and answered with a message instead of a crash.
+                        this.oldStructureCombo.SelectedValue = this.billingCodeTextBox.Text;
+                    }
+                    catch
+                    {
+                        // The message tells the user that no structure type has this code and asks
+                        // them to choose again.
+                        DialogResult dlr = MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        // Focus returns to the code box after the message so the user can type the
+                        // code again.
+                        this.billingCodeTextBox.Focus();
+                    }
+                }
+            }
+        }
+
+        private void MoveFocusOnEnter11(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.stockNoteTextBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// This does the same for the house-type list: it selects the entry for the code typed in
+        /// stockNoteTextBox and moves on to oldGradeBox. An empty box skips the lookup, so the
+        /// current selection stays.
+        /// </summary>
+        private void ApplyHouseTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldGradeBox.Focus();
+                if (this.stockNoteTextBox.Text != string.Empty)
+                {
+                    try
+                    {
+                        // A code with no matching entry ends up in the catch below, which shows a
+                        // message and puts focus back on the code box.
+                        this.oldHouseTypeCombo.SelectedValue = this.stockNoteTextBox.Text;
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        bool blnfocus1 = this.stockNoteTextBox.Focus();
+                    }
+                }
+            }
+        }
+
+        private void MoveFocusOnEnter12(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldGradeBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter13(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.oldCompletionYear.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter14(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.oldOwnershipTerm.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter15(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.stockNameTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter16(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingPhoneTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter17(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingAddressTextBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Key presses are forwarded to HandleNumericKeyPress, so any filtering or Enter handling
+        /// that method does applies to every control wired to this handler.
+        /// </summary>
+        private void ForwardKeyPressToEnterHandler(object sender, KeyPressEventArgs e)
+        {
+            this.HandleNumericKeyPress(sender, e);
+        }
+
+        private void MoveFocusOnEnter18(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.billingNameTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter19(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingEmailTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter20(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.billingNoteTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter21(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.xpButtonBilling.Focus();
+            }
+        }
+
+        /// <summary>
+        /// The CopySelectedValueToTextBox handlers copy the selected entry's value into the paired
+        /// code box, the reverse of typing a code. The -1 guard skips the moment when nothing is
+        /// selected, for example while the list is rebound, where SelectedValue.ToString() could
+        /// throw.
+        /// </summary>
+        private void CopySelectedValueToTextBox01(object sender, System.EventArgs e)
+        {
+            if (!(this.miscFooterComboBox.SelectedIndex == -1))
+            {
+                this.billingTaxTextBox.Text = this.miscFooterComboBox.SelectedValue.ToString();
+            }
+        }
+
+        private void CopySelectedValueToTextBox02(object sender, System.EventArgs e)
+        {
+            if (!(this.houseTypeCombo.SelectedIndex == -1))
+            {
+                this.miscFooterStatusTextBox.Text = this.houseTypeCombo.SelectedValue.ToString();
+            }
+        }
+
+        private void CopySelectedValueToTextBox03(object sender, System.EventArgs e)
+        {
+            if (!(this.oldHouseTypeCombo.SelectedIndex == -1))
+            {
+                // This write changes stockNoteTextBox, the box ApplyHouseTypeOnEnter reads.
+                // Picking from the list and typing a code therefore keep the two in step.
+                this.stockNoteTextBox.Text = this.oldHouseTypeCombo.SelectedValue.ToString();
+            }
+        }
+
+        private void CopySelectedValueToTextBox04(object sender, System.EventArgs e)
+        {
+            if (!(this.oldStructureCombo.SelectedIndex == -1))
+            {
+                // This keeps billingCodeTextBox, the code box read by ApplyStructureTypeOnEnter,
+                // in step with the structure list.
+                this.billingCodeTextBox.Text = this.oldStructureCombo.SelectedValue.ToString();
+            }
+        }
+
+        private void MoveFocusOnEnter22(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logDetailTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter23(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.debugCheckBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter24(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logTargetTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter25(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logMessageTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter26(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logFatalTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter27(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.traceCheckBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter28(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logSourceTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter29(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logErrorTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter30(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.logCodeTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter31(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logWarnTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter32(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logInfoTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter33(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logExtraTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter34(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.houseAddress.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Saves the house and building details. A blank or whitespace-only area stops the save
+        /// with a message and runs no query. Otherwise one update is built and run, and the bool
+        /// from DoSQL picks the success or failure message.
+        /// </summary>
+        private void SaveAreaInformation(object sender, System.EventArgs e)
+        {
+            // Trim() makes an area of only spaces count as empty. Any other text is passed on
+            // unchecked.
+            if (this.buildingArea.Text.Trim() == "")
+            {
+                DialogResult dlr = MessageBox.Show("Vui lòng nhập diện tích !", GlobalDefining.messCaption);
+            }
+            else
+            {
+                bool blnOk = this.processData.DoSQL(this.BuildUpdateBuildingQuery());
+                if (blnOk)
+                {
+                    DialogResult dlr = MessageBox.Show("Da cap nhat thong tin nhà và tai san khac gan voi dat!", GlobalDefining.messCaption);
+                }
+                else
+                {
+                    MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves forest and perennial-crop details. The save is refused only when both forestArea
+        /// and billingPhoneTextBox are blank, so one filled area is enough.
+        /// </summary>
+        private void SaveForestAndPerennialInfo(object sender, System.EventArgs e)
+        {
+            // Both boxes must be blank after trimming to block the save, so either one alone lets
+            // it go ahead.
+            if (this.forestArea.Text.Trim() == "" && this.billingPhoneTextBox.Text.Trim() == "")
+            {
+                DialogResult dlr = MessageBox.Show("Vui lòng nhập diện tích rừng hoặc cây lâu năm !", GlobalDefining.messCaption);
+            }
+            else
+            {
+                bool blnOk = this.processData.DoSQL(this.BuildUpdateForestQuery());
+                if (blnOk)
+                {
+                    DialogResult dlr = MessageBox.Show("Da cap nhat thong tin tai san khac gan voi dat!", GlobalDefining.messCaption);
+                }
+                else
+                {
+                    DialogResult dlr = MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Unlike CopySelectedValueToTextBox01 to 04, handlers 05 to 10 have no SelectedIndex
+        /// check. They read SelectedValue directly, so a list with no selection reaches ToString()
+        /// on whatever SelectedValue returns.
+        /// </summary>
+        private void CopySelectedValueToTextBox05(object sender, System.EventArgs e)
+        {
+            this.filterTextBox.Text = this.exportFormatComboBox.SelectedValue.ToString();
+        }
+
+        private void CopySelectedValueToTextBox06(object sender, System.EventArgs e)
+        {
+            this.exportSizeTextBox.Text = this.exportTypeComboBox.SelectedValue.ToString();
+        }
+
+        private void CopySelectedValueToTextBox07(object sender, System.EventArgs e)
+        {
+            this.reportTitleTextBox.Text = this.sortComboBox.SelectedValue.ToString();
+        }
+
+        private void CopySelectedValueToTextBox08(object sender, System.EventArgs e)
+        {
+            this.billingRefTextBox.Text = this.filterComboBox.SelectedValue.ToString();
+        }
+
+        private void CopySelectedValueToTextBox09(object sender, System.EventArgs e)
+        {
+            this.reportNameTextBox.Text = this.reportTypeComboBox.SelectedValue.ToString();
+        }
+
+        private void CopySelectedValueToTextBox10(object sender, System.EventArgs e)
+        {
+            this.toDateTextBox.Text = this.dateModeComboBox.SelectedValue.ToString();
+        }
+
+        /// <summary>
+        /// This looks up the decision type from the code typed in filterTextBox and moves focus to
+        /// reportExportTextBox. An empty code box skips the lookup and leaves the current
+        /// selection.
+        /// </summary>
+        private void ApplyDecisionTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.reportExportTextBox.Focus();
+                if (this.filterTextBox.Text != string.Empty)
+                {
+                    try
+                    {
+                        // Any exception from assigning the value is taken to mean no decision type
+                        // has this code.
+                        this.exportFormatComboBox.SelectedValue = this.filterTextBox.Text;
+                    }
+                    catch
+                    {
+                        // The message tells the user there is no such decision-type code and asks
+                        // them to choose again. Focus then returns to the code box.
+                        MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        this.filterTextBox.Focus();
+                    }
+                }
+            }
+        }
+
+        private void MoveFocusOnEnter35(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingRateTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter36(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingDiscountTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter37(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.billingPaidTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter38(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.billingBalanceTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter39(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.filterTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter40(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.reportPrintTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter41(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.logTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter42(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.billingRefTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter43(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.exportLogTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter44(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.reportPrintTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter45(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.reportCopyTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter46(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.reportBodyTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter47(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.reportHeaderTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter48(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.reportFooterTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter49(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool blnfocus = this.reportSignTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter50(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.reportDateTextBox.Focus();
+            }
+        }
+
+        private void MoveFocusOnEnter51(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                this.reportNoteTextBox.Focus();
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+
+namespace LIS
+{
+    public partial class FrmChuaDangKy : Form
+    {
+        private void RunPrimaryAction(object sender, EventArgs e)
+        {
+            CreateRegistrationNotice();
+        }
+
+        private void RouteByProvinceCode(object sender, EventArgs e)
+        {
+            // Only province code "89" gets the land confirmation export; every other code,
+            // including null or empty, saves the handover workbook instead.
+            if (GlobalDefining.strMaTinh != "89")
+            {
+                SaveHandoverWorkbook();
+            }
+            else
+            {
+                ExportLandConfirmationXls();
+            }
+        }
+
+        /// <summary>
+        /// Despite the handler name, this runs the owner-grouped area export.
+        /// </summary>
+        private void RunCancelAction(object sender, EventArgs e)
+        {
+            ExportLandAreaByOwner();
+        }
+    }
+}

@@ -1,0 +1,636 @@
+using System;
+using System.Windows.Forms;
+using LIS.Components;
+
+namespace LIS
+{
+    public partial class FrmDangKy : Form
+    {
+        /// <summary>
+        /// Each navigation handler acts only on the Return key, and every other key passes through.
+        /// Focus returns false when the target is hidden or disabled. That result is never checked,
+        /// so focus then stays where it was.
+        /// </summary>
+        private void FocusFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = chkIsMarried.Focus();
+            }
+        }
+
+        private void FocusSecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtSpouseIdNumber.Focus();
+            }
+        }
+
+        private void FocusThirdFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                txtSpouseBirthYear.Focus();
+            }
+        }
+
+        private void FocusFourthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtSpouseIssuePlace.Focus();
+            }
+        }
+
+        private void FocusFifthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                cboEthnicity2.Focus();
+            }
+        }
+
+        private void FocusSixthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                txtKindCode.Focus();
+            }
+        }
+
+        private void FocusSeventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtPhone2.Focus();
+            }
+        }
+
+        private void FocusAndSelectValueOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Focus moves on first. The typed code is then pushed into cboLandUseType only
+                // when the box is non-empty, so an empty box keeps whatever type is already
+                // selected.
+                chkIsLandOwner.Focus();
+                if (txtKindCode.Text != String.Empty)
+                {
+                    cboLandUseType.SelectedValue = txtKindCode.Text;
+                }
+            }
+        }
+
+        private void FocusEighthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Enter here jumps straight to the confirm button and skips the remaining fields.
+                bool focused = btnConfirm.Focus();
+            }
+        }
+
+        private void FocusNinthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                chkIsEnterprise2.Focus();
+            }
+        }
+
+        private void FocusTenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Both this handler and the next send focus to cboEnterpriseIdType, so two
+                // different fields lead into the same combo.
+                bool focused = cboEnterpriseIdType.Focus();
+            }
+        }
+
+        private void FocusEleventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = cboEnterpriseIdType.Focus();
+            }
+        }
+
+        private void FocusTwelfthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtDecisionNo.Focus();
+            }
+        }
+
+        private void FocusThirteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtDocumentDate.Focus();
+            }
+        }
+
+        private void FocusFourteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtDecisionIssuer.Focus();
+            }
+        }
+
+        private void FocusFifteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtHouseNumber22.Focus();
+            }
+        }
+
+        private void FocusSixteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtLocationCode2.Focus();
+            }
+        }
+
+        private void CopyTextAndFocusOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // The location code is applied without an empty check, so an empty box is also
+                // written to cboLocation2.SelectedValue.
+                cboLocation2.SelectedValue = txtLocationCode2.Text;
+                bool focused = txtCommuneNo.Focus();
+            }
+        }
+
+        private void FocusSeventeenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtCommuneNo.Focus();
+            }
+        }
+
+        private void FocusEighteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                txtAddress2.Focus();
+            }
+        }
+
+        private void FocusNineteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // This step also ends on btnConfirm instead of another input.
+                bool focused = btnConfirm.Focus();
+            }
+        }
+
+        private void FocusTwentiethFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = nameTextBox.Focus();
+            }
+        }
+
+        private void FocusTwentyFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtOwnerIdNumber.Focus();
+            }
+        }
+
+        private void FocusTwentySecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtOwnerIssueDate.Focus();
+            }
+        }
+
+        private void FocusTwentyThirdFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                txtOwnerIssuePlace.Focus();
+            }
+        }
+
+        private void FocusTwentyFourthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                txtOwnerAddress.Focus();
+            }
+        }
+
+        private void FocusTwentyFifthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = phoneTextBox.Focus();
+            }
+        }
+
+        private void FocusTwentySixthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtContactInfo.Focus();
+            }
+        }
+
+        private void FocusTwentySeventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                parcelNumberBox.Focus();
+            }
+        }
+
+        private void FocusTwentyEighthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = mapSheetBox.Focus();
+            }
+        }
+
+        private void FocusTwentyNinthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = txtPlaceCode.Focus();
+            }
+        }
+
+        private void FocusAndApplyPlaceCodeOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Focus moves to txtPlaceDetail before the code is applied, so a valid code leaves
+                // the user on the detail field. An empty code box skips the lookup and keeps the
+                // current districtCombo selection.
+                bool focused = txtPlaceDetail.Focus();
+                if (txtPlaceCode.Text != String.Empty)
+                {
+                    // Exceptions raised while assigning SelectedValue are treated as an unknown
+                    // place code. The warning is shown, and focus returns to the code box so the
+                    // user can retype it. Focus has already moved to txtPlaceDetail, so this step
+                    // pulls it back.
+                    try
+                    {
+                        districtCombo.SelectedValue = txtPlaceCode.Text;
+                    }
+                    catch
+                    {
+                        DialogResult result = MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        bool refocused = txtPlaceCode.Focus();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Repeats the KeyDown version's steps for the KeyPress event, where Enter arrives as
+        /// character 13. If both handlers are attached to the same box, one Enter runs the lookup
+        /// twice, and an unknown code shows the warning twice.
+        /// </summary>
+        private void FocusAndApplyPlaceCodeOnEnterKeyPress(System.Object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char) (13))
+            {
+                bool focused = txtPlaceDetail.Focus();
+                if (txtPlaceCode.Text != String.Empty)
+                {
+                    try
+                    {
+                        districtCombo.SelectedValue = txtPlaceCode.Text;
+                    }
+                    catch
+                    {
+                        DialogResult result = MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        bool refocused = txtPlaceCode.Focus();
+                    }
+                }
+            }
+        }
+
+        private void FocusPlaceCodeFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                txtPlaceDetail.Focus();
+            }
+        }
+
+        private void FocusThirtiethFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = chkConfirmed.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Numeric area boxes share one key filter. This handler only forwards to
+        /// FilterDecimalKeyPress so each box can be wired separately.
+        /// </summary>
+        private void ForwardKeyPressOnEnter1(System.Object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void CopyTextWhenHiddenAndFocusOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // With the detail group hidden, the total area is copied into applicantFax so that
+                // field still carries a value. When the group is shown, applicantFax is left for
+                // the user to fill.
+                if (!grpAreaDetails.Visible)
+                {
+                    applicantFax.Text = areaBox.Text;
+                }
+                bool focused = privateAreaBox.Focus();
+            }
+        }
+
+        private void FocusThirtyFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = commonAreaBox.Focus();
+            }
+        }
+
+        private void ForwardKeyPressOnEnter2(System.Object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusThirtySecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = usagePurposeBox.Focus();
+            }
+        }
+
+        private void FocusThirtyThirdFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = usageTermBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Both blocks test the same key, so Enter gives applicantRegNo focus twice. Only the
+        /// second block fills values. An empty applicantName leaves purposeNameComboBox and
+        /// applicantRegNo untouched.
+        /// </summary>
+        private void FocusAndSetTextFromCodeOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = applicantRegNo.Focus();
+            }
+            if (e.KeyCode == Keys.Return)
+            {
+                bool refocused = applicantRegNo.Focus();
+                if (applicantName.Text != string.Empty)
+                {
+                    purposeNameComboBox.SelectedValue = applicantName.Text;
+                    // applicantRegNo is overwritten with the code derived from applicantName on
+                    // every Enter. Text typed there earlier is lost.
+                    applicantRegNo.Text = GetLandTypeGcnCode(applicantName.Text);
+                }
+            }
+        }
+
+        private void FocusTextFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                applicantRegNo.Focus();
+            }
+        }
+
+        private void FocusThirtyFourthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = applicantIssuer.Focus();
+            }
+        }
+
+        private void FocusThirtyFifthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = applicantEmail.Focus();
+            }
+        }
+
+        private void FocusThirtySixthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = sharedUseCheckBox.Focus();
+            }
+        }
+
+        private void FocusAndRunHandlerOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                applicantBank.Focus();
+                // The recalculation runs on every Enter, even if the area text is unchanged. Focus
+                // has already moved to applicantBank when it runs.
+                RecalculateAreaFromTotal();
+            }
+        }
+
+        private void ForwardKeyPressOnEnter3(System.Object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusThirtySeventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = defaultCodeInput.Focus();
+            }
+        }
+
+        private void SetValueFromCheckboxOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // The typed code is applied before the report text is rebuilt, so
+                // BuildAreaReportText runs with the new source selection.
+                sourceComboBox.SelectedValue = defaultCodeInput.Text;
+                // The report text is regenerated only while chkTypeSelected is checked. Otherwise
+                // areaReportTextBox keeps its current text.
+                if (chkTypeSelected.Checked)
+                {
+                    areaReportTextBox.Text = BuildAreaReportText();
+                }
+                // When grpAreaDetails is hidden, its class combo is skipped and focus goes
+                // straight to the report box. This must match FocusVisibleOrNextOnEnter so both
+                // paths lead to the same next field.
+                if (grpAreaDetails.Visible)
+                {
+                    bool focused = classCombo.Focus();
+                }
+                else
+                {
+                    bool focused = areaReportTextBox.Focus();
+                }
+            }
+        }
+
+        private void FocusVisibleOrNextOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (grpAreaDetails.Visible)
+                {
+                    classCombo.Focus();
+                }
+                else
+                {
+                    bool focused = areaReportTextBox.Focus();
+                }
+            }
+        }
+
+        private void FocusAndCopyTranslatedTextOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = applicantAddress.Focus();
+                // The derived code is filled only when classCombo shows text. An empty class
+                // leaves applicantBirthYear as it was.
+                if (classCombo.Text != string.Empty)
+                {
+                    applicantBirthYear.Text = GetLandTypeGcnCode(classCombo.Text);
+                }
+            }
+        }
+
+        private void FocusAndRunSecondHandlerOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                applicantPhone.Focus();
+                // Enter recalculates the deduction after moving focus to applicantPhone.
+                RecalculateDeduction();
+            }
+        }
+
+        private void ForwardKeyPressOnEnter4(System.Object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPressOnEnter5(System.Object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusThirtyEighthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = originSourceCombo2.Focus();
+            }
+        }
+
+        private void FocusTextResultOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                applicantBirthYear.Focus();
+            }
+        }
+
+        private void FocusThirtyNinthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = applicantTaxCode.Focus();
+            }
+        }
+
+        private void FocusFortiethFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = applicantId.Focus();
+            }
+        }
+
+        private void FocusFortyFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Focus returns to sharedUseCheckBox, which is also reached from
+                // FocusThirtySixthFieldOnEnter, so the sequence loops back to that checkbox.
+                sharedUseCheckBox.Focus();
+            }
+        }
+
+        private void FocusAndCopyTranslatedSecondOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = areaTextBox4.Focus();
+                // An empty courseCombo leaves certificatePurposeBox3 unchanged. Otherwise it is
+                // overwritten with the derived code.
+                if (courseCombo.Text != string.Empty)
+                {
+                    certificatePurposeBox3.Text = GetLandTypeGcnCode(courseCombo.Text);
+                }
+            }
+        }
+
+        private void FocusAndRunThirdHandlerOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = thirdUsageTermTextBox.Focus();
+                // Enter recalculates RecalculateAreaB after focus leaves for
+                // thirdUsageTermTextBox.
+                RecalculateAreaB();
+            }
+        }
+
+        private void FocusFortySecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = districtSelector.Focus();
+            }
+        }
+
+        private void FocusResultFieldOnEnter(System.Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                certificatePurposeBox3.Focus();
+            }
+        }
+    }
+}

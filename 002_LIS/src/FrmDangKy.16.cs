@@ -1,0 +1,591 @@
+using System;
+using System.Windows.Forms;
+
+using LIS.Components;
+using LIS.DataProvider;
+using System.Data.OleDb;
+
+namespace LIS
+{
+	public partial class FrmDangKy : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Each FocusOnEnter handler moves focus to the next field only on Enter. Other keys pass
+		/// through, and the Focus result is not used.
+		/// </summary>
+		private void FocusOnEnter01(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				parcelInput.Focus();
+		}
+
+		private void FocusOnEnter02(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				detailedPurposeBox3.Focus();
+		}
+		
+		private void FocusOnEnter03(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				isJointCheck.Focus();
+		}
+
+		private void FocusOnEnter04(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = txtSDT.Focus();
+			}
+		}
+
+		private void FocusOnEnter05(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = txtThuaDat.Focus();
+			}
+		}
+
+		private void LookupCodeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+ 				bool temp = txtDiaChi.Focus();
+				// Focus moves to the address box before the lookup, so the failure branches below
+				// can pull it back to the parcel box; if this order is reversed, a bad code would
+				// leave focus on the address box.
+				if(txtThuaDat.Text != string.Empty)
+				{
+					try
+					{
+                        // An empty result means no district for this code. The district selection
+                        // and the parcel text are then both cleared, so no stale district stays
+                        // paired with a rejected parcel.
+                        string code = GetChangeTypeId(txtThuaDat.Text);
+                        if (code != "")
+                            cboMaHuyen.SelectedValue = code;
+                        else
+                        {
+                            // Clearing only Text can leave an item selected, so SelectedIndex is
+                            // reset as well.
+                            cboMaHuyen.Text = "";
+                            cboMaHuyen.SelectedIndex = -1;
+                            txtThuaDat.Text = "";
+                            bool temp1 = txtThuaDat.Focus(); 
+                        }
+						
+					}
+					catch
+					{
+						txtThuaDat.Text = "";
+						bool temp2 = txtThuaDat.Focus(); 
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// This repeats the Enter handler above for KeyPress (character 13). Keep the two bodies in
+		/// step when either changes.
+		/// </summary>
+		private void LookupCodeOnKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			if(e.KeyChar == 13)
+			{
+ 				bool temp = txtDiaChi.Focus();
+				// An empty parcel code skips the lookup entirely and keeps the focus on the
+				// address box.
+				if(txtThuaDat.Text != string.Empty)
+				{
+					try
+					{
+                        string code = GetChangeTypeId(txtThuaDat.Text);
+                        if (code != "")
+                            cboMaHuyen.SelectedValue = code;
+                        else
+                        {
+                            cboMaHuyen.Text = "";
+                            cboMaHuyen.SelectedIndex = -1;
+                            txtThuaDat.Text = "";
+                            bool temp1 = txtThuaDat.Focus(); 
+                        }
+						
+					}
+					catch
+					{
+						txtThuaDat.Text = "";
+						bool temp2 = txtThuaDat.Focus(); 
+					}
+				}
+			}
+		}
+
+		private void FocusOnEnter06(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				txtDiaChi.Focus();
+		}
+
+		private void FocusOnEnter07(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				txtCao.Focus();
+		}
+		
+		private void FocusOnEnter08(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				btnCapNhat.Focus();
+		}
+
+		/// <summary>
+		/// Each ForwardKeyPress handler sends its field's keystrokes through the same numeric
+		/// filter, so each field can keep its own handler while the filtering rule lives in one
+		/// place.
+		/// </summary>
+		private void ForwardKeyPress01(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterDecimalKeyPress(sender,e);
+		}
+
+		private void ForwardKeyPress02(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterDecimalKeyPress(sender,e);
+		}
+
+		private void FocusOnEnter09(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = txtDienGiai.Focus();
+			}
+		}
+
+		private void FocusOnEnter10(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				cboMSGiayTo.Focus();
+		}
+
+		private void FocusOnEnter11(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox11.Focus();
+			}
+		}
+
+		private void FocusOnEnter12(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				fieldBox12.Focus();
+		}
+
+		private void FocusOnEnter13(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox13.Focus();
+			}
+		}
+
+		private void FocusOnEnter14(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				fieldBox14.Focus();
+		}
+
+		private void ForwardKeyPress03(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterDecimalKeyPress(sender,e);
+		}
+
+		private void ForwardKeyPress04(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			FilterDecimalKeyPress(sender,e);
+		}
+
+		private void FocusOnEnter15(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox15.Focus();
+			}
+		}
+
+		private void FocusOnEnter16(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox16.Focus();
+			}
+		}
+
+		private void FocusOnEnter17(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox17.Focus();
+			}
+		}
+
+		private void FocusOnEnter18(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox18.Focus();
+			}
+		}
+
+		private void FocusOnEnter19(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox19.Focus();
+			}
+		}
+
+		private void FocusOnEnter20(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox20.Focus();
+			}
+		}
+
+		private void FocusOnEnter21(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox21.Focus();
+			}
+		}
+
+		private void FocusOnEnter22(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox22.Focus();
+			}
+		}
+
+		private void FocusOnEnter23(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox23.Focus();
+			}
+		}
+
+		private void FocusOnEnter24(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox24.Focus();
+			}
+		}
+
+		private void FocusOnEnter25(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				cmbRegistrationType.Focus();
+		}
+
+		/// <summary>
+		/// Unlike the other handlers, this one moves focus on every key, not only Enter.
+		/// </summary>
+		private void FocusOnly01(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			bool temp = previousRecordButton.Focus();
+		}
+
+		private void FocusOnEnter26(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox26.Focus();
+			}
+		}
+
+		private void FocusOnEnter27(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				fieldBox27.Focus();
+		}
+
+		private void FocusOnEnter28(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox28.Focus();
+			}
+		}
+
+		private void FocusOnEnter29(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				fieldBox29.Focus();
+		}
+
+		private void FocusOnEnter30(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = fieldBox30.Focus();
+			}
+		}
+
+		private void FocusOnEnter31(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+				txtNote.Focus();
+		}
+
+		private void FocusOnEnter32(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if(e.KeyCode == Keys.Return)
+			{
+				bool temp = txtDienTich.Focus();
+			}
+		}
+
+        /// <summary>
+        /// The record code is filled only when the current text is not a non-zero number, so a code
+        /// the user typed is kept. A blank area or an area of "0" gives the template code; any
+        /// other area builds a code from it.
+        /// </summary>
+        private void FillDefaultOnEnter(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // The area is trimmed before the check and before it is passed on, so " 0 " counts
+                // as zero as well.
+                if (!IsNonZeroNumber(txtMaHS.Text.Trim()))
+                    if (txtDienTich.Text.Trim() != "" && txtDienTich.Text.Trim() != "0")
+                        txtMaHS.Text = BuildRegistrationCode(txtDienTich.Text.Trim());
+                    else
+                        txtMaHS.Text = BuildTemplateCode();
+                // Focus moves on whether or not the code was filled.
+                txtChuSuDung.Focus();
+            }
+        }
+
+        private void ForwardKeyPress05(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusOnEnter33(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = txtMaHS.Focus();
+            }
+        }
+
+        /// <summary>
+        /// The signer name is filled only when blank, with a value derived from the record code. A
+        /// name the user already typed is never overwritten.
+        /// </summary>
+        private void FillNameOnEnter(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (txtNguoiKy.Text.Trim() == "") txtNguoiKy.Text = GetLastSixChars(txtMaHS.Text);
+                txtNguoiKy.Focus();
+            }
+        }
+
+        private void ForwardKeyPress06(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusOnEnter34(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = cmbSubjectCode.Focus();
+            }
+        }
+
+        private void ForwardKeyPress07(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusOnEnter35(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = txtCMND.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Same fill rule as the Enter handler, run when the control loses focus; keep the two in
+        /// step. Unlike that handler, focus goes to the ID box here.
+        /// </summary>
+        private void FillDefaultOnLeave(object sender, EventArgs e)
+        {
+            if (!IsNonZeroNumber(txtMaHS.Text.Trim()))
+                if (txtDienTich.Text.Trim() != "" && txtDienTich.Text.Trim() != "0")
+                    txtMaHS.Text = BuildRegistrationCode(txtDienTich.Text.Trim());
+                else
+                    txtMaHS.Text = BuildTemplateCode();
+            txtCMND.Focus();
+        }
+
+        private void FocusOnEnter36(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = txtMaLoaiNha.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Any exception while selecting the house type by its typed code shows the "no such code"
+        /// message and returns focus. A blank code leaves the selection unchanged.
+        /// </summary>
+        private void ValidateRoomTypeOnEnter(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // Focus moves to the grade control first, so the catch below can bring it back to
+                // the code box.
+                bool temp = houseGrade.Focus();
+                if (txtMaLoaiNha.Text != string.Empty)
+                {
+                    try
+                    {
+                        houseType.SelectedValue = txtMaLoaiNha.Text;
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        txtMaLoaiNha.Focus();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same pattern for the structure code. On success focus goes on to the house-type code
+        /// box; on an exception it stays on the structure code.
+        /// </summary>
+        private void ValidateStructureTypeOnEnter(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = txtMaLoaiNha.Focus();
+                if (txtMaKetCau.Text != string.Empty)
+                {
+                    try
+                    {
+                        structure.SelectedValue = txtMaKetCau.Text;
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        bool temp1 = txtMaKetCau.Focus();
+                    }
+                }
+            }
+        }
+
+        private void FocusOnEnter37(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = floorCount.Focus();
+            }
+        }
+
+        private void FocusOnEnter38(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = buildingArea.Focus();
+            }
+        }
+
+        private void FocusOnEnter39(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = floorArea.Focus();
+            }
+        }
+
+        /// <summary>
+        /// A non-blank floor area is copied whole into private ownership, and shared ownership is
+        /// set to "0". For example, an area of "120" gives shared 0 and private 120. A blank area
+        /// leaves both fields as they were.
+        /// </summary>
+        private void CopyValueOnEnter(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                if (floorArea.Text.Trim() != "")
+                {
+                    sharedOwnershipForm.Text = "0";
+                    // The untrimmed text is copied, so any surrounding spaces are carried into the
+                    // private field.
+                    privateOwnershipForm.Text = floorArea.Text;
+                }
+                sharedOwnershipForm.Focus();
+            }
+        }
+
+        private void FocusOnEnter40(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                privateOwnershipForm.Focus();
+        }
+
+        private void FocusOnEnter41(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool temp = txtMaKetCau.Focus();
+            }
+        }
+
+        private void ForwardKeyPress08(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPress09(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPress10(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPress11(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPress12(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPress13(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void ForwardKeyPress14(object sender, KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+    }
+}

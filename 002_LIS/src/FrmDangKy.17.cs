@@ -1,0 +1,658 @@
+using System;
+using System.Windows.Forms;
+using LIS.Components;
+
+namespace LIS
+{
+	public partial class FrmDangKy : System.Windows.Forms.Form
+	{
+		#region Private Event
+
+        /// <summary>
+        /// The decimal key filter is shared with RelayKeyPressSecond, so both input groups accept
+        /// the same characters.
+        /// </summary>
+        private void RelayKeyPressFirst(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        /// <summary>
+        /// Each Focus...OnReturn handler moves focus one step along the Enter-key chain and ignores
+        /// every other key. The target is the next field in entry order, which need not match the
+        /// handler's name.
+        /// </summary>
+        private void FocusAreaFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                houseGrade.Focus();
+            }
+        }
+
+        private void FocusOwnerFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                completionYear.Focus();
+            }
+        }
+
+        private void FocusSecondaryFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = ownershipTerm.Focus();
+            }
+        }
+
+        private void FocusRegionFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldHouseAddress.Focus();
+            }
+        }
+
+        private void FocusParcelFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldFloorCount.Focus();
+            }
+        }
+
+        private void FocusAddressFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldBuildingArea.Focus();
+            }
+        }
+
+        private void FocusOwnerNameFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldFloorArea.Focus();
+            }
+        }
+
+        /// <summary>
+        /// When the floor area is filled in, pressing Enter sets the shared ownership to "0" and
+        /// copies the whole area into private ownership. For example, a floor area of "120" gives
+        /// shared "0" and private "120".
+        /// </summary>
+        private void CopyTextAndResetCodeOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                // The check trims the text, but the copy below does not. A value of " 120 " is
+                // therefore copied with its spaces. A blank or whitespace-only area leaves both
+                // ownership boxes as they are.
+                if (oldFloorArea.Text.Trim() != "")
+                {
+                    oldSharedOwnershipForm.Text = "0";
+                    oldPrivateOwnershipForm.Text = oldFloorArea.Text;
+                }
+                // Focus goes to the shared ownership box even when nothing was copied, so the user
+                // can still type both values by hand.
+                bool focused = oldSharedOwnershipForm.Focus();
+            }
+        }
+
+        private void FocusCopiedCodeFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldPrivateOwnershipForm.Focus();
+            }
+        }
+
+        private void FocusDocumentFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = totalTextBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Focus moves on first and the code is checked afterwards. This lets the catch block pull
+        /// focus back to the code box when the code is rejected.
+        /// </summary>
+        private void ValidateStructureTypeCodeOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                oldHouseTypeCodeTextBox.Focus();
+                // An empty code box is skipped, so the user can leave the code blank and pick from
+                // the list instead.
+                if (totalTextBox.Text != string.Empty)
+                {
+                    try
+                    {
+                        // Setting SelectedValue fires the selection handler, which writes the
+                        // value back into totalTextBox. A valid typed code and the list therefore
+                        // stay in step.
+                        oldStructure.SelectedValue = (string) totalTextBox.Text;
+                    }
+                    catch
+                    {
+                        // Any exception here is reported as an unknown structure code, whatever
+                        // its real cause.
+                        MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        bool refocused = totalTextBox.Focus();
+                    }
+                }
+            }
+        }
+
+        private void FocusHouseTypeFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                oldHouseTypeCodeTextBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// This works the same way as ValidateStructureTypeCodeOnReturn. Focus moves on to the
+        /// grade field, then the typed house type code is pushed into the list.
+        /// </summary>
+        private void ValidateHouseTypeCodeOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldHouseGrade.Focus();
+                if (oldHouseTypeCodeTextBox.Text != string.Empty)
+                {
+                    try
+                    {
+                        oldHouseType.SelectedValue = (string) oldHouseTypeCodeTextBox.Text;
+                    }
+                    catch
+                    {
+                        DialogResult answer = MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        // On failure, focus returns to the code box so the user can correct the
+                        // code before going on.
+                        oldHouseTypeCodeTextBox.Focus();
+                    }
+                }
+            }
+        }
+
+        private void FocusHouseAreaFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                oldHouseGrade.Focus();
+            }
+        }
+
+        private void FocusFloorFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldCompletionYear.Focus();
+            }
+        }
+
+        private void FocusRoofFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = oldOwnershipTerm.Focus();
+            }
+        }
+
+        private void FocusWallFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = forestType.Focus();
+            }
+        }
+
+        private void FocusForestAreaFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                treeArea.Focus();
+            }
+        }
+
+        private void FocusPerennialFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                treeType.Focus();
+            }
+        }
+
+        private void RelayKeyPressSecond(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            FilterDecimalKeyPress(sender, e);
+        }
+
+        private void FocusLandUseFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = treeOrigin.Focus();
+            }
+        }
+
+        private void FocusLandNumberFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = treeOldCertInfo.Focus();
+            }
+        }
+
+        private void FocusMapSheetFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = treeChangeInfo.Focus();
+            }
+        }
+
+        /// <summary>
+        /// The Enter chain for the tree group ends on refreshButton rather than on another input
+        /// field.
+        /// </summary>
+        private void FocusPlotFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = refreshButton.Focus();
+            }
+        }
+
+        /// <summary>
+        /// A SelectedIndex of -1 means nothing is selected and SelectedValue has no item behind it.
+        /// The guard keeps ToString from being called in that state, for example while the list is
+        /// being bound or cleared.
+        /// </summary>
+        private void SyncTextFromSelectedStructureType(object sender, System.EventArgs e)
+        {
+            if (structure.SelectedIndex != -1)
+            {
+                structureCodeTextBox.Text = structure.SelectedValue.ToString();
+            }
+        }
+
+        private void SyncTextFromSelectedHouseType(object sender, System.EventArgs e)
+        {
+            if (houseType.SelectedIndex != -1)
+            {
+                houseTypeCodeTextBox.Text = houseType.SelectedValue.ToString();
+            }
+        }
+
+        private void SyncTextFromSelectedHouseCode(object sender, System.EventArgs e)
+        {
+            if (oldHouseType.SelectedIndex != -1)
+            {
+                oldHouseTypeCodeTextBox.Text = oldHouseType.SelectedValue.ToString();
+            }
+        }
+
+        /// <summary>
+        /// This keeps totalTextBox in step with oldStructure. ValidateStructureTypeCodeOnReturn
+        /// drives the other direction, so either side can be edited.
+        /// </summary>
+        private void SyncTextFromSelectedStructureCode(object sender, System.EventArgs e)
+        {
+            if (oldStructure.SelectedIndex != -1)
+            {
+                totalTextBox.Text = oldStructure.SelectedValue.ToString();
+            }
+        }
+
+        private void FocusTaxFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = taxTextBox.Focus();
+            }
+        }
+
+        private void FocusValuationFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = valuationTextBox.Focus();
+            }
+        }
+
+        private void FocusIssueDateFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = issueDateTextBox.Focus();
+            }
+        }
+
+        private void FocusSignerFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                signerTextBox.Focus();
+            }
+        }
+
+        private void FocusNoteFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = noteTextBox.Focus();
+            }
+        }
+
+        private void FocusRemarkFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                remarkTextBox.Focus();
+            }
+        }
+
+        private void FocusStatusFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = statusTextBox.Focus();
+            }
+        }
+
+        private void FocusPhoneFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = phoneTextBox.Focus();
+            }
+        }
+
+        private void FocusEmailFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = emailTextBox.Focus();
+            }
+        }
+
+        private void FocusFaxFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                faxTextBox.Focus();
+            }
+        }
+
+        private void FocusWardFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                wardTextBox.Focus();
+            }
+        }
+
+        private void FocusDistrictFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = districtTextBox.Focus();
+            }
+        }
+
+        private void FocusProvinceFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                houseAddress.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Only the building area is required before saving. Text made only of whitespace counts as
+        /// empty.
+        /// </summary>
+        private void SaveLandAreaInfo(System.Object sender, System.EventArgs e)
+        {
+            if (buildingArea.Text.Trim() == "")
+            {
+                DialogResult answer = MessageBox.Show("Vui lòng nhập diện tích !", GlobalDefining.messCaption);
+            }
+            else
+            {
+                // The SQL text comes from BuildHouseUpdateSql. DoSQL reports the outcome as a
+                // bool, and that result alone picks the message shown.
+                bool saved = dataProcessor.DoSQL(BuildHouseUpdateSql());
+                if (saved)
+                {
+                    DialogResult answer = MessageBox.Show("Da cap nhat thong tin nhà và tai san khac gan voi dat!", GlobalDefining.messCaption);
+                }
+                else
+                {
+                    MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The check passes when at least one of the two areas is filled in, forest or perennial
+        /// trees. It shows the message only when both are blank after trimming.
+        /// </summary>
+        private void SaveForestPerennialAreaInfo(System.Object sender, System.EventArgs e)
+        {
+            if (forestArea.Text.Trim() == "" && treeArea.Text.Trim() == "")
+            {
+                DialogResult answer = MessageBox.Show("Vui lòng nhập diện tích rừng hoặc cây lâu năm !", GlobalDefining.messCaption);
+
+            }
+            else
+            {
+                // As with the house save, the bool returned by DoSQL alone decides between the
+                // success and the retry message.
+                bool saved = dataProcessor.DoSQL(BuildForestUpdateSql());
+                if (saved)
+                {
+                    DialogResult answer = MessageBox.Show("Da cap nhat thong tin tai san khac gan voi dat!", GlobalDefining.messCaption);
+                }
+                else
+                {
+                    DialogResult answer = MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The Mirror... handlers copy the selected value's text into the matching text box. They
+        /// expect SelectedValue to be non-null when they run, since none of them checks
+        /// SelectedIndex.
+        /// </summary>
+        private void MirrorDecisionCodeText(System.Object sender, System.EventArgs e)
+        {
+            registrationNoTextBox.Text = registrationTypeComboBox.SelectedValue.ToString();
+        }
+
+        private void MirrorDecisionNameText(System.Object sender, System.EventArgs e)
+        {
+            decisionTypeTextBox.Text = decisionTypeComboBox.SelectedValue.ToString();
+        }
+
+        private void MirrorDecisionDateText(System.Object sender, System.EventArgs e)
+        {
+            unitTextBox.Text = unitComboBox.SelectedValue.ToString();
+        }
+
+        private void MirrorDecisionAuthorityText(System.Object sender, System.EventArgs e)
+        {
+            agencyTextBox.Text = agencyComboBox.SelectedValue.ToString();
+        }
+
+        private void MirrorDecisionStatusText(System.Object sender, System.EventArgs e)
+        {
+            handlerTextBox.Text = handlerComboBox.SelectedValue.ToString();
+        }
+
+        private void MirrorDecisionTypeText(System.Object sender, System.EventArgs e)
+        {
+            reviewerTextBox.Text = reviewerComboBox.SelectedValue.ToString();
+        }
+
+        /// <summary>
+        /// This handler does not test the key code. Its body runs for every key event it is wired
+        /// to, not only Return.
+        /// </summary>
+        private void ValidateDecisionTypeCodeOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            // As in the other validators, focus moves on before the code is checked, so the catch
+            // block can bring it back.
+            bool focused = decisionContentTextBox.Focus();
+            if (registrationNoTextBox.Text != string.Empty)
+            {
+                try
+                {
+                    // A successful assignment raises the selection change handled by
+                    // MirrorDecisionCodeText. That handler rewrites registrationNoTextBox from the
+                    // selected value.
+                    registrationTypeComboBox.SelectedValue = (string) registrationNoTextBox.Text;
+                }
+                catch
+                {
+                    DialogResult answer = MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                    bool refocused = registrationNoTextBox.Focus();
+                }
+            }
+        }
+
+        private void FocusDecisionNumberFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionNumberTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionDateFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionDateTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionAuthorityFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionAuthorityTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionNoteFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                decisionNoteTextBox.Focus();
+            }
+        }
+
+        /// <summary>
+        /// This step leads back to registrationNoTextBox, whose validation handler then runs on the
+        /// next key.
+        /// </summary>
+        private void FocusDecisionValueFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = registrationNoTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionSignerFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionSignerTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionRemarkFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = afterRegistrationFieldTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionStatusFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = agencyTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionPhoneFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = beforeAgencyFieldTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionEmailFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionSignerTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionFaxFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionFaxTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionWardFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionWardTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionDistrictFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionDistrictTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionProvinceFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionProvinceTextBox.Focus();
+            }
+        }
+
+        private void FocusDecisionCountryFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                bool focused = decisionCountryTextBox.Focus();
+            }
+        }
+        #endregion
+	}
+}

@@ -1,0 +1,375 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace LIS
+{
+    public partial class FrmDangKy : Form
+    {
+        private void FilterByHamlet(object sender, EventArgs e)
+        {
+            sqlQuery = "";
+            // The "all hamlets" entry leaves the condition empty, so FillOwnerList receives no
+            // hamlet filter. Single quotes are doubled so that a hamlet name containing an
+            // apostrophe does not end the SQL string literal.
+            if (hamletComboBox.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+            {
+                // The form is reset before the owner list is filtered to a particular hamlet.
+                ResetForm();
+                sqlQuery = sqlQuery + " and  Dia_DanhO = '" + hamletComboBox.Text.Trim().Replace("'", "''") + "' ";
+            }
+            FillOwnerList(sqlQuery, "", "");
+        }
+
+        /// <summary>
+        /// Syncs the location code with the chosen location and builds the contact address. The
+        /// three spellings compared below are treated as one special location, which leaves the
+        /// contact address blank. Any exception, for example a null SelectedValue, is swallowed, so
+        /// focus and address are then left unchanged.
+        /// </summary>
+        private void UpdateAddressText(object sender, EventArgs e)
+        {
+            try
+            {
+                txtLocationCode.Text = cboLocation.SelectedValue.ToString();
+                // Writes the code back to the combo, keeping the text box and the selection in
+                // agreement.
+                cboLocation.SelectedValue = txtLocationCode.Text;
+                if (txtHouseNumber.Text != "")
+                {
+                    if (cboLocation.Text != "x©m canh" && cboLocation.Text != "X©m canh" && cboLocation.Text != "X©m Canh")
+                    {
+                        if (txtHouseNumber2.Text != "")
+                        {
+                            // With a second house number the address becomes "number,location,
+                            // province"; otherwise it becomes "location, province".
+                            txtContactAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
+                        }
+                        else
+                            txtContactAddress.Text = cboLocation.Text + ", " + provinceName;
+                        txtNationality.Focus();
+                    }
+                    else
+                    {
+
+                        txtNationality.Focus();
+                        txtContactAddress.Text = "";
+
+                    }
+                }
+                else
+                {
+                    if (cboLocation.Text.Trim() != "X©m canh" && cboLocation.Text.Trim() != "x©m canh" && cboLocation.Text.Trim() != "X©m Canh")
+                    {
+                        txtAddress.Text = "";
+                        txtNationality.Focus();
+                    }
+                    else
+                    {
+                        txtNationality.Focus();
+                        
+                    }
+                    txtContactAddress.Text = "";
+                }
+            }
+            catch { }
+
+        }
+
+        /// <summary>
+        /// Copies the selected code into txtLocationCode2. When nothing is selected the exception
+        /// is swallowed and focus does not move.
+        /// </summary>
+        private void SyncSelectedCode(object sender, EventArgs e)
+        {
+            try
+            {
+                txtLocationCode2.Text = cboLocation2.SelectedValue.ToString();
+                txtCommuneNo.Focus();
+            }
+            catch { }
+
+        }
+
+        /// <summary>
+        /// Enables exactly the action buttons that match the registration type. "0" also clears
+        /// chkTypeSelected, while every other type sets it. Any value other than 0, 1 or 2 enables
+        /// the type 0 and type 2 buttons together.
+        /// </summary>
+        private void ApplyRegistrationType(object sender, EventArgs e)
+        {
+            // Throws when no registration type is selected, because this handler has no guard.
+            string lt = cmbRegistrationType.SelectedValue.ToString();
+            if (lt == "0")
+            {
+                btnTypeZero.Enabled = true;
+                chkTypeSelected.Checked = false;
+                btnTypeOne.Enabled = false;
+                btnTypeTwo.Enabled = false;
+            }
+            else
+            {
+                if (lt == "1")
+                {
+                    btnTypeZero.Enabled = false;
+                    btnTypeOne.Enabled = true;
+                    btnTypeTwo.Enabled = false;
+                }
+                else if (lt == "2")
+                {
+                    btnTypeZero.Enabled = false;
+                    btnTypeOne.Enabled = false;
+                    btnTypeTwo.Enabled = true;
+                }
+                else
+                {
+                    btnTypeZero.Enabled = true;
+                    btnTypeOne.Enabled = false;
+                    btnTypeTwo.Enabled = true;
+                }
+                chkTypeSelected.Checked = true;
+            }
+            // The subject code depends on the kind code first: any kind other than "1" gives CT.
+            // Kind "1" gives CH for type "0" and CS for every other type.
+            if (txtKindCode.Text.Trim() != "1")
+            {
+                cmbSubjectCode.Text = "CT";
+            }
+            else
+            {
+                if (lt == "0")
+                {
+                    cmbSubjectCode.Text = "CH";
+                }
+                else
+                {
+
+                    cmbSubjectCode.Text = "CS";
+                }
+            }
+        }
+
+        private void OpenUserForm(object sender, EventArgs e)
+        {
+            frmUser objfrmUser = new frmUser();
+            objfrmUser.Show();
+        }
+
+        private void OpenVerificationUnitForm(object sender, EventArgs e)
+        {
+            frmDonViKiemDinh frmDonViKiemDinh = new frmDonViKiemDinh();
+            frmDonViKiemDinh.Show();
+        }
+
+        private void OpenDefenseUnitForm(object sender, EventArgs e)
+        {
+            frmDonViDoVe frmDonViDoVe = new frmDonViDoVe();
+            frmDonViDoVe.Show();
+        }
+
+        /// <summary>
+        /// The compact layout hides the owner group and moves both sections up to fill the space.
+        /// </summary>
+        private void ToggleOwnerLayout(object sender, EventArgs e)
+        {
+            if (chkCompactLayout.Checked)
+            {
+                grpFirstSection.Location = new Point(7, 29);
+                grpSecondSection.Location = new Point(7, 132);
+                grpOwnerInfo.Visible = false;
+            }
+            else
+            {
+                grpFirstSection.Location = new Point(8, 122);
+                grpSecondSection.Location = new Point(8, 212);
+                grpOwnerInfo.Visible = true;
+            }
+        }
+
+        private void SetKindFromSelection(object sender, EventArgs e)
+        {
+            txtKindCode.Text = cboLandUseType.SelectedValue.ToString();
+            btnConfirm.Focus();
+
+        }
+        
+        private void SetProvinceText(object sender, EventArgs e)
+        {
+            txtLandUseCode2.Text = cboLandUseType2.SelectedValue.ToString();
+            cboEnterpriseIdType.Focus();
+        }
+        /// <summary>
+        /// Records 1 when the first tab is selected and 2 for any other tab. GetTabIndex computes
+        /// the same value without storing it.
+        /// </summary>
+        private void UpdateTabState(object sender, EventArgs e)
+        {
+            TabPage tp = tabMain.TabPages[0];
+            if (tabMain.SelectedTab == tp)
+            {
+                tabState = 1;
+            }
+            else
+            {
+                tabState = 2;
+            }
+
+        }
+        private int GetTabIndex()
+        {
+            int type = 1;
+            TabPage tp = tabMain.TabPages[0];
+            if (tabMain.SelectedTab == tp)
+            {
+                type = 1;
+            }
+            else
+            {
+                type = 2;
+            }
+            return type;
+        }
+        private void FocusAreaField(object sender, EventArgs e)
+        {
+            txtDecisionNo.Focus();
+            
+        }
+        private void FocusPhoneField(object sender, EventArgs e)
+        {
+            
+            txtIdNumber.Focus();
+            
+        }
+        private void FocusFamilyNameField(object sender, EventArgs e)
+        {
+            txtSpouseIdNumber.Focus();
+            
+        }
+        /// <summary>
+        /// Splits the total area (areaBox) across the part boxes so the parts add up to the total.
+        /// Only runs when the total parses above zero; part boxes that fail to parse count as 0.
+        /// </summary>
+        private void RecalculateAreaFromTotal()
+        {
+            double total = 0, first = 0, second = 0, third = 0;
+            double.TryParse(areaBox.Text.Trim(), out total);
+            double.TryParse(applicantFax.Text.Trim(), out first);
+            double.TryParse(applicantAddress.Text.Trim(), out second);
+            double.TryParse(areaTextBox4.Text.Trim(), out third);
+
+            if (total > 0)
+            {
+                if (grpAreaDetails.Visible)
+                {
+                    // With two parts the second part takes the remainder, e.g. total 120.5 and
+                    // first 80.2 give 40.3. With three parts, only the third part is recomputed
+                    // from the total minus the first two.
+                    if (!areaTextBox4.Visible)
+                    {
+                        second = total - first;
+                        // Rounds to one decimal so the value shown does not carry floating-point
+                        // residue such as 40.30000000000001.
+                        second = Math.Round(second, 1);
+                        applicantAddress.Text = second.ToString();
+
+                    }
+                    else
+                    {
+                        third = total - first - second;
+                        third = Math.Round(third, 1);
+                        areaTextBox4.Text = third.ToString();
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Same split as RecalculateAreaFromTotal, but with two parts it is the first part that is
+        /// derived: total 100 and second 30 give first 70. It does not check
+        /// grpAreaDetails.Visible.
+        /// </summary>
+        private void RecalculateDeduction()
+        {
+            double total = 0, first = 0, second = 0, third = 0;
+            double.TryParse(areaBox.Text.Trim(), out total);
+            double.TryParse(applicantFax.Text.Trim(), out first);
+            double.TryParse(applicantAddress.Text.Trim(), out second);
+            double.TryParse(areaTextBox4.Text.Trim(), out third);
+
+            if (total > 0)
+            {
+                if (!areaTextBox4.Visible)
+                {
+                    first = total - second;
+                    first = Math.Round(first, 1);
+                    applicantFax.Text = first.ToString();
+
+                }
+                else
+                {
+                    third = total - first - second;
+                    third = Math.Round(third, 1);
+                    areaTextBox4.Text = third.ToString();
+                }
+            }
+        }
+        /// <summary>
+        /// Derives the second part as total minus first minus third. No rounding is applied here,
+        /// and the result can go negative when the other parts exceed the total.
+        /// </summary>
+        private void RecalculateAreaB()
+        {
+            double total = 0, first = 0, second = 0, third = 0;
+            double.TryParse(areaBox.Text.Trim(), out total);
+            double.TryParse(applicantFax.Text.Trim(), out first);
+            double.TryParse(applicantAddress.Text.Trim(), out second);
+            double.TryParse(areaTextBox4.Text.Trim(), out third);
+            if (total > 0)
+            {
+
+                second = total - first - third;
+                applicantAddress.Text = second.ToString();
+            }
+        }
+        private void FocusConfirmCheck(object sender, EventArgs e)
+        {
+            chkConfirmed.Focus();
+        }
+        /// <summary>
+        /// Moves focus on and fills the certificate code that GetLandTypeGcnCode gives for the
+        /// chosen land class.
+        /// </summary>
+        private void FocusAreaAndFillLabel(object sender, EventArgs e)
+        {
+          
+            applicantAddress.Focus();
+            applicantBirthYear.Text = GetLandTypeGcnCode(classCombo.Text);
+
+        }
+        private void FocusAreaBAndFillLabel(object sender, EventArgs e)
+        {
+           
+            areaTextBox4.Focus();
+            certificatePurposeBox3.Text = GetLandTypeGcnCode(courseCombo.Text);
+
+        }
+        private void FocusNoteField(object sender, EventArgs e)
+        {
+            txtNote.Focus();
+        }
+        private void HandleEmptyEvent(object sender, EventArgs e)
+        {
+
+        }
+        /// <summary>
+        /// Disposes designer components only when disposing is requested from managed code.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using LIS.Components;
+using System.Windows.Forms;
+
+namespace LIS
+{
+	public partial class FrmDangKy : Form
+	{
+		private ProcessData dataProcessor = new ProcessData();
+		private string sqlQuery2;
+		private TextBox defaultCodeInput;
+		private CheckBox sharedUseCheckBox;
+		private TextBox applicantName;
+		private TextBox applicantEmail;
+		private TextBox applicantFax;
+		private TextBox applicantRegNo;
+		private TextBox applicantBank;
+		private TextBox applicantIssuer;
+		private Label multiRecordLabel;
+		private GroupBox grpAreaDetails;
+		private CheckBox noteCheck;
+		private MultiColumnComboBox originSourceCombo2;
+		private TextBox applicantAddress;
+		private TextBox applicantPhone;
+		private TextBox applicantId;
+		private TextBox applicantBirthYear;
+		private TextBox applicantTaxCode;
+		private MultiColumnComboBox districtSelector;
+		private TextBox areaTextBox4;
+		private TextBox thirdUsageTermTextBox;
+		private CheckBox isJointCheck;
+		private TextBox detailedPurposeBox3;
+		private TextBox certificatePurposeBox3;
+		private TextBox parcelInput;
+		private MultiColumnComboBox courseCombo;
+		private MultiColumnComboBox classCombo;
+		private ComboBox sourceComboBox;
+		private ComboBox purposeNameComboBox;
+		private TextBox msCodeBox3;
+		private TextBox msCodeBox2;
+		private TextBox contactInput;
+		private CheckBox houseModeCheck;
+		private Label houseModeLabel;
+		private CheckBox forestModeCheck;
+		private Label forestModeLabel;
+		private CheckBox mainPurposeCheckBox;
+		private CheckBox mainPurposeCheckBox3;
+		private Label secondaryLabel;
+		private CheckBox mainPurposeCheckBox2;
+		
+		/// <summary>
+		/// Turns the input into a bare integer literal for SQL, so nothing but digits and an
+		/// optional sign reaches the query; " 12 " becomes 12, and empty, null or non-numeric input
+		/// becomes NULL, which matches no row.
+		/// </summary>
+		private static string ToSqlNumber(string value)
+		{
+			long number;
+			if (value != null && long.TryParse(value.Trim(), out number))
+			{
+				return number.ToString();
+			}
+			return "NULL";
+		}
+		
+		/// <summary>
+		/// Fills up to three purpose slots from rows ordered by ThuTu descending, then
+		/// MSMucDichSuDung; any rows beyond the third are ignored.
+		/// </summary>
+		private void LoadLandUsePurposes(string mapSheetNo, string parcelNo)
+		{
+			// Clears the form first, so slots not filled below keep their reset values rather than
+			// the previous parcel's data.
+			ResetForm2();
+			bool sharedUse = false;
+			bool mainPurpose = false;
+			Data.LandRecordQueries landQueries = new Data.LandRecordQueries();
+			
+			// Doubles single quotes so the commune code stays inside its quoted literal; a null
+			// code is concatenated as an empty string.
+			string communeCode = GlobalDefining.strMaXa == null ? null : GlobalDefining.strMaXa.Replace("'", "''");
+			sqlQuery2 = "Select * From MucDichSuDung a , LoaiDat b Where SoHieuToBanDo =" + ToSqlNumber(mapSheetNo) + " and SoThuTuThua = " + ToSqlNumber(parcelNo);
+			sqlQuery2 += " and a.MucDichSuDung = b.MDSuDung  and MSXa = '" + communeCode + "'  order by ThuTu desc , MSMucDichSuDung ";
+			dataProcessor.ConnectDB(sqlQuery2);
+			
+			if (dataProcessor.oDataSet.Tables.Count > 0)
+			{
+				System.Data.DataTable purposeTable = dataProcessor.oDataSet.Tables[0];
+				int rowCount = purposeTable.Rows.Count;
+				if (rowCount > 0)
+				{
+					System.Data.DataRow firstRow = purposeTable.Rows[0];
+					contactInput.Text = firstRow["MSMucDichSuDung"].ToString();
+					applicantName.Text = firstRow["MucDichSuDung"].ToString();
+					applicantRegNo.Text = firstRow["MucDichSuDungGCN"].ToString();
+					applicantIssuer.Text = firstRow["MucDichSuDungQuyHoach"].ToString();
+					applicantEmail.Text = firstRow["MucDichSuDungChiTiet"].ToString();
+					applicantBank.Text = firstRow["HanSuDung"].ToString();
+					defaultCodeInput.Text = firstRow["NguonGoc"].ToString();
+					sharedUse = false;
+					// TryParse leaves the out value false when the text isn't "True" or "False",
+					// so DBNull or unexpected text shows as unchecked.
+					bool.TryParse(firstRow["SuDungChung"].ToString(), out sharedUse);
+					sharedUseCheckBox.Checked = sharedUse;
+					mainPurpose = false;
+					bool.TryParse(firstRow["MucDichChinh"].ToString(), out mainPurpose);
+					mainPurposeCheckBox.Checked = mainPurpose;
+					applicantFax.Text = firstRow["DienTich"].ToString();
+					// Looks up the display name by the purpose code just written to applicantName,
+					// so that line must stay before this one.
+					purposeNameComboBox.Text = landQueries.GetLandTypeName(dataProcessor.oConnect, applicantName.Text);
+					// Selects the origin by its trimmed code; the column text can carry padding
+					// that would stop SelectedValue from matching.
+					sourceComboBox.SelectedValue = defaultCodeInput.Text.Trim();
+					multiRecordLabel.Visible = false;
+					applicantFax.Visible = false;
+					// With a single purpose, the second and third slot controls are hidden and
+					// only the house-mode check is offered, unchecked.
+					if (rowCount == 1)
+					{
+						houseModeCheck.Checked = false;
+						houseModeCheck.Visible = true;
+						houseModeLabel.Visible = true;
+						grpAreaDetails.Visible = false;
+						forestModeCheck.Visible = false;
+						forestModeLabel.Visible = false;
+						mainPurposeCheckBox3.Visible = false;
+						secondaryLabel.Visible = false;
+					}
+				}
+				// The second and third slots fill origin through combo Text rather than
+				// SelectedValue as the first slot does.
+				if (rowCount > 1)
+				{
+					grpAreaDetails.Visible = true;
+					multiRecordLabel.Visible = true;
+					applicantFax.Visible = true;
+					System.Data.DataRow row = purposeTable.Rows[1];
+					msCodeBox2.Text = row["MSMucDichSuDung"].ToString();
+					classCombo.Text = row["MucDichSuDung"].ToString();
+					applicantBirthYear.Text = row["MucDichSuDungGCN"].ToString();
+					applicantTaxCode.Text = row["MucDichSuDungQuyHoach"].ToString();
+					applicantId.Text = row["MucDichSuDungChiTiet"].ToString();
+					applicantPhone.Text = row["HanSuDung"].ToString();
+					sharedUse = false;
+					bool.TryParse(row["SuDungChung"].ToString(), out sharedUse);
+					noteCheck.Checked = sharedUse;
+					mainPurpose = false;
+					bool.TryParse(row["MucDichChinh"].ToString(), out mainPurpose);
+					mainPurposeCheckBox2.Checked = mainPurpose;
+					applicantAddress.Text = row["DienTich"].ToString();
+					originSourceCombo2.Text = row["NguonGoc"].ToString();
+					if (rowCount > 2)
+					{
+						// Shows the third slot's fields before filling them; with exactly two rows
+						// they are hidden instead.
+						ShowHousePurposeFields();
+						row = purposeTable.Rows[2];
+						msCodeBox3.Text = row["MSMucDichSuDung"].ToString();
+						courseCombo.Text = row["MucDichSuDung"].ToString();
+						certificatePurposeBox3.Text = row["MucDichSuDungGCN"].ToString();
+						parcelInput.Text = row["MucDichSuDungQuyHoach"].ToString();
+						detailedPurposeBox3.Text = row["MucDichSuDungChiTiet"].ToString();
+						thirdUsageTermTextBox.Text = row["HanSuDung"].ToString();
+						sharedUse = false;
+						bool.TryParse(row["SuDungChung"].ToString(), out sharedUse);
+						isJointCheck.Checked = sharedUse;
+						mainPurpose = false;
+						bool.TryParse(row["MucDichChinh"].ToString(), out mainPurpose);
+						mainPurposeCheckBox3.Checked = mainPurpose;
+						areaTextBox4.Text = row["DienTich"].ToString();
+						districtSelector.Text = row["NguonGoc"].ToString();
+					}
+					else
+					{
+						HideHousePurposeFields();
+					}
+				}
+				// The table is released once its rows are copied into controls.
+				purposeTable.Dispose();
+			}
+		}
+	}
+}

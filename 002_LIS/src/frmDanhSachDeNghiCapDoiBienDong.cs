@@ -1,0 +1,138 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using System.Data;
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using System.Security.Cryptography;
+using CrystalDecisions.CrystalReports.Engine;
+namespace LIS
+{
+	public partial class frmDanhSachDeNghiCapDoiBienDong : System.Windows.Forms.Form
+	{
+		private LIS.Components.ProcessData		processData;
+		private string	lastPath;
+		private System.Data.OleDb.OleDbCommand command;
+		private System.Data.OleDb.OleDbDataReader reader;
+        private string reportCode;
+        private string reportName;
+        private string reportStatus;
+        private string requestNumber;
+        private string requestDate;
+        private string requestType;
+        private string requestNote;
+        private string reportTitle;
+        private Data.LandRecordQueries queryService;
+        private int pageCount;
+        private DataTable resultTable;
+        private Data.FontConverter textConverter;
+
+		private System.Windows.Forms.ProgressBar ImportProgressBar;
+		private System.Windows.Forms.Panel BottomAccentPanel;
+		private System.Windows.Forms.Panel TopAccentPanel;
+		private System.Windows.Forms.Label TitleLabel;
+        private LIS.Components.MyXPButton CreateRequestButton;
+        private RadioButton OrganizationRadio;
+        private RadioButton HouseholdRadio;
+        private CheckBox Template3CheckBox;
+        private CheckBox Template2CheckBox;
+        private CheckBox Template1CheckBox;
+        private CheckBox Template4CheckBox;
+        private LIS.Components.MyXPButton OpenListButton;
+        private CheckBox Template5CheckBox;
+
+        private int selectedIndex = 0;
+        private string labelTextBackup=null;
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer componentContainer = null;
+
+		public frmDanhSachDeNghiCapDoiBienDong()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+			processData = new LIS.Components.ProcessData();
+			command = new OleDbCommand();
+			queryService = new Data.LandRecordQueries();
+			textConverter = new Data.FontConverter();
+			
+			// The bar runs 0 to 100 in steps of 1 and stays hidden until a report is generated, so
+			// it never shows while the form is idle.
+			ImportProgressBar.Minimum = 0;
+			ImportProgressBar.Maximum = 100;
+			ImportProgressBar.Step    = 1;
+			ImportProgressBar.Visible = false;
+
+			// Every header value below is read over this one connection, so it must be open first
+			// and is closed only after the last query.
+			processData.OpenConnect();
+			TitleLabel.Text = queryService.GetFullAddressWithTitles(processData.oConnect);
+			labelTextBackup = TitleLabel.Text;
+			reportTitle   = queryService.GetFormattedAddress(processData.oConnect);
+			reportCode    = queryService.GetCommuneNameEscaped(processData.oConnect);
+			// The commune, district and province names pass through ConvertToUnicode, while other
+			// fields keep the raw query result, so both forms of the province name are held.
+			reportName    = textConverter.ConvertToUnicode(queryService.GetCommuneName(processData.oConnect));
+			reportStatus  = queryService.GetAdminUnitTitleShort(processData.oConnect);
+			requestNumber = textConverter.ConvertToUnicode(queryService.GetDistrictName(processData.oConnect));
+			requestDate   = textConverter.ConvertToUnicode(queryService.GetProvinceName(processData.oConnect));
+			// This stores the province name as returned, without conversion, unlike requestDate.
+			requestType   = queryService.GetProvinceName(processData.oConnect);
+			requestNote   = queryService.GetAdminLevelId(processData.oConnect);
+			
+			processData.oConnect.Close();
+        }
+        private void GenerateReportClick(object sender, EventArgs e)
+        {
+            ImportProgressBar.Visible = true;
+            // The working folder is named by the commune code under the startup path and is
+            // created only when it does not exist, so repeated runs reuse it.
+            string sFolder = Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa;
+            if (!Directory.Exists(sFolder))
+            {
+                DirectoryInfo di = Directory.CreateDirectory(sFolder);
+            }
+           
+            // Template 1 takes precedence over Template 4, then Template 3, then Template 2; only
+            // the first checked box is used, and the default list runs when none are checked.
+            if (Template1CheckBox.Checked)
+            {
+                // The household radio state decides which group of owners each list covers.
+                Kiem_Tra_Doi_CHS(HouseholdRadio.Checked);
+            }
+            else
+            {
+                if (Template4CheckBox.Checked)
+                {
+                    Kiem_Tra_Doi_Ngoai_Quoc_Nhan(HouseholdRadio.Checked);
+                }
+                else
+                {
+                    if (Template3CheckBox.Checked == false)
+                    {
+                        if (Template2CheckBox.Checked == false)
+                        {
+                            IntFullDataToGridControl(HouseholdRadio.Checked);
+                        }
+                        else
+                        {
+                            Full_Data_To_Grid_Control_TapThe(HouseholdRadio.Checked);
+                        }
+                    }
+                    else
+                    {
+                        Full_Data_To_Grid_Control_CaNhan(HouseholdRadio.Checked);
+                    }
+                }
+                
+            }
+            ImportProgressBar.Visible = false;
+        }
+    }
+}

@@ -1,0 +1,480 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using LIS.Components;
+using Data;
+
+namespace LIS
+{
+    public partial class frmThongKeDatDai : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Runs the statistics build in a fixed order: the agricultural table first, then the
+        /// non-agricultural table, then the overall land table, which draws on both. The bar is
+        /// reset to 0 at the end, so it shows progress only while this method runs.
+        /// </summary>
+        private void LoadStatisticsData(ProgressBar progressBar)
+        {
+            PrepareAgriculturalTable("TKDatNongNghiep");
+            AdvanceProgress(progressBar);
+            FillAgriculturalTable("TKDatNongNghiep");
+            AdvanceProgress(progressBar);
+            // The bar is advanced twice here with no step between, so this stage moves the bar two
+            // steps.
+            AdvanceProgress(progressBar);
+            FillAgriculturalDetailOne("TKDatNongNghiep");
+            AdvanceProgress(progressBar);
+            FillAgriculturalDetailTwo("TKDatNongNghiep");
+            AdvanceProgress(progressBar);
+            UpdateAgriculturalGroupOne("TKDatNongNghiep");
+            AdvanceProgress(progressBar);
+            UpdateAgriculturalGroupTwo("TKDatNongNghiep");
+            AdvanceProgress(progressBar);
+            // The agricultural totals come only after both group updates, so that they add up rows
+            // the group steps have already written.
+            UpdateAgriculturalTotals();
+
+            //TK phi
+            PrepareNonAgriculturalTable("TKDatPhiNongNghiep");
+            AdvanceProgress(progressBar);
+            FillNonAgriculturalTable("TKDatPhiNongNghiep");
+            AdvanceProgress(progressBar);
+            FillNonAgriculturalDetailOne("TKDatPhiNongNghiep");
+            AdvanceProgress(progressBar);
+            FillNonAgriculturalDetailTwo("TKDatPhiNongNghiep");
+            AdvanceProgress(progressBar);
+            UpdateSummaryGroupOne("TKDatPhiNongNghiep");
+            AdvanceProgress(progressBar);
+            UpdateSummaryGroupTwo("TKDatPhiNongNghiep");
+            AdvanceProgress(progressBar);
+            // The non-agricultural totals come after their group updates, for the same reason as
+            // the agricultural totals.
+            UpdateAgriculturalFeeTotals();
+
+            //Dat dai
+            UpdateSummaryGroupThree("TKDatDai");
+            UpdateSummaryGroupFour("TKDatDai");
+            // The agricultural rows are copied into the overall table only after the agricultural
+            // totals are complete, so the copy carries final values.
+            CopyAgriculturalLandRows();
+            UpdateTotalLandRows();
+            UpdateLandTotals();
+            progressBar.Value = 0;
+        }
+
+        /// <summary>
+        /// Opens the commune's spreadsheet with its default program. The path is the startup
+        /// folder, then a subfolder named by the commune code, then the code followed by
+        /// "TKDD123.xls".
+        /// </summary>
+        private void OpenStatisticsFile(object sender, System.EventArgs e)
+        {
+            System.IO.FileInfo excelFile = new System.IO.FileInfo(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "TKDD123.xls");
+            // When the file is missing, the user is asked to create the statistics first.
+            if (excelFile.Exists)
+            {
+                System.Diagnostics.Process excelApp = System.Diagnostics.Process.Start(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "TKDD123.xls");
+            }
+            else
+            {
+                DialogResult r = MessageBox.Show("Vui lòng tạo thông tin thống kê, kiểm kê đất đai trước khi mở xem !", GlobalDefining.messCaption);
+            }
+        }
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing )
+            {
+                if(ComponentContainer != null)
+                {
+                    ComponentContainer.Dispose();
+                }
+            }
+            base.Dispose( disposing );
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.HeaderPanel = new System.Windows.Forms.Panel();
+            this.Progress = new System.Windows.Forms.ProgressBar();
+            this.TitleLabel = new System.Windows.Forms.Label();
+            this.RoundAreaCheck = new System.Windows.Forms.CheckBox();
+            this.RoundAreaLabel = new System.Windows.Forms.Label();
+            this.ButtonPanel = new System.Windows.Forms.Panel();
+            this.OpenStatButton = new LIS.Components.MyXPButton();
+            this.NoteLabel = new System.Windows.Forms.Label();
+            this.TotalAreaLabel = new System.Windows.Forms.Label();
+            this.WrongPurposeLabel = new System.Windows.Forms.Label();
+            this.CreateStatButton = new LIS.Components.MyXPButton();
+            this.HiddenStatButton = new LIS.Components.MyXPButton();
+            this.SquareMetersOption = new System.Windows.Forms.RadioButton();
+            this.HectaresOption = new System.Windows.Forms.RadioButton();
+            this.ButtonPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.HeaderPanel.BackColor = System.Drawing.Color.SteelBlue;
+            this.HeaderPanel.Location = new System.Drawing.Point(0, 50);
+            this.HeaderPanel.Name = "panel1";
+            this.HeaderPanel.Size = new System.Drawing.Size(458, 8);
+            this.HeaderPanel.TabIndex = 487;
+            // 
+            // prbar
+            // 
+            this.Progress.Location = new System.Drawing.Point(1, 191);
+            this.Progress.Name = "prbar";
+            this.Progress.Size = new System.Drawing.Size(457, 18);
+            this.Progress.Step = 1;
+            this.Progress.TabIndex = 486;
+            // 
+            // lblTieuDe
+            // 
+            this.TitleLabel.Font = new System.Drawing.Font(".VnTime", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TitleLabel.ForeColor = System.Drawing.Color.SteelBlue;
+            this.TitleLabel.Location = new System.Drawing.Point(4, 3);
+            this.TitleLabel.Name = "lblTieuDe";
+            this.TitleLabel.Size = new System.Drawing.Size(454, 46);
+            this.TitleLabel.TabIndex = 485;
+            this.TitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // chkKhongTronDT
+            // 
+            this.RoundAreaCheck.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.RoundAreaCheck.Location = new System.Drawing.Point(316, 154);
+            this.RoundAreaCheck.Name = "chkKhongTronDT";
+            this.RoundAreaCheck.Size = new System.Drawing.Size(18, 24);
+            this.RoundAreaCheck.TabIndex = 503;
+            // 
+            // label2
+            // 
+            this.RoundAreaLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.RoundAreaLabel.Location = new System.Drawing.Point(339, 157);
+            this.RoundAreaLabel.Name = "label2";
+            this.RoundAreaLabel.Size = new System.Drawing.Size(118, 23);
+            this.RoundAreaLabel.TabIndex = 510;
+            this.RoundAreaLabel.Text = "Làm tròn diện tích";
+            // 
+            // panel3
+            // 
+            this.ButtonPanel.BackColor = System.Drawing.Color.SteelBlue;
+            this.ButtonPanel.Controls.Add(this.OpenStatButton);
+            this.ButtonPanel.Controls.Add(this.NoteLabel);
+            this.ButtonPanel.Controls.Add(this.CreateStatButton);
+            this.ButtonPanel.Controls.Add(this.HiddenStatButton);
+            this.ButtonPanel.Location = new System.Drawing.Point(0, 210);
+            this.ButtonPanel.Name = "panel3";
+            this.ButtonPanel.Size = new System.Drawing.Size(458, 128);
+            this.ButtonPanel.TabIndex = 511;
+            // 
+            // btnOpenTKDD
+            // 
+            this.OpenStatButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.OpenStatButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.OpenStatButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.OpenStatButton.Location = new System.Drawing.Point(242, 28);
+            this.OpenStatButton.Name = "btnOpenTKDD";
+            this.OpenStatButton.Size = new System.Drawing.Size(201, 26);
+            this.OpenStatButton.TabIndex = 515;
+            this.OpenStatButton.Text = "Mở xem biểu thống kê, kiểm kê đất đai ";
+            this.OpenStatButton.UseVisualStyleBackColor = true;
+            this.OpenStatButton.Click += new System.EventHandler(this.OpenStatisticsFile);
+            // 
+            // label1
+            // 
+            this.NoteLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.NoteLabel.ForeColor = System.Drawing.Color.White;
+            this.NoteLabel.Location = new System.Drawing.Point(15, 70);
+            this.NoteLabel.Name = "label1";
+            this.NoteLabel.Size = new System.Drawing.Size(434, 45);
+            this.NoteLabel.TabIndex = 514;
+            this.NoteLabel.Text = "Chú ý: vui lòng kiểm tra không còn chủ sử dụng nào sai đối tượng sử dụng, quản lý " +
+                "đất và không còn thửa đất nào sai mục đích sử dụng đất trước khi bấm nút \" Tạo th" +
+                "ông tin thống kê, kiểm kê đất đai\".";
+            // 
+            // lbTongDienTich
+            // 
+            this.TotalAreaLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TotalAreaLabel.Location = new System.Drawing.Point(15, 61);
+            this.TotalAreaLabel.Name = "lbTongDienTich";
+            this.TotalAreaLabel.Size = new System.Drawing.Size(423, 23);
+            this.TotalAreaLabel.TabIndex = 512;
+            this.TotalAreaLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // lbSoThuaSaiMucDich
+            // 
+            this.WrongPurposeLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.WrongPurposeLabel.ForeColor = System.Drawing.Color.Red;
+            this.WrongPurposeLabel.Location = new System.Drawing.Point(7, 86);
+            this.WrongPurposeLabel.Name = "lbSoThuaSaiMucDich";
+            this.WrongPurposeLabel.Size = new System.Drawing.Size(446, 65);
+            this.WrongPurposeLabel.TabIndex = 513;
+            // 
+            // btnThongKeExcel
+            // 
+            this.CreateStatButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.CreateStatButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.CreateStatButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.CreateStatButton.Location = new System.Drawing.Point(15, 28);
+            this.CreateStatButton.Name = "btnThongKeExcel";
+            this.CreateStatButton.Size = new System.Drawing.Size(201, 26);
+            this.CreateStatButton.TabIndex = 507;
+            this.CreateStatButton.Text = "Tạo thông tin thống kê, kiểm kê đất đai";
+            this.CreateStatButton.UseVisualStyleBackColor = true;
+            this.CreateStatButton.Click += new System.EventHandler(this.OnRecalculateClick);
+            // 
+            // btnThongKeDatDai
+            // 
+            this.HiddenStatButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.HiddenStatButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.HiddenStatButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.HiddenStatButton.Location = new System.Drawing.Point(15, 55);
+            this.HiddenStatButton.Name = "btnThongKeDatDai";
+            this.HiddenStatButton.Size = new System.Drawing.Size(28, 26);
+            this.HiddenStatButton.TabIndex = 497;
+            this.HiddenStatButton.Text = "Tạo thông tin thống kê, kiểm kê đất đai";
+            this.HiddenStatButton.UseVisualStyleBackColor = true;
+            this.HiddenStatButton.Visible = false;
+            this.HiddenStatButton.Click += new System.EventHandler(this.btnThongKeDatDai_Click);
+            // 
+            // optM2
+            // 
+            this.SquareMetersOption.AutoSize = true;
+            this.SquareMetersOption.Location = new System.Drawing.Point(40, 157);
+            this.SquareMetersOption.Name = "optM2";
+            this.SquareMetersOption.Size = new System.Drawing.Size(76, 17);
+            this.SquareMetersOption.TabIndex = 531;
+            this.SquareMetersOption.Text = "Đơn vị m2 ";
+            this.SquareMetersOption.UseVisualStyleBackColor = true;
+            // 
+            // optHa
+            // 
+            this.HectaresOption.AutoSize = true;
+            this.HectaresOption.Checked = true;
+            this.HectaresOption.Location = new System.Drawing.Point(195, 157);
+            this.HectaresOption.Name = "optHa";
+            this.HectaresOption.Size = new System.Drawing.Size(74, 17);
+            this.HectaresOption.TabIndex = 530;
+            this.HectaresOption.TabStop = true;
+            this.HectaresOption.Text = "Đơn vị ha ";
+            this.HectaresOption.UseVisualStyleBackColor = true;
+            // 
+            // frmThongKeDatDai
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(461, 338);
+            this.Controls.Add(this.SquareMetersOption);
+            this.Controls.Add(this.HectaresOption);
+            this.Controls.Add(this.WrongPurposeLabel);
+            this.Controls.Add(this.TotalAreaLabel);
+            this.Controls.Add(this.ButtonPanel);
+            this.Controls.Add(this.RoundAreaLabel);
+            this.Controls.Add(this.RoundAreaCheck);
+            this.Controls.Add(this.HeaderPanel);
+            this.Controls.Add(this.Progress);
+            this.Controls.Add(this.TitleLabel);
+            this.MaximizeBox = false;
+            this.Name = "frmThongKeDatDai";
+            this.Text = "Thống kê, kiểm kê đất đai";
+            this.ButtonPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// Shows the commune title for cadastral-map statistics. The address and name fields are read
+    /// once, when the form is built.
+    /// </summary>
+    public class frmThongKeDatDat55 : System.Windows.Forms.Form
+    {
+        private ProcessData  processData;
+        private System.Data.OleDb.OleDbCommand oComm;
+        private string tenbanghc = "";
+        private string commune = "";
+        private string tendialy = "";
+        private string district = "";
+        private string province = "";
+        private string tendvdd = "";
+        private string administrativeLevel = "";
+        private string shld = "";
+
+        private Data.LandRecordQueries oGB;
+        private int columnIndex = 0;
+        private System.Data.DataTable currentTable;
+        private Data.FontConverter oLaq;
+        private System.Windows.Forms.Panel HeaderPanel;
+        private System.Windows.Forms.ProgressBar Progress;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel ButtonPanel;
+        private System.Windows.Forms.Label TitleLabel;
+        private MyXPButton btnThongKeDatDaiBDDC;
+        private int stepCounter = 0;
+        private string strkt = null;
+
+        private System.ComponentModel.IContainer ComponentContainer = null;
+
+        /// <summary>
+        /// The connection is opened before the name lookups and closed after them, so it is open
+        /// only while this constructor runs.
+        /// </summary>
+        public frmThongKeDatDat55()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+            processData = new ProcessData();
+            oComm = new System.Data.OleDb.OleDbCommand();
+            oGB = new Data.LandRecordQueries();
+            oLaq = new Data.FontConverter();
+
+            //Thanh trang thai:
+            this.Progress.Minimum = 0;
+            // With a maximum of 100 and a step of 1, the bar takes 100 steps to fill.
+            this.Progress.Maximum = 100;
+            this.Progress.Step = 1;
+            //An thanh trang thai
+            this.Progress.Visible = false;
+
+            //Mo ket noi den Co so du lieu
+            processData.OpenConnect();
+
+            TitleLabel.Text = oGB.GetFullAddressWithTitles(processData.oConnect);
+            strkt = TitleLabel.Text;
+            shld = oGB.GetFormattedAddress(processData.oConnect);
+            tenbanghc = oGB.GetCommuneNameEscaped(processData.oConnect);
+            // Commune, district and province names are converted to Unicode before they are kept.
+            // The values in tenbanghc and tendvdd are kept as returned.
+            commune = oLaq.ConvertToUnicode(oGB.GetCommuneName(processData.oConnect));
+            tendialy = oGB.GetAdminUnitTitleShort(processData.oConnect);
+            district = oLaq.ConvertToUnicode(oGB.GetDistrictName(processData.oConnect));
+            province = oLaq.ConvertToUnicode(oGB.GetProvinceName(processData.oConnect));
+            tendvdd = oGB.GetProvinceName(processData.oConnect);
+            administrativeLevel = oGB.GetAdminLevelId(processData.oConnect);
+            processData.oConnect.Close();
+        }
+
+        private void btnThongKeDatDaiBDDC_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (ComponentContainer != null)
+                {
+                    ComponentContainer.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.HeaderPanel = new System.Windows.Forms.Panel();
+            this.Progress = new System.Windows.Forms.ProgressBar();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.ButtonPanel = new System.Windows.Forms.Panel();
+            this.TitleLabel = new System.Windows.Forms.Label();
+            this.btnThongKeDatDaiBDDC = new LIS.Components.MyXPButton();
+            this.HeaderPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.HeaderPanel.Controls.Add(this.Progress);
+            this.HeaderPanel.Controls.Add(this.panel2);
+            this.HeaderPanel.Controls.Add(this.ButtonPanel);
+            this.HeaderPanel.Controls.Add(this.TitleLabel);
+            this.HeaderPanel.Controls.Add(this.btnThongKeDatDaiBDDC);
+            this.HeaderPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.HeaderPanel.Location = new System.Drawing.Point(0, 0);
+            this.HeaderPanel.Name = "panel1";
+            this.HeaderPanel.Size = new System.Drawing.Size(383, 261);
+            this.HeaderPanel.TabIndex = 0;
+            // 
+            // prbar
+            // 
+            this.Progress.Location = new System.Drawing.Point(-1, 234);
+            this.Progress.Name = "prbar";
+            this.Progress.Size = new System.Drawing.Size(386, 18);
+            this.Progress.Step = 1;
+            this.Progress.TabIndex = 522;
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.SteelBlue;
+            this.panel2.Location = new System.Drawing.Point(-1, 253);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(386, 8);
+            this.panel2.TabIndex = 521;
+            // 
+            // panel3
+            // 
+            this.ButtonPanel.BackColor = System.Drawing.Color.SteelBlue;
+            this.ButtonPanel.Location = new System.Drawing.Point(-2, 46);
+            this.ButtonPanel.Name = "panel3";
+            this.ButtonPanel.Size = new System.Drawing.Size(386, 8);
+            this.ButtonPanel.TabIndex = 520;
+            // 
+            // lblTieuDe
+            // 
+            this.TitleLabel.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TitleLabel.ForeColor = System.Drawing.Color.SteelBlue;
+            this.TitleLabel.Location = new System.Drawing.Point(2, -1);
+            this.TitleLabel.Name = "lblTieuDe";
+            this.TitleLabel.Size = new System.Drawing.Size(382, 46);
+            this.TitleLabel.TabIndex = 519;
+            this.TitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnThongKeDatDaiBDDC
+            // 
+            this.btnThongKeDatDaiBDDC.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnThongKeDatDaiBDDC.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnThongKeDatDaiBDDC.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnThongKeDatDaiBDDC.Location = new System.Drawing.Point(12, 165);
+            this.btnThongKeDatDaiBDDC.Name = "btnThongKeDatDaiBDDC";
+            this.btnThongKeDatDaiBDDC.Size = new System.Drawing.Size(359, 40);
+            this.btnThongKeDatDaiBDDC.TabIndex = 518;
+            this.btnThongKeDatDaiBDDC.Text = "Thống kê đất đai theo hiện trạng đo đạc và thành lập bản đồ địa chính (Theo Phụ lụ" +
+                "c 15, Thông tư 55/2013)";
+            this.btnThongKeDatDaiBDDC.UseVisualStyleBackColor = true;
+            this.btnThongKeDatDaiBDDC.Click += new System.EventHandler(this.btnThongKeDatDaiBDDC_Click);
+            // 
+            // frmThongKeDatDat55
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(383, 261);
+            this.Controls.Add(this.HeaderPanel);
+            this.Name = "frmThongKeDatDat55";
+            this.Text = "Thống kê đất đai (Phụ lục 15-TT55)";
+            this.HeaderPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
