@@ -3,11 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using LIS.Controls;
-using LIS.Forms;
 using LIS.Components;
-using LIS.Functions;
-using LIS.Class;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using System.Drawing.Imaging;
 using System.Net.Mail;

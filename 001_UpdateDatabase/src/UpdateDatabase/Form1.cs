@@ -98,10 +98,39 @@ namespace  UpdateDatabase
             updateLoaiNghiaVuTaiChinh();
             updateNghiaVuTaiChinh();
             altTable();
+            if (chkPhapLy.Checked)
+            {
+                updateDienTichPhapLy();
+            }
      
             // The bar is reset to 0 before the confirmation is shown.
             prbar.Value = 0;
             MessageBox.Show("Chao mung ban da den voi phan mem MELLAZA.\n Da cap nhat lai co so du lieu cua phan mem. \n", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        /// <summary>
+        /// Converts the text of every table from TCVN3 to Unicode, one cUnicode* step a table.
+        /// </summary>
+        private void btnConvertFont_Click(object sender, System.EventArgs e) {
+            prbar.Value = 0;
+            cUnicodeTinh();
+            cUnicodeHuyen();
+            cUnicodeXa();
+            cUnicodeDiaDanh();
+            cUnicodeDiaDanh2();
+            cUnicodeChuSD();
+            cUnicodeThuaDat();
+            cUnicodeLoaiDat();
+            cUnicodeNguonGoc();
+            cUnicodeLoaiDon();
+            cUnicodeLoaiGCN();
+            cUnicodeLoaiHinhThucSoHuu();
+            cUnicodeLoaiKetCau();
+            cUnicodeLoaiNha();
+            cUnicodeLoaiQuyetDinh();
+            cUnicodeDanToc();
+            cUnicodeCapHanhChinh();
+            prbar.Value = 0;
+            MessageBox.Show("Da chuyen du lieu sang Unicode.", LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         private void CapNhatDTSD() {
             str = "ALTER TABLE DTSD  add SapXep int Null";
