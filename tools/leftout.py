@@ -1,8 +1,9 @@
 #!/usr/bin/env python3
 """Recomputes 002_LIS/LeftOut.props: the files of 002_LIS/src that do not compile yet.
 
-Starts from an empty list, builds LIS, leaves out every file the compiler reports an error in,
-and repeats until LIS builds. Run from the repository root: python3 tools/leftout.py
+Starts from the entries that carry a Reason (files that stay out for good), builds LIS, leaves
+out every file the compiler reports an error in, and repeats until LIS builds.
+Run from the repository root: python3 tools/leftout.py
 """
 import os, re, subprocess, sys
 
@@ -11,13 +12,16 @@ props = os.path.join(root, "002_LIS", "LeftOut.props")
 src = os.path.join(root, "002_LIS", "src") + os.sep
 err = re.compile(r"^(.*?)\(\d+,\d+\): error ", re.M)
 
+keep = dict(re.findall(r'<LeftOut Include="([^"]+)" Reason="([^"]*)" />', open(props).read()))
+
 def write(files):
-    items = "".join(f'    <LeftOut Include="{f}" />\n' for f in sorted(files))
+    items = "".join(f'    <LeftOut Include="{f}" Reason="{keep[f]}" />\n' if f in keep else
+                    f'    <LeftOut Include="{f}" />\n' for f in sorted(files))
     with open(props, "w") as fh:
         fh.write("<Project>\n  <!-- Files of 002_LIS/src that stay out of the build for now (tools/leftout.py"
                  " writes this list); README.md says why. -->\n  <ItemGroup>\n" + items + "  </ItemGroup>\n</Project>\n")
 
-out = set()
+out = set(keep)
 write(out)
 for _ in range(40):
     r = subprocess.run(["dotnet", "build", os.path.join(root, "002_LIS", "LIS.csproj"), "-v", "q", "-nologo"],
