@@ -267,8 +267,8 @@ namespace LIS
             if (prd.oDataSet.Tables.Count > 0)
             {
                 lvwHuyen.Items.Clear();
-                LIS.Components.LoadListView d = new LIS.Components.LoadListView();
-                d.ListViewBin(lvwHuyen, prd.oDataSet.Tables[0]);
+                Data.ListViewLoader d = new Data.ListViewLoader();
+                d.FillListView(lvwHuyen, prd.oDataSet.Tables[0]);
                 // Indexing an empty list throws. The catch swallows it, so a province with no
                 // districts keeps the previously selected district.
                 try

@@ -1,0 +1,165 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using LIS.Components;
+
+namespace LIS
+{
+    /// <summary>
+    /// Danh mục loại Giấy chứng nhận (bảng LoaiGiayCN): MSLoaiGCN, LoaiGCN, tên TenLoaiGCN và thứ tự
+    /// ThuTu.
+    /// Sửa, thêm dòng mới (dòng trống cuối lưới) và xoá dòng (phím Delete) trong lưới; nút "Cập nhật
+    /// thông tin" ghi các thay đổi, như frmLoaiNha.
+    /// </summary>
+	public class frmLoaiGiayCN : Form
+	{
+        private Label label2;
+        private MyXPButton btnCancel;
+        private MyXPButton btnUpdate;
+        private DataGridView dgvDTSD;
+        private IContainer components = null;
+
+        private ProcessData DatabaseHelper;
+        private string sSQL;
+
+        public frmLoaiGiayCN()
+		{
+			// Must run before LoadFormData, which binds to and configures dgvDTSD.
+			InitializeComponent();
+
+            sSQL = "Select * From LoaiGiayCN order by ThuTu ";
+			DatabaseHelper = new ProcessData();
+            LoadFormData();
+        }
+
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            // With no edits nothing is written and no message is shown.
+            if (DatabaseHelper.oDataSet.HasChanges())
+            {
+                DatabaseHelper.UpdateDB(DatabaseHelper.oDataSet, "NGSD", sSQL);
+                MessageBox.Show("Cập nhật dữ liệu thành công",
+                        GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                LoadFormData();
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            LoadFormData();
+        }
+        private void LoadFormData()
+        {
+            DatabaseHelper.ConnectDB(sSQL);
+            // The name "NGSD" is what UpdateDB uses to find the table to save.
+            DatabaseHelper.oDataSet.Tables[0].TableName = "NGSD";
+            dgvDTSD.DataSource = DatabaseHelper.oDataSet.Tables["NGSD"];
+            // Tinh chinh do rong cot
+            dgvDTSD.Columns["MSLoaiGCN"].HeaderText = "MS";
+            dgvDTSD.Columns["MSLoaiGCN"].Width = 35;
+            dgvDTSD.Columns["LoaiGCN"].HeaderText = "Loại";
+            dgvDTSD.Columns["LoaiGCN"].Width = 120;
+            dgvDTSD.Columns["TenLoaiGCN"].HeaderText = "Tên loại Giấy chứng nhận";
+            dgvDTSD.Columns["TenLoaiGCN"].Width = 269;
+            dgvDTSD.Columns["ThuTu"].HeaderText = "Thứ tự";
+            dgvDTSD.Columns["ThuTu"].Width = 50;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
+            this.label2 = new Label();
+            this.btnCancel = new MyXPButton();
+            this.btnUpdate = new MyXPButton();
+            this.dgvDTSD = new DataGridView();
+            ((ISupportInitialize)this.dgvDTSD).BeginInit();
+            this.SuspendLayout();
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new Font("Times New Roman", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.label2.ForeColor = SystemColors.HotTrack;
+            this.label2.Location = new Point(142, 9);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(71, 15);
+            this.label2.TabIndex = 52;
+            this.label2.Text = "LOẠI  GIẤY  CHỨNG  NHẬN";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.AdjustImageLocation = new Point(0, 0);
+            this.btnCancel.BtnShape = emunType.BtnShape.Rectangle;
+            this.btnCancel.BtnStyle = emunType.XPStyle.Default;
+            this.btnCancel.Location = new Point(476, 285);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(67, 26);
+            this.btnCancel.TabIndex = 51;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            // 
+            // btnUpdate
+            // 
+            this.btnUpdate.AdjustImageLocation = new Point(0, 0);
+            this.btnUpdate.BtnShape = emunType.BtnShape.Rectangle;
+            this.btnUpdate.BtnStyle = emunType.XPStyle.Default;
+            this.btnUpdate.Location = new Point(315, 285);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new Size(145, 26);
+            this.btnUpdate.TabIndex = 50;
+            this.btnUpdate.Text = "Cập nhật thông tin";
+            this.btnUpdate.UseVisualStyleBackColor = true;
+            this.btnUpdate.Click += new EventHandler(this.btnUpdate_Click);
+            // 
+            // dgvDTSD
+            // 
+            this.dgvDTSD.BackgroundColor = SystemColors.HighlightText;
+            this.dgvDTSD.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvDTSD.Location = new Point(9, 38);
+            this.dgvDTSD.MultiSelect = false;
+            this.dgvDTSD.Name = "dgvDTSD";
+            dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = SystemColors.Control;
+            dataGridViewCellStyle1.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
+            this.dgvDTSD.RowHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            dataGridViewCellStyle2.Font = new Font(".VnTime", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.dgvDTSD.RowsDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvDTSD.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvDTSD.Size = new Size(534, 240);
+            this.dgvDTSD.TabIndex = 49;
+            // 
+            // frmLoaiGiayCN
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(552, 314);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnUpdate);
+            this.Controls.Add(this.dgvDTSD);
+            this.MaximizeBox = false;
+            this.Name = "frmLoaiGiayCN";
+            this.Text = "Loại Giấy chứng nhận";
+            ((ISupportInitialize)this.dgvDTSD).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+    }
+}

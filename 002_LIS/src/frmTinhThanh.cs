@@ -1,0 +1,320 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using LIS.Components;
+using Data;
+namespace LIS
+{
+    /// <summary>
+    /// Danh mục tỉnh, thành phố (bảng Tinh: Ma_Tinh, Ten_Tinh): thêm mới, sửa tên và xoá, theo cách
+    /// của frmHuyen.
+    /// </summary>
+    public class frmTinhThanh : Form
+    {
+        ProcessData cnnDuLieu;
+        string sMa_Tinh;
+        private ListView lvwTinh;
+        private ColumnHeader columnHeader1;
+        private ColumnHeader columnHeader2;
+        private Panel panel3;
+        private Label lblTieuDe;
+        private bool Them_Moi = true;
+        private System.ComponentModel.IContainer components = null;
+        GroupBox groupBox1;
+        TextBox txtMaTinh;
+        Label label3;
+        TextBox txtTenTinh;
+        Label label72;
+        MyXPButton btnAdd;
+        MyXPButton cmdXoa;
+        MyXPButton btnLuu;
+        public frmTinhThanh()
+        {
+            InitializeComponent();
+            cnnDuLieu = new ProcessData();
+            Display_Data();
+        }
+        /// <summary>
+        /// Chạy một câu lệnh với các giá trị truyền theo thứ tự dấu ?; trả về false khi Jet báo lỗi.
+        /// </summary>
+        private bool DoSQL(string sql, params object[] values)
+        {
+            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
+            {
+                cnn.Open();
+                OleDbCommand cmd = new OleDbCommand(sql, cnn);
+                foreach (object v in values)
+                    cmd.Parameters.AddWithValue("?", v);
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                    return true;
+                }
+                catch (OleDbException)
+                {
+                    return false;
+                }
+                finally
+                {
+                    cmd.Dispose();
+                    cnn.Close();
+                }
+            }
+        }
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            // False switches the next save to insert mode.
+            Them_Moi = false;
+            txtTenTinh.Text = "";
+            txtMaTinh.Text = "";
+        }
+
+        private void btnLuu_Click(object sender, EventArgs e)
+        {
+            if (Them_Moi == true)
+            {
+                // Edit mode renames the province last picked in the list.
+                DoSQL("Update Tinh set Ten_Tinh = ? Where Ma_Tinh = ?", txtTenTinh.Text, Convert.ToString(sMa_Tinh));
+                MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
+            }
+            else  // Them moi
+            {
+                if (txtTenTinh.Text != string.Empty && txtMaTinh.Text != string.Empty)
+                {
+                    if (DoSQL("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", txtMaTinh.Text, txtTenTinh.Text))
+                        MessageBox.Show("Đã thêm tỉnh (thành phố) mới này !", GlobalDefining.messCaption);
+                    else
+                        MessageBox.Show("Mã số tỉnh (thành phố) này đã có !", GlobalDefining.messCaption);
+                    Them_Moi = true;
+                }
+                else
+                {
+                    MessageBox.Show("Vui lòng nhập tên, mã số tỉnh (thành phố) mới này !", GlobalDefining.messCaption);
+                }
+            }
+            Display_Data();
+        }
+        private void Display_Data()
+        {
+            cnnDuLieu.ConnectDB("Select Ma_Tinh, Ten_Tinh From Tinh order by Ma_Tinh");
+            lvwTinh.Items.Clear();
+            ListViewLoader pro = new ListViewLoader();
+            pro.FillListView(lvwTinh, cnnDuLieu.oDataSet.Tables[0]);
+        }
+        private void cmdXoa_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Bạn muốn xoá tỉnh (thành phố) này không? ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes)
+            {
+                if (DoSQL("Delete from Tinh Where Ma_Tinh = ?", Convert.ToString(sMa_Tinh)))
+                {
+                    MessageBox.Show("Đã xoá tỉnh (thành phố) này!", GlobalDefining.messCaption);
+                    Display_Data();
+                }
+                else
+                {
+                    MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
+                }
+            }
+        }
+
+        private void lvwTinh_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lvwTinh.SelectedItems.Count > 0)
+            {
+                sMa_Tinh = lvwTinh.Items[lvwTinh.SelectedIndices[0]].Text;
+                txtMaTinh.Text = sMa_Tinh;
+                txtTenTinh.Text = lvwTinh.Items[lvwTinh.SelectedIndices[0]].SubItems[1].Text;
+                Them_Moi = true;
+            }
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lvwTinh = new System.Windows.Forms.ListView();
+            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.lblTieuDe = new System.Windows.Forms.Label();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.btnAdd = new LIS.Components.MyXPButton();
+            this.cmdXoa = new LIS.Components.MyXPButton();
+            this.btnLuu = new LIS.Components.MyXPButton();
+            this.txtMaTinh = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtTenTinh = new System.Windows.Forms.TextBox();
+            this.label72 = new System.Windows.Forms.Label();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lvwTinh
+            // 
+            this.lvwTinh.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader1,
+            this.columnHeader2});
+            this.lvwTinh.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lvwTinh.FullRowSelect = true;
+            this.lvwTinh.GridLines = true;
+            this.lvwTinh.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
+            this.lvwTinh.HideSelection = false;
+            this.lvwTinh.Location = new System.Drawing.Point(1, 56);
+            this.lvwTinh.MultiSelect = false;
+            this.lvwTinh.Name = "lvwTinh";
+            this.lvwTinh.Size = new System.Drawing.Size(178, 301);
+            this.lvwTinh.TabIndex = 0;
+            this.lvwTinh.UseCompatibleStateImageBehavior = false;
+            this.lvwTinh.View = System.Windows.Forms.View.Details;
+            this.lvwTinh.SelectedIndexChanged += new System.EventHandler(this.lvwTinh_SelectedIndexChanged);
+            // 
+            // columnHeader1
+            // 
+            this.columnHeader1.Text = "";
+            this.columnHeader1.Width = 38;
+            // 
+            // columnHeader2
+            // 
+            this.columnHeader2.Text = "";
+            this.columnHeader2.Width = 120;
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.SteelBlue;
+            this.panel3.Location = new System.Drawing.Point(-3, 42);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(551, 8);
+            this.panel3.TabIndex = 490;
+            // 
+            // lblTieuDe
+            // 
+            this.lblTieuDe.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTieuDe.ForeColor = System.Drawing.Color.SteelBlue;
+            this.lblTieuDe.Location = new System.Drawing.Point(-3, 1);
+            this.lblTieuDe.Name = "lblTieuDe";
+            this.lblTieuDe.Size = new System.Drawing.Size(551, 38);
+            this.lblTieuDe.TabIndex = 489;
+            this.lblTieuDe.Text = "TỈNH,     THÀNH PHỐ";
+            this.lblTieuDe.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.btnAdd);
+            this.groupBox1.Controls.Add(this.cmdXoa);
+            this.groupBox1.Controls.Add(this.btnLuu);
+            this.groupBox1.Controls.Add(this.txtMaTinh);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.txtTenTinh);
+            this.groupBox1.Controls.Add(this.label72);
+            this.groupBox1.Location = new System.Drawing.Point(185, 50);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(363, 307);
+            this.groupBox1.TabIndex = 1;
+            this.groupBox1.TabStop = false;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnAdd.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnAdd.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnAdd.Location = new System.Drawing.Point(98, 259);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(65, 26);
+            this.btnAdd.TabIndex = 2;
+            this.btnAdd.Text = "Thêm mới";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // cmdXoa
+            // 
+            this.cmdXoa.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.cmdXoa.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.cmdXoa.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.cmdXoa.ForeColor = System.Drawing.Color.Red;
+            this.cmdXoa.Location = new System.Drawing.Point(274, 259);
+            this.cmdXoa.Name = "cmdXoa";
+            this.cmdXoa.Size = new System.Drawing.Size(67, 26);
+            this.cmdXoa.TabIndex = 4;
+            this.cmdXoa.Text = "Xóa ";
+            this.cmdXoa.UseVisualStyleBackColor = true;
+            this.cmdXoa.Click += new System.EventHandler(this.cmdXoa_Click);
+            // 
+            // btnLuu
+            // 
+            this.btnLuu.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnLuu.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnLuu.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnLuu.Location = new System.Drawing.Point(186, 259);
+            this.btnLuu.Name = "btnLuu";
+            this.btnLuu.Size = new System.Drawing.Size(65, 26);
+            this.btnLuu.TabIndex = 3;
+            this.btnLuu.Text = "Lưu";
+            this.btnLuu.UseVisualStyleBackColor = true;
+            this.btnLuu.Click += new System.EventHandler(this.btnLuu_Click);
+            // 
+            // txtMaTinh
+            // 
+            this.txtMaTinh.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtMaTinh.Location = new System.Drawing.Point(254, 50);
+            this.txtMaTinh.Name = "txtMaTinh";
+            this.txtMaTinh.Size = new System.Drawing.Size(100, 22);
+            this.txtMaTinh.TabIndex = 0;
+            // 
+            // label3
+            // 
+            this.label3.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Location = new System.Drawing.Point(4, 53);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(237, 23);
+            this.label3.TabIndex = 507;
+            this.label3.Text = "Mã số tỉnh (thành phố)";
+            // 
+            // txtTenTinh
+            // 
+            this.txtTenTinh.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTenTinh.Location = new System.Drawing.Point(199, 89);
+            this.txtTenTinh.Name = "txtTenTinh";
+            this.txtTenTinh.Size = new System.Drawing.Size(155, 22);
+            this.txtTenTinh.TabIndex = 1;
+            // 
+            // label72
+            // 
+            this.label72.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label72.Location = new System.Drawing.Point(4, 91);
+            this.label72.Name = "label72";
+            this.label72.Size = new System.Drawing.Size(225, 23);
+            this.label72.TabIndex = 503;
+            this.label72.Text = "Tên tỉnh (thành phố)";
+            // 
+            // frmTinhThanh
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(550, 363);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.lvwTinh);
+            this.Controls.Add(this.panel3);
+            this.Controls.Add(this.lblTieuDe);
+            this.MaximizeBox = false;
+            this.Name = "frmTinhThanh";
+            this.Text = "Tỉnh, thành phố";
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}
