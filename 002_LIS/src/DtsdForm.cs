@@ -56,12 +56,14 @@ namespace LIS
             // receives, so the first table is renamed on every load.
             this._db.oDataSet.Tables[0].TableName = "DTSD";
             this.dgvDTSD.DataSource = this._db.oDataSet.Tables["DTSD"];
-            this.dgvDTSD.Columns["MA_DTSD"].HeaderText = " Mã số";
-            this.dgvDTSD.Columns["MA_DTSD"].Width = 80;
-            this.dgvDTSD.Columns["Viettat"].HeaderText = " Ký hiệu ";
-            this.dgvDTSD.Columns["Viettat"].Width = 80;
-            this.dgvDTSD.Columns["Ten_DTSD"].HeaderText = "Tên đối tượng";
-            this.dgvDTSD.Columns["Ten_DTSD"].Width = 0x152;
+            // Mono looks grid columns up by name with case, so these names follow the table's
+            // own spelling (Ma_DTSD, VietTat, TEN_DTSD).
+            this.dgvDTSD.Columns["Ma_DTSD"].HeaderText = " Mã số";
+            this.dgvDTSD.Columns["Ma_DTSD"].Width = 80;
+            this.dgvDTSD.Columns["VietTat"].HeaderText = " Ký hiệu ";
+            this.dgvDTSD.Columns["VietTat"].Width = 80;
+            this.dgvDTSD.Columns["TEN_DTSD"].HeaderText = "Tên đối tượng";
+            this.dgvDTSD.Columns["TEN_DTSD"].Width = 0x152;
         }
 
         protected override void Dispose(bool disposing)

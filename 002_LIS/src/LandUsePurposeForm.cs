@@ -58,8 +58,8 @@ namespace LIS
             // Tinh chinh do rong cot
             dgvDTSD.Columns["MDSuDung"].HeaderText = "Mã";
             dgvDTSD.Columns["MDSuDung"].Width = 45;
-            dgvDTSD.Columns["TEN_LD"].HeaderText = "Mục đích sử dụng";
-            dgvDTSD.Columns["TEN_LD"].Width = 250;
+            dgvDTSD.Columns["Ten_LD"].HeaderText = "Mục đích sử dụng";
+            dgvDTSD.Columns["Ten_LD"].Width = 250;
             dgvDTSD.Columns["Ma_LD"].HeaderText = "Loại đất";
             dgvDTSD.Columns["Ma_LD"].Width = 60;
             dgvDTSD.Columns["MDSuDungGCN"].HeaderText = "Mã GCN";
