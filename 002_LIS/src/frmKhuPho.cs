@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using LIS.Components;
@@ -36,33 +35,6 @@ namespace LIS
                 lblTieuDe.Text = lblTieuDe.Text + " - " + GlobalDefining.TenXa;
             Display_Data();
         }
-        /// <summary>
-        /// Chạy một câu lệnh với các giá trị truyền theo thứ tự dấu ?; trả về false khi Jet báo lỗi.
-        /// </summary>
-        private bool DoSQL(string sql, params object[] values)
-        {
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cnn.Open();
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                try
-                {
-                    cmd.ExecuteNonQuery();
-                    return true;
-                }
-                catch (OleDbException)
-                {
-                    return false;
-                }
-                finally
-                {
-                    cmd.Dispose();
-                    cnn.Close();
-                }
-            }
-        }
         private void btnAdd_Click(object sender, EventArgs e)
         {
             // False switches the next save to insert mode.
@@ -76,7 +48,7 @@ namespace LIS
             if (Them_Moi == true)
             {
                 // Edit mode renames the province last picked in the list.
-                DoSQL("Update Dia_Danh set TEN_DD = ? Where Ma_Xa = ? and DD_ID = ?", txtTenKhuPho.Text, GlobalDefining.strMaXa, Convert.ToString(sMa_KhuPho));
+                ParameterQuery.Execute("Update Dia_Danh set TEN_DD = ? Where Ma_Xa = ? and DD_ID = ?", txtTenKhuPho.Text, GlobalDefining.strMaXa, Convert.ToString(sMa_KhuPho));
                 MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
             }
             else  // Them moi
@@ -87,10 +59,15 @@ namespace LIS
                 }
                 else if (txtTenKhuPho.Text != string.Empty && txtMaKhuPho.Text != string.Empty)
                 {
-                    if (DoSQL("Insert into Dia_Danh(Ma_Xa, DD_ID, TEN_DD) values (?, ?, ?)", GlobalDefining.strMaXa, txtMaKhuPho.Text, txtTenKhuPho.Text))
+                    try
+                    {
+                        ParameterQuery.Execute("Insert into Dia_Danh(Ma_Xa, DD_ID, TEN_DD) values (?, ?, ?)", GlobalDefining.strMaXa, txtMaKhuPho.Text, txtTenKhuPho.Text);
                         MessageBox.Show("Đã thêm khu phố (thôn, ấp) mới này !", GlobalDefining.messCaption);
-                    else
+                    }
+                    catch (OleDbException)
+                    {
                         MessageBox.Show("Mã số khu phố (thôn, ấp) này đã có !", GlobalDefining.messCaption);
+                    }
                     Them_Moi = true;
                 }
                 else
@@ -103,27 +80,20 @@ namespace LIS
         private void Display_Data()
         {
             lvwKhuPho.Items.Clear();
-            DataSet ds = new DataSet();
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                OleDbCommand cmd = new OleDbCommand("Select DD_ID, TEN_DD From Dia_Danh Where Ma_Xa = ? order by TEN_DD", cnn);
-                cmd.Parameters.AddWithValue("?", GlobalDefining.strMaXa);
-                new OleDbDataAdapter(cmd).Fill(ds);
-                cmd.Dispose();
-            }
             ListViewLoader pro = new ListViewLoader();
-            pro.FillListView(lvwKhuPho, ds.Tables[0]);
+            pro.FillListView(lvwKhuPho, ParameterQuery.Fill("Select DD_ID, TEN_DD From Dia_Danh Where Ma_Xa = ? order by TEN_DD", GlobalDefining.strMaXa).Tables[0]);
         }
         private void cmdXoa_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Bạn muốn xoá khu phố (thôn, ấp) này không? ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes)
             {
-                if (DoSQL("Delete from Dia_Danh Where Ma_Xa = ? and DD_ID = ?", GlobalDefining.strMaXa, Convert.ToString(sMa_KhuPho)))
+                try
                 {
+                    ParameterQuery.Execute("Delete from Dia_Danh Where Ma_Xa = ? and DD_ID = ?", GlobalDefining.strMaXa, Convert.ToString(sMa_KhuPho));
                     MessageBox.Show("Đã xoá khu phố (thôn, ấp) này!", GlobalDefining.messCaption);
                     Display_Data();
                 }
-                else
+                catch (OleDbException)
                 {
                     MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
                 }

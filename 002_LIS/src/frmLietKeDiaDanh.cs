@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.OleDb;
 using System.Windows.Forms;
 using LIS.Components;
 using Data;
@@ -44,17 +42,8 @@ namespace LIS
         private void FillList(ListView lvw, string sql, params object[] values)
         {
             lvw.Items.Clear();
-            DataSet ds = new DataSet();
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                new OleDbDataAdapter(cmd).Fill(ds);
-                cmd.Dispose();
-            }
             ListViewLoader pro = new ListViewLoader();
-            pro.FillListView(lvw, ds.Tables[0]);
+            pro.FillListView(lvw, ParameterQuery.Fill(sql, values).Tables[0]);
         }
         private void Display_DiaDanh()
         {

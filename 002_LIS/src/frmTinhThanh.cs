@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using LIS.Components;
@@ -12,7 +11,6 @@ namespace LIS
     /// </summary>
     public class frmTinhThanh : Form
     {
-        ProcessData cnnDuLieu;
         string sMa_Tinh;
         private ListView lvwTinh;
         private ColumnHeader columnHeader1;
@@ -32,35 +30,7 @@ namespace LIS
         public frmTinhThanh()
         {
             InitializeComponent();
-            cnnDuLieu = new ProcessData();
             Display_Data();
-        }
-        /// <summary>
-        /// Chạy một câu lệnh với các giá trị truyền theo thứ tự dấu ?; trả về false khi Jet báo lỗi.
-        /// </summary>
-        private bool DoSQL(string sql, params object[] values)
-        {
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cnn.Open();
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                try
-                {
-                    cmd.ExecuteNonQuery();
-                    return true;
-                }
-                catch (OleDbException)
-                {
-                    return false;
-                }
-                finally
-                {
-                    cmd.Dispose();
-                    cnn.Close();
-                }
-            }
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
@@ -75,17 +45,22 @@ namespace LIS
             if (Them_Moi == true)
             {
                 // Edit mode renames the province last picked in the list.
-                DoSQL("Update Tinh set Ten_Tinh = ? Where Ma_Tinh = ?", txtTenTinh.Text, Convert.ToString(sMa_Tinh));
+                ParameterQuery.Execute("Update Tinh set Ten_Tinh = ? Where Ma_Tinh = ?", txtTenTinh.Text, Convert.ToString(sMa_Tinh));
                 MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
             }
             else  // Them moi
             {
                 if (txtTenTinh.Text != string.Empty && txtMaTinh.Text != string.Empty)
                 {
-                    if (DoSQL("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", txtMaTinh.Text, txtTenTinh.Text))
+                    try
+                    {
+                        ParameterQuery.Execute("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", txtMaTinh.Text, txtTenTinh.Text);
                         MessageBox.Show("Đã thêm tỉnh (thành phố) mới này !", GlobalDefining.messCaption);
-                    else
+                    }
+                    catch (OleDbException)
+                    {
                         MessageBox.Show("Mã số tỉnh (thành phố) này đã có !", GlobalDefining.messCaption);
+                    }
                     Them_Moi = true;
                 }
                 else
@@ -97,21 +72,21 @@ namespace LIS
         }
         private void Display_Data()
         {
-            cnnDuLieu.ConnectDB("Select Ma_Tinh, Ten_Tinh From Tinh order by Ma_Tinh");
             lvwTinh.Items.Clear();
             ListViewLoader pro = new ListViewLoader();
-            pro.FillListView(lvwTinh, cnnDuLieu.oDataSet.Tables[0]);
+            pro.FillListView(lvwTinh, ParameterQuery.Fill("Select Ma_Tinh, Ten_Tinh From Tinh order by Ma_Tinh").Tables[0]);
         }
         private void cmdXoa_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Bạn muốn xoá tỉnh (thành phố) này không? ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes)
             {
-                if (DoSQL("Delete from Tinh Where Ma_Tinh = ?", Convert.ToString(sMa_Tinh)))
+                try
                 {
+                    ParameterQuery.Execute("Delete from Tinh Where Ma_Tinh = ?", Convert.ToString(sMa_Tinh));
                     MessageBox.Show("Đã xoá tỉnh (thành phố) này!", GlobalDefining.messCaption);
                     Display_Data();
                 }
-                else
+                catch (OleDbException)
                 {
                     MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
                 }

@@ -14,7 +14,6 @@ namespace LIS
     /// </summary>
     public class frmXa : Form
     {
-        ProcessData cnnDuLieu;
         string sMa_Xa;
         private ListView lvwXa;
         private ColumnHeader columnHeader1;
@@ -40,54 +39,9 @@ namespace LIS
         public frmXa()
         {
             InitializeComponent();
-            cnnDuLieu = new ProcessData();
             cboCapHC.SelectedIndex = 0;
-            cnnDuLieu.ConnectDB("Select Ma_Tinh, Ten_Tinh From Tinh order by Ma_Tinh");
             // Binding selects the first province, whose districts are then loaded.
-            cboTinh.DataSource = cnnDuLieu.oDataSet.Tables[0];
-        }
-        /// <summary>
-        /// Chạy một câu lệnh với các giá trị truyền theo thứ tự dấu ?; trả về false khi Jet báo lỗi.
-        /// </summary>
-        private bool DoSQL(string sql, params object[] values)
-        {
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cnn.Open();
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                try
-                {
-                    cmd.ExecuteNonQuery();
-                    return true;
-                }
-                catch (OleDbException)
-                {
-                    return false;
-                }
-                finally
-                {
-                    cmd.Dispose();
-                    cnn.Close();
-                }
-            }
-        }
-        /// <summary>
-        /// Đọc một bảng với các giá trị truyền theo thứ tự dấu ?.
-        /// </summary>
-        private DataTable GetTable(string sql, params object[] values)
-        {
-            DataSet ds = new DataSet();
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                new OleDbDataAdapter(cmd).Fill(ds);
-                cmd.Dispose();
-            }
-            return ds.Tables[0];
+            cboTinh.DataSource = ParameterQuery.Fill("Select Ma_Tinh, Ten_Tinh From Tinh order by Ma_Tinh").Tables[0];
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
@@ -103,18 +57,23 @@ namespace LIS
             if (Them_Moi == true)
             {
                 // Edit mode renames the commune last picked in the list.
-                DoSQL("Update Xa set Ten_Xa = ?, CapHanhChinhID = ? Where Ma_Xa = ?", txtTenXa.Text, capHC, Convert.ToString(sMa_Xa));
+                ParameterQuery.Execute("Update Xa set Ten_Xa = ?, CapHanhChinhID = ? Where Ma_Xa = ?", txtTenXa.Text, capHC, Convert.ToString(sMa_Xa));
                 MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
             }
             else  // Them moi
             {
                 if (txtTenXa.Text != string.Empty && txtMaXa.Text != string.Empty && cboHuyen.SelectedValue != null)
                 {
-                    if (DoSQL("Insert into Xa(Ma_Huyen, Ma_Xa, CapHanhChinhID, Ten_Xa) values (?, ?, ?, ?)",
-                        cboHuyen.SelectedValue.ToString(), txtMaXa.Text, capHC, txtTenXa.Text))
+                    try
+                    {
+                        ParameterQuery.Execute("Insert into Xa(Ma_Huyen, Ma_Xa, CapHanhChinhID, Ten_Xa) values (?, ?, ?, ?)",
+                            cboHuyen.SelectedValue.ToString(), txtMaXa.Text, capHC, txtTenXa.Text);
                         MessageBox.Show("Đã thêm phường (xã, thị trấn) mới này !", GlobalDefining.messCaption);
-                    else
+                    }
+                    catch (OleDbException)
+                    {
                         MessageBox.Show("Mã số phường (xã, thị trấn) này đã có !", GlobalDefining.messCaption);
+                    }
                     Them_Moi = true;
                 }
                 else
@@ -127,7 +86,7 @@ namespace LIS
         private void Display_Data()
         {
             lvwXa.Items.Clear();
-            DataTable dt = GetTable("Select Ma_Xa, Ten_Xa, CapHanhChinhID From Xa Where Ma_Huyen = ? order by Ma_Xa", Convert.ToString(cboHuyen.SelectedValue));
+            DataTable dt = ParameterQuery.Fill("Select Ma_Xa, Ten_Xa, CapHanhChinhID From Xa Where Ma_Huyen = ? order by Ma_Xa", Convert.ToString(cboHuyen.SelectedValue)).Tables[0];
             ListViewLoader pro = new ListViewLoader();
             pro.FillListView(lvwXa, dt);
         }
@@ -135,12 +94,13 @@ namespace LIS
         {
             if (MessageBox.Show("Bạn muốn xoá phường (xã, thị trấn) này không? ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Stop) == DialogResult.Yes)
             {
-                if (DoSQL("Delete from Xa Where Ma_Xa = ?", Convert.ToString(sMa_Xa)))
+                try
                 {
+                    ParameterQuery.Execute("Delete from Xa Where Ma_Xa = ?", Convert.ToString(sMa_Xa));
                     MessageBox.Show("Đã xoá phường (xã, thị trấn) này!", GlobalDefining.messCaption);
                     Display_Data();
                 }
-                else
+                catch (OleDbException)
                 {
                     MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
                 }
@@ -149,7 +109,7 @@ namespace LIS
         private void cboTinh_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Binding selects the first district of the province, which loads its communes.
-            cboHuyen.DataSource = GetTable("Select Ma_Huyen, Ten_Huyen From Huyen Where Ma_Tinh = ? order by Ma_Huyen", Convert.ToString(cboTinh.SelectedValue));
+            cboHuyen.DataSource = ParameterQuery.Fill("Select Ma_Huyen, Ten_Huyen From Huyen Where Ma_Tinh = ? order by Ma_Huyen", Convert.ToString(cboTinh.SelectedValue)).Tables[0];
             Display_Data();
         }
         private void cboHuyen_SelectedIndexChanged(object sender, EventArgs e)

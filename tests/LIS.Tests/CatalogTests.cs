@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,57 +13,12 @@ using Xunit;
 namespace LIS.Tests
 {
     /// <summary>
-    /// Works a screen as a user does: a fresh database, the form shown, text typed into its
-    /// controls, its buttons pressed, and the message boxes it raises answered and recorded.
+    /// Works a screen as a user does: the form shown (Mono's ListView keeps no selection without a
+    /// window), text typed into its controls, its buttons pressed, and each message box it raises
+    /// answered with the given button (Yes for the delete questions) and its text recorded.
     /// </summary>
     internal static class CatalogScreen
     {
-        /// <summary>
-        /// Points GlobalDefining.sConn at a fresh copy of Database\mellaza.mdb, found beside the
-        /// program or in the build folder above the test assembly.
-        /// </summary>
-        internal static string NewDatabase()
-        {
-            string template = null;
-            foreach (string dir in new[] { Application.StartupPath, AppDomain.CurrentDomain.BaseDirectory })
-                if (template == null && File.Exists(Path.Combine(dir, "Database", "mellaza.mdb")))
-                    template = Path.Combine(dir, "Database", "mellaza.mdb");
-            for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); template == null && d != null; d = d.Parent)
-                if (File.Exists(Path.Combine(d.FullName, "build", "Database", "mellaza.mdb")))
-                    template = Path.Combine(d.FullName, "build", "Database", "mellaza.mdb");
-            Assert.True(template != null, "Database/mellaza.mdb is not built");
-            string db = Path.Combine(Path.GetTempPath(), "lis-test-" + Guid.NewGuid().ToString("N") + ".mdb");
-            File.Copy(template, db);
-            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + db + "; ";
-            GlobalDefining.strMaXa = "";
-            return db;
-        }
-
-        internal static void Exec(string sql, params object[] values)
-        {
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                cnn.Open();
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        internal static DataTable Rows(string sql, params object[] values)
-        {
-            DataSet ds = new DataSet();
-            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                foreach (object v in values)
-                    cmd.Parameters.AddWithValue("?", v);
-                new OleDbDataAdapter(cmd).Fill(ds);
-            }
-            return ds.Tables[0];
-        }
-
         internal static T Open<T>(T form) where T : Form
         {
             form.Show();
@@ -135,30 +89,29 @@ namespace LIS.Tests
         /// </summary>
         internal static void SeedCommune()
         {
-            Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Hà Nội");
-            Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) values (?, ?, ?)", "01", "001", "Ba Đình");
-            Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", "001", "00001", "Phúc Xá", 2);
+            TestDatabase.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Hà Nội");
+            TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) values (?, ?, ?)", "01", "001", "Ba Đình");
+            TestDatabase.Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", "001", "00001", "Phúc Xá", 2);
         }
     }
 
-    [Collection("GlobalDefining")]
     public class CatalogTests
     {
         static int Count(string table, string where, params object[] values)
         {
-            return CatalogScreen.Rows("Select * From " + table + " Where " + where, values).Rows.Count;
+            return TestDatabase.Query("Select * From " + table + " Where " + where, values).Rows.Count;
         }
 
         static string Name(string sql, params object[] values)
         {
-            DataTable t = CatalogScreen.Rows(sql, values);
+            DataTable t = TestDatabase.Query(sql, values);
             return t.Rows.Count == 0 ? null : t.Rows[0][0].ToString();
         }
 
         [Fact]
         public void TinhThanh_adds_renames_and_deletes_a_province()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             using (frmTinhThanh frm = CatalogScreen.Open(new frmTinhThanh()))
             {
                 CatalogScreen.Press(frm, "btnAdd");
@@ -180,8 +133,8 @@ namespace LIS.Tests
         [Fact]
         public void Huyen_adds_renames_and_deletes_a_district_of_the_chosen_province()
         {
-            CatalogScreen.NewDatabase();
-            CatalogScreen.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Hà Nội");
+            TestDatabase.Create("");
+            TestDatabase.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Hà Nội");
             using (frmHuyen frm = CatalogScreen.Open(new frmHuyen()))
             {
                 CatalogScreen.Press(frm, "btnAdd");
@@ -203,9 +156,9 @@ namespace LIS.Tests
         [Fact]
         public void Xa_adds_edits_and_deletes_a_commune_of_the_chosen_district()
         {
-            CatalogScreen.NewDatabase();
-            CatalogScreen.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Hà Nội");
-            CatalogScreen.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) values (?, ?, ?)", "01", "001", "Ba Đình");
+            TestDatabase.Create("");
+            TestDatabase.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Hà Nội");
+            TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) values (?, ?, ?)", "01", "001", "Ba Đình");
             using (frmXa frm = CatalogScreen.Open(new frmXa()))
             {
                 CatalogScreen.Press(frm, "btnAdd");
@@ -213,7 +166,7 @@ namespace LIS.Tests
                 CatalogScreen.Type(frm, "txtTenXa", "Phúc Xá");
                 CatalogScreen.Control<ComboBox>(frm, "cboCapHC").SelectedIndex = 1;
                 CatalogScreen.Press(frm, "btnLuu");
-                DataTable t = CatalogScreen.Rows("Select Ma_Huyen, Ten_Xa, CapHanhChinhID From Xa Where Ma_Xa = ?", "00001");
+                DataTable t = TestDatabase.Query("Select Ma_Huyen, Ten_Xa, CapHanhChinhID From Xa Where Ma_Xa = ?", "00001");
                 Assert.Equal("001", t.Rows[0]["Ma_Huyen"].ToString());
                 Assert.Equal("Phúc Xá", t.Rows[0]["Ten_Xa"].ToString());
                 Assert.Equal("2", t.Rows[0]["CapHanhChinhID"].ToString());
@@ -231,7 +184,7 @@ namespace LIS.Tests
         [Fact]
         public void KhuPho_adds_renames_and_deletes_a_hamlet_of_the_picked_commune()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             GlobalDefining.strMaXa = "00001";
             using (frmKhuPho frm = CatalogScreen.Open(new frmKhuPho()))
             {
@@ -254,7 +207,7 @@ namespace LIS.Tests
         [Fact]
         public void Place_screens_refuse_a_new_row_without_a_code()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             GlobalDefining.strMaXa = "00001";
             var screens = new[]
@@ -266,7 +219,7 @@ namespace LIS.Tests
             };
             foreach (var s in screens)
             {
-                int before = CatalogScreen.Rows("Select * From " + s.Item3).Rows.Count;
+                int before = TestDatabase.Query("Select * From " + s.Item3).Rows.Count;
                 using (Form frm = CatalogScreen.Open(s.Item1))
                 {
                     CatalogScreen.Press(frm, "btnAdd");
@@ -274,7 +227,7 @@ namespace LIS.Tests
                     List<string> said = CatalogScreen.Press(frm, "btnLuu");
                     Assert.Contains(said, m => m.StartsWith("Vui lòng nhập tên, mã số"));
                 }
-                Assert.Equal(before, CatalogScreen.Rows("Select * From " + s.Item3).Rows.Count);
+                Assert.Equal(before, TestDatabase.Query("Select * From " + s.Item3).Rows.Count);
             }
         }
 
@@ -298,7 +251,7 @@ namespace LIS.Tests
         [InlineData(typeof(frmDonViKiemDinh), "CoQuanKiemDinh", "MSCoQuanKiemDinh", "TenCoQuanKiemDinh", false)]
         public void Catalog_grid_saves_added_edited_and_deleted_rows(Type screen, string table, string code, string name, bool deletes)
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             using (Form frm = CatalogScreen.Open((Form)Activator.CreateInstance(screen)))
             {
                 DataGridView grid = frm.Controls.OfType<DataGridView>().Single();
@@ -331,7 +284,7 @@ namespace LIS.Tests
         [Fact]
         public void BackUp_copies_the_database_to_the_chosen_file()
         {
-            string db = CatalogScreen.NewDatabase();
+            string db = TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             GlobalDefining.strMaXa = "00001";
             string copy = Path.Combine(Path.GetTempPath(), "lis-backup-" + Guid.NewGuid().ToString("N") + ".mdb");
@@ -347,13 +300,13 @@ namespace LIS.Tests
         [Fact]
         public void Xoa_deletes_the_picked_commune_data_only()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             foreach (string maXa in new[] { "00001", "00002" })
             {
-                CatalogScreen.Exec("Insert into CHUSD(Ma_CSD, Ma_Xa) values (?, ?)", "1", maXa);
-                CatalogScreen.Exec("Insert into THUADAT(Ma_CSD, Ma_Xa, SH_BD, Ma_Thua) values (?, ?, ?, ?)", "1", maXa, 1, 1);
-                CatalogScreen.Exec("Insert into Dia_Danh(Ma_Xa, DD_ID, TEN_DD) values (?, ?, ?)", maXa, 1, "Thôn 1");
+                TestDatabase.Exec("Insert into CHUSD(Ma_CSD, Ma_Xa) values (?, ?)", "1", maXa);
+                TestDatabase.Exec("Insert into THUADAT(Ma_CSD, Ma_Xa, SH_BD, Ma_Thua) values (?, ?, ?, ?)", "1", maXa, 1, 1);
+                TestDatabase.Exec("Insert into Dia_Danh(Ma_Xa, DD_ID, TEN_DD) values (?, ?, ?)", maXa, 1, "Thôn 1");
             }
             GlobalDefining.strMaXa = "00001";
             using (frmXoa frm = CatalogScreen.Open(new frmXoa()))
@@ -368,15 +321,15 @@ namespace LIS.Tests
         [Fact]
         public void SapXep_gives_each_owner_of_the_commune_the_codes_of_its_name()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             CatalogScreen.SeedCommune();
-            CatalogScreen.Exec("Insert into CHUSD(Ma_CSD, Ma_Xa, HO_CSD, TEN_CSD) values (?, ?, ?, ?)", "1", "00001", "Nguyễn Văn", "An");
-            CatalogScreen.Exec("Insert into CHUSD(Ma_CSD, Ma_Xa, HO_CSD, TEN_CSD) values (?, ?, ?, ?)", "2", "00001", "Trần Thị", "Bình");
+            TestDatabase.Exec("Insert into CHUSD(Ma_CSD, Ma_Xa, HO_CSD, TEN_CSD) values (?, ?, ?, ?)", "1", "00001", "Nguyễn Văn", "An");
+            TestDatabase.Exec("Insert into CHUSD(Ma_CSD, Ma_Xa, HO_CSD, TEN_CSD) values (?, ?, ?, ?)", "2", "00001", "Trần Thị", "Bình");
             GlobalDefining.strMaXa = "00001";
             List<string> said;
             using (frmSapXep frm = CatalogScreen.Open(new frmSapXep()))
                 said = CatalogScreen.Press(frm, "btnSapXep");
-            DataTable t = CatalogScreen.Rows("Select Ma_CSD, codeten From CHUSD order by Ma_CSD");
+            DataTable t = TestDatabase.Query("Select Ma_CSD, codeten From CHUSD order by Ma_CSD");
             Data.CharCodeMapper map = new Data.CharCodeMapper();
             Assert.True(map.GetCharCodeAt("An", 0).ToString() == t.Rows[0]["codeten"].ToString(), string.Join(" | ", said));
             Assert.Equal(map.GetCharCodeAt("Bình", 0).ToString(), t.Rows[1]["codeten"].ToString());

@@ -8,13 +8,12 @@ using Xunit;
 
 namespace LIS.Tests
 {
-    [Collection("GlobalDefining")]
     public class StartTests
     {
         [Fact]
         public void Picker_sets_the_place_fields_of_the_chosen_commune()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             using (frmLietKeDiaDanh frm = CatalogScreen.Open(new frmLietKeDiaDanh()))
             {
@@ -34,7 +33,7 @@ namespace LIS.Tests
         [Fact]
         public void Picker_without_a_commune_asks_for_one_and_keeps_the_old_choice()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             using (frmLietKeDiaDanh frm = CatalogScreen.Open(new frmLietKeDiaDanh()))
             {
@@ -52,7 +51,7 @@ namespace LIS.Tests
         [Fact]
         public void Main_window_opens_the_picker_and_gates_commune_jobs_until_a_commune_is_picked()
         {
-            CatalogScreen.NewDatabase();
+            TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             Type main = typeof(frmLietKeDiaDanh).Assembly.GetType("LIS.FrmMain");
             Assert.True(main != null, "FrmMain is not in the build yet");
