@@ -47,7 +47,7 @@ namespace LIS
         {
             if (Them_Moi == true)
             {
-                // Edit mode renames the province last picked in the list.
+                // Edit mode renames the hamlet last picked in the list.
                 ParameterQuery.Execute("Update Dia_Danh set TEN_DD = ? Where Ma_Xa = ? and DD_ID = ?", txtTenKhuPho.Text, GlobalDefining.strMaXa, Convert.ToString(sMa_KhuPho));
                 MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
             }
