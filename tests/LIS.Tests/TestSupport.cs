@@ -76,8 +76,8 @@ namespace LIS.Tests
         }
 
         /// <summary>
-        /// Closes every message box as soon as it shows (OK, or the first button), keeping its
-        /// text in Messages. A modal box runs a message loop, which runs this timer.
+        /// Answers every message box as soon as it shows, with its first button (OK, or Yes),
+        /// keeping its text in Messages. A modal box runs a message loop, which runs this timer.
         /// </summary>
         public static void AnswerMessageBoxes()
         {
@@ -90,8 +90,11 @@ namespace LIS.Tests
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
                 {
-                    Messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)));
-                    box.DialogResult = DialogResult.OK;
+                    // Mono draws the text itself and keeps it in a private field.
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                    Button first = box.Controls.OfType<Button>().OrderBy(b => b.Left).FirstOrDefault();
+                    box.DialogResult = first != null && first.DialogResult != DialogResult.None ? first.DialogResult : DialogResult.OK;
                     box.Close();
                 }
             };
