@@ -24,33 +24,8 @@ namespace LIS
         private string districtName;
         private string regionName;
         private Data.CharCodeMapper importState;
-        private System.Windows.Forms.GroupBox searchGroupBox;
-        private System.Windows.Forms.TextBox filePathTextBox;
-        private System.Windows.Forms.Label filePathLabel;
-        private System.Windows.Forms.Panel toolbarPanel;
-        private System.Windows.Forms.Label titleLabel;
-        private System.Windows.Forms.DataGridView dataGrid;
-        private MyXPButton browseButton;
-        private MyXPButton importButton;
-        private System.Windows.Forms.Panel progressPanel;
-        private System.Windows.Forms.ProgressBar progressBar;
-        private System.Windows.Forms.LinkLabel helpLink;
-        private System.Windows.Forms.CheckBox formatNamesCheckBox;
-        private System.Windows.Forms.Label statusLabel;
-        private System.Windows.Forms.GroupBox optionsGroupBox;
-        private System.Windows.Forms.LinkLabel detailsLink;
-        private System.Windows.Forms.Label headerLabel;
-        private System.Windows.Forms.Label noteLabel;
-        private System.Windows.Forms.RadioButton radioProvince;
-        private System.Windows.Forms.RadioButton radioDistrict;
-        private System.Windows.Forms.LinkLabel sampleLink;
-        private System.Windows.Forms.Label countLabel;
-        private System.Windows.Forms.RadioButton radioDefaultRegion;
-        private System.Windows.Forms.Label pathLabel;
-        private System.Windows.Forms.Label infoLabel;
         private string maxIdText = "0";
         private int maxId = 0;
-        private System.ComponentModel.IContainer components = null;
 
         public frmLayThongTinTuExcel()
         {

@@ -347,7 +347,7 @@ namespace LIS
             this.lastPageButton.TabIndex = 542;
             this.lastPageButton.Text = "So sánh Danh sách đã đăng ký";
             this.lastPageButton.UseVisualStyleBackColor = true;
-            this.lastPageButton.Click += new System.EventHandler(this.btnSoSanhDSDaDK_Click);
+            this.lastPageButton.Click += new System.EventHandler(this.ExportToExcel);
             // 
             // previousButton
             // 
@@ -472,7 +472,7 @@ namespace LIS
             this.createButton.TabIndex = 532;
             this.createButton.Text = "Mở file EXCEL";
             this.createButton.UseVisualStyleBackColor = true;
-            this.createButton.Click += new System.EventHandler(this.btnXuatExcel_Click);
+            this.createButton.Click += new System.EventHandler(this.ExportToExcel);
             // 
             // okButton
             // 
@@ -682,7 +682,7 @@ namespace LIS
             this.browseButton.TabIndex = 479;
             this.browseButton.Text = "Chọn file *.mdb (Phần mềm GDS)";
             this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.OnBrowseClick);
+            this.browseButton.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // databasePathTextBox
             // 
@@ -718,5 +718,53 @@ namespace LIS
 
         }
         #endregion
+
+        private System.Windows.Forms.Panel headerPanel;
+        private System.Windows.Forms.CheckBox noFeeCheckBox;
+        private System.Windows.Forms.Button startButton;
+        private System.Windows.Forms.Button stopButton;
+        private System.Windows.Forms.Panel statusPanel;
+        private System.Windows.Forms.Panel contentPanel;
+        private System.Windows.Forms.Button closeDialogButton;
+        private System.Windows.Forms.CheckBox landUseCheckBox;
+        private System.Windows.Forms.CheckBox autoRefreshCheckBox;
+        private System.Windows.Forms.Button loadButton;
+        private System.Windows.Forms.Button copyButton;
+        private System.Windows.Forms.Panel sidePanel;
+        private System.Windows.Forms.Button resetButton;
+        private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button helpButton;
+        private System.Windows.Forms.Label countLabel;
+        private System.Windows.Forms.Button zoomOutButton;
+        private System.Windows.Forms.Button zoomInButton;
+        private System.Windows.Forms.Button lastPageButton;
+        private System.Windows.Forms.Button previousButton;
+        private System.Windows.Forms.Button firstPageButton;
+        private System.Windows.Forms.Panel navigationPanel;
+        private System.Windows.Forms.CheckBox clearTypeCheckBox;
+        private System.Windows.Forms.Panel footerPanel;
+        private System.Windows.Forms.Button nextButton;
+        private System.Windows.Forms.Button printButton;
+        private System.Windows.Forms.TextBox searchTextBox;
+        private System.Windows.Forms.Button deleteButton;
+        private System.Windows.Forms.Button editButton;
+        private System.Windows.Forms.Button createButton;
+        private System.Windows.Forms.Button okButton;
+        private System.Windows.Forms.Button cancelButton;
+        private System.Windows.Forms.Label filterLabel;
+        private System.Windows.Forms.Panel buttonPanel;
+        private System.Windows.Forms.CheckBox selectAllCheckBox;
+        private System.Windows.Forms.Label messageLabel;
+        private LIS.Components.MyXPButton closeButton;
+        private LIS.Components.MyXPButton selectButton;
+        private System.Windows.Forms.Label pathLabel;
+        private System.Windows.Forms.Button optionButton;
+        private LIS.Components.MyXPButton refreshButton;
+        private System.Windows.Forms.Panel topPanel;
+        private System.Windows.Forms.Panel bottomPanel;
+        private System.Windows.Forms.Label statusLabel;
+        private LIS.Components.MyXPButton browseButton;
+        private System.Windows.Forms.TextBox databasePathTextBox;
+        private System.Windows.Forms.Label connectionLabel;
     }
 }

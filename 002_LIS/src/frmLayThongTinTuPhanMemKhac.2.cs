@@ -175,5 +175,28 @@ namespace LIS
             }
             return type;
         }
+        /// <summary>
+        /// Maps the management type (LOAIQL) of the source software to a user-type code (Ma_DTSD).
+        /// The codes are taken as they are; zero or less gives the default "3".
+        /// </summary>
+        private string MapGradeCode(int loaiQL)
+        {
+            return loaiQL > 0 ? loaiQL.ToString() : "3";
+        }
+
+        /// <summary>
+        /// Swaps the first two parts of a combined use code and marks each with "*", so "ONT+CLN"
+        /// becomes "CLN*ONT*". A code without "+" stays as it is.
+        /// </summary>
+        private string FormatPairOrdered(string code)
+        {
+            string result = code;
+            if (code.IndexOf('+') >= 0)
+            {
+                string[] parts = code.Split('+');
+                result = parts[1] + "*" + parts[0] + "*";
+            }
+            return result;
+        }
     }
 }

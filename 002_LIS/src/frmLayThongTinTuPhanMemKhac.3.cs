@@ -173,9 +173,9 @@ namespace LIS
                     if (dr["LRD"].ToString().Trim() != "")
                     {
                         strSql1 = dr["LRD"].ToString();
-                        strBienMoTa = MapSubjectCode(strSql1);
-                        mscsd = addressResolver.MaKey_LVTDaiKyHieu(processData.oConnect, strBienMoTa);
-                        MaTinhTrang = addressResolver.LayMA_MTTrang(processData.oConnect, strBienMoTa);
+                        strBienMoTa = CodeLookup.GetLandUsePurpose(processData.oConnect, strSql1);
+                        mscsd = CodeLookup.GetCertificateUsePurposeByUse(processData.oConnect, strBienMoTa);
+                        MaTinhTrang = CodeLookup.GetLandTypeCode(processData.oConnect, strBienMoTa);
                         if (mscsd != "")
                             sqlText += ",'" + strBienMoTa.Replace("'", "''") + "','" + mscsd + "', '" + MaTinhTrang + "'";
                         else
@@ -194,7 +194,7 @@ namespace LIS
                     {
                         strMDSDCu = dr["NGUONGOC_SD"].ToString().Trim();
                         ND_MaSu = ConvertCodeToLabel(strMDSDCu);
-                        ND_MaTen = addressResolver.NguonGoc(processData.oConnect, ND_MaSu);
+                        ND_MaTen = CodeLookup.GetOriginName(processData.oConnect, ND_MaSu);
                         if (ND_MaTen != "")
                             sqlText += ",'" + ND_MaSu.Replace("'", "''") + "','" + ND_MaTen + "'";
                         else
@@ -297,8 +297,8 @@ namespace LIS
                         {
                             BM1 = BM1.Replace("T", "");
                             if (BM1 == "17" || BM1 == "18") BM1 = "20";
-                            BM1 = addressResolver.LayMAMoTa(processData.oConnect, BM1);
-                            if (fifthValue == "1" || fifthValue == "6" || fifthValue == "7" || fifthValue == "8" || fifthValue == "10")
+                            BM1 = CodeLookup.GetLandUsePurpose(processData.oConnect, BM1);
+                            if (pMa_CapHanhChinh == "1" || pMa_CapHanhChinh == "6" || pMa_CapHanhChinh == "7" || pMa_CapHanhChinh == "8" || pMa_CapHanhChinh == "10")
                                 BM1 = "ONT*" + BM1 + "*";
                             else
                                 BM1 = "ODT*" + BM1 + "*";
@@ -306,7 +306,7 @@ namespace LIS
                         else
                         {
                             if (BM1 == "17" || BM1 == "18") BM1 = "20";
-                            BM1 = addressResolver.LayMAMoTa(processData.oConnect, BM1);
+                            BM1 = CodeLookup.GetLandUsePurpose(processData.oConnect, BM1);
                         }
 
                         if (BM1 != "")
@@ -470,7 +470,7 @@ namespace LIS
                     dr = r;
                     tob = dr["TO_Anh"].ToString();
                     thuab = dr["Thua_Anh"].ToString();
-                    sTemp = addressResolver.Key_NamMat(processData.oConnect, tob, thuab);
+                    sTemp = CodeLookup.GetOwnerCodeByParcel(processData.oConnect, tob, thuab);
 
                     i1++;
                     sqlText = " INSERT INTO DongChuSuDung(Ma_CSD, Ma_Xa, MaDongChuSuDung,  Ho, Ten, GioiTinh, NamSinh, SoCMND,";

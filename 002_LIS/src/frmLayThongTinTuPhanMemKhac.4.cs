@@ -245,10 +245,10 @@ namespace LIS
                             MDMatch = MDMatch.Replace("T", "");
                             if (MDMatch == "17" || MDMatch == "18") MDMatch = "20";
                             strCode = MDMatch;
-                            MDMatch = addressResolver.GetLandUsePurpose(processData.oConnect, MDMatch);
-                            if (fifthValue == "1" || fifthValue == "6" ||
-                                fifthValue == "7" || fifthValue == "8" ||
-                                fifthValue == "10")
+                            MDMatch = CodeLookup.GetLandUsePurpose(processData.oConnect, MDMatch);
+                            if (pMa_CapHanhChinh == "1" || pMa_CapHanhChinh == "6" ||
+                                pMa_CapHanhChinh == "7" || pMa_CapHanhChinh == "8" ||
+                                pMa_CapHanhChinh == "10")
                             {
                                 MDMatch = "ONT*" + MDMatch + "*";
                                 strCode += "53";
@@ -263,10 +263,10 @@ namespace LIS
                         {
                             if (MDMatch == "17" || MDMatch == "18") MDMatch = "20";
                             strCode = MDMatch;
-                            MDMatch = addressResolver.GetLandUsePurpose(processData.oConnect, MDMatch);
+                            MDMatch = CodeLookup.GetLandUsePurpose(processData.oConnect, MDMatch);
                         }
 
-                        strName = addressResolver.GetCertificateUsePurposeByUse(processData.oConnect, MDMatch);
+                        strName = CodeLookup.GetCertificateUsePurposeByUse(processData.oConnect, MDMatch);
 
                         if (strName != "")
                             strThuaDat += ",'" + EscapeSql(MDMatch) + "','" + EscapeSql(strName) + "', '" + EscapeSql(strCode) + "'";
@@ -337,11 +337,6 @@ namespace LIS
                     LoadExcelSheet();
                     Application.DoEvents();
                 }
-        }
-
-        private static string EscapeSql(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
         }
 
         private static string SqlNumber(object value, string fallback)

@@ -22,14 +22,12 @@ namespace LIS
         private int batchCount;
         private DataTable currentTable;
         private Data.FontConverter certificateFormatter;
-        public System.Data.DataSet oDataSetMDB;
         private DataTable sourceTable;
         private ProgressBar progressBar;
         private TextBox excelPathTextBox;
         private DataGridView previewGrid;
         private TextBox filterTextBox;
         private string connectionString = "";
-        public static string SelectedTable;
         #endregion
 
         #region Sự kiện

@@ -17,20 +17,6 @@ namespace LIS
             return value == null ? "" : value.Replace("'", "''");
         }
 
-        /// <summary>
-        /// Returns the trimmed text only if it parses as an invariant-culture number, for example "
-        /// 12 " gives 12 and "1e2" passes as is. Otherwise it returns the literal NULL. In a WHERE
-        /// clause "SH_BD = NULL" matches no rows, so bad input updates nothing rather than failing.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            decimal number;
-            // The Float style allows a sign, a decimal point and an exponent but no thousands
-            // separator, so "12,5" is rejected and gives NULL.
-            if (value != null && decimal.TryParse(value.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number))
-                return value.Trim();
-            return "NULL";
-        }
 
         /// <summary>
         /// Copies areas that ImportFromExcel2 parked in the spare THUADAT columns.
@@ -99,7 +85,7 @@ namespace LIS
                     long lComboValue = 0;
                     // New owner codes continue from the current highest code. If that value does
                     // not parse as a number, counting starts from 0, so the first code is 1.
-                    bool isNumeric = long.TryParse(addressResolver.GetMaxOwnerCode(processData.oConnect), out lComboValue);
+                    bool isNumeric = long.TryParse(CodeLookup.GetMaxOwnerCode(processData.oConnect), out lComboValue);
                     foreach (DataRow dr in dtResult.Rows)
                     {
                         // The code goes up once per row, even if an insert fails, so codes stay
@@ -179,8 +165,8 @@ namespace LIS
                             }
                             else
                                 MaDoiTuong = "BCS";
-                            strCha = addressResolver.GetCertificateUsePurposeByUse(processData.oConnect, MaDoiTuong);
-                            strCha1 = addressResolver.GetLandTypeCode(processData.oConnect, MaDoiTuong);
+                            strCha = CodeLookup.GetCertificateUsePurposeByUse(processData.oConnect, MaDoiTuong);
+                            strCha1 = CodeLookup.GetLandTypeCode(processData.oConnect, MaDoiTuong);
                             
                             // If no certificate purpose is found, the use code itself fills both
                             // purpose columns. The land type still comes from its own lookup.
@@ -260,7 +246,7 @@ namespace LIS
                     if (drow[4].ToString().Trim() != "" && drow[5].ToString().Trim() !="")
                     {
                         ///To BD
-                        strMaCSD = addressResolver.GetOwnerCodeByParcel(processData.oConnect, drow[4].ToString().Trim(), drow[5].ToString().Trim());
+                        strMaCSD = CodeLookup.GetOwnerCodeByParcel(processData.oConnect, drow[4].ToString().Trim(), drow[5].ToString().Trim());
                         sqlText = "Update CHUSD Set ";                    
                         sqlText += " DN =  true ";
                         sqlText = sqlText + " Where Ma_CSD = '" + SqlString(strMaCSD) +"'";

@@ -67,7 +67,7 @@ namespace LIS {
                             // When DIA_CHI is empty, the place name comes from the resolver. An
                             // empty result clears both place columns, so every row in this branch
                             // has DIA_CHI set to null either way.
-                            strDiaChi = addressResolver.GetPlaceNameByOwnerUse(processData.oConnect, oR["Ma_CSD"].ToString());
+                            strDiaChi = CodeLookup.GetPlaceNameByOwnerUse(processData.oConnect, oR["Ma_CSD"].ToString());
                             if (strDiaChi != "") {
                                 sqlText = "Update chusd set ";
                                 sqlText += " Dia_danho = '" + EscapeSql(strDiaChi) + "',DIA_CHI= null ";
@@ -209,13 +209,6 @@ namespace LIS {
             #endregion
         }
 		#endregion
-
-        private static string EscapeSql(string value)
-        {
-            // Doubling single quotes keeps a value inside its quoted SQL literal. A null value
-            // becomes an empty literal.
-            return value == null ? "" : value.Replace("'", "''");
-        }
 
         private static string SqlNumber(object value)
         {

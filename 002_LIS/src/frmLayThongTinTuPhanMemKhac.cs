@@ -93,18 +93,20 @@ namespace LIS
             // The lookups below all take DatabaseHelper.oConnect, so OpenConnect must run before
             // them and the connection is closed only after the last one.
             DatabaseHelper = new  LIS.Components.ProcessData();
+            processData = DatabaseHelper;
             PCommand = new OleDbCommand ();
             CodeLookup = new LandRecordQueries();
             TextConverter = new Data.FontConverter();
-            progressBar1.Minimum = 0;
-            progressBar1.Maximum = 100;
-            progressBar1.Step = 1;
-            progressBar1.Visible = false;
+            certificateFormatter = TextConverter;
+            progressBar.Minimum = 0;
+            progressBar.Maximum = 100;
+            progressBar.Step = 1;
+            progressBar.Visible = false;
             DatabaseHelper.OpenConnect();
             // The commune, district and province names are read once here and kept for the life of
             // the form. Only the three display names go through ConvertToUnicode; the escaped
             // commune name and the level id are kept exactly as returned.
-            label33.Text = CodeLookup.GetFullAddressAlt(DatabaseHelper.oConnect);
+            statusLabel.Text = CodeLookup.GetFullAddressAlt(DatabaseHelper.oConnect);
             pTenXa_Sql = CodeLookup.GetCommuneNameEscaped(DatabaseHelper.oConnect);
             pTenXa = TextConverter.ConvertToUnicode(CodeLookup.GetCommuneName(DatabaseHelper.oConnect));
             pTenHuyen = TextConverter.ConvertToUnicode(CodeLookup.GetDistrictName(DatabaseHelper.oConnect));
@@ -129,7 +131,7 @@ namespace LIS
             {
                 if (open_file.FileName != null && open_file.CheckFileExists)
                 {
-                    txtPath.Text = open_file.FileName;
+                    databasePathTextBox.Text = open_file.FileName;
                     // Builds a Jet 4.0 OLE DB connection string around the chosen .mdb path;
                     // DoSQLMDB and ConnectMDB open new connections from this string.
                     pFile_Path = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + open_file.FileName + "; ";
