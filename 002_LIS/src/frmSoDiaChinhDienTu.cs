@@ -12,6 +12,12 @@ namespace LIS
 {
     public partial class frmSoDiaChinhDienTu : Form
     {
+        // Word objects of the land-register book export (frmSoDiaChinhDienTu.3).
+        private Microsoft.Office.Interop.Word.Application oWord;
+        private Microsoft.Office.Interop.Word.Document oDoc;
+        private object oMissing = System.Reflection.Missing.Value;
+        private object missing = System.Reflection.Missing.Value;
+
         /// <summary>
         /// Builds the origin text twice: [0] is the report text with line breaks, [1] is the
         /// one-line book text. strNguonGoc holds up to three 3-character codes with a one-character

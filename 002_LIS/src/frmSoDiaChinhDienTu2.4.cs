@@ -35,6 +35,9 @@ namespace LIS
         private CheckBox checkBoxOptionTwo;
         private CheckBox capitalizeAndCheckBox;
         private string selectedSheetName;
+        private Microsoft.Office.Interop.Word.Application oWordApp;
+        private Microsoft.Office.Interop.Word.Document oWordDoc;
+        private object oMissing = System.Reflection.Missing.Value;
         private System.ComponentModel.IContainer components;
 
         /// <summary>

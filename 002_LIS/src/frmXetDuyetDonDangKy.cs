@@ -35,6 +35,9 @@ namespace LIS
         private object pc_oFalse;
         Microsoft.Office.Interop.Word.Application pc_objWord;
         Microsoft.Office.Interop.Word.Document pc_objDoc;
+        Microsoft.Office.Interop.Word.Application wordApp;
+        Microsoft.Office.Interop.Word.Document wordDocument;
+        private object missingValue = System.Reflection.Missing.Value;
         #endregion
         #region khai báo điều khiển
         private LIS.Components.MyXPButton myXPButton1;
