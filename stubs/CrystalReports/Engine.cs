@@ -1,11 +1,9 @@
 // Stand-in for the Crystal Reports runtime (CrystalDecisions.CrystalReports.Engine): a report
-// document with the five standard sections and its parameter fields. No .rpt layout is read:
-// a typed wrapper (LIS.Reports.rXxx) defines its parameters by its Parameter_<name> properties,
-// in their declared order; a name the layout lacks is added when a form applies it.
+// document with the five standard sections and its parameter fields. No .rpt layout exists to
+// read, so a report's parameters are the ones the form applies, by name, in that order.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.CrystalReports.Engine
@@ -26,7 +24,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public DataDefinition DataDefinition
         {
-            get { return dataDefinition ?? (dataDefinition = new DataDefinition(this)); }
+            get { return dataDefinition ?? (dataDefinition = new DataDefinition()); }
         }
 
         /// <summary>The name the viewer shows: the layout's resource name, else the class name.</summary>
@@ -95,16 +93,9 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class DataDefinition
     {
-        internal DataDefinition(ReportDocument report)
+        internal DataDefinition()
         {
             ParameterFields = new ParameterFieldDefinitions();
-            // The wrapper's Parameter_<name> properties, in declared order, are the layout's parameters.
-            foreach (PropertyInfo p in report.GetType().GetProperties()
-                         .Where(p => p.PropertyType == typeof(IParameterField) && p.Name.StartsWith("Parameter_"))
-                         .OrderBy(p => p.MetadataToken))
-            {
-                ParameterFields.Define(p.Name.Substring("Parameter_".Length));
-            }
         }
 
         public ParameterFieldDefinitions ParameterFields { get; private set; }
@@ -121,19 +112,21 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public ParameterFieldDefinition this[string name]
         {
-            get { return items.FirstOrDefault(f => f.Name == name) ?? Define(name); }
+            get
+            {
+                ParameterFieldDefinition field = items.FirstOrDefault(f => f.Name == name);
+                if (field == null)
+                {
+                    field = new ParameterFieldDefinition(name);
+                    items.Add(field);
+                }
+                return field;
+            }
         }
 
         public int Count
         {
             get { return items.Count; }
-        }
-
-        internal ParameterFieldDefinition Define(string name)
-        {
-            ParameterFieldDefinition field = new ParameterFieldDefinition(name);
-            items.Add(field);
-            return field;
         }
 
         public IEnumerator<ParameterFieldDefinition> GetEnumerator()

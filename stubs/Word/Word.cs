@@ -222,8 +222,16 @@ namespace Microsoft.Office.Interop.Word
             this.document = document;
             Group = group;
             int code = group.IndexOf("\\fldinst", StringComparison.Ordinal);
-            int codeEnd = code < 0 ? code : Rtf.GroupEnd(group, group.LastIndexOf('{', code));
-            Code = new Range(code < 0 ? "" : Rtf.PlainText(group.Substring(code + 8, codeEnd - 1 - code - 8)));
+            if (code < 0)
+            {
+                Code = new Range("");
+                return;
+            }
+            int codeEnd = Rtf.GroupEnd(group, group.LastIndexOf('{', code)) - 1;
+            // The code text starts after the control word and its delimiting space.
+            code += "\\fldinst".Length;
+            if (group[code] == ' ') code++;
+            Code = new Range(Rtf.PlainText(group.Substring(code, codeEnd - code)));
         }
 
         /// <summary>The field's RTF group as it stands in the document.</summary>
