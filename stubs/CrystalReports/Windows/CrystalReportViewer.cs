@@ -24,6 +24,7 @@ namespace CrystalDecisions.Windows.Forms
             txtReport.BackColor = SystemColors.Window;
             txtReport.Font = new Font("Times New Roman", 11F);
             txtReport.Dock = DockStyle.Fill;
+            txtReport.TabStop = false;
             Controls.Add(txtReport);
         }
 
@@ -65,6 +66,7 @@ namespace CrystalDecisions.Windows.Forms
                 lines.Add(field.Name + ": " + values);
             }
             txtReport.Text = string.Join("\r\n", lines);
+            txtReport.Select(0, 0);
         }
     }
 }
