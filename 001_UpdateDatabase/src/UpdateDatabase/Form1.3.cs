@@ -349,7 +349,7 @@ namespace UpdateDatabase
             // SoHieuToBanDo and SoThuTuThua as ThuaDat.
             str = "CREATE TABLE ThuaDatCu(ThuaDatCuID AUTOINCREMENT, MSXa Text(20) null,SoHieuToBanDo int null, SoThuTuThua int null, SoHieuToBanDoCu Text(50) null, SoThuTuThuaCu Text(50) null, DienTichCu float null,  ";
             str += " DienTichThoCu float null,DienTichCu2 float null, LoaiDatCu Text(50) null, HanSuDungCu Text(255) null, NguonGocCu Text(50) null, DiaChiDatCu Text(50) null, SoPhatHanhCu Text(255) null,SoVaoSoCu Text(255) null, ";
-            str += " NgayCapCu Text(255) null, MaVachCu Text(255) null, NguoiKyGCN Text(255) null, MSLoaiGCN Number null, GhiChu memo null  ";
+            str += " NgayCapCu Text(255) null, MaVachCu Text(255) null, NguoiKyGCN Text(255) null, MSLoaiGCN Number null, GhiChu memo null,  ";
             str += " CONSTRAINT ThuaDatCu PRIMARY KEY (ThuaDatCuID))";
             prd.DoSQL(str);
             // Repeats columns that are already in the CREATE above, so a ThuaDatCu table that was

@@ -44,10 +44,10 @@ namespace UpdateDatabase {
         /// </summary>
         public static bool compactDB()
         {
-            // Here the engine is created by class ID and cast to the interop type, unlike the
+            // Here the engine is created as the interop type (its coclass), unlike the
             // late-bound call above. This runs outside the try, so a failure to create the engine
             // throws to the caller instead of returning false.
-            JRO.JetEngine oJet = (JRO.JetEngine)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("DE88C160-FF2C-11D1-BB6F-00C04FAE22DA")));
+            JRO.JetEngine oJet = new JRO.JetEngine();
             string Orgin = Application.StartupPath + "\\Database\\qlrdvn.mdb";
             string Dest = Application.StartupPath + "\\Database\\qlrdvn2.mdb";
             // CompactDatabase will not write over an existing destination file, so a copy left by
