@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using LIS.Components;
-using LIS.DataProvider;
 using System.Data.OleDb;
 
 namespace LIS

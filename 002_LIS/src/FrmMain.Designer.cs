@@ -2475,7 +2475,7 @@ namespace LIS
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::Data.BackgroundImages.mellaza;
+            this.BackgroundImage = global::LIS.Properties.Resources.mellaza;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(742, 550);
             this.Controls.Add(this.statusStrip);

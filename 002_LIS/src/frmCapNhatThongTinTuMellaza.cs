@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using LIS.Components;
-using MdiTabControl;
 using System.Text.RegularExpressions;
 
 namespace LIS

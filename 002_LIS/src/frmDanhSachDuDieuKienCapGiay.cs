@@ -655,8 +655,8 @@ namespace LIS
         {
             // A fixed midpoint, because the export's own progress reporting is not visible here.
             prbar.Value = 50;
-            LandSummaryExporter oExporter = new LandSummaryExporter();
-            oExporter.ExportToExcel(prbar, sTieuDeDonVi, sTieuDeHuyen, sTieuDeTinh);
+            LIS.ExcelComponents.ExportExcel oExporter = new LIS.ExcelComponents.ExportExcel();
+            oExporter.DSDuDkCapGiay(prbar, sTieuDeDonVi, sTieuDeHuyen, sTieuDeTinh, lblTieuDe.Text);
             prbar.Value = 0;
         }
         private void btnOpenDanhSach_Click(object sender, EventArgs e)

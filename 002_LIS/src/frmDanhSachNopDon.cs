@@ -684,8 +684,8 @@ namespace LIS
 
             prgBar.Value = 50;
 
-            LandSummaryExporter obj = new LandSummaryExporter();
-            obj.WriteApplicationListWorkbook(prgBar, strTieuDeXa, strTieuDeHuyen, strTieuDeTinh, getThuTuLoaiDon());
+            LIS.ExcelComponents.ExportExcel obj = new LIS.ExcelComponents.ExportExcel();
+            obj.DSNopDonDK(prgBar, strTieuDeXa, strTieuDeHuyen, strTieuDeTinh, getThuTuLoaiDon());
             prgBar.Value = 0;
         }
 

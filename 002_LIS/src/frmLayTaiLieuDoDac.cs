@@ -15,7 +15,7 @@ namespace LIS
 {
     public partial class frmLayTaiLieuDoDac : Form
     {
-        public static frmCapNhatThongTinTuExcel3 fForm;
+        public static frmLayTaiLieuDoDac fForm;
         LIS.Components.ProcessData prd;
         private string str;
         private OleDbCommand dCmd;

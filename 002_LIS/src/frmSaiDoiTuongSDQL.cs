@@ -11,7 +11,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using LIS.Components;
 using LIS.Reports;
-using LIS.Reports.TitleBook;
 using Data;
 
 namespace LIS

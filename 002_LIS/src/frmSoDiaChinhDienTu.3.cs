@@ -13,7 +13,6 @@ using LIS.Components;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using LIS.PRINT;
 
 namespace LIS
 {

@@ -1,15 +1,10 @@
 namespace LIS
 {
-    using LIS.Components.emunType;
-    using LIS.DataStandardTableAdapters;
-    using LIS.emunLandInformation;
-    using LIS.GIS;
+    using static LIS.Components.emunType;
     using System;
     using System.Collections.Generic;
-    using System.CommonEX;
     using System.ComponentModel;
     using System.Drawing;
-    using System.EasyReport;
     using System.Windows.Forms;
 
     public partial class frmSoDiaChinhDienTu2 : Form

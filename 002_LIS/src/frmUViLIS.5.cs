@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using LIS.Data;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource;

@@ -186,7 +186,7 @@ namespace LIS
             this.fileStatusLabel.TabIndex = 522;
 
             // logoPictureBox
-            this.logoPictureBox.Image = global::Data.BackgroundImages.Save1;
+            this.logoPictureBox.Image = global::LIS.Properties.Resources.Save1;
             this.logoPictureBox.Location = new System.Drawing.Point(6, 44);
             this.logoPictureBox.Name = "pictureBox1";
             this.logoPictureBox.Size = new System.Drawing.Size(133, 129);

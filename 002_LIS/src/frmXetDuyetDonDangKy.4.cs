@@ -12,7 +12,6 @@ using System.Globalization;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.IO;
-using LIS.Report.InDanhSachKhieuNai;
 using System.Drawing.Imaging;
 
 namespace LIS

@@ -1,5 +1,5 @@
 using System;
-using LIS.Components.emunType;
+using static LIS.Components.emunType;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using System.Collections.Generic;

@@ -77,7 +77,7 @@ namespace LIS
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::Data.BackgroundImages.DeleteRed;
+            this.pictureBox1.Image = global::LIS.Properties.Resources.DeleteRed;
             this.pictureBox1.Location = new System.Drawing.Point(2, 92);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(116, 119);

@@ -42,6 +42,12 @@ namespace LIS.Components
 		public static String strChucVuDaiDienUBND = "";
 		public static String strPaperPath = "";
 		public static String strSubFolder = "";
+		// Settings read from the program's .config file (appSettings); empty when not set.
+		public static String strgCadas = System.Configuration.ConfigurationManager.AppSettings["gCadasPassword"] ?? "";		// gCadas .gtp files
+		public static String strgCadas2 = System.Configuration.ConfigurationManager.AppSettings["gCadasPassword2024"] ?? "";	// gCadas 2024 .gtp files
+		public static String VERSION_NEWEST_NET = System.Configuration.ConfigurationManager.AppSettings["NewestVersion"] ?? "";
+		public static String VERSION_USING = Build;
+		public static String MyProgramFolder = Application.StartupPath;
 
 		/// <summary>
 		/// Carriage return followed by line feed, the same two characters as "\r\n".

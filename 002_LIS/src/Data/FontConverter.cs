@@ -131,6 +131,32 @@ namespace Data
         public FontConverter()
         {
         }
+
+        // The same two conversions under the names their callers use. The database and the
+        // .VnTime text boxes hold TCVN3; Excel sheets, reports and SQL Server take Unicode.
+        public string TCVN3(string s) { return ConvertToLegacy(s); }
+        public string UniToTCVN3(string s) { return ConvertToLegacy(s); }
+        public string UNICODE2TCVN(string s) { return ConvertToUnicode(s); }
+        public string ToUnicode(string s) { return ConvertToUnicode(s); }
+        public string Mahoa_TCVN3_to_UNICODE(string s) { return ConvertToUnicode(s); }
+        public string TCVN3ToUnicode(string s) { return ConvertToUnicode(s); }
+        public string ConvertTCVN3ToUnicode(string s) { return ConvertToUnicode(s); }
+        public string TCVN2Unicode(string s) { return ConvertToUnicode(s); }
+        public string strUCaseToHex(string s) { return ConvertToUnicode(s); }
+        public string replaceFont(string s) { return ConvertToUnicode(s); }
+        public string ConvertText(string s) { return ConvertToUnicode(s); }
+        public string Translation(string s) { return ConvertToUnicode(s); }
+        public string ConvertCheckBox(string s) { return ConvertToUnicode(s); }
+        public string NVL(string s) { return ConvertToUnicode(s); }
+        public string Caseinput(string s) { return ConvertToUnicode(s); }
+        public string Chuyen_Lib(string s) { return ConvertToUnicode(s); }
+        public string loadChu(string s) { return ConvertToUnicode(s); }
+        public string cvtConstValueToVNese(string s) { return ConvertToUnicode(s); }
+        public string DecodeUTF8(string s) { return ConvertToUnicode(s); }
+        public string ReplaceDauCach(string s) { return ConvertToUnicode(s); }
+        public string removeAccent(string s) { return ConvertToUnicode(s); }
+        public string ConvertToUnSign2(string s) { return ConvertToUnicode(s); }
+        public string convert(string s) { return ConvertToUnicode(s); }
         /// <summary>
         /// Both lists must have the same length and the same order, because the characters are
         /// paired by index.

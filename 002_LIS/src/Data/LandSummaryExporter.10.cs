@@ -2,11 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using LIS.Components;
-using LIS.DataProcessing;
-using LIS.Lib;
-using LIS.GUI;
-using LIS.CSDL;
-using LIS.DuLieuBanGiao;
 using LIS.ExcelComponents;
 
 namespace Data
@@ -25,7 +20,7 @@ namespace Data
             // Both tables are built fresh on every call. The per-row loop indexes them in step, so
             // the user-total table must have at least as many rows as this one, in the same order.
             Statistics13BTable = new
-        LIS.ExcelComponents.ParcelQuery();
+        LIS.ExcelComponents.CLSXuLyBangQuery13B();
             Statistics13BUserTotalTable = new
         LIS.ExcelComponents.CLSXuLyBangQuery13BTongChuSuDung();
             // With zero rows the method returns without creating or touching the output file, so

@@ -29,7 +29,7 @@ namespace Data
                 // data. The two helper tables are re-filtered once per map sheet below.
                 ParcelAreaByPurposeTable = new CLSXuLyBangQueryTongDienTichToThuaTheoMDSD();
                 Statistics13BUserTotalTable = new CLSXuLyBangQuery13BTongChuSuDung();
-                Statistics13BTable = new ParcelQuery();
+                Statistics13BTable = new CLSXuLyBangQuery13B();
                 // Only the map-sheet table decides whether anything is written. The per-code and
                 // per-user tables are never checked up front.
                 if (Statistics13BTable.So_dong > 0)

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Data
 {
-    class LandSummaryExporter
+    partial class LandSummaryExporter
     {
         /// <summary>
         /// Compares a lookup code with a stored code that may be plain or combined. Mode 1 matches

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace Data
 {
-    class LandSummaryExporter
+    partial class LandSummaryExporter
     {
         /// <summary>
         /// Returns a string typed as object. Priority: a non-empty address, then the hamlet name,

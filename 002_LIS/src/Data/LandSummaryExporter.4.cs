@@ -10,7 +10,7 @@ namespace Data
         /// value gives the female forms. ownerIndex 1, 2, 3 and 5 have their own wording, and any
         /// other index (including 0, 4 or a negative) falls back to the plain first-owner form.
         /// </summary>
-        string BuildSalutation(int ownerIndex, int gender, bool isCoUser, bool coUserIsMale, bool withColon)
+        internal string BuildSalutation(int ownerIndex, int gender, bool isCoUser, bool coUserIsMale, bool withColon)
         {
             string result = "";
             // Overwritten on every path below, so this initial value is never returned.

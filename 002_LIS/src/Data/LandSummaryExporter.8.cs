@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using LIS.Components;
-using LIS.Library.Databasae;
 using System.IO;
 
 

@@ -19,7 +19,7 @@ namespace Data
         private clXu_lyBangTKChuSuDung UserSummaryTable;
         private CLSXuLyBangQuerySoDiaChinhExcel CadastreBookQueryTable;
         private clXu_lyQueryMucLucSoDiaChinhExcel CadastreIndexQueryTable;
-        private CLSXuLyBangQuerySoGiayChungNhanExcel CertificateBookQueryTable;
+        private CLSXuLyBangQuerySoGiayChungNhanExcel registryData;
         private CLSXuLyBangTongHopMucKe IndexSummaryTable;
         private CLSXuLyBangTieuDeTongHopMucKe IndexSummaryHeaderTable;
         private CLSXuLyBangQueryThongKe13A Statistics13ATable;
@@ -35,7 +35,7 @@ namespace Data
         private CLSXuLyBangQueryTongDienTichThonApCDDKCG VillageAreaCertifiedTable;
         private CLSXuLyBangQueryTongDienTichThonApTheoMDSDCDDKCG VillageAreaCertifiedByPurposeTable;
         private CLSXuLyBangTrangCuoiDSDDKCG LastPageEligibleTable;
-        private ParcelQuery Statistics13BTable;
+        private CLSXuLyBangQuery13B Statistics13BTable;
         private CLSXuLyBangQuery13BTongChuSuDung Statistics13BUserTotalTable;
         private CLSXuLyBangQuerySoGiayChungNhanExcel2 CertificateBookQuery2Table;
         private CLSXuLyBangQueryDSDuDKCapDoiGCN DoubleCertificateEligibleTable;
@@ -79,9 +79,10 @@ namespace Data
         private CLSXuLyBangQueryTrangSoDiaChinh CadastrePageTable;
         private CLSXuLyBangQueryGhiChu NotesTable;
         private CLSXuLyBangQueryTrangSoDiaChinhChuyenTiep CadastrePageTransferTable;
-        private CLSXuLyBangQueryTrangSoGiayChungNhan CertificatePageTable;
-        private CLSXuLyBangQueryGiayChungNhan CertificateTable;
+        private CLSXuLyBangQueryTrangSoGiayChungNhan certificatePageData;
+        private CLSXuLyBangQueryGiayChungNhan certificateData;
         private FontConverter Options;
+        private FontConverter textFormatter;
 
         /// <summary>
         /// The constructor assigns nothing. Every field keeps its default (null) until something

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using LIS.Components;
-using MDCC.Components;
 
 namespace LIS.ExcelComponents
 {

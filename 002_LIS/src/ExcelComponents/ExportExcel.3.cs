@@ -4,7 +4,7 @@ namespace LIS.ExcelComponents
     using System.Data.SqlClient;
     using System.Windows.Forms;
 
-    internal class ExportExcel
+    internal partial class ExportExcel
     {
         /// <summary>
         /// Picks the address text by priority: a non-empty strDiaChi wins outright, then

@@ -1,8 +1,6 @@
 using LIS.Components;
 using CrystalDecisions.CrystalReports.Engine;
-using LIS.CSDL;
 using CrystalDecisions.Shared;
-using LIS.Entity;
 
 using System;
 using System.Linq;

@@ -1,5 +1,3 @@
-using CommonReportComponents;
-using LIS_Object.PropertiesClass;
 using System;
 
 namespace LIS.ExcelComponents
@@ -39,5 +37,21 @@ namespace LIS.ExcelComponents
             }
             return vitri;
         }
-    }
+
+        // SoMucKe25's helpers: the same rules as LandSummaryExporter's BuildSalutation and
+        // IsAllowedCode (bChuHo does not change the title there).
+        private string getTieuDeVoChong(int iOngBa, int gioiTinh, bool bDeCapDoi, bool bVoChongCu, bool dauHaiCham, bool bChuHo)
+        {
+            return new Data.LandSummaryExporter().BuildSalutation(iOngBa, gioiTinh, bDeCapDoi, bVoChongCu, dauHaiCham);
+        }
+        private bool khuVucDanCu(string strMDSD)
+        {
+            return new Data.LandSummaryExporter().IsAllowedCode(strMDSD);
+        }
+        private bool IsInteger(string str)
+        {
+            int i;
+            return int.TryParse(str, out i);
+        }
+}
 }

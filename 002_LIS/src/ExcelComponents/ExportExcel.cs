@@ -1,5 +1,4 @@
 using LIS.Components;
-using LIS.Controls;
 using System.Windows.Forms;
 
 namespace LIS.ExcelComponents
