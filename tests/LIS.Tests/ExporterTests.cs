@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using LIS.Components;
+using LIS.ExcelComponents;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // The list exports of the "Danh sách" forms, each called as its form calls it, over a fresh
+    // database that the test fills with the table or saved query the export reads. They need the
+    // Jet (OleDb) stand-in.
+    [Collection("GlobalDefining")]
+    public class ExporterTests : IDisposable
+    {
+        private readonly string database = Path.Combine(Path.GetTempPath(), "lis" + Guid.NewGuid().ToString("N") + ".mdb");
+
+        public ExporterTests()
+        {
+            GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + database + "; ";
+            clXu_ly_bang.Ket_noi = null;   // the tables open their shared connection on sConn
+            GlobalDefining.strMaXa = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, GlobalDefining.strMaXa));
+        }
+
+        public void Dispose()
+        {
+            if (clXu_ly_bang.Ket_noi != null) clXu_ly_bang.Ket_noi.Dispose();
+            File.Delete(database);
+            Directory.Delete(Path.Combine(Application.StartupPath, GlobalDefining.strMaXa), true);
+        }
+
+        private static void Run(string sql)
+        {
+            Assert.True(new ProcessData().DoSQL(sql), sql);
+        }
+
+        // Test rows are constants, written as literals.
+        private static void Insert(string table, params object[] values)
+        {
+            Run("Insert into " + table + " values (" + string.Join(", ", Array.ConvertAll(values,
+                v => v is string ? "'" + ((string)v).Replace("'", "''") + "'" : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture))) + ")");
+        }
+
+        // The exports write to StartupPath\<MaXa>\<MaXa><name>.xls.
+        private static string Output(string name)
+        {
+            return File.ReadAllText(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + name);
+        }
+
+        private static string Sheet(string workbook, string name)
+        {
+            Match m = Regex.Match(workbook, "<Worksheet ss:Name='" + name + "'.*?</Worksheet>", RegexOptions.Singleline);
+            Assert.True(m.Success, "sheet " + name);
+            return m.Value;
+        }
+
+        // frmDanhSachNopDon: households by hamlet, a new page header for each hamlet; the
+        // encroaching households ("Xâm canh") and the organisations on sheets of their own.
+        [Fact]
+        public void ApplicationListPutsHamletsXamCanhAndOrganisationsApart()
+        {
+            Run("Create Table QueryDSNopDon (Diadanh Text(50), DTSuDung Text(10), LoaiDon Integer, Trang Integer, ThuTu Integer, HoTen Text(100), NguonGoc Text(100), " +
+                "ToBanDo Integer, ThuaSo Integer, DienTich Double, MDSuDung Text(20), Diachi Text(100))");
+            Insert("QueryDSNopDon", "Ấp 1", "GDC", 0, 1, 1, "Nguyễn Văn An", "Nhận chuyển nhượng", 3, 10, 250.5, "ONT", "Ấp 1");
+            Insert("QueryDSNopDon", "Ấp 1", "GDC", 0, 1, 2, "Trần Thị Bình", "Khai phá", 3, 11, 120, "CLN", "Ấp 1");
+            Insert("QueryDSNopDon", "Ấp 2", "GDC", 0, 1, 1, "Lê Văn Cường", "Được giao", 4, 2, 80, "LUC", "Ấp 2");
+            Insert("QueryDSNopDon", "Xâm canh", "GDC", 0, 1, 1, "Phạm Văn Dũng", "Khai phá", 5, 7, 300, "LUC", "xã Bên");
+            Insert("QueryDSNopDon", "", "UBS", 0, 1, 1, "UBND xã", "Được giao", 6, 1, 1000, "TSC", "Ấp 1");
+
+            new ExportExcel().DSNopDonDK(new ProgressBar(), "xã Mỹ An", "huyện Tân", "tỉnh Long", "3");
+
+            string workbook = Output("DSNopDonDK.xls");
+            string households = Sheet(workbook, "DSNopDon");
+            Assert.Contains("Tại Ấp 1 xã Mỹ An", households);
+            Assert.Contains("Tại Ấp 2  xã Mỹ An", households);
+            Assert.Contains("Trần Thị Bình", households);
+            Assert.DoesNotContain("Phạm Văn Dũng", households);
+            Assert.DoesNotContain("UBND xã", households);
+            Assert.Contains("Phạm Văn Dũng", Sheet(workbook, "XamCanh"));
+            Assert.Contains("UBND xã", Sheet(workbook, "ToChuc"));
+        }
+
+        // FrmDanhSachChuaNopDon: one block per page; the owner column is blank unless asked for,
+        // and the names (TCVN3 in the database) are written as Unicode.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void UnregisteredParcelsListShowsOwnersOnlyWhenAsked(bool showOwnerName)
+        {
+            Run("Create Table ChuaDangKy (Trang Integer, ToBanDo Integer, ThuaSo Integer, DienTich Double, MDSuDung Text(20), Ho Text(50), Ten Text(50), DTSuDung Text(10), DiaDanhDat Text(50))");
+            Insert("ChuaDangKy", 1, 3, 10, 250.5, "ONT", "NguyÔn V¨n", "An", "GDC", "Êp 1");
+            Insert("ChuaDangKy", 2, 3, 11, 120, "CLN", "TrÇn ThÞ", "B×nh", "GDC", "Êp 1");
+
+            new Data.LandSummaryExporter().ExportUnregisteredParcels(new ProgressBar(), "Mỹ An", "Tân", "Long", showOwnerName);
+
+            string workbook = Output("DSChuaNopDonDK.xls");
+            Assert.Equal(showOwnerName, workbook.Contains("Nguyễn Văn An"));
+            Assert.Equal(showOwnerName, workbook.Contains("Trần Thị Bình"));
+            Assert.Contains("<Data ss:Type='Number'>250.5</Data>", workbook);
+            Assert.Contains("<Data ss:Type='Number'>120</Data>", workbook);
+        }
+
+        // frmDanhSachChuaDuDieuKienCapGiay: parcels by place, each place closed by its parcel
+        // count and area; the commune summary totals only places with parcels and area.
+        [Fact]
+        public void IneligibleListTotalsEachPlaceAndTheCommune()
+        {
+            Run("Create Table QueryDSChuaDuDieuKienCapGiay (Dia_danhO Text(50), ThuTuDSCDDKCG Integer, TrangCDDKCG Integer, SH_BD Integer, Ma_Thua Integer, " +
+                "HoTen Text(100), Dia_Chi Text(100), Dien_Tich Double, MDSuDung Text(20), NguonGoc Text(100))");
+            Insert("QueryDSChuaDuDieuKienCapGiay", "Êp 1", 1, 1, 3, 10, "NguyÔn V¨n An", "Êp 1", 250.5, "ONT", "");
+            Insert("QueryDSChuaDuDieuKienCapGiay", "Êp 1", 2, 1, 3, 11, "TrÇn ThÞ B×nh", "Êp 1", 120, "CLN", "");
+            Insert("QueryDSChuaDuDieuKienCapGiay", "Êp 2", 1, 1, 4, 2, "Lª V¨n C\u00adêng", "Êp 2", 80, "LUC", "");
+            Run("Create Table TrangCuoiDSCDDKCG (Dia_DanhO Text(50), Ma_Xa Text(10), SoChu Integer, SoThua Integer, DienTich Double)");
+            Insert("TrangCuoiDSCDDKCG", "Êp 1", "X", 2, 2, 370.5);
+            Insert("TrangCuoiDSCDDKCG", "Êp 2", "X", 1, 1, 80);
+            Insert("TrangCuoiDSCDDKCG", "Êp 3", "X", 4, 0, 0);
+
+            new Data.LandSummaryExporter().ChinhLyHoSoCapNhatCapBangXoaNhap(new ProgressBar(), "X· Mü An", "huyÖn T©n", "tØnh Long");
+
+            string workbook = Output("DSChuaDuDkCapGiay.xls");
+            string list = Sheet(workbook, "DSTheoDiaDanh");
+            Assert.Contains("Tại Xã Mỹ An, huyện Tân, tỉnh Long", list);
+            Assert.Contains("Lê Văn Cường", list);
+            Assert.Matches("Cộng ấp 1</Data></Cell>.*?2 thửa</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>370.5<", list);
+            Assert.Matches("Cộng ấp 2</Data></Cell>.*?1 thửa</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>80<", list);
+            Assert.Matches("Tổng cộng</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>3</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>3</Data></Cell>" +
+                "<Cell ss:StyleID='s3'><Data ss:Type='Number'>450.5<", Sheet(workbook, "TongHopToanxa"));
+        }
+    }
+}
