@@ -18,6 +18,7 @@ namespace LIS.Tests
 
         public ExporterTests()
         {
+            File.WriteAllBytes(database, new byte[0]);   // an empty database of the Jet stand-in (SQLite)
             GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + database + "; ";
             clXu_ly_bang.Ket_noi = null;   // the tables open their shared connection on sConn
             GlobalDefining.strMaXa = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -29,6 +30,8 @@ namespace LIS.Tests
             if (clXu_ly_bang.Ket_noi != null) clXu_ly_bang.Ket_noi.Dispose();
             File.Delete(database);
             Directory.Delete(Path.Combine(Application.StartupPath, GlobalDefining.strMaXa), true);
+            foreach (string file in Directory.GetFiles(Application.StartupPath, GlobalDefining.strMaXa + "*"))
+                File.Delete(file);   // written beside it where "\\" is not a folder separator
         }
 
         private static void Run(string sql)
@@ -127,6 +130,33 @@ namespace LIS.Tests
             Assert.Matches("Cộng ấp 2</Data></Cell>.*?1 thửa</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>80<", list);
             Assert.Matches("Tổng cộng</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>3</Data></Cell><Cell ss:StyleID='s3'><Data ss:Type='Number'>3</Data></Cell>" +
                 "<Cell ss:StyleID='s3'><Data ss:Type='Number'>450.5<", Sheet(workbook, "TongHopToanxa"));
+        }
+
+        // frmDanhSachDuDieuKienCapGiay: households by hamlet, then the commune summary whose
+        // totals leave out places without parcels or area.
+        [Fact]
+        public void EligibleListTotalsOnlyPlacesWithParcelsAndArea()
+        {
+            Run("Create Table QueryDSDuDieuKienCapGiay (Dia_danhO Text(50), ThuTuDSDDKCG Integer, TrangDDKCG Integer, SH_BD Integer, Ma_Thua Integer, Ma_DTSD Text(5), " +
+                "HoTen Text(100), Dia_Chi Text(100), Dien_Tich Double, MDSuDung Text(20), NguonGoc Text(100))");
+            Insert("QueryDSDuDieuKienCapGiay", "Ấp 1", 1, 1, 3, 10, "1", "Nguyễn Văn An", "Ấp 1", 250.5, "ONT", "Được giao");
+            Insert("QueryDSDuDieuKienCapGiay", "Ấp 1", 2, 1, 3, 11, "1", "Trần Thị Bình", "Ấp 1", 120, "CLN", "Được giao");
+            Insert("QueryDSDuDieuKienCapGiay", "Ấp 2", 1, 1, 4, 2, "1", "Lê Văn Cường", "Ấp 2", 80, "LUC", "Được giao");
+            Run("Create Table TrangCuoiDSDDKCG (Dia_danhO Text(50), SoChu Integer, SoThua Integer, DienTich Double)");
+            Insert("TrangCuoiDSDDKCG", "Ấp 1", 2, 2, 370.5);
+            Insert("TrangCuoiDSDDKCG", "Ấp 2", 1, 1, 80);
+            Insert("TrangCuoiDSDDKCG", "Ấp 3", 4, 0, 0);
+
+            new ExportExcel().DSDuDkCapGiay(new ProgressBar(), "Xã Mỹ An", "huyện Tân", "tỉnh Long", "xã Mỹ An, huyện Tân, tỉnh Long");
+
+            string workbook = Output("DSDuDieuKienCG.xls");
+            string households = Sheet(workbook, "DSTheoDiaDanh");
+            Assert.Contains("Nguyễn Văn An", households);
+            Assert.Contains("Lê Văn Cường", households);
+            string summary = Sheet(workbook, "TongHopToanxa");
+            Assert.Contains("Tổng số chủ: 3<", summary);
+            Assert.Contains("Tổng số thửa 3<", summary);
+            Assert.Contains("Tổng diện tích: 450.5 m", summary);
         }
     }
 }
