@@ -145,7 +145,7 @@ namespace LIS
 
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                frmLayThongTinTuBanDo frm = new frmLayThongTinTuBanDo();
+                frmCapNhatTuVietMap frm = new frmCapNhatTuVietMap();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -289,7 +289,7 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                frmTongHopTuNhieuMay frm = new frmTongHopTuNhieuMay();
+                frmCapNhatThongTinTuMellaza frm = new frmCapNhatThongTinTuMellaza();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -1129,7 +1129,16 @@ namespace LIS
 
         private void MenuItemDanhSachThucHienNghiaVuTaiChinh_Click(object sender, EventArgs e)
         {
-
+            if (GlobalDefining.strMaXa != string.Empty)
+            {
+                frmLayNghiaVuTaichinhTuExcel frm = new frmLayNghiaVuTaichinhTuExcel();
+                frm.MdiParent = this;
+                frm.Show();
+            }
+            else
+            {
+                MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
         
         private void MenuItemTrungCMND_Click(object sender, EventArgs e)
