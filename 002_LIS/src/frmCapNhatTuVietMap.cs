@@ -122,7 +122,7 @@ namespace LIS
                         foreach (string fileFullName in files)
                         {
                             string[] arrs = new string[3];
-                            int i = fileFullName.LastIndexOf('\\');
+                            int i = fileFullName.LastIndexOfAny(new char[] { '\\', '/' });
                             string strFileName;
                             strFileName = fileFullName.Substring(i + 1);
                             iHangFile = strFileName.LastIndexOf("\\");

@@ -1,0 +1,306 @@
+// The import jobs of menu "Danh mục": each reads a workbook or a database made here, through the
+// screen's own handlers, into a fresh copy of the program's database.
+using System;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>A one-sheet .xlsx workbook written as plain XML: null leaves a cell empty.</summary>
+    internal static class Workbook
+    {
+        internal static string Write(params object[][] rows)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "lis-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            StringBuilder sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+            for (int r = 0; r < rows.Length; r++)
+            {
+                sheet.Append("<row r=\"" + (r + 1) + "\">");
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    object v = rows[r][c];
+                    string cell = Column(c) + (r + 1);
+                    if (v is int || v is double)
+                        sheet.Append("<c r=\"" + cell + "\"><v>" + Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) + "</v></c>");
+                    else if (v != null)
+                        sheet.Append("<c r=\"" + cell + "\" t=\"inlineStr\"><is><t>" + SecurityElement.Escape(v.ToString()) + "</t></is></c>");
+                }
+                sheet.Append("</row>");
+            }
+            sheet.Append("</sheetData></worksheet>");
+            using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
+            {
+                Part(zip, "[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                Part(zip, "_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                Part(zip, "xl/workbook.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                Part(zip, "xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                Part(zip, "xl/worksheets/sheet1.xml", sheet.ToString());
+            }
+            return file;
+        }
+
+        /// <summary>
+        /// A sheet in the layout of the MELLAZA Excel template (one column per field, 93 columns):
+        /// a header row, the blank row that the import skips, then one row per parcel
+        /// { owner number, map sheet, parcel, area, owner name }.
+        /// </summary>
+        internal static string Mellaza(params object[][] parcels)
+        {
+            object[][] rows = new object[parcels.Length + 2][];
+            rows[0] = Enumerable.Range(0, 93).Select(i => (object)("Cot" + i)).ToArray();
+            rows[1] = new object[93];
+            for (int p = 0; p < parcels.Length; p++)
+            {
+                object[] row = new object[93];
+                row[0] = parcels[p][0];
+                row[1] = parcels[p][1];
+                row[2] = parcels[p][2];
+                row[3] = parcels[p][3];
+                row[16] = parcels[p][4];
+                rows[p + 2] = row;
+            }
+            return Write(rows);
+        }
+
+        private static string Column(int c)
+        {
+            return c < 26 ? ((char)('A' + c)).ToString() : Column(c / 26 - 1) + (char)('A' + c % 26);
+        }
+
+        private static void Part(ZipArchive zip, string name, string xml)
+        {
+            using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
+                w.Write(xml);
+        }
+    }
+
+    /// <summary>
+    /// Works an import screen: the file a person would pick is put in its path box, the sheet
+    /// picker (frmSelectTable) is answered with the first sheet, message boxes with their first
+    /// button.
+    /// </summary>
+    internal static class ImportScreen
+    {
+        private static Timer picker;
+
+        internal static void Load(Form form, string pathBox, string file, string loader)
+        {
+            Ui.Find<TextBox>(form, pathBox).Text = file;
+            Call(form, loader);
+        }
+
+        internal static void Call(Form form, string method)
+        {
+            Ui.AnswerMessageBoxes();
+            if (picker == null)
+            {
+                picker = new Timer { Interval = 50 };
+                picker.Tick += delegate
+                {
+                    foreach (frmSelectTable f in Application.OpenForms.OfType<frmSelectTable>().ToList())
+                        ((Button)f.Controls.Find("btnOK", true).Single()).PerformClick();
+                };
+                picker.Start();
+            }
+            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(form, null);
+        }
+
+        internal static void Set(object form, string field, object value)
+        {
+            form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(form, value);
+        }
+
+        /// <summary>A database of another program: a copy of the empty MELLAZA file with the given tables.</summary>
+        internal static string Database(params string[] statements)
+        {
+            string sConn = GlobalDefining.sConn;
+            string file = TestDatabase.Create();
+            foreach (string sql in statements)
+                TestDatabase.Exec(sql);
+            GlobalDefining.sConn = sConn;
+            return file;
+        }
+
+        internal static string[] Parcels()
+        {
+            return TestDatabase.Query("Select SH_BD, Ma_Thua From ThuaDat Where Ma_Xa = ? Order by SH_BD, Ma_Thua", GlobalDefining.strMaXa)
+                .Rows.Cast<DataRow>().Select(r => r["SH_BD"] + "/" + r["Ma_Thua"]).ToArray();
+        }
+
+        internal static void Owner(string maCSD, int shBD, int maThua, double dienTich)
+        {
+            TestDatabase.Exec("Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values (?, ?, 'Le Van', 'Cu', '1')", GlobalDefining.strMaXa, maCSD);
+            TestDatabase.Exec("Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values (?, ?, ?, ?, ?)", GlobalDefining.strMaXa, maCSD, shBD, maThua, dienTich);
+        }
+    }
+
+    public class ImportTests
+    {
+        [Fact]
+        public void LayThongTinTuExcel_AddsTheParcelsAndOwnersOfTheSheet()
+        {
+            TestDatabase.Create();
+            string xlsx = Workbook.Mellaza(
+                new object[] { 1, 5, 10, 250, "Nguyen Van An" },
+                new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
+                new object[] { 3, null, 12, 100, "Thieu To Ban Do" });
+            frmLayThongTinTuExcel form = new frmLayThongTinTuExcel();
+            ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "5/10", "5/11" }, ImportScreen.Parcels());
+            DataTable owners = TestDatabase.Query("Select HO_CSD, TEN_CSD From CHUSD Where Ma_Xa = ? and Ma_CSD <> '-1' Order by Ma_CSD", GlobalDefining.strMaXa);
+            Assert.Equal(new[] { "Nguyen Van An", "Tran Thi Binh" }, owners.Rows.Cast<DataRow>().Select(r => (r["HO_CSD"] + " " + r["TEN_CSD"]).Trim()).ToArray());
+        }
+
+        [Fact]
+        public void CapNhatThongTinTuExcel_UpdatesTheListedParcels()
+        {
+            TestDatabase.Create();
+            ImportScreen.Owner("1", 5, 10, 200);
+            ImportScreen.Owner("2", 5, 11, 200);
+            string xlsx = Workbook.Mellaza(
+                new object[] { 1, 5, 10, 250, "Nguyen Van An" },
+                new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
+                new object[] { 3, 5, null, 999, "Thieu So Thua" });
+            frmCapNhatThongTinTuExcel form = new frmCapNhatThongTinTuExcel();
+            ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
+            Ui.Find<RadioButton>(form, "rbAll").Checked = true;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataTable t = TestDatabase.Query("Select a.Dien_Tich, b.HO_CSD, b.TEN_CSD From ThuaDat a, CHUSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa Order by a.Ma_Thua");
+            Assert.Equal(new[] { "250 Nguyen Van An", "300 Tran Thi Binh" },
+                t.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Dien_Tich"]) + " " + (r["HO_CSD"] + " " + r["TEN_CSD"]).Trim()).ToArray());
+        }
+
+        [Fact]
+        public void CapNhatThongTinTuExcel2_WritesCertificateNumbersOfTheListedParcels()
+        {
+            TestDatabase.Create();
+            ImportScreen.Owner("1", 5, 10, 200);
+            ImportScreen.Owner("2", 5, 11, 200);
+            string xlsx = Workbook.Write(
+                new object[] { "SH_BD", "Ma_Thua", "Chu", "SoVaoSo", "SoPhatHanh" },
+                new object[] { 5, 10, "An", "CH00001", "BA 123456" },
+                new object[] { 5, 11, "Binh", "CH00002", "BA 123457" });
+            frmCapNhatThongTinTuExcel2 form = new frmCapNhatThongTinTuExcel2();
+            ImportScreen.Load(form, "txtFileName", xlsx, "UpdateGridDataView");
+            Ui.Find<CheckBox>(form, "F4").Checked = true;
+            Ui.Find<CheckBox>(form, "F5").Checked = true;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataTable t = TestDatabase.Query("Select SoGCN, SoPhatHanhGCN From ThuaDat Order by Ma_Thua");
+            Assert.Equal(new[] { "CH00001 BA 123456", "CH00002 BA 123457" }, t.Rows.Cast<DataRow>().Select(r => r["SoGCN"] + " " + r["SoPhatHanhGCN"]).ToArray());
+        }
+
+        [Fact]
+        public void CapNhatTuSoMucKe_WritesAreaAndUseOfEachParcelOfTheBook()
+        {
+            TestDatabase.Create();
+            ImportScreen.Owner("1", 3, 10, 1);
+            ImportScreen.Owner("2", 3, 11, 1);
+            ImportScreen.Owner("3", 3, 12, 1);
+            // The book's own text is TCVN3: "Số thứ tự tờ bản đồ: 3"; "Ông", "Bà" before the owner.
+            string xlsx = Workbook.Write(
+                new object[] { "STT", "Chu", "DT", "DienTich", "LD", "5", "MDSD" },
+                new object[] { "Sè thø tù tê b¶n ®å: 3" },
+                new object[] { 10, "¤ng: Nguyen Van An", "GDC", 250, null, null, "ONT" },
+                new object[] { 11, "Bµ: Tran Thi Binh", "GDC", 300, null, null, "LUC" },
+                new object[] { 12, "¤ng: Khong Muc Dich", "GDC", 999, null, null, null });
+            frmCapNhatTuSoMucKe form = new frmCapNhatTuSoMucKe();
+            ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelData");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataTable t = TestDatabase.Query("Select a.Dien_Tich, a.Ma_MDSD, b.TEN_CSD From ThuaDat a, CHUSD b Where a.Ma_CSD = b.Ma_CSD Order by a.Ma_Thua");
+            Assert.Equal(new[] { "250 ONT An", "300 LUC Binh", "1  Cu" },
+                t.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Dien_Tich"]) + " " + r["Ma_MDSD"] + " " + r["TEN_CSD"]).ToArray());
+        }
+
+        [Fact]
+        public void LayThongTinTuPhanMemKhac_MovesTheRecordsOfTheTienGiangDatabase()
+        {
+            string hoSo = "To_Anh Text(10), Thua_Anh Text(10), To_BD_CT Text(10), so_Thua_CT Text(10), LOAIQL Text(10), HO Text(50), ten Text(50), nam_Sinh Text(10), gioiTinh Text(10), DiaChi Text(100), Ho_VC Text(50), Ten_VC Text(50), nam_Sinh_VC Text(10), DIACHI_VC Text(100), LOAIHOSO Text(10), hoGiaDinh Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), CMND_VC Text(20), CMND_NGAYCAP_VC Text(20), CMND_NOICAP_VC Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DONG_SOHUU Text(10), XU_DONG Text(50), DIEN_TICH Text(20), DIEN_TICH_NHA Text(20), DIEN_TICH_LG Text(20), LRD Text(10), NGUONGOC_SD Text(10), Giay_CN Text(20), VaoSo Text(20), NgayKy_CN Text(20), GHI_CHU Text(100), GCN_GHI_CHU Text(100), LyDo Text(100)";
+            string gds = ImportScreen.Database(
+                "CREATE TABLE HOSO (" + hoSo + ")",
+                "CREATE TABLE Old_HoSo (To_Anh Text(10), Thua_Anh Text(10), old_Ho Text(50), old_Ten Text(50), Old_DiaChi Text(100), Old_LRD Text(10), Old_To_BD_CT Text(10), Old_So_Thua_CT Text(10), Old_Dien_Tich Text(20), OLD_DIEN_TICH_NHA Text(20), Old_Giay_CN Text(20), Old_VaoSo Text(20), Old_NgayKy_CN Text(20))",
+                "CREATE TABLE W_Don (To_Anh Text(10), Thua_Anh Text(10), NG_SD Text(10), TH_SD Text(10), Old_LRD Text(10), Old_To_BD_CT Text(10), Old_So_Thua_CT Text(10), Old_Dien_Tich Text(20), OLD_DIEN_TICH_NHA Text(20), Old_Giay_CN Text(20), Old_VaoSo Text(20), Old_NgayKy_CN Text(20))",
+                "CREATE TABLE W_InCN (To_Anh Text(10), Thua_Anh Text(10), NG_SD Text(10), GCN_MaVach Text(20))",
+                "CREATE TABLE DONGSOHUU (To_Anh Text(10), Thua_Anh Text(10), HO Text(50), TEN Text(50), GIOITINH Text(10), NAM_SINH Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DIACHI Text(100), NG_NGHIEP Text(50))",
+                "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '1', '7', '21', 'Nguyen Van', 'An', '1960', '250')",
+                "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '2', '7', '22', 'Tran Thi', 'Binh', '1965', '300')");
+            TestDatabase.Create();
+            frmLayThongTinTuPhanMemKhac form = new frmLayThongTinTuPhanMemKhac();
+            ImportScreen.Set(form, "pFile_Path", "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + gds + "; ");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "7/21", "7/22" }, ImportScreen.Parcels());
+            Assert.Equal(new[] { "An", "Binh" }, TestDatabase.Query("Select TEN_CSD From CHUSD Where Ma_CSD <> '-1' Order by TEN_CSD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void LayThongTinTuBanDo_AddsTheParcelsOfTheVietMapSheet()
+        {
+            string map = ImportScreen.Database(
+                "CREATE TABLE Thuadat (ToBD Text(10), TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
+                "INSERT INTO Thuadat VALUES ('3', 10, 'Nguyen Van An', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)",
+                "INSERT INTO Thuadat VALUES ('3', 11, 'Tran Thi Binh', 'Thon 2', 300, 'LUC', 'Xu Dong', 0)");
+            string dc3 = Path.Combine(Path.GetDirectoryName(map), "DC3-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Move(map, dc3);
+            TestDatabase.Create();
+            frmCapNhatTuVietMap form = new frmCapNhatTuVietMap();
+            ListViewItem sheet = new ListViewItem(new[] { "3", Path.GetFileName(dc3), dc3 });
+            Ui.Find<ListView>(form, "lvwFile").Items.Add(sheet);
+            sheet.Checked = true;
+            ImportScreen.Set(form, "files", new[] { dc3 });
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "3/10", "3/11" }, ImportScreen.Parcels());
+        }
+
+        [Fact]
+        public void TongHopTuNhieuMay_AddsTheParcelsOfTheOtherComputer()
+        {
+            string other = ImportScreen.Database(
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('12345', '1', 'Nguyen Van', 'An', '1', False, True, True)",
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('12345', '2', 'Tran Thi', 'Binh', '1', False, True, False)",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('12345', '1', 4, 1, 250)",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('12345', '2', 4, 2, 300)");
+            TestDatabase.Create();
+            frmCapNhatThongTinTuMellaza form = new frmCapNhatThongTinTuMellaza();
+            System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + other + " ;Persist Security Info=False");
+            connection.Open();
+            ImportScreen.Set(form, "oConnect2", connection);
+            Ui.Find<TextBox>(form, "txtPath").Text = other;
+            Ui.Click(form, "btnTongHopThongTin");
+
+            Assert.Equal(new[] { "4/1", "4/2" }, ImportScreen.Parcels());
+        }
+
+        [Fact]
+        public void LayThongTinTuLandData_AddsTheParcelsThatTheCommuneLacks()
+        {
+            string landData = ImportScreen.Database(
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values ('9', '1', 'Nguyen Van', 'An', '1')",
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values ('9', '2', 'Tran Thi', 'Binh', '1')",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('9', '1', 6, 1, 250, 'ONT')",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('9', '2', 6, 2, 300, 'LUC')",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('9', '2', 6, 3, 100, 'LUC')");
+            TestDatabase.Create();
+            ImportScreen.Owner("7", 6, 3, 100);
+            frmLayThongTinTuLandData form = new frmLayThongTinTuLandData();
+            ImportScreen.Load(form, "txtFileName", landData, "OpenLandData");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "6/1", "6/2", "6/3" }, ImportScreen.Parcels());
+            Assert.Equal(new[] { "An", "Binh", "Cu" }, TestDatabase.Query("Select TEN_CSD From CHUSD Order by TEN_CSD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+    }
+}
