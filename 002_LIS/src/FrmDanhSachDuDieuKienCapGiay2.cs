@@ -10,7 +10,7 @@ namespace LIS {
     using System.Diagnostics;
 
 
-    using LIS.Components.emunType;
+    using static LIS.Components.emunType;
     using LIS.Components;
     using CrystalDecisions.CrystalReports.Engine;
 

@@ -6,15 +6,6 @@ namespace LIS
 	public partial class frmDanhSachCongKhaiChuaDDKCG : Form
 	{
 		/// <summary>
-		/// At most one of these three boxes is checked at a time.
-		/// </summary>
-		private CheckBox checkBoxOne;
-
-		private CheckBox checkBoxTwo;
-
-		private CheckBox checkBoxThree;
-
-		/// <summary>
 		/// Only a check clears the others; unchecking changes nothing, so all three may end up
 		/// clear. The cleared boxes raise their own events but skip this block, so no loop.
 		/// </summary>

@@ -25,24 +25,8 @@ namespace LIS
         string sqlText;
         DataTable resultTable;
         private Data.FontConverter fontConverter;
-        private System.Windows.Forms.CheckBox chkNotRegistered;
-        private System.Windows.Forms.CheckBox chkRegistered;
-        private LIS.Components.MyXPButton createListButton;
-        private System.Windows.Forms.Panel headerPanel;
-        private System.Windows.Forms.Label infoLabel;
-        private System.Windows.Forms.ProgressBar loadProgress;
-        private System.Windows.Forms.RadioButton allRecordsRadio;
-        private System.Windows.Forms.RadioButton publicListRadioButton;
-        private System.Windows.Forms.CheckBox abbreviatedOriginCheckBox;
-        private System.Windows.Forms.CheckBox certificateCheck;
-        private System.Windows.Forms.CheckBox checkBoxOne;
-        private System.Windows.Forms.CheckBox checkBoxTwo;
-        private System.Windows.Forms.CheckBox checkBoxThree;
-        private System.Windows.Forms.Panel footerPanel;
-        private LIS.Components.MyXPButton closeButton;
         int processedCount = 0;
         string PlaceName = null;
-        private System.ComponentModel.IContainer components = null;
         #endregion
 
         public frmDanhSachCongKhaiChuaDDKCG()

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using LIS.Components;
-using LIS.Components.emunType;
+using static LIS.Components.emunType;
 using LIS.BussinessLogic;
 using LIS.DataAccess;
 using System.Diagnostics;

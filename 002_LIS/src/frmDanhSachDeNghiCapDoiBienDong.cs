@@ -29,19 +29,6 @@ namespace LIS
         private DataTable resultTable;
         private Data.FontConverter textConverter;
 
-		private System.Windows.Forms.ProgressBar ImportProgressBar;
-		private System.Windows.Forms.Panel BottomAccentPanel;
-		private System.Windows.Forms.Panel TopAccentPanel;
-		private System.Windows.Forms.Label TitleLabel;
-        private LIS.Components.MyXPButton CreateRequestButton;
-        private RadioButton OrganizationRadio;
-        private RadioButton HouseholdRadio;
-        private CheckBox Template3CheckBox;
-        private CheckBox Template2CheckBox;
-        private CheckBox Template1CheckBox;
-        private CheckBox Template4CheckBox;
-        private LIS.Components.MyXPButton OpenListButton;
-        private CheckBox Template5CheckBox;
 
         private int selectedIndex = 0;
         private string labelTextBackup=null;
@@ -49,7 +36,6 @@ namespace LIS
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
-		private System.ComponentModel.IContainer componentContainer = null;
 
 		public frmDanhSachDeNghiCapDoiBienDong()
 		{

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LIS.Components.emunType;
+using static LIS.Components.emunType;
 namespace LIS
 {
     public partial class frmKetQuaCapGiay

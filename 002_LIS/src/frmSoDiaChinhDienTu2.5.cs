@@ -1,6 +1,6 @@
 namespace LIS
 {
-    using LIS.Components.emunType;
+    using static LIS.Components.emunType;
     using LIS.DataStandardTableAdapters;
     using LIS.emunLandInformation;
     using LIS.GIS;

@@ -15,31 +15,7 @@ namespace LIS
 		private string sqlText;
 		private DataTable resultTable;
 		private Data.FontConverter areaFormatter;
-		private System.Windows.Forms.GroupBox parcelGridGroup;
-		private System.Windows.Forms.DataGridView parcelGrid;
-		private System.Windows.Forms.GroupBox ownerGroupBox;
-		private System.Windows.Forms.ListView ownerList;
-		private System.Windows.Forms.ColumnHeader ownerColumn;
-		private System.Windows.Forms.GroupBox summaryGroupBox;
-		private System.Windows.Forms.TextBox areaBox;
-		private System.Windows.Forms.TextBox parcelCountBox;
-		private System.Windows.Forms.TextBox ownerCodeBox;
-		private System.Windows.Forms.Label ownerLabel;
-		private System.Windows.Forms.Label areaLabel;
-		private System.Windows.Forms.Label parcelCountLabel;
-		private System.Windows.Forms.GroupBox detailGroupBox;
-		private System.Windows.Forms.GroupBox summaryGroup;
-		private System.Windows.Forms.Label summaryLabel;
-		private System.Windows.Forms.Label communeLabel;
-		private System.Windows.Forms.Label landUseLabel;
-		private System.Windows.Forms.Panel buttonPanel;
-		private LIS.Components.MyXPButton cancelButton;
-		private LIS.Components.MyXPButton refreshButton;
-		private LIS.Components.MyXPButton excelButton;
-		private System.Windows.Forms.ProgressBar progressBar;
-		private LIS.Components.MyXPButton closeButton;
 		private string selectedOwner=string.Empty;
-		private System.ComponentModel.IContainer components = null;
 		
 		public frmThongTinToBanDoVaThuaDat()
 		{

@@ -20,23 +20,6 @@ namespace LIS
         private string landUseType;
         private string landCode;
         private FontConverter textConverter;
-        private GroupBox groupExport;
-        private Label fileStatusLabel;
-        private PictureBox logoPictureBox;
-        private MyXPButton exportButton;
-        private Panel headerPanel;
-        private Label connectionLabel;
-        private FolderBrowserDialog folderDialog;
-        private ProgressBar progressBar;
-        private MyXPButton cancelButton;
-        private RadioButton districtRadio;
-        private RadioButton noSplitRadio;
-        private CheckBox checkUrban;
-        private CheckBox checkRural;
-        private CheckBox checkAquatic;
-        private CheckBox checkForest;
-        private GroupBox optionsGroup;
-        private GroupBox outputGroup;
         private System.ComponentModel.IContainer components = null;
 
         public frmViLisExcel()
