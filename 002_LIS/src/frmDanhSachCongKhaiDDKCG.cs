@@ -97,6 +97,59 @@ namespace LIS
         /// When several radio buttons are checked, the later checks win. With none of the three
         /// checked, the result is "3".
         /// </summary>
+        /// <summary>
+        /// Writes the public list in the 06/ĐK layout (Excel XML Spreadsheet 2003) to
+        /// "&lt;MaXa&gt;CongKhaiDDK6.xls" (households) or "&lt;MaXa&gt;CongKhaiToChucDDK6.xls" (organisations) in the
+        /// commune folder, the names that the open button looks for: one row per parcel.
+        /// </summary>
+        private void FromExcelWorkShet_DSCC_TheoLanCap()
+        {
+            string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
+            if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder);
+            string path = folder + "\\" + GlobalDefining.strMaXa + (chkOptionOne.Checked ? "CongKhaiDDK6.xls" : "CongKhaiToChucDDK6.xls");
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("SELECT Ho_CSD & \" \" & Ten_CSD AS HoTen, a.TENTC, a.Ma_DTSD, a.Dia_Chi, b.SH_BD, b.Ma_Thua, b.Dien_Tich, b.MA_MDSD, b.NguonGoc, b.ThoiDiemSuDungDat FROM CHUSD AS a, ThuaDat AS b "
+                + "WHERE a.Ma_CSD = b.Ma_CSD AND b.Ma_Xa = ? AND Abs(DN) = 1 AND Abs(DuDieuKienCapGiay) = ? AND " + (chkOptionOne.Checked ? "a.Ma_DTSD = '1'" : "a.Ma_DTSD <> '1'") + " ORDER BY Ho_CSD, a.Ma_CSD, b.SH_BD, b.Ma_Thua", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
+            cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+            cmd.Parameters.AddWithValue("@DuDieuKien", 1);
+            DataTable rows = new DataTable();
+            new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(rows);
+            progressBar.Maximum = rows.Rows.Count + 1;
+            progressBar.Value = 0;
+            System.IO.StreamWriter file = new System.IO.StreamWriter(path);
+            file.WriteLine("<?xml version='1.0'?>");
+            file.WriteLine("<?mso-application progid='Excel.Sheet'?>");
+            file.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'>");
+            file.WriteLine("<Worksheet ss:Name='Mau06DK'><Table>");
+            file.WriteLine("<Row><Cell><Data ss:Type='String'>Mẫu số 06/ĐK</Data></Cell></Row>");
+            file.WriteLine("<Row><Cell><Data ss:Type='String'>Danh sách công khai các trường hợp đủ điều kiện cấp giấy chứng nhận - " + System.Security.SecurityElement.Escape(communeName) + "</Data></Cell></Row>");
+            string[] header = { "STT", "Tên người sử dụng đất", "Địa chỉ", "Tờ bản đồ số", "Thửa đất số", "Diện tích (m2)", "Mục đích sử dụng", "Nguồn gốc sử dụng", "Thời điểm sử dụng" };
+            file.Write("<Row>");
+            foreach (string h in header) file.Write("<Cell><Data ss:Type='String'>" + h + "</Data></Cell>");
+            file.WriteLine("</Row>");
+            int stt = 0;
+            foreach (DataRow row in rows.Rows)
+            {
+                stt++;
+                string name = row["Ma_DTSD"].ToString() == "1" ? row["HoTen"].ToString() : row["TENTC"].ToString();
+                string[] cells = { stt.ToString(), textConverter.ConvertToUnicode(name), textConverter.ConvertToUnicode(row["Dia_Chi"].ToString()), row["SH_BD"].ToString(), row["Ma_Thua"].ToString(),
+                    row["Dien_Tich"].ToString(), row["MA_MDSD"].ToString(), textConverter.ConvertToUnicode(row["NguonGoc"].ToString()), textConverter.ConvertToUnicode(row["ThoiDiemSuDungDat"].ToString()) };
+                file.Write("<Row>");
+                foreach (string c in cells) file.Write("<Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(c) + "</Data></Cell>");
+                file.WriteLine("</Row>");
+                progressBar.PerformStep();
+            }
+            file.WriteLine("</Table></Worksheet></Workbook>");
+            file.Close();
+            progressBar.Value = 0;
+            MessageBox.Show("Đã tạo xong danh sách công khai mẫu 06/ĐK !", GlobalDefining.messCaption);
+        }
+        /// <summary>
+        /// Writes the list in the template that the template boxes pick (createFileExcelPhu).
+        /// </summary>
+        private void CheckFileExistToExcel()
+        {
+            createFileExcelPhu();
+        }
         private string GetSelectedType()
         {
             string strLoaiDon = "3";

@@ -17,17 +17,21 @@ namespace LIS
         /// when it is done. When DNCapQuyen is true it lists holders with Ma_DTSD = '1'. Otherwise
         /// it lists every other holder type and uses a different file name.
         /// </summary>
-        void TaoExcel(bool DNCapQuyen)
+        void TaoExcel(bool DNCapQuyen, string mau)
         {
             int Stt;
             String fileName;
 
             // The file name starts with the commune code, so each commune gets its own pair of
             // reports. Running the report again overwrites the previous file.
-            if (DNCapQuyen)
-                fileName = GlobalDefining.strMaXa + "DSDeNghiCapDoiBienDong3.xls";
+            // mau is the template box's number ("" for Mẫu 1, "GCN5" when none is ticked): the
+            // name OpenSelectedReport looks for.
+            if (mau == "GCN5")
+                fileName = GlobalDefining.strMaXa + (DNCapQuyen ? "DSDangKyCapDoiGCN5.xls" : "DSTCDangKyCapDoiGCN5.xls");
+            else if (DNCapQuyen)
+                fileName = GlobalDefining.strMaXa + "DSDeNghiCapDoiBienDong" + mau + ".xls";
             else
-                fileName = GlobalDefining.strMaXa + "DSTCCapDoiBienDong3.xls";
+                fileName = GlobalDefining.strMaXa + "DSTCCapDoiBienDong" + mau + ".xls";
 
 
             // The folder named after GlobalDefining.strMaXa must already exist under the startup

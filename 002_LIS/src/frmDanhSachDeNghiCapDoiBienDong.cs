@@ -90,13 +90,13 @@ namespace LIS
             if (Template1CheckBox.Checked)
             {
                 // The household radio state decides which group of owners each list covers.
-                Kiem_Tra_Doi_CHS(HouseholdRadio.Checked);
+                TaoExcel(HouseholdRadio.Checked, "");
             }
             else
             {
                 if (Template4CheckBox.Checked)
                 {
-                    Kiem_Tra_Doi_Ngoai_Quoc_Nhan(HouseholdRadio.Checked);
+                    TaoExcel(HouseholdRadio.Checked, "4");
                 }
                 else
                 {
@@ -104,16 +104,16 @@ namespace LIS
                     {
                         if (Template2CheckBox.Checked == false)
                         {
-                            IntFullDataToGridControl(HouseholdRadio.Checked);
+                            TaoExcel(HouseholdRadio.Checked, "GCN5");
                         }
                         else
                         {
-                            Full_Data_To_Grid_Control_TapThe(HouseholdRadio.Checked);
+                            TaoExcel(HouseholdRadio.Checked, "2");
                         }
                     }
                     else
                     {
-                        Full_Data_To_Grid_Control_CaNhan(HouseholdRadio.Checked);
+                        TaoExcel(HouseholdRadio.Checked, "3");
                     }
                 }
                 

@@ -255,6 +255,41 @@ namespace LIS
 				LoadParcels();
 			}
 		}
+		/// <summary>
+		/// Writes the statistics workbook "&lt;MaXa&gt;THToThua.xls" (area and number of parcels by map
+		/// sheet and land-use purpose) into the commune folder, which OpenStatisticsResult opens.
+		/// </summary>
+		private void CloseForm()
+		{
+			string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
+			if (!System.IO.Directory.Exists(folder))
+				System.IO.Directory.CreateDirectory(folder);
+			OleDbCommand cmd = new OleDbCommand("Select SH_BD, Ma_MDSD, Count(Ma_Thua) As SoThua, Sum(Dien_Tich) As DienTich From ThuaDat Where Ma_Xa = ? Group by SH_BD, Ma_MDSD Order by SH_BD, Ma_MDSD", database.oConnect);
+			cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+			DataTable table = new DataTable();
+			new OleDbDataAdapter(cmd).Fill(table);
+			progressBar.Maximum = table.Rows.Count + 1;
+			progressBar.Value = 0;
+			System.IO.StreamWriter w = new System.IO.StreamWriter(folder + "\\" + GlobalDefining.strMaXa + "THToThua.xls");
+			w.WriteLine("<?xml version='1.0'?>");
+			w.WriteLine("<?mso-application progid='Excel.Sheet'?>");
+			w.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'>");
+			w.WriteLine("<Worksheet ss:Name='THToThua'><Table>");
+			w.WriteLine("<Row><Cell><Data ss:Type='String'>Thống kê diện tích, số thửa theo tờ bản đồ và mục đích sử dụng - " + System.Security.SecurityElement.Escape(areaFormatter.ConvertToUnicode(communeName)) + "</Data></Cell></Row>");
+			w.WriteLine("<Row><Cell><Data ss:Type='String'>Tờ bản đồ</Data></Cell><Cell><Data ss:Type='String'>Mục đích sử dụng</Data></Cell><Cell><Data ss:Type='String'>Số thửa</Data></Cell><Cell><Data ss:Type='String'>Diện tích (m2)</Data></Cell></Row>");
+			foreach (DataRow row in table.Rows)
+			{
+				double dt = 0;
+				double.TryParse(row["DienTich"].ToString(), out dt);
+				w.WriteLine("<Row><Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SH_BD"].ToString()) + "</Data></Cell><Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ma_MDSD"].ToString())
+					+ "</Data></Cell><Cell><Data ss:Type='Number'>" + row["SoThua"] + "</Data></Cell><Cell><Data ss:Type='Number'>" + Math.Round(dt, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell></Row>");
+				progressBar.PerformStep();
+			}
+			w.WriteLine("</Table></Worksheet></Workbook>");
+			w.Close();
+			progressBar.Value = 0;
+			MessageBox.Show("Đã tạo xong thông tin thống kê theo tờ bản đồ !", GlobalDefining.messCaption);
+		}
 		private void ClearSelection()
 		{	ownerCodeBox.Text="";
 			areaBox.Text="";
