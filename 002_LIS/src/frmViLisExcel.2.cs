@@ -26,7 +26,7 @@ namespace LIS
             // The result of DoSQL is kept but never checked, so the export goes ahead even when
             // the update fails.
             bool success = dataAccess.DoSQL(parcelId);
-            fFillCase();
+            Exports_MucDichSuDung();
 
             // Each commune gets its own folder beside the executable. Directory.CreateDirectory
             // also creates any missing parent folders.
@@ -954,11 +954,11 @@ namespace LIS
                                     {
                                         // For the residential part, the land origin comes from
                                         // NguonGocDatO when it is set. Otherwise NguonGocTat goes
-                                        // through fConvertHanSD_TT17_TT09.
+                                        // through Format_Date.
                                         if (rDataView["NguonGocDatO"].ToString() != "")
                                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocDatO"].ToString() + "</Data></Cell> ");
                                         else
-                                            sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + fConvertHanSD_TT17_TT09(rDataView["NguonGocTat"].ToString()) + "</Data></Cell> ");
+                                            sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + Format_Date(rDataView["NguonGocTat"].ToString()) + "</Data></Cell> ");
                                     }
                                     else
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocTat"].ToString() + "</Data></Cell> ");
@@ -970,7 +970,7 @@ namespace LIS
                                 {
                                     // In district mode the residential part always gets the
                                     // duration "Lâu dài" (long-term). In commune mode a combined
-                                    // code has its duration worked out by fConvertHanSDTT17_TT09
+                                    // code has its duration worked out by GetGhiChu
                                     // from the code and HanSuDung.
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                         sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>Lâu dài</Data></Cell> ");
@@ -980,7 +980,7 @@ namespace LIS
                                 else
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
-                                        sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + fConvertHanSDTT17_TT09(rDataView["Ma_MDSD"].ToString().Trim(), rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + GetGhiChu(rDataView["Ma_MDSD"].ToString().Trim(), rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
                                     else
                                         sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
                                 }
@@ -1306,7 +1306,7 @@ namespace LIS
                                         if (rDataView["NguonGocDatO"].ToString() != "")
                                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocDatO"].ToString() + "</Data></Cell> ");
                                         else
-                                            sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + fConvertHanSD_TT17_TT09(rDataView["NguonGocTat"].ToString()) + "</Data></Cell> ");
+                                            sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + Format_Date(rDataView["NguonGocTat"].ToString()) + "</Data></Cell> ");
                                     }
                                     else
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocTat"].ToString() + "</Data></Cell> ");
@@ -1324,7 +1324,7 @@ namespace LIS
                                 else
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
-                                        sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + fConvertHanSDTT17_TT09(rDataView["Ma_MDSD"].ToString().Trim(), rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + GetGhiChu(rDataView["Ma_MDSD"].ToString().Trim(), rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
                                     else
                                         sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
                                 }
@@ -2603,9 +2603,9 @@ namespace LIS
             // Until then the file stays locked and incomplete.
             sw.Close();
 
-            // fUpdateMdsdForThuaTHO runs after the file is written, so whatever it changes does
+            // Drop_MucDichSuDung runs after the file is written, so whatever it changes does
             // not appear in this export.
-            fUpdateMdsdForThuaTHO();
+            Drop_MucDichSuDung();
             progressBar.Value = 0;
 
             // The success message is shown whenever the method gets this far. It does not reflect

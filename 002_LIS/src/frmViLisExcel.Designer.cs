@@ -92,7 +92,7 @@ namespace LIS
             this.checkForest.TabIndex = 543;
             this.checkForest.Text = "Theo mẫu  4";
             this.checkForest.UseVisualStyleBackColor = true;
-            this.checkForest.CheckedChanged += new System.EventHandler(this.chkMau32_CheckedChanged);
+            this.checkForest.CheckedChanged += new System.EventHandler(this.chkLxkVN_CheckedChanged);
 
             // checkAquatic
             this.checkAquatic.AutoSize = true;
@@ -104,7 +104,7 @@ namespace LIS
             this.checkAquatic.TabIndex = 542;
             this.checkAquatic.Text = "Theo mẫu  3";
             this.checkAquatic.UseVisualStyleBackColor = true;
-            this.checkAquatic.CheckedChanged += new System.EventHandler(this.chkMau3_CheckedChanged);
+            this.checkAquatic.CheckedChanged += new System.EventHandler(this.chkLaDk_CheckedChanged);
 
             // checkUrban
             this.checkUrban.AutoSize = true;
@@ -116,7 +116,7 @@ namespace LIS
             this.checkUrban.TabIndex = 541;
             this.checkUrban.Text = "Theo mẫu  2";
             this.checkUrban.UseVisualStyleBackColor = true;
-            this.checkUrban.CheckedChanged += new System.EventHandler(this.chkMau2_CheckedChanged);
+            this.checkUrban.CheckedChanged += new System.EventHandler(this.chkXskx_CheckedChanged);
 
             // checkRural
             this.checkRural.AutoSize = true;
@@ -130,7 +130,7 @@ namespace LIS
             this.checkRural.TabIndex = 540;
             this.checkRural.Text = "Theo mẫu  1";
             this.checkRural.UseVisualStyleBackColor = true;
-            this.checkRural.CheckedChanged += new System.EventHandler(this.chkMau1_CheckedChanged);
+            this.checkRural.CheckedChanged += new System.EventHandler(this.chkLaxk_CheckedChanged);
 
             // districtRadio
             this.districtRadio.AutoSize = true;
@@ -168,7 +168,7 @@ namespace LIS
             this.cancelButton.TabIndex = 524;
             this.cancelButton.Text = "Mở fie Excel";
             this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.Click += new System.EventHandler(this.btnOpen_Click);
+            this.cancelButton.Click += new System.EventHandler(this.btnIn_Click);
 
             // progressBar
             this.progressBar.Location = new System.Drawing.Point(1, 246);
