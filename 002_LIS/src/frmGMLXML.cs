@@ -57,6 +57,8 @@ namespace LIS
             long.TryParse(this.getMaxNguoiID(), out maxNguoiID);
         }
         public static frmGMLXML fForm;
+        // The sheet that frmSelectTable picks (the name it sets on the import form that opened it).
+        public static string SelectedTable = string.Empty;
         private string strXa;
         private string strTenXa;
         private string strTenHuyen;
