@@ -11,35 +11,34 @@ namespace LIS
     public partial class frmXetDuyetDonDangKy : System.Windows.Forms.Form
     {
         #region Khai báo
-        private LIS.Components.ProcessData p_oPPData;
+        private LIS.Components.ProcessData dataAccess;
         private LandRecordQueries p_MLTTTL;
         #region khai báo dữ liệu
-        string p_Ten_Xa_Escaped;
-        string p_Ten_Xa_UBND;
+        string villageName;
+        string communeName;
         string p_Ten_Huyen_Unicode;
         string p_Ten_Tinh;
         string p_Cap_ID;
-        string p_Ten_Xa;
-        string p_Ten_Huyen;
-        string dauchephay;
+        string districtName;
+        string communeName2;
+        string deleteSql;
         string p_Nguoi_Ky;
 
         System.Data.DataTable p_dtbBienBan;
-        private FontConverter p_FontConv;
+        private FontConverter textConverter;
         #endregion
         #region khai báo biến cho in word
         CrystalDecisions.CrystalReports.Engine.ReportDocument p_rpt;
 
         private object pc_oMissing;
         private object pc_oTrue;
-        private object pc_oFalse;
+        private object flagFalse;
         Microsoft.Office.Interop.Word.Application pc_objWord;
         Microsoft.Office.Interop.Word.Document pc_objDoc;
         #endregion
         #region khai báo điều khiển
         private LIS.Components.MyXPButton myXPButton1;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label label23;
         private System.Windows.Forms.RadioButton radioButton1;
         private System.Windows.Forms.RadioButton radioButton2;
         private System.Windows.Forms.Panel panel2;
@@ -47,22 +46,16 @@ namespace LIS
         private System.Windows.Forms.Panel panel3;
         private LIS.Components.MyXPButton myXPButton2;
         private LIS.Components.MyXPButton myXPButton3;
-        private System.Windows.Forms.ListView listView1;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.TextBox txtDotXetDuyet;
         private System.Windows.Forms.Label label1;
         private LIS.Components.MyXPButton myXPButton4;
         private System.Windows.Forms.ColumnHeader columnHeader4;
-        private System.Windows.Forms.ComboBox DiachiCB;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.ListView listView2;
         private System.Windows.Forms.ColumnHeader columnHeader5;
         private System.Windows.Forms.ColumnHeader columnHeader6;
         private System.Windows.Forms.ColumnHeader columnHeader7;
         private System.Windows.Forms.ColumnHeader columnHeader8;
-        private System.Windows.Forms.Label label24;
         private LIS.Components.MyXPButton myXPButton5;
         private LIS.Components.MyXPButton myXPButton6;
         private System.Windows.Forms.TextBox textBox1;
@@ -106,7 +99,6 @@ namespace LIS
         private System.Windows.Forms.RadioButton radioButton5;
         private System.Windows.Forms.RadioButton radioButton6;
         private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Label label6;
         private LIS.Components.MyXPButton myXPButton8;
@@ -120,9 +112,9 @@ namespace LIS
         #endregion
         #region khai báo khác
         int i = 0;
-        string strSQL = null;
-        OleDbCommand p_Cmd = null;
-        OleDbDataReader p_dataRead = null;
+        string sqlQuery = null;
+        OleDbCommand command = null;
+        OleDbDataReader dataReader = null;
         private System.ComponentModel.IContainer components = null;
         #endregion
 
@@ -131,36 +123,36 @@ namespace LIS
         public frmXetDuyetDonDangKy()
         {
             InitializeComponent();
-            p_oPPData = new ProcessData();
+            dataAccess = new ProcessData();
             p_MLTTTL = new LandRecordQueries();
-            p_FontConv = new FontConverter();
+            textConverter = new FontConverter();
             p_rpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-            progressBar1.Minimum = 0;
-            progressBar1.Maximum = 1000;
-            progressBar1.Step = 1;
-            p_oPPData.OpenConnect();
-            label23.Text = p_MLTTTL.GetFullAddressWithTitles(p_oPPData.oConnect);
-            p_Ten_Xa = p_MLTTTL.GetFormattedAddress(p_oPPData.oConnect);
-            p_Ten_Huyen = p_MLTTTL.GetDistrictTitle(p_oPPData.oConnect);
-            p_Ten_Xa_Escaped = p_MLTTTL.GetCommuneNameEscaped(p_oPPData.oConnect);
-            p_Ten_Xa_UBND = p_FontConv.ConvertToUnicode(p_MLTTTL.GetAdminUnitTitleShort(p_oPPData.oConnect));
-            p_Ten_Huyen_Unicode = p_FontConv.ConvertToUnicode(p_MLTTTL.GetDistrictTitle(p_oPPData.oConnect));
-            p_Ten_Tinh = p_FontConv.ConvertToUnicode(p_MLTTTL.GetProvinceTitle(p_oPPData.oConnect));
-            p_Cap_ID = p_MLTTTL.GetAdminLevelId(p_oPPData.oConnect);
-            p_oPPData.oConnect.Close();
+            progressBar.Minimum = 0;
+            progressBar.Maximum = 1000;
+            progressBar.Step = 1;
+            dataAccess.OpenConnect();
+            provinceLabel.Text = p_MLTTTL.GetFullAddressWithTitles(dataAccess.oConnect);
+            districtName = p_MLTTTL.GetFormattedAddress(dataAccess.oConnect);
+            communeName2 = p_MLTTTL.GetDistrictTitle(dataAccess.oConnect);
+            villageName = p_MLTTTL.GetCommuneNameEscaped(dataAccess.oConnect);
+            communeName = textConverter.ConvertToUnicode(p_MLTTTL.GetAdminUnitTitleShort(dataAccess.oConnect));
+            p_Ten_Huyen_Unicode = textConverter.ConvertToUnicode(p_MLTTTL.GetDistrictTitle(dataAccess.oConnect));
+            p_Ten_Tinh = textConverter.ConvertToUnicode(p_MLTTTL.GetProvinceTitle(dataAccess.oConnect));
+            p_Cap_ID = p_MLTTTL.GetAdminLevelId(dataAccess.oConnect);
+            dataAccess.oConnect.Close();
 
 
             string SQL1 = "Select '0' as DD_ID, '- TÊt c¶ th«n(Êp, khu phè) -' as Ten_DD  from Dia_Danh";
             SQL1 = SQL1 + " union Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = '" + GlobalDefining.strMaXa + "'  order by Ten_DD ";
 
 
-            p_oPPData.ConnectDB(SQL1);
-            DiachiCB.DataSource = p_oPPData.oDataSet.Tables[0];
-            txtDotXetDuyet.Text = GetNextReviewRound();
+            dataAccess.ConnectDB(SQL1);
+            villageCombo.DataSource = dataAccess.oDataSet.Tables[0];
+            addressTextBox.Text = GetNextReviewRound();
             LoadReviewRounds();
             pc_oMissing = System.Reflection.Missing.Value;
             pc_oTrue = true;
-            pc_oFalse = false;
+            flagFalse = false;
 
             string Tmp_str;
             Tmp_str = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
@@ -170,80 +162,156 @@ namespace LIS
             }
         }
 
-        private void loadListView(string DiaChi)
+        private void LoadOwnersByVillage(string DiaChi)
         {
-            dauchephay = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            dauchephay += " Where  a.Ma_CSD = b.Ma_CSD and ";
-            dauchephay = dauchephay + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
+            deleteSql = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
+            deleteSql += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            deleteSql = deleteSql + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
             if (DiaChi != "")
             {
-                dauchephay = dauchephay + " and Dia_DanhO = '" + (DiaChi ?? "").Replace("'", "''") + "'";
+                deleteSql = deleteSql + " and Dia_DanhO = '" + (DiaChi ?? "").Replace("'", "''") + "'";
             }
-            dauchephay += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
+            deleteSql += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
             if (GetRequestType() != "")
             {
-                dauchephay = dauchephay + " and LoaiDon = " + GetRequestType();
+                deleteSql = deleteSql + " and LoaiDon = " + GetRequestType();
             }
-            dauchephay += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
-            dauchephay += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
-            p_oPPData.ConnectDB(dauchephay);
-            listView1.Items.Clear();
+            deleteSql += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
+            deleteSql += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
+            dataAccess.ConnectDB(deleteSql);
+            ownerListView.Items.Clear();
             ListViewLoader main_object = new ListViewLoader();
-            main_object.FillListView(listView1, p_oPPData.oDataSet.Tables[0]);
-            label8.Text = "Có " + p_oPPData.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng";
+            main_object.FillListView(ownerListView, dataAccess.oDataSet.Tables[0]);
+            ownerCountLabel.Text = "Có " + dataAccess.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng";
         }
 
-        private void loadListView(string DiaChi, string ngquan)
+        private void LoadOwnersByFilters(string DiaChi, string ngquan)
         {
-            dauchephay = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            dauchephay += " Where  a.Ma_CSD = b.Ma_CSD and ";
-            dauchephay = dauchephay + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1   ";
+            deleteSql = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
+            deleteSql += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            deleteSql = deleteSql + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1   ";
             if (DiaChi != "")
             {
-                dauchephay += DiaChi;
+                deleteSql += DiaChi;
             }
             if (ngquan != "")
             {
-                dauchephay += ngquan;
+                deleteSql += ngquan;
             }
-            dauchephay += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
+            deleteSql += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
             if (GetRequestType() != "")
             {
-                dauchephay = dauchephay + " and LoaiDon = " + GetRequestType();
+                deleteSql = deleteSql + " and LoaiDon = " + GetRequestType();
             }
-            dauchephay += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
-            dauchephay += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
-            p_oPPData.ConnectDB(dauchephay);
-            listView1.Items.Clear();
+            deleteSql += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
+            deleteSql += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
+            dataAccess.ConnectDB(deleteSql);
+            ownerListView.Items.Clear();
             ListViewLoader main_object = new ListViewLoader();
-            main_object.FillListView(listView1, p_oPPData.oDataSet.Tables[0]);
-            label8.Text = "Có " + p_oPPData.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng";
+            main_object.FillListView(ownerListView, dataAccess.oDataSet.Tables[0]);
+            ownerCountLabel.Text = "Có " + dataAccess.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng";
         }
 
-        private void HThiDscsdXetduyet(string DotXdv)
+        private void LoadApprovedOwners(string DotXdv)
         {
-            dauchephay = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            dauchephay += " Where  a.Ma_CSD = b.Ma_CSD and ";
-            dauchephay = dauchephay + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
+            deleteSql = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
+            deleteSql += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            deleteSql = deleteSql + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
             if (DotXdv != "")
             {
                 long dotXetDuyet = long.Parse(DotXdv.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-                dauchephay = dauchephay + " and DotXetDuyet = " + dotXetDuyet.ToString(CultureInfo.InvariantCulture);
+                deleteSql = deleteSql + " and DotXetDuyet = " + dotXetDuyet.ToString(CultureInfo.InvariantCulture);
             }
-            dauchephay += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
-            dauchephay += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
-            p_oPPData.ConnectDB(dauchephay);
-            listView2.Items.Clear();
+            deleteSql += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
+            deleteSql += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
+            dataAccess.ConnectDB(deleteSql);
+            approvedList.Items.Clear();
             ListViewLoader main_object = new ListViewLoader();
-            main_object.FillListView(listView2, p_oPPData.oDataSet.Tables[0]);
-            label24.Text = "Có " + p_oPPData.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng được xét duyệt";
+            main_object.FillListView(approvedList, dataAccess.oDataSet.Tables[0]);
+            approvedCountLabel.Text = "Có " + dataAccess.oDataSet.Tables[0].Rows.Count.ToString() + "  Chủ sử dụng được xét duyệt";
+        }
+        /// <summary>
+        /// "Biên bản xét duyệt": fills the BienbanXetDuyet.dot minutes for the owners of the chosen
+        /// review round, ordered by the owner's place or by the parcel's place as the two radio
+        /// buttons say, saves it as CongKhaiXetDuyet\&lt;round&gt;-BBXetDuyet.doc and opens it.
+        /// </summary>
+        private void OnRefreshClick(object sender, EventArgs e)
+        {
+            int dot = 0;
+            int.TryParse(batchComboBox.Text.Trim(), out dot);
+            sqlQuery = "Select Ho_CSD & ' ' & Ten_CSD As HoTen, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGoc From CHUSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and DotXetDuyet = ?";
+            sqlQuery += rejectRadio.Checked ? " Order by b.Dia_Danh, SH_BD, Ma_Thua" : " Order by a.Dia_DanhO, a.Ma_CSD, SH_BD, Ma_Thua";
+            command = new OleDbCommand(sqlQuery, new OleDbConnection(GlobalDefining.sConn));
+            command.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+            command.Parameters.AddWithValue("@Dot", dot);
+            DataTable rows = new DataTable();
+            new OleDbDataAdapter(command).Fill(rows);
+            if (rows.Rows.Count == 0)
+            {
+                MessageBox.Show("Vui lòng chọn đợt xét duyệt !", GlobalDefining.messCaption);
+                return;
+            }
+            string hoTen = "", toBanDo = "", thuaDat = "", mdsd = "", nguonGoc = "";
+            double dienTich = 0;
+            foreach (DataRow row in rows.Rows)
+            {
+                string ten = textConverter.ConvertToUnicode(row["HoTen"].ToString().Trim());
+                if (!hoTen.Contains(ten)) hoTen += (hoTen == "" ? "" : ", ") + ten;
+                toBanDo += (toBanDo == "" ? "" : ", ") + row["SH_BD"];
+                thuaDat += (thuaDat == "" ? "" : ", ") + row["Ma_Thua"];
+                mdsd += (mdsd == "" ? "" : ", ") + row["Ma_MDSD"];
+                nguonGoc += (nguonGoc == "" ? "" : ", ") + textConverter.ConvertToUnicode(row["NguonGoc"].ToString());
+                double d = 0;
+                double.TryParse(row["Dien_Tich"].ToString(), out d);
+                dienTich += d;
+            }
+            wordApp = new Microsoft.Office.Interop.Word.Application();
+            wordApp.Visible = false;
+            object templatePath = Application.StartupPath + "\\Template\\BienbanXetDuyet.dot";
+            wordDocument = wordApp.Documents.Add(ref templatePath, ref missingValue, ref missingValue, ref missingValue);
+            foreach (Microsoft.Office.Interop.Word.Field field in wordDocument.Fields)
+            {
+                string codeText = field.Code.Text;
+                if (!codeText.StartsWith(" MERGEFIELD")) continue;
+                int end = codeText.IndexOf("\\");
+                if (end < 11) end = codeText.Length;
+                string value = null;
+                switch (codeText.Substring(11, end - 11).Trim())
+                {
+                    case "TenXa": value = communeName.ToUpper(); break;
+                    case "TenXaDayDu": case "DonViHanhChinh": value = communeName; break;
+                    case "HoTen": value = hoTen; break;
+                    case "ToBanDo": value = toBanDo; break;
+                    case "ThuaDat": value = thuaDat; break;
+                    case "DienTich": value = Math.Round(dienTich, 2).ToString(); break;
+                    case "MDSD": value = mdsd; break;
+                    case "NguonGoc": value = nguonGoc; break;
+                    case "CongVan": case "QDTLHoiDong": value = " . . . . . . . . . . "; break;
+                    case "Ngay": case "Thang": value = " . . . "; break;
+                    case "Nam": value = " . . . . . . "; break;
+                }
+                if (value != null)
+                {
+                    field.Select();
+                    wordApp.Selection.TypeText(value);
+                }
+            }
+            string path = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\CongKhaiXetDuyet";
+            if (!Directory.Exists(path)) Directory.CreateDirectory(path);
+            object fileName = path + "\\" + dot + "-BBXetDuyet.doc";
+            wordDocument.SaveAs(ref fileName, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue);
+            wordDocument.Close(ref flagFalse, ref missingValue, ref missingValue);
+            wordDocument = null;
+            wordApp.Quit(ref missingValue, ref missingValue, ref missingValue);
+            wordApp = null;
+            System.Diagnostics.Process.Start(fileName.ToString());
         }
         private void btnThuchien_Click(object sender, EventArgs e)
         {
-            progressBar1.Visible = true;
-            progressBar1.Value = 50;
-            GhiDanhSachXetDuyet();
-            progressBar1.Visible = false;
+            progressBar.Visible = true;
+            progressBar.Value = 50;
+            SaveReviewRound(sender, e);
+            progressBar.Visible = false;
         }
     }
 }
