@@ -670,5 +670,55 @@ namespace LIS
             this.panel2.PerformLayout();
             base.ResumeLayout(false);
         }
+
+        private Panel panel1;
+        private GroupBox groupBox3;
+        private RadioButton optDangKy;
+        private RadioButton optTatCa;
+        private Panel panel4;
+        private GroupBox groupBox6;
+        private LIS.Components.MyXPButton btnSaveNgayVaoSo;
+        private Label label8;
+        private TextBox txtTaiLieuDoDac;
+        private Label label2;
+        private Label label4;
+        private Label label5;
+        private Label label3;
+        private GroupBox groupBox4;
+        private Label label10;
+        private GroupBox groupBox5;
+        private Label label15;
+        private CheckBox multiLineCheck;
+        private Label label14;
+        private CheckBox chkThemM2HanCheQSDD;
+        private CheckBox decimalCommaCheck;
+        private Label label12;
+        private Label label13;
+        private CheckBox chkNgayVaoSoLaNgayCapGCN;
+        private Label label7;
+        private ProgressBar progressBar;
+        private Panel panel3;
+        private Label lblTieuDe;
+        private GroupBox groupBox2;
+        private Label lblDiaDanh2;
+        private GroupBox panel7;
+        private ProgressBar progressBar1;
+        private ColumnHeader lvwToBanDo_colToBanDo;
+        private GroupBox groupBox1;
+        private Label lblDiaDanh;
+        private Panel panel2;
+        private Label label1;
+        private Label label6;
+        private Label txtFileSo;
+        private Label label87;
+        private Label label86;
+        private Label label85;
+        private Label label9;
+        private Label label11;
+        private Label lblMau2;
+        private Label label16;
+        private LIS.Components.MyXPButton cmdXoaSDC;
+        private LIS.Components.MyXPButton btnThongTinSoDiaChinh;
+        private LIS.Components.MyXPButton cmdTimKiem;
     }
 }
