@@ -298,7 +298,7 @@ namespace LIS
     /// Shows the commune title for cadastral-map statistics. The address and name fields are read
     /// once, when the form is built.
     /// </summary>
-    public class frmThongKeDatDat55 : System.Windows.Forms.Form
+    public partial class frmThongKeDatDai : System.Windows.Forms.Form
     {
         private ProcessData  processData;
         private System.Data.OleDb.OleDbCommand oComm;
@@ -330,7 +330,7 @@ namespace LIS
         /// The connection is opened before the name lookups and closed after them, so it is open
         /// only while this constructor runs.
         /// </summary>
-        public frmThongKeDatDat55()
+        public frmThongKeDatDai()
         {
             //
             // Required for Windows Form Designer support
@@ -371,110 +371,15 @@ namespace LIS
         {
         }
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (ComponentContainer != null)
-                {
-                    ComponentContainer.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Windows Form Designer generated code
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.HeaderPanel = new System.Windows.Forms.Panel();
-            this.Progress = new System.Windows.Forms.ProgressBar();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.ButtonPanel = new System.Windows.Forms.Panel();
-            this.TitleLabel = new System.Windows.Forms.Label();
-            this.btnThongKeDatDaiBDDC = new LIS.Components.MyXPButton();
-            this.HeaderPanel.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // panel1
-            // 
-            this.HeaderPanel.Controls.Add(this.Progress);
-            this.HeaderPanel.Controls.Add(this.panel2);
-            this.HeaderPanel.Controls.Add(this.ButtonPanel);
-            this.HeaderPanel.Controls.Add(this.TitleLabel);
-            this.HeaderPanel.Controls.Add(this.btnThongKeDatDaiBDDC);
-            this.HeaderPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.HeaderPanel.Location = new System.Drawing.Point(0, 0);
-            this.HeaderPanel.Name = "panel1";
-            this.HeaderPanel.Size = new System.Drawing.Size(383, 261);
-            this.HeaderPanel.TabIndex = 0;
-            // 
-            // prbar
-            // 
-            this.Progress.Location = new System.Drawing.Point(-1, 234);
-            this.Progress.Name = "prbar";
-            this.Progress.Size = new System.Drawing.Size(386, 18);
-            this.Progress.Step = 1;
-            this.Progress.TabIndex = 522;
-            // 
-            // panel2
-            // 
-            this.panel2.BackColor = System.Drawing.Color.SteelBlue;
-            this.panel2.Location = new System.Drawing.Point(-1, 253);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(386, 8);
-            this.panel2.TabIndex = 521;
-            // 
-            // panel3
-            // 
-            this.ButtonPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.ButtonPanel.Location = new System.Drawing.Point(-2, 46);
-            this.ButtonPanel.Name = "panel3";
-            this.ButtonPanel.Size = new System.Drawing.Size(386, 8);
-            this.ButtonPanel.TabIndex = 520;
-            // 
-            // lblTieuDe
-            // 
-            this.TitleLabel.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.TitleLabel.ForeColor = System.Drawing.Color.SteelBlue;
-            this.TitleLabel.Location = new System.Drawing.Point(2, -1);
-            this.TitleLabel.Name = "lblTieuDe";
-            this.TitleLabel.Size = new System.Drawing.Size(382, 46);
-            this.TitleLabel.TabIndex = 519;
-            this.TitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // btnThongKeDatDaiBDDC
-            // 
-            this.btnThongKeDatDaiBDDC.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.btnThongKeDatDaiBDDC.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.btnThongKeDatDaiBDDC.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.btnThongKeDatDaiBDDC.Location = new System.Drawing.Point(12, 165);
-            this.btnThongKeDatDaiBDDC.Name = "btnThongKeDatDaiBDDC";
-            this.btnThongKeDatDaiBDDC.Size = new System.Drawing.Size(359, 40);
-            this.btnThongKeDatDaiBDDC.TabIndex = 518;
-            this.btnThongKeDatDaiBDDC.Text = "Thống kê đất đai theo hiện trạng đo đạc và thành lập bản đồ địa chính (Theo Phụ lụ" +
-                "c 15, Thông tư 55/2013)";
-            this.btnThongKeDatDaiBDDC.UseVisualStyleBackColor = true;
-            this.btnThongKeDatDaiBDDC.Click += new System.EventHandler(this.btnThongKeDatDaiBDDC_Click);
-            // 
-            // frmThongKeDatDat55
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(383, 261);
-            this.Controls.Add(this.HeaderPanel);
-            this.Name = "frmThongKeDatDat55";
-            this.Text = "Thống kê đất đai (Phụ lục 15-TT55)";
-            this.HeaderPanel.ResumeLayout(false);
-            this.ResumeLayout(false);
-
-        }
-        #endregion
+        private System.Windows.Forms.CheckBox RoundAreaCheck;
+        private System.Windows.Forms.Label RoundAreaLabel;
+        private LIS.Components.MyXPButton OpenStatButton;
+        private System.Windows.Forms.Label NoteLabel;
+        private System.Windows.Forms.Label TotalAreaLabel;
+        private System.Windows.Forms.Label WrongPurposeLabel;
+        private LIS.Components.MyXPButton CreateStatButton;
+        private LIS.Components.MyXPButton HiddenStatButton;
+        private System.Windows.Forms.RadioButton SquareMetersOption;
+        private System.Windows.Forms.RadioButton HectaresOption;
     }
 }
