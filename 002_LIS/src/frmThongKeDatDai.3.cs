@@ -450,8 +450,9 @@ namespace LIS
             RecreateMucDichSuDungTable();
 
             cmdDeleteData();
-            ThongKeDatDai28(Progress);
+            LoadStatisticsData(Progress);
             DropMucDichSuDungTable();
+            btnThongKeDatDai_Click(sender, e);
 
             Progress.Value = 0;
             Progress.Visible = false;

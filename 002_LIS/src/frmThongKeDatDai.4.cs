@@ -298,7 +298,7 @@ namespace LIS
                 // start-up folder. If that folder does not exist, the constructor throws and the
                 // user sees the failure message. An existing B123.xls is overwritten, not appended
                 // to.
-                StreamWriter tw = new StreamWriter(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\B123.xls");
+                StreamWriter tw = new StreamWriter(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "TKDD123.xls");
                 // The content is XML Spreadsheet markup that Excel opens despite the .xls
                 // extension. The processing instruction on the next line lets Excel claim the
                 // file.

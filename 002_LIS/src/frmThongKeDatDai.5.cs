@@ -326,6 +326,15 @@ namespace LIS
 
         private System.ComponentModel.IContainer ComponentContainer = null;
 
+        private string sqlText;
+        // Figures of the workbook (ExportLandStatisticsWorkbook): per land-use slot 1-60, the total
+        // area, the number of parcels and the area of each user type (columns 1-13).
+        private double[] areaTotals = new double[61];
+        private int[] parcelCounts = new int[61];
+        private double[,] areaByUse = new double[61, 14];
+        // The land-use code of each slot, in the order of the workbook's rows.
+        private static readonly string[] slotCodes = { "", "LUC","LUK","LUN","COC","BHK","NHK","LNC","LNQ","LNK","RSN","RST","RSK","RSM","RPN","RPT","RPK","RPM","RDN","RDT","RDK","RDM","TSL","TSN","LMU","NKH","ONT","ODT","TSC","TSK","CQP","CAN","SKK","SKC","SKS","SKX","DGT","DTL","DNL","DBV","DVH","DYT","DGD","DTT","DKH","DXH","DCH","DDT","DRA","TON","TIN","NTD","SON","MNC","PNK","BCS","DCS","NCS","MVT","MVR","MVK" };
+
         /// <summary>
         /// The connection is opened before the name lookups and closed after them, so it is open
         /// only while this constructor runs.
@@ -365,6 +374,179 @@ namespace LIS
             tendvdd = oGB.GetProvinceName(processData.oConnect);
             administrativeLevel = oGB.GetAdminLevelId(processData.oConnect);
             processData.oConnect.Close();
+        }
+
+        /// <summary>
+        /// Builds the statistics workbook: the area of every parcel of the commune by land-use slot
+        /// and user type (a combined code such as ONT*LUC* gives its residential part to the first
+        /// code and the rest to the second), in ha or m2 as chosen, then writes the workbook.
+        /// </summary>
+        private void btnThongKeDatDai_Click(object sender, System.EventArgs e)
+        {
+            Array.Clear(areaByUse, 0, areaByUse.Length);
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("Select b.Ma_MDSD, b.Dien_Tich, b.DienTichTho, a.Ma_DTSD From CHUSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ?", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
+            cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+            DataTable parcels = new DataTable();
+            new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(parcels);
+            double unit = HectaresOption.Checked ? 10000 : 1;
+            foreach (DataRow row in parcels.Rows)
+            {
+                int user = 0;
+                int.TryParse(row["Ma_DTSD"].ToString().Trim(), out user);
+                if (user < 1 || user > 13) continue;
+                string code = row["Ma_MDSD"].ToString().Trim();
+                double area = 0, residential = 0;
+                double.TryParse(row["Dien_Tich"].ToString(), out area);
+                double.TryParse(row["DienTichTho"].ToString(), out residential);
+                if (code.Length > 6)
+                {
+                    AddArea(code.Substring(0, 3), user, residential / unit);
+                    AddArea(code.Substring(4, 3), user, (area - residential) / unit);
+                }
+                else
+                {
+                    AddArea(code, user, area / unit);
+                }
+            }
+            if (RoundAreaCheck.Checked)
+                for (int i = 1; i < 61; i++)
+                    for (int j = 1; j < 14; j++)
+                        areaByUse[i, j] = Math.Round(areaByUse[i, j], 2);
+            string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
+            if (!System.IO.Directory.Exists(folder))
+                System.IO.Directory.CreateDirectory(folder);
+            ExportLandStatisticsWorkbook();
+        }
+
+        private void AddArea(string code, int user, double area)
+        {
+            int slot = Array.IndexOf(slotCodes, code);
+            if (slot > 0) areaByUse[slot, user] += area;
+        }
+
+        private void AdvanceProgress(ProgressBar bar)
+        {
+            stepCounter++;
+            if (stepCounter > 100) { stepCounter = 0; bar.Value = 0; }
+            bar.PerformStep();
+        }
+
+        /// <summary>Clears the figures of the last run from the overall and user-count tables.</summary>
+        private void cmdDeleteData()
+        {
+            ClearFigures("TKDatDai");
+            ClearFigures("TKChuSuDung");
+            ClearFigures("TKChuSuDung2");
+        }
+
+        /// <summary>Sets every figure column (the columns named by a number) of a statistics table to 0.</summary>
+        private void ClearFigures(string table)
+        {
+            processData.ConnectDB("Select * From " + table);
+            if (processData.oDataSet == null || processData.oDataSet.Tables.Count == 0) return;
+            foreach (DataColumn column in processData.oDataSet.Tables[0].Columns)
+            {
+                int n;
+                if (int.TryParse(column.ColumnName, out n))
+                    processData.DoSQL("Update " + table + " set [" + n + "] = 0");
+            }
+        }
+
+        private void PrepareAgriculturalTable(string table)
+        {
+            ClearFigures(table);
+        }
+
+        private void PrepareNonAgriculturalTable(string table)
+        {
+            ClearFigures(table);
+        }
+
+        /// <summary>
+        /// Adds to a table's row of each land-use code the area (ha) of the commune's parcels, in the
+        /// column of the owner's user type. part: 0 = parcels with one code, 1 = the residential part
+        /// of combined codes (first code), 2 = the rest of combined codes (second code).
+        /// </summary>
+        private void AddAreaByUserType(string table, int part, bool agricultural)
+        {
+            string code = part == 2 ? "Mid(b.Ma_MDSD, 5, 3)" : "Left(b.Ma_MDSD, 3)";
+            string area = part == 0 ? "b.Dien_Tich" : part == 1 ? "b.DienTichTho" : "b.Dien_Tich - b.DienTichTho";
+            string where = part == 0 ? "Len(b.Ma_MDSD) <= 3" : "Len(b.Ma_MDSD) > 6";
+            for (int user = 1; user <= 12; user++)
+            {
+                string column = agricultural ? GetAgriculturalColumn(user) : GetAgriculturalFeeColumn(user);
+                if (column == "") continue;
+                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("Select " + code + " As MDSD, Sum(" + area + ") As DienTich From CHUSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and a.Ma_DTSD = ? and " + where + " Group by " + code, new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
+                cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+                cmd.Parameters.AddWithValue("@MaDTSD", user.ToString());
+                DataTable sums = new DataTable();
+                new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(sums);
+                foreach (DataRow row in sums.Rows)
+                {
+                    double ha = 0;
+                    double.TryParse(row["DienTich"].ToString(), out ha);
+                    ha = ha / 10000;
+                    if (RoundAreaCheck.Checked) ha = Math.Round(ha, 2);
+                    System.Data.OleDb.OleDbCommand update = new System.Data.OleDb.OleDbCommand("Update " + table + " set [" + column + "] = [" + column + "] + ? Where MDSuDung = ?", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
+                    update.Parameters.AddWithValue("@DienTich", ha);
+                    update.Parameters.AddWithValue("@MDSuDung", row["MDSD"].ToString());
+                    update.Connection.Open();
+                    update.ExecuteNonQuery();
+                    update.Connection.Close();
+                }
+            }
+        }
+
+        private void FillAgriculturalTable(string table) { AddAreaByUserType(table, 0, true); }
+        private void FillAgriculturalDetailOne(string table) { AddAreaByUserType(table, 1, true); }
+        private void FillAgriculturalDetailTwo(string table) { AddAreaByUserType(table, 2, true); }
+        private void FillNonAgriculturalTable(string table) { AddAreaByUserType(table, 0, false); }
+        private void FillNonAgriculturalDetailOne(string table) { AddAreaByUserType(table, 1, false); }
+        private void FillNonAgriculturalDetailTwo(string table) { AddAreaByUserType(table, 2, false); }
+
+        /// <summary>Writes into row target, for each figure column, the sum of the rows of the given codes.</summary>
+        private void SumRows(string table, string target, params string[] codes)
+        {
+            string list = "'" + string.Join("','", codes) + "'";
+            for (columnIndex = 4; columnIndex < 19; columnIndex++)
+            {
+                sqlText = "select sum([" + columnIndex + "]) as a from " + table + " where MDSuDung in (" + list + ")";
+                processData.ConnectDB(sqlText);
+                double sum = 0;
+                if (processData.oDataSet != null && processData.oDataSet.Tables.Count > 0 && processData.oDataSet.Tables[0].Rows.Count > 0)
+                    double.TryParse(processData.oDataSet.Tables[0].Rows[0]["a"].ToString(), out sum);
+                sqlText = "Update " + table + " set [" + columnIndex + "] = " + sum.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MDSuDung = '" + target + "'";
+                processData.DoSQL(sqlText);
+            }
+        }
+
+        /// <summary>Subgroups of agricultural land: rice, annual crops, perennial crops, the three forests, aquaculture.</summary>
+        private void UpdateAgriculturalGroupOne(string table)
+        {
+            SumRows(table, "LUA", "LUC", "LUK", "LUN");
+            SumRows(table, "HNK", "BHK", "NHK", "COC");
+            SumRows(table, "CLN", "LNC", "LNQ", "LNK");
+            SumRows(table, "RSX", "RSN", "RST", "RSK", "RSM");
+            SumRows(table, "RPH", "RPN", "RPT", "RPK", "RPM");
+            SumRows(table, "RDD", "RDN", "RDT", "RDK", "RDM");
+            SumRows(table, "NTS", "TSL", "TSN");
+        }
+
+        /// <summary>Groups of agricultural land, built on the subgroups: annual crops, production, forestry, all agricultural land.</summary>
+        private void UpdateAgriculturalGroupTwo(string table)
+        {
+            SumRows(table, "CHN", "LUA", "HNK");
+            SumRows(table, "SXN", "CHN", "CLN");
+            SumRows(table, "LNP", "RSX", "RPH", "RDD");
+            SumRows(table, "NNP", "SXN", "LNP", "NTS", "LMU", "NKH");
+        }
+
+        /// <summary>Same totals as UpdateAgriculturalFeeTotals, for the agricultural table.</summary>
+        private void UpdateAgriculturalTotals()
+        {
+            processData.DoSQL("Update TKDatNongNghiep Set [5] = [6]+[7] + [8]+[9]+[10]+[11]+[12]+[13]+[14]");
+            processData.DoSQL("Update TKDatNongNghiep Set [15] = [16]+[17] + [18] ");
+            processData.DoSQL("Update TKDatNongNghiep Set [4] = [5]+[15]");
         }
 
         private void btnThongKeDatDaiBDDC_Click(object sender, System.EventArgs e)

@@ -241,6 +241,19 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LandStatistics_WritesAreaByLandUseInTheWorkbook()
+        {
+            Fresh("TKDD123.xls");
+            using (frmThongKeDatDai f = new frmThongKeDatDai())
+            {
+                Field<RadioButton>(f, "SquareMetersOption").Checked = true;
+                Click(f, "OnRecalculateClick");
+            }
+            // Rural residential land (ONT): parcels 12 and 14, 250.5 + 300 m2.
+            Assert.Contains(">550.5<", Written("TKDD123.xls"));
+        }
+
+        [Fact]
         public void ViLisWorkbook_IsWritten()
         {
             Fresh("ViLis.xls");
