@@ -75,7 +75,7 @@ namespace LIS
             int sodong = 0;
             int loaidonso = 0;
             string lockdthc = "";
-            chucdanhchukk = formatter.Create_TCVN3_String(surveyDocumentTextBox.Text.Trim());
+            chucdanhchukk = formatter.Create_TCVN3_String(txtTaiLieuDoDac.Text.Trim());
             int sh_bdden = 0;
             int ma_thuadau = 0;
             int ma_thuacuoi = 0;
@@ -474,7 +474,7 @@ namespace LIS
                 sqlQuery = sqlQuery + " and b.Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
                 // The "registered only" filter checks DN, except in province 56, where it checks
                 // DaDangKy.
-                if (registeredOnlyCheckBox.Checked)
+                if (optDangKy.Checked)
                 { if (GlobalDefining.strMaTinh != "56") sqlQuery += " and abs(DN) = 1 "; else sqlQuery += " and abs(DaDangKy) = 1 "; }
                 sqlQuery = sqlQuery + " and b.Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
                 // Sheet and parcel are integers here, so they are embedded without quotes.
@@ -974,7 +974,7 @@ namespace LIS
                         SoVaoSoGCN = formatter.Create_TCVN3_String(dr["SoGCN"].ToString().Trim());
                         LoaiDon = dr["LoaiDon"].ToString().Trim();
                         NgayDangkyLanDau = dr["NgayVaoSoDiaChinh"].ToString().Trim();
-                        if (useCertificateDateCheckBox.Checked)
+                        if (chkNgayVaoSoLaNgayCapGCN.Checked)
                         {
                             NgayDangkyLanDau = dr["NgayCapGCN"].ToString().Trim();
                         }
@@ -1100,7 +1100,7 @@ namespace LIS
                         {
                             hanche = ReplaceDecimalDotsWithCommas(hanche);
                         }
-                        if (appendAreaUnitCheckBox.Checked)
+                        if (chkThemM2HanCheQSDD.Checked)
                         {
                             // The unit is appended only to a non-empty restriction text.
                             if (hanche != "") hanche += areaUnit;
@@ -1402,9 +1402,9 @@ namespace LIS
                         {
                             sqlQuery += ", null ";
                         }
-                        if (surveyDocumentTextBox.Text.Trim() != "")
+                        if (txtTaiLieuDoDac.Text.Trim() != "")
                         {
-                            sqlQuery = sqlQuery + ", '" + formatter.Create_TCVN3_String(surveyDocumentTextBox.Text.Trim()).Replace("'", "''") + "'";
+                            sqlQuery = sqlQuery + ", '" + formatter.Create_TCVN3_String(txtTaiLieuDoDac.Text.Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -1786,7 +1786,7 @@ namespace LIS
                                 }
                                 // The template field "NgayVaoSoDiaChinh" receives
                                 // NgayDangkyLanDau. That variable holds the NgayVaoSoDiaChinh
-                                // column, or the certificate date when useCertificateDateCheckBox
+                                // column, or the certificate date when chkNgayVaoSoLaNgayCapGCN
                                 // is ticked.
                                 if (fieldName == "NgayVaoSoDiaChinh")
                                 {

@@ -11,7 +11,7 @@ namespace LIS
 	/// </summary>
 	public partial class frmSoDiaChinhDienTu2 : System.Windows.Forms.Form
 	{
-        LIS.Components.ProcessData dataProcessor = LIS.Components.ProcessData.GetInstance();
+        LIS.Components.ProcessData dataProcessor = new LIS.Components.ProcessData();
        
         string sqlQuery; // chuoi su ly                                     
 
@@ -36,6 +36,61 @@ namespace LIS
         private CheckBox capitalizeAndCheckBox;
         private string selectedSheetName;
         private System.ComponentModel.IContainer components;
+        private Data.FontConverter formatter = new Data.FontConverter();
+        // Written after each area in the register ("250,5 m²").
+        private string areaUnit = " m²";
+        private DataTable ownerTable;
+        // The commune's address ("xã ..., huyện ..., tỉnh ..."), added to the places of the book.
+        private string localityName = "";
+        private object oSaveChanges = false;
+
+        public frmSoDiaChinhDienTu2()
+        {
+            InitializeComponent();
+            progressBar.Minimum = 0;
+            progressBar.Maximum = 100;
+            progressBar.Step = 1;
+            dataProcessor.OpenConnect();
+            Data.LandRecordQueries queries = new Data.LandRecordQueries();
+            lblTieuDe.Text = queries.GetFullAddressWithTitles(dataProcessor.oConnect);
+            localityName = queries.GetFormattedAddress(dataProcessor.oConnect);
+            dataProcessor.oConnect.Close();
+            creatListItemView();
+            LoadRecords("", "");
+        }
+
+        /// <summary>The map sheets that have records in the book, in sheetListView.</summary>
+        private void creatListItemView()
+        {
+            sqlQuery = "Select SoToBanDo From SoDiaChinh Where MSXa = '" + SqlText(LIS.Components.GlobalDefining.strMaXa) + "' Group by SoToBanDo Order by SoToBanDo";
+            dataProcessor.ConnectDB(sqlQuery);
+            sheetListView.Items.Clear();
+            if (dataProcessor.oDataSet != null && dataProcessor.oDataSet.Tables.Count > 0)
+                new Data.ListViewLoader().FillListView(sheetListView, dataProcessor.oDataSet.Tables[0]);
+        }
+
+        /// <summary>All records of the book, whatever sheet was chosen.</summary>
+        private void showAllListItemView()
+        {
+            selectedSheetName = "";
+            LoadRecords("", "");
+        }
+
+        /// <summary>After the book is written: the sheet list and the grid show the new records.</summary>
+        private void READ_SYNC()
+        {
+            creatListItemView();
+            showAllListItemView();
+        }
+
+        /// <summary>The full name of a land-use origin code (NguonGoc table), in Unicode.</summary>
+        private string getStringtrangthaidat(string code)
+        {
+            dataProcessor.OpenConnect();
+            string name = new Data.LandRecordQueries().GetOriginName(dataProcessor.oConnect, code ?? "");
+            dataProcessor.oConnect.Close();
+            return formatter.ConvertToUnicode(name);
+        }
 
         /// <summary>
         /// Main and secondary checkboxes are kept exclusive and never both clear; each toggle also

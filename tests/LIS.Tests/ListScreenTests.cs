@@ -254,6 +254,18 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CadastralBook_RecordsTheChosenParcel()
+        {
+            using (frmSoDiaChinhDienTu2 f = new frmSoDiaChinhDienTu2())
+            {
+                Field<TextBox>(f, "mapSheetTextBox").Text = "5";
+                Field<TextBox>(f, "parcelFromTextBox").Text = "12";
+                Click(f, "OnCreateCadastreClick");
+            }
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));
+        }
+
+        [Fact]
         public void ViLisWorkbook_IsWritten()
         {
             Fresh("ViLis.xls");
