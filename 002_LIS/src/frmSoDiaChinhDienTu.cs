@@ -12,6 +12,81 @@ namespace LIS
 {
     public partial class frmSoDiaChinhDienTu : Form
     {
+        private LIS.Components.ProcessData dataProcessor = new LIS.Components.ProcessData();
+        private string sqlQuery;
+        private Data.FontConverter noteFormatter = new Data.FontConverter();
+        // Written after each area in the register ("250,5 m²").
+        private string areaUnit = " m²";
+        private DataTable ownerTable;
+        // The commune's address ("xã ..., huyện ..., tỉnh ..."), added to the places of the book.
+        private string addressSuffix = "";
+        private string selectedSheet = "";
+        private object missing = false;
+
+        public frmSoDiaChinhDienTu()
+        {
+            InitializeComponent();
+            progressBar.Minimum = 0;
+            progressBar.Maximum = 100;
+            progressBar.Step = 1;
+            dataProcessor.OpenConnect();
+            Data.LandRecordQueries queries = new Data.LandRecordQueries();
+            lblTieuDe.Text = queries.GetFullAddressWithTitles(dataProcessor.oConnect);
+            addressSuffix = queries.GetFormattedAddress(dataProcessor.oConnect);
+            dataProcessor.oConnect.Close();
+            LoadSheetList();
+            LoadDocumentGrid("", "");
+        }
+
+        /// <summary>The map sheets that have records in the book, in listSheets.</summary>
+        private void LoadSheetList()
+        {
+            sqlQuery = "Select SoToBanDo From SoDiaChinh Where MSXa = '" + SqlText(GlobalDefining.strMaXa) + "' Group by SoToBanDo Order by SoToBanDo";
+            dataProcessor.ConnectDB(sqlQuery);
+            listSheets.Items.Clear();
+            if (dataProcessor.oDataSet != null && dataProcessor.oDataSet.Tables.Count > 0)
+                new Data.ListViewLoader().FillListView(listSheets, dataProcessor.oDataSet.Tables[0]);
+        }
+
+        /// <summary>All records of the book, whatever sheet was chosen.</summary>
+        private void UpdateSheetView()
+        {
+            selectedSheet = "";
+            LoadDocumentGrid("", "");
+        }
+
+        /// <summary>After the book is written: the sheets and the grid show the new records.</summary>
+        private void ExportLandRegisterByMapSheet()
+        {
+            LoadSheetList();
+            UpdateSheetView();
+        }
+
+        /// <summary>The full name of a land-use origin code (NguonGoc table), in Unicode.</summary>
+        private string CatDau(string code)
+        {
+            dataProcessor.OpenConnect();
+            string name = new Data.LandRecordQueries().GetOriginName(dataProcessor.oConnect, code ?? "");
+            dataProcessor.oConnect.Close();
+            return noteFormatter.ConvertToUnicode(name);
+        }
+
+        /// <summary>The name of a land-use purpose code (LoaiDat table), in Unicode.</summary>
+        private string GetTenNguonGoc(string code)
+        {
+            sqlQuery = "Select Ten_LD From LoaiDat Where MDSuDung = '" + SqlText(code) + "'";
+            dataProcessor.ConnectDB(sqlQuery);
+            string name = "";
+            if (dataProcessor.oDataSet != null && dataProcessor.oDataSet.Tables.Count > 0 && dataProcessor.oDataSet.Tables[0].Rows.Count > 0)
+                name = dataProcessor.oDataSet.Tables[0].Rows[0]["Ten_LD"].ToString().Trim();
+            return noteFormatter.ConvertToUnicode(name);
+        }
+
+        private string GetLandPurposeName(string code)
+        {
+            return GetTenNguonGoc(code);
+        }
+
         /// <summary>
         /// Builds the origin text twice: [0] is the report text with line breaks, [1] is the
         /// one-line book text. strNguonGoc holds up to three 3-character codes with a one-character

@@ -266,6 +266,14 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CommuneCadastralBook_RecordsTheRegisteredParcels()
+        {
+            using (frmSoDiaChinhDienTu f = new frmSoDiaChinhDienTu())
+                Click(f, "OnRebuildClick");
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));
+        }
+
+        [Fact]
         public void ViLisWorkbook_IsWritten()
         {
             Fresh("ViLis.xls");
