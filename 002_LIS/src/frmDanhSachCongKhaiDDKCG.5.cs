@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using LIS.Components;
 using static LIS.Components.emunType;
-using LIS.BussinessLogic;
-using LIS.DataAccess;
 using System.Diagnostics;
 using System.IO;
 using System.Data.OleDb;

@@ -21,7 +21,6 @@ namespace LIS
         // The commune's address ("xã ..., huyện ..., tỉnh ..."), added to the places of the book.
         private string addressSuffix = "";
         private string selectedSheet = "";
-        private object missing = false;
 
         public frmSoDiaChinhDienTu()
         {
@@ -86,6 +85,11 @@ namespace LIS
         {
             return GetTenNguonGoc(code);
         }
+        // Word objects of the land-register book export (frmSoDiaChinhDienTu.3).
+        private Microsoft.Office.Interop.Word.Application oWord;
+        private Microsoft.Office.Interop.Word.Document oDoc;
+        private object oMissing = System.Reflection.Missing.Value;
+        private object missing = System.Reflection.Missing.Value;
 
         /// <summary>
         /// Builds the origin text twice: [0] is the report text with line breaks, [1] is the

@@ -35,6 +35,9 @@ namespace LIS
         private CheckBox checkBoxOptionTwo;
         private CheckBox capitalizeAndCheckBox;
         private string selectedSheetName;
+        private Microsoft.Office.Interop.Word.Application oWordApp;
+        private Microsoft.Office.Interop.Word.Document oWordDoc;
+        private object oMissing = System.Reflection.Missing.Value;
         private System.ComponentModel.IContainer components;
         private Data.FontConverter formatter = new Data.FontConverter();
         // Written after each area in the register ("250,5 m²").
