@@ -79,7 +79,7 @@ namespace LIS
             string strNgayCap = "";
             int nres = 0;
 
-            strTaiLieuDoDac = noteFormatter.LocDau0(txtSoHoSo.Text.Trim());
+            strTaiLieuDoDac = noteFormatter.ConvertToUnicode(txtSoHoSo.Text.Trim());
 
             string path = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "SDC";
             if (!Directory.Exists(path))
@@ -484,7 +484,7 @@ namespace LIS
                 foreach (DataRow rowOfTable in ownerTable.Rows)
                 {
                     nHangLap++;
-                    HoVaTen = noteFormatter.LocDau0(rowOfTable["Ho_CSD"].ToString() + " " + rowOfTable["Ten_CSD"].ToString());
+                    HoVaTen = noteFormatter.ConvertToUnicode(rowOfTable["Ho_CSD"].ToString() + " " + rowOfTable["Ten_CSD"].ToString());
                     TenLoaiDat = rowOfTable["Ma_DTSD"].ToString().Trim();
                     GioiTinh = System.Convert.ToBoolean(rowOfTable["Gioi_Tinh"].ToString());
                     ChuHo = System.Convert.ToBoolean(rowOfTable["ChuHo"].ToString());
@@ -609,7 +609,7 @@ namespace LIS
                     dd = rowOfTable["Dia_DanhO"].ToString().Trim();
                     if (dd == "X©m canh" || dd == "X©m Canh" || dd == "x©m canh")
                     {
-                        DiaChi = noteFormatter.LocDau0(rowOfTable["Dia_Chi"].ToString().Trim()).Replace(" ái", " Ái") + " ";
+                        DiaChi = noteFormatter.ConvertToUnicode(rowOfTable["Dia_Chi"].ToString().Trim()).Replace(" ái", " Ái") + " ";
                     }
                     else
                     {
@@ -620,25 +620,25 @@ namespace LIS
                         {
                             DiaChi = dd + " " + DiaChi;
                         }
-                        DiaChi = noteFormatter.LocDau0(DiaChi);
+                        DiaChi = noteFormatter.ConvertToUnicode(DiaChi);
                         if (DiaChi != "")
                         {
-                            DiaChi = DiaChi + ", " + noteFormatter.LocDau0(addressSuffix.Trim()).Replace(" ái", " Ái");
+                            DiaChi = DiaChi + ", " + noteFormatter.ConvertToUnicode(addressSuffix.Trim()).Replace(" ái", " Ái");
                         }
                         else
                         {
-                            DiaChi = noteFormatter.LocDau0(addressSuffix.Trim()).Replace(" ái", " Ái");
+                            DiaChi = noteFormatter.ConvertToUnicode(addressSuffix.Trim()).Replace(" ái", " Ái");
                         }
                     }
 
 
-                    HoVaTen2 = noteFormatter.LocDau0(rowOfTable["HO_TEN(V/C)"].ToString().Trim());
+                    HoVaTen2 = noteFormatter.ConvertToUnicode(rowOfTable["HO_TEN(V/C)"].ToString().Trim());
                     if (HoVaTen2.Trim() != "")
                     {
 
                         if (rowOfTable["DiaChiVC"].ToString().Trim() != "")
                         {
-                            DiaChi2 = noteFormatter.LocDau0(rowOfTable["DiaChiVC"].ToString().Trim()).Replace(" ái", " Ái");
+                            DiaChi2 = noteFormatter.ConvertToUnicode(rowOfTable["DiaChiVC"].ToString().Trim()).Replace(" ái", " Ái");
                         }
                         if (VoChong)
                         {
@@ -719,7 +719,7 @@ namespace LIS
                                 }
                                 if (rowOfTable["Cap_Tai"].ToString().Trim() != "")
                                 {
-                                    string s = noteFormatter.LocDau0(rowOfTable["Cap_Tai"].ToString().Trim());
+                                    string s = noteFormatter.ConvertToUnicode(rowOfTable["Cap_Tai"].ToString().Trim());
                                     if (s.ToUpper() != "TP.HỒ CHÍ MINH" && s.ToUpper() != "TP. HỒ CHÍ MINH" && s.ToUpper() != "HÀ NỘI" && s.ToUpper() != "HẢI PHÒNG" && s.ToUpper() != "ĐÀ NẴNG" && s.ToUpper() != "CẦN THƠ")
                                     {
                                         s = ", tại Công an tỉnh " + s;
@@ -747,10 +747,10 @@ namespace LIS
                         NguoiThuNhat = HoVaTen;
                         if (rowOfTable["GiayPhepDKKD"].ToString().Trim() != "")
                         {
-                            SoCMND = " Giấy phép đăng ký kinh doanh số: " + noteFormatter.LocDau0(rowOfTable["GiayPhepDKKD"].ToString().Trim());
+                            SoCMND = " Giấy phép đăng ký kinh doanh số: " + noteFormatter.ConvertToUnicode(rowOfTable["GiayPhepDKKD"].ToString().Trim());
                             if (rowOfTable["NgayCapDKKD"].ToString().Trim() != "")
                             {
-                                SoCMND = SoCMND + " cấp ngày: " + noteFormatter.LocDau0(rowOfTable["NgayCapDKKD"].ToString().Trim());
+                                SoCMND = SoCMND + " cấp ngày: " + noteFormatter.ConvertToUnicode(rowOfTable["NgayCapDKKD"].ToString().Trim());
                             }
                             NguoiThuNhat = HoVaTen.ToUpper() + ", " + SoCMND;
                         }
@@ -758,14 +758,14 @@ namespace LIS
                         {
                             if (rowOfTable["So_QDTL"].ToString().Trim() != "")
                             {
-                                SoCMND = " Quyết định thành lập số: " + noteFormatter.LocDau0(rowOfTable["So_QDTL"].ToString().Trim());
+                                SoCMND = " Quyết định thành lập số: " + noteFormatter.ConvertToUnicode(rowOfTable["So_QDTL"].ToString().Trim());
                                 if (rowOfTable["NGAY_QD"].ToString().Trim() != "")
                                 {
-                                    SoCMND = SoCMND + " ngày: " + noteFormatter.LocDau0(rowOfTable["NGAY_QD"].ToString().Trim());
+                                    SoCMND = SoCMND + " ngày: " + noteFormatter.ConvertToUnicode(rowOfTable["NGAY_QD"].ToString().Trim());
                                 }
                                 if (rowOfTable["CoQuanQDTL"].ToString().Trim() != "")
                                 {
-                                    SoCMND = SoCMND + ", cơ quan quyết định thành lập: " + noteFormatter.LocDau0(rowOfTable["CoQuanQDTL"].ToString().Trim());
+                                    SoCMND = SoCMND + ", cơ quan quyết định thành lập: " + noteFormatter.ConvertToUnicode(rowOfTable["CoQuanQDTL"].ToString().Trim());
                                 }
                                 NguoiThuNhat = HoVaTen.ToUpper() + ", " + SoCMND;
                             }
@@ -824,7 +824,7 @@ namespace LIS
                                             }
                                             if (rowOfTable["CapTaiVC"].ToString().Trim() != "")
                                             {
-                                                string s = noteFormatter.LocDau0(rowOfTable["CapTaiVC"].ToString().Trim());
+                                                string s = noteFormatter.ConvertToUnicode(rowOfTable["CapTaiVC"].ToString().Trim());
                                                 if (s.ToUpper() != "TP.HỒ CHÍ MINH" && s.ToUpper() != "TP. HỒ CHÍ MINH" && s.ToUpper() != "HÀ NỘI" && s.ToUpper() != "HẢI PHÒNG" && s.ToUpper() != "ĐÀ NẴNG" && s.ToUpper() != "CẦN THƠ")
                                                 {
                                                     s = ", tại Công an tỉnh " + s;
@@ -901,8 +901,8 @@ namespace LIS
                     DienTichTho = System.Math.Round(DienTichTho, 1);
                     DienTichChuaCapGiay = System.Math.Round(DienTichChuaCapGiay, 1);
 
-                    SoPhatHanhGCN = noteFormatter.LocDau0(rowOfTable["SoPhatHanhGCN"].ToString().Trim());
-                    SoVaoSoGCN = noteFormatter.LocDau0(rowOfTable["SoGCN"].ToString().Trim());
+                    SoPhatHanhGCN = noteFormatter.ConvertToUnicode(rowOfTable["SoPhatHanhGCN"].ToString().Trim());
+                    SoVaoSoGCN = noteFormatter.ConvertToUnicode(rowOfTable["SoGCN"].ToString().Trim());
                     strLoaiDon = rowOfTable["LoaiDon"].ToString().Trim();
                     strToDate = rowOfTable["NgayVaoSoDiaChinh"].ToString().Trim();
                     if (rdoBaoMatNgayGCN.Checked)
@@ -977,13 +977,13 @@ namespace LIS
                                 SoVaoSoGCN = "Không đủ điều kiện cấp GCN";
                                 if (!commaDecimalCheck.Checked)
                                 {
-                                    strNguon = noteFormatter.LocDau0(rowOfTable["NguonGoc"].ToString().Trim()) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[0];
-                                    NguonGocSuDung = noteFormatter.LocDau0(rowOfTable["NguonGoc"].ToString().Trim()) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[1];
+                                    strNguon = noteFormatter.ConvertToUnicode(rowOfTable["NguonGoc"].ToString().Trim()) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[0];
+                                    NguonGocSuDung = noteFormatter.ConvertToUnicode(rowOfTable["NguonGoc"].ToString().Trim()) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[1];
                                 }
                                 else
                                 {
-                                    strNguon = ToCommaDecimals(noteFormatter.LocDau0(rowOfTable["NguonGoc"].ToString().Trim())) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[0];
-                                    NguonGocSuDung = ToCommaDecimals(noteFormatter.LocDau0(rowOfTable["NguonGoc"].ToString().Trim())) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[1];
+                                    strNguon = ToCommaDecimals(noteFormatter.ConvertToUnicode(rowOfTable["NguonGoc"].ToString().Trim())) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[0];
+                                    NguonGocSuDung = ToCommaDecimals(noteFormatter.ConvertToUnicode(rowOfTable["NguonGoc"].ToString().Trim())) + LoadSourceCodes(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim())[1];
 
                                 }
                             }
@@ -1004,16 +1004,16 @@ namespace LIS
                     }
                     LoaiDat = LoadLandUseSummary(rowOfTable["SH_BD"].ToString().Trim(), rowOfTable["Ma_Thua"].ToString().Trim());
                     
-                    QuaTrinhThayDoi = noteFormatter.LocDau0(rowOfTable["QuaTrinhThayDoi"].ToString());
+                    QuaTrinhThayDoi = noteFormatter.ConvertToUnicode(rowOfTable["QuaTrinhThayDoi"].ToString());
                     if (GlobalDefining.strMaTinh != "92")
                     {
-                        sDiaDanh = noteFormatter.LocDau0(rowOfTable["Dia_Danh"].ToString().Trim() + ", " + addressSuffix.Trim()).Replace(" ái", " Ái");
+                        sDiaDanh = noteFormatter.ConvertToUnicode(rowOfTable["Dia_Danh"].ToString().Trim() + ", " + addressSuffix.Trim()).Replace(" ái", " Ái");
                     }
                     else
                     {
-                        sDiaDanh = noteFormatter.LocDau0(rowOfTable["Dia_Danh"].ToString().Trim());
+                        sDiaDanh = noteFormatter.ConvertToUnicode(rowOfTable["Dia_Danh"].ToString().Trim());
                     }
-                    sHanChe = noteFormatter.LocDau0(rowOfTable["HanCheQSDD"].ToString().Trim());
+                    sHanChe = noteFormatter.ConvertToUnicode(rowOfTable["HanCheQSDD"].ToString().Trim());
                     if (commaDecimalCheck.Checked == true)
                     {
                         sHanChe = ToCommaDecimals(sHanChe);
@@ -1044,20 +1044,20 @@ namespace LIS
 
                     if (rowOfTable["NghiaVuTaiChinh"].ToString().Trim() != "")
                     {
-                        strNghiaVu = noteFormatter.LocDau0(rowOfTable["NghiaVuTaiChinh"].ToString().Trim());
+                        strNghiaVu = noteFormatter.ConvertToUnicode(rowOfTable["NghiaVuTaiChinh"].ToString().Trim());
                     }
                     if (rowOfTable["HanCheQSDThuaLienKe"].ToString().Trim() != "")
                     {
-                        strHanCheLK = noteFormatter.LocDau0(rowOfTable["HanCheQSDThuaLienKe"].ToString().Trim());
+                        strHanCheLK = noteFormatter.ConvertToUnicode(rowOfTable["HanCheQSDThuaLienKe"].ToString().Trim());
                     }
-                    strNDTLNN = noteFormatter.LocDau0(rowOfTable["GiayToVeNguonGoc"].ToString().Trim());
+                    strNDTLNN = noteFormatter.ConvertToUnicode(rowOfTable["GiayToVeNguonGoc"].ToString().Trim());
                     if (GlobalDefining.strMaTinh == "72")
                     {
-                        if (SoPhatHanhGCN == "") strNDTLNN = noteFormatter.LocDau0(rowOfTable["SoPhatHanhCu"].ToString().Trim());
+                        if (SoPhatHanhGCN == "") strNDTLNN = noteFormatter.ConvertToUnicode(rowOfTable["SoPhatHanhCu"].ToString().Trim());
                     }
                     if (GlobalDefining.strMaTinh == "95")
                     {
-                        strNDTLNN = noteFormatter.LocDau0(rowOfTable["SoPhatHanhCu"].ToString().Trim());
+                        strNDTLNN = noteFormatter.ConvertToUnicode(rowOfTable["SoPhatHanhCu"].ToString().Trim());
                     }
                     DateTime dt = DateTime.Now;
                     string msDate = dt.Year + "-" + dt.Month + "-" + dt.Day;
@@ -1083,7 +1083,7 @@ namespace LIS
                     sqlQuery = sqlQuery + ", " + rowOfTable["Ma_Thua"].ToString();
                     if (rowOfTable["Dia_Danh"].ToString() != "")
                     {
-                        sqlQuery = sqlQuery + ", '" + noteFormatter.LocDau0(rowOfTable["Dia_Danh"].ToString()).Replace("'", "''") + "'";
+                        sqlQuery = sqlQuery + ", '" + noteFormatter.ConvertToUnicode(rowOfTable["Dia_Danh"].ToString()).Replace("'", "''") + "'";
                     }
                     else sqlQuery += ", null ";
 
@@ -1129,7 +1129,7 @@ namespace LIS
                     else sqlQuery += ", null ";
                     if (rowOfTable["HanCheQSDD"].ToString() != "")
                     {
-                        sqlQuery = sqlQuery + ", '" + noteFormatter.LocDau0(rowOfTable["HanCheQSDD"].ToString()).Replace("'", "''") + "'";
+                        sqlQuery = sqlQuery + ", '" + noteFormatter.ConvertToUnicode(rowOfTable["HanCheQSDD"].ToString()).Replace("'", "''") + "'";
                     }
                     else sqlQuery += ", null ";
                     if (rowOfTable["Ma_MDSD"].ToString() != "")
@@ -1219,7 +1219,7 @@ namespace LIS
                     else sqlQuery += ", null ";
                     if (txtSoHoSo.Text.Trim() != "")
                     {
-                        sqlQuery = sqlQuery + ", '" + noteFormatter.LocDau0(txtSoHoSo.Text.Trim()).Replace("'", "''") + "'";
+                        sqlQuery = sqlQuery + ", '" + noteFormatter.ConvertToUnicode(txtSoHoSo.Text.Trim()).Replace("'", "''") + "'";
                     }
                     else sqlQuery += ", null ";
                     sqlQuery = sqlQuery + ", '" + strTrich + "','" + strDuongdan + "')";

@@ -75,7 +75,7 @@ namespace LIS
             int sodong = 0;
             int loaidonso = 0;
             string lockdthc = "";
-            chucdanhchukk = formatter.Create_TCVN3_String(txtTaiLieuDoDac.Text.Trim());
+            chucdanhchukk = formatter.ConvertToUnicode(txtTaiLieuDoDac.Text.Trim());
             int sh_bdden = 0;
             int ma_thuadau = 0;
             int ma_thuacuoi = 0;
@@ -491,7 +491,7 @@ namespace LIS
                     // entry, Word document, PDF and spreadsheet page.
                     foreach (DataRow dr in ownerTable.Rows)
                     {
-                        tenchukk = formatter.Create_TCVN3_String(dr["Ho_CSD"].ToString() + " " + dr["Ten_CSD"].ToString());
+                        tenchukk = formatter.ConvertToUnicode(dr["Ho_CSD"].ToString() + " " + dr["Ten_CSD"].ToString());
                         mdsdatodo = dr["Ma_DTSD"].ToString().Trim();
                         gioitinh1 = System.Convert.ToBoolean(dr["Gioi_Tinh"].ToString());
                         chuho = System.Convert.ToBoolean(dr["ChuHo"].ToString());
@@ -656,7 +656,7 @@ namespace LIS
                                 diachi1 = localityName.Trim();
                             }
                         }
-                        tenchuky2 = formatter.Create_TCVN3_String(dr["HO_TEN(V/C)"].ToString().Trim());
+                        tenchuky2 = formatter.ConvertToUnicode(dr["HO_TEN(V/C)"].ToString().Trim());
                         if (tenchuky2.Trim() != "")
                         {
                             if (dr["DiaChiVC"].ToString().Trim() != "")
@@ -739,8 +739,8 @@ namespace LIS
                             taiLieuDoDac = GetOwnerDetails(dr["Ma_CSD"].ToString().Trim())[1];
                             tenchuky3 = GetOwnerDetails(dr["Ma_CSD"].ToString().Trim())[3];
                         }
-                        diachi1 = formatter.Create_TCVN3_String(diachi1);
-                        diachi2 = formatter.Create_TCVN3_String(diachi2);
+                        diachi1 = formatter.ConvertToUnicode(diachi1);
+                        diachi2 = formatter.ConvertToUnicode(diachi2);
                         // Purpose code "1" is treated as an individual. Other codes are treated as
                         // organisations, described by a business licence or a founding decision
                         // instead of an ID card.
@@ -766,7 +766,7 @@ namespace LIS
                                     }
                                     if (dr["Cap_Tai"].ToString().Trim() != "")
                                     {
-                                        string noicapcmnd = formatter.Create_TCVN3_String(dr["Cap_Tai"].ToString().Trim());
+                                        string noicapcmnd = formatter.ConvertToUnicode(dr["Cap_Tai"].ToString().Trim());
                                         // Issuing places outside the listed cities are prefixed as
                                         // a provincial police office. The listed cities other than
                                         // Ho Chi Minh City get "thành phố". Ho Chi Minh City names
@@ -794,10 +794,10 @@ namespace LIS
                             ongba3 = " ";
                             if (dr["GiayPhepDKKD"].ToString().Trim() != "")
                             {
-                                giaytonhanthan = " Giấy phép đăng ký kinh doanh số: " + formatter.Create_TCVN3_String(dr["GiayPhepDKKD"].ToString().Trim());
+                                giaytonhanthan = " Giấy phép đăng ký kinh doanh số: " + formatter.ConvertToUnicode(dr["GiayPhepDKKD"].ToString().Trim());
                                 if (dr["NgayCapDKKD"].ToString().Trim() != "")
                                 {
-                                    giaytonhanthan = giaytonhanthan + " cấp ngày: " + formatter.Create_TCVN3_String(dr["NgayCapDKKD"].ToString().Trim());
+                                    giaytonhanthan = giaytonhanthan + " cấp ngày: " + formatter.ConvertToUnicode(dr["NgayCapDKKD"].ToString().Trim());
                                 }
                                 // For organisations the name is not prefixed with Ông or Bà. The
                                 // document text is the name followed by the licence details.
@@ -807,14 +807,14 @@ namespace LIS
                             {
                                 if (dr["So_QDTL"].ToString().Trim() != "")
                                 {
-                                    giaytonhanthan = " Quyết định thành lập số: " + formatter.Create_TCVN3_String(dr["So_QDTL"].ToString().Trim());
+                                    giaytonhanthan = " Quyết định thành lập số: " + formatter.ConvertToUnicode(dr["So_QDTL"].ToString().Trim());
                                     if (dr["NGAY_QD"].ToString().Trim() != "")
                                     {
-                                        giaytonhanthan = giaytonhanthan + " ngày: " + formatter.Create_TCVN3_String(dr["NGAY_QD"].ToString().Trim());
+                                        giaytonhanthan = giaytonhanthan + " ngày: " + formatter.ConvertToUnicode(dr["NGAY_QD"].ToString().Trim());
                                     }
                                     if (dr["CoQuanQDTL"].ToString().Trim() != "")
                                     {
-                                        giaytonhanthan = giaytonhanthan + ", cơ quan quyết định thành lập: " + formatter.Create_TCVN3_String(dr["CoQuanQDTL"].ToString().Trim());
+                                        giaytonhanthan = giaytonhanthan + ", cơ quan quyết định thành lập: " + formatter.ConvertToUnicode(dr["CoQuanQDTL"].ToString().Trim());
 
                                     }
 
@@ -888,7 +888,7 @@ namespace LIS
                                                 }
                                                 if (dr["CapTaiVC"].ToString().Trim() != "")
                                                 {
-                                                    string noicapcmndvc = formatter.Create_TCVN3_String(dr["CapTaiVC"].ToString().Trim());
+                                                    string noicapcmndvc = formatter.ConvertToUnicode(dr["CapTaiVC"].ToString().Trim());
                                                     if ((noicapcmndvc.ToUpper() != "TP.HỒ CHÍ MINH" & noicapcmndvc.ToUpper() != "TP. HỒ CHÍ MINH" & noicapcmndvc.ToUpper() != "HÀ NỘI" & noicapcmndvc.ToUpper() != "HẢI PHÒNG" & noicapcmndvc.ToUpper() != "ĐÀ NẴNG" & noicapcmndvc.ToUpper() != "CẦN THƠ")) { noicapcmndvc = ", tại Công an tỉnh " + noicapcmndvc; }
                                                     else
                                                     {
@@ -970,8 +970,8 @@ namespace LIS
                         // The area is rounded to one decimal, so 123.456 becomes 123.5. A nonzero
                         // legal area below replaces it unrounded.
                         dientich = Math.Round(dientich, 1);
-                        SoPhatHanhGCN = formatter.Create_TCVN3_String(dr["SoPhatHanhGCN"].ToString().Trim());
-                        SoVaoSoGCN = formatter.Create_TCVN3_String(dr["SoGCN"].ToString().Trim());
+                        SoPhatHanhGCN = formatter.ConvertToUnicode(dr["SoPhatHanhGCN"].ToString().Trim());
+                        SoVaoSoGCN = formatter.ConvertToUnicode(dr["SoGCN"].ToString().Trim());
                         LoaiDon = dr["LoaiDon"].ToString().Trim();
                         NgayDangkyLanDau = dr["NgayVaoSoDiaChinh"].ToString().Trim();
                         if (chkNgayVaoSoLaNgayCapGCN.Checked)
@@ -1054,13 +1054,13 @@ namespace LIS
                                     SoVaoSoGCN = "Không đủ điều kiện cấp GCN";
                                     if (!decimalCommaCheck.Checked)
                                     {
-                                        nguongoc = formatter.Create_TCVN3_String(dr["NguonGoc"].ToString().Trim()) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[0];
-                                        nguongocsudung = formatter.Create_TCVN3_String(dr["NguonGoc"].ToString().Trim()) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[1];
+                                        nguongoc = formatter.ConvertToUnicode(dr["NguonGoc"].ToString().Trim()) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[0];
+                                        nguongocsudung = formatter.ConvertToUnicode(dr["NguonGoc"].ToString().Trim()) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[1];
                                     }
                                     else
                                     {
-                                        nguongoc = ReplaceDecimalDotsWithCommas(formatter.Create_TCVN3_String(dr["NguonGoc"].ToString().Trim())) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[0];
-                                        nguongocsudung = ReplaceDecimalDotsWithCommas(formatter.Create_TCVN3_String(dr["NguonGoc"].ToString().Trim())) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[1];
+                                        nguongoc = ReplaceDecimalDotsWithCommas(formatter.ConvertToUnicode(dr["NguonGoc"].ToString().Trim())) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[0];
+                                        nguongocsudung = ReplaceDecimalDotsWithCommas(formatter.ConvertToUnicode(dr["NguonGoc"].ToString().Trim())) + GetOriginCodes(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim())[1];
                                     }
 
                                 }
@@ -1084,18 +1084,18 @@ namespace LIS
                         }
 
                         mdsd = BuildLandUseText(dr["SH_BD"].ToString().Trim(), dr["Ma_Thua"].ToString().Trim());
-                        quatrinhthaydoi = formatter.Create_TCVN3_String(dr["QuaTrinhThayDoi"].ToString());
+                        quatrinhthaydoi = formatter.ConvertToUnicode(dr["QuaTrinhThayDoi"].ToString());
                         // Province 92 prints the parcel's place name without the locality
                         // appended.
                         if (GlobalDefining.strMaTinh != "92")
                         {
-                            diachithuadat = formatter.Create_TCVN3_String(dr["Dia_Danh"].ToString().Trim() + ", " + localityName.Trim());
+                            diachithuadat = formatter.ConvertToUnicode(dr["Dia_Danh"].ToString().Trim() + ", " + localityName.Trim());
                         }
                         else
                         {
-                            diachithuadat = formatter.Create_TCVN3_String(dr["Dia_Danh"].ToString().Trim());
+                            diachithuadat = formatter.ConvertToUnicode(dr["Dia_Danh"].ToString().Trim());
                         }
-                        hanche = formatter.Create_TCVN3_String(dr["HanCheQSDD"].ToString().Trim());
+                        hanche = formatter.ConvertToUnicode(dr["HanCheQSDD"].ToString().Trim());
                         if (decimalCommaCheck.Checked)
                         {
                             hanche = ReplaceDecimalDotsWithCommas(hanche);
@@ -1126,28 +1126,28 @@ namespace LIS
 
                         if (dr["NghiaVuTaiChinh"].ToString().Trim() != "")
                         {
-                            nghiavutaichinh = formatter.Create_TCVN3_String(dr["NghiaVuTaiChinh"].ToString().Trim());
+                            nghiavutaichinh = formatter.ConvertToUnicode(dr["NghiaVuTaiChinh"].ToString().Trim());
 
                         }
                         if (dr["HanCheQSDThuaLienKe"].ToString().Trim() != "")
                         {
-                            hanchequyen = formatter.Create_TCVN3_String(dr["HanCheQSDThuaLienKe"].ToString().Trim());
+                            hanchequyen = formatter.ConvertToUnicode(dr["HanCheQSDThuaLienKe"].ToString().Trim());
 
                         }
-                        NgayCapGCN = formatter.Create_TCVN3_String(dr["GiayToVeNguonGoc"].ToString().Trim());
+                        NgayCapGCN = formatter.ConvertToUnicode(dr["GiayToVeNguonGoc"].ToString().Trim());
                         // Province 72 shows the old serial number as the origin document only when
                         // no new serial exists. Province 95 always shows it.
                         if (GlobalDefining.strMaTinh == "72")
                         {
                             if (SoPhatHanhGCN == "")
                             {
-                                NgayCapGCN = formatter.Create_TCVN3_String(dr["SoPhatHanhCu"].ToString().Trim());
+                                NgayCapGCN = formatter.ConvertToUnicode(dr["SoPhatHanhCu"].ToString().Trim());
                             }
                         }
 
                         if (GlobalDefining.strMaTinh == "95")
                         {
-                            NgayCapGCN = formatter.Create_TCVN3_String(dr["SoPhatHanhCu"].ToString().Trim());
+                            NgayCapGCN = formatter.ConvertToUnicode(dr["SoPhatHanhCu"].ToString().Trim());
                         }
                         // The per-parcel key is commune code, sheet number and parcel number
                         // joined with dashes. For commune 12345, sheet 5 and parcel 123 it is
@@ -1176,7 +1176,7 @@ namespace LIS
                         sqlQuery = sqlQuery + ", " + dr["Ma_Thua"].ToString();
                         if (dr["Dia_Danh"].ToString() != "")
                         {
-                            sqlQuery = sqlQuery + ", '" + (formatter.Create_TCVN3_String(dr["Dia_Danh"].ToString())).Replace("'", "''") + "'";
+                            sqlQuery = sqlQuery + ", '" + (formatter.ConvertToUnicode(dr["Dia_Danh"].ToString())).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -1242,7 +1242,7 @@ namespace LIS
                         {
                             // nguongoc is passed through Create_TCVN3_String a second time here.
                             // The other text values were converted once, when they were read.
-                            sqlQuery = sqlQuery + ", '" + formatter.Create_TCVN3_String(nguongoc).Replace("'", "''") + "'";
+                            sqlQuery = sqlQuery + ", '" + formatter.ConvertToUnicode(nguongoc).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -1258,7 +1258,7 @@ namespace LIS
                         }
                         if (dr["HanCheQSDD"].ToString() != "")
                         {
-                            sqlQuery = sqlQuery + ", '" + formatter.Create_TCVN3_String(dr["HanCheQSDD"].ToString()).Replace("'", "''") + "'";
+                            sqlQuery = sqlQuery + ", '" + formatter.ConvertToUnicode(dr["HanCheQSDD"].ToString()).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -1404,7 +1404,7 @@ namespace LIS
                         }
                         if (txtTaiLieuDoDac.Text.Trim() != "")
                         {
-                            sqlQuery = sqlQuery + ", '" + formatter.Create_TCVN3_String(txtTaiLieuDoDac.Text.Trim()).Replace("'", "''") + "'";
+                            sqlQuery = sqlQuery + ", '" + formatter.ConvertToUnicode(txtTaiLieuDoDac.Text.Trim()).Replace("'", "''") + "'";
                         }
                         else
                         {
