@@ -21,6 +21,10 @@ namespace LIS.Tests
         public ListScreenTests()
         {
             database = TestDatabase.Create(MaXa);
+            // The commune picked, as the catalog screens enter it: province, district, commune (a "xã").
+            TestDatabase.Exec("Insert into Tinh (Ma_Tinh, TEN_TINH) values (?, ?)", "27", "Bac Ninh");
+            TestDatabase.Exec("Insert into Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) values (?, ?, ?)", "270", "27", "Tien Du");
+            TestDatabase.Exec("Insert into Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", MaXa, "270", "Lac Ve", 1);
             // One household owner in "Thon 1" with: parcel 5/12 registered and eligible, 5/13 not
             // registered, 5/14 registered but not eligible.
             TestDatabase.Exec("Insert into DTSD (Ma_DTSD, VietTat) values (?, ?)", "1", "GDC");
