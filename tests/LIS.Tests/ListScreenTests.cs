@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
@@ -230,15 +231,18 @@ namespace LIS.Tests
         [Fact]
         public void XmlExport_WritesTheSheetsRecords()
         {
-            string folder = Application.StartupPath + "\\" + MaXa + "\\" + MaXa + "XML";
+            // StartupPath\MaXa\MaXaXML\MaXa-....xml (one flat name where "\\" is no separator).
+            Func<string[]> written = () => Directory.GetFiles(Application.StartupPath, "*.xml", SearchOption.AllDirectories)
+                .Where(path => path.Contains(MaXa + "XML")).ToArray();
+            foreach (string old in written()) File.Delete(old);
             using (frmGMLXML f = new frmGMLXML())
             {
-                if (Directory.Exists(folder))
-                    foreach (string old in Directory.GetFiles(folder)) File.Delete(old);
                 Ui.Find<TextBox>(f, "txtToBanDo").Text = "5";
                 Ui.Click(f, "btnToXML");
             }
-            Assert.NotEmpty(Directory.GetFiles(folder));
+            string[] files = written();
+            Assert.NotEmpty(files);
+            Assert.Contains("ThongTinHoSo", File.ReadAllText(files[0]));
         }
 
         [Fact]
