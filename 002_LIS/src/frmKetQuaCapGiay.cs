@@ -49,7 +49,7 @@ namespace LIS
             w.WriteLine("<?mso-application progid='Excel.Sheet'?>");
             w.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'>");
             w.WriteLine("<Worksheet ss:Name='KetQuaCapGiay'><Table>");
-            WriteRow(w, new string[] { "Kết quả cấp giấy chứng nhận - " + lblTieuDe.Text });
+            WriteRow(w, new string[] { "Kết quả cấp giấy chứng nhận - " + new Data.FontConverter().ConvertToUnicode(lblTieuDe.Text) });
             WriteRow(w, new string[] { "STT", "Loại đất", "Số thửa đăng ký", "Diện tích đăng ký (m2)", "Số thửa đủ điều kiện", "Diện tích đủ điều kiện (m2)", "Số thửa đã cấp giấy", "Diện tích đã cấp giấy (m2)" });
             prbar.Value = 0;
             for (int i = 0; i < groupOrder.Length; i++)
