@@ -1,3 +1,4 @@
+extern alias UpdateDatabase;
 using System;
 using System.Data;
 using System.Data.SQLite;
@@ -15,7 +16,7 @@ namespace LIS.Tests
     public class UpdateDatabaseTests : IDisposable
     {
         private readonly string file = Path.Combine(Path.GetTempPath(), "qlrdvn-" + Guid.NewGuid().ToString("N") + ".mdb");
-        private readonly FieldInfo sConn = typeof(UpdateDatabase.Form1).Assembly.GetType("LIS.Components.GlobalDefining").GetField("sConn");
+        private readonly FieldInfo sConn = typeof(UpdateDatabase::UpdateDatabase.Form1).Assembly.GetType("LIS.Components.GlobalDefining").GetField("sConn");
         private readonly object savedConn;
 
         public UpdateDatabaseTests()
@@ -58,7 +59,7 @@ namespace LIS.Tests
         {
             LinkDatabaseTests.Execute(this.file, "INSERT INTO ChuSD (Ma_Xa, Ma_CSD, tenToDanPho1) VALUES ('00001', '1', 'Tổ 5')");
 
-            using (var form = new UpdateDatabase.Form1())
+            using (var form = new UpdateDatabase::UpdateDatabase.Form1())
             {
                 Ui.Click(form, "btnUpdate");
             }
@@ -84,7 +85,7 @@ namespace LIS.Tests
                 "INSERT INTO ChuSD (Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD) VALUES ('00001', '1', 'NguyÔn V¨n', 'An')",
                 "INSERT INTO Dia_Danh (Ma_Xa, DD_ID, TEN_DD) VALUES ('00001', 1, 'Th«n §«ng')");
 
-            using (var form = new UpdateDatabase.Form1())
+            using (var form = new UpdateDatabase::UpdateDatabase.Form1())
             {
                 Ui.Click(form, "btnConvertFont");
             }
