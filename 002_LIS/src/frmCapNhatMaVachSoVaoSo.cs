@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LIS.Components;
 
@@ -36,17 +37,18 @@ namespace LIS
         }
 
         /// <summary>
-        /// The barcode of a register number, or "" when the number or the year is missing.
+        /// The barcode of a register number, or "" when the number or the year of issue (the
+        /// four digits that end the date, as in 15/04/2018) is missing.
         /// </summary>
         public static string MaVachTuSoVaoSo(string sMaXa, string sSoVaoSo, string sNgayCap)
         {
             long lSoVaoSo;
-            DateTime dNgayCap;
-            if (!long.TryParse(sSoVaoSo.Trim(), out lSoVaoSo) || !DateTime.TryParse(sNgayCap, out dNgayCap) || sMaXa.Trim().Length != 5)
+            Match mNam = Regex.Match(sNgayCap, @"(\d{4})\s*$");
+            if (!long.TryParse(sSoVaoSo.Trim(), out lSoVaoSo) || !mNam.Success || sMaXa.Trim().Length != 5)
             {
                 return "";
             }
-            return sMaXa.Trim() + (dNgayCap.Year % 100).ToString("00") + lSoVaoSo.ToString("000000");
+            return sMaXa.Trim() + mNam.Groups[1].Value.Substring(2) + lSoVaoSo.ToString("000000");
         }
 
         /// <summary>

@@ -33,8 +33,10 @@ namespace LIS
             oDataSet = ParameterQuery.Fill(sSQLmoi, GlobalDefining.strMaXa);
             oDataSet.Tables[0].TableName = "MDSD";
             DataTable tblDanToc = ParameterQuery.Fill("Select MSDanToc, TenDanToc from DanToc order by TenDanToc").Tables[0];
+            // The list columns are made anew for each list.
+            dgvThuaDat.CurrentCell = null;
+            dgvThuaDat.DataSource = null;
             dgvThuaDat.Columns.Clear();
-            dgvThuaDat.AutoGenerateColumns = true;
             dgvThuaDat.DataSource = oDataSet.Tables["MDSD"];
             // The two code columns become lists of the catalog, showing the group's name.
             foreach (string sCot in new string[] { "MSDanToc1", "MSDanToc2" })

@@ -91,8 +91,8 @@ namespace LIS.Tests
             Parcel(1, 1, 1, 100, "ONT");
             Parcel(2, 1, 2, 0, "XYZ");
             Parcel(3, 1, 3, 50, "ONT");
-            TestDatabase.Exec("Update ThuaDat set DiaChiDat = 'Ấp Một' Where ThuaDatID = 1");
-            TestDatabase.Exec("Update ThuaDat set DiaChiDat = 'Ap Mot' Where ThuaDatID = 2");
+            TestDatabase.Exec("Update ThuaDat set Dia_Danh = 'Ấp Một' Where ThuaDatID = 1");
+            TestDatabase.Exec("Update ThuaDat set Dia_Danh = 'Ap Mot' Where ThuaDatID = 2");
             TestDatabase.Exec("Update ThuaDat set DienTichTho = 80 Where ThuaDatID = 3");
             using (var form = new frmSaiDiaChiDat())
             {

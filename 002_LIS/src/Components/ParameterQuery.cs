@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
@@ -34,17 +35,21 @@ namespace LIS.Components
         }
 
         /// <summary>
-        /// Each column is given as "Name|Header|Width"; a width of 0 hides the column.
+        /// Each column is given as "Name|Header|Width"; a width of 0 hides the column. The name is
+        /// matched ignoring case, as the database spells it.
         /// </summary>
         public static void SetColumns(DataGridView dgv, params string[] columns)
         {
             foreach (string column in columns)
             {
                 string[] part = column.Split('|');
-                DataGridViewColumn col = dgv.Columns[part[0]];
+                DataGridViewColumn col = dgv.Columns.Cast<DataGridViewColumn>().First(c => string.Equals(c.Name, part[0], System.StringComparison.OrdinalIgnoreCase));
                 col.HeaderText = part[1];
-                col.Width = int.Parse(part[2]);
-                col.Visible = col.Width > 0;
+                col.Visible = part[2] != "0";
+                if (col.Visible)
+                {
+                    col.Width = int.Parse(part[2]);
+                }
             }
         }
 

@@ -1,0 +1,275 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>
+    /// The list, statistics and register jobs of "Đăng ký đất đai", "Thống kê" and "Sổ sách", each
+    /// run as a user would: a commune picked, one owner with three parcels entered, the form opened
+    /// and its button's handler called; then the database or the written file is checked.
+    /// </summary>
+    [Collection("GlobalDefining")]
+    public class ListScreenTests : IDisposable
+    {
+        const string MaXa = "27001";
+        readonly string database;
+
+        public ListScreenTests()
+        {
+            database = TestDatabase.Create(MaXa);
+            // The commune picked, as the catalog screens enter it: province, district, commune (a "xã").
+            TestDatabase.Exec("Insert into Tinh (Ma_Tinh, TEN_TINH) values (?, ?)", "27", "Bac Ninh");
+            TestDatabase.Exec("Insert into Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) values (?, ?, ?)", "270", "27", "Tien Du");
+            TestDatabase.Exec("Insert into Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", MaXa, "270", "Lac Ve", 1);
+            // One household owner in "Thon 1" with: parcel 5/12 registered and eligible, 5/13 not
+            // registered, 5/14 registered but not eligible.
+            TestDatabase.Exec("Insert into DTSD (Ma_DTSD, VietTat) values (?, ?)", "1", "GDC");
+            TestDatabase.Exec("Insert into LoaiDat (MDSuDung) values (?)", "ONT");
+            TestDatabase.Exec("Insert into LoaiDat (MDSuDung) values (?)", "LUC");
+            TestDatabase.Exec("Insert into CHUSD (Ma_CSD, Ma_Xa, Ho_CSD, Ten_CSD, Ma_DTSD, Nam_Sinh, Dia_DanhO, Dia_Chi) values (?, ?, ?, ?, ?, ?, ?, ?)",
+                "T1", MaXa, "Nguyen", "An", "1", "1970", "Thon 1", "Thon 1");
+            Parcel(12, 250.5, "ONT", true, true);
+            Parcel(13, 100, "LUC", false, false);
+            Parcel(14, 300, "ONT", true, false);
+            // Each job ends with a message box; it is answered as a user would.
+            Ui.AnswerMessageBoxes();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(database);
+        }
+
+        static void Parcel(int thua, double dienTich, string mdsd, bool dn, bool duDieuKien)
+        {
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DN, DuDieuKienCapGiay, Dia_Danh, LoaiDon) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                MaXa, "T1", 5, thua, dienTich, mdsd, dn, duDieuKien, "Thon 1", 0);
+        }
+
+        static object Scalar(string sql, params object[] values)
+        {
+            return TestDatabase.Query(sql, values).Rows[0][0];
+        }
+
+        /// <summary>The path the jobs write to and the open buttons read: StartupPath\MaXa\MaXa+name.</summary>
+        static string Output(string name)
+        {
+            return Application.StartupPath + "\\" + MaXa + "\\" + MaXa + name;
+        }
+
+        static string Written(string name)
+        {
+            string path = Output(name);
+            Assert.True(File.Exists(path), path + " was not written");
+            return File.ReadAllText(path);
+        }
+
+        static void Fresh(string name)
+        {
+            if (File.Exists(Output(name))) File.Delete(Output(name));
+        }
+
+        [Fact]
+        public void ApplicationList_TakesTheRegisteredParcels()
+        {
+            Fresh("DSNopDonDK.xls");
+            using (frmDanhSachNopDon f = new frmDanhSachNopDon())
+                Ui.Click(f, "btnTaoThongTinNopDon");
+            Assert.Equal(2, Convert.ToInt32(Scalar("Select Count(*) From DaDangKy")));
+            Written("DSNopDonDK.xls");
+        }
+
+        [Fact]
+        public void NotAppliedList_TakesTheUnregisteredParcel()
+        {
+            Fresh("DSChuaNopDonDK.xls");
+            using (FrmDanhSachChuaNopDon f = new FrmDanhSachChuaNopDon())
+                Ui.Click(f, "btnTaoThongTinChuaNopDon");
+            Assert.Equal(13, Convert.ToInt32(Scalar("Select ThuaSo From ChuaDangKy")));
+            Written("DSChuaNopDonDK.xls");
+        }
+
+        [Fact]
+        public void EligibleList_NumbersTheEligibleParcel()
+        {
+            Fresh("DSDuDieuKienCG.xls");
+            using (frmDanhSachDuDieuKienCapGiay f = new frmDanhSachDuDieuKienCapGiay())
+                Ui.Click(f, "btnTaoThongTinDuDieuKienCapGiay");
+            Assert.True(Convert.ToInt32(Scalar("Select TrangDDKCG From ThuaDat Where Ma_Thua = 12")) > 0);
+            Written("DSDuDieuKienCG.xls");
+        }
+
+        [Fact]
+        public void EligibleListOldForm_WritesForm1()
+        {
+            Fresh("DSDuDieuKienCG1.xls");
+            using (FrmDanhSachDuDieuKienCapGiay2 f = new FrmDanhSachDuDieuKienCapGiay2())
+                Ui.Click(f, "btnTaoThongTinDuDieuKienCapGiay");
+            Written("DSDuDieuKienCG1.xls");
+        }
+
+        [Fact]
+        public void NotEligibleList_WritesTheList()
+        {
+            Fresh("DSChuaDuDkCapGiay.xls");
+            using (frmDanhSachChuaDuDieuKienCapGiay f = new frmDanhSachChuaDuDieuKienCapGiay())
+                Ui.Click(f, "btnTaoThongTinDuDieuKienCapGiay");
+            Written("DSChuaDuDkCapGiay.xls");
+        }
+
+        [Fact]
+        public void NotEligibleListOldForm_WritesForm1()
+        {
+            Fresh("DSChuaDuDkCapGiay1.xls");
+            using (frmDanhSachChuaDuDieuKienCapGiay2 f = new frmDanhSachChuaDuDieuKienCapGiay2())
+                Ui.Click(f, "btnTaoThongTinDuDieuKienCapGiay");
+            Written("DSChuaDuDkCapGiay1.xls");
+        }
+
+        [Fact]
+        public void PublicEligibleList06_ListsOnlyTheEligibleParcel()
+        {
+            Fresh("CongKhaiDDK6.xls");
+            using (frmDanhSachCongKhaiDDKCG f = new frmDanhSachCongKhaiDDKCG())
+            {
+                Ui.Find<CheckBox>(f, "chkMau1").Checked = true;
+                Ui.Find<CheckBox>(f, "chkHoGiaDinh").Checked = true;
+                Ui.Click(f, "btnDSExcel");
+            }
+            string xml = Written("CongKhaiDDK6.xls");
+            Assert.Contains("Nguyen An", xml);
+            Assert.Contains(">12<", xml);
+            Assert.DoesNotContain(">14<", xml);
+        }
+
+        [Fact]
+        public void PublicNotEligibleList06_ListsOnlyTheNotEligibleParcel()
+        {
+            Fresh("CongKhaiKDDK6.xls");
+            using (frmDanhSachCongKhaiChuaDDKCG f = new frmDanhSachCongKhaiChuaDDKCG())
+            {
+                Ui.Find<CheckBox>(f, "chkMau1").Checked = true;
+                Ui.Find<CheckBox>(f, "chkHoGiaDinh").Checked = true;
+                Ui.Click(f, "btnDSExcel");
+            }
+            string xml = Written("CongKhaiKDDK6.xls");
+            Assert.Contains(">14<", xml);
+            Assert.DoesNotContain(">12<", xml);
+        }
+
+        [Fact]
+        public void ChangeRequestList_WritesTheTemplateThatIsTicked()
+        {
+            Fresh("DSDeNghiCapDoiBienDong3.xls");
+            using (frmDanhSachDeNghiCapDoiBienDong f = new frmDanhSachDeNghiCapDoiBienDong())
+            {
+                Ui.Find<RadioButton>(f, "optGiaDinhCaNhan").Checked = true;
+                Ui.Find<CheckBox>(f, "chkMau3").Checked = true;
+                Ui.Click(f, "btnDanhSach");
+            }
+            Written("DSDeNghiCapDoiBienDong3.xls");
+        }
+
+        [Fact]
+        public void MapSheetStatistics_SumsAreaAndParcelsBySheetAndPurpose()
+        {
+            Fresh("THToThua.xls");
+            using (frmThongTinToBanDoVaThuaDat f = new frmThongTinToBanDoVaThuaDat())
+                Ui.Click(f, "btnThongKeExcel");
+            string xml = Written("THToThua.xls");
+            Assert.Contains("<Data ss:Type='Number'>550.5</Data>", xml);
+            Assert.Contains("<Data ss:Type='Number'>2</Data>", xml);
+        }
+
+        [Fact]
+        public void LandStatistics_WritesAreaByLandUseInTheWorkbook()
+        {
+            Fresh("TKDD123.xls");
+            using (frmThongKeDatDai f = new frmThongKeDatDai())
+            {
+                Ui.Find<RadioButton>(f, "optM2").Checked = true;
+                Ui.Click(f, "btnThongKeExcel");
+            }
+            // Rural residential land (ONT): parcels 12 and 14, 250.5 + 300 m2.
+            Assert.Contains(">550.5<", Written("TKDD123.xls"));
+        }
+
+        [Fact]
+        public void CadastralBook_RecordsTheChosenParcel()
+        {
+            using (frmSoDiaChinhDienTu2 f = new frmSoDiaChinhDienTu2())
+            {
+                Ui.Find<TextBox>(f, "txtToBanDo").Text = "5";
+                Ui.Find<TextBox>(f, "txtTuThuaSo").Text = "12";
+                Ui.Click(f, "btnThongTinSoDiaChinh");
+            }
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));
+        }
+
+        [Fact]
+        public void CommuneCadastralBook_RecordsTheRegisteredParcels()
+        {
+            using (frmSoDiaChinhDienTu f = new frmSoDiaChinhDienTu())
+                Ui.Click(f, "btnRebuild");
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));
+        }
+
+        [Fact]
+        public void ViLisWorkbook_IsWritten()
+        {
+            Fresh("ViLis.xls");
+            using (frmViLisExcel f = new frmViLisExcel())
+                Ui.Click(f, "btnBackUp");
+            Written("ViLis.xls");
+        }
+
+        [Fact]
+        public void XmlExport_WritesTheSheetsRecords()
+        {
+            // StartupPath\MaXa\MaXaXML\MaXa-....xml (one flat name where "\\" is no separator).
+            Func<string[]> written = () => Directory.GetFiles(Application.StartupPath, "*.xml", SearchOption.AllDirectories)
+                .Where(path => path.Contains(MaXa + "XML")).ToArray();
+            foreach (string old in written()) File.Delete(old);
+            using (frmGMLXML f = new frmGMLXML())
+            {
+                Ui.Find<TextBox>(f, "txtToBanDo").Text = "5";
+                Ui.Click(f, "btnToXML");
+            }
+            string[] files = written();
+            Assert.NotEmpty(files);
+            Assert.Contains("ThongTinHoSo", File.ReadAllText(files[0]));
+        }
+
+        [Fact]
+        public void ReviewRound_StampsTheApprovedOwnersParcels()
+        {
+            using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
+            {
+                ListViewItem owner = new ListViewItem("T1");
+                owner.SubItems.Add("Thon 1");
+                owner.SubItems.Add("Nguyen An");
+                owner.SubItems.Add("1970");
+                Ui.Find<ListView>(f, "lvwCSD2").Items.Add(owner);
+                Ui.Find<TextBox>(f, "txtDotXetDuyet").Text = "1";
+                Ui.Click(f, "btnDotXetDuyet");
+            }
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select DotXetDuyet From ThuaDat Where Ma_Thua = 12")));
+        }
+
+        [Fact]
+        public void CertificateResults_CountsEachLandUseGroup()
+        {
+            Fresh("KetQuaCapGiay.xls");
+            using (frmKetQuaCapGiay f = new frmKetQuaCapGiay())
+                Ui.Click(f, "btnKetQuaCapGiay");
+            string xml = Written("KetQuaCapGiay.xls");
+            // Rural residential (ONT): 2 registered parcels, 550.5 m2; 1 eligible, 250.5 m2.
+            Assert.Contains("<Data ss:Type='String'>Đất ở tại nông thôn</Data></Cell><Cell><Data ss:Type='Number'>2</Data></Cell><Cell><Data ss:Type='Number'>550.5</Data></Cell><Cell><Data ss:Type='Number'>1</Data></Cell><Cell><Data ss:Type='Number'>250.5</Data></Cell>", xml);
+        }
+    }
+}
