@@ -37,7 +37,7 @@ namespace LIS.Tests
             Parcel(13, 100, "LUC", false, false);
             Parcel(14, 300, "ONT", true, false);
             // Each job ends with a message box; it is answered as a user would.
-            Ui.AnswerMessageBoxes();
+
         }
 
         public void Dispose()

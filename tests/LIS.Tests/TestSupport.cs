@@ -59,46 +59,58 @@ namespace LIS.Tests
     public static class Ui
     {
         public static readonly List<string> Messages = new List<string>();
-        private static Timer closer;
 
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Clicks a button (or any control) through its Click event.</summary>
+        /// <summary>
+        /// Clicks a button (or any control) through its Click event, answering each message box
+        /// it shows with Yes where it asks, else OK.
+        /// </summary>
         public static void Click(Control form, string name)
         {
-            AnswerMessageBoxes();
             Control control = form.Controls.Find(name, true).Single();
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { EventArgs.Empty });
+            Answering(delegate
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(control, new object[] { EventArgs.Empty });
+            });
         }
 
         /// <summary>
-        /// Answers every message box as soon as it shows, with its first button (OK, or Yes),
-        /// keeping its text in Messages. A modal box runs a message loop, which runs this timer.
+        /// Runs an action and answers every message box it shows, keeping its text in Messages. A
+        /// modal box runs a message loop, which runs this timer.
         /// </summary>
-        public static void AnswerMessageBoxes()
+        public static void Answering(Action action)
         {
-            if (closer != null)
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 20 };
+            timer.Tick += delegate
             {
-                return;
-            }
-            closer = new Timer { Interval = 50 };
-            closer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
-                    // Mono draws the text itself and keeps it in a private field.
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                    Button first = box.Controls.OfType<Button>().OrderBy(b => b.Left).FirstOrDefault();
-                    box.DialogResult = first != null && first.DialogResult != DialogResult.None ? first.DialogResult : DialogResult.OK;
-                    box.Close();
+                    if (answered.Add(box))
+                    {
+                        // Mono draws the text itself and keeps it in a private field.
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                        DialogResult[] answers = box.Controls.OfType<Button>().Select(b => b.DialogResult).ToArray();
+                        box.DialogResult = answers.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                    }
                 }
             };
-            closer.Start();
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
         }
     }
 }
