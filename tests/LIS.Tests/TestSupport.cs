@@ -67,7 +67,7 @@ namespace LIS.Tests
 
         /// <summary>
         /// Clicks a button (or any control) through its Click event, answering each message box
-        /// it shows with Yes where it asks, else OK.
+        /// it shows with its first button (OK, or Yes).
         /// </summary>
         public static void Click(Control form, string name)
         {
@@ -96,8 +96,16 @@ namespace LIS.Tests
                         // Mono draws the text itself and keeps it in a private field.
                         FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                        DialogResult[] answers = box.Controls.OfType<Button>().Select(b => b.DialogResult).ToArray();
-                        box.DialogResult = answers.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                        // Mono's buttons carry no DialogResult: the first one (OK, or Yes) is pressed.
+                        Button first = box.Controls.OfType<Button>().FirstOrDefault();
+                        if (first != null)
+                        {
+                            first.PerformClick();
+                        }
+                        else
+                        {
+                            box.DialogResult = DialogResult.OK;
+                        }
                     }
                 }
             };

@@ -1,0 +1,45 @@
+// Stand-in for the Windows shell's part of System.Diagnostics.Process, compiled into LIS as
+// source (a type in the compilation's own source wins over System.dll's, warning CS0436).
+// On Windows, Process.Start(document) opens the document with the program registered for its
+// type; Mono's Process.Start only runs executables and throws "Access denied" for a document.
+// Here the document, its path's '\' turned into '/', is handed to xdg-open (Debian xdg-utils),
+// which opens it with the desktop's program for its type. Only the members the code calls; the
+// real Process is reached by reflection, as its name here is this class's.
+using System.Linq;
+
+namespace System.Diagnostics
+{
+    internal sealed class Process
+    {
+        private static readonly Type Real = typeof(ProcessStartInfo).Assembly.GetType("System.Diagnostics.Process");
+        private readonly object inner;
+
+        private Process(object inner)
+        {
+            this.inner = inner;
+        }
+
+        public static Process Start(string fileName)
+        {
+            string path = fileName.Replace('\\', '/');
+            var info = new ProcessStartInfo("xdg-open", "\"" + path.Replace("\"", "\\\"") + "\"") { UseShellExecute = false };
+            return new Process(Real.GetMethod("Start", new[] { typeof(ProcessStartInfo) }).Invoke(null, new object[] { info }));
+        }
+
+        public static Process[] GetProcessesByName(string processName)
+        {
+            var found = (Array)Real.GetMethod("GetProcessesByName", new[] { typeof(string) }).Invoke(null, new object[] { processName });
+            return found.Cast<object>().Select(p => new Process(p)).ToArray();
+        }
+
+        public void Kill()
+        {
+            Real.GetMethod("Kill", Type.EmptyTypes).Invoke(inner, null);
+        }
+
+        public void WaitForExit()
+        {
+            Real.GetMethod("WaitForExit", Type.EmptyTypes).Invoke(inner, null);
+        }
+    }
+}
