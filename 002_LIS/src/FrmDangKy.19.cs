@@ -35,10 +35,10 @@ namespace LIS
 
             // The folder name comes from the untrimmed combo text. All spaces are then removed, so
             // leading and trailing blanks disappear as well.
-            strTen = this.locDau(strTen).Replace(" ", "");
+            strTen = locDau(strTen).Replace(" ", "");
             // The file name is the applicant's name with spaces removed. Exporting twice for the
             // same name in the same location folder overwrites the earlier file.
-            strNameReport = this.locDau(strNameReport).Replace(" ", "");
+            strNameReport = locDau(strNameReport).Replace(" ", "");
             String LoaiDon = "";
             String loaiAdd = "";
             // StreamWriter does not create missing folders, so both directory levels have to exist
@@ -57,9 +57,9 @@ namespace LIS
             }
             else
             {
-                // Other locations become "location, dctinh". A non-blank house number is then put
-                // in front, e.g. "12 location, dctinh".
-                strTinh = strTinh + ", " + dctinh;
+                // Other locations become "location, formattedAddress". A non-blank house number is then put
+                // in front, e.g. "12 location, formattedAddress".
+                strTinh = strTinh + ", " + formattedAddress;
                 if (txtHouseNumber2.Text.Trim() != "")
                 {
                     strTinh = txtHouseNumber2.Text + " " + strTinh;

@@ -182,18 +182,6 @@ namespace LIS
 			return value.Replace("'", "''");
 		}
 
-		/// <summary>
-		/// Returns the parsed number, or the literal NULL when the text is not an integer. For
-		/// example, "12a" gives NULL. The filter "SH_BD = NULL" then matches no rows, instead of
-		/// putting raw text into the query.
-		/// </summary>
-		private static string SqlNumber(string value)
-		{
-			long number;
-			if (long.TryParse(value, out number))
-				return number.ToString();
-			return "NULL";
-		}
 
 		/// <summary>
 		/// Buttons with a one-character caption filter individuals (Ma_DTSD '1') by the first

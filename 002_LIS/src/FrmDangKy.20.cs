@@ -60,7 +60,7 @@ namespace LIS
             }
             else
             {
-                DiaChi = DiaChi + ", " + txtDCCN;
+                DiaChi = DiaChi + ", " + formattedAddress;
                 if (txtHouseNumber2.Text.Trim() != "")
                 {
                     DiaChi = txtHouseNumber2.Text + " " + DiaChi;

@@ -25,7 +25,7 @@ namespace LIS
             int iSoDong = 0;
 
             string strSoNha = cboLocation.Text.Trim();
-            if (layoutCode == "40")
+            if (provinceCode == "40")
                 strSoNha  = " . . . . . . . . . . . . . . . . . . .";
 
             strSoNha = " . . . . . . . . . . . . . . . . . . .";
@@ -446,9 +446,9 @@ namespace LIS
 				// Span='7' covers the remaining eight columns, 15 to 22, so the column total comes
 				// to 22.
 				str1.WriteLine("  <Column ss:StyleID='s27' ss:AutoFitWidth='0' ss:Span='7'/>");
-                // The heading block depends on layoutCode: "40" gets a single right-aligned
+                // The heading block depends on provinceCode: "40" gets a single right-aligned
                 // caption row, and every other value gets the two-line national heading.
-                if (layoutCode  != "40")
+                if (provinceCode  != "40")
                 {
                 str1.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s146'> ");
                 // MergeAcross='7' spans columns 1 to 8, the full printed width of the table.
@@ -495,9 +495,9 @@ namespace LIS
                 // over the margin column.
                 str1.WriteLine(" <Cell ss:MergeAcross='6' ss:StyleID='s36'> <Data ss:Type='String'>" + "PHIẾU GIAO NHẬN DIỆN TÍCH, LOẠI ĐẤT," + "</Data></Cell>   ");
                 str1.WriteLine(" </Row> ");
-                // Only layoutCode "0" uses this owner block. Every other value, including "40",
+                // Only provinceCode "0" uses this owner block. Every other value, including "40",
                 // takes the else branch below.
-                if (layoutCode  == "0")
+                if (provinceCode  == "0")
                 {
                 str1.WriteLine(" <Row ss:AutoFitHeight='0'> ");
                 str1.WriteLine(" <Cell ss:StyleID='s35'/>");
@@ -657,8 +657,8 @@ namespace LIS
                 str1.WriteLine(" <Cell ss:StyleID='s35'/>");
                 str1.WriteLine(" <Cell ss:MergeAcross='6' ss:StyleID='s36'> <Data ss:Type='String'>" + "CHỦ SỬ DỤNG ĐẤT THEO HIỆN TRẠNG ĐO ĐẠC ĐỊA CHÍNH" + "</Data></Cell>   ");
                 str1.WriteLine(" </Row> ");
-                // The "Số chủ" line is printed only when layoutCode is "40".
-                if (layoutCode == "40")
+                // The "Số chủ" line is printed only when provinceCode is "40".
+                if (provinceCode == "40")
                 {
                 str1.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s146'> ");
                 str1.WriteLine(" <Cell ss:MergeAcross='7' ss:StyleID='s150'> <Data ss:Type='String'>Số chủ: . . . . . . .</Data></Cell>   ");
@@ -690,7 +690,7 @@ namespace LIS
                 str1.WriteLine(" </Row> ");
                 str1.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s23'> ");
                 str1.WriteLine(" <Cell ss:StyleID='s37'/>");
-                if (layoutCode != "40")
+                if (provinceCode != "40")
                 {
                 str1.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>" + "Họ tên chủ sử dụng: " + "</Data></Cell>   ");
                 }
@@ -898,9 +898,9 @@ namespace LIS
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385140'> <Data ss:Type='String'>STT</Data></Cell>   ");
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385000'> <Data ss:Type='String'>" + "Số tờ BĐĐC" + "</Data></Cell>   ");
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385020'> <Data ss:Type='String'>" + "Số thửa chính thức" + "</Data></Cell>   ");
-                // For layoutCode "40" the location column is labelled "Xứ đồng" and the last
+                // For provinceCode "40" the location column is labelled "Xứ đồng" and the last
                 // column "Ký nhận"; otherwise they read "Địa chỉ thửa đất" and "Ghi chú".
-                if (layoutCode  != "40")
+                if (provinceCode  != "40")
                 {
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385080'> <Data ss:Type='String'>" + "Địa chỉ thửa đất" + "</Data></Cell>   ");
                 }
@@ -910,7 +910,7 @@ namespace LIS
                 }
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385040'> <Data ss:Type='String'>" + "Diện tích (m2)" + "</Data></Cell>   ");
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385060'> <Data ss:Type='String'>" + "Mục đích sử dụng" + "</Data></Cell>   ");
-                if (layoutCode  != "40")
+                if (provinceCode  != "40")
                 {
                 str1.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385120'> <Data ss:Type='String'>" + "Ghi chú" + "</Data></Cell>   ");
                 }
@@ -1012,9 +1012,9 @@ namespace LIS
                     }
                 }
                 
-                // For layoutCode "40" the table is padded with blank bordered rows to 15 parcel
+                // For provinceCode "40" the table is padded with blank bordered rows to 15 parcel
                 // rows. With 4 parcels that adds 11 rows, and with 15 or more it adds none.
-                if (layoutCode == "40")
+                if (provinceCode == "40")
                 {
                     for (int i = 0; i < 15 - stt; ++i)
                     {
@@ -1172,9 +1172,9 @@ namespace LIS
 				str1.WriteLine(" <Row ss:AutoFitHeight='0'  ss:StyleID='s138'> ");
                 str1.WriteLine(" <Cell ss:StyleID='s35'/>");
 				str1.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s60'><Data ss:Type='String'>" + "Cán bộ đo đạc" + @"</Data></Cell> "); 
-                    // The second signer is titled "Chủ hộ" for layoutCode "40" and "Chủ sử dụng"
+                    // The second signer is titled "Chủ hộ" for provinceCode "40" and "Chủ sử dụng"
                     // for every other value.
-                    if (layoutCode  != "40")
+                    if (provinceCode  != "40")
                     {
 				str1.WriteLine(" <Cell ss:StyleID='s60'><Data ss:Type='String'>" + "Chủ sử dụng" + @"</Data></Cell> "); 
                     }

@@ -38,7 +38,7 @@ namespace LIS
             
             
             string diachi = cboLocation.Text.Trim();
-            if (templateCode == "40") diachi = " . . . . . . . . . . . . . . . . . . .";
+            if (provinceCode == "40") diachi = " . . . . . . . . . . . . . . . . . . .";
             diachi = " . . . . . . . . . . . . . . . . . . .";
             string xom = cboLocation.Text;
             // An empty location falls back to "CN", so the folder path never gets an empty
@@ -442,7 +442,7 @@ namespace LIS
                 // Template "40" replaces the two national-motto rows with a single "Phụ lục 3a"
                 // row. It also changes the last table heading from "Ghi chú" to "Ký nhận" (line
                 // 643).
-                if (templateCode != "40")
+                if (provinceCode != "40")
                 {
                     iwr.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s146'>");
                     iwr.WriteLine(" <Cell ss:MergeAcross='7' ss:StyleID='s145'> <Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell>   ");
@@ -675,7 +675,7 @@ namespace LIS
                 iwr.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385040'> <Data ss:Type='String'>Diện tích (m2)</Data></Cell>   ");
                 iwr.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385080'> <Data ss:Type='String'>Địa chỉ thửa đất</Data></Cell>   ");
                 iwr.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385060'> <Data ss:Type='String'>Mục đích sử dụng</Data></Cell>   ");
-                if (templateCode != "40")
+                if (provinceCode != "40")
                 {
                     iwr.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385120'> <Data ss:Type='String'>Ghi chú</Data></Cell>   ");
                 }

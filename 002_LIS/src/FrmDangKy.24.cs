@@ -36,6 +36,15 @@ namespace LIS
             }
         }
 
+        /// <summary>
+        /// The parcel summary of province "44". Its own layout is not in the sources, so it writes
+        /// the standard handover sheet.
+        /// </summary>
+        private void ExportParcelSummaryToExcel()
+        {
+            ExportHandoverSheet();
+        }
+
         private void RunSecondaryAction(object sender, System.EventArgs e)
         {
             ExportLandAreaByOwner();

@@ -7,47 +7,6 @@ namespace LIS
 {
 	public partial class FrmDangKy : Form
 	{
-		private ProcessData dataProcessor = new ProcessData();
-		private string sqlQuery2;
-		private TextBox defaultCodeInput;
-		private CheckBox sharedUseCheckBox;
-		private TextBox applicantName;
-		private TextBox applicantEmail;
-		private TextBox applicantFax;
-		private TextBox applicantRegNo;
-		private TextBox applicantBank;
-		private TextBox applicantIssuer;
-		private Label multiRecordLabel;
-		private GroupBox grpAreaDetails;
-		private CheckBox noteCheck;
-		private MultiColumnComboBox originSourceCombo2;
-		private TextBox applicantAddress;
-		private TextBox applicantPhone;
-		private TextBox applicantId;
-		private TextBox applicantBirthYear;
-		private TextBox applicantTaxCode;
-		private MultiColumnComboBox districtSelector;
-		private TextBox areaTextBox4;
-		private TextBox thirdUsageTermTextBox;
-		private CheckBox isJointCheck;
-		private TextBox detailedPurposeBox3;
-		private TextBox certificatePurposeBox3;
-		private TextBox parcelInput;
-		private MultiColumnComboBox courseCombo;
-		private MultiColumnComboBox classCombo;
-		private ComboBox sourceComboBox;
-		private ComboBox purposeNameComboBox;
-		private TextBox msCodeBox3;
-		private TextBox msCodeBox2;
-		private TextBox contactInput;
-		private CheckBox houseModeCheck;
-		private Label houseModeLabel;
-		private CheckBox forestModeCheck;
-		private Label forestModeLabel;
-		private CheckBox mainPurposeCheckBox;
-		private CheckBox mainPurposeCheckBox3;
-		private Label secondaryLabel;
-		private CheckBox mainPurposeCheckBox2;
 		
 		/// <summary>
 		/// Turns the input into a bare integer literal for SQL, so nothing but digits and an

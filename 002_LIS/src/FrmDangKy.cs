@@ -25,8 +25,8 @@ namespace LIS
 		private string communeFullName;
 		private string districtFullName;
 		private string districtName;
-		private string tempValue1;
-		private string tempValue2;
+		private string formattedAddress;
+		private string provinceCode;
 		/// <summary>
 		/// Starts as null and is shared across handlers. Code that runs a command must assign this
 		/// field before using it.

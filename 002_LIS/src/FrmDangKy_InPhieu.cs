@@ -10,18 +10,6 @@ namespace LIS
     public partial class FrmDangKy : System.Windows.Forms.Form
 	{
         #region Ham tien ich
-        /// <summary>
-        /// Keeps free text out of the SQL: anything that is not an integer becomes NULL, and "=
-        /// NULL" matches no row in SQL, so that parcel simply gets no details. Example: "12" gives
-        /// 12, and "12a" or "" gives NULL.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            int number;
-            if (int.TryParse(value, out number))
-                return number.ToString();
-            return "NULL";
-        }
 
         private void ShowReports(int iDonDKy, CrystalDecisions.CrystalReports.Engine.ReportClass CrystalReport, CrystalDecisions.CrystalReports.Engine.ReportClass CrystalReport_PL)
         {

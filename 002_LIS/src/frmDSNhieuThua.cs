@@ -18,7 +18,6 @@ namespace LIS
     public class frmDSNhieuThua : Form
     {
         private Label lblChuSuDung;
-        private Label lblDiaChi;
         private ListView lvwThuaDat;
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2;
@@ -40,10 +39,10 @@ namespace LIS
         /// <summary>
         /// Fills the list with the parcels of land user strMaCSD in the current commune.
         /// strChuSuDung: title and name; strDiaChi: the owner's address; strXa: the commune title;
-        /// bLocThua: the flag the report filters with; strDiaChiThua: shown under the name;
+        /// bLocThua: the flag the report filters with; strMaTinh: the province code (reports differ by province);
         /// strLoaiDon: the application type (1 when the caller has none).
         /// </summary>
-        public void lvwThuaDatBin(string strMaCSD, string strChuSuDung, string strDiaChi, string strXa, bool bLocThua, string strDiaChiThua, string strLoaiDon)
+        public void lvwThuaDatBin(string strMaCSD, string strChuSuDung, string strDiaChi, string strXa, bool bLocThua, string strMaTinh, string strLoaiDon)
         {
             sMa_CSD = strMaCSD;
             sChuSuDung = strChuSuDung;
@@ -52,7 +51,6 @@ namespace LIS
             bLoc = bLocThua;
             sLoaiDon = strLoaiDon;
             lblChuSuDung.Text = strChuSuDung;
-            lblDiaChi.Text = strDiaChiThua;
 
             DataTable table = new DataTable();
             using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
@@ -129,7 +127,6 @@ namespace LIS
         private void InitializeComponent()
         {
             this.lblChuSuDung = new Label();
-            this.lblDiaChi = new Label();
             this.lvwThuaDat = new ListView();
             this.columnHeader1 = new ColumnHeader();
             this.columnHeader2 = new ColumnHeader();
@@ -150,14 +147,6 @@ namespace LIS
             this.lblChuSuDung.Size = new Size(10, 15);
             this.lblChuSuDung.TabIndex = 0;
             // 
-            // lblDiaChi
-            // 
-            this.lblDiaChi.AutoSize = true;
-            this.lblDiaChi.Location = new Point(9, 28);
-            this.lblDiaChi.Name = "lblDiaChi";
-            this.lblDiaChi.Size = new Size(10, 13);
-            this.lblDiaChi.TabIndex = 1;
-            // 
             // lvwThuaDat
             // 
             this.lvwThuaDat.CheckBoxes = true;
@@ -166,9 +155,9 @@ namespace LIS
             this.lvwThuaDat.Font = new Font(".VnTime", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.lvwThuaDat.FullRowSelect = true;
             this.lvwThuaDat.GridLines = true;
-            this.lvwThuaDat.Location = new Point(9, 48);
+            this.lvwThuaDat.Location = new Point(9, 32);
             this.lvwThuaDat.Name = "lvwThuaDat";
-            this.lvwThuaDat.Size = new Size(480, 260);
+            this.lvwThuaDat.Size = new Size(480, 276);
             this.lvwThuaDat.TabIndex = 2;
             this.lvwThuaDat.UseCompatibleStateImageBehavior = false;
             this.lvwThuaDat.View = View.Details;
@@ -215,7 +204,6 @@ namespace LIS
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(498, 350);
             this.Controls.Add(this.lblChuSuDung);
-            this.Controls.Add(this.lblDiaChi);
             this.Controls.Add(this.lvwThuaDat);
             this.Controls.Add(this.btnInDon);
             this.Controls.Add(this.btnDong);

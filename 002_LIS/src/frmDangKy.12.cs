@@ -350,7 +350,7 @@ namespace LIS {
             // The form is shown before lvwThuaDatBin fills its list with the selected owner and
             // the document code.
             frm.Show();
-            frm.lvwThuaDatBin(selectedOwner, strTenChu, address, communeFullName, chkIsLandOwner.Checked, parcelAddress, strGiayTo);
+            frm.lvwThuaDatBin(selectedOwner, strTenChu, address, communeFullName, chkIsLandOwner.Checked, provinceCode, strGiayTo);
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace LIS
             {
                 // The address is built as house number, then location, then commune. The house
                 // number is prepended only when it is not blank.
-                diaChi = diaChi + ", " + DC_Xa;
+                diaChi = diaChi + ", " + formattedAddress;
                 if (txtHouseNumber2.Text.Trim() != "")
                 {
                     diaChi = txtHouseNumber2.Text + " " + diaChi;

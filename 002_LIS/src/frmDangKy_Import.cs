@@ -11,6 +11,7 @@ namespace LIS
         bool initialized = true;
         string areaUnit = " m²";
         bool isDirty = false;
+        bool mbLoadWhendlXaLoad;
         System.ComponentModel.IContainer components = null;
 
         public FrmDangKy()
