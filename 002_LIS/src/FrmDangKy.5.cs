@@ -64,33 +64,33 @@ namespace LIS
                 applicantIssuer.Text = reader["MDSDQuyHoach"].ToString();
                 applicantRegNo.Text = reader["MDSDKiemKe"].ToString();
                 applicantEmail.Text = reader["MDSDChiTiet"].ToString();
-                txtMaMDSDCu.Text = reader["MDSDCu"].ToString();
+                txtMDSDCu.Text = reader["MDSDCu"].ToString();
                 txtToCu.Text = reader["ToCu"].ToString();
                 txtThuaCu.Text = reader["ThuaCu"].ToString();
-                txtThuaSo.Text = reader["ThuaSo"].ToString();
+                txtIDUseBB.Text = reader["ThuaSo"].ToString();
                 txtDienTichCu.Text = reader["DienTichCu"].ToString();
                 applicantBank.Text = reader["HanSuDung"].ToString();
                 defaultCodeInput.Text = reader["NguonGocTat"].ToString();
-                txtThoiHanQSDD.Text = reader["HanCheQSDD"].ToString();
-                txtThoiHanQSDThuaLienKe.Text = reader["HanCheQSDThuaLienKe"].ToString();
+                txtHanCheQSD.Text = reader["HanCheQSDD"].ToString();
+                txtHCQSDTL.Text = reader["HanCheQSDThuaLienKe"].ToString();
                 txtSoPhatHanhCu.Text = reader["SoPhatHanhCu"].ToString();
-                txtSoVaoSoCu.Text = reader["SoVaoSoGCNCu"].ToString();
+                txtSoVaoSoGCNCu.Text = reader["SoVaoSoGCNCu"].ToString();
                 txtNgayCapCu.Text = reader["NgayCapCu"].ToString();
                 txtCoQuanCapCu.Text = reader["CoQuanCapCu"].ToString();
-                txtNenmCapBienDong.Text = reader["NamThanhLapBDCu"].ToString();
+                txtSoCapNoLA.Text = reader["NamThanhLapBDCu"].ToString();
                 txtLyDo.Text = reader["LyDo"].ToString();
-                txtGiayTo.Text = reader["GiayToKemTheo"].ToString();
-                txtQuaTrinhThayDoi.Text = reader["QuaTrinhThayDoi"].ToString();
-                txtNgayDangKyLanDau.Text = reader["NgayDangKyLanDau"].ToString();
+                txtGiayToKemTheo.Text = reader["GiayToKemTheo"].ToString();
+                txtQuaTrinhDT.Text = reader["QuaTrinhThayDoi"].ToString();
+                txtNgayDKLanDau.Text = reader["NgayDangKyLanDau"].ToString();
                 txtNgayCapGCN.Text = reader["NgayCapGCN"].ToString();
                 txtNgayVaoSo.Text = reader["NgayVaoSoDiaChinh"].ToString();
                 txtNote.Text = reader["SoPhatHanhGCN"].ToString();
-                txtSoVaoSo.Text = reader["SoGCN"].ToString();
+                txtSoGCN.Text = reader["SoGCN"].ToString();
                 cmbSubjectCode.Text = reader["NoiCapGCN"].ToString();
                 cbHinhThucSoHuu.SelectedValue = reader["HinhThucSoHuu"].ToString();
-                txtCanCu.Text = reader["CanCuPhapLy"].ToString();
-                txtThoiDiemBienDong.Text = reader["ThoiDiemBienDong"].ToString();
-                txtThoiDiemSuDungDat.Text = reader["ThoiDiemSuDungDat"].ToString();
+                txtCanCuPL.Text = reader["CanCuPhapLy"].ToString();
+                txtThoiDiemBD.Text = reader["ThoiDiemBienDong"].ToString();
+                txtLiDoSD.Text = reader["ThoiDiemSuDungDat"].ToString();
                 txtGhiChu.Text = reader["GhiChu"].ToString();
                 txtDienTichThoCu.Text = reader["DienTichThoCu"].ToString();
                 txtHSDCu.Text = reader["HanSuDungCu"].ToString();
@@ -98,17 +98,17 @@ namespace LIS
                 // Convert.ToBoolean on a string accepts only "True" or "False" (any case). An
                 // empty, "0" or "1" value throws FormatException, which skips the closing steps at
                 // the bottom.
-                chkDuDieuKien.Checked = Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
+                ckbDuDieuKienCapGCN.Checked = Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
                 chkConfirmed.Checked = Convert.ToBoolean(reader["DaDangKy"].ToString());
-                chkKhuDanCu.Checked = Convert.ToBoolean(reader["KhuDanCu"].ToString());
+                chDuDieuKien.Checked = Convert.ToBoolean(reader["KhuDanCu"].ToString());
                 textBox15.Text = reader["ChuyenMotPhanDT"].ToString();
                 txtThuaCuTach.Text = reader["ThuaCuTach"].ToString();
                 txtHSDCu.Text = reader["HanSuDungCu"].ToString();
                 txtNguoiSDCu.Text = reader["NguoiSDCu"].ToString();
                 txtDiaChiCu.Text = reader["DiaChiCu"].ToString();
                 txtDiaChiChuCu.Text = reader["DiaChiChuCu"].ToString();
-                txtChuaDuDieuKien.Text = reader["ChuaDuDieuKien"].ToString();
-                txtGiayTo1.Text = reader["GiayToVeNguonGoc"].ToString();
+                txtChuaDuDK.Text = reader["ChuaDuDieuKien"].ToString();
+                txtGiayToNguonGoc.Text = reader["GiayToVeNguonGoc"].ToString();
                 txtNghiaVuTC.Text = reader["NghiaVuTaiChinh"].ToString();
                 //Địa danh thay đổi
                 if (reader["Dia_Danh"].ToString() != string.Empty)
@@ -127,7 +127,7 @@ namespace LIS
                 //Biến động lần đầu
                 if (reader["KyHieuBienDong"].ToString() != string.Empty)
                 {
-                    txtMaLoaiBienDong.Text = reader["KyHieuBienDong"].ToString() ;
+                    txtKyHieuBienDong.Text = reader["KyHieuBienDong"].ToString() ;
                     string strLoaiBienDong = hsXuLy.GetChangeTypeCode(dataProcessor.oConnect, reader["KyHieuBienDong"].ToString());
                     // The change type is selected only when the lookup finds a code, so an unknown
                     // symbol leaves the previous selection.
@@ -139,14 +139,14 @@ namespace LIS
                 }
                 else
                 {
-                    txtMaLoaiBienDong.Text = string.Empty;
+                    txtKyHieuBienDong.Text = string.Empty;
                     cbqtLoaiBienDong.Text = string.Empty;
                    
                 }
                 //Loại giấy chứng nhận
                 if (reader["MSLoaiGCN"].ToString() != string.Empty)
                 {
-                    cbLoaiGCN.SelectedValue = reader["MSLoaiGCN"].ToString() ;
+                    txtMaLoaiDon.SelectedValue = reader["MSLoaiGCN"].ToString() ;
                 }
                
                 // A true flag may come back as "1" or as "-1" (Access stores true as -1), so both
@@ -163,7 +163,7 @@ namespace LIS
                 //Mã số vạch
                 if (reader["MaVach"].ToString() != string.Empty)
                 {
-                    txtNumberic.Text = reader["MaVach"].ToString();
+                    txtMaVach.Text = reader["MaVach"].ToString();
 
                 }
                 else
@@ -171,7 +171,7 @@ namespace LIS
                     // With no stored barcode, a placeholder is built only when the parcel
                     // qualifies for a certificate. It is the commune code plus the two-digit year
                     // plus "xxxxxx". In 2024 this gives strMaXa + "24" + "xxxxxx".
-                    if (chkDuDieuKien.Checked)
+                    if (ckbDuDieuKienCapGCN.Checked)
                     {
                         System.DateTime ngayHienTai = System.DateTime.Now;
                         if (landUseCode == "1")
@@ -180,21 +180,21 @@ namespace LIS
                             // issuing place is "CH". Every other case puts it first.
                             if (cmbSubjectCode.Text.Trim() == "CH")
                             {
-                                txtNumberic.Text = LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
+                                txtMaVach.Text = LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
                             }
                             else
                             {
-                                txtNumberic.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
+                                txtMaVach.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
                             }
                         }
                         else
                         {
-                            txtNumberic.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
+                            txtMaVach.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
                         }
                     }
                     else
                     {
-                        txtNumberic.Text = "";
+                        txtMaVach.Text = "";
                     }
 
                     
@@ -203,13 +203,13 @@ namespace LIS
                 //So ho so goc
                 if (reader["SoHoSoGoc"].ToString() != "")
                 {
-                    txtTachHop.Text = reader["SoHoSoGoc"].ToString();
+                    txtSoHoSoGoc.Text = reader["SoHoSoGoc"].ToString();
                 }
                 else
                 {
                     // With no stored original record number, it is taken from the end of the
                     // barcode, which for a new placeholder is the "xxxxxx" part.
-                    txtTachHop.Text = GetLastSixChars(txtNumberic.Text);
+                    txtSoHoSoGoc.Text = GetLastSixChars(txtMaVach.Text);
                 }
 
                 //Tên loại đất

@@ -431,9 +431,9 @@ namespace LIS
                 sqlQuery += ", NgayCapGCN = null";
             }
 
-            if (txtNgayVaoSDiaChinh.Text.Trim() != "")
+            if (txtNgayVaoSo.Text.Trim() != "")
             {
-                sqlQuery += ", NgayVaoSoDiaChinh = '" + txtNgayVaoSDiaChinh.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery += ", NgayVaoSoDiaChinh = '" + txtNgayVaoSo.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -512,9 +512,9 @@ namespace LIS
                 sqlQuery += ", HanSuDungCu = null";
             }
 
-            if (txtCMDTu.Text.Trim() != "")
+            if (textBox15.Text.Trim() != "")
             {
-                sqlQuery += ", ChuyenMotPhanDT = '" + txtCMDTu.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery += ", ChuyenMotPhanDT = '" + textBox15.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {

@@ -103,33 +103,33 @@ namespace LIS
             {
                 sqlQuery += ",null ";
             }
-            if (this.txtMdsdQSDDCu.Text.Trim() != string.Empty)
+            if (this.txtMDSDCu.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtMdsdQSDDCu.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtMDSDCu.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",null";
             }
-            if (this.txtSoToCu.Text.Trim() != string.Empty)
+            if (this.txtToCu.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ", '" + this.txtSoToCu.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", '" + this.txtToCu.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",  null ";
             }
-            if (this.txtSoThuaCu.Text.Trim() != string.Empty)
+            if (this.txtThuaCu.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ",'" + this.txtSoThuaCu.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",'" + this.txtThuaCu.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ", null ";
             }
-            if (this.txtSonTachThua.Text.Trim() != string.Empty)
+            if (this.txtThuaCuTach.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ",'" + this.txtSonTachThua.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",'" + this.txtThuaCuTach.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -284,9 +284,9 @@ namespace LIS
             }
             // From here on, each empty field becomes SQL null, and non-empty text is trimmed and
             // has its quotes doubled.
-            if (this.txtHanCheSDD.Text.Trim() != string.Empty)
+            if (this.txtHanCheQSD.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtHanCheSDD.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtHanCheQSD.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -316,9 +316,9 @@ namespace LIS
             {
                 sqlQuery += ",null";
             }
-            if (txtGiayToKemTheoGok.Text.Trim() != string.Empty)
+            if (txtGiayToKemTheo.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtGiayToKemTheoGok.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtGiayToKemTheo.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -584,9 +584,9 @@ namespace LIS
             {
                 sqlQuery += ", null ";
             }
-            if (this.txtKQQuetMa.Text.Trim() != string.Empty)
+            if (this.txtMaVach.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ",'" + this.txtKQQuetMa.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",'" + this.txtMaVach.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {

@@ -9,7 +9,6 @@ namespace LIS
         private System.Windows.Forms.ComboBox cbHTCNQSDD;
         private System.Windows.Forms.ComboBox cbHinhThucSoHuu;
         private System.Windows.Forms.CheckBox cbKBNghiaVu;
-        private System.Windows.Forms.ComboBox cbLoaiGCN;
         private System.Windows.Forms.ComboBox cbQuaTrinhBD;
         private System.Windows.Forms.CheckBox cbTachThuaHop;
         private System.Windows.Forms.ComboBox cbVBLLS;
@@ -39,9 +38,7 @@ namespace LIS
         private System.Windows.Forms.ComboBox changeTypeComboBox;
         private System.Windows.Forms.TextBox changeTypeNextInput;
         private System.Windows.Forms.TextBox changeTypeSymbolTextBox;
-        private System.Windows.Forms.CheckBox chkDuDieuKien;
         private System.Windows.Forms.CheckBox chkKeKhaiSDChung;
-        private System.Windows.Forms.CheckBox chkKhuDanCu;
         private System.Windows.Forms.CheckBox chkNu;
         private System.Windows.Forms.CheckBox chkTachHop;
         private System.Windows.Forms.CheckBox ckbDuDieuKienCapGCN;
@@ -121,7 +118,6 @@ namespace LIS
         private System.Windows.Forms.TextBox txt01NgayCapCMND;
         private System.Windows.Forms.TextBox txt01NoiCapCMND;
         private System.Windows.Forms.TextBox txtAreaPhapLy;
-        private System.Windows.Forms.TextBox txtCMDTu;
         private System.Windows.Forms.TextBox txtCMND;
         private System.Windows.Forms.TextBox txtCN10A;
         private System.Windows.Forms.TextBox txtCN1A;
@@ -142,12 +138,10 @@ namespace LIS
         private System.Windows.Forms.TextBox txtCN7A;
         private System.Windows.Forms.TextBox txtCN8A;
         private System.Windows.Forms.TextBox txtCTDTCu;
-        private System.Windows.Forms.TextBox txtCanCu;
         private System.Windows.Forms.TextBox txtCanCuPL;
         private System.Windows.Forms.TextBox txtCao;
         private System.Windows.Forms.TextBox txtChuSuDung;
         private System.Windows.Forms.TextBox txtChuaDuDK;
-        private System.Windows.Forms.TextBox txtChuaDuDieuKien;
         private System.Windows.Forms.TextBox txtChucvuETValue;
         private System.Windows.Forms.TextBox txtCoQuanCapCu;
         private System.Windows.Forms.TextBox txtContactInfo;
@@ -166,20 +160,15 @@ namespace LIS
         private System.Windows.Forms.TextBox txtDienTichThoCu;
         private System.Windows.Forms.TextBox txtForm3_DienTCuoi;
         private System.Windows.Forms.TextBox txtGhiChu;
-        private System.Windows.Forms.TextBox txtGiayTo;
-        private System.Windows.Forms.TextBox txtGiayTo1;
         private System.Windows.Forms.TextBox txtGiayToKemTheo;
-        private System.Windows.Forms.TextBox txtGiayToKemTheoGok;
         private System.Windows.Forms.TextBox txtGiayToNguonGoc;
         private System.Windows.Forms.TextBox txtHCQSDTL;
         private System.Windows.Forms.TextBox txtHSDCu;
         private System.Windows.Forms.TextBox txtHanCheQSD;
-        private System.Windows.Forms.TextBox txtHanCheSDD;
         private System.Windows.Forms.TextBox txtHanSDVC;
         private System.Windows.Forms.TextBox txtHanSuDungCu;
         private System.Windows.Forms.TextBox txtHo;
         private System.Windows.Forms.TextBox txtIDUseBB;
-        private System.Windows.Forms.TextBox txtKQQuetMa;
         private System.Windows.Forms.TextBox txtKetCau;
         private System.Windows.Forms.TextBox txtKyHieu;
         private System.Windows.Forms.TextBox txtKyHieuBienDong;
@@ -190,22 +179,16 @@ namespace LIS
         private System.Windows.Forms.TextBox txtMDSDCu;
         private System.Windows.Forms.TextBox txtMaHS;
         private System.Windows.Forms.TextBox txtMaKetCau;
-        private System.Windows.Forms.TextBox txtMaLoaiBienDong;
         private System.Windows.Forms.ComboBox txtMaLoaiDon;
         private System.Windows.Forms.TextBox txtMaLoaiNha;
-        private System.Windows.Forms.TextBox txtMaMDSDCu;
         private System.Windows.Forms.TextBox txtMaVach;
         private System.Windows.Forms.TextBox txtMaVachCu;
-        private System.Windows.Forms.TextBox txtMdsdQSDDCu;
         private System.Windows.Forms.TextBox txtMucDichSDD;
-        private System.Windows.Forms.TextBox txtNenmCapBienDong;
         private System.Windows.Forms.TextBox txtNgayCapCu;
         private System.Windows.Forms.TextBox txtNgayCapGCN;
         private System.Windows.Forms.TextBox txtNgayDKLanDau;
-        private System.Windows.Forms.TextBox txtNgayDangKyLanDau;
         private System.Windows.Forms.TextBox txtNgayVBDVC;
         private System.Windows.Forms.TextBox txtNgayVBTHD;
-        private System.Windows.Forms.TextBox txtNgayVaoSDiaChinh;
         private System.Windows.Forms.TextBox txtNgayVaoSo;
         private System.Windows.Forms.TextBox txtNghiaVuTC;
         private System.Windows.Forms.TextBox txtNguoiKy;
@@ -215,7 +198,6 @@ namespace LIS
         private System.Windows.Forms.TextBox txtNha;
         private System.Windows.Forms.TextBox txtNhaKhac;
         private System.Windows.Forms.TextBox txtNoiCapGCN;
-        private System.Windows.Forms.TextBox txtNumberic;
         private System.Windows.Forms.TextBox txtOutputPath01;
         private System.Windows.Forms.TextBox txtOwnerAddress;
         private System.Windows.Forms.TextBox txtOwnerIdNumber;
@@ -225,33 +207,21 @@ namespace LIS
         private System.Windows.Forms.TextBox txtPlaceCode;
         private System.Windows.Forms.TextBox txtPlaceDetail;
         private System.Windows.Forms.TextBox txtQuaTrinhDT;
-        private System.Windows.Forms.TextBox txtQuaTrinhThayDoi;
         private System.Windows.Forms.TextBox txtSDT;
         private System.Windows.Forms.TextBox txtSoCapNoLA;
         private System.Windows.Forms.TextBox txtSoGCN;
         private System.Windows.Forms.TextBox txtSoHoSoGoc;
         private System.Windows.Forms.TextBox txtSoPhatHanhCu;
         private System.Windows.Forms.TextBox txtSoPhatHanhGCN;
-        private System.Windows.Forms.TextBox txtSoThuaCu;
         private System.Windows.Forms.TextBox txtSoThuaGPXD;
-        private System.Windows.Forms.TextBox txtSoToCu;
         private System.Windows.Forms.TextBox txtSoVaoGCNCu;
-        private System.Windows.Forms.TextBox txtSoVaoSo;
-        private System.Windows.Forms.TextBox txtSoVaoSoCu;
         private System.Windows.Forms.TextBox txtSoVaoSoGCN;
         private System.Windows.Forms.TextBox txtSoVaoSoGCNCu;
-        private System.Windows.Forms.TextBox txtSonTachThua;
-        private System.Windows.Forms.TextBox txtTachHop;
         private System.Windows.Forms.TextBox txtThoiDiemBD;
-        private System.Windows.Forms.TextBox txtThoiDiemBienDong;
-        private System.Windows.Forms.TextBox txtThoiDiemSuDungDat;
-        private System.Windows.Forms.TextBox txtThoiHanQSDD;
-        private System.Windows.Forms.TextBox txtThoiHanQSDThuaLienKe;
         private System.Windows.Forms.TextBox txtThuaCu;
         private System.Windows.Forms.TextBox txtThuaCuTach;
         private System.Windows.Forms.TextBox txtThuaDat;
         private System.Windows.Forms.TextBox txtThuaDatCu;
-        private System.Windows.Forms.TextBox txtThuaSo;
         private System.Windows.Forms.TextBox txtToCu;
         private System.Windows.Forms.TextBox txtVBDDK;
         private System.Windows.Forms.TextBox txtVaoSo;
@@ -261,34 +231,6 @@ namespace LIS
         private System.Windows.Forms.TextBox valuationTextBox;
         private System.Windows.Forms.TextBox wardTextBox;
         private System.Windows.Forms.ComboBox cboQĐ_MSLoai;
-        private System.Windows.Forms.Label lbl_parcelInput;
-        private System.Windows.Forms.Label lbl_courseCombo;
-        private System.Windows.Forms.Label lbl_classCombo;
-        private System.Windows.Forms.Label lbl_msCodeBox3;
-        private System.Windows.Forms.Label lbl_msCodeBox2;
-        private System.Windows.Forms.Label lbl_contactInput;
-        private System.Windows.Forms.Label lbl_txtPaperPath;
-        private System.Windows.Forms.Label lbl_txtOutputPath01;
-        private System.Windows.Forms.Label lbl_unitComboBox;
-        private System.Windows.Forms.Label lbl_agencyComboBox;
-        private System.Windows.Forms.Label lbl_registrationNoTextBox;
-        private System.Windows.Forms.Label lbl_beforeHandlerTextBox;
-        private System.Windows.Forms.Label lbl_beforeReviewerTextBox;
-        private System.Windows.Forms.Label lbl_reviewerTextBox;
-        private System.Windows.Forms.Label lbl_reviewerComboBox;
-        private System.Windows.Forms.Label lbl_handlerComboBox;
-        private System.Windows.Forms.Label lbl_handlerTextBox;
-        private System.Windows.Forms.Label lbl_beforeAgencyTextBox;
-        private System.Windows.Forms.Label lbl_unitTextBox;
-        private System.Windows.Forms.Label lbl_afterDecisionTypeTextBox;
-        private System.Windows.Forms.Label lbl_afterUnitTextBox;
-        private System.Windows.Forms.Label lbl_afterRegistrationNoTextBox;
-        private System.Windows.Forms.Label lbl_decisionTypeComboBox;
-        private System.Windows.Forms.Label lbl_decisionTypeTextBox;
-        private System.Windows.Forms.Label lbl_afterUnitFieldTextBox;
-        private System.Windows.Forms.Label lbl_beforeAgencyFieldTextBox;
-        private System.Windows.Forms.Label lbl_afterRegistrationFieldTextBox;
-        private System.Windows.Forms.Label lbl_beforeCheckBoxTextBox;
         private System.Windows.Forms.Label lbl_agencyTextBox;
         private System.Windows.Forms.Label lbl_areaReportTextBox;
         private System.Windows.Forms.Label lbl_cboGC_MSLoai;
@@ -1074,7 +1016,6 @@ namespace LIS
             this.cbHTCNQSDD = new System.Windows.Forms.ComboBox();
             this.cbHinhThucSoHuu = new System.Windows.Forms.ComboBox();
             this.cbKBNghiaVu = new System.Windows.Forms.CheckBox();
-            this.cbLoaiGCN = new System.Windows.Forms.ComboBox();
             this.cbQuaTrinhBD = new System.Windows.Forms.ComboBox();
             this.cbTachThuaHop = new System.Windows.Forms.CheckBox();
             this.cbVBLLS = new System.Windows.Forms.ComboBox();
@@ -1104,9 +1045,7 @@ namespace LIS
             this.changeTypeComboBox = new System.Windows.Forms.ComboBox();
             this.changeTypeNextInput = new System.Windows.Forms.TextBox();
             this.changeTypeSymbolTextBox = new System.Windows.Forms.TextBox();
-            this.chkDuDieuKien = new System.Windows.Forms.CheckBox();
             this.chkKeKhaiSDChung = new System.Windows.Forms.CheckBox();
-            this.chkKhuDanCu = new System.Windows.Forms.CheckBox();
             this.chkNu = new System.Windows.Forms.CheckBox();
             this.chkTachHop = new System.Windows.Forms.CheckBox();
             this.ckbDuDieuKienCapGCN = new System.Windows.Forms.CheckBox();
@@ -1186,7 +1125,6 @@ namespace LIS
             this.txt01NgayCapCMND = new System.Windows.Forms.TextBox();
             this.txt01NoiCapCMND = new System.Windows.Forms.TextBox();
             this.txtAreaPhapLy = new System.Windows.Forms.TextBox();
-            this.txtCMDTu = new System.Windows.Forms.TextBox();
             this.txtCMND = new System.Windows.Forms.TextBox();
             this.txtCN10A = new System.Windows.Forms.TextBox();
             this.txtCN1A = new System.Windows.Forms.TextBox();
@@ -1207,12 +1145,10 @@ namespace LIS
             this.txtCN7A = new System.Windows.Forms.TextBox();
             this.txtCN8A = new System.Windows.Forms.TextBox();
             this.txtCTDTCu = new System.Windows.Forms.TextBox();
-            this.txtCanCu = new System.Windows.Forms.TextBox();
             this.txtCanCuPL = new System.Windows.Forms.TextBox();
             this.txtCao = new System.Windows.Forms.TextBox();
             this.txtChuSuDung = new System.Windows.Forms.TextBox();
             this.txtChuaDuDK = new System.Windows.Forms.TextBox();
-            this.txtChuaDuDieuKien = new System.Windows.Forms.TextBox();
             this.txtChucvuETValue = new System.Windows.Forms.TextBox();
             this.txtCoQuanCapCu = new System.Windows.Forms.TextBox();
             this.txtContactInfo = new System.Windows.Forms.TextBox();
@@ -1231,20 +1167,15 @@ namespace LIS
             this.txtDienTichThoCu = new System.Windows.Forms.TextBox();
             this.txtForm3_DienTCuoi = new System.Windows.Forms.TextBox();
             this.txtGhiChu = new System.Windows.Forms.TextBox();
-            this.txtGiayTo = new System.Windows.Forms.TextBox();
-            this.txtGiayTo1 = new System.Windows.Forms.TextBox();
             this.txtGiayToKemTheo = new System.Windows.Forms.TextBox();
-            this.txtGiayToKemTheoGok = new System.Windows.Forms.TextBox();
             this.txtGiayToNguonGoc = new System.Windows.Forms.TextBox();
             this.txtHCQSDTL = new System.Windows.Forms.TextBox();
             this.txtHSDCu = new System.Windows.Forms.TextBox();
             this.txtHanCheQSD = new System.Windows.Forms.TextBox();
-            this.txtHanCheSDD = new System.Windows.Forms.TextBox();
             this.txtHanSDVC = new System.Windows.Forms.TextBox();
             this.txtHanSuDungCu = new System.Windows.Forms.TextBox();
             this.txtHo = new System.Windows.Forms.TextBox();
             this.txtIDUseBB = new System.Windows.Forms.TextBox();
-            this.txtKQQuetMa = new System.Windows.Forms.TextBox();
             this.txtKetCau = new System.Windows.Forms.TextBox();
             this.txtKyHieu = new System.Windows.Forms.TextBox();
             this.txtKyHieuBienDong = new System.Windows.Forms.TextBox();
@@ -1255,22 +1186,16 @@ namespace LIS
             this.txtMDSDCu = new System.Windows.Forms.TextBox();
             this.txtMaHS = new System.Windows.Forms.TextBox();
             this.txtMaKetCau = new System.Windows.Forms.TextBox();
-            this.txtMaLoaiBienDong = new System.Windows.Forms.TextBox();
             this.txtMaLoaiDon = new System.Windows.Forms.ComboBox();
             this.txtMaLoaiNha = new System.Windows.Forms.TextBox();
-            this.txtMaMDSDCu = new System.Windows.Forms.TextBox();
             this.txtMaVach = new System.Windows.Forms.TextBox();
             this.txtMaVachCu = new System.Windows.Forms.TextBox();
-            this.txtMdsdQSDDCu = new System.Windows.Forms.TextBox();
             this.txtMucDichSDD = new System.Windows.Forms.TextBox();
-            this.txtNenmCapBienDong = new System.Windows.Forms.TextBox();
             this.txtNgayCapCu = new System.Windows.Forms.TextBox();
             this.txtNgayCapGCN = new System.Windows.Forms.TextBox();
             this.txtNgayDKLanDau = new System.Windows.Forms.TextBox();
-            this.txtNgayDangKyLanDau = new System.Windows.Forms.TextBox();
             this.txtNgayVBDVC = new System.Windows.Forms.TextBox();
             this.txtNgayVBTHD = new System.Windows.Forms.TextBox();
-            this.txtNgayVaoSDiaChinh = new System.Windows.Forms.TextBox();
             this.txtNgayVaoSo = new System.Windows.Forms.TextBox();
             this.txtNghiaVuTC = new System.Windows.Forms.TextBox();
             this.txtNguoiKy = new System.Windows.Forms.TextBox();
@@ -1280,7 +1205,6 @@ namespace LIS
             this.txtNha = new System.Windows.Forms.TextBox();
             this.txtNhaKhac = new System.Windows.Forms.TextBox();
             this.txtNoiCapGCN = new System.Windows.Forms.TextBox();
-            this.txtNumberic = new System.Windows.Forms.TextBox();
             this.txtOutputPath01 = new System.Windows.Forms.TextBox();
             this.txtOwnerAddress = new System.Windows.Forms.TextBox();
             this.txtOwnerIdNumber = new System.Windows.Forms.TextBox();
@@ -1290,33 +1214,21 @@ namespace LIS
             this.txtPlaceCode = new System.Windows.Forms.TextBox();
             this.txtPlaceDetail = new System.Windows.Forms.TextBox();
             this.txtQuaTrinhDT = new System.Windows.Forms.TextBox();
-            this.txtQuaTrinhThayDoi = new System.Windows.Forms.TextBox();
             this.txtSDT = new System.Windows.Forms.TextBox();
             this.txtSoCapNoLA = new System.Windows.Forms.TextBox();
             this.txtSoGCN = new System.Windows.Forms.TextBox();
             this.txtSoHoSoGoc = new System.Windows.Forms.TextBox();
             this.txtSoPhatHanhCu = new System.Windows.Forms.TextBox();
             this.txtSoPhatHanhGCN = new System.Windows.Forms.TextBox();
-            this.txtSoThuaCu = new System.Windows.Forms.TextBox();
             this.txtSoThuaGPXD = new System.Windows.Forms.TextBox();
-            this.txtSoToCu = new System.Windows.Forms.TextBox();
             this.txtSoVaoGCNCu = new System.Windows.Forms.TextBox();
-            this.txtSoVaoSo = new System.Windows.Forms.TextBox();
-            this.txtSoVaoSoCu = new System.Windows.Forms.TextBox();
             this.txtSoVaoSoGCN = new System.Windows.Forms.TextBox();
             this.txtSoVaoSoGCNCu = new System.Windows.Forms.TextBox();
-            this.txtSonTachThua = new System.Windows.Forms.TextBox();
-            this.txtTachHop = new System.Windows.Forms.TextBox();
             this.txtThoiDiemBD = new System.Windows.Forms.TextBox();
-            this.txtThoiDiemBienDong = new System.Windows.Forms.TextBox();
-            this.txtThoiDiemSuDungDat = new System.Windows.Forms.TextBox();
-            this.txtThoiHanQSDD = new System.Windows.Forms.TextBox();
-            this.txtThoiHanQSDThuaLienKe = new System.Windows.Forms.TextBox();
             this.txtThuaCu = new System.Windows.Forms.TextBox();
             this.txtThuaCuTach = new System.Windows.Forms.TextBox();
             this.txtThuaDat = new System.Windows.Forms.TextBox();
             this.txtThuaDatCu = new System.Windows.Forms.TextBox();
-            this.txtThuaSo = new System.Windows.Forms.TextBox();
             this.txtToCu = new System.Windows.Forms.TextBox();
             this.txtVBDDK = new System.Windows.Forms.TextBox();
             this.txtVaoSo = new System.Windows.Forms.TextBox();
@@ -1326,34 +1238,6 @@ namespace LIS
             this.valuationTextBox = new System.Windows.Forms.TextBox();
             this.wardTextBox = new System.Windows.Forms.TextBox();
             this.cboQĐ_MSLoai = new System.Windows.Forms.ComboBox();
-            this.lbl_parcelInput = new System.Windows.Forms.Label();
-            this.lbl_courseCombo = new System.Windows.Forms.Label();
-            this.lbl_classCombo = new System.Windows.Forms.Label();
-            this.lbl_msCodeBox3 = new System.Windows.Forms.Label();
-            this.lbl_msCodeBox2 = new System.Windows.Forms.Label();
-            this.lbl_contactInput = new System.Windows.Forms.Label();
-            this.lbl_txtPaperPath = new System.Windows.Forms.Label();
-            this.lbl_txtOutputPath01 = new System.Windows.Forms.Label();
-            this.lbl_unitComboBox = new System.Windows.Forms.Label();
-            this.lbl_agencyComboBox = new System.Windows.Forms.Label();
-            this.lbl_registrationNoTextBox = new System.Windows.Forms.Label();
-            this.lbl_beforeHandlerTextBox = new System.Windows.Forms.Label();
-            this.lbl_beforeReviewerTextBox = new System.Windows.Forms.Label();
-            this.lbl_reviewerTextBox = new System.Windows.Forms.Label();
-            this.lbl_reviewerComboBox = new System.Windows.Forms.Label();
-            this.lbl_handlerComboBox = new System.Windows.Forms.Label();
-            this.lbl_handlerTextBox = new System.Windows.Forms.Label();
-            this.lbl_beforeAgencyTextBox = new System.Windows.Forms.Label();
-            this.lbl_unitTextBox = new System.Windows.Forms.Label();
-            this.lbl_afterDecisionTypeTextBox = new System.Windows.Forms.Label();
-            this.lbl_afterUnitTextBox = new System.Windows.Forms.Label();
-            this.lbl_afterRegistrationNoTextBox = new System.Windows.Forms.Label();
-            this.lbl_decisionTypeComboBox = new System.Windows.Forms.Label();
-            this.lbl_decisionTypeTextBox = new System.Windows.Forms.Label();
-            this.lbl_afterUnitFieldTextBox = new System.Windows.Forms.Label();
-            this.lbl_beforeAgencyFieldTextBox = new System.Windows.Forms.Label();
-            this.lbl_afterRegistrationFieldTextBox = new System.Windows.Forms.Label();
-            this.lbl_beforeCheckBoxTextBox = new System.Windows.Forms.Label();
             this.lbl_agencyTextBox = new System.Windows.Forms.Label();
             this.lbl_areaReportTextBox = new System.Windows.Forms.Label();
             this.lbl_cboGC_MSLoai = new System.Windows.Forms.Label();
@@ -1814,8 +1698,9 @@ namespace LIS
             this.button21.Name = "button21";
             this.button21.Size = new System.Drawing.Size(28, 24);
             this.button21.TabIndex = 28;
-            this.button21.Text = "button21";
+            this.button21.Text = "U";
             this.button21.UseVisualStyleBackColor = true;
+            this.button21.Click += new System.EventHandler(this.OnLetterSearchClick);
             // 
             // button22
             // 
@@ -2114,348 +1999,290 @@ namespace LIS
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage1.Controls.Add(this.toolbarPanel);
             this.tabPage1.Controls.Add(this.label50);
-            this.tabPage1.Controls.Add(this.txtOwnerCode);
-            this.tabPage1.Controls.Add(this.label51);
-            this.tabPage1.Controls.Add(this.districtCombo);
-            this.tabPage1.Controls.Add(this.label52);
             this.tabPage1.Controls.Add(this.docNumberBox);
-            this.tabPage1.Controls.Add(this.label53);
-            this.tabPage1.Controls.Add(this.areaBox);
-            this.tabPage1.Controls.Add(this.label54);
+            this.tabPage1.Controls.Add(this.label51);
             this.tabPage1.Controls.Add(this.parcelNumberBox);
-            this.tabPage1.Controls.Add(this.label55);
-            this.tabPage1.Controls.Add(this.txtNote);
-            this.tabPage1.Controls.Add(this.textBox15);
-            this.tabPage1.Controls.Add(this.label56);
-            this.tabPage1.Controls.Add(this.forestChangeInfo);
-            this.tabPage1.Controls.Add(this.label57);
-            this.tabPage1.Controls.Add(this.forestNoteTextBox);
-            this.tabPage1.Controls.Add(this.label58);
-            this.tabPage1.Controls.Add(this.forestCapitalSource);
-            this.tabPage1.Controls.Add(this.label59);
-            this.tabPage1.Controls.Add(this.forestAssignmentFile);
-            this.tabPage1.Controls.Add(this.label60);
-            this.tabPage1.Controls.Add(this.forestStatusCode);
-            this.tabPage1.Controls.Add(this.label61);
-            this.tabPage1.Controls.Add(this.forestStatusComboBox);
-            this.tabPage1.Controls.Add(this.receivesTransfer);
-            this.tabPage1.Controls.Add(this.stateAssignedKtt);
-            this.tabPage1.Controls.Add(this.remarkCheckBox);
-            this.tabPage1.Controls.Add(this.label62);
-            this.tabPage1.Controls.Add(this.forestArea);
-            this.tabPage1.Controls.Add(this.label63);
+            this.tabPage1.Controls.Add(this.lblRecordTitle);
+            this.tabPage1.Controls.Add(this.label52);
+            this.tabPage1.Controls.Add(this.tbToBanDo);
+            this.tabPage1.Controls.Add(this.label53);
+            this.tabPage1.Controls.Add(this.tbSoPhatHanhGCN1);
+            this.tabPage1.Controls.Add(this.label54);
             this.tabPage1.Controls.Add(this.cmbRegistrationType);
+            this.tabPage1.Controls.Add(this.label55);
+            this.tabPage1.Controls.Add(this.areaBox);
+            this.tabPage1.Controls.Add(this.label56);
+            this.tabPage1.Controls.Add(this.txtDienTichPhapLy);
+            this.tabPage1.Controls.Add(this.label57);
+            this.tabPage1.Controls.Add(this.txtNguonGoc);
+            this.tabPage1.Controls.Add(this.label58);
+            this.tabPage1.Controls.Add(this.txtMDSDCu);
+            this.tabPage1.Controls.Add(this.label59);
+            this.tabPage1.Controls.Add(this.txtIDUseBB);
+            this.tabPage1.Controls.Add(this.label60);
+            this.tabPage1.Controls.Add(this.txtDienTichCu);
+            this.tabPage1.Controls.Add(this.label61);
+            this.tabPage1.Controls.Add(this.txtHanCheQSD);
+            this.tabPage1.Controls.Add(this.label62);
+            this.tabPage1.Controls.Add(this.txtHCQSDTL);
+            this.tabPage1.Controls.Add(this.label63);
+            this.tabPage1.Controls.Add(this.txtSoPhatHanhCu);
             this.tabPage1.Controls.Add(this.label64);
-            this.tabPage1.Controls.Add(this.houseGrade);
+            this.tabPage1.Controls.Add(this.txtSoVaoSoGCNCu);
             this.tabPage1.Controls.Add(this.label65);
-            this.tabPage1.Controls.Add(this.ownershipTerm);
+            this.tabPage1.Controls.Add(this.txtNgayCapCu);
             this.tabPage1.Controls.Add(this.label66);
-            this.tabPage1.Controls.Add(this.completionYear);
+            this.tabPage1.Controls.Add(this.txtCoQuanCapCu);
             this.tabPage1.Controls.Add(this.label67);
-            this.tabPage1.Controls.Add(this.floorArea);
+            this.tabPage1.Controls.Add(this.txtSoCapNoLA);
             this.tabPage1.Controls.Add(this.label68);
-            this.tabPage1.Controls.Add(this.privateOwnershipForm);
+            this.tabPage1.Controls.Add(this.txtLyDo);
             this.tabPage1.Controls.Add(this.label69);
-            this.tabPage1.Controls.Add(this.sharedOwnershipForm);
+            this.tabPage1.Controls.Add(this.txtGiayToKemTheo);
             this.tabPage1.Controls.Add(this.label70);
-            this.tabPage1.Controls.Add(this.structure);
+            this.tabPage1.Controls.Add(this.txtQuaTrinhDT);
             this.tabPage1.Controls.Add(this.label71);
-            this.tabPage1.Controls.Add(this.houseType);
+            this.tabPage1.Controls.Add(this.txtNgayDKLanDau);
             this.tabPage1.Controls.Add(this.label72);
-            this.tabPage1.Controls.Add(this.buildingArea);
+            this.tabPage1.Controls.Add(this.txtNgayCapGCN);
             this.tabPage1.Controls.Add(this.label73);
-            this.tabPage1.Controls.Add(this.floorCount);
+            this.tabPage1.Controls.Add(this.txtNgayVaoSo);
             this.tabPage1.Controls.Add(this.label74);
-            this.tabPage1.Controls.Add(this.houseAddress);
+            this.tabPage1.Controls.Add(this.txtNote);
             this.tabPage1.Controls.Add(this.label75);
-            this.tabPage1.Controls.Add(this.oldHouseGrade);
+            this.tabPage1.Controls.Add(this.txtSoGCN);
             this.tabPage1.Controls.Add(this.label76);
-            this.tabPage1.Controls.Add(this.oldOwnershipTerm);
-            this.tabPage1.Controls.Add(this.label77);
-            this.tabPage1.Controls.Add(this.oldCompletionYear);
-            this.tabPage1.Controls.Add(this.label78);
-            this.tabPage1.Controls.Add(this.oldFloorArea);
-            this.tabPage1.Controls.Add(this.label79);
-            this.tabPage1.Controls.Add(this.oldPrivateOwnershipForm);
-            this.tabPage1.Controls.Add(this.label80);
-            this.tabPage1.Controls.Add(this.oldSharedOwnershipForm);
-            this.tabPage1.Controls.Add(this.label81);
-            this.tabPage1.Controls.Add(this.oldStructure);
-            this.tabPage1.Controls.Add(this.label82);
-            this.tabPage1.Controls.Add(this.oldHouseType);
-            this.tabPage1.Controls.Add(this.label83);
-            this.tabPage1.Controls.Add(this.oldBuildingArea);
-            this.tabPage1.Controls.Add(this.label84);
-            this.tabPage1.Controls.Add(this.oldHouseAddress);
-            this.tabPage1.Controls.Add(this.label85);
-            this.tabPage1.Controls.Add(this.treeOrigin);
-            this.tabPage1.Controls.Add(this.label86);
-            this.tabPage1.Controls.Add(this.treeType);
-            this.tabPage1.Controls.Add(this.label87);
-            this.tabPage1.Controls.Add(this.treeArea);
-            this.tabPage1.Controls.Add(this.label88);
-            this.tabPage1.Controls.Add(this.treeOldCertInfo);
-            this.tabPage1.Controls.Add(this.label89);
-            this.tabPage1.Controls.Add(this.treeChangeInfo);
-            this.tabPage1.Controls.Add(this.label90);
-            this.tabPage1.Controls.Add(this.totalTextBox);
-            this.tabPage1.Controls.Add(this.label91);
-            this.tabPage1.Controls.Add(this.oldFloorCount);
-            this.tabPage1.Controls.Add(this.label92);
-            this.tabPage1.Controls.Add(this.forestOwnershipTerm);
-            this.tabPage1.Controls.Add(this.label93);
-            this.tabPage1.Controls.Add(this.beforeCopyTextBox);
-            this.tabPage1.Controls.Add(this.label94);
-            this.tabPage1.Controls.Add(this.copyTargetTextBox);
-            this.tabPage1.Controls.Add(this.chkConfirmed);
-            this.tabPage1.Controls.Add(this.label95);
             this.tabPage1.Controls.Add(this.cmbSubjectCode);
-            this.tabPage1.Controls.Add(this.chkTypeSelected);
-            this.tabPage1.Controls.Add(this.multiRecordLabel);
+            this.tabPage1.Controls.Add(this.label77);
+            this.tabPage1.Controls.Add(this.cbHinhThucSoHuu);
+            this.tabPage1.Controls.Add(this.label78);
+            this.tabPage1.Controls.Add(this.txtCanCuPL);
+            this.tabPage1.Controls.Add(this.label79);
+            this.tabPage1.Controls.Add(this.txtThoiDiemBD);
+            this.tabPage1.Controls.Add(this.label80);
+            this.tabPage1.Controls.Add(this.txtLiDoSD);
+            this.tabPage1.Controls.Add(this.label81);
+            this.tabPage1.Controls.Add(this.txtGhiChu);
+            this.tabPage1.Controls.Add(this.label82);
+            this.tabPage1.Controls.Add(this.txtDienTichThoCu);
+            this.tabPage1.Controls.Add(this.label83);
+            this.tabPage1.Controls.Add(this.txtHSDCu);
+            this.tabPage1.Controls.Add(this.label84);
+            this.tabPage1.Controls.Add(this.txtMaVachCu);
+            this.tabPage1.Controls.Add(this.ckbDuDieuKienCapGCN);
+            this.tabPage1.Controls.Add(this.chkConfirmed);
+            this.tabPage1.Controls.Add(this.chDuDieuKien);
+            this.tabPage1.Controls.Add(this.textBox15);
+            this.tabPage1.Controls.Add(this.label85);
+            this.tabPage1.Controls.Add(this.txtThuaCuTach);
+            this.tabPage1.Controls.Add(this.label86);
+            this.tabPage1.Controls.Add(this.txtNguoiSDCu);
+            this.tabPage1.Controls.Add(this.label87);
+            this.tabPage1.Controls.Add(this.txtDiaChiCu);
+            this.tabPage1.Controls.Add(this.label88);
+            this.tabPage1.Controls.Add(this.txtDiaChiChuCu);
+            this.tabPage1.Controls.Add(this.label89);
+            this.tabPage1.Controls.Add(this.txtChuaDuDK);
+            this.tabPage1.Controls.Add(this.label90);
+            this.tabPage1.Controls.Add(this.txtGiayToNguonGoc);
+            this.tabPage1.Controls.Add(this.label91);
+            this.tabPage1.Controls.Add(this.txtNghiaVuTC);
+            this.tabPage1.Controls.Add(this.label92);
+            this.tabPage1.Controls.Add(this.districtCombo);
+            this.tabPage1.Controls.Add(this.label93);
+            this.tabPage1.Controls.Add(this.txtDiaDanh);
+            this.tabPage1.Controls.Add(this.label94);
+            this.tabPage1.Controls.Add(this.txtKyHieuBienDong);
+            this.tabPage1.Controls.Add(this.label95);
+            this.tabPage1.Controls.Add(this.cbqtLoaiBienDong);
             this.tabPage1.Controls.Add(this.label96);
-            this.tabPage1.Controls.Add(this.sourceComboBox);
+            this.tabPage1.Controls.Add(this.txtMaLoaiDon);
+            this.tabPage1.Controls.Add(this.chkTachHop);
             this.tabPage1.Controls.Add(this.label97);
+            this.tabPage1.Controls.Add(this.txtMaVach);
+            this.tabPage1.Controls.Add(this.label98);
+            this.tabPage1.Controls.Add(this.txtSoHoSoGoc);
+            this.tabPage1.Controls.Add(this.label99);
             this.tabPage1.Controls.Add(this.purposeNameComboBox);
+            this.tabPage1.Controls.Add(this.label100);
+            this.tabPage1.Controls.Add(this.sourceComboBox);
+            this.tabPage1.Controls.Add(this.multiRecordLabel);
             this.tabPage1.Controls.Add(this.mainPurposeCheckBox);
             this.tabPage1.Controls.Add(this.mainPurposeCheckBox2);
-            this.tabPage1.Controls.Add(this.label98);
-            this.tabPage1.Controls.Add(this.cbDiaChinhPCP);
-            this.tabPage1.Controls.Add(this.label99);
-            this.tabPage1.Controls.Add(this.cbHTCNQSDD);
-            this.tabPage1.Controls.Add(this.label100);
-            this.tabPage1.Controls.Add(this.cbHinhThucSoHuu);
-            this.tabPage1.Controls.Add(this.cbKBNghiaVu);
             this.tabPage1.Controls.Add(this.label101);
-            this.tabPage1.Controls.Add(this.cbLoaiGCN);
+            this.tabPage1.Controls.Add(this.houseAddress);
             this.tabPage1.Controls.Add(this.label102);
-            this.tabPage1.Controls.Add(this.cbQuaTrinhBD);
-            this.tabPage1.Controls.Add(this.cbTachThuaHop);
+            this.tabPage1.Controls.Add(this.floorCount);
             this.tabPage1.Controls.Add(this.label103);
-            this.tabPage1.Controls.Add(this.cbVBLLS);
+            this.tabPage1.Controls.Add(this.buildingArea);
             this.tabPage1.Controls.Add(this.label104);
-            this.tabPage1.Controls.Add(this.cbVNNCK);
+            this.tabPage1.Controls.Add(this.floorArea);
             this.tabPage1.Controls.Add(this.label105);
-            this.tabPage1.Controls.Add(this.cbVNNET);
+            this.tabPage1.Controls.Add(this.sharedOwnershipForm);
             this.tabPage1.Controls.Add(this.label106);
-            this.tabPage1.Controls.Add(this.cbVNNK);
+            this.tabPage1.Controls.Add(this.privateOwnershipForm);
             this.tabPage1.Controls.Add(this.label107);
-            this.tabPage1.Controls.Add(this.cbValCoQuanCapPXD);
+            this.tabPage1.Controls.Add(this.houseGrade);
             this.tabPage1.Controls.Add(this.label108);
-            this.tabPage1.Controls.Add(this.cbValGiaytoNhan);
+            this.tabPage1.Controls.Add(this.completionYear);
             this.tabPage1.Controls.Add(this.label109);
-            this.tabPage1.Controls.Add(this.cbValLyDoThayDoiDC);
+            this.tabPage1.Controls.Add(this.ownershipTerm);
             this.tabPage1.Controls.Add(this.label110);
-            this.tabPage1.Controls.Add(this.cbValMDSDChung);
+            this.tabPage1.Controls.Add(this.oldFloorCount);
             this.tabPage1.Controls.Add(this.label111);
-            this.tabPage1.Controls.Add(this.cbValMaNoiDung);
+            this.tabPage1.Controls.Add(this.oldBuildingArea);
             this.tabPage1.Controls.Add(this.label112);
-            this.tabPage1.Controls.Add(this.cbValNTCBD);
+            this.tabPage1.Controls.Add(this.oldFloorArea);
             this.tabPage1.Controls.Add(this.label113);
-            this.tabPage1.Controls.Add(this.cbValSDChung);
+            this.tabPage1.Controls.Add(this.oldSharedOwnershipForm);
             this.tabPage1.Controls.Add(this.label114);
-            this.tabPage1.Controls.Add(this.cbValSua);
+            this.tabPage1.Controls.Add(this.oldPrivateOwnershipForm);
             this.tabPage1.Controls.Add(this.label115);
-            this.tabPage1.Controls.Add(this.cbValnguoiky);
+            this.tabPage1.Controls.Add(this.oldHouseGrade);
             this.tabPage1.Controls.Add(this.label116);
-            this.tabPage1.Controls.Add(this.cbo11Form3_trauocnay);
+            this.tabPage1.Controls.Add(this.oldCompletionYear);
             this.tabPage1.Controls.Add(this.label117);
-            this.tabPage1.Controls.Add(this.cbqtLoaiBienDong);
-            this.tabPage1.Controls.Add(this.chDuDieuKien);
+            this.tabPage1.Controls.Add(this.oldOwnershipTerm);
             this.tabPage1.Controls.Add(this.label118);
-            this.tabPage1.Controls.Add(this.changeTypeComboBox);
-            this.tabPage1.Controls.Add(this.label119);
-            this.tabPage1.Controls.Add(this.changeTypeNextInput);
-            this.tabPage1.Controls.Add(this.label120);
-            this.tabPage1.Controls.Add(this.changeTypeSymbolTextBox);
-            this.tabPage1.Controls.Add(this.chkDuDieuKien);
-            this.tabPage1.Controls.Add(this.chkKeKhaiSDChung);
-            this.tabPage1.Controls.Add(this.chkKhuDanCu);
-            this.tabPage1.Controls.Add(this.chkTachHop);
-            this.tabPage1.Controls.Add(this.ckbDuDieuKienCapGCN);
-            this.tabPage1.Controls.Add(this.ckbVB30);
-            this.tabPage1.Controls.Add(this.label121);
-            this.tabPage1.Controls.Add(this.districtCodeTextBox);
-            this.tabPage1.Controls.Add(this.label122);
-            this.tabPage1.Controls.Add(this.districtNextInput);
-            this.tabPage1.Controls.Add(this.label123);
-            this.tabPage1.Controls.Add(this.dteDateCaptGiayPXD);
-            this.tabPage1.Controls.Add(this.lblRecordTitle);
-            this.tabPage1.Controls.Add(this.label124);
-            this.tabPage1.Controls.Add(this.originAreaTextBox);
-            this.tabPage1.Controls.Add(this.label125);
-            this.tabPage1.Controls.Add(this.rtxtGiayToKemTheo);
-            this.tabPage1.Controls.Add(this.label126);
-            this.tabPage1.Controls.Add(this.rtxtLyDoDangKy);
-            this.tabPage1.Controls.Add(this.label127);
-            this.tabPage1.Controls.Add(this.tbMaVach);
-            this.tabPage1.Controls.Add(this.label128);
-            this.tabPage1.Controls.Add(this.tbSoPhatHanhGCN1);
-            this.tabPage1.Controls.Add(this.label129);
-            this.tabPage1.Controls.Add(this.tbToBanDo);
-            this.tabPage1.Controls.Add(this.label130);
-            this.tabPage1.Controls.Add(this.txtAreaPhapLy);
-            this.tabPage1.Controls.Add(this.label131);
-            this.tabPage1.Controls.Add(this.txtCMDTu);
-            this.tabPage1.Controls.Add(this.label132);
-            this.tabPage1.Controls.Add(this.txtCanCu);
-            this.tabPage1.Controls.Add(this.label133);
-            this.tabPage1.Controls.Add(this.txtCanCuPL);
-            this.tabPage1.Controls.Add(this.label134);
-            this.tabPage1.Controls.Add(this.txtChuaDuDK);
-            this.tabPage1.Controls.Add(this.label135);
-            this.tabPage1.Controls.Add(this.txtChuaDuDieuKien);
-            this.tabPage1.Controls.Add(this.label136);
-            this.tabPage1.Controls.Add(this.txtChucvuETValue);
-            this.tabPage1.Controls.Add(this.label137);
-            this.tabPage1.Controls.Add(this.txtCoQuanCapCu);
-            this.tabPage1.Controls.Add(this.label138);
-            this.tabPage1.Controls.Add(this.txtDTC);
-            this.tabPage1.Controls.Add(this.label139);
-            this.tabPage1.Controls.Add(this.txtDTTC);
-            this.tabPage1.Controls.Add(this.label140);
-            this.tabPage1.Controls.Add(this.txtDiaChiChuCu);
-            this.tabPage1.Controls.Add(this.label141);
-            this.tabPage1.Controls.Add(this.txtDiaChiCu);
-            this.tabPage1.Controls.Add(this.label142);
-            this.tabPage1.Controls.Add(this.txtDiaDanh);
-            this.tabPage1.Controls.Add(this.label143);
-            this.tabPage1.Controls.Add(this.txtDienTichCu);
-            this.tabPage1.Controls.Add(this.label144);
-            this.tabPage1.Controls.Add(this.txtDienTichPhapLy);
-            this.tabPage1.Controls.Add(this.label145);
-            this.tabPage1.Controls.Add(this.txtDienTichThoCu);
-            this.tabPage1.Controls.Add(this.label146);
-            this.tabPage1.Controls.Add(this.txtForm3_DienTCuoi);
-            this.tabPage1.Controls.Add(this.label147);
-            this.tabPage1.Controls.Add(this.txtGhiChu);
-            this.tabPage1.Controls.Add(this.label148);
-            this.tabPage1.Controls.Add(this.txtGiayTo);
-            this.tabPage1.Controls.Add(this.label149);
-            this.tabPage1.Controls.Add(this.txtGiayTo1);
-            this.tabPage1.Controls.Add(this.label150);
-            this.tabPage1.Controls.Add(this.txtGiayToKemTheo);
-            this.tabPage1.Controls.Add(this.label151);
-            this.tabPage1.Controls.Add(this.txtGiayToKemTheoGok);
-            this.tabPage1.Controls.Add(this.label152);
-            this.tabPage1.Controls.Add(this.txtGiayToNguonGoc);
-            this.tabPage1.Controls.Add(this.label153);
-            this.tabPage1.Controls.Add(this.txtHCQSDTL);
-            this.tabPage1.Controls.Add(this.label154);
-            this.tabPage1.Controls.Add(this.txtHSDCu);
-            this.tabPage1.Controls.Add(this.label155);
-            this.tabPage1.Controls.Add(this.txtHanCheQSD);
-            this.tabPage1.Controls.Add(this.label156);
-            this.tabPage1.Controls.Add(this.txtHanCheSDD);
-            this.tabPage1.Controls.Add(this.label157);
-            this.tabPage1.Controls.Add(this.txtHanSDVC);
-            this.tabPage1.Controls.Add(this.label158);
-            this.tabPage1.Controls.Add(this.txtHanSuDungCu);
-            this.tabPage1.Controls.Add(this.label159);
-            this.tabPage1.Controls.Add(this.txtIDUseBB);
-            this.tabPage1.Controls.Add(this.label160);
-            this.tabPage1.Controls.Add(this.txtKQQuetMa);
-            this.tabPage1.Controls.Add(this.label161);
-            this.tabPage1.Controls.Add(this.txtKetCau);
-            this.tabPage1.Controls.Add(this.label162);
-            this.tabPage1.Controls.Add(this.txtKyHieuBienDong);
-            this.tabPage1.Controls.Add(this.label163);
-            this.tabPage1.Controls.Add(this.txtLiDoSD);
-            this.tabPage1.Controls.Add(this.label164);
             this.tabPage1.Controls.Add(this.txtLoaiNha);
-            this.tabPage1.Controls.Add(this.label165);
+            this.tabPage1.Controls.Add(this.label119);
+            this.tabPage1.Controls.Add(this.houseType);
+            this.tabPage1.Controls.Add(this.label120);
+            this.tabPage1.Controls.Add(this.txtKetCau);
+            this.tabPage1.Controls.Add(this.label121);
+            this.tabPage1.Controls.Add(this.structure);
+            this.tabPage1.Controls.Add(this.label122);
             this.tabPage1.Controls.Add(this.txtLoaiNhaCu);
-            this.tabPage1.Controls.Add(this.label166);
-            this.tabPage1.Controls.Add(this.txtLyDo);
-            this.tabPage1.Controls.Add(this.label167);
-            this.tabPage1.Controls.Add(this.txtMDSDCu);
-            this.tabPage1.Controls.Add(this.label168);
-            this.tabPage1.Controls.Add(this.txtMaLoaiBienDong);
-            this.tabPage1.Controls.Add(this.label169);
-            this.tabPage1.Controls.Add(this.txtMaLoaiDon);
-            this.tabPage1.Controls.Add(this.label170);
-            this.tabPage1.Controls.Add(this.txtMaMDSDCu);
-            this.tabPage1.Controls.Add(this.label171);
-            this.tabPage1.Controls.Add(this.txtMaVach);
-            this.tabPage1.Controls.Add(this.label172);
-            this.tabPage1.Controls.Add(this.txtMaVachCu);
-            this.tabPage1.Controls.Add(this.label173);
-            this.tabPage1.Controls.Add(this.txtMdsdQSDDCu);
-            this.tabPage1.Controls.Add(this.label174);
-            this.tabPage1.Controls.Add(this.txtNenmCapBienDong);
-            this.tabPage1.Controls.Add(this.label175);
-            this.tabPage1.Controls.Add(this.txtNgayCapCu);
-            this.tabPage1.Controls.Add(this.label176);
-            this.tabPage1.Controls.Add(this.txtNgayCapGCN);
-            this.tabPage1.Controls.Add(this.label177);
-            this.tabPage1.Controls.Add(this.txtNgayDKLanDau);
-            this.tabPage1.Controls.Add(this.label178);
-            this.tabPage1.Controls.Add(this.txtNgayDangKyLanDau);
-            this.tabPage1.Controls.Add(this.label179);
-            this.tabPage1.Controls.Add(this.txtNgayVBDVC);
-            this.tabPage1.Controls.Add(this.label180);
-            this.tabPage1.Controls.Add(this.txtNgayVBTHD);
-            this.tabPage1.Controls.Add(this.label181);
-            this.tabPage1.Controls.Add(this.txtNgayVaoSDiaChinh);
-            this.tabPage1.Controls.Add(this.label182);
-            this.tabPage1.Controls.Add(this.txtNgayVaoSo);
-            this.tabPage1.Controls.Add(this.label183);
-            this.tabPage1.Controls.Add(this.txtNghiaVuTC);
-            this.tabPage1.Controls.Add(this.label184);
-            this.tabPage1.Controls.Add(this.txtNguoiKyETValue);
-            this.tabPage1.Controls.Add(this.label185);
-            this.tabPage1.Controls.Add(this.txtNguoiSDCu);
-            this.tabPage1.Controls.Add(this.label186);
-            this.tabPage1.Controls.Add(this.txtNguonGoc);
-            this.tabPage1.Controls.Add(this.label187);
-            this.tabPage1.Controls.Add(this.txtNumberic);
-            this.tabPage1.Controls.Add(this.label188);
-            this.tabPage1.Controls.Add(this.txtQuaTrinhDT);
-            this.tabPage1.Controls.Add(this.label189);
-            this.tabPage1.Controls.Add(this.txtQuaTrinhThayDoi);
-            this.tabPage1.Controls.Add(this.label190);
-            this.tabPage1.Controls.Add(this.txtSoCapNoLA);
-            this.tabPage1.Controls.Add(this.label191);
-            this.tabPage1.Controls.Add(this.txtSoGCN);
-            this.tabPage1.Controls.Add(this.label192);
-            this.tabPage1.Controls.Add(this.txtSoHoSoGoc);
-            this.tabPage1.Controls.Add(this.label193);
-            this.tabPage1.Controls.Add(this.txtSoPhatHanhCu);
-            this.tabPage1.Controls.Add(this.label194);
-            this.tabPage1.Controls.Add(this.txtSoThuaCu);
-            this.tabPage1.Controls.Add(this.label195);
+            this.tabPage1.Controls.Add(this.label123);
+            this.tabPage1.Controls.Add(this.oldHouseType);
+            this.tabPage1.Controls.Add(this.label124);
+            this.tabPage1.Controls.Add(this.totalTextBox);
+            this.tabPage1.Controls.Add(this.label125);
+            this.tabPage1.Controls.Add(this.oldStructure);
+            this.tabPage1.Controls.Add(this.label126);
+            this.tabPage1.Controls.Add(this.treeArea);
+            this.tabPage1.Controls.Add(this.label127);
+            this.tabPage1.Controls.Add(this.treeType);
+            this.tabPage1.Controls.Add(this.label128);
+            this.tabPage1.Controls.Add(this.treeOrigin);
+            this.tabPage1.Controls.Add(this.label129);
+            this.tabPage1.Controls.Add(this.treeOldCertInfo);
+            this.tabPage1.Controls.Add(this.label130);
+            this.tabPage1.Controls.Add(this.treeChangeInfo);
+            this.tabPage1.Controls.Add(this.label131);
+            this.tabPage1.Controls.Add(this.forestArea);
+            this.tabPage1.Controls.Add(this.label132);
+            this.tabPage1.Controls.Add(this.beforeCopyTextBox);
+            this.tabPage1.Controls.Add(this.label133);
+            this.tabPage1.Controls.Add(this.copyTargetTextBox);
+            this.tabPage1.Controls.Add(this.label134);
+            this.tabPage1.Controls.Add(this.forestOwnershipTerm);
+            this.tabPage1.Controls.Add(this.label135);
+            this.tabPage1.Controls.Add(this.forestAssignmentFile);
+            this.tabPage1.Controls.Add(this.label136);
+            this.tabPage1.Controls.Add(this.forestCapitalSource);
+            this.tabPage1.Controls.Add(this.label137);
+            this.tabPage1.Controls.Add(this.forestNoteTextBox);
+            this.tabPage1.Controls.Add(this.label138);
+            this.tabPage1.Controls.Add(this.forestChangeInfo);
+            this.tabPage1.Controls.Add(this.remarkCheckBox);
+            this.tabPage1.Controls.Add(this.stateAssignedKtt);
+            this.tabPage1.Controls.Add(this.receivesTransfer);
+            this.tabPage1.Controls.Add(this.label139);
+            this.tabPage1.Controls.Add(this.forestStatusComboBox);
+            this.tabPage1.Controls.Add(this.label140);
+            this.tabPage1.Controls.Add(this.txtAreaPhapLy);
+            this.tabPage1.Controls.Add(this.cbTachThuaHop);
+            this.tabPage1.Controls.Add(this.label141);
+            this.tabPage1.Controls.Add(this.txtHanSDVC);
+            this.tabPage1.Controls.Add(this.label142);
             this.tabPage1.Controls.Add(this.txtSoThuaGPXD);
-            this.tabPage1.Controls.Add(this.label196);
-            this.tabPage1.Controls.Add(this.txtSoToCu);
-            this.tabPage1.Controls.Add(this.label197);
-            this.tabPage1.Controls.Add(this.txtSoVaoGCNCu);
-            this.tabPage1.Controls.Add(this.label198);
-            this.tabPage1.Controls.Add(this.txtSoVaoSo);
-            this.tabPage1.Controls.Add(this.label199);
-            this.tabPage1.Controls.Add(this.txtSoVaoSoCu);
-            this.tabPage1.Controls.Add(this.label200);
-            this.tabPage1.Controls.Add(this.txtSoVaoSoGCNCu);
-            this.tabPage1.Controls.Add(this.label201);
-            this.tabPage1.Controls.Add(this.txtSonTachThua);
-            this.tabPage1.Controls.Add(this.label202);
-            this.tabPage1.Controls.Add(this.txtTachHop);
-            this.tabPage1.Controls.Add(this.label203);
-            this.tabPage1.Controls.Add(this.txtThoiDiemBD);
-            this.tabPage1.Controls.Add(this.label204);
-            this.tabPage1.Controls.Add(this.txtThoiDiemBienDong);
-            this.tabPage1.Controls.Add(this.label205);
-            this.tabPage1.Controls.Add(this.txtThoiDiemSuDungDat);
-            this.tabPage1.Controls.Add(this.label206);
-            this.tabPage1.Controls.Add(this.txtThoiHanQSDD);
-            this.tabPage1.Controls.Add(this.label207);
-            this.tabPage1.Controls.Add(this.txtThoiHanQSDThuaLienKe);
-            this.tabPage1.Controls.Add(this.label208);
-            this.tabPage1.Controls.Add(this.txtThuaCuTach);
-            this.tabPage1.Controls.Add(this.label209);
-            this.tabPage1.Controls.Add(this.txtThuaSo);
-            this.tabPage1.Controls.Add(this.label210);
+            this.tabPage1.Controls.Add(this.label143);
+            this.tabPage1.Controls.Add(this.dteDateCaptGiayPXD);
+            this.tabPage1.Controls.Add(this.label144);
+            this.tabPage1.Controls.Add(this.cbValCoQuanCapPXD);
+            this.tabPage1.Controls.Add(this.label145);
+            this.tabPage1.Controls.Add(this.cbQuaTrinhBD);
+            this.tabPage1.Controls.Add(this.label146);
+            this.tabPage1.Controls.Add(this.cbDiaChinhPCP);
+            this.tabPage1.Controls.Add(this.label147);
+            this.tabPage1.Controls.Add(this.cbValLyDoThayDoiDC);
+            this.tabPage1.Controls.Add(this.label148);
+            this.tabPage1.Controls.Add(this.cbValSDChung);
+            this.tabPage1.Controls.Add(this.label149);
+            this.tabPage1.Controls.Add(this.cbValMDSDChung);
+            this.tabPage1.Controls.Add(this.label150);
+            this.tabPage1.Controls.Add(this.cbValNTCBD);
+            this.tabPage1.Controls.Add(this.label151);
+            this.tabPage1.Controls.Add(this.cbVNNK);
+            this.tabPage1.Controls.Add(this.label152);
+            this.tabPage1.Controls.Add(this.cbVNNCK);
+            this.tabPage1.Controls.Add(this.label153);
+            this.tabPage1.Controls.Add(this.cbVNNET);
+            this.tabPage1.Controls.Add(this.label154);
+            this.tabPage1.Controls.Add(this.cbHTCNQSDD);
+            this.tabPage1.Controls.Add(this.label155);
+            this.tabPage1.Controls.Add(this.cbValGiaytoNhan);
+            this.tabPage1.Controls.Add(this.label156);
+            this.tabPage1.Controls.Add(this.txtNguoiKyETValue);
+            this.tabPage1.Controls.Add(this.label157);
+            this.tabPage1.Controls.Add(this.cbValnguoiky);
+            this.tabPage1.Controls.Add(this.label158);
+            this.tabPage1.Controls.Add(this.txtChucvuETValue);
+            this.tabPage1.Controls.Add(this.label159);
+            this.tabPage1.Controls.Add(this.txtNgayVBDVC);
+            this.tabPage1.Controls.Add(this.label160);
+            this.tabPage1.Controls.Add(this.txtNgayVBTHD);
+            this.tabPage1.Controls.Add(this.label161);
+            this.tabPage1.Controls.Add(this.cbValMaNoiDung);
+            this.tabPage1.Controls.Add(this.cbKBNghiaVu);
+            this.tabPage1.Controls.Add(this.label162);
+            this.tabPage1.Controls.Add(this.cbVBLLS);
+            this.tabPage1.Controls.Add(this.label163);
+            this.tabPage1.Controls.Add(this.cbValSua);
+            this.tabPage1.Controls.Add(this.label164);
             this.tabPage1.Controls.Add(this.txtVBDDK);
-            this.tabPage1.Controls.Add(this.label211);
+            this.tabPage1.Controls.Add(this.ckbVB30);
+            this.tabPage1.Controls.Add(this.chkKeKhaiSDChung);
+            this.tabPage1.Controls.Add(this.label165);
+            this.tabPage1.Controls.Add(this.tbMaVach);
+            this.tabPage1.Controls.Add(this.label166);
+            this.tabPage1.Controls.Add(this.txtOwnerCode);
+            this.tabPage1.Controls.Add(this.chkTypeSelected);
+            this.tabPage1.Controls.Add(this.label167);
+            this.tabPage1.Controls.Add(this.originAreaTextBox);
+            this.tabPage1.Controls.Add(this.label168);
+            this.tabPage1.Controls.Add(this.districtCodeTextBox);
+            this.tabPage1.Controls.Add(this.label169);
+            this.tabPage1.Controls.Add(this.districtNextInput);
+            this.tabPage1.Controls.Add(this.label170);
+            this.tabPage1.Controls.Add(this.changeTypeSymbolTextBox);
+            this.tabPage1.Controls.Add(this.label171);
+            this.tabPage1.Controls.Add(this.changeTypeComboBox);
+            this.tabPage1.Controls.Add(this.label172);
+            this.tabPage1.Controls.Add(this.changeTypeNextInput);
+            this.tabPage1.Controls.Add(this.label173);
+            this.tabPage1.Controls.Add(this.cbo11Form3_trauocnay);
+            this.tabPage1.Controls.Add(this.label174);
+            this.tabPage1.Controls.Add(this.txtForm3_DienTCuoi);
+            this.tabPage1.Controls.Add(this.label175);
             this.tabPage1.Controls.Add(this.txteForm3_dientcu);
+            this.tabPage1.Controls.Add(this.label176);
+            this.tabPage1.Controls.Add(this.oldHouseAddress);
+            this.tabPage1.Controls.Add(this.label177);
+            this.tabPage1.Controls.Add(this.forestStatusCode);
+            this.tabPage1.Controls.Add(this.label178);
+            this.tabPage1.Controls.Add(this.txtDTC);
+            this.tabPage1.Controls.Add(this.label179);
+            this.tabPage1.Controls.Add(this.txtDTTC);
+            this.tabPage1.Controls.Add(this.label180);
+            this.tabPage1.Controls.Add(this.txtSoVaoGCNCu);
+            this.tabPage1.Controls.Add(this.label181);
+            this.tabPage1.Controls.Add(this.txtHanSuDungCu);
+            this.tabPage1.Controls.Add(this.label182);
+            this.tabPage1.Controls.Add(this.rtxtLyDoDangKy);
+            this.tabPage1.Controls.Add(this.label183);
+            this.tabPage1.Controls.Add(this.rtxtGiayToKemTheo);
             this.tabPage1.Controls.Add(this.grpAreaDetails);
             // 
             // tabPage2
@@ -2499,11 +2326,11 @@ namespace LIS
             this.tabPage3.Text = "Hồ sơ quét";
             this.tabPage3.AutoScroll = true;
             this.tabPage3.UseVisualStyleBackColor = true;
-            this.tabPage3.Controls.Add(this.lbl_txtPaperPath);
+            this.tabPage3.Controls.Add(this.label208);
             this.tabPage3.Controls.Add(this.txtPaperPath);
             this.tabPage3.Controls.Add(this.browseButton);
             this.tabPage3.Controls.Add(this.genderGroupBox);
-            this.tabPage3.Controls.Add(this.lbl_txtOutputPath01);
+            this.tabPage3.Controls.Add(this.label209);
             this.tabPage3.Controls.Add(this.txtOutputPath01);
             this.tabPage3.Controls.Add(this.submitButton2);
             this.tabPage3.Controls.Add(this.documentGrid);
@@ -2548,34 +2375,34 @@ namespace LIS
             this.tabPage4.Controls.Add(this.checkBox2);
             this.tabPage4.Controls.Add(this.reportButton);
             this.tabPage4.Controls.Add(this.firstCheckBox);
-            this.tabPage4.Controls.Add(this.lbl_unitComboBox);
+            this.tabPage4.Controls.Add(this.label210);
             this.tabPage4.Controls.Add(this.unitComboBox);
-            this.tabPage4.Controls.Add(this.lbl_agencyComboBox);
+            this.tabPage4.Controls.Add(this.label211);
             this.tabPage4.Controls.Add(this.agencyComboBox);
-            this.tabPage4.Controls.Add(this.lbl_registrationNoTextBox);
+            this.tabPage4.Controls.Add(this.label212);
             this.tabPage4.Controls.Add(this.registrationNoTextBox);
             this.tabPage4.Controls.Add(this.textBox24);
-            this.tabPage4.Controls.Add(this.lbl_beforeHandlerTextBox);
+            this.tabPage4.Controls.Add(this.label213);
             this.tabPage4.Controls.Add(this.beforeHandlerTextBox);
-            this.tabPage4.Controls.Add(this.lbl_beforeReviewerTextBox);
+            this.tabPage4.Controls.Add(this.label214);
             this.tabPage4.Controls.Add(this.beforeReviewerTextBox);
-            this.tabPage4.Controls.Add(this.lbl_reviewerTextBox);
+            this.tabPage4.Controls.Add(this.label215);
             this.tabPage4.Controls.Add(this.reviewerTextBox);
-            this.tabPage4.Controls.Add(this.lbl_reviewerComboBox);
+            this.tabPage4.Controls.Add(this.label216);
             this.tabPage4.Controls.Add(this.reviewerComboBox);
-            this.tabPage4.Controls.Add(this.lbl_handlerComboBox);
+            this.tabPage4.Controls.Add(this.label217);
             this.tabPage4.Controls.Add(this.handlerComboBox);
-            this.tabPage4.Controls.Add(this.lbl_handlerTextBox);
+            this.tabPage4.Controls.Add(this.label218);
             this.tabPage4.Controls.Add(this.handlerTextBox);
-            this.tabPage4.Controls.Add(this.lbl_beforeAgencyTextBox);
+            this.tabPage4.Controls.Add(this.label219);
             this.tabPage4.Controls.Add(this.beforeAgencyTextBox);
-            this.tabPage4.Controls.Add(this.lbl_unitTextBox);
+            this.tabPage4.Controls.Add(this.label220);
             this.tabPage4.Controls.Add(this.unitTextBox);
-            this.tabPage4.Controls.Add(this.lbl_afterDecisionTypeTextBox);
+            this.tabPage4.Controls.Add(this.label221);
             this.tabPage4.Controls.Add(this.afterDecisionTypeTextBox);
-            this.tabPage4.Controls.Add(this.lbl_afterUnitTextBox);
+            this.tabPage4.Controls.Add(this.label222);
             this.tabPage4.Controls.Add(this.afterUnitTextBox);
-            this.tabPage4.Controls.Add(this.lbl_afterRegistrationNoTextBox);
+            this.tabPage4.Controls.Add(this.label223);
             this.tabPage4.Controls.Add(this.afterRegistrationNoTextBox);
             this.tabPage4.Controls.Add(this.textBox25);
             this.tabPage4.Controls.Add(this.textBox26);
@@ -2585,18 +2412,18 @@ namespace LIS
             this.tabPage4.Controls.Add(this.textBox30);
             this.tabPage4.Controls.Add(this.textBox31);
             this.tabPage4.Controls.Add(this.comboBox1);
-            this.tabPage4.Controls.Add(this.lbl_decisionTypeComboBox);
+            this.tabPage4.Controls.Add(this.label224);
             this.tabPage4.Controls.Add(this.decisionTypeComboBox);
-            this.tabPage4.Controls.Add(this.lbl_decisionTypeTextBox);
+            this.tabPage4.Controls.Add(this.label225);
             this.tabPage4.Controls.Add(this.decisionTypeTextBox);
             this.tabPage4.Controls.Add(this.textBox32);
             this.tabPage4.Controls.Add(this.textBox33);
             this.tabPage4.Controls.Add(this.textBox34);
-            this.tabPage4.Controls.Add(this.lbl_afterUnitFieldTextBox);
+            this.tabPage4.Controls.Add(this.label226);
             this.tabPage4.Controls.Add(this.afterUnitFieldTextBox);
-            this.tabPage4.Controls.Add(this.lbl_beforeAgencyFieldTextBox);
+            this.tabPage4.Controls.Add(this.label227);
             this.tabPage4.Controls.Add(this.beforeAgencyFieldTextBox);
-            this.tabPage4.Controls.Add(this.lbl_afterRegistrationFieldTextBox);
+            this.tabPage4.Controls.Add(this.label228);
             this.tabPage4.Controls.Add(this.afterRegistrationFieldTextBox);
             this.tabPage4.Controls.Add(this.textBox35);
             this.tabPage4.Controls.Add(this.textBox36);
@@ -2636,7 +2463,7 @@ namespace LIS
             this.tabPage4.Controls.Add(this.checkBox5);
             this.tabPage4.Controls.Add(this.checkBox6);
             this.tabPage4.Controls.Add(this.thirdCheckBox);
-            this.tabPage4.Controls.Add(this.lbl_beforeCheckBoxTextBox);
+            this.tabPage4.Controls.Add(this.noteLabel);
             this.tabPage4.Controls.Add(this.beforeCheckBoxTextBox);
             this.tabPage4.Controls.Add(this.lbl_agencyTextBox);
             this.tabPage4.Controls.Add(this.agencyTextBox);
@@ -2918,34 +2745,21 @@ namespace LIS
             this.buttonPanel.Name = "buttonPanel";
             this.buttonPanel.Size = new System.Drawing.Size(910, 34);
             this.buttonPanel.TabIndex = 63;
-            this.buttonPanel.Controls.Add(this.btnSave);
             this.buttonPanel.Controls.Add(this.btnNew);
+            this.buttonPanel.Controls.Add(this.btnConfirm);
+            this.buttonPanel.Controls.Add(this.btnDelete);
+            this.buttonPanel.Controls.Add(this.btnSave);
             this.buttonPanel.Controls.Add(this.xpButton1);
             this.buttonPanel.Controls.Add(this.xpButton2);
-            this.buttonPanel.Controls.Add(this.btnDelete);
-            this.buttonPanel.Controls.Add(this.btnConfirm);
             this.buttonPanel.Controls.Add(this.xpButton22);
             this.buttonPanel.Controls.Add(this.xpButton23);
             // 
-            // btnSave
-            // 
-            this.btnSave.Location = new System.Drawing.Point(6, 4);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(106, 26);
-            this.btnSave.TabIndex = 64;
-            this.btnSave.Text = "Lưu";
-            this.btnSave.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.btnSave.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.btnSave.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.OnUpdateClick);
-            // 
             // btnNew
             // 
-            this.btnNew.Location = new System.Drawing.Point(116, 4);
+            this.btnNew.Location = new System.Drawing.Point(6, 4);
             this.btnNew.Name = "btnNew";
             this.btnNew.Size = new System.Drawing.Size(106, 26);
-            this.btnNew.TabIndex = 65;
+            this.btnNew.TabIndex = 64;
             this.btnNew.Text = "Thêm";
             this.btnNew.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnNew.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -2953,12 +2767,51 @@ namespace LIS
             this.btnNew.UseVisualStyleBackColor = true;
             this.btnNew.Click += new System.EventHandler(this.OnAddOwnerClick);
             // 
+            // btnConfirm
+            // 
+            this.btnConfirm.Location = new System.Drawing.Point(116, 4);
+            this.btnConfirm.Name = "btnConfirm";
+            this.btnConfirm.Size = new System.Drawing.Size(106, 26);
+            this.btnConfirm.TabIndex = 65;
+            this.btnConfirm.Text = "Xác nhận";
+            this.btnConfirm.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnConfirm.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnConfirm.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnConfirm.UseVisualStyleBackColor = true;
+            this.btnConfirm.Click += new System.EventHandler(this.OnCopyOwnerClick);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Location = new System.Drawing.Point(226, 4);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(106, 26);
+            this.btnDelete.TabIndex = 66;
+            this.btnDelete.Text = "Xoá chủ";
+            this.btnDelete.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnDelete.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnDelete.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new System.EventHandler(this.OnDeleteOwnerClick);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(336, 4);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(106, 26);
+            this.btnSave.TabIndex = 67;
+            this.btnSave.Text = "Lưu";
+            this.btnSave.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnSave.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnSave.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.OnUpdateClick);
+            // 
             // xpButton1
             // 
-            this.xpButton1.Location = new System.Drawing.Point(226, 4);
+            this.xpButton1.Location = new System.Drawing.Point(446, 4);
             this.xpButton1.Name = "xpButton1";
             this.xpButton1.Size = new System.Drawing.Size(106, 26);
-            this.xpButton1.TabIndex = 66;
+            this.xpButton1.TabIndex = 68;
             this.xpButton1.Text = "Mới";
             this.xpButton1.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton1.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -2968,42 +2821,16 @@ namespace LIS
             // 
             // xpButton2
             // 
-            this.xpButton2.Location = new System.Drawing.Point(336, 4);
+            this.xpButton2.Location = new System.Drawing.Point(556, 4);
             this.xpButton2.Name = "xpButton2";
             this.xpButton2.Size = new System.Drawing.Size(106, 26);
-            this.xpButton2.TabIndex = 67;
+            this.xpButton2.TabIndex = 69;
             this.xpButton2.Text = "Chưa đăng ký";
             this.xpButton2.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton2.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.xpButton2.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.xpButton2.UseVisualStyleBackColor = true;
             this.xpButton2.Click += new System.EventHandler(this.OnOpenUnregisteredClick);
-            // 
-            // btnDelete
-            // 
-            this.btnDelete.Location = new System.Drawing.Point(446, 4);
-            this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new System.Drawing.Size(106, 26);
-            this.btnDelete.TabIndex = 68;
-            this.btnDelete.Text = "Xoá chủ";
-            this.btnDelete.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.btnDelete.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.btnDelete.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.OnDeleteOwnerClick);
-            // 
-            // btnConfirm
-            // 
-            this.btnConfirm.Location = new System.Drawing.Point(556, 4);
-            this.btnConfirm.Name = "btnConfirm";
-            this.btnConfirm.Size = new System.Drawing.Size(106, 26);
-            this.btnConfirm.TabIndex = 69;
-            this.btnConfirm.Text = "Xác nhận";
-            this.btnConfirm.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.btnConfirm.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.btnConfirm.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.btnConfirm.UseVisualStyleBackColor = true;
-            this.btnConfirm.Click += new System.EventHandler(this.OnCopyOwnerClick);
             // 
             // xpButton22
             // 
@@ -3050,65 +2877,65 @@ namespace LIS
             this.tabPage6.Text = "Cá nhân";
             this.tabPage6.AutoScroll = true;
             this.tabPage6.UseVisualStyleBackColor = true;
-            this.tabPage6.Controls.Add(this.activeCheckBox);
-            this.tabPage6.Controls.Add(this.chkIsLandOwner);
-            this.tabPage6.Controls.Add(this.chkIsEnterprise);
+            this.tabPage6.Controls.Add(this.lblFullName);
             this.tabPage6.Controls.Add(this.label8);
-            this.tabPage6.Controls.Add(this.txtLocationCode);
+            this.tabPage6.Controls.Add(this.familyNameBox);
             this.tabPage6.Controls.Add(this.label9);
-            this.tabPage6.Controls.Add(this.cboLocation);
+            this.tabPage6.Controls.Add(this.givenNameBox);
             this.tabPage6.Controls.Add(this.label10);
-            this.tabPage6.Controls.Add(this.txtNationality);
-            this.tabPage6.Controls.Add(this.label11);
-            this.tabPage6.Controls.Add(this.txtIdIssueDate);
-            this.tabPage6.Controls.Add(this.label12);
-            this.tabPage6.Controls.Add(this.txtOccupation);
-            this.tabPage6.Controls.Add(this.label13);
-            this.tabPage6.Controls.Add(this.txtHouseholdIssueDate);
-            this.tabPage6.Controls.Add(this.label14);
             this.tabPage6.Controls.Add(this.txtIdNumber);
-            this.tabPage6.Controls.Add(this.label15);
-            this.tabPage6.Controls.Add(this.cboLandUseType);
-            this.tabPage6.Controls.Add(this.label16);
-            this.tabPage6.Controls.Add(this.txtSpouseBirthYear2);
-            this.tabPage6.Controls.Add(this.label17);
+            this.tabPage6.Controls.Add(this.label11);
             this.tabPage6.Controls.Add(this.txtBirthYear);
+            this.tabPage6.Controls.Add(this.label12);
+            this.tabPage6.Controls.Add(this.txtDeathYear);
+            this.tabPage6.Controls.Add(this.label13);
+            this.tabPage6.Controls.Add(this.txtIdIssueDate);
+            this.tabPage6.Controls.Add(this.label14);
+            this.tabPage6.Controls.Add(this.txtIdIssuePlace);
+            this.tabPage6.Controls.Add(this.label15);
+            this.tabPage6.Controls.Add(this.txtNationality);
+            this.tabPage6.Controls.Add(this.label16);
+            this.tabPage6.Controls.Add(this.txtHouseholdNumber);
+            this.tabPage6.Controls.Add(this.label17);
+            this.tabPage6.Controls.Add(this.txtHouseholdIssueDate);
             this.tabPage6.Controls.Add(this.label18);
             this.tabPage6.Controls.Add(this.txtAddress);
             this.tabPage6.Controls.Add(this.label19);
             this.tabPage6.Controls.Add(this.txtHouseNumber2);
             this.tabPage6.Controls.Add(this.label20);
-            this.tabPage6.Controls.Add(this.givenNameBox);
-            this.tabPage6.Controls.Add(this.label21);
-            this.tabPage6.Controls.Add(this.txtSpouseIdNumber);
-            this.tabPage6.Controls.Add(this.label22);
             this.tabPage6.Controls.Add(this.txtHouseNumber);
-            this.tabPage6.Controls.Add(this.label23);
-            this.tabPage6.Controls.Add(this.txtIdIssuePlace);
-            this.tabPage6.Controls.Add(this.chkIsHouseholdHead);
-            this.tabPage6.Controls.Add(this.maleCheckBox);
-            this.tabPage6.Controls.Add(this.label24);
-            this.tabPage6.Controls.Add(this.familyNameBox);
-            this.tabPage6.Controls.Add(this.chkIsMarried);
-            this.tabPage6.Controls.Add(this.lblFullName);
-            this.tabPage6.Controls.Add(this.label25);
+            this.tabPage6.Controls.Add(this.label21);
+            this.tabPage6.Controls.Add(this.txtSpouseBirthYear2);
+            this.tabPage6.Controls.Add(this.label22);
             this.tabPage6.Controls.Add(this.txtSpouseDeathYear);
+            this.tabPage6.Controls.Add(this.label23);
+            this.tabPage6.Controls.Add(this.txtSpouseIdNumber);
+            this.tabPage6.Controls.Add(this.label24);
+            this.tabPage6.Controls.Add(this.txtSpouseBirthYear);
+            this.tabPage6.Controls.Add(this.label25);
+            this.tabPage6.Controls.Add(this.txtSpouseIssuePlace);
             this.tabPage6.Controls.Add(this.label26);
-            this.tabPage6.Controls.Add(this.txtDeathYear);
-            this.tabPage6.Controls.Add(this.label27);
             this.tabPage6.Controls.Add(this.txtPhone2);
+            this.tabPage6.Controls.Add(this.label27);
+            this.tabPage6.Controls.Add(this.txtOccupation);
             this.tabPage6.Controls.Add(this.label28);
             this.tabPage6.Controls.Add(this.txtPhone);
             this.tabPage6.Controls.Add(this.label29);
-            this.tabPage6.Controls.Add(this.cboIdType2);
-            this.tabPage6.Controls.Add(this.label30);
             this.tabPage6.Controls.Add(this.cboIdType1);
+            this.tabPage6.Controls.Add(this.label30);
+            this.tabPage6.Controls.Add(this.cboIdType2);
             this.tabPage6.Controls.Add(this.label31);
-            this.tabPage6.Controls.Add(this.txtSpouseIssuePlace);
+            this.tabPage6.Controls.Add(this.cboLandUseType);
+            this.tabPage6.Controls.Add(this.chkIsHouseholdHead);
+            this.tabPage6.Controls.Add(this.maleCheckBox);
+            this.tabPage6.Controls.Add(this.chkIsMarried);
+            this.tabPage6.Controls.Add(this.activeCheckBox);
+            this.tabPage6.Controls.Add(this.chkIsEnterprise);
+            this.tabPage6.Controls.Add(this.chkIsLandOwner);
             this.tabPage6.Controls.Add(this.label32);
-            this.tabPage6.Controls.Add(this.txtSpouseBirthYear);
+            this.tabPage6.Controls.Add(this.txtLocationCode);
             this.tabPage6.Controls.Add(this.label33);
-            this.tabPage6.Controls.Add(this.txtHouseholdNumber);
+            this.tabPage6.Controls.Add(this.cboLocation);
             this.tabPage6.Controls.Add(this.label34);
             this.tabPage6.Controls.Add(this.txtKindCode);
             // 
@@ -3122,514 +2949,510 @@ namespace LIS
             this.tabPage7.AutoScroll = true;
             this.tabPage7.UseVisualStyleBackColor = true;
             this.tabPage7.Controls.Add(this.label35);
-            this.tabPage7.Controls.Add(this.txtContactAddress);
-            this.tabPage7.Controls.Add(this.lblOwnerName);
-            this.tabPage7.Controls.Add(this.label36);
             this.tabPage7.Controls.Add(this.txtEnterpriseName);
+            this.tabPage7.Controls.Add(this.label36);
+            this.tabPage7.Controls.Add(this.txtContactAddress);
             this.tabPage7.Controls.Add(this.label37);
-            this.tabPage7.Controls.Add(this.cboEnterpriseIdType);
-            this.tabPage7.Controls.Add(this.label38);
-            this.tabPage7.Controls.Add(this.txtDecisionIssuer);
-            this.tabPage7.Controls.Add(this.label39);
-            this.tabPage7.Controls.Add(this.txtDecisionNo);
-            this.tabPage7.Controls.Add(this.label40);
-            this.tabPage7.Controls.Add(this.txtDocumentDate);
-            this.tabPage7.Controls.Add(this.chkIsEnterprise2);
-            this.tabPage7.Controls.Add(this.label41);
-            this.tabPage7.Controls.Add(this.txtCommuneNo);
-            this.tabPage7.Controls.Add(this.label42);
-            this.tabPage7.Controls.Add(this.txtAddress2);
-            this.tabPage7.Controls.Add(this.label43);
-            this.tabPage7.Controls.Add(this.txtLocationCode2);
-            this.tabPage7.Controls.Add(this.label44);
-            this.tabPage7.Controls.Add(this.cboLocation2);
-            this.tabPage7.Controls.Add(this.label45);
-            this.tabPage7.Controls.Add(this.txtHouseNumber22);
-            this.tabPage7.Controls.Add(this.label46);
-            this.tabPage7.Controls.Add(this.txtLandUseCode2);
-            this.tabPage7.Controls.Add(this.label47);
-            this.tabPage7.Controls.Add(this.cboLandUseType2);
-            this.tabPage7.Controls.Add(this.label48);
-            this.tabPage7.Controls.Add(this.cboEthnicity2);
-            this.tabPage7.Controls.Add(this.label49);
             this.tabPage7.Controls.Add(this.cboEthnicity1);
+            this.tabPage7.Controls.Add(this.label38);
+            this.tabPage7.Controls.Add(this.cboEthnicity2);
+            this.tabPage7.Controls.Add(this.label39);
+            this.tabPage7.Controls.Add(this.cboEnterpriseIdType);
+            this.tabPage7.Controls.Add(this.label40);
+            this.tabPage7.Controls.Add(this.txtDecisionNo);
+            this.tabPage7.Controls.Add(this.label41);
+            this.tabPage7.Controls.Add(this.txtDocumentDate);
+            this.tabPage7.Controls.Add(this.label42);
+            this.tabPage7.Controls.Add(this.txtDecisionIssuer);
+            this.tabPage7.Controls.Add(this.label43);
+            this.tabPage7.Controls.Add(this.txtCommuneNo);
+            this.tabPage7.Controls.Add(this.label44);
+            this.tabPage7.Controls.Add(this.txtLandUseCode2);
+            this.tabPage7.Controls.Add(this.label45);
+            this.tabPage7.Controls.Add(this.cboLandUseType2);
+            this.tabPage7.Controls.Add(this.label46);
+            this.tabPage7.Controls.Add(this.txtLocationCode2);
+            this.tabPage7.Controls.Add(this.label47);
+            this.tabPage7.Controls.Add(this.cboLocation2);
+            this.tabPage7.Controls.Add(this.label48);
+            this.tabPage7.Controls.Add(this.txtAddress2);
+            this.tabPage7.Controls.Add(this.chkIsEnterprise2);
+            this.tabPage7.Controls.Add(this.label49);
+            this.tabPage7.Controls.Add(this.txtHouseNumber22);
+            this.tabPage7.Controls.Add(this.lblOwnerName);
             // 
-            // activeCheckBox
+            // lblFullName
             // 
-            this.activeCheckBox.Location = new System.Drawing.Point(6, 8);
-            this.activeCheckBox.Name = "activeCheckBox";
-            this.activeCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.activeCheckBox.TabIndex = 75;
-            this.activeCheckBox.Text = "GioiTinhDongSuDung";
-            this.activeCheckBox.UseVisualStyleBackColor = true;
-            this.activeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSelectValueOnEnter);
-            // 
-            // chkIsLandOwner
-            // 
-            this.chkIsLandOwner.Location = new System.Drawing.Point(306, 8);
-            this.chkIsLandOwner.Name = "chkIsLandOwner";
-            this.chkIsLandOwner.Size = new System.Drawing.Size(290, 22);
-            this.chkIsLandOwner.TabIndex = 76;
-            this.chkIsLandOwner.Text = "DongChuSuDung";
-            this.chkIsLandOwner.UseVisualStyleBackColor = true;
-            // 
-            // chkIsEnterprise
-            // 
-            this.chkIsEnterprise.Location = new System.Drawing.Point(606, 8);
-            this.chkIsEnterprise.Name = "chkIsEnterprise";
-            this.chkIsEnterprise.Size = new System.Drawing.Size(290, 22);
-            this.chkIsEnterprise.TabIndex = 77;
-            this.chkIsEnterprise.Text = "DN";
-            this.chkIsEnterprise.UseVisualStyleBackColor = true;
-            this.chkIsEnterprise.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneCode);
+            this.lblFullName.Location = new System.Drawing.Point(6, 11);
+            this.lblFullName.Name = "lblFullName";
+            this.lblFullName.Size = new System.Drawing.Size(290, 16);
+            this.lblFullName.TabIndex = 75;
+            this.lblFullName.Text = "Full Name";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(6, 39);
+            this.label8.Location = new System.Drawing.Point(306, 11);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(116, 16);
-            this.label8.TabIndex = 78;
-            this.label8.Text = "Dia_danho";
+            this.label8.TabIndex = 76;
+            this.label8.Text = "Ho_CSD";
             // 
-            // txtLocationCode
+            // familyNameBox
             // 
-            this.txtLocationCode.Location = new System.Drawing.Point(126, 36);
-            this.txtLocationCode.Name = "txtLocationCode";
-            this.txtLocationCode.Size = new System.Drawing.Size(170, 22);
-            this.txtLocationCode.TabIndex = 79;
-            this.txtLocationCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtLocationCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookUpCommuneOnReturnKey);
-            this.txtLocationCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookUpCommuneOnEnterPress);
+            this.familyNameBox.Location = new System.Drawing.Point(426, 8);
+            this.familyNameBox.Name = "familyNameBox";
+            this.familyNameBox.Size = new System.Drawing.Size(170, 22);
+            this.familyNameBox.TabIndex = 77;
+            this.familyNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.familyNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToNameField);
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(306, 39);
+            this.label9.Location = new System.Drawing.Point(606, 11);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(116, 16);
-            this.label9.TabIndex = 80;
-            this.label9.Text = "Dia_danho";
+            this.label9.TabIndex = 78;
+            this.label9.Text = "Ten_CSD";
             // 
-            // cboLocation
+            // givenNameBox
             // 
-            this.cboLocation.Location = new System.Drawing.Point(426, 36);
-            this.cboLocation.Name = "cboLocation";
-            this.cboLocation.Size = new System.Drawing.Size(170, 22);
-            this.cboLocation.TabIndex = 81;
-            this.cboLocation.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboLocation.DisplayMember = "Ten_DD";
-            this.cboLocation.ValueMember = "DD_ID";
-            this.cboLocation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneName);
-            this.cboLocation.SelectionChangeCommitted += new System.EventHandler(this.UpdateAddressText);
+            this.givenNameBox.Location = new System.Drawing.Point(726, 8);
+            this.givenNameBox.Name = "givenNameBox";
+            this.givenNameBox.Size = new System.Drawing.Size(170, 22);
+            this.givenNameBox.TabIndex = 79;
+            this.givenNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIdNumber);
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(606, 39);
+            this.label10.Location = new System.Drawing.Point(6, 39);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(116, 16);
-            this.label10.TabIndex = 82;
-            this.label10.Text = "QuocTich";
+            this.label10.TabIndex = 80;
+            this.label10.Text = "SO_CMND";
             // 
-            // txtNationality
+            // txtIdNumber
             // 
-            this.txtNationality.Location = new System.Drawing.Point(726, 36);
-            this.txtNationality.Name = "txtNationality";
-            this.txtNationality.Size = new System.Drawing.Size(170, 22);
-            this.txtNationality.TabIndex = 83;
-            this.txtNationality.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtNationality.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIssueDate);
+            this.txtIdNumber.Location = new System.Drawing.Point(126, 36);
+            this.txtIdNumber.Name = "txtIdNumber";
+            this.txtIdNumber.Size = new System.Drawing.Size(170, 22);
+            this.txtIdNumber.TabIndex = 81;
+            this.txtIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToBirthYear);
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(6, 67);
+            this.label11.Location = new System.Drawing.Point(306, 39);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(116, 16);
-            this.label11.TabIndex = 84;
-            this.label11.Text = "NGAY_CAP";
+            this.label11.TabIndex = 82;
+            this.label11.Text = "NAM_SINH";
+            // 
+            // txtBirthYear
+            // 
+            this.txtBirthYear.Location = new System.Drawing.Point(426, 36);
+            this.txtBirthYear.Name = "txtBirthYear";
+            this.txtBirthYear.Size = new System.Drawing.Size(170, 22);
+            this.txtBirthYear.TabIndex = 83;
+            this.txtBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToDocumentField);
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(606, 39);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(116, 16);
+            this.label12.TabIndex = 84;
+            this.label12.Text = "NamMat";
+            // 
+            // txtDeathYear
+            // 
+            this.txtDeathYear.Location = new System.Drawing.Point(726, 36);
+            this.txtDeathYear.Name = "txtDeathYear";
+            this.txtDeathYear.Size = new System.Drawing.Size(170, 22);
+            this.txtDeathYear.TabIndex = 85;
+            this.txtDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIssueDate);
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(6, 67);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(116, 16);
+            this.label13.TabIndex = 86;
+            this.label13.Text = "NGAY_CAP";
             // 
             // txtIdIssueDate
             // 
             this.txtIdIssueDate.Location = new System.Drawing.Point(126, 64);
             this.txtIdIssueDate.Name = "txtIdIssueDate";
             this.txtIdIssueDate.Size = new System.Drawing.Size(170, 22);
-            this.txtIdIssueDate.TabIndex = 85;
+            this.txtIdIssueDate.TabIndex = 87;
             this.txtIdIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtIdIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToUseArea);
-            // 
-            // label12
-            // 
-            this.label12.Location = new System.Drawing.Point(306, 67);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(116, 16);
-            this.label12.TabIndex = 86;
-            this.label12.Text = "NgheNghiep";
-            // 
-            // txtOccupation
-            // 
-            this.txtOccupation.Location = new System.Drawing.Point(426, 64);
-            this.txtOccupation.Name = "txtOccupation";
-            this.txtOccupation.Size = new System.Drawing.Size(170, 22);
-            this.txtOccupation.TabIndex = 87;
-            this.txtOccupation.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtOccupation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToMapSheet);
-            // 
-            // label13
-            // 
-            this.label13.Location = new System.Drawing.Point(606, 67);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(116, 16);
-            this.label13.TabIndex = 88;
-            this.label13.Text = "NgayCapHK";
-            // 
-            // txtHouseholdIssueDate
-            // 
-            this.txtHouseholdIssueDate.Location = new System.Drawing.Point(726, 64);
-            this.txtHouseholdIssueDate.Name = "txtHouseholdIssueDate";
-            this.txtHouseholdIssueDate.Size = new System.Drawing.Size(170, 22);
-            this.txtHouseholdIssueDate.TabIndex = 89;
-            this.txtHouseholdIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseholdIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIdNumber);
+            this.txtIdIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIssuePlace);
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(6, 95);
+            this.label14.Location = new System.Drawing.Point(306, 67);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(116, 16);
-            this.label14.TabIndex = 90;
-            this.label14.Text = "SO_CMND";
+            this.label14.TabIndex = 88;
+            this.label14.Text = "CAP_TAI";
             // 
-            // txtIdNumber
+            // txtIdIssuePlace
             // 
-            this.txtIdNumber.Location = new System.Drawing.Point(126, 92);
-            this.txtIdNumber.Name = "txtIdNumber";
-            this.txtIdNumber.Size = new System.Drawing.Size(170, 22);
-            this.txtIdNumber.TabIndex = 91;
-            this.txtIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtIdIssuePlace.Location = new System.Drawing.Point(426, 64);
+            this.txtIdIssuePlace.Name = "txtIdIssuePlace";
+            this.txtIdIssuePlace.Size = new System.Drawing.Size(170, 22);
+            this.txtIdIssuePlace.TabIndex = 89;
+            this.txtIdIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtIdIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneName);
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(306, 95);
+            this.label15.Location = new System.Drawing.Point(606, 67);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(116, 16);
-            this.label15.TabIndex = 92;
-            this.label15.Text = "MA_DTSD";
+            this.label15.TabIndex = 90;
+            this.label15.Text = "QuocTich";
             // 
-            // cboLandUseType
+            // txtNationality
             // 
-            this.cboLandUseType.Location = new System.Drawing.Point(426, 92);
-            this.cboLandUseType.Name = "cboLandUseType";
-            this.cboLandUseType.Size = new System.Drawing.Size(170, 22);
-            this.cboLandUseType.TabIndex = 93;
-            this.cboLandUseType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboLandUseType.DisplayMember = "TEN_DTSD";
-            this.cboLandUseType.ValueMember = "Ma_DTSD";
-            this.cboLandUseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseBirthYear);
-            this.cboLandUseType.SelectionChangeCommitted += new System.EventHandler(this.SetKindFromSelection);
+            this.txtNationality.Location = new System.Drawing.Point(726, 64);
+            this.txtNationality.Name = "txtNationality";
+            this.txtNationality.Size = new System.Drawing.Size(170, 22);
+            this.txtNationality.TabIndex = 91;
+            this.txtNationality.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNationality.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToParcelNumber);
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(606, 95);
+            this.label16.Location = new System.Drawing.Point(6, 95);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(116, 16);
-            this.label16.TabIndex = 94;
-            this.label16.Text = "NamSinhVC";
+            this.label16.TabIndex = 92;
+            this.label16.Text = "SO_HOKHAU";
             // 
-            // txtSpouseBirthYear2
+            // txtHouseholdNumber
             // 
-            this.txtSpouseBirthYear2.Location = new System.Drawing.Point(726, 92);
-            this.txtSpouseBirthYear2.Name = "txtSpouseBirthYear2";
-            this.txtSpouseBirthYear2.Size = new System.Drawing.Size(170, 22);
-            this.txtSpouseBirthYear2.TabIndex = 95;
-            this.txtSpouseBirthYear2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseBirthYear2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToBirthYear);
+            this.txtHouseholdNumber.Location = new System.Drawing.Point(126, 92);
+            this.txtHouseholdNumber.Name = "txtHouseholdNumber";
+            this.txtHouseholdNumber.Size = new System.Drawing.Size(170, 22);
+            this.txtHouseholdNumber.TabIndex = 93;
+            this.txtHouseholdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtHouseholdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToMapSheet);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(6, 123);
+            this.label17.Location = new System.Drawing.Point(306, 95);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(116, 16);
-            this.label17.TabIndex = 96;
-            this.label17.Text = "NAM_SINH";
+            this.label17.TabIndex = 94;
+            this.label17.Text = "NgayCapHK";
             // 
-            // txtBirthYear
+            // txtHouseholdIssueDate
             // 
-            this.txtBirthYear.Location = new System.Drawing.Point(126, 120);
-            this.txtBirthYear.Name = "txtBirthYear";
-            this.txtBirthYear.Size = new System.Drawing.Size(170, 22);
-            this.txtBirthYear.TabIndex = 97;
-            this.txtBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToAddressOverride);
+            this.txtHouseholdIssueDate.Location = new System.Drawing.Point(426, 92);
+            this.txtHouseholdIssueDate.Name = "txtHouseholdIssueDate";
+            this.txtHouseholdIssueDate.Size = new System.Drawing.Size(170, 22);
+            this.txtHouseholdIssueDate.TabIndex = 95;
+            this.txtHouseholdIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtHouseholdIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToAddressOverride);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(306, 123);
+            this.label18.Location = new System.Drawing.Point(606, 95);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(116, 16);
-            this.label18.TabIndex = 98;
+            this.label18.TabIndex = 96;
             this.label18.Text = "DIA_CHI";
             // 
             // txtAddress
             // 
-            this.txtAddress.Location = new System.Drawing.Point(426, 120);
+            this.txtAddress.Location = new System.Drawing.Point(726, 92);
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(170, 22);
-            this.txtAddress.TabIndex = 99;
+            this.txtAddress.TabIndex = 97;
             this.txtAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToHouseNumber);
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(606, 123);
+            this.label19.Location = new System.Drawing.Point(6, 123);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(116, 16);
-            this.label19.TabIndex = 100;
+            this.label19.TabIndex = 98;
             this.label19.Text = "SoNha";
             // 
             // txtHouseNumber2
             // 
-            this.txtHouseNumber2.Location = new System.Drawing.Point(726, 120);
+            this.txtHouseNumber2.Location = new System.Drawing.Point(126, 120);
             this.txtHouseNumber2.Name = "txtHouseNumber2";
             this.txtHouseNumber2.Size = new System.Drawing.Size(170, 22);
-            this.txtHouseNumber2.TabIndex = 101;
+            this.txtHouseNumber2.TabIndex = 99;
             this.txtHouseNumber2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseNumber2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToNameField);
+            this.txtHouseNumber2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseName);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(6, 151);
+            this.label20.Location = new System.Drawing.Point(306, 123);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(116, 16);
-            this.label20.TabIndex = 102;
-            this.label20.Text = "Ten_CSD";
+            this.label20.TabIndex = 100;
+            this.label20.Text = "HO_TEN(V/C)";
             // 
-            // givenNameBox
+            // txtHouseNumber
             // 
-            this.givenNameBox.Location = new System.Drawing.Point(126, 148);
-            this.givenNameBox.Name = "givenNameBox";
-            this.givenNameBox.Size = new System.Drawing.Size(170, 22);
-            this.givenNameBox.TabIndex = 103;
-            this.givenNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondFieldOnEnter);
+            this.txtHouseNumber.Location = new System.Drawing.Point(426, 120);
+            this.txtHouseNumber.Name = "txtHouseNumber";
+            this.txtHouseNumber.Size = new System.Drawing.Size(170, 22);
+            this.txtHouseNumber.TabIndex = 101;
+            this.txtHouseNumber.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtHouseNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseBirthYear);
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(306, 151);
+            this.label21.Location = new System.Drawing.Point(606, 123);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(116, 16);
-            this.label21.TabIndex = 104;
-            this.label21.Text = "CMNDVC";
+            this.label21.TabIndex = 102;
+            this.label21.Text = "NamSinhVC";
+            // 
+            // txtSpouseBirthYear2
+            // 
+            this.txtSpouseBirthYear2.Location = new System.Drawing.Point(726, 120);
+            this.txtSpouseBirthYear2.Name = "txtSpouseBirthYear2";
+            this.txtSpouseBirthYear2.Size = new System.Drawing.Size(170, 22);
+            this.txtSpouseBirthYear2.TabIndex = 103;
+            this.txtSpouseBirthYear2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseBirthYear2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToLastField);
+            // 
+            // label22
+            // 
+            this.label22.Location = new System.Drawing.Point(6, 151);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(116, 16);
+            this.label22.TabIndex = 104;
+            this.label22.Text = "NamMatVC";
+            // 
+            // txtSpouseDeathYear
+            // 
+            this.txtSpouseDeathYear.Location = new System.Drawing.Point(126, 148);
+            this.txtSpouseDeathYear.Name = "txtSpouseDeathYear";
+            this.txtSpouseDeathYear.Size = new System.Drawing.Size(170, 22);
+            this.txtSpouseDeathYear.TabIndex = 105;
+            this.txtSpouseDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondFieldOnEnter);
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(306, 151);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(116, 16);
+            this.label23.TabIndex = 106;
+            this.label23.Text = "CMNDVC";
             // 
             // txtSpouseIdNumber
             // 
             this.txtSpouseIdNumber.Location = new System.Drawing.Point(426, 148);
             this.txtSpouseIdNumber.Name = "txtSpouseIdNumber";
             this.txtSpouseIdNumber.Size = new System.Drawing.Size(170, 22);
-            this.txtSpouseIdNumber.TabIndex = 105;
+            this.txtSpouseIdNumber.TabIndex = 107;
             this.txtSpouseIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseName);
+            this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdFieldOnEnter);
             // 
-            // label22
+            // label24
             // 
-            this.label22.Location = new System.Drawing.Point(606, 151);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(116, 16);
-            this.label22.TabIndex = 106;
-            this.label22.Text = "HO_TEN(V/C)";
+            this.label24.Location = new System.Drawing.Point(606, 151);
+            this.label24.Name = "label24";
+            this.label24.Size = new System.Drawing.Size(116, 16);
+            this.label24.TabIndex = 108;
+            this.label24.Text = "NgayCapVC";
             // 
-            // txtHouseNumber
+            // txtSpouseBirthYear
             // 
-            this.txtHouseNumber.Location = new System.Drawing.Point(726, 148);
-            this.txtHouseNumber.Name = "txtHouseNumber";
-            this.txtHouseNumber.Size = new System.Drawing.Size(170, 22);
-            this.txtHouseNumber.TabIndex = 107;
-            this.txtHouseNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIssuePlace);
+            this.txtSpouseBirthYear.Location = new System.Drawing.Point(726, 148);
+            this.txtSpouseBirthYear.Name = "txtSpouseBirthYear";
+            this.txtSpouseBirthYear.Size = new System.Drawing.Size(170, 22);
+            this.txtSpouseBirthYear.TabIndex = 109;
+            this.txtSpouseBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourthFieldOnEnter);
             // 
-            // label23
+            // label25
             // 
-            this.label23.Location = new System.Drawing.Point(6, 179);
-            this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(116, 16);
-            this.label23.TabIndex = 108;
-            this.label23.Text = "CAP_TAI";
+            this.label25.Location = new System.Drawing.Point(6, 179);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(116, 16);
+            this.label25.TabIndex = 110;
+            this.label25.Text = "CapTaiVC";
             // 
-            // txtIdIssuePlace
+            // txtSpouseIssuePlace
             // 
-            this.txtIdIssuePlace.Location = new System.Drawing.Point(126, 176);
-            this.txtIdIssuePlace.Name = "txtIdIssuePlace";
-            this.txtIdIssuePlace.Size = new System.Drawing.Size(170, 22);
-            this.txtIdIssuePlace.TabIndex = 109;
-            this.txtIdIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseIssuePlace.Location = new System.Drawing.Point(126, 176);
+            this.txtSpouseIssuePlace.Name = "txtSpouseIssuePlace";
+            this.txtSpouseIssuePlace.Size = new System.Drawing.Size(170, 22);
+            this.txtSpouseIssuePlace.TabIndex = 111;
+            this.txtSpouseIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventhFieldOnEnter);
+            // 
+            // label26
+            // 
+            this.label26.Location = new System.Drawing.Point(306, 179);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(116, 16);
+            this.label26.TabIndex = 112;
+            this.label26.Text = "QuocTichVC";
+            // 
+            // txtPhone2
+            // 
+            this.txtPhone2.Location = new System.Drawing.Point(426, 176);
+            this.txtPhone2.Name = "txtPhone2";
+            this.txtPhone2.Size = new System.Drawing.Size(170, 22);
+            this.txtPhone2.TabIndex = 113;
+            this.txtPhone2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtPhone2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToUseArea);
+            // 
+            // label27
+            // 
+            this.label27.Location = new System.Drawing.Point(606, 179);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(116, 16);
+            this.label27.TabIndex = 114;
+            this.label27.Text = "NgheNghiep";
+            // 
+            // txtOccupation
+            // 
+            this.txtOccupation.Location = new System.Drawing.Point(726, 176);
+            this.txtOccupation.Name = "txtOccupation";
+            this.txtOccupation.Size = new System.Drawing.Size(170, 22);
+            this.txtOccupation.TabIndex = 115;
+            this.txtOccupation.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtOccupation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusAndCopyAddress);
+            // 
+            // label28
+            // 
+            this.label28.Location = new System.Drawing.Point(6, 207);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(116, 16);
+            this.label28.TabIndex = 116;
+            this.label28.Text = "DienThoai";
+            // 
+            // txtPhone
+            // 
+            this.txtPhone.Location = new System.Drawing.Point(126, 204);
+            this.txtPhone.Name = "txtPhone";
+            this.txtPhone.Size = new System.Drawing.Size(170, 22);
+            this.txtPhone.TabIndex = 117;
+            this.txtPhone.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondName);
+            // 
+            // label29
+            // 
+            this.label29.Location = new System.Drawing.Point(306, 207);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(116, 16);
+            this.label29.TabIndex = 118;
+            this.label29.Text = "LoaiGiayTo1";
+            // 
+            // cboIdType1
+            // 
+            this.cboIdType1.Location = new System.Drawing.Point(426, 204);
+            this.cboIdType1.Name = "cboIdType1";
+            this.cboIdType1.Size = new System.Drawing.Size(170, 22);
+            this.cboIdType1.TabIndex = 119;
+            this.cboIdType1.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(606, 207);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(116, 16);
+            this.label30.TabIndex = 120;
+            this.label30.Text = "LoaiGiayTo2";
+            // 
+            // cboIdType2
+            // 
+            this.cboIdType2.Location = new System.Drawing.Point(726, 204);
+            this.cboIdType2.Name = "cboIdType2";
+            this.cboIdType2.Size = new System.Drawing.Size(170, 22);
+            this.cboIdType2.TabIndex = 121;
+            this.cboIdType2.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label31
+            // 
+            this.label31.Location = new System.Drawing.Point(6, 235);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(116, 16);
+            this.label31.TabIndex = 122;
+            this.label31.Text = "MA_DTSD";
+            // 
+            // cboLandUseType
+            // 
+            this.cboLandUseType.Location = new System.Drawing.Point(126, 232);
+            this.cboLandUseType.Name = "cboLandUseType";
+            this.cboLandUseType.Size = new System.Drawing.Size(170, 22);
+            this.cboLandUseType.TabIndex = 123;
+            this.cboLandUseType.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cboLandUseType.DisplayMember = "TEN_DTSD";
+            this.cboLandUseType.ValueMember = "Ma_DTSD";
+            this.cboLandUseType.SelectionChangeCommitted += new System.EventHandler(this.SetKindFromSelection);
             // 
             // chkIsHouseholdHead
             // 
-            this.chkIsHouseholdHead.Location = new System.Drawing.Point(306, 176);
+            this.chkIsHouseholdHead.Location = new System.Drawing.Point(306, 232);
             this.chkIsHouseholdHead.Name = "chkIsHouseholdHead";
             this.chkIsHouseholdHead.Size = new System.Drawing.Size(290, 22);
-            this.chkIsHouseholdHead.TabIndex = 110;
+            this.chkIsHouseholdHead.TabIndex = 124;
             this.chkIsHouseholdHead.Text = "CHUHO";
             this.chkIsHouseholdHead.UseVisualStyleBackColor = true;
             // 
             // maleCheckBox
             // 
-            this.maleCheckBox.Location = new System.Drawing.Point(606, 176);
+            this.maleCheckBox.Location = new System.Drawing.Point(606, 232);
             this.maleCheckBox.Name = "maleCheckBox";
             this.maleCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.maleCheckBox.TabIndex = 111;
+            this.maleCheckBox.TabIndex = 125;
             this.maleCheckBox.Text = "Gioi_Tinh";
             this.maleCheckBox.UseVisualStyleBackColor = true;
-            // 
-            // label24
-            // 
-            this.label24.Location = new System.Drawing.Point(6, 207);
-            this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(116, 16);
-            this.label24.TabIndex = 112;
-            this.label24.Text = "Ho_CSD";
-            // 
-            // familyNameBox
-            // 
-            this.familyNameBox.Location = new System.Drawing.Point(126, 204);
-            this.familyNameBox.Name = "familyNameBox";
-            this.familyNameBox.Size = new System.Drawing.Size(170, 22);
-            this.familyNameBox.TabIndex = 113;
-            this.familyNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.familyNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFirstFieldOnEnter);
+            this.maleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFirstFieldOnEnter);
             // 
             // chkIsMarried
             // 
-            this.chkIsMarried.Location = new System.Drawing.Point(306, 204);
+            this.chkIsMarried.Location = new System.Drawing.Point(6, 260);
             this.chkIsMarried.Name = "chkIsMarried";
             this.chkIsMarried.Size = new System.Drawing.Size(290, 22);
-            this.chkIsMarried.TabIndex = 114;
+            this.chkIsMarried.TabIndex = 126;
             this.chkIsMarried.Text = "VoChong";
             this.chkIsMarried.UseVisualStyleBackColor = true;
-            this.chkIsMarried.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToLastField);
             // 
-            // lblFullName
+            // activeCheckBox
             // 
-            this.lblFullName.Location = new System.Drawing.Point(606, 207);
-            this.lblFullName.Name = "lblFullName";
-            this.lblFullName.Size = new System.Drawing.Size(290, 16);
-            this.lblFullName.TabIndex = 115;
-            this.lblFullName.Text = "Full Name";
+            this.activeCheckBox.Location = new System.Drawing.Point(306, 260);
+            this.activeCheckBox.Name = "activeCheckBox";
+            this.activeCheckBox.Size = new System.Drawing.Size(290, 22);
+            this.activeCheckBox.TabIndex = 127;
+            this.activeCheckBox.Text = "GioiTinhDongSuDung";
+            this.activeCheckBox.UseVisualStyleBackColor = true;
             // 
-            // label25
+            // chkIsEnterprise
             // 
-            this.label25.Location = new System.Drawing.Point(6, 235);
-            this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(116, 16);
-            this.label25.TabIndex = 116;
-            this.label25.Text = "NamMatVC";
+            this.chkIsEnterprise.Location = new System.Drawing.Point(606, 260);
+            this.chkIsEnterprise.Name = "chkIsEnterprise";
+            this.chkIsEnterprise.Size = new System.Drawing.Size(290, 22);
+            this.chkIsEnterprise.TabIndex = 128;
+            this.chkIsEnterprise.Text = "DN";
+            this.chkIsEnterprise.UseVisualStyleBackColor = true;
+            this.chkIsEnterprise.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSelectValueOnEnter);
             // 
-            // txtSpouseDeathYear
+            // chkIsLandOwner
             // 
-            this.txtSpouseDeathYear.Location = new System.Drawing.Point(126, 232);
-            this.txtSpouseDeathYear.Name = "txtSpouseDeathYear";
-            this.txtSpouseDeathYear.Size = new System.Drawing.Size(170, 22);
-            this.txtSpouseDeathYear.TabIndex = 117;
-            this.txtSpouseDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToDocumentField);
-            // 
-            // label26
-            // 
-            this.label26.Location = new System.Drawing.Point(306, 235);
-            this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(116, 16);
-            this.label26.TabIndex = 118;
-            this.label26.Text = "NamMat";
-            // 
-            // txtDeathYear
-            // 
-            this.txtDeathYear.Location = new System.Drawing.Point(426, 232);
-            this.txtDeathYear.Name = "txtDeathYear";
-            this.txtDeathYear.Size = new System.Drawing.Size(170, 22);
-            this.txtDeathYear.TabIndex = 119;
-            this.txtDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventhFieldOnEnter);
-            // 
-            // label27
-            // 
-            this.label27.Location = new System.Drawing.Point(606, 235);
-            this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(116, 16);
-            this.label27.TabIndex = 120;
-            this.label27.Text = "QuocTichVC";
-            // 
-            // txtPhone2
-            // 
-            this.txtPhone2.Location = new System.Drawing.Point(726, 232);
-            this.txtPhone2.Name = "txtPhone2";
-            this.txtPhone2.Size = new System.Drawing.Size(170, 22);
-            this.txtPhone2.TabIndex = 121;
-            this.txtPhone2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtPhone2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusAndCopyAddress);
-            // 
-            // label28
-            // 
-            this.label28.Location = new System.Drawing.Point(6, 263);
-            this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(116, 16);
-            this.label28.TabIndex = 122;
-            this.label28.Text = "DienThoai";
-            // 
-            // txtPhone
-            // 
-            this.txtPhone.Location = new System.Drawing.Point(126, 260);
-            this.txtPhone.Name = "txtPhone";
-            this.txtPhone.Size = new System.Drawing.Size(170, 22);
-            this.txtPhone.TabIndex = 123;
-            this.txtPhone.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label29
-            // 
-            this.label29.Location = new System.Drawing.Point(306, 263);
-            this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(116, 16);
-            this.label29.TabIndex = 124;
-            this.label29.Text = "LoaiGiayTo2";
-            // 
-            // cboIdType2
-            // 
-            this.cboIdType2.Location = new System.Drawing.Point(426, 260);
-            this.cboIdType2.Name = "cboIdType2";
-            this.cboIdType2.Size = new System.Drawing.Size(170, 22);
-            this.cboIdType2.TabIndex = 125;
-            this.cboIdType2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboIdType2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondName);
-            // 
-            // label30
-            // 
-            this.label30.Location = new System.Drawing.Point(606, 263);
-            this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(116, 16);
-            this.label30.TabIndex = 126;
-            this.label30.Text = "LoaiGiayTo1";
-            // 
-            // cboIdType1
-            // 
-            this.cboIdType1.Location = new System.Drawing.Point(726, 260);
-            this.cboIdType1.Name = "cboIdType1";
-            this.cboIdType1.Size = new System.Drawing.Size(170, 22);
-            this.cboIdType1.TabIndex = 127;
-            this.cboIdType1.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboIdType1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourthFieldOnEnter);
-            // 
-            // label31
-            // 
-            this.label31.Location = new System.Drawing.Point(6, 291);
-            this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(116, 16);
-            this.label31.TabIndex = 128;
-            this.label31.Text = "CapTaiVC";
-            // 
-            // txtSpouseIssuePlace
-            // 
-            this.txtSpouseIssuePlace.Location = new System.Drawing.Point(126, 288);
-            this.txtSpouseIssuePlace.Name = "txtSpouseIssuePlace";
-            this.txtSpouseIssuePlace.Size = new System.Drawing.Size(170, 22);
-            this.txtSpouseIssuePlace.TabIndex = 129;
-            this.txtSpouseIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdFieldOnEnter);
+            this.chkIsLandOwner.Location = new System.Drawing.Point(6, 288);
+            this.chkIsLandOwner.Name = "chkIsLandOwner";
+            this.chkIsLandOwner.Size = new System.Drawing.Size(290, 22);
+            this.chkIsLandOwner.TabIndex = 129;
+            this.chkIsLandOwner.Text = "DongChuSuDung";
+            this.chkIsLandOwner.UseVisualStyleBackColor = true;
+            this.chkIsLandOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneCode);
             // 
             // label32
             // 
@@ -3637,16 +3460,17 @@ namespace LIS
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(116, 16);
             this.label32.TabIndex = 130;
-            this.label32.Text = "NgayCapVC";
+            this.label32.Text = "Dia_danho";
             // 
-            // txtSpouseBirthYear
+            // txtLocationCode
             // 
-            this.txtSpouseBirthYear.Location = new System.Drawing.Point(426, 288);
-            this.txtSpouseBirthYear.Name = "txtSpouseBirthYear";
-            this.txtSpouseBirthYear.Size = new System.Drawing.Size(170, 22);
-            this.txtSpouseBirthYear.TabIndex = 131;
-            this.txtSpouseBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToParcelNumber);
+            this.txtLocationCode.Location = new System.Drawing.Point(426, 288);
+            this.txtLocationCode.Name = "txtLocationCode";
+            this.txtLocationCode.Size = new System.Drawing.Size(170, 22);
+            this.txtLocationCode.TabIndex = 131;
+            this.txtLocationCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtLocationCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookUpCommuneOnReturnKey);
+            this.txtLocationCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookUpCommuneOnEnterPress);
             // 
             // label33
             // 
@@ -3654,16 +3478,19 @@ namespace LIS
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(116, 16);
             this.label33.TabIndex = 132;
-            this.label33.Text = "SO_HOKHAU";
+            this.label33.Text = "Dia_danho";
             // 
-            // txtHouseholdNumber
+            // cboLocation
             // 
-            this.txtHouseholdNumber.Location = new System.Drawing.Point(726, 288);
-            this.txtHouseholdNumber.Name = "txtHouseholdNumber";
-            this.txtHouseholdNumber.Size = new System.Drawing.Size(170, 22);
-            this.txtHouseholdNumber.TabIndex = 133;
-            this.txtHouseholdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseholdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSixthFieldOnEnter);
+            this.cboLocation.Location = new System.Drawing.Point(726, 288);
+            this.cboLocation.Name = "cboLocation";
+            this.cboLocation.Size = new System.Drawing.Size(170, 22);
+            this.cboLocation.TabIndex = 133;
+            this.cboLocation.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cboLocation.DisplayMember = "Ten_DD";
+            this.cboLocation.ValueMember = "DD_ID";
+            this.cboLocation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSixthFieldOnEnter);
+            this.cboLocation.SelectionChangeCommitted += new System.EventHandler(this.UpdateAddressText);
             // 
             // label34
             // 
@@ -3680,7 +3507,6 @@ namespace LIS
             this.txtKindCode.Size = new System.Drawing.Size(170, 22);
             this.txtKindCode.TabIndex = 135;
             this.txtKindCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtKindCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondAddress);
             // 
             // label35
             // 
@@ -3688,280 +3514,281 @@ namespace LIS
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(116, 16);
             this.label35.TabIndex = 136;
-            this.label35.Text = "DiaChiVC";
-            // 
-            // txtContactAddress
-            // 
-            this.txtContactAddress.Location = new System.Drawing.Point(126, 8);
-            this.txtContactAddress.Name = "txtContactAddress";
-            this.txtContactAddress.Size = new System.Drawing.Size(170, 22);
-            this.txtContactAddress.TabIndex = 137;
-            this.txtContactAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // lblOwnerName
-            // 
-            this.lblOwnerName.Location = new System.Drawing.Point(306, 11);
-            this.lblOwnerName.Name = "lblOwnerName";
-            this.lblOwnerName.Size = new System.Drawing.Size(290, 16);
-            this.lblOwnerName.TabIndex = 138;
-            this.lblOwnerName.Text = "Owner Name";
-            // 
-            // label36
-            // 
-            this.label36.Location = new System.Drawing.Point(606, 11);
-            this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(116, 16);
-            this.label36.TabIndex = 139;
-            this.label36.Text = "Ho_CSD";
+            this.label35.Text = "Ho_CSD";
             // 
             // txtEnterpriseName
             // 
-            this.txtEnterpriseName.Location = new System.Drawing.Point(726, 8);
+            this.txtEnterpriseName.Location = new System.Drawing.Point(126, 8);
             this.txtEnterpriseName.Name = "txtEnterpriseName";
             this.txtEnterpriseName.Size = new System.Drawing.Size(170, 22);
-            this.txtEnterpriseName.TabIndex = 140;
+            this.txtEnterpriseName.TabIndex = 137;
             this.txtEnterpriseName.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTenthFieldOnEnter);
-            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEleventhFieldOnEnter);
+            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondAddress);
+            // 
+            // label36
+            // 
+            this.label36.Location = new System.Drawing.Point(306, 11);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(116, 16);
+            this.label36.TabIndex = 138;
+            this.label36.Text = "DiaChiVC";
+            // 
+            // txtContactAddress
+            // 
+            this.txtContactAddress.Location = new System.Drawing.Point(426, 8);
+            this.txtContactAddress.Name = "txtContactAddress";
+            this.txtContactAddress.Size = new System.Drawing.Size(170, 22);
+            this.txtContactAddress.TabIndex = 139;
+            this.txtContactAddress.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtContactAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToRemarks);
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(6, 39);
+            this.label37.Location = new System.Drawing.Point(606, 11);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(116, 16);
-            this.label37.TabIndex = 141;
-            this.label37.Text = "LoaiGiayTo1";
+            this.label37.TabIndex = 140;
+            this.label37.Text = "MSDanToc1";
             // 
-            // cboEnterpriseIdType
+            // cboEthnicity1
             // 
-            this.cboEnterpriseIdType.Location = new System.Drawing.Point(126, 36);
-            this.cboEnterpriseIdType.Name = "cboEnterpriseIdType";
-            this.cboEnterpriseIdType.Size = new System.Drawing.Size(170, 22);
-            this.cboEnterpriseIdType.TabIndex = 142;
-            this.cboEnterpriseIdType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboEnterpriseIdType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourteenthFieldOnEnter);
+            this.cboEthnicity1.Location = new System.Drawing.Point(726, 8);
+            this.cboEthnicity1.Name = "cboEthnicity1";
+            this.cboEthnicity1.Size = new System.Drawing.Size(170, 22);
+            this.cboEthnicity1.TabIndex = 141;
+            this.cboEthnicity1.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cboEthnicity1.DisplayMember = "TenDanToc";
+            this.cboEthnicity1.ValueMember = "MSDanToc";
+            this.cboEthnicity1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifthFieldOnEnter);
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(306, 39);
+            this.label38.Location = new System.Drawing.Point(6, 39);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(116, 16);
-            this.label38.TabIndex = 143;
-            this.label38.Text = "CAP_TAI";
+            this.label38.TabIndex = 142;
+            this.label38.Text = "MSDanToc2";
             // 
-            // txtDecisionIssuer
+            // cboEthnicity2
             // 
-            this.txtDecisionIssuer.Location = new System.Drawing.Point(426, 36);
-            this.txtDecisionIssuer.Name = "txtDecisionIssuer";
-            this.txtDecisionIssuer.Size = new System.Drawing.Size(170, 22);
-            this.txtDecisionIssuer.TabIndex = 144;
-            this.txtDecisionIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwelfthFieldOnEnter);
+            this.cboEthnicity2.Location = new System.Drawing.Point(126, 36);
+            this.cboEthnicity2.Name = "cboEthnicity2";
+            this.cboEthnicity2.Size = new System.Drawing.Size(170, 22);
+            this.cboEthnicity2.TabIndex = 143;
+            this.cboEthnicity2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cboEthnicity2.DisplayMember = "TenDanToc";
+            this.cboEthnicity2.ValueMember = "MSDanToc";
+            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTenthFieldOnEnter);
+            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEleventhFieldOnEnter);
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(606, 39);
+            this.label39.Location = new System.Drawing.Point(306, 39);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(116, 16);
-            this.label39.TabIndex = 145;
-            this.label39.Text = "SO_CMND";
+            this.label39.TabIndex = 144;
+            this.label39.Text = "LoaiGiayTo1";
+            // 
+            // cboEnterpriseIdType
+            // 
+            this.cboEnterpriseIdType.Location = new System.Drawing.Point(426, 36);
+            this.cboEnterpriseIdType.Name = "cboEnterpriseIdType";
+            this.cboEnterpriseIdType.Size = new System.Drawing.Size(170, 22);
+            this.cboEnterpriseIdType.TabIndex = 145;
+            this.cboEnterpriseIdType.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cboEnterpriseIdType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwelfthFieldOnEnter);
+            // 
+            // label40
+            // 
+            this.label40.Location = new System.Drawing.Point(606, 39);
+            this.label40.Name = "label40";
+            this.label40.Size = new System.Drawing.Size(116, 16);
+            this.label40.TabIndex = 146;
+            this.label40.Text = "SO_CMND";
             // 
             // txtDecisionNo
             // 
             this.txtDecisionNo.Location = new System.Drawing.Point(726, 36);
             this.txtDecisionNo.Name = "txtDecisionNo";
             this.txtDecisionNo.Size = new System.Drawing.Size(170, 22);
-            this.txtDecisionNo.TabIndex = 146;
+            this.txtDecisionNo.TabIndex = 147;
             this.txtDecisionNo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDecisionNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirteenthFieldOnEnter);
             // 
-            // label40
+            // label41
             // 
-            this.label40.Location = new System.Drawing.Point(6, 67);
-            this.label40.Name = "label40";
-            this.label40.Size = new System.Drawing.Size(116, 16);
-            this.label40.TabIndex = 147;
-            this.label40.Text = "NGAY_CAP";
+            this.label41.Location = new System.Drawing.Point(6, 67);
+            this.label41.Name = "label41";
+            this.label41.Size = new System.Drawing.Size(116, 16);
+            this.label41.TabIndex = 148;
+            this.label41.Text = "NGAY_CAP";
             // 
             // txtDocumentDate
             // 
             this.txtDocumentDate.Location = new System.Drawing.Point(126, 64);
             this.txtDocumentDate.Name = "txtDocumentDate";
             this.txtDocumentDate.Size = new System.Drawing.Size(170, 22);
-            this.txtDocumentDate.TabIndex = 148;
+            this.txtDocumentDate.TabIndex = 149;
             this.txtDocumentDate.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDocumentDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNinthFieldOnEnter);
+            this.txtDocumentDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourteenthFieldOnEnter);
             // 
-            // chkIsEnterprise2
+            // label42
             // 
-            this.chkIsEnterprise2.Location = new System.Drawing.Point(306, 64);
-            this.chkIsEnterprise2.Name = "chkIsEnterprise2";
-            this.chkIsEnterprise2.Size = new System.Drawing.Size(290, 22);
-            this.chkIsEnterprise2.TabIndex = 149;
-            this.chkIsEnterprise2.Text = "DN";
-            this.chkIsEnterprise2.UseVisualStyleBackColor = true;
-            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndFocusOnEnter);
-            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventeenthFieldOnEnter);
+            this.label42.Location = new System.Drawing.Point(306, 67);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(116, 16);
+            this.label42.TabIndex = 150;
+            this.label42.Text = "CAP_TAI";
             // 
-            // label41
+            // txtDecisionIssuer
             // 
-            this.label41.Location = new System.Drawing.Point(606, 67);
-            this.label41.Name = "label41";
-            this.label41.Size = new System.Drawing.Size(116, 16);
-            this.label41.TabIndex = 150;
-            this.label41.Text = "DienThoai";
+            this.txtDecisionIssuer.Location = new System.Drawing.Point(426, 64);
+            this.txtDecisionIssuer.Name = "txtDecisionIssuer";
+            this.txtDecisionIssuer.Size = new System.Drawing.Size(170, 22);
+            this.txtDecisionIssuer.TabIndex = 151;
+            this.txtDecisionIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndFocusOnEnter);
+            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventeenthFieldOnEnter);
+            // 
+            // label43
+            // 
+            this.label43.Location = new System.Drawing.Point(606, 67);
+            this.label43.Name = "label43";
+            this.label43.Size = new System.Drawing.Size(116, 16);
+            this.label43.TabIndex = 152;
+            this.label43.Text = "DienThoai";
             // 
             // txtCommuneNo
             // 
             this.txtCommuneNo.Location = new System.Drawing.Point(726, 64);
             this.txtCommuneNo.Name = "txtCommuneNo";
             this.txtCommuneNo.Size = new System.Drawing.Size(170, 22);
-            this.txtCommuneNo.TabIndex = 151;
+            this.txtCommuneNo.TabIndex = 153;
             this.txtCommuneNo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtCommuneNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEighteenthFieldOnEnter);
-            // 
-            // label42
-            // 
-            this.label42.Location = new System.Drawing.Point(6, 95);
-            this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(116, 16);
-            this.label42.TabIndex = 152;
-            this.label42.Text = "DIA_CHI";
-            // 
-            // txtAddress2
-            // 
-            this.txtAddress2.Location = new System.Drawing.Point(126, 92);
-            this.txtAddress2.Name = "txtAddress2";
-            this.txtAddress2.Size = new System.Drawing.Size(170, 22);
-            this.txtAddress2.TabIndex = 153;
-            this.txtAddress2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtAddress2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSixteenthFieldOnEnter);
-            // 
-            // label43
-            // 
-            this.label43.Location = new System.Drawing.Point(306, 95);
-            this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(116, 16);
-            this.label43.TabIndex = 154;
-            this.label43.Text = "Dia_danho";
-            // 
-            // txtLocationCode2
-            // 
-            this.txtLocationCode2.Location = new System.Drawing.Point(426, 92);
-            this.txtLocationCode2.Name = "txtLocationCode2";
-            this.txtLocationCode2.Size = new System.Drawing.Size(170, 22);
-            this.txtLocationCode2.TabIndex = 155;
-            this.txtLocationCode2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(606, 95);
+            this.label44.Location = new System.Drawing.Point(6, 95);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(116, 16);
-            this.label44.TabIndex = 156;
-            this.label44.Text = "Dia_danho";
-            // 
-            // cboLocation2
-            // 
-            this.cboLocation2.Location = new System.Drawing.Point(726, 92);
-            this.cboLocation2.Name = "cboLocation2";
-            this.cboLocation2.Size = new System.Drawing.Size(170, 22);
-            this.cboLocation2.TabIndex = 157;
-            this.cboLocation2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboLocation2.DisplayMember = "Ten_DD";
-            this.cboLocation2.ValueMember = "DD_ID";
-            this.cboLocation2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifteenthFieldOnEnter);
-            this.cboLocation2.SelectionChangeCommitted += new System.EventHandler(this.SyncSelectedCode);
-            // 
-            // label45
-            // 
-            this.label45.Location = new System.Drawing.Point(6, 123);
-            this.label45.Name = "label45";
-            this.label45.Size = new System.Drawing.Size(116, 16);
-            this.label45.TabIndex = 158;
-            this.label45.Text = "SoNha";
-            // 
-            // txtHouseNumber22
-            // 
-            this.txtHouseNumber22.Location = new System.Drawing.Point(126, 120);
-            this.txtHouseNumber22.Name = "txtHouseNumber22";
-            this.txtHouseNumber22.Size = new System.Drawing.Size(170, 22);
-            this.txtHouseNumber22.TabIndex = 159;
-            this.txtHouseNumber22.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label46
-            // 
-            this.label46.Location = new System.Drawing.Point(306, 123);
-            this.label46.Name = "label46";
-            this.label46.Size = new System.Drawing.Size(116, 16);
-            this.label46.TabIndex = 160;
-            this.label46.Text = "MA_DTSD";
+            this.label44.TabIndex = 154;
+            this.label44.Text = "MA_DTSD";
             // 
             // txtLandUseCode2
             // 
-            this.txtLandUseCode2.Location = new System.Drawing.Point(426, 120);
+            this.txtLandUseCode2.Location = new System.Drawing.Point(126, 92);
             this.txtLandUseCode2.Name = "txtLandUseCode2";
             this.txtLandUseCode2.Size = new System.Drawing.Size(170, 22);
-            this.txtLandUseCode2.TabIndex = 161;
+            this.txtLandUseCode2.TabIndex = 155;
             this.txtLandUseCode2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label47
+            // label45
             // 
-            this.label47.Location = new System.Drawing.Point(606, 123);
-            this.label47.Name = "label47";
-            this.label47.Size = new System.Drawing.Size(116, 16);
-            this.label47.TabIndex = 162;
-            this.label47.Text = "MA_DTSD";
+            this.label45.Location = new System.Drawing.Point(306, 95);
+            this.label45.Name = "label45";
+            this.label45.Size = new System.Drawing.Size(116, 16);
+            this.label45.TabIndex = 156;
+            this.label45.Text = "MA_DTSD";
             // 
             // cboLandUseType2
             // 
-            this.cboLandUseType2.Location = new System.Drawing.Point(726, 120);
+            this.cboLandUseType2.Location = new System.Drawing.Point(426, 92);
             this.cboLandUseType2.Name = "cboLandUseType2";
             this.cboLandUseType2.Size = new System.Drawing.Size(170, 22);
-            this.cboLandUseType2.TabIndex = 163;
+            this.cboLandUseType2.TabIndex = 157;
             this.cboLandUseType2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLandUseType2.DisplayMember = "TEN_DTSD";
             this.cboLandUseType2.ValueMember = "Ma_DTSD";
-            this.cboLandUseType2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifthFieldOnEnter);
+            this.cboLandUseType2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSixteenthFieldOnEnter);
             this.cboLandUseType2.SelectionChangeCommitted += new System.EventHandler(this.SetProvinceText);
+            // 
+            // label46
+            // 
+            this.label46.Location = new System.Drawing.Point(606, 95);
+            this.label46.Name = "label46";
+            this.label46.Size = new System.Drawing.Size(116, 16);
+            this.label46.TabIndex = 158;
+            this.label46.Text = "Dia_danho";
+            // 
+            // txtLocationCode2
+            // 
+            this.txtLocationCode2.Location = new System.Drawing.Point(726, 92);
+            this.txtLocationCode2.Name = "txtLocationCode2";
+            this.txtLocationCode2.Size = new System.Drawing.Size(170, 22);
+            this.txtLocationCode2.TabIndex = 159;
+            this.txtLocationCode2.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label47
+            // 
+            this.label47.Location = new System.Drawing.Point(6, 123);
+            this.label47.Name = "label47";
+            this.label47.Size = new System.Drawing.Size(116, 16);
+            this.label47.TabIndex = 160;
+            this.label47.Text = "Dia_danho";
+            // 
+            // cboLocation2
+            // 
+            this.cboLocation2.Location = new System.Drawing.Point(126, 120);
+            this.cboLocation2.Name = "cboLocation2";
+            this.cboLocation2.Size = new System.Drawing.Size(170, 22);
+            this.cboLocation2.TabIndex = 161;
+            this.cboLocation2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cboLocation2.DisplayMember = "Ten_DD";
+            this.cboLocation2.ValueMember = "DD_ID";
+            this.cboLocation2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEighteenthFieldOnEnter);
+            this.cboLocation2.SelectionChangeCommitted += new System.EventHandler(this.SyncSelectedCode);
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(6, 151);
+            this.label48.Location = new System.Drawing.Point(306, 123);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(116, 16);
-            this.label48.TabIndex = 164;
-            this.label48.Text = "MSDanToc2";
+            this.label48.TabIndex = 162;
+            this.label48.Text = "DIA_CHI";
             // 
-            // cboEthnicity2
+            // txtAddress2
             // 
-            this.cboEthnicity2.Location = new System.Drawing.Point(126, 148);
-            this.cboEthnicity2.Name = "cboEthnicity2";
-            this.cboEthnicity2.Size = new System.Drawing.Size(170, 22);
-            this.cboEthnicity2.TabIndex = 165;
-            this.cboEthnicity2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboEthnicity2.DisplayMember = "TenDanToc";
-            this.cboEthnicity2.ValueMember = "MSDanToc";
-            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToRemarks);
+            this.txtAddress2.Location = new System.Drawing.Point(426, 120);
+            this.txtAddress2.Name = "txtAddress2";
+            this.txtAddress2.Size = new System.Drawing.Size(170, 22);
+            this.txtAddress2.TabIndex = 163;
+            this.txtAddress2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtAddress2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNinthFieldOnEnter);
+            // 
+            // chkIsEnterprise2
+            // 
+            this.chkIsEnterprise2.Location = new System.Drawing.Point(606, 120);
+            this.chkIsEnterprise2.Name = "chkIsEnterprise2";
+            this.chkIsEnterprise2.Size = new System.Drawing.Size(290, 22);
+            this.chkIsEnterprise2.TabIndex = 164;
+            this.chkIsEnterprise2.Text = "DN";
+            this.chkIsEnterprise2.UseVisualStyleBackColor = true;
+            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifteenthFieldOnEnter);
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(306, 151);
+            this.label49.Location = new System.Drawing.Point(6, 151);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(116, 16);
-            this.label49.TabIndex = 166;
-            this.label49.Text = "MSDanToc1";
+            this.label49.TabIndex = 165;
+            this.label49.Text = "SoNha";
             // 
-            // cboEthnicity1
+            // txtHouseNumber22
             // 
-            this.cboEthnicity1.Location = new System.Drawing.Point(426, 148);
-            this.cboEthnicity1.Name = "cboEthnicity1";
-            this.cboEthnicity1.Size = new System.Drawing.Size(170, 22);
-            this.cboEthnicity1.TabIndex = 167;
-            this.cboEthnicity1.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboEthnicity1.DisplayMember = "TenDanToc";
-            this.cboEthnicity1.ValueMember = "MSDanToc";
-            this.cboEthnicity1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlotFieldOnReturn);
+            this.txtHouseNumber22.Location = new System.Drawing.Point(126, 148);
+            this.txtHouseNumber22.Name = "txtHouseNumber22";
+            this.txtHouseNumber22.Size = new System.Drawing.Size(170, 22);
+            this.txtHouseNumber22.TabIndex = 166;
+            this.txtHouseNumber22.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtHouseNumber22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlotFieldOnReturn);
+            // 
+            // lblOwnerName
+            // 
+            this.lblOwnerName.Location = new System.Drawing.Point(306, 151);
+            this.lblOwnerName.Name = "lblOwnerName";
+            this.lblOwnerName.Size = new System.Drawing.Size(290, 16);
+            this.lblOwnerName.TabIndex = 167;
+            this.lblOwnerName.Text = "Owner Name";
             // 
             // toolbarPanel
             // 
@@ -4079,15 +3906,16 @@ namespace LIS
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(116, 16);
             this.label50.TabIndex = 177;
-            this.label50.Text = "Owner Code";
+            this.label50.Text = "doc Number Box";
             // 
-            // txtOwnerCode
+            // docNumberBox
             // 
-            this.txtOwnerCode.Location = new System.Drawing.Point(126, 40);
-            this.txtOwnerCode.Name = "txtOwnerCode";
-            this.txtOwnerCode.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerCode.TabIndex = 178;
-            this.txtOwnerCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.docNumberBox.Location = new System.Drawing.Point(126, 40);
+            this.docNumberBox.Name = "docNumberBox";
+            this.docNumberBox.Size = new System.Drawing.Size(170, 22);
+            this.docNumberBox.TabIndex = 178;
+            this.docNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.docNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySeventhFieldOnEnter);
             // 
             // label51
             // 
@@ -4095,94 +3923,92 @@ namespace LIS
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(116, 16);
             this.label51.TabIndex = 179;
-            this.label51.Text = "Dia_Danh";
-            // 
-            // districtCombo
-            // 
-            this.districtCombo.Location = new System.Drawing.Point(426, 40);
-            this.districtCombo.Name = "districtCombo";
-            this.districtCombo.Size = new System.Drawing.Size(170, 22);
-            this.districtCombo.TabIndex = 180;
-            this.districtCombo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.districtCombo.DisplayMember = "Ten_DD";
-            this.districtCombo.ValueMember = "DD_ID";
-            this.districtCombo.SelectionChangeCommitted += new System.EventHandler(this.OnLandTypeSelectionChanged);
-            // 
-            // label52
-            // 
-            this.label52.Location = new System.Drawing.Point(606, 43);
-            this.label52.Name = "label52";
-            this.label52.Size = new System.Drawing.Size(116, 16);
-            this.label52.TabIndex = 181;
-            this.label52.Text = "doc Number Box";
-            // 
-            // docNumberBox
-            // 
-            this.docNumberBox.Location = new System.Drawing.Point(726, 40);
-            this.docNumberBox.Name = "docNumberBox";
-            this.docNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.docNumberBox.TabIndex = 182;
-            this.docNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label53
-            // 
-            this.label53.Location = new System.Drawing.Point(6, 71);
-            this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(116, 16);
-            this.label53.TabIndex = 183;
-            this.label53.Text = "Dien_Tich";
-            // 
-            // areaBox
-            // 
-            this.areaBox.Location = new System.Drawing.Point(126, 68);
-            this.areaBox.Name = "areaBox";
-            this.areaBox.Size = new System.Drawing.Size(170, 22);
-            this.areaBox.TabIndex = 184;
-            this.areaBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPress);
-            this.areaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySeventhFieldOnEnter);
-            // 
-            // label54
-            // 
-            this.label54.Location = new System.Drawing.Point(306, 71);
-            this.label54.Name = "label54";
-            this.label54.Size = new System.Drawing.Size(116, 16);
-            this.label54.TabIndex = 185;
-            this.label54.Text = "parcel Number Box";
+            this.label51.Text = "parcel Number Box";
             // 
             // parcelNumberBox
             // 
-            this.parcelNumberBox.Location = new System.Drawing.Point(426, 68);
+            this.parcelNumberBox.Location = new System.Drawing.Point(426, 40);
             this.parcelNumberBox.Name = "parcelNumberBox";
             this.parcelNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.parcelNumberBox.TabIndex = 186;
+            this.parcelNumberBox.TabIndex = 180;
             this.parcelNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.parcelNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
+            // 
+            // lblRecordTitle
+            // 
+            this.lblRecordTitle.Location = new System.Drawing.Point(606, 43);
+            this.lblRecordTitle.Name = "lblRecordTitle";
+            this.lblRecordTitle.Size = new System.Drawing.Size(290, 16);
+            this.lblRecordTitle.TabIndex = 181;
+            this.lblRecordTitle.Text = "Record Title";
+            // 
+            // label52
+            // 
+            this.label52.Location = new System.Drawing.Point(6, 71);
+            this.label52.Name = "label52";
+            this.label52.Size = new System.Drawing.Size(116, 16);
+            this.label52.TabIndex = 182;
+            this.label52.Text = "To Ban Do";
+            // 
+            // tbToBanDo
+            // 
+            this.tbToBanDo.Location = new System.Drawing.Point(126, 68);
+            this.tbToBanDo.Name = "tbToBanDo";
+            this.tbToBanDo.Size = new System.Drawing.Size(170, 22);
+            this.tbToBanDo.TabIndex = 183;
+            this.tbToBanDo.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label53
+            // 
+            this.label53.Location = new System.Drawing.Point(306, 71);
+            this.label53.Name = "label53";
+            this.label53.Size = new System.Drawing.Size(116, 16);
+            this.label53.TabIndex = 184;
+            this.label53.Text = "So Phat Hanh GCN1";
+            // 
+            // tbSoPhatHanhGCN1
+            // 
+            this.tbSoPhatHanhGCN1.Location = new System.Drawing.Point(426, 68);
+            this.tbSoPhatHanhGCN1.Name = "tbSoPhatHanhGCN1";
+            this.tbSoPhatHanhGCN1.Size = new System.Drawing.Size(170, 22);
+            this.tbSoPhatHanhGCN1.TabIndex = 185;
+            this.tbSoPhatHanhGCN1.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.tbSoPhatHanhGCN1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
+            // 
+            // label54
+            // 
+            this.label54.Location = new System.Drawing.Point(606, 71);
+            this.label54.Name = "label54";
+            this.label54.Size = new System.Drawing.Size(116, 16);
+            this.label54.TabIndex = 186;
+            this.label54.Text = "LoaiDon";
+            // 
+            // cmbRegistrationType
+            // 
+            this.cmbRegistrationType.Location = new System.Drawing.Point(726, 68);
+            this.cmbRegistrationType.Name = "cmbRegistrationType";
+            this.cmbRegistrationType.Size = new System.Drawing.Size(170, 22);
+            this.cmbRegistrationType.TabIndex = 187;
+            this.cmbRegistrationType.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cmbRegistrationType.DisplayMember = "TenLoaiDon";
+            this.cmbRegistrationType.ValueMember = "LoaiDon";
+            this.cmbRegistrationType.SelectionChangeCommitted += new System.EventHandler(this.ApplyRegistrationType);
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(606, 71);
+            this.label55.Location = new System.Drawing.Point(6, 99);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(116, 16);
-            this.label55.TabIndex = 187;
-            this.label55.Text = "SoPhatHanhGCN";
+            this.label55.TabIndex = 188;
+            this.label55.Text = "Dien_Tich";
             // 
-            // txtNote
+            // areaBox
             // 
-            this.txtNote.Location = new System.Drawing.Point(726, 68);
-            this.txtNote.Name = "txtNote";
-            this.txtNote.Size = new System.Drawing.Size(170, 22);
-            this.txtNote.TabIndex = 188;
-            this.txtNote.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // textBox15
-            // 
-            this.textBox15.Location = new System.Drawing.Point(126, 96);
-            this.textBox15.Name = "textBox15";
-            this.textBox15.Size = new System.Drawing.Size(170, 22);
-            this.textBox15.TabIndex = 189;
-            this.textBox15.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.textBox15.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatusNote);
+            this.areaBox.Location = new System.Drawing.Point(126, 96);
+            this.areaBox.Name = "areaBox";
+            this.areaBox.Size = new System.Drawing.Size(170, 22);
+            this.areaBox.TabIndex = 189;
+            this.areaBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPress);
             // 
             // label56
             // 
@@ -4190,16 +4016,16 @@ namespace LIS
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(116, 16);
             this.label56.TabIndex = 190;
-            this.label56.Text = "ThongTinRungCoThayDoi";
+            this.label56.Text = "DienTichPhapLy";
             // 
-            // forestChangeInfo
+            // txtDienTichPhapLy
             // 
-            this.forestChangeInfo.Location = new System.Drawing.Point(426, 96);
-            this.forestChangeInfo.Name = "forestChangeInfo";
-            this.forestChangeInfo.Size = new System.Drawing.Size(170, 22);
-            this.forestChangeInfo.TabIndex = 191;
-            this.forestChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestChangeInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestNote);
+            this.txtDienTichPhapLy.Location = new System.Drawing.Point(426, 96);
+            this.txtDienTichPhapLy.Name = "txtDienTichPhapLy";
+            this.txtDienTichPhapLy.Size = new System.Drawing.Size(170, 22);
+            this.txtDienTichPhapLy.TabIndex = 191;
+            this.txtDienTichPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDienTichPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter1);
             // 
             // label57
             // 
@@ -4207,15 +4033,15 @@ namespace LIS
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(116, 16);
             this.label57.TabIndex = 192;
-            this.label57.Text = "ThongTinRungTrenGCNCu";
+            this.label57.Text = "NguonGoc";
             // 
-            // forestNoteTextBox
+            // txtNguonGoc
             // 
-            this.forestNoteTextBox.Location = new System.Drawing.Point(726, 96);
-            this.forestNoteTextBox.Name = "forestNoteTextBox";
-            this.forestNoteTextBox.Size = new System.Drawing.Size(170, 22);
-            this.forestNoteTextBox.TabIndex = 193;
-            this.forestNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNguonGoc.Location = new System.Drawing.Point(726, 96);
+            this.txtNguonGoc.Name = "txtNguonGoc";
+            this.txtNguonGoc.Size = new System.Drawing.Size(170, 22);
+            this.txtNguonGoc.TabIndex = 193;
+            this.txtNguonGoc.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label58
             // 
@@ -4223,16 +4049,15 @@ namespace LIS
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(116, 16);
             this.label58.TabIndex = 194;
-            this.label58.Text = "NguonVonTrongRung";
+            this.label58.Text = "MDSDCu";
             // 
-            // forestCapitalSource
+            // txtMDSDCu
             // 
-            this.forestCapitalSource.Location = new System.Drawing.Point(126, 124);
-            this.forestCapitalSource.Name = "forestCapitalSource";
-            this.forestCapitalSource.Size = new System.Drawing.Size(170, 22);
-            this.forestCapitalSource.TabIndex = 195;
-            this.forestCapitalSource.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestCapitalSource.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestRemark);
+            this.txtMDSDCu.Location = new System.Drawing.Point(126, 124);
+            this.txtMDSDCu.Name = "txtMDSDCu";
+            this.txtMDSDCu.Size = new System.Drawing.Size(170, 22);
+            this.txtMDSDCu.TabIndex = 195;
+            this.txtMDSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label59
             // 
@@ -4240,16 +4065,15 @@ namespace LIS
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(116, 16);
             this.label59.TabIndex = 196;
-            this.label59.Text = "HoSoGiaoRung";
+            this.label59.Text = "ThuaSo";
             // 
-            // forestAssignmentFile
+            // txtIDUseBB
             // 
-            this.forestAssignmentFile.Location = new System.Drawing.Point(426, 124);
-            this.forestAssignmentFile.Name = "forestAssignmentFile";
-            this.forestAssignmentFile.Size = new System.Drawing.Size(170, 22);
-            this.forestAssignmentFile.TabIndex = 197;
-            this.forestAssignmentFile.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestAssignmentFile.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatus);
+            this.txtIDUseBB.Location = new System.Drawing.Point(426, 124);
+            this.txtIDUseBB.Name = "txtIDUseBB";
+            this.txtIDUseBB.Size = new System.Drawing.Size(170, 22);
+            this.txtIDUseBB.TabIndex = 197;
+            this.txtIDUseBB.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label60
             // 
@@ -4257,16 +4081,16 @@ namespace LIS
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(116, 16);
             this.label60.TabIndex = 198;
-            this.label60.Text = "forest Status Code";
+            this.label60.Text = "DienTichCu";
             // 
-            // forestStatusCode
+            // txtDienTichCu
             // 
-            this.forestStatusCode.Location = new System.Drawing.Point(726, 124);
-            this.forestStatusCode.Name = "forestStatusCode";
-            this.forestStatusCode.Size = new System.Drawing.Size(170, 22);
-            this.forestStatusCode.TabIndex = 199;
-            this.forestStatusCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestStatusCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateForestStatus);
+            this.txtDienTichCu.Location = new System.Drawing.Point(726, 124);
+            this.txtDienTichCu.Name = "txtDienTichCu";
+            this.txtDienTichCu.Size = new System.Drawing.Size(170, 22);
+            this.txtDienTichCu.TabIndex = 199;
+            this.txtDienTichCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDienTichCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter2);
             // 
             // label61
             // 
@@ -4274,637 +4098,585 @@ namespace LIS
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(116, 16);
             this.label61.TabIndex = 200;
-            this.label61.Text = "MSTrangThaiRung";
+            this.label61.Text = "HanCheQSDD";
             // 
-            // forestStatusComboBox
+            // txtHanCheQSD
             // 
-            this.forestStatusComboBox.Location = new System.Drawing.Point(126, 152);
-            this.forestStatusComboBox.Name = "forestStatusComboBox";
-            this.forestStatusComboBox.Size = new System.Drawing.Size(170, 22);
-            this.forestStatusComboBox.TabIndex = 201;
-            this.forestStatusComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestStatusComboBox.DisplayMember = "TenTrangThaiRung";
-            this.forestStatusComboBox.ValueMember = "MSTrangThaiRung";
-            this.forestStatusComboBox.SelectedIndexChanged += new System.EventHandler(this.OnForestStatusSelectedIndexChanged);
-            // 
-            // receivesTransfer
-            // 
-            this.receivesTransfer.Location = new System.Drawing.Point(306, 152);
-            this.receivesTransfer.Name = "receivesTransfer";
-            this.receivesTransfer.Size = new System.Drawing.Size(290, 22);
-            this.receivesTransfer.TabIndex = 202;
-            this.receivesTransfer.Text = "NhanChuyenQuyen";
-            this.receivesTransfer.UseVisualStyleBackColor = true;
-            // 
-            // stateAssignedKtt
-            // 
-            this.stateAssignedKtt.Location = new System.Drawing.Point(606, 152);
-            this.stateAssignedKtt.Name = "stateAssignedKtt";
-            this.stateAssignedKtt.Size = new System.Drawing.Size(290, 22);
-            this.stateAssignedKtt.TabIndex = 203;
-            this.stateAssignedKtt.Text = "NhaNuocGiaoKTT";
-            this.stateAssignedKtt.UseVisualStyleBackColor = true;
-            this.stateAssignedKtt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusRemark);
-            // 
-            // remarkCheckBox
-            // 
-            this.remarkCheckBox.Location = new System.Drawing.Point(6, 180);
-            this.remarkCheckBox.Name = "remarkCheckBox";
-            this.remarkCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.remarkCheckBox.TabIndex = 204;
-            this.remarkCheckBox.Text = "TuTrongRung";
-            this.remarkCheckBox.UseVisualStyleBackColor = true;
+            this.txtHanCheQSD.Location = new System.Drawing.Point(126, 152);
+            this.txtHanCheQSD.Name = "txtHanCheQSD";
+            this.txtHanCheQSD.Size = new System.Drawing.Size(170, 22);
+            this.txtHanCheQSD.TabIndex = 201;
+            this.txtHanCheQSD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(306, 183);
+            this.label62.Location = new System.Drawing.Point(306, 155);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(116, 16);
-            this.label62.TabIndex = 205;
-            this.label62.Text = "DienTichCoRung";
+            this.label62.TabIndex = 202;
+            this.label62.Text = "HanCheQSDThuaLienKe";
             // 
-            // forestArea
+            // txtHCQSDTL
             // 
-            this.forestArea.Location = new System.Drawing.Point(426, 180);
-            this.forestArea.Name = "forestArea";
-            this.forestArea.Size = new System.Drawing.Size(170, 22);
-            this.forestArea.TabIndex = 206;
-            this.forestArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter1);
-            this.forestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
+            this.txtHCQSDTL.Location = new System.Drawing.Point(426, 152);
+            this.txtHCQSDTL.Name = "txtHCQSDTL";
+            this.txtHCQSDTL.Size = new System.Drawing.Size(170, 22);
+            this.txtHCQSDTL.TabIndex = 203;
+            this.txtHCQSDTL.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(606, 183);
+            this.label63.Location = new System.Drawing.Point(606, 155);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(116, 16);
-            this.label63.TabIndex = 207;
-            this.label63.Text = "LoaiDon";
+            this.label63.TabIndex = 204;
+            this.label63.Text = "SoPhatHanhCu";
             // 
-            // cmbRegistrationType
+            // txtSoPhatHanhCu
             // 
-            this.cmbRegistrationType.Location = new System.Drawing.Point(726, 180);
-            this.cmbRegistrationType.Name = "cmbRegistrationType";
-            this.cmbRegistrationType.Size = new System.Drawing.Size(170, 22);
-            this.cmbRegistrationType.TabIndex = 208;
-            this.cmbRegistrationType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cmbRegistrationType.DisplayMember = "TenLoaiDon";
-            this.cmbRegistrationType.ValueMember = "LoaiDon";
-            this.cmbRegistrationType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAreaFieldOnReturn);
-            this.cmbRegistrationType.SelectionChangeCommitted += new System.EventHandler(this.ApplyRegistrationType);
+            this.txtSoPhatHanhCu.Location = new System.Drawing.Point(726, 152);
+            this.txtSoPhatHanhCu.Name = "txtSoPhatHanhCu";
+            this.txtSoPhatHanhCu.Size = new System.Drawing.Size(170, 22);
+            this.txtSoPhatHanhCu.TabIndex = 205;
+            this.txtSoPhatHanhCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label64
             // 
-            this.label64.Location = new System.Drawing.Point(6, 211);
+            this.label64.Location = new System.Drawing.Point(6, 183);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(116, 16);
-            this.label64.TabIndex = 209;
-            this.label64.Text = "CapHang";
+            this.label64.TabIndex = 206;
+            this.label64.Text = "SoVaoSoGCNCu";
             // 
-            // houseGrade
+            // txtSoVaoSoGCNCu
             // 
-            this.houseGrade.Location = new System.Drawing.Point(126, 208);
-            this.houseGrade.Name = "houseGrade";
-            this.houseGrade.Size = new System.Drawing.Size(170, 22);
-            this.houseGrade.TabIndex = 210;
-            this.houseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.houseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondaryFieldOnReturn);
+            this.txtSoVaoSoGCNCu.Location = new System.Drawing.Point(126, 180);
+            this.txtSoVaoSoGCNCu.Name = "txtSoVaoSoGCNCu";
+            this.txtSoVaoSoGCNCu.Size = new System.Drawing.Size(170, 22);
+            this.txtSoVaoSoGCNCu.TabIndex = 207;
+            this.txtSoVaoSoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(306, 211);
+            this.label65.Location = new System.Drawing.Point(306, 183);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(116, 16);
-            this.label65.TabIndex = 211;
-            this.label65.Text = "ThoiHanSoHuu";
+            this.label65.TabIndex = 208;
+            this.label65.Text = "NgayCapCu";
             // 
-            // ownershipTerm
+            // txtNgayCapCu
             // 
-            this.ownershipTerm.Location = new System.Drawing.Point(426, 208);
-            this.ownershipTerm.Name = "ownershipTerm";
-            this.ownershipTerm.Size = new System.Drawing.Size(170, 22);
-            this.ownershipTerm.TabIndex = 212;
-            this.ownershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerFieldOnReturn);
+            this.txtNgayCapCu.Location = new System.Drawing.Point(426, 180);
+            this.txtNgayCapCu.Name = "txtNgayCapCu";
+            this.txtNgayCapCu.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayCapCu.TabIndex = 209;
+            this.txtNgayCapCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(606, 211);
+            this.label66.Location = new System.Drawing.Point(606, 183);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(116, 16);
-            this.label66.TabIndex = 213;
-            this.label66.Text = "NamHoanThanhXayDung";
+            this.label66.TabIndex = 210;
+            this.label66.Text = "CoQuanCapCu";
             // 
-            // completionYear
+            // txtCoQuanCapCu
             // 
-            this.completionYear.Location = new System.Drawing.Point(726, 208);
-            this.completionYear.Name = "completionYear";
-            this.completionYear.Size = new System.Drawing.Size(170, 22);
-            this.completionYear.TabIndex = 214;
-            this.completionYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter39);
+            this.txtCoQuanCapCu.Location = new System.Drawing.Point(726, 180);
+            this.txtCoQuanCapCu.Name = "txtCoQuanCapCu";
+            this.txtCoQuanCapCu.Size = new System.Drawing.Size(170, 22);
+            this.txtCoQuanCapCu.TabIndex = 211;
+            this.txtCoQuanCapCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label67
             // 
-            this.label67.Location = new System.Drawing.Point(6, 239);
+            this.label67.Location = new System.Drawing.Point(6, 211);
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(116, 16);
-            this.label67.TabIndex = 215;
-            this.label67.Text = "DienTichSan";
+            this.label67.TabIndex = 212;
+            this.label67.Text = "NamThanhLapBDCu";
             // 
-            // floorArea
+            // txtSoCapNoLA
             // 
-            this.floorArea.Location = new System.Drawing.Point(126, 236);
-            this.floorArea.Name = "floorArea";
-            this.floorArea.Size = new System.Drawing.Size(170, 22);
-            this.floorArea.TabIndex = 216;
-            this.floorArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter2);
-            this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
+            this.txtSoCapNoLA.Location = new System.Drawing.Point(126, 208);
+            this.txtSoCapNoLA.Name = "txtSoCapNoLA";
+            this.txtSoCapNoLA.Size = new System.Drawing.Size(170, 22);
+            this.txtSoCapNoLA.TabIndex = 213;
+            this.txtSoCapNoLA.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label68
             // 
-            this.label68.Location = new System.Drawing.Point(306, 239);
+            this.label68.Location = new System.Drawing.Point(306, 211);
             this.label68.Name = "label68";
             this.label68.Size = new System.Drawing.Size(116, 16);
-            this.label68.TabIndex = 217;
-            this.label68.Text = "HinhThucSoHuuRieng";
+            this.label68.TabIndex = 214;
+            this.label68.Text = "LyDo";
             // 
-            // privateOwnershipForm
+            // txtLyDo
             // 
-            this.privateOwnershipForm.Location = new System.Drawing.Point(426, 236);
-            this.privateOwnershipForm.Name = "privateOwnershipForm";
-            this.privateOwnershipForm.Size = new System.Drawing.Size(170, 22);
-            this.privateOwnershipForm.TabIndex = 218;
-            this.privateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyValueOnEnter);
+            this.txtLyDo.Location = new System.Drawing.Point(426, 208);
+            this.txtLyDo.Name = "txtLyDo";
+            this.txtLyDo.Size = new System.Drawing.Size(170, 22);
+            this.txtLyDo.TabIndex = 215;
+            this.txtLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(606, 239);
+            this.label69.Location = new System.Drawing.Point(606, 211);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(116, 16);
-            this.label69.TabIndex = 219;
-            this.label69.Text = "HinhThucSoHuuChung";
+            this.label69.TabIndex = 216;
+            this.label69.Text = "GiayToKemTheo";
             // 
-            // sharedOwnershipForm
+            // txtGiayToKemTheo
             // 
-            this.sharedOwnershipForm.Location = new System.Drawing.Point(726, 236);
-            this.sharedOwnershipForm.Name = "sharedOwnershipForm";
-            this.sharedOwnershipForm.Size = new System.Drawing.Size(170, 22);
-            this.sharedOwnershipForm.TabIndex = 220;
-            this.sharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtGiayToKemTheo.Location = new System.Drawing.Point(726, 208);
+            this.txtGiayToKemTheo.Name = "txtGiayToKemTheo";
+            this.txtGiayToKemTheo.Size = new System.Drawing.Size(170, 22);
+            this.txtGiayToKemTheo.TabIndex = 217;
+            this.txtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(6, 267);
+            this.label70.Location = new System.Drawing.Point(6, 239);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(116, 16);
-            this.label70.TabIndex = 221;
-            this.label70.Text = "structure";
+            this.label70.TabIndex = 218;
+            this.label70.Text = "QuaTrinhThayDoi";
             // 
-            // structure
+            // txtQuaTrinhDT
             // 
-            this.structure.Location = new System.Drawing.Point(126, 264);
-            this.structure.Name = "structure";
-            this.structure.Size = new System.Drawing.Size(170, 22);
-            this.structure.TabIndex = 222;
-            this.structure.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.structure.DisplayMember = "LoaiKetCau";
-            this.structure.ValueMember = "MSLoaiKetCau";
-            this.structure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedStructureType);
+            this.txtQuaTrinhDT.Location = new System.Drawing.Point(126, 236);
+            this.txtQuaTrinhDT.Name = "txtQuaTrinhDT";
+            this.txtQuaTrinhDT.Size = new System.Drawing.Size(170, 22);
+            this.txtQuaTrinhDT.TabIndex = 219;
+            this.txtQuaTrinhDT.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(306, 267);
+            this.label71.Location = new System.Drawing.Point(306, 239);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(116, 16);
-            this.label71.TabIndex = 223;
-            this.label71.Text = "house Type";
+            this.label71.TabIndex = 220;
+            this.label71.Text = "NgayDangKyLanDau";
             // 
-            // houseType
+            // txtNgayDKLanDau
             // 
-            this.houseType.Location = new System.Drawing.Point(426, 264);
-            this.houseType.Name = "houseType";
-            this.houseType.Size = new System.Drawing.Size(170, 22);
-            this.houseType.TabIndex = 224;
-            this.houseType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.houseType.DisplayMember = "LoaiNha";
-            this.houseType.ValueMember = "MSLoaiNha";
-            this.houseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
-            this.houseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseType);
+            this.txtNgayDKLanDau.Location = new System.Drawing.Point(426, 236);
+            this.txtNgayDKLanDau.Name = "txtNgayDKLanDau";
+            this.txtNgayDKLanDau.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayDKLanDau.TabIndex = 221;
+            this.txtNgayDKLanDau.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(606, 267);
+            this.label72.Location = new System.Drawing.Point(606, 239);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(116, 16);
-            this.label72.TabIndex = 225;
-            this.label72.Text = "DienTichXayDung";
+            this.label72.TabIndex = 222;
+            this.label72.Text = "NgayCapGCN";
             // 
-            // buildingArea
+            // txtNgayCapGCN
             // 
-            this.buildingArea.Location = new System.Drawing.Point(726, 264);
-            this.buildingArea.Name = "buildingArea";
-            this.buildingArea.Size = new System.Drawing.Size(170, 22);
-            this.buildingArea.TabIndex = 226;
-            this.buildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter3);
-            this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
+            this.txtNgayCapGCN.Location = new System.Drawing.Point(726, 236);
+            this.txtNgayCapGCN.Name = "txtNgayCapGCN";
+            this.txtNgayCapGCN.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayCapGCN.TabIndex = 223;
+            this.txtNgayCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(6, 295);
+            this.label73.Location = new System.Drawing.Point(6, 267);
             this.label73.Name = "label73";
             this.label73.Size = new System.Drawing.Size(116, 16);
-            this.label73.TabIndex = 227;
-            this.label73.Text = "SoTang";
+            this.label73.TabIndex = 224;
+            this.label73.Text = "NgayVaoSoDiaChinh";
             // 
-            // floorCount
+            // txtNgayVaoSo
             // 
-            this.floorCount.Location = new System.Drawing.Point(126, 292);
-            this.floorCount.Name = "floorCount";
-            this.floorCount.Size = new System.Drawing.Size(170, 22);
-            this.floorCount.TabIndex = 228;
-            this.floorCount.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusProvinceFieldOnReturn);
+            this.txtNgayVaoSo.Location = new System.Drawing.Point(126, 264);
+            this.txtNgayVaoSo.Name = "txtNgayVaoSo";
+            this.txtNgayVaoSo.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayVaoSo.TabIndex = 225;
+            this.txtNgayVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNgayVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
             // 
             // label74
             // 
-            this.label74.Location = new System.Drawing.Point(306, 295);
+            this.label74.Location = new System.Drawing.Point(306, 267);
             this.label74.Name = "label74";
             this.label74.Size = new System.Drawing.Size(116, 16);
-            this.label74.TabIndex = 229;
-            this.label74.Text = "DiaChiNha";
+            this.label74.TabIndex = 226;
+            this.label74.Text = "SoPhatHanhGCN";
             // 
-            // houseAddress
+            // txtNote
             // 
-            this.houseAddress.Location = new System.Drawing.Point(426, 292);
-            this.houseAddress.Name = "houseAddress";
-            this.houseAddress.Size = new System.Drawing.Size(170, 22);
-            this.houseAddress.TabIndex = 230;
-            this.houseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseAreaFieldOnReturn);
+            this.txtNote.Location = new System.Drawing.Point(426, 264);
+            this.txtNote.Name = "txtNote";
+            this.txtNote.Size = new System.Drawing.Size(170, 22);
+            this.txtNote.TabIndex = 227;
+            this.txtNote.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label75
             // 
-            this.label75.Location = new System.Drawing.Point(606, 295);
+            this.label75.Location = new System.Drawing.Point(606, 267);
             this.label75.Name = "label75";
             this.label75.Size = new System.Drawing.Size(116, 16);
-            this.label75.TabIndex = 231;
-            this.label75.Text = "CapHangCu";
+            this.label75.TabIndex = 228;
+            this.label75.Text = "SoGCN";
             // 
-            // oldHouseGrade
+            // txtSoGCN
             // 
-            this.oldHouseGrade.Location = new System.Drawing.Point(726, 292);
-            this.oldHouseGrade.Name = "oldHouseGrade";
-            this.oldHouseGrade.Size = new System.Drawing.Size(170, 22);
-            this.oldHouseGrade.TabIndex = 232;
-            this.oldHouseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldHouseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRoofFieldOnReturn);
+            this.txtSoGCN.Location = new System.Drawing.Point(726, 264);
+            this.txtSoGCN.Name = "txtSoGCN";
+            this.txtSoGCN.Size = new System.Drawing.Size(170, 22);
+            this.txtSoGCN.TabIndex = 229;
+            this.txtSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
             // 
             // label76
             // 
-            this.label76.Location = new System.Drawing.Point(6, 323);
+            this.label76.Location = new System.Drawing.Point(6, 295);
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(116, 16);
-            this.label76.TabIndex = 233;
-            this.label76.Text = "ThoiHanSoHuuCu";
+            this.label76.TabIndex = 230;
+            this.label76.Text = "NoiCapGCN";
             // 
-            // oldOwnershipTerm
+            // cmbSubjectCode
             // 
-            this.oldOwnershipTerm.Location = new System.Drawing.Point(126, 320);
-            this.oldOwnershipTerm.Name = "oldOwnershipTerm";
-            this.oldOwnershipTerm.Size = new System.Drawing.Size(170, 22);
-            this.oldOwnershipTerm.TabIndex = 234;
-            this.oldOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorFieldOnReturn);
+            this.cmbSubjectCode.Location = new System.Drawing.Point(126, 292);
+            this.cmbSubjectCode.Name = "cmbSubjectCode";
+            this.cmbSubjectCode.Size = new System.Drawing.Size(170, 22);
+            this.cmbSubjectCode.TabIndex = 231;
+            this.cmbSubjectCode.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label77
             // 
-            this.label77.Location = new System.Drawing.Point(306, 323);
+            this.label77.Location = new System.Drawing.Point(306, 295);
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(116, 16);
-            this.label77.TabIndex = 235;
-            this.label77.Text = "NamHoanThanhXayDungCu";
+            this.label77.TabIndex = 232;
+            this.label77.Text = "HinhThucSoHuu";
             // 
-            // oldCompletionYear
+            // cbHinhThucSoHuu
             // 
-            this.oldCompletionYear.Location = new System.Drawing.Point(426, 320);
-            this.oldCompletionYear.Name = "oldCompletionYear";
-            this.oldCompletionYear.Size = new System.Drawing.Size(170, 22);
-            this.oldCompletionYear.TabIndex = 236;
-            this.oldCompletionYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerNameFieldOnReturn);
+            this.cbHinhThucSoHuu.Location = new System.Drawing.Point(426, 292);
+            this.cbHinhThucSoHuu.Name = "cbHinhThucSoHuu";
+            this.cbHinhThucSoHuu.Size = new System.Drawing.Size(170, 22);
+            this.cbHinhThucSoHuu.TabIndex = 233;
+            this.cbHinhThucSoHuu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(606, 323);
+            this.label78.Location = new System.Drawing.Point(606, 295);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(116, 16);
-            this.label78.TabIndex = 237;
-            this.label78.Text = "DienTichSanCu";
+            this.label78.TabIndex = 234;
+            this.label78.Text = "CanCuPhapLy";
             // 
-            // oldFloorArea
+            // txtCanCuPL
             // 
-            this.oldFloorArea.Location = new System.Drawing.Point(726, 320);
-            this.oldFloorArea.Name = "oldFloorArea";
-            this.oldFloorArea.Size = new System.Drawing.Size(170, 22);
-            this.oldFloorArea.TabIndex = 238;
-            this.oldFloorArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter4);
-            this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCopiedCodeFieldOnReturn);
+            this.txtCanCuPL.Location = new System.Drawing.Point(726, 292);
+            this.txtCanCuPL.Name = "txtCanCuPL";
+            this.txtCanCuPL.Size = new System.Drawing.Size(170, 22);
+            this.txtCanCuPL.TabIndex = 235;
+            this.txtCanCuPL.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label79
             // 
-            this.label79.Location = new System.Drawing.Point(6, 351);
+            this.label79.Location = new System.Drawing.Point(6, 323);
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(116, 16);
-            this.label79.TabIndex = 239;
-            this.label79.Text = "HinhThucSoHuuRiengCu";
+            this.label79.TabIndex = 236;
+            this.label79.Text = "ThoiDiemBienDong";
             // 
-            // oldPrivateOwnershipForm
+            // txtThoiDiemBD
             // 
-            this.oldPrivateOwnershipForm.Location = new System.Drawing.Point(126, 348);
-            this.oldPrivateOwnershipForm.Name = "oldPrivateOwnershipForm";
-            this.oldPrivateOwnershipForm.Size = new System.Drawing.Size(170, 22);
-            this.oldPrivateOwnershipForm.TabIndex = 240;
-            this.oldPrivateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndResetCodeOnReturn);
+            this.txtThoiDiemBD.Location = new System.Drawing.Point(126, 320);
+            this.txtThoiDiemBD.Name = "txtThoiDiemBD";
+            this.txtThoiDiemBD.Size = new System.Drawing.Size(170, 22);
+            this.txtThoiDiemBD.TabIndex = 237;
+            this.txtThoiDiemBD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label80
             // 
-            this.label80.Location = new System.Drawing.Point(306, 351);
+            this.label80.Location = new System.Drawing.Point(306, 323);
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(116, 16);
-            this.label80.TabIndex = 241;
-            this.label80.Text = "HinhThucSoHuuChungCu";
+            this.label80.TabIndex = 238;
+            this.label80.Text = "ThoiDiemSuDungDat";
             // 
-            // oldSharedOwnershipForm
+            // txtLiDoSD
             // 
-            this.oldSharedOwnershipForm.Location = new System.Drawing.Point(426, 348);
-            this.oldSharedOwnershipForm.Name = "oldSharedOwnershipForm";
-            this.oldSharedOwnershipForm.Size = new System.Drawing.Size(170, 22);
-            this.oldSharedOwnershipForm.TabIndex = 242;
-            this.oldSharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtLiDoSD.Location = new System.Drawing.Point(426, 320);
+            this.txtLiDoSD.Name = "txtLiDoSD";
+            this.txtLiDoSD.Size = new System.Drawing.Size(170, 22);
+            this.txtLiDoSD.TabIndex = 239;
+            this.txtLiDoSD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(606, 351);
+            this.label81.Location = new System.Drawing.Point(606, 323);
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(116, 16);
-            this.label81.TabIndex = 243;
-            this.label81.Text = "old Structure";
+            this.label81.TabIndex = 240;
+            this.label81.Text = "GhiChu";
             // 
-            // oldStructure
+            // txtGhiChu
             // 
-            this.oldStructure.Location = new System.Drawing.Point(726, 348);
-            this.oldStructure.Name = "oldStructure";
-            this.oldStructure.Size = new System.Drawing.Size(170, 22);
-            this.oldStructure.TabIndex = 244;
-            this.oldStructure.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldStructure.DisplayMember = "LoaiKetCau";
-            this.oldStructure.ValueMember = "MSLoaiKetCau";
-            this.oldStructure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedStructureCode);
+            this.txtGhiChu.Location = new System.Drawing.Point(726, 320);
+            this.txtGhiChu.Name = "txtGhiChu";
+            this.txtGhiChu.Size = new System.Drawing.Size(170, 22);
+            this.txtGhiChu.TabIndex = 241;
+            this.txtGhiChu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label82
             // 
-            this.label82.Location = new System.Drawing.Point(6, 379);
+            this.label82.Location = new System.Drawing.Point(6, 351);
             this.label82.Name = "label82";
             this.label82.Size = new System.Drawing.Size(116, 16);
-            this.label82.TabIndex = 245;
-            this.label82.Text = "old House Type";
+            this.label82.TabIndex = 242;
+            this.label82.Text = "DienTichThoCu";
             // 
-            // oldHouseType
+            // txtDienTichThoCu
             // 
-            this.oldHouseType.Location = new System.Drawing.Point(126, 376);
-            this.oldHouseType.Name = "oldHouseType";
-            this.oldHouseType.Size = new System.Drawing.Size(170, 22);
-            this.oldHouseType.TabIndex = 246;
-            this.oldHouseType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldHouseType.DisplayMember = "LoaiNha";
-            this.oldHouseType.ValueMember = "MSLoaiNha";
-            this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAddressFieldOnReturn);
-            this.oldHouseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseCode);
+            this.txtDienTichThoCu.Location = new System.Drawing.Point(126, 348);
+            this.txtDienTichThoCu.Name = "txtDienTichThoCu";
+            this.txtDienTichThoCu.Size = new System.Drawing.Size(170, 22);
+            this.txtDienTichThoCu.TabIndex = 243;
+            this.txtDienTichThoCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDienTichThoCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter3);
             // 
             // label83
             // 
-            this.label83.Location = new System.Drawing.Point(306, 379);
+            this.label83.Location = new System.Drawing.Point(306, 351);
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(116, 16);
-            this.label83.TabIndex = 247;
-            this.label83.Text = "DienTichXayDungCu";
+            this.label83.TabIndex = 244;
+            this.label83.Text = "HanSuDungCu";
             // 
-            // oldBuildingArea
+            // txtHSDCu
             // 
-            this.oldBuildingArea.Location = new System.Drawing.Point(426, 376);
-            this.oldBuildingArea.Name = "oldBuildingArea";
-            this.oldBuildingArea.Size = new System.Drawing.Size(170, 22);
-            this.oldBuildingArea.TabIndex = 248;
-            this.oldBuildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter5);
-            this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegionFieldOnReturn);
+            this.txtHSDCu.Location = new System.Drawing.Point(426, 348);
+            this.txtHSDCu.Name = "txtHSDCu";
+            this.txtHSDCu.Size = new System.Drawing.Size(170, 22);
+            this.txtHSDCu.TabIndex = 245;
+            this.txtHSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label84
             // 
-            this.label84.Location = new System.Drawing.Point(606, 379);
+            this.label84.Location = new System.Drawing.Point(606, 351);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(116, 16);
-            this.label84.TabIndex = 249;
-            this.label84.Text = "old House Address";
+            this.label84.TabIndex = 246;
+            this.label84.Text = "MaVachCu";
             // 
-            // oldHouseAddress
+            // txtMaVachCu
             // 
-            this.oldHouseAddress.Location = new System.Drawing.Point(726, 376);
-            this.oldHouseAddress.Name = "oldHouseAddress";
-            this.oldHouseAddress.Size = new System.Drawing.Size(170, 22);
-            this.oldHouseAddress.TabIndex = 250;
-            this.oldHouseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandUseFieldOnReturn);
+            this.txtMaVachCu.Location = new System.Drawing.Point(726, 348);
+            this.txtMaVachCu.Name = "txtMaVachCu";
+            this.txtMaVachCu.Size = new System.Drawing.Size(170, 22);
+            this.txtMaVachCu.TabIndex = 247;
+            this.txtMaVachCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label85
+            // ckbDuDieuKienCapGCN
             // 
-            this.label85.Location = new System.Drawing.Point(6, 407);
-            this.label85.Name = "label85";
-            this.label85.Size = new System.Drawing.Size(116, 16);
-            this.label85.TabIndex = 251;
-            this.label85.Text = "NguonGocTaoLapCay";
-            // 
-            // treeOrigin
-            // 
-            this.treeOrigin.Location = new System.Drawing.Point(126, 404);
-            this.treeOrigin.Name = "treeOrigin";
-            this.treeOrigin.Size = new System.Drawing.Size(170, 22);
-            this.treeOrigin.TabIndex = 252;
-            this.treeOrigin.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeOrigin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPerennialFieldOnReturn);
-            // 
-            // label86
-            // 
-            this.label86.Location = new System.Drawing.Point(306, 407);
-            this.label86.Name = "label86";
-            this.label86.Size = new System.Drawing.Size(116, 16);
-            this.label86.TabIndex = 253;
-            this.label86.Text = "LoaiCayGanVoiDat";
-            // 
-            // treeType
-            // 
-            this.treeType.Location = new System.Drawing.Point(426, 404);
-            this.treeType.Name = "treeType";
-            this.treeType.Size = new System.Drawing.Size(170, 22);
-            this.treeType.TabIndex = 254;
-            this.treeType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestAreaFieldOnReturn);
-            // 
-            // label87
-            // 
-            this.label87.Location = new System.Drawing.Point(606, 407);
-            this.label87.Name = "label87";
-            this.label87.Size = new System.Drawing.Size(116, 16);
-            this.label87.TabIndex = 255;
-            this.label87.Text = "DienTichCoCay";
-            // 
-            // treeArea
-            // 
-            this.treeArea.Location = new System.Drawing.Point(726, 404);
-            this.treeArea.Name = "treeArea";
-            this.treeArea.Size = new System.Drawing.Size(170, 22);
-            this.treeArea.TabIndex = 256;
-            this.treeArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
-            this.treeArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandNumberFieldOnReturn);
-            // 
-            // label88
-            // 
-            this.label88.Location = new System.Drawing.Point(6, 435);
-            this.label88.Name = "label88";
-            this.label88.Size = new System.Drawing.Size(116, 16);
-            this.label88.TabIndex = 257;
-            this.label88.Text = "ThongTinCayTrenGCNCu";
-            // 
-            // treeOldCertInfo
-            // 
-            this.treeOldCertInfo.Location = new System.Drawing.Point(126, 432);
-            this.treeOldCertInfo.Name = "treeOldCertInfo";
-            this.treeOldCertInfo.Size = new System.Drawing.Size(170, 22);
-            this.treeOldCertInfo.TabIndex = 258;
-            this.treeOldCertInfo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeOldCertInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMapSheetFieldOnReturn);
-            // 
-            // label89
-            // 
-            this.label89.Location = new System.Drawing.Point(306, 435);
-            this.label89.Name = "label89";
-            this.label89.Size = new System.Drawing.Size(116, 16);
-            this.label89.TabIndex = 259;
-            this.label89.Text = "ThongTinCayCoThayDoi";
-            // 
-            // treeChangeInfo
-            // 
-            this.treeChangeInfo.Location = new System.Drawing.Point(426, 432);
-            this.treeChangeInfo.Name = "treeChangeInfo";
-            this.treeChangeInfo.Size = new System.Drawing.Size(170, 22);
-            this.treeChangeInfo.TabIndex = 260;
-            this.treeChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeChangeInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDocumentFieldOnReturn);
-            // 
-            // label90
-            // 
-            this.label90.Location = new System.Drawing.Point(606, 435);
-            this.label90.Name = "label90";
-            this.label90.Size = new System.Drawing.Size(116, 16);
-            this.label90.TabIndex = 261;
-            this.label90.Text = "KetCauCu";
-            // 
-            // totalTextBox
-            // 
-            this.totalTextBox.Location = new System.Drawing.Point(726, 432);
-            this.totalTextBox.Name = "totalTextBox";
-            this.totalTextBox.Size = new System.Drawing.Size(170, 22);
-            this.totalTextBox.TabIndex = 262;
-            this.totalTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelFieldOnReturn);
-            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeCodeOnReturn);
-            // 
-            // label91
-            // 
-            this.label91.Location = new System.Drawing.Point(6, 463);
-            this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(116, 16);
-            this.label91.TabIndex = 263;
-            this.label91.Text = "SoTangCu";
-            // 
-            // oldFloorCount
-            // 
-            this.oldFloorCount.Location = new System.Drawing.Point(126, 460);
-            this.oldFloorCount.Name = "oldFloorCount";
-            this.oldFloorCount.Size = new System.Drawing.Size(170, 22);
-            this.oldFloorCount.TabIndex = 264;
-            this.oldFloorCount.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestText);
-            // 
-            // label92
-            // 
-            this.label92.Location = new System.Drawing.Point(306, 463);
-            this.label92.Name = "label92";
-            this.label92.Size = new System.Drawing.Size(116, 16);
-            this.label92.TabIndex = 265;
-            this.label92.Text = "ThoiHanSoHuuRung";
-            // 
-            // forestOwnershipTerm
-            // 
-            this.forestOwnershipTerm.Location = new System.Drawing.Point(426, 460);
-            this.forestOwnershipTerm.Name = "forestOwnershipTerm";
-            this.forestOwnershipTerm.Size = new System.Drawing.Size(170, 22);
-            this.forestOwnershipTerm.TabIndex = 266;
-            this.forestOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterCopySource);
-            // 
-            // label93
-            // 
-            this.label93.Location = new System.Drawing.Point(606, 463);
-            this.label93.Name = "label93";
-            this.label93.Size = new System.Drawing.Size(116, 16);
-            this.label93.TabIndex = 267;
-            this.label93.Text = "DienTichRungChung";
-            // 
-            // beforeCopyTextBox
-            // 
-            this.beforeCopyTextBox.Location = new System.Drawing.Point(726, 460);
-            this.beforeCopyTextBox.Name = "beforeCopyTextBox";
-            this.beforeCopyTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeCopyTextBox.TabIndex = 268;
-            this.beforeCopyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.beforeCopyTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
-            this.beforeCopyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusCopyTarget);
-            // 
-            // label94
-            // 
-            this.label94.Location = new System.Drawing.Point(6, 491);
-            this.label94.Name = "label94";
-            this.label94.Size = new System.Drawing.Size(116, 16);
-            this.label94.TabIndex = 269;
-            this.label94.Text = "DienTichRungRieng";
-            // 
-            // copyTargetTextBox
-            // 
-            this.copyTargetTextBox.Location = new System.Drawing.Point(126, 488);
-            this.copyTargetTextBox.Name = "copyTargetTextBox";
-            this.copyTargetTextBox.Size = new System.Drawing.Size(170, 22);
-            this.copyTargetTextBox.TabIndex = 270;
-            this.copyTargetTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.copyTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtiethFieldOnEnter);
-            this.copyTargetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
+            this.ckbDuDieuKienCapGCN.Location = new System.Drawing.Point(6, 376);
+            this.ckbDuDieuKienCapGCN.Name = "ckbDuDieuKienCapGCN";
+            this.ckbDuDieuKienCapGCN.Size = new System.Drawing.Size(290, 22);
+            this.ckbDuDieuKienCapGCN.TabIndex = 248;
+            this.ckbDuDieuKienCapGCN.Text = "DuDieuKienCapGiay";
+            this.ckbDuDieuKienCapGCN.UseVisualStyleBackColor = true;
+            this.ckbDuDieuKienCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtiethFieldOnEnter);
             // 
             // chkConfirmed
             // 
-            this.chkConfirmed.Location = new System.Drawing.Point(306, 488);
+            this.chkConfirmed.Location = new System.Drawing.Point(306, 376);
             this.chkConfirmed.Name = "chkConfirmed";
             this.chkConfirmed.Size = new System.Drawing.Size(290, 22);
-            this.chkConfirmed.TabIndex = 271;
+            this.chkConfirmed.TabIndex = 249;
             this.chkConfirmed.Text = "DaDangKy";
             this.chkConfirmed.UseVisualStyleBackColor = true;
-            this.chkConfirmed.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
+            // 
+            // chDuDieuKien
+            // 
+            this.chDuDieuKien.Location = new System.Drawing.Point(606, 376);
+            this.chDuDieuKien.Name = "chDuDieuKien";
+            this.chDuDieuKien.Size = new System.Drawing.Size(290, 22);
+            this.chDuDieuKien.TabIndex = 250;
+            this.chDuDieuKien.Text = "KhuDanCu";
+            this.chDuDieuKien.UseVisualStyleBackColor = true;
+            // 
+            // textBox15
+            // 
+            this.textBox15.Location = new System.Drawing.Point(126, 404);
+            this.textBox15.Name = "textBox15";
+            this.textBox15.Size = new System.Drawing.Size(170, 22);
+            this.textBox15.TabIndex = 251;
+            this.textBox15.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label85
+            // 
+            this.label85.Location = new System.Drawing.Point(306, 407);
+            this.label85.Name = "label85";
+            this.label85.Size = new System.Drawing.Size(116, 16);
+            this.label85.TabIndex = 252;
+            this.label85.Text = "ThuaCuTach";
+            // 
+            // txtThuaCuTach
+            // 
+            this.txtThuaCuTach.Location = new System.Drawing.Point(426, 404);
+            this.txtThuaCuTach.Name = "txtThuaCuTach";
+            this.txtThuaCuTach.Size = new System.Drawing.Size(170, 22);
+            this.txtThuaCuTach.TabIndex = 253;
+            this.txtThuaCuTach.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label86
+            // 
+            this.label86.Location = new System.Drawing.Point(606, 407);
+            this.label86.Name = "label86";
+            this.label86.Size = new System.Drawing.Size(116, 16);
+            this.label86.TabIndex = 254;
+            this.label86.Text = "NguoiSDCu";
+            // 
+            // txtNguoiSDCu
+            // 
+            this.txtNguoiSDCu.Location = new System.Drawing.Point(726, 404);
+            this.txtNguoiSDCu.Name = "txtNguoiSDCu";
+            this.txtNguoiSDCu.Size = new System.Drawing.Size(170, 22);
+            this.txtNguoiSDCu.TabIndex = 255;
+            this.txtNguoiSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label87
+            // 
+            this.label87.Location = new System.Drawing.Point(6, 435);
+            this.label87.Name = "label87";
+            this.label87.Size = new System.Drawing.Size(116, 16);
+            this.label87.TabIndex = 256;
+            this.label87.Text = "DiaChiCu";
+            // 
+            // txtDiaChiCu
+            // 
+            this.txtDiaChiCu.Location = new System.Drawing.Point(126, 432);
+            this.txtDiaChiCu.Name = "txtDiaChiCu";
+            this.txtDiaChiCu.Size = new System.Drawing.Size(170, 22);
+            this.txtDiaChiCu.TabIndex = 257;
+            this.txtDiaChiCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label88
+            // 
+            this.label88.Location = new System.Drawing.Point(306, 435);
+            this.label88.Name = "label88";
+            this.label88.Size = new System.Drawing.Size(116, 16);
+            this.label88.TabIndex = 258;
+            this.label88.Text = "DiaChiChuCu";
+            // 
+            // txtDiaChiChuCu
+            // 
+            this.txtDiaChiChuCu.Location = new System.Drawing.Point(426, 432);
+            this.txtDiaChiChuCu.Name = "txtDiaChiChuCu";
+            this.txtDiaChiChuCu.Size = new System.Drawing.Size(170, 22);
+            this.txtDiaChiChuCu.TabIndex = 259;
+            this.txtDiaChiChuCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label89
+            // 
+            this.label89.Location = new System.Drawing.Point(606, 435);
+            this.label89.Name = "label89";
+            this.label89.Size = new System.Drawing.Size(116, 16);
+            this.label89.TabIndex = 260;
+            this.label89.Text = "ChuaDuDieuKien";
+            // 
+            // txtChuaDuDK
+            // 
+            this.txtChuaDuDK.Location = new System.Drawing.Point(726, 432);
+            this.txtChuaDuDK.Name = "txtChuaDuDK";
+            this.txtChuaDuDK.Size = new System.Drawing.Size(170, 22);
+            this.txtChuaDuDK.TabIndex = 261;
+            this.txtChuaDuDK.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label90
+            // 
+            this.label90.Location = new System.Drawing.Point(6, 463);
+            this.label90.Name = "label90";
+            this.label90.Size = new System.Drawing.Size(116, 16);
+            this.label90.TabIndex = 262;
+            this.label90.Text = "GiayToVeNguonGoc";
+            // 
+            // txtGiayToNguonGoc
+            // 
+            this.txtGiayToNguonGoc.Location = new System.Drawing.Point(126, 460);
+            this.txtGiayToNguonGoc.Name = "txtGiayToNguonGoc";
+            this.txtGiayToNguonGoc.Size = new System.Drawing.Size(170, 22);
+            this.txtGiayToNguonGoc.TabIndex = 263;
+            this.txtGiayToNguonGoc.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label91
+            // 
+            this.label91.Location = new System.Drawing.Point(306, 463);
+            this.label91.Name = "label91";
+            this.label91.Size = new System.Drawing.Size(116, 16);
+            this.label91.TabIndex = 264;
+            this.label91.Text = "NghiaVuTaiChinh";
+            // 
+            // txtNghiaVuTC
+            // 
+            this.txtNghiaVuTC.Location = new System.Drawing.Point(426, 460);
+            this.txtNghiaVuTC.Name = "txtNghiaVuTC";
+            this.txtNghiaVuTC.Size = new System.Drawing.Size(170, 22);
+            this.txtNghiaVuTC.TabIndex = 265;
+            this.txtNghiaVuTC.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label92
+            // 
+            this.label92.Location = new System.Drawing.Point(606, 463);
+            this.label92.Name = "label92";
+            this.label92.Size = new System.Drawing.Size(116, 16);
+            this.label92.TabIndex = 266;
+            this.label92.Text = "Dia_Danh";
+            // 
+            // districtCombo
+            // 
+            this.districtCombo.Location = new System.Drawing.Point(726, 460);
+            this.districtCombo.Name = "districtCombo";
+            this.districtCombo.Size = new System.Drawing.Size(170, 22);
+            this.districtCombo.TabIndex = 267;
+            this.districtCombo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.districtCombo.DisplayMember = "Ten_DD";
+            this.districtCombo.ValueMember = "DD_ID";
+            this.districtCombo.SelectionChangeCommitted += new System.EventHandler(this.OnLandTypeSelectionChanged);
+            // 
+            // label93
+            // 
+            this.label93.Location = new System.Drawing.Point(6, 491);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(116, 16);
+            this.label93.TabIndex = 268;
+            this.label93.Text = "Dia_Danh";
+            // 
+            // txtDiaDanh
+            // 
+            this.txtDiaDanh.Location = new System.Drawing.Point(126, 488);
+            this.txtDiaDanh.Name = "txtDiaDanh";
+            this.txtDiaDanh.Size = new System.Drawing.Size(170, 22);
+            this.txtDiaDanh.TabIndex = 269;
+            this.txtDiaDanh.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label94
+            // 
+            this.label94.Location = new System.Drawing.Point(306, 491);
+            this.label94.Name = "label94";
+            this.label94.Size = new System.Drawing.Size(116, 16);
+            this.label94.TabIndex = 270;
+            this.label94.Text = "KyHieuBienDong";
+            // 
+            // txtKyHieuBienDong
+            // 
+            this.txtKyHieuBienDong.Location = new System.Drawing.Point(426, 488);
+            this.txtKyHieuBienDong.Name = "txtKyHieuBienDong";
+            this.txtKyHieuBienDong.Size = new System.Drawing.Size(170, 22);
+            this.txtKyHieuBienDong.TabIndex = 271;
+            this.txtKyHieuBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label95
             // 
@@ -4912,2665 +4684,2254 @@ namespace LIS
             this.label95.Name = "label95";
             this.label95.Size = new System.Drawing.Size(116, 16);
             this.label95.TabIndex = 272;
-            this.label95.Text = "NoiCapGCN";
+            this.label95.Text = "cbqt Loai Bien Dong";
             // 
-            // cmbSubjectCode
+            // cbqtLoaiBienDong
             // 
-            this.cmbSubjectCode.Location = new System.Drawing.Point(726, 488);
-            this.cmbSubjectCode.Name = "cmbSubjectCode";
-            this.cmbSubjectCode.Size = new System.Drawing.Size(170, 22);
-            this.cmbSubjectCode.TabIndex = 273;
-            this.cmbSubjectCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // chkTypeSelected
-            // 
-            this.chkTypeSelected.Location = new System.Drawing.Point(6, 516);
-            this.chkTypeSelected.Name = "chkTypeSelected";
-            this.chkTypeSelected.Size = new System.Drawing.Size(290, 22);
-            this.chkTypeSelected.TabIndex = 274;
-            this.chkTypeSelected.Text = "Type Selected";
-            this.chkTypeSelected.UseVisualStyleBackColor = true;
-            // 
-            // multiRecordLabel
-            // 
-            this.multiRecordLabel.Location = new System.Drawing.Point(306, 519);
-            this.multiRecordLabel.Name = "multiRecordLabel";
-            this.multiRecordLabel.Size = new System.Drawing.Size(290, 16);
-            this.multiRecordLabel.TabIndex = 275;
-            this.multiRecordLabel.Text = "multi Record Label";
+            this.cbqtLoaiBienDong.Location = new System.Drawing.Point(726, 488);
+            this.cbqtLoaiBienDong.Name = "cbqtLoaiBienDong";
+            this.cbqtLoaiBienDong.Size = new System.Drawing.Size(170, 22);
+            this.cbqtLoaiBienDong.TabIndex = 273;
+            this.cbqtLoaiBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label96
             // 
-            this.label96.Location = new System.Drawing.Point(606, 519);
+            this.label96.Location = new System.Drawing.Point(6, 519);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(116, 16);
-            this.label96.TabIndex = 276;
-            this.label96.Text = "source Combo Box";
+            this.label96.TabIndex = 274;
+            this.label96.Text = "MSLoaiGCN";
             // 
-            // sourceComboBox
+            // txtMaLoaiDon
             // 
-            this.sourceComboBox.Location = new System.Drawing.Point(726, 516);
-            this.sourceComboBox.Name = "sourceComboBox";
-            this.sourceComboBox.Size = new System.Drawing.Size(170, 22);
-            this.sourceComboBox.TabIndex = 277;
-            this.sourceComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.sourceComboBox.DisplayMember = "NguonGoc";
-            this.sourceComboBox.ValueMember = "NguonGoctat";
-            this.sourceComboBox.Leave += new System.EventHandler(this.OnAreaFieldLeave);
+            this.txtMaLoaiDon.Location = new System.Drawing.Point(126, 516);
+            this.txtMaLoaiDon.Name = "txtMaLoaiDon";
+            this.txtMaLoaiDon.Size = new System.Drawing.Size(170, 22);
+            this.txtMaLoaiDon.TabIndex = 275;
+            this.txtMaLoaiDon.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // chkTachHop
+            // 
+            this.chkTachHop.Location = new System.Drawing.Point(306, 516);
+            this.chkTachHop.Name = "chkTachHop";
+            this.chkTachHop.Size = new System.Drawing.Size(290, 22);
+            this.chkTachHop.TabIndex = 276;
+            this.chkTachHop.Text = "Tach Hop";
+            this.chkTachHop.UseVisualStyleBackColor = true;
             // 
             // label97
             // 
-            this.label97.Location = new System.Drawing.Point(6, 547);
+            this.label97.Location = new System.Drawing.Point(606, 519);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(116, 16);
-            this.label97.TabIndex = 278;
-            this.label97.Text = "purpose Name Combo Box";
+            this.label97.TabIndex = 277;
+            this.label97.Text = "MaVach";
+            // 
+            // txtMaVach
+            // 
+            this.txtMaVach.Location = new System.Drawing.Point(726, 516);
+            this.txtMaVach.Name = "txtMaVach";
+            this.txtMaVach.Size = new System.Drawing.Size(170, 22);
+            this.txtMaVach.TabIndex = 278;
+            this.txtMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label98
+            // 
+            this.label98.Location = new System.Drawing.Point(6, 547);
+            this.label98.Name = "label98";
+            this.label98.Size = new System.Drawing.Size(116, 16);
+            this.label98.TabIndex = 279;
+            this.label98.Text = "SoHoSoGoc";
+            // 
+            // txtSoHoSoGoc
+            // 
+            this.txtSoHoSoGoc.Location = new System.Drawing.Point(126, 544);
+            this.txtSoHoSoGoc.Name = "txtSoHoSoGoc";
+            this.txtSoHoSoGoc.Size = new System.Drawing.Size(170, 22);
+            this.txtSoHoSoGoc.TabIndex = 280;
+            this.txtSoHoSoGoc.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label99
+            // 
+            this.label99.Location = new System.Drawing.Point(306, 547);
+            this.label99.Name = "label99";
+            this.label99.Size = new System.Drawing.Size(116, 16);
+            this.label99.TabIndex = 281;
+            this.label99.Text = "purpose Name Combo Box";
             // 
             // purposeNameComboBox
             // 
-            this.purposeNameComboBox.Location = new System.Drawing.Point(126, 544);
+            this.purposeNameComboBox.Location = new System.Drawing.Point(426, 544);
             this.purposeNameComboBox.Name = "purposeNameComboBox";
             this.purposeNameComboBox.Size = new System.Drawing.Size(170, 22);
-            this.purposeNameComboBox.TabIndex = 279;
+            this.purposeNameComboBox.TabIndex = 282;
             this.purposeNameComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.purposeNameComboBox.DisplayMember = "Ten";
             this.purposeNameComboBox.ValueMember = "MDSuDung";
             this.purposeNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandTypeChanged);
             // 
+            // label100
+            // 
+            this.label100.Location = new System.Drawing.Point(606, 547);
+            this.label100.Name = "label100";
+            this.label100.Size = new System.Drawing.Size(116, 16);
+            this.label100.TabIndex = 283;
+            this.label100.Text = "source Combo Box";
+            // 
+            // sourceComboBox
+            // 
+            this.sourceComboBox.Location = new System.Drawing.Point(726, 544);
+            this.sourceComboBox.Name = "sourceComboBox";
+            this.sourceComboBox.Size = new System.Drawing.Size(170, 22);
+            this.sourceComboBox.TabIndex = 284;
+            this.sourceComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.sourceComboBox.DisplayMember = "NguonGoc";
+            this.sourceComboBox.ValueMember = "NguonGoctat";
+            this.sourceComboBox.Leave += new System.EventHandler(this.OnAreaFieldLeave);
+            // 
+            // multiRecordLabel
+            // 
+            this.multiRecordLabel.Location = new System.Drawing.Point(6, 575);
+            this.multiRecordLabel.Name = "multiRecordLabel";
+            this.multiRecordLabel.Size = new System.Drawing.Size(290, 16);
+            this.multiRecordLabel.TabIndex = 285;
+            this.multiRecordLabel.Text = "multi Record Label";
+            // 
             // mainPurposeCheckBox
             // 
-            this.mainPurposeCheckBox.Location = new System.Drawing.Point(306, 544);
+            this.mainPurposeCheckBox.Location = new System.Drawing.Point(306, 572);
             this.mainPurposeCheckBox.Name = "mainPurposeCheckBox";
             this.mainPurposeCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.mainPurposeCheckBox.TabIndex = 280;
+            this.mainPurposeCheckBox.TabIndex = 286;
             this.mainPurposeCheckBox.Text = "main Purpose Check Box";
             this.mainPurposeCheckBox.UseVisualStyleBackColor = true;
             // 
             // mainPurposeCheckBox2
             // 
-            this.mainPurposeCheckBox2.Location = new System.Drawing.Point(606, 544);
+            this.mainPurposeCheckBox2.Location = new System.Drawing.Point(606, 572);
             this.mainPurposeCheckBox2.Name = "mainPurposeCheckBox2";
             this.mainPurposeCheckBox2.Size = new System.Drawing.Size(290, 22);
-            this.mainPurposeCheckBox2.TabIndex = 281;
+            this.mainPurposeCheckBox2.TabIndex = 287;
             this.mainPurposeCheckBox2.Text = "main Purpose Check Box2";
             this.mainPurposeCheckBox2.UseVisualStyleBackColor = true;
-            // 
-            // label98
-            // 
-            this.label98.Location = new System.Drawing.Point(6, 575);
-            this.label98.Name = "label98";
-            this.label98.Size = new System.Drawing.Size(116, 16);
-            this.label98.TabIndex = 282;
-            this.label98.Text = "Dia Chinh PCP";
-            // 
-            // cbDiaChinhPCP
-            // 
-            this.cbDiaChinhPCP.Location = new System.Drawing.Point(126, 572);
-            this.cbDiaChinhPCP.Name = "cbDiaChinhPCP";
-            this.cbDiaChinhPCP.Size = new System.Drawing.Size(170, 22);
-            this.cbDiaChinhPCP.TabIndex = 283;
-            this.cbDiaChinhPCP.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label99
-            // 
-            this.label99.Location = new System.Drawing.Point(306, 575);
-            this.label99.Name = "label99";
-            this.label99.Size = new System.Drawing.Size(116, 16);
-            this.label99.TabIndex = 284;
-            this.label99.Text = "HTCNQSDD";
-            // 
-            // cbHTCNQSDD
-            // 
-            this.cbHTCNQSDD.Location = new System.Drawing.Point(426, 572);
-            this.cbHTCNQSDD.Name = "cbHTCNQSDD";
-            this.cbHTCNQSDD.Size = new System.Drawing.Size(170, 22);
-            this.cbHTCNQSDD.TabIndex = 285;
-            this.cbHTCNQSDD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label100
-            // 
-            this.label100.Location = new System.Drawing.Point(606, 575);
-            this.label100.Name = "label100";
-            this.label100.Size = new System.Drawing.Size(116, 16);
-            this.label100.TabIndex = 286;
-            this.label100.Text = "HinhThucSoHuu";
-            // 
-            // cbHinhThucSoHuu
-            // 
-            this.cbHinhThucSoHuu.Location = new System.Drawing.Point(726, 572);
-            this.cbHinhThucSoHuu.Name = "cbHinhThucSoHuu";
-            this.cbHinhThucSoHuu.Size = new System.Drawing.Size(170, 22);
-            this.cbHinhThucSoHuu.TabIndex = 287;
-            this.cbHinhThucSoHuu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // cbKBNghiaVu
-            // 
-            this.cbKBNghiaVu.Location = new System.Drawing.Point(6, 600);
-            this.cbKBNghiaVu.Name = "cbKBNghiaVu";
-            this.cbKBNghiaVu.Size = new System.Drawing.Size(290, 22);
-            this.cbKBNghiaVu.TabIndex = 288;
-            this.cbKBNghiaVu.Text = "KBNghia Vu";
-            this.cbKBNghiaVu.UseVisualStyleBackColor = true;
+            this.mainPurposeCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusProvinceFieldOnReturn);
             // 
             // label101
             // 
-            this.label101.Location = new System.Drawing.Point(306, 603);
+            this.label101.Location = new System.Drawing.Point(6, 603);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(116, 16);
-            this.label101.TabIndex = 289;
-            this.label101.Text = "MSLoaiGCN";
+            this.label101.TabIndex = 288;
+            this.label101.Text = "DiaChiNha";
             // 
-            // cbLoaiGCN
+            // houseAddress
             // 
-            this.cbLoaiGCN.Location = new System.Drawing.Point(426, 600);
-            this.cbLoaiGCN.Name = "cbLoaiGCN";
-            this.cbLoaiGCN.Size = new System.Drawing.Size(170, 22);
-            this.cbLoaiGCN.TabIndex = 290;
-            this.cbLoaiGCN.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.houseAddress.Location = new System.Drawing.Point(126, 600);
+            this.houseAddress.Name = "houseAddress";
+            this.houseAddress.Size = new System.Drawing.Size(170, 22);
+            this.houseAddress.TabIndex = 289;
+            this.houseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(606, 603);
+            this.label102.Location = new System.Drawing.Point(306, 603);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(116, 16);
-            this.label102.TabIndex = 291;
-            this.label102.Text = "Qua Trinh BD";
+            this.label102.TabIndex = 290;
+            this.label102.Text = "SoTang";
             // 
-            // cbQuaTrinhBD
+            // floorCount
             // 
-            this.cbQuaTrinhBD.Location = new System.Drawing.Point(726, 600);
-            this.cbQuaTrinhBD.Name = "cbQuaTrinhBD";
-            this.cbQuaTrinhBD.Size = new System.Drawing.Size(170, 22);
-            this.cbQuaTrinhBD.TabIndex = 292;
-            this.cbQuaTrinhBD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // cbTachThuaHop
-            // 
-            this.cbTachThuaHop.Location = new System.Drawing.Point(6, 628);
-            this.cbTachThuaHop.Name = "cbTachThuaHop";
-            this.cbTachThuaHop.Size = new System.Drawing.Size(290, 22);
-            this.cbTachThuaHop.TabIndex = 293;
-            this.cbTachThuaHop.Text = "Tach Thua Hop";
-            this.cbTachThuaHop.UseVisualStyleBackColor = true;
+            this.floorCount.Location = new System.Drawing.Point(426, 600);
+            this.floorCount.Name = "floorCount";
+            this.floorCount.Size = new System.Drawing.Size(170, 22);
+            this.floorCount.TabIndex = 291;
+            this.floorCount.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
             // 
             // label103
             // 
-            this.label103.Location = new System.Drawing.Point(306, 631);
+            this.label103.Location = new System.Drawing.Point(606, 603);
             this.label103.Name = "label103";
             this.label103.Size = new System.Drawing.Size(116, 16);
-            this.label103.TabIndex = 294;
-            this.label103.Text = "VBLLS";
+            this.label103.TabIndex = 292;
+            this.label103.Text = "DienTichXayDung";
             // 
-            // cbVBLLS
+            // buildingArea
             // 
-            this.cbVBLLS.Location = new System.Drawing.Point(426, 628);
-            this.cbVBLLS.Name = "cbVBLLS";
-            this.cbVBLLS.Size = new System.Drawing.Size(170, 22);
-            this.cbVBLLS.TabIndex = 295;
-            this.cbVBLLS.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.buildingArea.Location = new System.Drawing.Point(726, 600);
+            this.buildingArea.Name = "buildingArea";
+            this.buildingArea.Size = new System.Drawing.Size(170, 22);
+            this.buildingArea.TabIndex = 293;
+            this.buildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter4);
+            this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter39);
             // 
             // label104
             // 
-            this.label104.Location = new System.Drawing.Point(606, 631);
+            this.label104.Location = new System.Drawing.Point(6, 631);
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(116, 16);
-            this.label104.TabIndex = 296;
-            this.label104.Text = "VNNCK";
+            this.label104.TabIndex = 294;
+            this.label104.Text = "DienTichSan";
             // 
-            // cbVNNCK
+            // floorArea
             // 
-            this.cbVNNCK.Location = new System.Drawing.Point(726, 628);
-            this.cbVNNCK.Name = "cbVNNCK";
-            this.cbVNNCK.Size = new System.Drawing.Size(170, 22);
-            this.cbVNNCK.TabIndex = 297;
-            this.cbVNNCK.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.floorArea.Location = new System.Drawing.Point(126, 628);
+            this.floorArea.Name = "floorArea";
+            this.floorArea.Size = new System.Drawing.Size(170, 22);
+            this.floorArea.TabIndex = 295;
+            this.floorArea.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter5);
+            this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyValueOnEnter);
             // 
             // label105
             // 
-            this.label105.Location = new System.Drawing.Point(6, 659);
+            this.label105.Location = new System.Drawing.Point(306, 631);
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(116, 16);
-            this.label105.TabIndex = 298;
-            this.label105.Text = "VNNET";
+            this.label105.TabIndex = 296;
+            this.label105.Text = "HinhThucSoHuuChung";
             // 
-            // cbVNNET
+            // sharedOwnershipForm
             // 
-            this.cbVNNET.Location = new System.Drawing.Point(126, 656);
-            this.cbVNNET.Name = "cbVNNET";
-            this.cbVNNET.Size = new System.Drawing.Size(170, 22);
-            this.cbVNNET.TabIndex = 299;
-            this.cbVNNET.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.sharedOwnershipForm.Location = new System.Drawing.Point(426, 628);
+            this.sharedOwnershipForm.Name = "sharedOwnershipForm";
+            this.sharedOwnershipForm.Size = new System.Drawing.Size(170, 22);
+            this.sharedOwnershipForm.TabIndex = 297;
+            this.sharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
             // 
             // label106
             // 
-            this.label106.Location = new System.Drawing.Point(306, 659);
+            this.label106.Location = new System.Drawing.Point(606, 631);
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(116, 16);
-            this.label106.TabIndex = 300;
-            this.label106.Text = "VNNK";
+            this.label106.TabIndex = 298;
+            this.label106.Text = "HinhThucSoHuuRieng";
             // 
-            // cbVNNK
+            // privateOwnershipForm
             // 
-            this.cbVNNK.Location = new System.Drawing.Point(426, 656);
-            this.cbVNNK.Name = "cbVNNK";
-            this.cbVNNK.Size = new System.Drawing.Size(170, 22);
-            this.cbVNNK.TabIndex = 301;
-            this.cbVNNK.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.privateOwnershipForm.Location = new System.Drawing.Point(726, 628);
+            this.privateOwnershipForm.Name = "privateOwnershipForm";
+            this.privateOwnershipForm.Size = new System.Drawing.Size(170, 22);
+            this.privateOwnershipForm.TabIndex = 299;
+            this.privateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAreaFieldOnReturn);
             // 
             // label107
             // 
-            this.label107.Location = new System.Drawing.Point(606, 659);
+            this.label107.Location = new System.Drawing.Point(6, 659);
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(116, 16);
-            this.label107.TabIndex = 302;
-            this.label107.Text = "Val Co Quan Cap PXD";
+            this.label107.TabIndex = 300;
+            this.label107.Text = "CapHang";
             // 
-            // cbValCoQuanCapPXD
+            // houseGrade
             // 
-            this.cbValCoQuanCapPXD.Location = new System.Drawing.Point(726, 656);
-            this.cbValCoQuanCapPXD.Name = "cbValCoQuanCapPXD";
-            this.cbValCoQuanCapPXD.Size = new System.Drawing.Size(170, 22);
-            this.cbValCoQuanCapPXD.TabIndex = 303;
-            this.cbValCoQuanCapPXD.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.houseGrade.Location = new System.Drawing.Point(126, 656);
+            this.houseGrade.Name = "houseGrade";
+            this.houseGrade.Size = new System.Drawing.Size(170, 22);
+            this.houseGrade.TabIndex = 301;
+            this.houseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.houseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerFieldOnReturn);
             // 
             // label108
             // 
-            this.label108.Location = new System.Drawing.Point(6, 687);
+            this.label108.Location = new System.Drawing.Point(306, 659);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(116, 16);
-            this.label108.TabIndex = 304;
-            this.label108.Text = "Val Giayto Nhan";
+            this.label108.TabIndex = 302;
+            this.label108.Text = "NamHoanThanhXayDung";
             // 
-            // cbValGiaytoNhan
+            // completionYear
             // 
-            this.cbValGiaytoNhan.Location = new System.Drawing.Point(126, 684);
-            this.cbValGiaytoNhan.Name = "cbValGiaytoNhan";
-            this.cbValGiaytoNhan.Size = new System.Drawing.Size(170, 22);
-            this.cbValGiaytoNhan.TabIndex = 305;
-            this.cbValGiaytoNhan.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.completionYear.Location = new System.Drawing.Point(426, 656);
+            this.completionYear.Name = "completionYear";
+            this.completionYear.Size = new System.Drawing.Size(170, 22);
+            this.completionYear.TabIndex = 303;
+            this.completionYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondaryFieldOnReturn);
             // 
             // label109
             // 
-            this.label109.Location = new System.Drawing.Point(306, 687);
+            this.label109.Location = new System.Drawing.Point(606, 659);
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(116, 16);
-            this.label109.TabIndex = 306;
-            this.label109.Text = "Val Ly Do Thay Doi DC";
+            this.label109.TabIndex = 304;
+            this.label109.Text = "ThoiHanSoHuu";
             // 
-            // cbValLyDoThayDoiDC
+            // ownershipTerm
             // 
-            this.cbValLyDoThayDoiDC.Location = new System.Drawing.Point(426, 684);
-            this.cbValLyDoThayDoiDC.Name = "cbValLyDoThayDoiDC";
-            this.cbValLyDoThayDoiDC.Size = new System.Drawing.Size(170, 22);
-            this.cbValLyDoThayDoiDC.TabIndex = 307;
-            this.cbValLyDoThayDoiDC.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.ownershipTerm.Location = new System.Drawing.Point(726, 656);
+            this.ownershipTerm.Name = "ownershipTerm";
+            this.ownershipTerm.Size = new System.Drawing.Size(170, 22);
+            this.ownershipTerm.TabIndex = 305;
+            this.ownershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelFieldOnReturn);
             // 
             // label110
             // 
-            this.label110.Location = new System.Drawing.Point(606, 687);
+            this.label110.Location = new System.Drawing.Point(6, 687);
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(116, 16);
-            this.label110.TabIndex = 308;
-            this.label110.Text = "Val MDSDChung";
+            this.label110.TabIndex = 306;
+            this.label110.Text = "SoTangCu";
             // 
-            // cbValMDSDChung
+            // oldFloorCount
             // 
-            this.cbValMDSDChung.Location = new System.Drawing.Point(726, 684);
-            this.cbValMDSDChung.Name = "cbValMDSDChung";
-            this.cbValMDSDChung.Size = new System.Drawing.Size(170, 22);
-            this.cbValMDSDChung.TabIndex = 309;
-            this.cbValMDSDChung.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldFloorCount.Location = new System.Drawing.Point(126, 684);
+            this.oldFloorCount.Name = "oldFloorCount";
+            this.oldFloorCount.Size = new System.Drawing.Size(170, 22);
+            this.oldFloorCount.TabIndex = 307;
+            this.oldFloorCount.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAddressFieldOnReturn);
             // 
             // label111
             // 
-            this.label111.Location = new System.Drawing.Point(6, 715);
+            this.label111.Location = new System.Drawing.Point(306, 687);
             this.label111.Name = "label111";
             this.label111.Size = new System.Drawing.Size(116, 16);
-            this.label111.TabIndex = 310;
-            this.label111.Text = "Val Ma Noi Dung";
+            this.label111.TabIndex = 308;
+            this.label111.Text = "DienTichXayDungCu";
             // 
-            // cbValMaNoiDung
+            // oldBuildingArea
             // 
-            this.cbValMaNoiDung.Location = new System.Drawing.Point(126, 712);
-            this.cbValMaNoiDung.Name = "cbValMaNoiDung";
-            this.cbValMaNoiDung.Size = new System.Drawing.Size(170, 22);
-            this.cbValMaNoiDung.TabIndex = 311;
-            this.cbValMaNoiDung.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldBuildingArea.Location = new System.Drawing.Point(426, 684);
+            this.oldBuildingArea.Name = "oldBuildingArea";
+            this.oldBuildingArea.Size = new System.Drawing.Size(170, 22);
+            this.oldBuildingArea.TabIndex = 309;
+            this.oldBuildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
+            this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerNameFieldOnReturn);
             // 
             // label112
             // 
-            this.label112.Location = new System.Drawing.Point(306, 715);
+            this.label112.Location = new System.Drawing.Point(606, 687);
             this.label112.Name = "label112";
             this.label112.Size = new System.Drawing.Size(116, 16);
-            this.label112.TabIndex = 312;
-            this.label112.Text = "Val NTCBD";
+            this.label112.TabIndex = 310;
+            this.label112.Text = "DienTichSanCu";
             // 
-            // cbValNTCBD
+            // oldFloorArea
             // 
-            this.cbValNTCBD.Location = new System.Drawing.Point(426, 712);
-            this.cbValNTCBD.Name = "cbValNTCBD";
-            this.cbValNTCBD.Size = new System.Drawing.Size(170, 22);
-            this.cbValNTCBD.TabIndex = 313;
-            this.cbValNTCBD.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldFloorArea.Location = new System.Drawing.Point(726, 684);
+            this.oldFloorArea.Name = "oldFloorArea";
+            this.oldFloorArea.Size = new System.Drawing.Size(170, 22);
+            this.oldFloorArea.TabIndex = 311;
+            this.oldFloorArea.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
+            this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndResetCodeOnReturn);
             // 
             // label113
             // 
-            this.label113.Location = new System.Drawing.Point(606, 715);
+            this.label113.Location = new System.Drawing.Point(6, 715);
             this.label113.Name = "label113";
             this.label113.Size = new System.Drawing.Size(116, 16);
-            this.label113.TabIndex = 314;
-            this.label113.Text = "Val SDChung";
+            this.label113.TabIndex = 312;
+            this.label113.Text = "HinhThucSoHuuChungCu";
             // 
-            // cbValSDChung
+            // oldSharedOwnershipForm
             // 
-            this.cbValSDChung.Location = new System.Drawing.Point(726, 712);
-            this.cbValSDChung.Name = "cbValSDChung";
-            this.cbValSDChung.Size = new System.Drawing.Size(170, 22);
-            this.cbValSDChung.TabIndex = 315;
-            this.cbValSDChung.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldSharedOwnershipForm.Location = new System.Drawing.Point(126, 712);
+            this.oldSharedOwnershipForm.Name = "oldSharedOwnershipForm";
+            this.oldSharedOwnershipForm.Size = new System.Drawing.Size(170, 22);
+            this.oldSharedOwnershipForm.TabIndex = 313;
+            this.oldSharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldSharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCopiedCodeFieldOnReturn);
             // 
             // label114
             // 
-            this.label114.Location = new System.Drawing.Point(6, 743);
+            this.label114.Location = new System.Drawing.Point(306, 715);
             this.label114.Name = "label114";
             this.label114.Size = new System.Drawing.Size(116, 16);
-            this.label114.TabIndex = 316;
-            this.label114.Text = "Val Sua";
+            this.label114.TabIndex = 314;
+            this.label114.Text = "HinhThucSoHuuRiengCu";
             // 
-            // cbValSua
+            // oldPrivateOwnershipForm
             // 
-            this.cbValSua.Location = new System.Drawing.Point(126, 740);
-            this.cbValSua.Name = "cbValSua";
-            this.cbValSua.Size = new System.Drawing.Size(170, 22);
-            this.cbValSua.TabIndex = 317;
-            this.cbValSua.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldPrivateOwnershipForm.Location = new System.Drawing.Point(426, 712);
+            this.oldPrivateOwnershipForm.Name = "oldPrivateOwnershipForm";
+            this.oldPrivateOwnershipForm.Size = new System.Drawing.Size(170, 22);
+            this.oldPrivateOwnershipForm.TabIndex = 315;
+            this.oldPrivateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseAreaFieldOnReturn);
             // 
             // label115
             // 
-            this.label115.Location = new System.Drawing.Point(306, 743);
+            this.label115.Location = new System.Drawing.Point(606, 715);
             this.label115.Name = "label115";
             this.label115.Size = new System.Drawing.Size(116, 16);
-            this.label115.TabIndex = 318;
-            this.label115.Text = "Valnguoiky";
+            this.label115.TabIndex = 316;
+            this.label115.Text = "CapHangCu";
             // 
-            // cbValnguoiky
+            // oldHouseGrade
             // 
-            this.cbValnguoiky.Location = new System.Drawing.Point(426, 740);
-            this.cbValnguoiky.Name = "cbValnguoiky";
-            this.cbValnguoiky.Size = new System.Drawing.Size(170, 22);
-            this.cbValnguoiky.TabIndex = 319;
-            this.cbValnguoiky.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldHouseGrade.Location = new System.Drawing.Point(726, 712);
+            this.oldHouseGrade.Name = "oldHouseGrade";
+            this.oldHouseGrade.Size = new System.Drawing.Size(170, 22);
+            this.oldHouseGrade.TabIndex = 317;
+            this.oldHouseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldHouseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorFieldOnReturn);
             // 
             // label116
             // 
-            this.label116.Location = new System.Drawing.Point(606, 743);
+            this.label116.Location = new System.Drawing.Point(6, 743);
             this.label116.Name = "label116";
             this.label116.Size = new System.Drawing.Size(116, 16);
-            this.label116.TabIndex = 320;
-            this.label116.Text = "11 Form3 trauocnay";
+            this.label116.TabIndex = 318;
+            this.label116.Text = "NamHoanThanhXayDungCu";
             // 
-            // cbo11Form3_trauocnay
+            // oldCompletionYear
             // 
-            this.cbo11Form3_trauocnay.Location = new System.Drawing.Point(726, 740);
-            this.cbo11Form3_trauocnay.Name = "cbo11Form3_trauocnay";
-            this.cbo11Form3_trauocnay.Size = new System.Drawing.Size(170, 22);
-            this.cbo11Form3_trauocnay.TabIndex = 321;
-            this.cbo11Form3_trauocnay.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldCompletionYear.Location = new System.Drawing.Point(126, 740);
+            this.oldCompletionYear.Name = "oldCompletionYear";
+            this.oldCompletionYear.Size = new System.Drawing.Size(170, 22);
+            this.oldCompletionYear.TabIndex = 319;
+            this.oldCompletionYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRoofFieldOnReturn);
             // 
             // label117
             // 
-            this.label117.Location = new System.Drawing.Point(6, 771);
+            this.label117.Location = new System.Drawing.Point(306, 743);
             this.label117.Name = "label117";
             this.label117.Size = new System.Drawing.Size(116, 16);
-            this.label117.TabIndex = 322;
-            this.label117.Text = "cbqt Loai Bien Dong";
+            this.label117.TabIndex = 320;
+            this.label117.Text = "ThoiHanSoHuuCu";
             // 
-            // cbqtLoaiBienDong
+            // oldOwnershipTerm
             // 
-            this.cbqtLoaiBienDong.Location = new System.Drawing.Point(126, 768);
-            this.cbqtLoaiBienDong.Name = "cbqtLoaiBienDong";
-            this.cbqtLoaiBienDong.Size = new System.Drawing.Size(170, 22);
-            this.cbqtLoaiBienDong.TabIndex = 323;
-            this.cbqtLoaiBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // chDuDieuKien
-            // 
-            this.chDuDieuKien.Location = new System.Drawing.Point(306, 768);
-            this.chDuDieuKien.Name = "chDuDieuKien";
-            this.chDuDieuKien.Size = new System.Drawing.Size(290, 22);
-            this.chDuDieuKien.TabIndex = 324;
-            this.chDuDieuKien.Text = "Du Dieu Kien";
-            this.chDuDieuKien.UseVisualStyleBackColor = true;
+            this.oldOwnershipTerm.Location = new System.Drawing.Point(426, 740);
+            this.oldOwnershipTerm.Name = "oldOwnershipTerm";
+            this.oldOwnershipTerm.Size = new System.Drawing.Size(170, 22);
+            this.oldOwnershipTerm.TabIndex = 321;
+            this.oldOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label118
             // 
-            this.label118.Location = new System.Drawing.Point(606, 771);
+            this.label118.Location = new System.Drawing.Point(606, 743);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(116, 16);
-            this.label118.TabIndex = 325;
-            this.label118.Text = "change Type Combo Box";
-            // 
-            // changeTypeComboBox
-            // 
-            this.changeTypeComboBox.Location = new System.Drawing.Point(726, 768);
-            this.changeTypeComboBox.Name = "changeTypeComboBox";
-            this.changeTypeComboBox.Size = new System.Drawing.Size(170, 22);
-            this.changeTypeComboBox.TabIndex = 326;
-            this.changeTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
-            // 
-            // label119
-            // 
-            this.label119.Location = new System.Drawing.Point(6, 799);
-            this.label119.Name = "label119";
-            this.label119.Size = new System.Drawing.Size(116, 16);
-            this.label119.TabIndex = 327;
-            this.label119.Text = "change Type Next Input";
-            // 
-            // changeTypeNextInput
-            // 
-            this.changeTypeNextInput.Location = new System.Drawing.Point(126, 796);
-            this.changeTypeNextInput.Name = "changeTypeNextInput";
-            this.changeTypeNextInput.Size = new System.Drawing.Size(170, 22);
-            this.changeTypeNextInput.TabIndex = 328;
-            this.changeTypeNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label120
-            // 
-            this.label120.Location = new System.Drawing.Point(306, 799);
-            this.label120.Name = "label120";
-            this.label120.Size = new System.Drawing.Size(116, 16);
-            this.label120.TabIndex = 329;
-            this.label120.Text = "change Type Symbol Text Box";
-            // 
-            // changeTypeSymbolTextBox
-            // 
-            this.changeTypeSymbolTextBox.Location = new System.Drawing.Point(426, 796);
-            this.changeTypeSymbolTextBox.Name = "changeTypeSymbolTextBox";
-            this.changeTypeSymbolTextBox.Size = new System.Drawing.Size(170, 22);
-            this.changeTypeSymbolTextBox.TabIndex = 330;
-            this.changeTypeSymbolTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // chkDuDieuKien
-            // 
-            this.chkDuDieuKien.Location = new System.Drawing.Point(606, 796);
-            this.chkDuDieuKien.Name = "chkDuDieuKien";
-            this.chkDuDieuKien.Size = new System.Drawing.Size(290, 22);
-            this.chkDuDieuKien.TabIndex = 331;
-            this.chkDuDieuKien.Text = "DuDieuKienCapGiay";
-            this.chkDuDieuKien.UseVisualStyleBackColor = true;
-            // 
-            // chkKeKhaiSDChung
-            // 
-            this.chkKeKhaiSDChung.Location = new System.Drawing.Point(6, 824);
-            this.chkKeKhaiSDChung.Name = "chkKeKhaiSDChung";
-            this.chkKeKhaiSDChung.Size = new System.Drawing.Size(290, 22);
-            this.chkKeKhaiSDChung.TabIndex = 332;
-            this.chkKeKhaiSDChung.Text = "Ke Khai SDChung";
-            this.chkKeKhaiSDChung.UseVisualStyleBackColor = true;
-            // 
-            // chkKhuDanCu
-            // 
-            this.chkKhuDanCu.Location = new System.Drawing.Point(306, 824);
-            this.chkKhuDanCu.Name = "chkKhuDanCu";
-            this.chkKhuDanCu.Size = new System.Drawing.Size(290, 22);
-            this.chkKhuDanCu.TabIndex = 333;
-            this.chkKhuDanCu.Text = "KhuDanCu";
-            this.chkKhuDanCu.UseVisualStyleBackColor = true;
-            // 
-            // chkTachHop
-            // 
-            this.chkTachHop.Location = new System.Drawing.Point(606, 824);
-            this.chkTachHop.Name = "chkTachHop";
-            this.chkTachHop.Size = new System.Drawing.Size(290, 22);
-            this.chkTachHop.TabIndex = 334;
-            this.chkTachHop.Text = "Tach Hop";
-            this.chkTachHop.UseVisualStyleBackColor = true;
-            // 
-            // ckbDuDieuKienCapGCN
-            // 
-            this.ckbDuDieuKienCapGCN.Location = new System.Drawing.Point(6, 852);
-            this.ckbDuDieuKienCapGCN.Name = "ckbDuDieuKienCapGCN";
-            this.ckbDuDieuKienCapGCN.Size = new System.Drawing.Size(290, 22);
-            this.ckbDuDieuKienCapGCN.TabIndex = 335;
-            this.ckbDuDieuKienCapGCN.Text = "Du Dieu Kien Cap GCN";
-            this.ckbDuDieuKienCapGCN.UseVisualStyleBackColor = true;
-            // 
-            // ckbVB30
-            // 
-            this.ckbVB30.Location = new System.Drawing.Point(306, 852);
-            this.ckbVB30.Name = "ckbVB30";
-            this.ckbVB30.Size = new System.Drawing.Size(290, 22);
-            this.ckbVB30.TabIndex = 336;
-            this.ckbVB30.Text = "VB30";
-            this.ckbVB30.UseVisualStyleBackColor = true;
-            // 
-            // label121
-            // 
-            this.label121.Location = new System.Drawing.Point(606, 855);
-            this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(116, 16);
-            this.label121.TabIndex = 337;
-            this.label121.Text = "district Code Text Box";
-            // 
-            // districtCodeTextBox
-            // 
-            this.districtCodeTextBox.Location = new System.Drawing.Point(726, 852);
-            this.districtCodeTextBox.Name = "districtCodeTextBox";
-            this.districtCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.districtCodeTextBox.TabIndex = 338;
-            this.districtCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label122
-            // 
-            this.label122.Location = new System.Drawing.Point(6, 883);
-            this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(116, 16);
-            this.label122.TabIndex = 339;
-            this.label122.Text = "district Next Input";
-            // 
-            // districtNextInput
-            // 
-            this.districtNextInput.Location = new System.Drawing.Point(126, 880);
-            this.districtNextInput.Name = "districtNextInput";
-            this.districtNextInput.Size = new System.Drawing.Size(170, 22);
-            this.districtNextInput.TabIndex = 340;
-            this.districtNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label123
-            // 
-            this.label123.Location = new System.Drawing.Point(306, 883);
-            this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(116, 16);
-            this.label123.TabIndex = 341;
-            this.label123.Text = "Date Capt Giay PXD";
-            // 
-            // dteDateCaptGiayPXD
-            // 
-            this.dteDateCaptGiayPXD.Location = new System.Drawing.Point(426, 880);
-            this.dteDateCaptGiayPXD.Name = "dteDateCaptGiayPXD";
-            this.dteDateCaptGiayPXD.Size = new System.Drawing.Size(170, 22);
-            this.dteDateCaptGiayPXD.TabIndex = 342;
-            this.dteDateCaptGiayPXD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // lblRecordTitle
-            // 
-            this.lblRecordTitle.Location = new System.Drawing.Point(606, 883);
-            this.lblRecordTitle.Name = "lblRecordTitle";
-            this.lblRecordTitle.Size = new System.Drawing.Size(290, 16);
-            this.lblRecordTitle.TabIndex = 343;
-            this.lblRecordTitle.Text = "Record Title";
-            // 
-            // label124
-            // 
-            this.label124.Location = new System.Drawing.Point(6, 911);
-            this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(116, 16);
-            this.label124.TabIndex = 344;
-            this.label124.Text = "origin Area Text Box";
-            // 
-            // originAreaTextBox
-            // 
-            this.originAreaTextBox.Location = new System.Drawing.Point(126, 908);
-            this.originAreaTextBox.Name = "originAreaTextBox";
-            this.originAreaTextBox.Size = new System.Drawing.Size(170, 22);
-            this.originAreaTextBox.TabIndex = 345;
-            this.originAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
-            // 
-            // label125
-            // 
-            this.label125.Location = new System.Drawing.Point(306, 911);
-            this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(116, 16);
-            this.label125.TabIndex = 346;
-            this.label125.Text = "Giay To Kem Theo";
-            // 
-            // rtxtGiayToKemTheo
-            // 
-            this.rtxtGiayToKemTheo.Location = new System.Drawing.Point(426, 908);
-            this.rtxtGiayToKemTheo.Name = "rtxtGiayToKemTheo";
-            this.rtxtGiayToKemTheo.Size = new System.Drawing.Size(170, 48);
-            this.rtxtGiayToKemTheo.TabIndex = 347;
-            this.rtxtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label126
-            // 
-            this.label126.Location = new System.Drawing.Point(606, 911);
-            this.label126.Name = "label126";
-            this.label126.Size = new System.Drawing.Size(116, 16);
-            this.label126.TabIndex = 348;
-            this.label126.Text = "Ly Do Dang Ky";
-            // 
-            // rtxtLyDoDangKy
-            // 
-            this.rtxtLyDoDangKy.Location = new System.Drawing.Point(726, 908);
-            this.rtxtLyDoDangKy.Name = "rtxtLyDoDangKy";
-            this.rtxtLyDoDangKy.Size = new System.Drawing.Size(170, 48);
-            this.rtxtLyDoDangKy.TabIndex = 349;
-            this.rtxtLyDoDangKy.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label127
-            // 
-            this.label127.Location = new System.Drawing.Point(6, 965);
-            this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(116, 16);
-            this.label127.TabIndex = 350;
-            this.label127.Text = "Ma Vach";
-            // 
-            // tbMaVach
-            // 
-            this.tbMaVach.Location = new System.Drawing.Point(126, 962);
-            this.tbMaVach.Name = "tbMaVach";
-            this.tbMaVach.Size = new System.Drawing.Size(170, 22);
-            this.tbMaVach.TabIndex = 351;
-            this.tbMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label128
-            // 
-            this.label128.Location = new System.Drawing.Point(306, 965);
-            this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(116, 16);
-            this.label128.TabIndex = 352;
-            this.label128.Text = "So Phat Hanh GCN1";
-            // 
-            // tbSoPhatHanhGCN1
-            // 
-            this.tbSoPhatHanhGCN1.Location = new System.Drawing.Point(426, 962);
-            this.tbSoPhatHanhGCN1.Name = "tbSoPhatHanhGCN1";
-            this.tbSoPhatHanhGCN1.Size = new System.Drawing.Size(170, 22);
-            this.tbSoPhatHanhGCN1.TabIndex = 353;
-            this.tbSoPhatHanhGCN1.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label129
-            // 
-            this.label129.Location = new System.Drawing.Point(606, 965);
-            this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(116, 16);
-            this.label129.TabIndex = 354;
-            this.label129.Text = "To Ban Do";
-            // 
-            // tbToBanDo
-            // 
-            this.tbToBanDo.Location = new System.Drawing.Point(726, 962);
-            this.tbToBanDo.Name = "tbToBanDo";
-            this.tbToBanDo.Size = new System.Drawing.Size(170, 22);
-            this.tbToBanDo.TabIndex = 355;
-            this.tbToBanDo.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label130
-            // 
-            this.label130.Location = new System.Drawing.Point(6, 993);
-            this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(116, 16);
-            this.label130.TabIndex = 356;
-            this.label130.Text = "Area Phap Ly";
-            // 
-            // txtAreaPhapLy
-            // 
-            this.txtAreaPhapLy.Location = new System.Drawing.Point(126, 990);
-            this.txtAreaPhapLy.Name = "txtAreaPhapLy";
-            this.txtAreaPhapLy.Size = new System.Drawing.Size(170, 22);
-            this.txtAreaPhapLy.TabIndex = 357;
-            this.txtAreaPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtAreaPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
-            // 
-            // label131
-            // 
-            this.label131.Location = new System.Drawing.Point(306, 993);
-            this.label131.Name = "label131";
-            this.label131.Size = new System.Drawing.Size(116, 16);
-            this.label131.TabIndex = 358;
-            this.label131.Text = "CMDTu";
-            // 
-            // txtCMDTu
-            // 
-            this.txtCMDTu.Location = new System.Drawing.Point(426, 990);
-            this.txtCMDTu.Name = "txtCMDTu";
-            this.txtCMDTu.Size = new System.Drawing.Size(170, 22);
-            this.txtCMDTu.TabIndex = 359;
-            this.txtCMDTu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label132
-            // 
-            this.label132.Location = new System.Drawing.Point(606, 993);
-            this.label132.Name = "label132";
-            this.label132.Size = new System.Drawing.Size(116, 16);
-            this.label132.TabIndex = 360;
-            this.label132.Text = "CanCuPhapLy";
-            // 
-            // txtCanCu
-            // 
-            this.txtCanCu.Location = new System.Drawing.Point(726, 990);
-            this.txtCanCu.Name = "txtCanCu";
-            this.txtCanCu.Size = new System.Drawing.Size(170, 22);
-            this.txtCanCu.TabIndex = 361;
-            this.txtCanCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label133
-            // 
-            this.label133.Location = new System.Drawing.Point(6, 1021);
-            this.label133.Name = "label133";
-            this.label133.Size = new System.Drawing.Size(116, 16);
-            this.label133.TabIndex = 362;
-            this.label133.Text = "Can Cu PL";
-            // 
-            // txtCanCuPL
-            // 
-            this.txtCanCuPL.Location = new System.Drawing.Point(126, 1018);
-            this.txtCanCuPL.Name = "txtCanCuPL";
-            this.txtCanCuPL.Size = new System.Drawing.Size(170, 22);
-            this.txtCanCuPL.TabIndex = 363;
-            this.txtCanCuPL.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label134
-            // 
-            this.label134.Location = new System.Drawing.Point(306, 1021);
-            this.label134.Name = "label134";
-            this.label134.Size = new System.Drawing.Size(116, 16);
-            this.label134.TabIndex = 364;
-            this.label134.Text = "Chua Du DK";
-            // 
-            // txtChuaDuDK
-            // 
-            this.txtChuaDuDK.Location = new System.Drawing.Point(426, 1018);
-            this.txtChuaDuDK.Name = "txtChuaDuDK";
-            this.txtChuaDuDK.Size = new System.Drawing.Size(170, 22);
-            this.txtChuaDuDK.TabIndex = 365;
-            this.txtChuaDuDK.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label135
-            // 
-            this.label135.Location = new System.Drawing.Point(606, 1021);
-            this.label135.Name = "label135";
-            this.label135.Size = new System.Drawing.Size(116, 16);
-            this.label135.TabIndex = 366;
-            this.label135.Text = "ChuaDuDieuKien";
-            // 
-            // txtChuaDuDieuKien
-            // 
-            this.txtChuaDuDieuKien.Location = new System.Drawing.Point(726, 1018);
-            this.txtChuaDuDieuKien.Name = "txtChuaDuDieuKien";
-            this.txtChuaDuDieuKien.Size = new System.Drawing.Size(170, 22);
-            this.txtChuaDuDieuKien.TabIndex = 367;
-            this.txtChuaDuDieuKien.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label136
-            // 
-            this.label136.Location = new System.Drawing.Point(6, 1049);
-            this.label136.Name = "label136";
-            this.label136.Size = new System.Drawing.Size(116, 16);
-            this.label136.TabIndex = 368;
-            this.label136.Text = "Chucvu ETValue";
-            // 
-            // txtChucvuETValue
-            // 
-            this.txtChucvuETValue.Location = new System.Drawing.Point(126, 1046);
-            this.txtChucvuETValue.Name = "txtChucvuETValue";
-            this.txtChucvuETValue.Size = new System.Drawing.Size(170, 22);
-            this.txtChucvuETValue.TabIndex = 369;
-            this.txtChucvuETValue.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label137
-            // 
-            this.label137.Location = new System.Drawing.Point(306, 1049);
-            this.label137.Name = "label137";
-            this.label137.Size = new System.Drawing.Size(116, 16);
-            this.label137.TabIndex = 370;
-            this.label137.Text = "CoQuanCapCu";
-            // 
-            // txtCoQuanCapCu
-            // 
-            this.txtCoQuanCapCu.Location = new System.Drawing.Point(426, 1046);
-            this.txtCoQuanCapCu.Name = "txtCoQuanCapCu";
-            this.txtCoQuanCapCu.Size = new System.Drawing.Size(170, 22);
-            this.txtCoQuanCapCu.TabIndex = 371;
-            this.txtCoQuanCapCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label138
-            // 
-            this.label138.Location = new System.Drawing.Point(606, 1049);
-            this.label138.Name = "label138";
-            this.label138.Size = new System.Drawing.Size(116, 16);
-            this.label138.TabIndex = 372;
-            this.label138.Text = "DTC";
-            // 
-            // txtDTC
-            // 
-            this.txtDTC.Location = new System.Drawing.Point(726, 1046);
-            this.txtDTC.Name = "txtDTC";
-            this.txtDTC.Size = new System.Drawing.Size(170, 22);
-            this.txtDTC.TabIndex = 373;
-            this.txtDTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
-            // 
-            // label139
-            // 
-            this.label139.Location = new System.Drawing.Point(6, 1077);
-            this.label139.Name = "label139";
-            this.label139.Size = new System.Drawing.Size(116, 16);
-            this.label139.TabIndex = 374;
-            this.label139.Text = "DTTC";
-            // 
-            // txtDTTC
-            // 
-            this.txtDTTC.Location = new System.Drawing.Point(126, 1074);
-            this.txtDTTC.Name = "txtDTTC";
-            this.txtDTTC.Size = new System.Drawing.Size(170, 22);
-            this.txtDTTC.TabIndex = 375;
-            this.txtDTTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
-            // 
-            // label140
-            // 
-            this.label140.Location = new System.Drawing.Point(306, 1077);
-            this.label140.Name = "label140";
-            this.label140.Size = new System.Drawing.Size(116, 16);
-            this.label140.TabIndex = 376;
-            this.label140.Text = "DiaChiChuCu";
-            // 
-            // txtDiaChiChuCu
-            // 
-            this.txtDiaChiChuCu.Location = new System.Drawing.Point(426, 1074);
-            this.txtDiaChiChuCu.Name = "txtDiaChiChuCu";
-            this.txtDiaChiChuCu.Size = new System.Drawing.Size(170, 22);
-            this.txtDiaChiChuCu.TabIndex = 377;
-            this.txtDiaChiChuCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label141
-            // 
-            this.label141.Location = new System.Drawing.Point(606, 1077);
-            this.label141.Name = "label141";
-            this.label141.Size = new System.Drawing.Size(116, 16);
-            this.label141.TabIndex = 378;
-            this.label141.Text = "DiaChiCu";
-            // 
-            // txtDiaChiCu
-            // 
-            this.txtDiaChiCu.Location = new System.Drawing.Point(726, 1074);
-            this.txtDiaChiCu.Name = "txtDiaChiCu";
-            this.txtDiaChiCu.Size = new System.Drawing.Size(170, 22);
-            this.txtDiaChiCu.TabIndex = 379;
-            this.txtDiaChiCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label142
-            // 
-            this.label142.Location = new System.Drawing.Point(6, 1105);
-            this.label142.Name = "label142";
-            this.label142.Size = new System.Drawing.Size(116, 16);
-            this.label142.TabIndex = 380;
-            this.label142.Text = "Dia_Danh";
-            // 
-            // txtDiaDanh
-            // 
-            this.txtDiaDanh.Location = new System.Drawing.Point(126, 1102);
-            this.txtDiaDanh.Name = "txtDiaDanh";
-            this.txtDiaDanh.Size = new System.Drawing.Size(170, 22);
-            this.txtDiaDanh.TabIndex = 381;
-            this.txtDiaDanh.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label143
-            // 
-            this.label143.Location = new System.Drawing.Point(306, 1105);
-            this.label143.Name = "label143";
-            this.label143.Size = new System.Drawing.Size(116, 16);
-            this.label143.TabIndex = 382;
-            this.label143.Text = "DienTichCu";
-            // 
-            // txtDienTichCu
-            // 
-            this.txtDienTichCu.Location = new System.Drawing.Point(426, 1102);
-            this.txtDienTichCu.Name = "txtDienTichCu";
-            this.txtDienTichCu.Size = new System.Drawing.Size(170, 22);
-            this.txtDienTichCu.TabIndex = 383;
-            this.txtDienTichCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTichCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
-            // 
-            // label144
-            // 
-            this.label144.Location = new System.Drawing.Point(606, 1105);
-            this.label144.Name = "label144";
-            this.label144.Size = new System.Drawing.Size(116, 16);
-            this.label144.TabIndex = 384;
-            this.label144.Text = "DienTichPhapLy";
-            // 
-            // txtDienTichPhapLy
-            // 
-            this.txtDienTichPhapLy.Location = new System.Drawing.Point(726, 1102);
-            this.txtDienTichPhapLy.Name = "txtDienTichPhapLy";
-            this.txtDienTichPhapLy.Size = new System.Drawing.Size(170, 22);
-            this.txtDienTichPhapLy.TabIndex = 385;
-            this.txtDienTichPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTichPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
-            // 
-            // label145
-            // 
-            this.label145.Location = new System.Drawing.Point(6, 1133);
-            this.label145.Name = "label145";
-            this.label145.Size = new System.Drawing.Size(116, 16);
-            this.label145.TabIndex = 386;
-            this.label145.Text = "DienTichThoCu";
-            // 
-            // txtDienTichThoCu
-            // 
-            this.txtDienTichThoCu.Location = new System.Drawing.Point(126, 1130);
-            this.txtDienTichThoCu.Name = "txtDienTichThoCu";
-            this.txtDienTichThoCu.Size = new System.Drawing.Size(170, 22);
-            this.txtDienTichThoCu.TabIndex = 387;
-            this.txtDienTichThoCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTichThoCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
-            // 
-            // label146
-            // 
-            this.label146.Location = new System.Drawing.Point(306, 1133);
-            this.label146.Name = "label146";
-            this.label146.Size = new System.Drawing.Size(116, 16);
-            this.label146.TabIndex = 388;
-            this.label146.Text = "Form3 Dien TCuoi";
-            // 
-            // txtForm3_DienTCuoi
-            // 
-            this.txtForm3_DienTCuoi.Location = new System.Drawing.Point(426, 1130);
-            this.txtForm3_DienTCuoi.Name = "txtForm3_DienTCuoi";
-            this.txtForm3_DienTCuoi.Size = new System.Drawing.Size(170, 22);
-            this.txtForm3_DienTCuoi.TabIndex = 389;
-            this.txtForm3_DienTCuoi.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label147
-            // 
-            this.label147.Location = new System.Drawing.Point(606, 1133);
-            this.label147.Name = "label147";
-            this.label147.Size = new System.Drawing.Size(116, 16);
-            this.label147.TabIndex = 390;
-            this.label147.Text = "GhiChu";
-            // 
-            // txtGhiChu
-            // 
-            this.txtGhiChu.Location = new System.Drawing.Point(726, 1130);
-            this.txtGhiChu.Name = "txtGhiChu";
-            this.txtGhiChu.Size = new System.Drawing.Size(170, 22);
-            this.txtGhiChu.TabIndex = 391;
-            this.txtGhiChu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label148
-            // 
-            this.label148.Location = new System.Drawing.Point(6, 1161);
-            this.label148.Name = "label148";
-            this.label148.Size = new System.Drawing.Size(116, 16);
-            this.label148.TabIndex = 392;
-            this.label148.Text = "GiayToKemTheo";
-            // 
-            // txtGiayTo
-            // 
-            this.txtGiayTo.Location = new System.Drawing.Point(126, 1158);
-            this.txtGiayTo.Name = "txtGiayTo";
-            this.txtGiayTo.Size = new System.Drawing.Size(170, 22);
-            this.txtGiayTo.TabIndex = 393;
-            this.txtGiayTo.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label149
-            // 
-            this.label149.Location = new System.Drawing.Point(306, 1161);
-            this.label149.Name = "label149";
-            this.label149.Size = new System.Drawing.Size(116, 16);
-            this.label149.TabIndex = 394;
-            this.label149.Text = "GiayToVeNguonGoc";
-            // 
-            // txtGiayTo1
-            // 
-            this.txtGiayTo1.Location = new System.Drawing.Point(426, 1158);
-            this.txtGiayTo1.Name = "txtGiayTo1";
-            this.txtGiayTo1.Size = new System.Drawing.Size(170, 22);
-            this.txtGiayTo1.TabIndex = 395;
-            this.txtGiayTo1.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label150
-            // 
-            this.label150.Location = new System.Drawing.Point(606, 1161);
-            this.label150.Name = "label150";
-            this.label150.Size = new System.Drawing.Size(116, 16);
-            this.label150.TabIndex = 396;
-            this.label150.Text = "Giay To Kem Theo";
-            // 
-            // txtGiayToKemTheo
-            // 
-            this.txtGiayToKemTheo.Location = new System.Drawing.Point(726, 1158);
-            this.txtGiayToKemTheo.Name = "txtGiayToKemTheo";
-            this.txtGiayToKemTheo.Size = new System.Drawing.Size(170, 22);
-            this.txtGiayToKemTheo.TabIndex = 397;
-            this.txtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label151
-            // 
-            this.label151.Location = new System.Drawing.Point(6, 1189);
-            this.label151.Name = "label151";
-            this.label151.Size = new System.Drawing.Size(116, 16);
-            this.label151.TabIndex = 398;
-            this.label151.Text = "Giay To Kem Theo Gok";
-            // 
-            // txtGiayToKemTheoGok
-            // 
-            this.txtGiayToKemTheoGok.Location = new System.Drawing.Point(126, 1186);
-            this.txtGiayToKemTheoGok.Name = "txtGiayToKemTheoGok";
-            this.txtGiayToKemTheoGok.Size = new System.Drawing.Size(170, 22);
-            this.txtGiayToKemTheoGok.TabIndex = 399;
-            this.txtGiayToKemTheoGok.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label152
-            // 
-            this.label152.Location = new System.Drawing.Point(306, 1189);
-            this.label152.Name = "label152";
-            this.label152.Size = new System.Drawing.Size(116, 16);
-            this.label152.TabIndex = 400;
-            this.label152.Text = "Giay To Nguon Goc";
-            // 
-            // txtGiayToNguonGoc
-            // 
-            this.txtGiayToNguonGoc.Location = new System.Drawing.Point(426, 1186);
-            this.txtGiayToNguonGoc.Name = "txtGiayToNguonGoc";
-            this.txtGiayToNguonGoc.Size = new System.Drawing.Size(170, 22);
-            this.txtGiayToNguonGoc.TabIndex = 401;
-            this.txtGiayToNguonGoc.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label153
-            // 
-            this.label153.Location = new System.Drawing.Point(606, 1189);
-            this.label153.Name = "label153";
-            this.label153.Size = new System.Drawing.Size(116, 16);
-            this.label153.TabIndex = 402;
-            this.label153.Text = "HCQSDTL";
-            // 
-            // txtHCQSDTL
-            // 
-            this.txtHCQSDTL.Location = new System.Drawing.Point(726, 1186);
-            this.txtHCQSDTL.Name = "txtHCQSDTL";
-            this.txtHCQSDTL.Size = new System.Drawing.Size(170, 22);
-            this.txtHCQSDTL.TabIndex = 403;
-            this.txtHCQSDTL.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label154
-            // 
-            this.label154.Location = new System.Drawing.Point(6, 1217);
-            this.label154.Name = "label154";
-            this.label154.Size = new System.Drawing.Size(116, 16);
-            this.label154.TabIndex = 404;
-            this.label154.Text = "HanSuDungCu";
-            // 
-            // txtHSDCu
-            // 
-            this.txtHSDCu.Location = new System.Drawing.Point(126, 1214);
-            this.txtHSDCu.Name = "txtHSDCu";
-            this.txtHSDCu.Size = new System.Drawing.Size(170, 22);
-            this.txtHSDCu.TabIndex = 405;
-            this.txtHSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label155
-            // 
-            this.label155.Location = new System.Drawing.Point(306, 1217);
-            this.label155.Name = "label155";
-            this.label155.Size = new System.Drawing.Size(116, 16);
-            this.label155.TabIndex = 406;
-            this.label155.Text = "Han Che QSD";
-            // 
-            // txtHanCheQSD
-            // 
-            this.txtHanCheQSD.Location = new System.Drawing.Point(426, 1214);
-            this.txtHanCheQSD.Name = "txtHanCheQSD";
-            this.txtHanCheQSD.Size = new System.Drawing.Size(170, 22);
-            this.txtHanCheQSD.TabIndex = 407;
-            this.txtHanCheQSD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label156
-            // 
-            this.label156.Location = new System.Drawing.Point(606, 1217);
-            this.label156.Name = "label156";
-            this.label156.Size = new System.Drawing.Size(116, 16);
-            this.label156.TabIndex = 408;
-            this.label156.Text = "Han Che SDD";
-            // 
-            // txtHanCheSDD
-            // 
-            this.txtHanCheSDD.Location = new System.Drawing.Point(726, 1214);
-            this.txtHanCheSDD.Name = "txtHanCheSDD";
-            this.txtHanCheSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtHanCheSDD.TabIndex = 409;
-            this.txtHanCheSDD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label157
-            // 
-            this.label157.Location = new System.Drawing.Point(6, 1245);
-            this.label157.Name = "label157";
-            this.label157.Size = new System.Drawing.Size(116, 16);
-            this.label157.TabIndex = 410;
-            this.label157.Text = "Han SDVC";
-            // 
-            // txtHanSDVC
-            // 
-            this.txtHanSDVC.Location = new System.Drawing.Point(126, 1242);
-            this.txtHanSDVC.Name = "txtHanSDVC";
-            this.txtHanSDVC.Size = new System.Drawing.Size(170, 22);
-            this.txtHanSDVC.TabIndex = 411;
-            this.txtHanSDVC.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label158
-            // 
-            this.label158.Location = new System.Drawing.Point(306, 1245);
-            this.label158.Name = "label158";
-            this.label158.Size = new System.Drawing.Size(116, 16);
-            this.label158.TabIndex = 412;
-            this.label158.Text = "Han Su Dung Cu";
-            // 
-            // txtHanSuDungCu
-            // 
-            this.txtHanSuDungCu.Location = new System.Drawing.Point(426, 1242);
-            this.txtHanSuDungCu.Name = "txtHanSuDungCu";
-            this.txtHanSuDungCu.Size = new System.Drawing.Size(170, 22);
-            this.txtHanSuDungCu.TabIndex = 413;
-            this.txtHanSuDungCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label159
-            // 
-            this.label159.Location = new System.Drawing.Point(606, 1245);
-            this.label159.Name = "label159";
-            this.label159.Size = new System.Drawing.Size(116, 16);
-            this.label159.TabIndex = 414;
-            this.label159.Text = "IDUse BB";
-            // 
-            // txtIDUseBB
-            // 
-            this.txtIDUseBB.Location = new System.Drawing.Point(726, 1242);
-            this.txtIDUseBB.Name = "txtIDUseBB";
-            this.txtIDUseBB.Size = new System.Drawing.Size(170, 22);
-            this.txtIDUseBB.TabIndex = 415;
-            this.txtIDUseBB.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label160
-            // 
-            this.label160.Location = new System.Drawing.Point(6, 1273);
-            this.label160.Name = "label160";
-            this.label160.Size = new System.Drawing.Size(116, 16);
-            this.label160.TabIndex = 416;
-            this.label160.Text = "KQQuet Ma";
-            // 
-            // txtKQQuetMa
-            // 
-            this.txtKQQuetMa.Location = new System.Drawing.Point(126, 1270);
-            this.txtKQQuetMa.Name = "txtKQQuetMa";
-            this.txtKQQuetMa.Size = new System.Drawing.Size(170, 22);
-            this.txtKQQuetMa.TabIndex = 417;
-            this.txtKQQuetMa.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label161
-            // 
-            this.label161.Location = new System.Drawing.Point(306, 1273);
-            this.label161.Name = "label161";
-            this.label161.Size = new System.Drawing.Size(116, 16);
-            this.label161.TabIndex = 418;
-            this.label161.Text = "KetCau";
-            // 
-            // txtKetCau
-            // 
-            this.txtKetCau.Location = new System.Drawing.Point(426, 1270);
-            this.txtKetCau.Name = "txtKetCau";
-            this.txtKetCau.Size = new System.Drawing.Size(170, 22);
-            this.txtKetCau.TabIndex = 419;
-            this.txtKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label162
-            // 
-            this.label162.Location = new System.Drawing.Point(606, 1273);
-            this.label162.Name = "label162";
-            this.label162.Size = new System.Drawing.Size(116, 16);
-            this.label162.TabIndex = 420;
-            this.label162.Text = "Ky Hieu Bien Dong";
-            // 
-            // txtKyHieuBienDong
-            // 
-            this.txtKyHieuBienDong.Location = new System.Drawing.Point(726, 1270);
-            this.txtKyHieuBienDong.Name = "txtKyHieuBienDong";
-            this.txtKyHieuBienDong.Size = new System.Drawing.Size(170, 22);
-            this.txtKyHieuBienDong.TabIndex = 421;
-            this.txtKyHieuBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label163
-            // 
-            this.label163.Location = new System.Drawing.Point(6, 1301);
-            this.label163.Name = "label163";
-            this.label163.Size = new System.Drawing.Size(116, 16);
-            this.label163.TabIndex = 422;
-            this.label163.Text = "Li Do SD";
-            // 
-            // txtLiDoSD
-            // 
-            this.txtLiDoSD.Location = new System.Drawing.Point(126, 1298);
-            this.txtLiDoSD.Name = "txtLiDoSD";
-            this.txtLiDoSD.Size = new System.Drawing.Size(170, 22);
-            this.txtLiDoSD.TabIndex = 423;
-            this.txtLiDoSD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label164
-            // 
-            this.label164.Location = new System.Drawing.Point(306, 1301);
-            this.label164.Name = "label164";
-            this.label164.Size = new System.Drawing.Size(116, 16);
-            this.label164.TabIndex = 424;
-            this.label164.Text = "LoaiNha";
+            this.label118.TabIndex = 322;
+            this.label118.Text = "LoaiNha";
             // 
             // txtLoaiNha
             // 
-            this.txtLoaiNha.Location = new System.Drawing.Point(426, 1298);
+            this.txtLoaiNha.Location = new System.Drawing.Point(726, 740);
             this.txtLoaiNha.Name = "txtLoaiNha";
             this.txtLoaiNha.Size = new System.Drawing.Size(170, 22);
-            this.txtLoaiNha.TabIndex = 425;
+            this.txtLoaiNha.TabIndex = 323;
             this.txtLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label165
+            // label119
             // 
-            this.label165.Location = new System.Drawing.Point(606, 1301);
-            this.label165.Name = "label165";
-            this.label165.Size = new System.Drawing.Size(116, 16);
-            this.label165.TabIndex = 426;
-            this.label165.Text = "LoaiNhaCu";
+            this.label119.Location = new System.Drawing.Point(6, 771);
+            this.label119.Name = "label119";
+            this.label119.Size = new System.Drawing.Size(116, 16);
+            this.label119.TabIndex = 324;
+            this.label119.Text = "house Type";
+            // 
+            // houseType
+            // 
+            this.houseType.Location = new System.Drawing.Point(126, 768);
+            this.houseType.Name = "houseType";
+            this.houseType.Size = new System.Drawing.Size(170, 22);
+            this.houseType.TabIndex = 325;
+            this.houseType.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.houseType.DisplayMember = "LoaiNha";
+            this.houseType.ValueMember = "MSLoaiNha";
+            this.houseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseType);
+            // 
+            // label120
+            // 
+            this.label120.Location = new System.Drawing.Point(306, 771);
+            this.label120.Name = "label120";
+            this.label120.Size = new System.Drawing.Size(116, 16);
+            this.label120.TabIndex = 326;
+            this.label120.Text = "KetCau";
+            // 
+            // txtKetCau
+            // 
+            this.txtKetCau.Location = new System.Drawing.Point(426, 768);
+            this.txtKetCau.Name = "txtKetCau";
+            this.txtKetCau.Size = new System.Drawing.Size(170, 22);
+            this.txtKetCau.TabIndex = 327;
+            this.txtKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label121
+            // 
+            this.label121.Location = new System.Drawing.Point(606, 771);
+            this.label121.Name = "label121";
+            this.label121.Size = new System.Drawing.Size(116, 16);
+            this.label121.TabIndex = 328;
+            this.label121.Text = "structure";
+            // 
+            // structure
+            // 
+            this.structure.Location = new System.Drawing.Point(726, 768);
+            this.structure.Name = "structure";
+            this.structure.Size = new System.Drawing.Size(170, 22);
+            this.structure.TabIndex = 329;
+            this.structure.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.structure.DisplayMember = "LoaiKetCau";
+            this.structure.ValueMember = "MSLoaiKetCau";
+            this.structure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedStructureType);
+            // 
+            // label122
+            // 
+            this.label122.Location = new System.Drawing.Point(6, 799);
+            this.label122.Name = "label122";
+            this.label122.Size = new System.Drawing.Size(116, 16);
+            this.label122.TabIndex = 330;
+            this.label122.Text = "LoaiNhaCu";
             // 
             // txtLoaiNhaCu
             // 
-            this.txtLoaiNhaCu.Location = new System.Drawing.Point(726, 1298);
+            this.txtLoaiNhaCu.Location = new System.Drawing.Point(126, 796);
             this.txtLoaiNhaCu.Name = "txtLoaiNhaCu";
             this.txtLoaiNhaCu.Size = new System.Drawing.Size(170, 22);
-            this.txtLoaiNhaCu.TabIndex = 427;
+            this.txtLoaiNhaCu.TabIndex = 331;
             this.txtLoaiNhaCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label166
-            // 
-            this.label166.Location = new System.Drawing.Point(6, 1329);
-            this.label166.Name = "label166";
-            this.label166.Size = new System.Drawing.Size(116, 16);
-            this.label166.TabIndex = 428;
-            this.label166.Text = "LyDo";
-            // 
-            // txtLyDo
-            // 
-            this.txtLyDo.Location = new System.Drawing.Point(126, 1326);
-            this.txtLyDo.Name = "txtLyDo";
-            this.txtLyDo.Size = new System.Drawing.Size(170, 22);
-            this.txtLyDo.TabIndex = 429;
-            this.txtLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label167
-            // 
-            this.label167.Location = new System.Drawing.Point(306, 1329);
-            this.label167.Name = "label167";
-            this.label167.Size = new System.Drawing.Size(116, 16);
-            this.label167.TabIndex = 430;
-            this.label167.Text = "MDSDCu";
-            // 
-            // txtMDSDCu
-            // 
-            this.txtMDSDCu.Location = new System.Drawing.Point(426, 1326);
-            this.txtMDSDCu.Name = "txtMDSDCu";
-            this.txtMDSDCu.Size = new System.Drawing.Size(170, 22);
-            this.txtMDSDCu.TabIndex = 431;
-            this.txtMDSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label168
-            // 
-            this.label168.Location = new System.Drawing.Point(606, 1329);
-            this.label168.Name = "label168";
-            this.label168.Size = new System.Drawing.Size(116, 16);
-            this.label168.TabIndex = 432;
-            this.label168.Text = "KyHieuBienDong";
-            // 
-            // txtMaLoaiBienDong
-            // 
-            this.txtMaLoaiBienDong.Location = new System.Drawing.Point(726, 1326);
-            this.txtMaLoaiBienDong.Name = "txtMaLoaiBienDong";
-            this.txtMaLoaiBienDong.Size = new System.Drawing.Size(170, 22);
-            this.txtMaLoaiBienDong.TabIndex = 433;
-            this.txtMaLoaiBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label169
-            // 
-            this.label169.Location = new System.Drawing.Point(6, 1357);
-            this.label169.Name = "label169";
-            this.label169.Size = new System.Drawing.Size(116, 16);
-            this.label169.TabIndex = 434;
-            this.label169.Text = "Ma Loai Don";
-            // 
-            // txtMaLoaiDon
-            // 
-            this.txtMaLoaiDon.Location = new System.Drawing.Point(126, 1354);
-            this.txtMaLoaiDon.Name = "txtMaLoaiDon";
-            this.txtMaLoaiDon.Size = new System.Drawing.Size(170, 22);
-            this.txtMaLoaiDon.TabIndex = 435;
-            this.txtMaLoaiDon.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label170
-            // 
-            this.label170.Location = new System.Drawing.Point(306, 1357);
-            this.label170.Name = "label170";
-            this.label170.Size = new System.Drawing.Size(116, 16);
-            this.label170.TabIndex = 436;
-            this.label170.Text = "MDSDCu";
-            // 
-            // txtMaMDSDCu
-            // 
-            this.txtMaMDSDCu.Location = new System.Drawing.Point(426, 1354);
-            this.txtMaMDSDCu.Name = "txtMaMDSDCu";
-            this.txtMaMDSDCu.Size = new System.Drawing.Size(170, 22);
-            this.txtMaMDSDCu.TabIndex = 437;
-            this.txtMaMDSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label171
-            // 
-            this.label171.Location = new System.Drawing.Point(606, 1357);
-            this.label171.Name = "label171";
-            this.label171.Size = new System.Drawing.Size(116, 16);
-            this.label171.TabIndex = 438;
-            this.label171.Text = "Ma Vach";
-            // 
-            // txtMaVach
-            // 
-            this.txtMaVach.Location = new System.Drawing.Point(726, 1354);
-            this.txtMaVach.Name = "txtMaVach";
-            this.txtMaVach.Size = new System.Drawing.Size(170, 22);
-            this.txtMaVach.TabIndex = 439;
-            this.txtMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label172
-            // 
-            this.label172.Location = new System.Drawing.Point(6, 1385);
-            this.label172.Name = "label172";
-            this.label172.Size = new System.Drawing.Size(116, 16);
-            this.label172.TabIndex = 440;
-            this.label172.Text = "MaVachCu";
-            // 
-            // txtMaVachCu
-            // 
-            this.txtMaVachCu.Location = new System.Drawing.Point(126, 1382);
-            this.txtMaVachCu.Name = "txtMaVachCu";
-            this.txtMaVachCu.Size = new System.Drawing.Size(170, 22);
-            this.txtMaVachCu.TabIndex = 441;
-            this.txtMaVachCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label173
-            // 
-            this.label173.Location = new System.Drawing.Point(306, 1385);
-            this.label173.Name = "label173";
-            this.label173.Size = new System.Drawing.Size(116, 16);
-            this.label173.TabIndex = 442;
-            this.label173.Text = "Mdsd QSDDCu";
-            // 
-            // txtMdsdQSDDCu
-            // 
-            this.txtMdsdQSDDCu.Location = new System.Drawing.Point(426, 1382);
-            this.txtMdsdQSDDCu.Name = "txtMdsdQSDDCu";
-            this.txtMdsdQSDDCu.Size = new System.Drawing.Size(170, 22);
-            this.txtMdsdQSDDCu.TabIndex = 443;
-            this.txtMdsdQSDDCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label174
-            // 
-            this.label174.Location = new System.Drawing.Point(606, 1385);
-            this.label174.Name = "label174";
-            this.label174.Size = new System.Drawing.Size(116, 16);
-            this.label174.TabIndex = 444;
-            this.label174.Text = "NamThanhLapBDCu";
-            // 
-            // txtNenmCapBienDong
-            // 
-            this.txtNenmCapBienDong.Location = new System.Drawing.Point(726, 1382);
-            this.txtNenmCapBienDong.Name = "txtNenmCapBienDong";
-            this.txtNenmCapBienDong.Size = new System.Drawing.Size(170, 22);
-            this.txtNenmCapBienDong.TabIndex = 445;
-            this.txtNenmCapBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label175
-            // 
-            this.label175.Location = new System.Drawing.Point(6, 1413);
-            this.label175.Name = "label175";
-            this.label175.Size = new System.Drawing.Size(116, 16);
-            this.label175.TabIndex = 446;
-            this.label175.Text = "NgayCapCu";
-            // 
-            // txtNgayCapCu
-            // 
-            this.txtNgayCapCu.Location = new System.Drawing.Point(126, 1410);
-            this.txtNgayCapCu.Name = "txtNgayCapCu";
-            this.txtNgayCapCu.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayCapCu.TabIndex = 447;
-            this.txtNgayCapCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label176
-            // 
-            this.label176.Location = new System.Drawing.Point(306, 1413);
-            this.label176.Name = "label176";
-            this.label176.Size = new System.Drawing.Size(116, 16);
-            this.label176.TabIndex = 448;
-            this.label176.Text = "NgayCapGCN";
-            // 
-            // txtNgayCapGCN
-            // 
-            this.txtNgayCapGCN.Location = new System.Drawing.Point(426, 1410);
-            this.txtNgayCapGCN.Name = "txtNgayCapGCN";
-            this.txtNgayCapGCN.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayCapGCN.TabIndex = 449;
-            this.txtNgayCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label177
-            // 
-            this.label177.Location = new System.Drawing.Point(606, 1413);
-            this.label177.Name = "label177";
-            this.label177.Size = new System.Drawing.Size(116, 16);
-            this.label177.TabIndex = 450;
-            this.label177.Text = "Ngay DKLan Dau";
-            // 
-            // txtNgayDKLanDau
-            // 
-            this.txtNgayDKLanDau.Location = new System.Drawing.Point(726, 1410);
-            this.txtNgayDKLanDau.Name = "txtNgayDKLanDau";
-            this.txtNgayDKLanDau.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayDKLanDau.TabIndex = 451;
-            this.txtNgayDKLanDau.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label178
-            // 
-            this.label178.Location = new System.Drawing.Point(6, 1441);
-            this.label178.Name = "label178";
-            this.label178.Size = new System.Drawing.Size(116, 16);
-            this.label178.TabIndex = 452;
-            this.label178.Text = "NgayDangKyLanDau";
-            // 
-            // txtNgayDangKyLanDau
-            // 
-            this.txtNgayDangKyLanDau.Location = new System.Drawing.Point(126, 1438);
-            this.txtNgayDangKyLanDau.Name = "txtNgayDangKyLanDau";
-            this.txtNgayDangKyLanDau.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayDangKyLanDau.TabIndex = 453;
-            this.txtNgayDangKyLanDau.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label179
-            // 
-            this.label179.Location = new System.Drawing.Point(306, 1441);
-            this.label179.Name = "label179";
-            this.label179.Size = new System.Drawing.Size(116, 16);
-            this.label179.TabIndex = 454;
-            this.label179.Text = "Ngay VBDVC";
-            // 
-            // txtNgayVBDVC
-            // 
-            this.txtNgayVBDVC.Location = new System.Drawing.Point(426, 1438);
-            this.txtNgayVBDVC.Name = "txtNgayVBDVC";
-            this.txtNgayVBDVC.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayVBDVC.TabIndex = 455;
-            this.txtNgayVBDVC.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label180
-            // 
-            this.label180.Location = new System.Drawing.Point(606, 1441);
-            this.label180.Name = "label180";
-            this.label180.Size = new System.Drawing.Size(116, 16);
-            this.label180.TabIndex = 456;
-            this.label180.Text = "Ngay VBTHD";
-            // 
-            // txtNgayVBTHD
-            // 
-            this.txtNgayVBTHD.Location = new System.Drawing.Point(726, 1438);
-            this.txtNgayVBTHD.Name = "txtNgayVBTHD";
-            this.txtNgayVBTHD.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayVBTHD.TabIndex = 457;
-            this.txtNgayVBTHD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label181
-            // 
-            this.label181.Location = new System.Drawing.Point(6, 1469);
-            this.label181.Name = "label181";
-            this.label181.Size = new System.Drawing.Size(116, 16);
-            this.label181.TabIndex = 458;
-            this.label181.Text = "Ngay Vao SDia Chinh";
-            // 
-            // txtNgayVaoSDiaChinh
-            // 
-            this.txtNgayVaoSDiaChinh.Location = new System.Drawing.Point(126, 1466);
-            this.txtNgayVaoSDiaChinh.Name = "txtNgayVaoSDiaChinh";
-            this.txtNgayVaoSDiaChinh.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayVaoSDiaChinh.TabIndex = 459;
-            this.txtNgayVaoSDiaChinh.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label182
-            // 
-            this.label182.Location = new System.Drawing.Point(306, 1469);
-            this.label182.Name = "label182";
-            this.label182.Size = new System.Drawing.Size(116, 16);
-            this.label182.TabIndex = 460;
-            this.label182.Text = "NgayVaoSoDiaChinh";
-            // 
-            // txtNgayVaoSo
-            // 
-            this.txtNgayVaoSo.Location = new System.Drawing.Point(426, 1466);
-            this.txtNgayVaoSo.Name = "txtNgayVaoSo";
-            this.txtNgayVaoSo.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayVaoSo.TabIndex = 461;
-            this.txtNgayVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label183
-            // 
-            this.label183.Location = new System.Drawing.Point(606, 1469);
-            this.label183.Name = "label183";
-            this.label183.Size = new System.Drawing.Size(116, 16);
-            this.label183.TabIndex = 462;
-            this.label183.Text = "NghiaVuTaiChinh";
-            // 
-            // txtNghiaVuTC
-            // 
-            this.txtNghiaVuTC.Location = new System.Drawing.Point(726, 1466);
-            this.txtNghiaVuTC.Name = "txtNghiaVuTC";
-            this.txtNghiaVuTC.Size = new System.Drawing.Size(170, 22);
-            this.txtNghiaVuTC.TabIndex = 463;
-            this.txtNghiaVuTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label184
-            // 
-            this.label184.Location = new System.Drawing.Point(6, 1497);
-            this.label184.Name = "label184";
-            this.label184.Size = new System.Drawing.Size(116, 16);
-            this.label184.TabIndex = 464;
-            this.label184.Text = "Nguoi Ky ETValue";
-            // 
-            // txtNguoiKyETValue
-            // 
-            this.txtNguoiKyETValue.Location = new System.Drawing.Point(126, 1494);
-            this.txtNguoiKyETValue.Name = "txtNguoiKyETValue";
-            this.txtNguoiKyETValue.Size = new System.Drawing.Size(170, 22);
-            this.txtNguoiKyETValue.TabIndex = 465;
-            this.txtNguoiKyETValue.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label185
-            // 
-            this.label185.Location = new System.Drawing.Point(306, 1497);
-            this.label185.Name = "label185";
-            this.label185.Size = new System.Drawing.Size(116, 16);
-            this.label185.TabIndex = 466;
-            this.label185.Text = "NguoiSDCu";
-            // 
-            // txtNguoiSDCu
-            // 
-            this.txtNguoiSDCu.Location = new System.Drawing.Point(426, 1494);
-            this.txtNguoiSDCu.Name = "txtNguoiSDCu";
-            this.txtNguoiSDCu.Size = new System.Drawing.Size(170, 22);
-            this.txtNguoiSDCu.TabIndex = 467;
-            this.txtNguoiSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label186
-            // 
-            this.label186.Location = new System.Drawing.Point(606, 1497);
-            this.label186.Name = "label186";
-            this.label186.Size = new System.Drawing.Size(116, 16);
-            this.label186.TabIndex = 468;
-            this.label186.Text = "NguonGoc";
-            // 
-            // txtNguonGoc
-            // 
-            this.txtNguonGoc.Location = new System.Drawing.Point(726, 1494);
-            this.txtNguonGoc.Name = "txtNguonGoc";
-            this.txtNguonGoc.Size = new System.Drawing.Size(170, 22);
-            this.txtNguonGoc.TabIndex = 469;
-            this.txtNguonGoc.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label187
-            // 
-            this.label187.Location = new System.Drawing.Point(6, 1525);
-            this.label187.Name = "label187";
-            this.label187.Size = new System.Drawing.Size(116, 16);
-            this.label187.TabIndex = 470;
-            this.label187.Text = "MaVach";
-            // 
-            // txtNumberic
-            // 
-            this.txtNumberic.Location = new System.Drawing.Point(126, 1522);
-            this.txtNumberic.Name = "txtNumberic";
-            this.txtNumberic.Size = new System.Drawing.Size(170, 22);
-            this.txtNumberic.TabIndex = 471;
-            this.txtNumberic.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label188
-            // 
-            this.label188.Location = new System.Drawing.Point(306, 1525);
-            this.label188.Name = "label188";
-            this.label188.Size = new System.Drawing.Size(116, 16);
-            this.label188.TabIndex = 472;
-            this.label188.Text = "Qua Trinh DT";
-            // 
-            // txtQuaTrinhDT
-            // 
-            this.txtQuaTrinhDT.Location = new System.Drawing.Point(426, 1522);
-            this.txtQuaTrinhDT.Name = "txtQuaTrinhDT";
-            this.txtQuaTrinhDT.Size = new System.Drawing.Size(170, 22);
-            this.txtQuaTrinhDT.TabIndex = 473;
-            this.txtQuaTrinhDT.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label189
-            // 
-            this.label189.Location = new System.Drawing.Point(606, 1525);
-            this.label189.Name = "label189";
-            this.label189.Size = new System.Drawing.Size(116, 16);
-            this.label189.TabIndex = 474;
-            this.label189.Text = "QuaTrinhThayDoi";
-            // 
-            // txtQuaTrinhThayDoi
-            // 
-            this.txtQuaTrinhThayDoi.Location = new System.Drawing.Point(726, 1522);
-            this.txtQuaTrinhThayDoi.Name = "txtQuaTrinhThayDoi";
-            this.txtQuaTrinhThayDoi.Size = new System.Drawing.Size(170, 22);
-            this.txtQuaTrinhThayDoi.TabIndex = 475;
-            this.txtQuaTrinhThayDoi.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label190
-            // 
-            this.label190.Location = new System.Drawing.Point(6, 1553);
-            this.label190.Name = "label190";
-            this.label190.Size = new System.Drawing.Size(116, 16);
-            this.label190.TabIndex = 476;
-            this.label190.Text = "So Cap No LA";
-            // 
-            // txtSoCapNoLA
-            // 
-            this.txtSoCapNoLA.Location = new System.Drawing.Point(126, 1550);
-            this.txtSoCapNoLA.Name = "txtSoCapNoLA";
-            this.txtSoCapNoLA.Size = new System.Drawing.Size(170, 22);
-            this.txtSoCapNoLA.TabIndex = 477;
-            this.txtSoCapNoLA.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label191
-            // 
-            this.label191.Location = new System.Drawing.Point(306, 1553);
-            this.label191.Name = "label191";
-            this.label191.Size = new System.Drawing.Size(116, 16);
-            this.label191.TabIndex = 478;
-            this.label191.Text = "So GCN";
-            // 
-            // txtSoGCN
-            // 
-            this.txtSoGCN.Location = new System.Drawing.Point(426, 1550);
-            this.txtSoGCN.Name = "txtSoGCN";
-            this.txtSoGCN.Size = new System.Drawing.Size(170, 22);
-            this.txtSoGCN.TabIndex = 479;
-            this.txtSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label192
-            // 
-            this.label192.Location = new System.Drawing.Point(606, 1553);
-            this.label192.Name = "label192";
-            this.label192.Size = new System.Drawing.Size(116, 16);
-            this.label192.TabIndex = 480;
-            this.label192.Text = "So Ho So Goc";
-            // 
-            // txtSoHoSoGoc
-            // 
-            this.txtSoHoSoGoc.Location = new System.Drawing.Point(726, 1550);
-            this.txtSoHoSoGoc.Name = "txtSoHoSoGoc";
-            this.txtSoHoSoGoc.Size = new System.Drawing.Size(170, 22);
-            this.txtSoHoSoGoc.TabIndex = 481;
-            this.txtSoHoSoGoc.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label193
-            // 
-            this.label193.Location = new System.Drawing.Point(6, 1581);
-            this.label193.Name = "label193";
-            this.label193.Size = new System.Drawing.Size(116, 16);
-            this.label193.TabIndex = 482;
-            this.label193.Text = "SoPhatHanhCu";
-            // 
-            // txtSoPhatHanhCu
-            // 
-            this.txtSoPhatHanhCu.Location = new System.Drawing.Point(126, 1578);
-            this.txtSoPhatHanhCu.Name = "txtSoPhatHanhCu";
-            this.txtSoPhatHanhCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoPhatHanhCu.TabIndex = 483;
-            this.txtSoPhatHanhCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label194
-            // 
-            this.label194.Location = new System.Drawing.Point(306, 1581);
-            this.label194.Name = "label194";
-            this.label194.Size = new System.Drawing.Size(116, 16);
-            this.label194.TabIndex = 484;
-            this.label194.Text = "So Thua Cu";
-            // 
-            // txtSoThuaCu
-            // 
-            this.txtSoThuaCu.Location = new System.Drawing.Point(426, 1578);
-            this.txtSoThuaCu.Name = "txtSoThuaCu";
-            this.txtSoThuaCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoThuaCu.TabIndex = 485;
-            this.txtSoThuaCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label195
-            // 
-            this.label195.Location = new System.Drawing.Point(606, 1581);
-            this.label195.Name = "label195";
-            this.label195.Size = new System.Drawing.Size(116, 16);
-            this.label195.TabIndex = 486;
-            this.label195.Text = "So Thua GPXD";
+            // label123
+            // 
+            this.label123.Location = new System.Drawing.Point(306, 799);
+            this.label123.Name = "label123";
+            this.label123.Size = new System.Drawing.Size(116, 16);
+            this.label123.TabIndex = 332;
+            this.label123.Text = "old House Type";
+            // 
+            // oldHouseType
+            // 
+            this.oldHouseType.Location = new System.Drawing.Point(426, 796);
+            this.oldHouseType.Name = "oldHouseType";
+            this.oldHouseType.Size = new System.Drawing.Size(170, 22);
+            this.oldHouseType.TabIndex = 333;
+            this.oldHouseType.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldHouseType.DisplayMember = "LoaiNha";
+            this.oldHouseType.ValueMember = "MSLoaiNha";
+            this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDocumentFieldOnReturn);
+            this.oldHouseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseCode);
+            // 
+            // label124
+            // 
+            this.label124.Location = new System.Drawing.Point(606, 799);
+            this.label124.Name = "label124";
+            this.label124.Size = new System.Drawing.Size(116, 16);
+            this.label124.TabIndex = 334;
+            this.label124.Text = "KetCauCu";
+            // 
+            // totalTextBox
+            // 
+            this.totalTextBox.Location = new System.Drawing.Point(726, 796);
+            this.totalTextBox.Name = "totalTextBox";
+            this.totalTextBox.Size = new System.Drawing.Size(170, 22);
+            this.totalTextBox.TabIndex = 335;
+            this.totalTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeCodeOnReturn);
+            // 
+            // label125
+            // 
+            this.label125.Location = new System.Drawing.Point(6, 827);
+            this.label125.Name = "label125";
+            this.label125.Size = new System.Drawing.Size(116, 16);
+            this.label125.TabIndex = 336;
+            this.label125.Text = "old Structure";
+            // 
+            // oldStructure
+            // 
+            this.oldStructure.Location = new System.Drawing.Point(126, 824);
+            this.oldStructure.Name = "oldStructure";
+            this.oldStructure.Size = new System.Drawing.Size(170, 22);
+            this.oldStructure.TabIndex = 337;
+            this.oldStructure.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldStructure.DisplayMember = "LoaiKetCau";
+            this.oldStructure.ValueMember = "MSLoaiKetCau";
+            this.oldStructure.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestAreaFieldOnReturn);
+            this.oldStructure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedStructureCode);
+            // 
+            // label126
+            // 
+            this.label126.Location = new System.Drawing.Point(306, 827);
+            this.label126.Name = "label126";
+            this.label126.Size = new System.Drawing.Size(116, 16);
+            this.label126.TabIndex = 338;
+            this.label126.Text = "DienTichCoCay";
+            // 
+            // treeArea
+            // 
+            this.treeArea.Location = new System.Drawing.Point(426, 824);
+            this.treeArea.Name = "treeArea";
+            this.treeArea.Size = new System.Drawing.Size(170, 22);
+            this.treeArea.TabIndex = 339;
+            this.treeArea.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.treeArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
+            this.treeArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPerennialFieldOnReturn);
+            // 
+            // label127
+            // 
+            this.label127.Location = new System.Drawing.Point(606, 827);
+            this.label127.Name = "label127";
+            this.label127.Size = new System.Drawing.Size(116, 16);
+            this.label127.TabIndex = 340;
+            this.label127.Text = "LoaiCayGanVoiDat";
+            // 
+            // treeType
+            // 
+            this.treeType.Location = new System.Drawing.Point(726, 824);
+            this.treeType.Name = "treeType";
+            this.treeType.Size = new System.Drawing.Size(170, 22);
+            this.treeType.TabIndex = 341;
+            this.treeType.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.treeType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandUseFieldOnReturn);
+            // 
+            // label128
+            // 
+            this.label128.Location = new System.Drawing.Point(6, 855);
+            this.label128.Name = "label128";
+            this.label128.Size = new System.Drawing.Size(116, 16);
+            this.label128.TabIndex = 342;
+            this.label128.Text = "NguonGocTaoLapCay";
+            // 
+            // treeOrigin
+            // 
+            this.treeOrigin.Location = new System.Drawing.Point(126, 852);
+            this.treeOrigin.Name = "treeOrigin";
+            this.treeOrigin.Size = new System.Drawing.Size(170, 22);
+            this.treeOrigin.TabIndex = 343;
+            this.treeOrigin.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.treeOrigin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandNumberFieldOnReturn);
+            // 
+            // label129
+            // 
+            this.label129.Location = new System.Drawing.Point(306, 855);
+            this.label129.Name = "label129";
+            this.label129.Size = new System.Drawing.Size(116, 16);
+            this.label129.TabIndex = 344;
+            this.label129.Text = "ThongTinCayTrenGCNCu";
+            // 
+            // treeOldCertInfo
+            // 
+            this.treeOldCertInfo.Location = new System.Drawing.Point(426, 852);
+            this.treeOldCertInfo.Name = "treeOldCertInfo";
+            this.treeOldCertInfo.Size = new System.Drawing.Size(170, 22);
+            this.treeOldCertInfo.TabIndex = 345;
+            this.treeOldCertInfo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.treeOldCertInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMapSheetFieldOnReturn);
+            // 
+            // label130
+            // 
+            this.label130.Location = new System.Drawing.Point(606, 855);
+            this.label130.Name = "label130";
+            this.label130.Size = new System.Drawing.Size(116, 16);
+            this.label130.TabIndex = 346;
+            this.label130.Text = "ThongTinCayCoThayDoi";
+            // 
+            // treeChangeInfo
+            // 
+            this.treeChangeInfo.Location = new System.Drawing.Point(726, 852);
+            this.treeChangeInfo.Name = "treeChangeInfo";
+            this.treeChangeInfo.Size = new System.Drawing.Size(170, 22);
+            this.treeChangeInfo.TabIndex = 347;
+            this.treeChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label131
+            // 
+            this.label131.Location = new System.Drawing.Point(6, 883);
+            this.label131.Name = "label131";
+            this.label131.Size = new System.Drawing.Size(116, 16);
+            this.label131.TabIndex = 348;
+            this.label131.Text = "DienTichCoRung";
+            // 
+            // forestArea
+            // 
+            this.forestArea.Location = new System.Drawing.Point(126, 880);
+            this.forestArea.Name = "forestArea";
+            this.forestArea.Size = new System.Drawing.Size(170, 22);
+            this.forestArea.TabIndex = 349;
+            this.forestArea.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
+            this.forestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterCopySource);
+            // 
+            // label132
+            // 
+            this.label132.Location = new System.Drawing.Point(306, 883);
+            this.label132.Name = "label132";
+            this.label132.Size = new System.Drawing.Size(116, 16);
+            this.label132.TabIndex = 350;
+            this.label132.Text = "DienTichRungChung";
+            // 
+            // beforeCopyTextBox
+            // 
+            this.beforeCopyTextBox.Location = new System.Drawing.Point(426, 880);
+            this.beforeCopyTextBox.Name = "beforeCopyTextBox";
+            this.beforeCopyTextBox.Size = new System.Drawing.Size(170, 22);
+            this.beforeCopyTextBox.TabIndex = 351;
+            this.beforeCopyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.beforeCopyTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
+            this.beforeCopyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusCopyTarget);
+            // 
+            // label133
+            // 
+            this.label133.Location = new System.Drawing.Point(606, 883);
+            this.label133.Name = "label133";
+            this.label133.Size = new System.Drawing.Size(116, 16);
+            this.label133.TabIndex = 352;
+            this.label133.Text = "DienTichRungRieng";
+            // 
+            // copyTargetTextBox
+            // 
+            this.copyTargetTextBox.Location = new System.Drawing.Point(726, 880);
+            this.copyTargetTextBox.Name = "copyTargetTextBox";
+            this.copyTargetTextBox.Size = new System.Drawing.Size(170, 22);
+            this.copyTargetTextBox.TabIndex = 353;
+            this.copyTargetTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.copyTargetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
+            this.copyTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestText);
+            // 
+            // label134
+            // 
+            this.label134.Location = new System.Drawing.Point(6, 911);
+            this.label134.Name = "label134";
+            this.label134.Size = new System.Drawing.Size(116, 16);
+            this.label134.TabIndex = 354;
+            this.label134.Text = "ThoiHanSoHuuRung";
+            // 
+            // forestOwnershipTerm
+            // 
+            this.forestOwnershipTerm.Location = new System.Drawing.Point(126, 908);
+            this.forestOwnershipTerm.Name = "forestOwnershipTerm";
+            this.forestOwnershipTerm.Size = new System.Drawing.Size(170, 22);
+            this.forestOwnershipTerm.TabIndex = 355;
+            this.forestOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestRemark);
+            // 
+            // label135
+            // 
+            this.label135.Location = new System.Drawing.Point(306, 911);
+            this.label135.Name = "label135";
+            this.label135.Size = new System.Drawing.Size(116, 16);
+            this.label135.TabIndex = 356;
+            this.label135.Text = "HoSoGiaoRung";
+            // 
+            // forestAssignmentFile
+            // 
+            this.forestAssignmentFile.Location = new System.Drawing.Point(426, 908);
+            this.forestAssignmentFile.Name = "forestAssignmentFile";
+            this.forestAssignmentFile.Size = new System.Drawing.Size(170, 22);
+            this.forestAssignmentFile.TabIndex = 357;
+            this.forestAssignmentFile.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label136
+            // 
+            this.label136.Location = new System.Drawing.Point(606, 911);
+            this.label136.Name = "label136";
+            this.label136.Size = new System.Drawing.Size(116, 16);
+            this.label136.TabIndex = 358;
+            this.label136.Text = "NguonVonTrongRung";
+            // 
+            // forestCapitalSource
+            // 
+            this.forestCapitalSource.Location = new System.Drawing.Point(726, 908);
+            this.forestCapitalSource.Name = "forestCapitalSource";
+            this.forestCapitalSource.Size = new System.Drawing.Size(170, 22);
+            this.forestCapitalSource.TabIndex = 359;
+            this.forestCapitalSource.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestCapitalSource.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestNote);
+            // 
+            // label137
+            // 
+            this.label137.Location = new System.Drawing.Point(6, 939);
+            this.label137.Name = "label137";
+            this.label137.Size = new System.Drawing.Size(116, 16);
+            this.label137.TabIndex = 360;
+            this.label137.Text = "ThongTinRungTrenGCNCu";
+            // 
+            // forestNoteTextBox
+            // 
+            this.forestNoteTextBox.Location = new System.Drawing.Point(126, 936);
+            this.forestNoteTextBox.Name = "forestNoteTextBox";
+            this.forestNoteTextBox.Size = new System.Drawing.Size(170, 22);
+            this.forestNoteTextBox.TabIndex = 361;
+            this.forestNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatusNote);
+            // 
+            // label138
+            // 
+            this.label138.Location = new System.Drawing.Point(306, 939);
+            this.label138.Name = "label138";
+            this.label138.Size = new System.Drawing.Size(116, 16);
+            this.label138.TabIndex = 362;
+            this.label138.Text = "ThongTinRungCoThayDoi";
+            // 
+            // forestChangeInfo
+            // 
+            this.forestChangeInfo.Location = new System.Drawing.Point(426, 936);
+            this.forestChangeInfo.Name = "forestChangeInfo";
+            this.forestChangeInfo.Size = new System.Drawing.Size(170, 22);
+            this.forestChangeInfo.TabIndex = 363;
+            this.forestChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestChangeInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusRemark);
+            // 
+            // remarkCheckBox
+            // 
+            this.remarkCheckBox.Location = new System.Drawing.Point(606, 936);
+            this.remarkCheckBox.Name = "remarkCheckBox";
+            this.remarkCheckBox.Size = new System.Drawing.Size(290, 22);
+            this.remarkCheckBox.TabIndex = 364;
+            this.remarkCheckBox.Text = "TuTrongRung";
+            this.remarkCheckBox.UseVisualStyleBackColor = true;
+            // 
+            // stateAssignedKtt
+            // 
+            this.stateAssignedKtt.Location = new System.Drawing.Point(6, 964);
+            this.stateAssignedKtt.Name = "stateAssignedKtt";
+            this.stateAssignedKtt.Size = new System.Drawing.Size(290, 22);
+            this.stateAssignedKtt.TabIndex = 365;
+            this.stateAssignedKtt.Text = "NhaNuocGiaoKTT";
+            this.stateAssignedKtt.UseVisualStyleBackColor = true;
+            // 
+            // receivesTransfer
+            // 
+            this.receivesTransfer.Location = new System.Drawing.Point(306, 964);
+            this.receivesTransfer.Name = "receivesTransfer";
+            this.receivesTransfer.Size = new System.Drawing.Size(290, 22);
+            this.receivesTransfer.TabIndex = 366;
+            this.receivesTransfer.Text = "NhanChuyenQuyen";
+            this.receivesTransfer.UseVisualStyleBackColor = true;
+            // 
+            // label139
+            // 
+            this.label139.Location = new System.Drawing.Point(606, 967);
+            this.label139.Name = "label139";
+            this.label139.Size = new System.Drawing.Size(116, 16);
+            this.label139.TabIndex = 367;
+            this.label139.Text = "MSTrangThaiRung";
+            // 
+            // forestStatusComboBox
+            // 
+            this.forestStatusComboBox.Location = new System.Drawing.Point(726, 964);
+            this.forestStatusComboBox.Name = "forestStatusComboBox";
+            this.forestStatusComboBox.Size = new System.Drawing.Size(170, 22);
+            this.forestStatusComboBox.TabIndex = 368;
+            this.forestStatusComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestStatusComboBox.DisplayMember = "TenTrangThaiRung";
+            this.forestStatusComboBox.ValueMember = "MSTrangThaiRung";
+            this.forestStatusComboBox.SelectedIndexChanged += new System.EventHandler(this.OnForestStatusSelectedIndexChanged);
+            // 
+            // label140
+            // 
+            this.label140.Location = new System.Drawing.Point(6, 995);
+            this.label140.Name = "label140";
+            this.label140.Size = new System.Drawing.Size(116, 16);
+            this.label140.TabIndex = 369;
+            this.label140.Text = "Area Phap Ly";
+            // 
+            // txtAreaPhapLy
+            // 
+            this.txtAreaPhapLy.Location = new System.Drawing.Point(126, 992);
+            this.txtAreaPhapLy.Name = "txtAreaPhapLy";
+            this.txtAreaPhapLy.Size = new System.Drawing.Size(170, 22);
+            this.txtAreaPhapLy.TabIndex = 370;
+            this.txtAreaPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtAreaPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
+            // 
+            // cbTachThuaHop
+            // 
+            this.cbTachThuaHop.Location = new System.Drawing.Point(306, 992);
+            this.cbTachThuaHop.Name = "cbTachThuaHop";
+            this.cbTachThuaHop.Size = new System.Drawing.Size(290, 22);
+            this.cbTachThuaHop.TabIndex = 371;
+            this.cbTachThuaHop.Text = "Tach Thua Hop";
+            this.cbTachThuaHop.UseVisualStyleBackColor = true;
+            // 
+            // label141
+            // 
+            this.label141.Location = new System.Drawing.Point(606, 995);
+            this.label141.Name = "label141";
+            this.label141.Size = new System.Drawing.Size(116, 16);
+            this.label141.TabIndex = 372;
+            this.label141.Text = "Han SDVC";
+            // 
+            // txtHanSDVC
+            // 
+            this.txtHanSDVC.Location = new System.Drawing.Point(726, 992);
+            this.txtHanSDVC.Name = "txtHanSDVC";
+            this.txtHanSDVC.Size = new System.Drawing.Size(170, 22);
+            this.txtHanSDVC.TabIndex = 373;
+            this.txtHanSDVC.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label142
+            // 
+            this.label142.Location = new System.Drawing.Point(6, 1023);
+            this.label142.Name = "label142";
+            this.label142.Size = new System.Drawing.Size(116, 16);
+            this.label142.TabIndex = 374;
+            this.label142.Text = "So Thua GPXD";
             // 
             // txtSoThuaGPXD
             // 
-            this.txtSoThuaGPXD.Location = new System.Drawing.Point(726, 1578);
+            this.txtSoThuaGPXD.Location = new System.Drawing.Point(126, 1020);
             this.txtSoThuaGPXD.Name = "txtSoThuaGPXD";
             this.txtSoThuaGPXD.Size = new System.Drawing.Size(170, 22);
-            this.txtSoThuaGPXD.TabIndex = 487;
+            this.txtSoThuaGPXD.TabIndex = 375;
             this.txtSoThuaGPXD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label196
+            // label143
             // 
-            this.label196.Location = new System.Drawing.Point(6, 1609);
-            this.label196.Name = "label196";
-            this.label196.Size = new System.Drawing.Size(116, 16);
-            this.label196.TabIndex = 488;
-            this.label196.Text = "So To Cu";
+            this.label143.Location = new System.Drawing.Point(306, 1023);
+            this.label143.Name = "label143";
+            this.label143.Size = new System.Drawing.Size(116, 16);
+            this.label143.TabIndex = 376;
+            this.label143.Text = "Date Capt Giay PXD";
             // 
-            // txtSoToCu
+            // dteDateCaptGiayPXD
             // 
-            this.txtSoToCu.Location = new System.Drawing.Point(126, 1606);
-            this.txtSoToCu.Name = "txtSoToCu";
-            this.txtSoToCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoToCu.TabIndex = 489;
-            this.txtSoToCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.dteDateCaptGiayPXD.Location = new System.Drawing.Point(426, 1020);
+            this.dteDateCaptGiayPXD.Name = "dteDateCaptGiayPXD";
+            this.dteDateCaptGiayPXD.Size = new System.Drawing.Size(170, 22);
+            this.dteDateCaptGiayPXD.TabIndex = 377;
+            this.dteDateCaptGiayPXD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label197
+            // label144
             // 
-            this.label197.Location = new System.Drawing.Point(306, 1609);
-            this.label197.Name = "label197";
-            this.label197.Size = new System.Drawing.Size(116, 16);
-            this.label197.TabIndex = 490;
-            this.label197.Text = "So Vao GCNCu";
+            this.label144.Location = new System.Drawing.Point(606, 1023);
+            this.label144.Name = "label144";
+            this.label144.Size = new System.Drawing.Size(116, 16);
+            this.label144.TabIndex = 378;
+            this.label144.Text = "Val Co Quan Cap PXD";
             // 
-            // txtSoVaoGCNCu
+            // cbValCoQuanCapPXD
             // 
-            this.txtSoVaoGCNCu.Location = new System.Drawing.Point(426, 1606);
-            this.txtSoVaoGCNCu.Name = "txtSoVaoGCNCu";
-            this.txtSoVaoGCNCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoGCNCu.TabIndex = 491;
-            this.txtSoVaoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValCoQuanCapPXD.Location = new System.Drawing.Point(726, 1020);
+            this.cbValCoQuanCapPXD.Name = "cbValCoQuanCapPXD";
+            this.cbValCoQuanCapPXD.Size = new System.Drawing.Size(170, 22);
+            this.cbValCoQuanCapPXD.TabIndex = 379;
+            this.cbValCoQuanCapPXD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label198
+            // label145
             // 
-            this.label198.Location = new System.Drawing.Point(606, 1609);
-            this.label198.Name = "label198";
-            this.label198.Size = new System.Drawing.Size(116, 16);
-            this.label198.TabIndex = 492;
-            this.label198.Text = "SoGCN";
+            this.label145.Location = new System.Drawing.Point(6, 1051);
+            this.label145.Name = "label145";
+            this.label145.Size = new System.Drawing.Size(116, 16);
+            this.label145.TabIndex = 380;
+            this.label145.Text = "Qua Trinh BD";
             // 
-            // txtSoVaoSo
+            // cbQuaTrinhBD
             // 
-            this.txtSoVaoSo.Location = new System.Drawing.Point(726, 1606);
-            this.txtSoVaoSo.Name = "txtSoVaoSo";
-            this.txtSoVaoSo.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoSo.TabIndex = 493;
-            this.txtSoVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbQuaTrinhBD.Location = new System.Drawing.Point(126, 1048);
+            this.cbQuaTrinhBD.Name = "cbQuaTrinhBD";
+            this.cbQuaTrinhBD.Size = new System.Drawing.Size(170, 22);
+            this.cbQuaTrinhBD.TabIndex = 381;
+            this.cbQuaTrinhBD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label199
+            // label146
             // 
-            this.label199.Location = new System.Drawing.Point(6, 1637);
-            this.label199.Name = "label199";
-            this.label199.Size = new System.Drawing.Size(116, 16);
-            this.label199.TabIndex = 494;
-            this.label199.Text = "SoVaoSoGCNCu";
+            this.label146.Location = new System.Drawing.Point(306, 1051);
+            this.label146.Name = "label146";
+            this.label146.Size = new System.Drawing.Size(116, 16);
+            this.label146.TabIndex = 382;
+            this.label146.Text = "Dia Chinh PCP";
             // 
-            // txtSoVaoSoCu
+            // cbDiaChinhPCP
             // 
-            this.txtSoVaoSoCu.Location = new System.Drawing.Point(126, 1634);
-            this.txtSoVaoSoCu.Name = "txtSoVaoSoCu";
-            this.txtSoVaoSoCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoSoCu.TabIndex = 495;
-            this.txtSoVaoSoCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbDiaChinhPCP.Location = new System.Drawing.Point(426, 1048);
+            this.cbDiaChinhPCP.Name = "cbDiaChinhPCP";
+            this.cbDiaChinhPCP.Size = new System.Drawing.Size(170, 22);
+            this.cbDiaChinhPCP.TabIndex = 383;
+            this.cbDiaChinhPCP.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label200
+            // label147
             // 
-            this.label200.Location = new System.Drawing.Point(306, 1637);
-            this.label200.Name = "label200";
-            this.label200.Size = new System.Drawing.Size(116, 16);
-            this.label200.TabIndex = 496;
-            this.label200.Text = "So Vao So GCNCu";
+            this.label147.Location = new System.Drawing.Point(606, 1051);
+            this.label147.Name = "label147";
+            this.label147.Size = new System.Drawing.Size(116, 16);
+            this.label147.TabIndex = 384;
+            this.label147.Text = "Val Ly Do Thay Doi DC";
             // 
-            // txtSoVaoSoGCNCu
+            // cbValLyDoThayDoiDC
             // 
-            this.txtSoVaoSoGCNCu.Location = new System.Drawing.Point(426, 1634);
-            this.txtSoVaoSoGCNCu.Name = "txtSoVaoSoGCNCu";
-            this.txtSoVaoSoGCNCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoSoGCNCu.TabIndex = 497;
-            this.txtSoVaoSoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValLyDoThayDoiDC.Location = new System.Drawing.Point(726, 1048);
+            this.cbValLyDoThayDoiDC.Name = "cbValLyDoThayDoiDC";
+            this.cbValLyDoThayDoiDC.Size = new System.Drawing.Size(170, 22);
+            this.cbValLyDoThayDoiDC.TabIndex = 385;
+            this.cbValLyDoThayDoiDC.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label201
+            // label148
             // 
-            this.label201.Location = new System.Drawing.Point(606, 1637);
-            this.label201.Name = "label201";
-            this.label201.Size = new System.Drawing.Size(116, 16);
-            this.label201.TabIndex = 498;
-            this.label201.Text = "Son Tach Thua";
+            this.label148.Location = new System.Drawing.Point(6, 1079);
+            this.label148.Name = "label148";
+            this.label148.Size = new System.Drawing.Size(116, 16);
+            this.label148.TabIndex = 386;
+            this.label148.Text = "Val SDChung";
             // 
-            // txtSonTachThua
+            // cbValSDChung
             // 
-            this.txtSonTachThua.Location = new System.Drawing.Point(726, 1634);
-            this.txtSonTachThua.Name = "txtSonTachThua";
-            this.txtSonTachThua.Size = new System.Drawing.Size(170, 22);
-            this.txtSonTachThua.TabIndex = 499;
-            this.txtSonTachThua.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValSDChung.Location = new System.Drawing.Point(126, 1076);
+            this.cbValSDChung.Name = "cbValSDChung";
+            this.cbValSDChung.Size = new System.Drawing.Size(170, 22);
+            this.cbValSDChung.TabIndex = 387;
+            this.cbValSDChung.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label202
+            // label149
             // 
-            this.label202.Location = new System.Drawing.Point(6, 1665);
-            this.label202.Name = "label202";
-            this.label202.Size = new System.Drawing.Size(116, 16);
-            this.label202.TabIndex = 500;
-            this.label202.Text = "SoHoSoGoc";
+            this.label149.Location = new System.Drawing.Point(306, 1079);
+            this.label149.Name = "label149";
+            this.label149.Size = new System.Drawing.Size(116, 16);
+            this.label149.TabIndex = 388;
+            this.label149.Text = "Val MDSDChung";
             // 
-            // txtTachHop
+            // cbValMDSDChung
             // 
-            this.txtTachHop.Location = new System.Drawing.Point(126, 1662);
-            this.txtTachHop.Name = "txtTachHop";
-            this.txtTachHop.Size = new System.Drawing.Size(170, 22);
-            this.txtTachHop.TabIndex = 501;
-            this.txtTachHop.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValMDSDChung.Location = new System.Drawing.Point(426, 1076);
+            this.cbValMDSDChung.Name = "cbValMDSDChung";
+            this.cbValMDSDChung.Size = new System.Drawing.Size(170, 22);
+            this.cbValMDSDChung.TabIndex = 389;
+            this.cbValMDSDChung.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label203
+            // label150
             // 
-            this.label203.Location = new System.Drawing.Point(306, 1665);
-            this.label203.Name = "label203";
-            this.label203.Size = new System.Drawing.Size(116, 16);
-            this.label203.TabIndex = 502;
-            this.label203.Text = "Thoi Diem BD";
+            this.label150.Location = new System.Drawing.Point(606, 1079);
+            this.label150.Name = "label150";
+            this.label150.Size = new System.Drawing.Size(116, 16);
+            this.label150.TabIndex = 390;
+            this.label150.Text = "Val NTCBD";
             // 
-            // txtThoiDiemBD
+            // cbValNTCBD
             // 
-            this.txtThoiDiemBD.Location = new System.Drawing.Point(426, 1662);
-            this.txtThoiDiemBD.Name = "txtThoiDiemBD";
-            this.txtThoiDiemBD.Size = new System.Drawing.Size(170, 22);
-            this.txtThoiDiemBD.TabIndex = 503;
-            this.txtThoiDiemBD.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValNTCBD.Location = new System.Drawing.Point(726, 1076);
+            this.cbValNTCBD.Name = "cbValNTCBD";
+            this.cbValNTCBD.Size = new System.Drawing.Size(170, 22);
+            this.cbValNTCBD.TabIndex = 391;
+            this.cbValNTCBD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label204
+            // label151
             // 
-            this.label204.Location = new System.Drawing.Point(606, 1665);
-            this.label204.Name = "label204";
-            this.label204.Size = new System.Drawing.Size(116, 16);
-            this.label204.TabIndex = 504;
-            this.label204.Text = "ThoiDiemBienDong";
+            this.label151.Location = new System.Drawing.Point(6, 1107);
+            this.label151.Name = "label151";
+            this.label151.Size = new System.Drawing.Size(116, 16);
+            this.label151.TabIndex = 392;
+            this.label151.Text = "VNNK";
             // 
-            // txtThoiDiemBienDong
+            // cbVNNK
             // 
-            this.txtThoiDiemBienDong.Location = new System.Drawing.Point(726, 1662);
-            this.txtThoiDiemBienDong.Name = "txtThoiDiemBienDong";
-            this.txtThoiDiemBienDong.Size = new System.Drawing.Size(170, 22);
-            this.txtThoiDiemBienDong.TabIndex = 505;
-            this.txtThoiDiemBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbVNNK.Location = new System.Drawing.Point(126, 1104);
+            this.cbVNNK.Name = "cbVNNK";
+            this.cbVNNK.Size = new System.Drawing.Size(170, 22);
+            this.cbVNNK.TabIndex = 393;
+            this.cbVNNK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label205
+            // label152
             // 
-            this.label205.Location = new System.Drawing.Point(6, 1693);
-            this.label205.Name = "label205";
-            this.label205.Size = new System.Drawing.Size(116, 16);
-            this.label205.TabIndex = 506;
-            this.label205.Text = "ThoiDiemSuDungDat";
+            this.label152.Location = new System.Drawing.Point(306, 1107);
+            this.label152.Name = "label152";
+            this.label152.Size = new System.Drawing.Size(116, 16);
+            this.label152.TabIndex = 394;
+            this.label152.Text = "VNNCK";
             // 
-            // txtThoiDiemSuDungDat
+            // cbVNNCK
             // 
-            this.txtThoiDiemSuDungDat.Location = new System.Drawing.Point(126, 1690);
-            this.txtThoiDiemSuDungDat.Name = "txtThoiDiemSuDungDat";
-            this.txtThoiDiemSuDungDat.Size = new System.Drawing.Size(170, 22);
-            this.txtThoiDiemSuDungDat.TabIndex = 507;
-            this.txtThoiDiemSuDungDat.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbVNNCK.Location = new System.Drawing.Point(426, 1104);
+            this.cbVNNCK.Name = "cbVNNCK";
+            this.cbVNNCK.Size = new System.Drawing.Size(170, 22);
+            this.cbVNNCK.TabIndex = 395;
+            this.cbVNNCK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label206
+            // label153
             // 
-            this.label206.Location = new System.Drawing.Point(306, 1693);
-            this.label206.Name = "label206";
-            this.label206.Size = new System.Drawing.Size(116, 16);
-            this.label206.TabIndex = 508;
-            this.label206.Text = "HanCheQSDD";
+            this.label153.Location = new System.Drawing.Point(606, 1107);
+            this.label153.Name = "label153";
+            this.label153.Size = new System.Drawing.Size(116, 16);
+            this.label153.TabIndex = 396;
+            this.label153.Text = "VNNET";
             // 
-            // txtThoiHanQSDD
+            // cbVNNET
             // 
-            this.txtThoiHanQSDD.Location = new System.Drawing.Point(426, 1690);
-            this.txtThoiHanQSDD.Name = "txtThoiHanQSDD";
-            this.txtThoiHanQSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtThoiHanQSDD.TabIndex = 509;
-            this.txtThoiHanQSDD.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbVNNET.Location = new System.Drawing.Point(726, 1104);
+            this.cbVNNET.Name = "cbVNNET";
+            this.cbVNNET.Size = new System.Drawing.Size(170, 22);
+            this.cbVNNET.TabIndex = 397;
+            this.cbVNNET.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label207
+            // label154
             // 
-            this.label207.Location = new System.Drawing.Point(606, 1693);
-            this.label207.Name = "label207";
-            this.label207.Size = new System.Drawing.Size(116, 16);
-            this.label207.TabIndex = 510;
-            this.label207.Text = "HanCheQSDThuaLienKe";
+            this.label154.Location = new System.Drawing.Point(6, 1135);
+            this.label154.Name = "label154";
+            this.label154.Size = new System.Drawing.Size(116, 16);
+            this.label154.TabIndex = 398;
+            this.label154.Text = "HTCNQSDD";
             // 
-            // txtThoiHanQSDThuaLienKe
+            // cbHTCNQSDD
             // 
-            this.txtThoiHanQSDThuaLienKe.Location = new System.Drawing.Point(726, 1690);
-            this.txtThoiHanQSDThuaLienKe.Name = "txtThoiHanQSDThuaLienKe";
-            this.txtThoiHanQSDThuaLienKe.Size = new System.Drawing.Size(170, 22);
-            this.txtThoiHanQSDThuaLienKe.TabIndex = 511;
-            this.txtThoiHanQSDThuaLienKe.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbHTCNQSDD.Location = new System.Drawing.Point(126, 1132);
+            this.cbHTCNQSDD.Name = "cbHTCNQSDD";
+            this.cbHTCNQSDD.Size = new System.Drawing.Size(170, 22);
+            this.cbHTCNQSDD.TabIndex = 399;
+            this.cbHTCNQSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label208
+            // label155
             // 
-            this.label208.Location = new System.Drawing.Point(6, 1721);
-            this.label208.Name = "label208";
-            this.label208.Size = new System.Drawing.Size(116, 16);
-            this.label208.TabIndex = 512;
-            this.label208.Text = "ThuaCuTach";
+            this.label155.Location = new System.Drawing.Point(306, 1135);
+            this.label155.Name = "label155";
+            this.label155.Size = new System.Drawing.Size(116, 16);
+            this.label155.TabIndex = 400;
+            this.label155.Text = "Val Giayto Nhan";
             // 
-            // txtThuaCuTach
+            // cbValGiaytoNhan
             // 
-            this.txtThuaCuTach.Location = new System.Drawing.Point(126, 1718);
-            this.txtThuaCuTach.Name = "txtThuaCuTach";
-            this.txtThuaCuTach.Size = new System.Drawing.Size(170, 22);
-            this.txtThuaCuTach.TabIndex = 513;
-            this.txtThuaCuTach.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValGiaytoNhan.Location = new System.Drawing.Point(426, 1132);
+            this.cbValGiaytoNhan.Name = "cbValGiaytoNhan";
+            this.cbValGiaytoNhan.Size = new System.Drawing.Size(170, 22);
+            this.cbValGiaytoNhan.TabIndex = 401;
+            this.cbValGiaytoNhan.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label209
+            // label156
             // 
-            this.label209.Location = new System.Drawing.Point(306, 1721);
-            this.label209.Name = "label209";
-            this.label209.Size = new System.Drawing.Size(116, 16);
-            this.label209.TabIndex = 514;
-            this.label209.Text = "ThuaSo";
+            this.label156.Location = new System.Drawing.Point(606, 1135);
+            this.label156.Name = "label156";
+            this.label156.Size = new System.Drawing.Size(116, 16);
+            this.label156.TabIndex = 402;
+            this.label156.Text = "Nguoi Ky ETValue";
             // 
-            // txtThuaSo
+            // txtNguoiKyETValue
             // 
-            this.txtThuaSo.Location = new System.Drawing.Point(426, 1718);
-            this.txtThuaSo.Name = "txtThuaSo";
-            this.txtThuaSo.Size = new System.Drawing.Size(170, 22);
-            this.txtThuaSo.TabIndex = 515;
-            this.txtThuaSo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNguoiKyETValue.Location = new System.Drawing.Point(726, 1132);
+            this.txtNguoiKyETValue.Name = "txtNguoiKyETValue";
+            this.txtNguoiKyETValue.Size = new System.Drawing.Size(170, 22);
+            this.txtNguoiKyETValue.TabIndex = 403;
+            this.txtNguoiKyETValue.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label210
+            // label157
             // 
-            this.label210.Location = new System.Drawing.Point(606, 1721);
-            this.label210.Name = "label210";
-            this.label210.Size = new System.Drawing.Size(116, 16);
-            this.label210.TabIndex = 516;
-            this.label210.Text = "VBDDK";
+            this.label157.Location = new System.Drawing.Point(6, 1163);
+            this.label157.Name = "label157";
+            this.label157.Size = new System.Drawing.Size(116, 16);
+            this.label157.TabIndex = 404;
+            this.label157.Text = "Valnguoiky";
+            // 
+            // cbValnguoiky
+            // 
+            this.cbValnguoiky.Location = new System.Drawing.Point(126, 1160);
+            this.cbValnguoiky.Name = "cbValnguoiky";
+            this.cbValnguoiky.Size = new System.Drawing.Size(170, 22);
+            this.cbValnguoiky.TabIndex = 405;
+            this.cbValnguoiky.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label158
+            // 
+            this.label158.Location = new System.Drawing.Point(306, 1163);
+            this.label158.Name = "label158";
+            this.label158.Size = new System.Drawing.Size(116, 16);
+            this.label158.TabIndex = 406;
+            this.label158.Text = "Chucvu ETValue";
+            // 
+            // txtChucvuETValue
+            // 
+            this.txtChucvuETValue.Location = new System.Drawing.Point(426, 1160);
+            this.txtChucvuETValue.Name = "txtChucvuETValue";
+            this.txtChucvuETValue.Size = new System.Drawing.Size(170, 22);
+            this.txtChucvuETValue.TabIndex = 407;
+            this.txtChucvuETValue.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label159
+            // 
+            this.label159.Location = new System.Drawing.Point(606, 1163);
+            this.label159.Name = "label159";
+            this.label159.Size = new System.Drawing.Size(116, 16);
+            this.label159.TabIndex = 408;
+            this.label159.Text = "Ngay VBDVC";
+            // 
+            // txtNgayVBDVC
+            // 
+            this.txtNgayVBDVC.Location = new System.Drawing.Point(726, 1160);
+            this.txtNgayVBDVC.Name = "txtNgayVBDVC";
+            this.txtNgayVBDVC.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayVBDVC.TabIndex = 409;
+            this.txtNgayVBDVC.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label160
+            // 
+            this.label160.Location = new System.Drawing.Point(6, 1191);
+            this.label160.Name = "label160";
+            this.label160.Size = new System.Drawing.Size(116, 16);
+            this.label160.TabIndex = 410;
+            this.label160.Text = "Ngay VBTHD";
+            // 
+            // txtNgayVBTHD
+            // 
+            this.txtNgayVBTHD.Location = new System.Drawing.Point(126, 1188);
+            this.txtNgayVBTHD.Name = "txtNgayVBTHD";
+            this.txtNgayVBTHD.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayVBTHD.TabIndex = 411;
+            this.txtNgayVBTHD.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label161
+            // 
+            this.label161.Location = new System.Drawing.Point(306, 1191);
+            this.label161.Name = "label161";
+            this.label161.Size = new System.Drawing.Size(116, 16);
+            this.label161.TabIndex = 412;
+            this.label161.Text = "Val Ma Noi Dung";
+            // 
+            // cbValMaNoiDung
+            // 
+            this.cbValMaNoiDung.Location = new System.Drawing.Point(426, 1188);
+            this.cbValMaNoiDung.Name = "cbValMaNoiDung";
+            this.cbValMaNoiDung.Size = new System.Drawing.Size(170, 22);
+            this.cbValMaNoiDung.TabIndex = 413;
+            this.cbValMaNoiDung.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // cbKBNghiaVu
+            // 
+            this.cbKBNghiaVu.Location = new System.Drawing.Point(606, 1188);
+            this.cbKBNghiaVu.Name = "cbKBNghiaVu";
+            this.cbKBNghiaVu.Size = new System.Drawing.Size(290, 22);
+            this.cbKBNghiaVu.TabIndex = 414;
+            this.cbKBNghiaVu.Text = "KBNghia Vu";
+            this.cbKBNghiaVu.UseVisualStyleBackColor = true;
+            // 
+            // label162
+            // 
+            this.label162.Location = new System.Drawing.Point(6, 1219);
+            this.label162.Name = "label162";
+            this.label162.Size = new System.Drawing.Size(116, 16);
+            this.label162.TabIndex = 415;
+            this.label162.Text = "VBLLS";
+            // 
+            // cbVBLLS
+            // 
+            this.cbVBLLS.Location = new System.Drawing.Point(126, 1216);
+            this.cbVBLLS.Name = "cbVBLLS";
+            this.cbVBLLS.Size = new System.Drawing.Size(170, 22);
+            this.cbVBLLS.TabIndex = 416;
+            this.cbVBLLS.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label163
+            // 
+            this.label163.Location = new System.Drawing.Point(306, 1219);
+            this.label163.Name = "label163";
+            this.label163.Size = new System.Drawing.Size(116, 16);
+            this.label163.TabIndex = 417;
+            this.label163.Text = "Val Sua";
+            // 
+            // cbValSua
+            // 
+            this.cbValSua.Location = new System.Drawing.Point(426, 1216);
+            this.cbValSua.Name = "cbValSua";
+            this.cbValSua.Size = new System.Drawing.Size(170, 22);
+            this.cbValSua.TabIndex = 418;
+            this.cbValSua.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label164
+            // 
+            this.label164.Location = new System.Drawing.Point(606, 1219);
+            this.label164.Name = "label164";
+            this.label164.Size = new System.Drawing.Size(116, 16);
+            this.label164.TabIndex = 419;
+            this.label164.Text = "VBDDK";
             // 
             // txtVBDDK
             // 
-            this.txtVBDDK.Location = new System.Drawing.Point(726, 1718);
+            this.txtVBDDK.Location = new System.Drawing.Point(726, 1216);
             this.txtVBDDK.Name = "txtVBDDK";
             this.txtVBDDK.Size = new System.Drawing.Size(170, 22);
-            this.txtVBDDK.TabIndex = 517;
+            this.txtVBDDK.TabIndex = 420;
             this.txtVBDDK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label211
+            // ckbVB30
             // 
-            this.label211.Location = new System.Drawing.Point(6, 1749);
-            this.label211.Name = "label211";
-            this.label211.Size = new System.Drawing.Size(116, 16);
-            this.label211.TabIndex = 518;
-            this.label211.Text = "txte Form3 dientcu";
+            this.ckbVB30.Location = new System.Drawing.Point(6, 1244);
+            this.ckbVB30.Name = "ckbVB30";
+            this.ckbVB30.Size = new System.Drawing.Size(290, 22);
+            this.ckbVB30.TabIndex = 421;
+            this.ckbVB30.Text = "VB30";
+            this.ckbVB30.UseVisualStyleBackColor = true;
+            // 
+            // chkKeKhaiSDChung
+            // 
+            this.chkKeKhaiSDChung.Location = new System.Drawing.Point(306, 1244);
+            this.chkKeKhaiSDChung.Name = "chkKeKhaiSDChung";
+            this.chkKeKhaiSDChung.Size = new System.Drawing.Size(290, 22);
+            this.chkKeKhaiSDChung.TabIndex = 422;
+            this.chkKeKhaiSDChung.Text = "Ke Khai SDChung";
+            this.chkKeKhaiSDChung.UseVisualStyleBackColor = true;
+            // 
+            // label165
+            // 
+            this.label165.Location = new System.Drawing.Point(606, 1247);
+            this.label165.Name = "label165";
+            this.label165.Size = new System.Drawing.Size(116, 16);
+            this.label165.TabIndex = 423;
+            this.label165.Text = "Ma Vach";
+            // 
+            // tbMaVach
+            // 
+            this.tbMaVach.Location = new System.Drawing.Point(726, 1244);
+            this.tbMaVach.Name = "tbMaVach";
+            this.tbMaVach.Size = new System.Drawing.Size(170, 22);
+            this.tbMaVach.TabIndex = 424;
+            this.tbMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label166
+            // 
+            this.label166.Location = new System.Drawing.Point(6, 1275);
+            this.label166.Name = "label166";
+            this.label166.Size = new System.Drawing.Size(116, 16);
+            this.label166.TabIndex = 425;
+            this.label166.Text = "Owner Code";
+            // 
+            // txtOwnerCode
+            // 
+            this.txtOwnerCode.Location = new System.Drawing.Point(126, 1272);
+            this.txtOwnerCode.Name = "txtOwnerCode";
+            this.txtOwnerCode.Size = new System.Drawing.Size(170, 22);
+            this.txtOwnerCode.TabIndex = 426;
+            this.txtOwnerCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // chkTypeSelected
+            // 
+            this.chkTypeSelected.Location = new System.Drawing.Point(306, 1272);
+            this.chkTypeSelected.Name = "chkTypeSelected";
+            this.chkTypeSelected.Size = new System.Drawing.Size(290, 22);
+            this.chkTypeSelected.TabIndex = 427;
+            this.chkTypeSelected.Text = "Type Selected";
+            this.chkTypeSelected.UseVisualStyleBackColor = true;
+            // 
+            // label167
+            // 
+            this.label167.Location = new System.Drawing.Point(606, 1275);
+            this.label167.Name = "label167";
+            this.label167.Size = new System.Drawing.Size(116, 16);
+            this.label167.TabIndex = 428;
+            this.label167.Text = "origin Area Text Box";
+            // 
+            // originAreaTextBox
+            // 
+            this.originAreaTextBox.Location = new System.Drawing.Point(726, 1272);
+            this.originAreaTextBox.Name = "originAreaTextBox";
+            this.originAreaTextBox.Size = new System.Drawing.Size(170, 22);
+            this.originAreaTextBox.TabIndex = 429;
+            this.originAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
+            // 
+            // label168
+            // 
+            this.label168.Location = new System.Drawing.Point(6, 1303);
+            this.label168.Name = "label168";
+            this.label168.Size = new System.Drawing.Size(116, 16);
+            this.label168.TabIndex = 430;
+            this.label168.Text = "district Code Text Box";
+            // 
+            // districtCodeTextBox
+            // 
+            this.districtCodeTextBox.Location = new System.Drawing.Point(126, 1300);
+            this.districtCodeTextBox.Name = "districtCodeTextBox";
+            this.districtCodeTextBox.Size = new System.Drawing.Size(170, 22);
+            this.districtCodeTextBox.TabIndex = 431;
+            this.districtCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label169
+            // 
+            this.label169.Location = new System.Drawing.Point(306, 1303);
+            this.label169.Name = "label169";
+            this.label169.Size = new System.Drawing.Size(116, 16);
+            this.label169.TabIndex = 432;
+            this.label169.Text = "district Next Input";
+            // 
+            // districtNextInput
+            // 
+            this.districtNextInput.Location = new System.Drawing.Point(426, 1300);
+            this.districtNextInput.Name = "districtNextInput";
+            this.districtNextInput.Size = new System.Drawing.Size(170, 22);
+            this.districtNextInput.TabIndex = 433;
+            this.districtNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label170
+            // 
+            this.label170.Location = new System.Drawing.Point(606, 1303);
+            this.label170.Name = "label170";
+            this.label170.Size = new System.Drawing.Size(116, 16);
+            this.label170.TabIndex = 434;
+            this.label170.Text = "change Type Symbol Text Box";
+            // 
+            // changeTypeSymbolTextBox
+            // 
+            this.changeTypeSymbolTextBox.Location = new System.Drawing.Point(726, 1300);
+            this.changeTypeSymbolTextBox.Name = "changeTypeSymbolTextBox";
+            this.changeTypeSymbolTextBox.Size = new System.Drawing.Size(170, 22);
+            this.changeTypeSymbolTextBox.TabIndex = 435;
+            this.changeTypeSymbolTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label171
+            // 
+            this.label171.Location = new System.Drawing.Point(6, 1331);
+            this.label171.Name = "label171";
+            this.label171.Size = new System.Drawing.Size(116, 16);
+            this.label171.TabIndex = 436;
+            this.label171.Text = "change Type Combo Box";
+            // 
+            // changeTypeComboBox
+            // 
+            this.changeTypeComboBox.Location = new System.Drawing.Point(126, 1328);
+            this.changeTypeComboBox.Name = "changeTypeComboBox";
+            this.changeTypeComboBox.Size = new System.Drawing.Size(170, 22);
+            this.changeTypeComboBox.TabIndex = 437;
+            this.changeTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
+            // 
+            // label172
+            // 
+            this.label172.Location = new System.Drawing.Point(306, 1331);
+            this.label172.Name = "label172";
+            this.label172.Size = new System.Drawing.Size(116, 16);
+            this.label172.TabIndex = 438;
+            this.label172.Text = "change Type Next Input";
+            // 
+            // changeTypeNextInput
+            // 
+            this.changeTypeNextInput.Location = new System.Drawing.Point(426, 1328);
+            this.changeTypeNextInput.Name = "changeTypeNextInput";
+            this.changeTypeNextInput.Size = new System.Drawing.Size(170, 22);
+            this.changeTypeNextInput.TabIndex = 439;
+            this.changeTypeNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label173
+            // 
+            this.label173.Location = new System.Drawing.Point(606, 1331);
+            this.label173.Name = "label173";
+            this.label173.Size = new System.Drawing.Size(116, 16);
+            this.label173.TabIndex = 440;
+            this.label173.Text = "11 Form3 trauocnay";
+            // 
+            // cbo11Form3_trauocnay
+            // 
+            this.cbo11Form3_trauocnay.Location = new System.Drawing.Point(726, 1328);
+            this.cbo11Form3_trauocnay.Name = "cbo11Form3_trauocnay";
+            this.cbo11Form3_trauocnay.Size = new System.Drawing.Size(170, 22);
+            this.cbo11Form3_trauocnay.TabIndex = 441;
+            this.cbo11Form3_trauocnay.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label174
+            // 
+            this.label174.Location = new System.Drawing.Point(6, 1359);
+            this.label174.Name = "label174";
+            this.label174.Size = new System.Drawing.Size(116, 16);
+            this.label174.TabIndex = 442;
+            this.label174.Text = "Form3 Dien TCuoi";
+            // 
+            // txtForm3_DienTCuoi
+            // 
+            this.txtForm3_DienTCuoi.Location = new System.Drawing.Point(126, 1356);
+            this.txtForm3_DienTCuoi.Name = "txtForm3_DienTCuoi";
+            this.txtForm3_DienTCuoi.Size = new System.Drawing.Size(170, 22);
+            this.txtForm3_DienTCuoi.TabIndex = 443;
+            this.txtForm3_DienTCuoi.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label175
+            // 
+            this.label175.Location = new System.Drawing.Point(306, 1359);
+            this.label175.Name = "label175";
+            this.label175.Size = new System.Drawing.Size(116, 16);
+            this.label175.TabIndex = 444;
+            this.label175.Text = "txte Form3 dientcu";
             // 
             // txteForm3_dientcu
             // 
-            this.txteForm3_dientcu.Location = new System.Drawing.Point(126, 1746);
+            this.txteForm3_dientcu.Location = new System.Drawing.Point(426, 1356);
             this.txteForm3_dientcu.Name = "txteForm3_dientcu";
             this.txteForm3_dientcu.Size = new System.Drawing.Size(170, 22);
-            this.txteForm3_dientcu.TabIndex = 519;
+            this.txteForm3_dientcu.TabIndex = 445;
             this.txteForm3_dientcu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySeventhFieldOnEnter);
+            this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegionFieldOnReturn);
+            // 
+            // label176
+            // 
+            this.label176.Location = new System.Drawing.Point(606, 1359);
+            this.label176.Name = "label176";
+            this.label176.Size = new System.Drawing.Size(116, 16);
+            this.label176.TabIndex = 446;
+            this.label176.Text = "old House Address";
+            // 
+            // oldHouseAddress
+            // 
+            this.oldHouseAddress.Location = new System.Drawing.Point(726, 1356);
+            this.oldHouseAddress.Name = "oldHouseAddress";
+            this.oldHouseAddress.Size = new System.Drawing.Size(170, 22);
+            this.oldHouseAddress.TabIndex = 447;
+            this.oldHouseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatus);
+            // 
+            // label177
+            // 
+            this.label177.Location = new System.Drawing.Point(6, 1387);
+            this.label177.Name = "label177";
+            this.label177.Size = new System.Drawing.Size(116, 16);
+            this.label177.TabIndex = 448;
+            this.label177.Text = "forest Status Code";
+            // 
+            // forestStatusCode
+            // 
+            this.forestStatusCode.Location = new System.Drawing.Point(126, 1384);
+            this.forestStatusCode.Name = "forestStatusCode";
+            this.forestStatusCode.Size = new System.Drawing.Size(170, 22);
+            this.forestStatusCode.TabIndex = 449;
+            this.forestStatusCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestStatusCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateForestStatus);
+            // 
+            // label178
+            // 
+            this.label178.Location = new System.Drawing.Point(306, 1387);
+            this.label178.Name = "label178";
+            this.label178.Size = new System.Drawing.Size(116, 16);
+            this.label178.TabIndex = 450;
+            this.label178.Text = "DTC";
+            // 
+            // txtDTC
+            // 
+            this.txtDTC.Location = new System.Drawing.Point(426, 1384);
+            this.txtDTC.Name = "txtDTC";
+            this.txtDTC.Size = new System.Drawing.Size(170, 22);
+            this.txtDTC.TabIndex = 451;
+            this.txtDTC.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
+            // 
+            // label179
+            // 
+            this.label179.Location = new System.Drawing.Point(606, 1387);
+            this.label179.Name = "label179";
+            this.label179.Size = new System.Drawing.Size(116, 16);
+            this.label179.TabIndex = 452;
+            this.label179.Text = "DTTC";
+            // 
+            // txtDTTC
+            // 
+            this.txtDTTC.Location = new System.Drawing.Point(726, 1384);
+            this.txtDTTC.Name = "txtDTTC";
+            this.txtDTTC.Size = new System.Drawing.Size(170, 22);
+            this.txtDTTC.TabIndex = 453;
+            this.txtDTTC.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
+            // 
+            // label180
+            // 
+            this.label180.Location = new System.Drawing.Point(6, 1415);
+            this.label180.Name = "label180";
+            this.label180.Size = new System.Drawing.Size(116, 16);
+            this.label180.TabIndex = 454;
+            this.label180.Text = "So Vao GCNCu";
+            // 
+            // txtSoVaoGCNCu
+            // 
+            this.txtSoVaoGCNCu.Location = new System.Drawing.Point(126, 1412);
+            this.txtSoVaoGCNCu.Name = "txtSoVaoGCNCu";
+            this.txtSoVaoGCNCu.Size = new System.Drawing.Size(170, 22);
+            this.txtSoVaoGCNCu.TabIndex = 455;
+            this.txtSoVaoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label181
+            // 
+            this.label181.Location = new System.Drawing.Point(306, 1415);
+            this.label181.Name = "label181";
+            this.label181.Size = new System.Drawing.Size(116, 16);
+            this.label181.TabIndex = 456;
+            this.label181.Text = "Han Su Dung Cu";
+            // 
+            // txtHanSuDungCu
+            // 
+            this.txtHanSuDungCu.Location = new System.Drawing.Point(426, 1412);
+            this.txtHanSuDungCu.Name = "txtHanSuDungCu";
+            this.txtHanSuDungCu.Size = new System.Drawing.Size(170, 22);
+            this.txtHanSuDungCu.TabIndex = 457;
+            this.txtHanSuDungCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label182
+            // 
+            this.label182.Location = new System.Drawing.Point(606, 1415);
+            this.label182.Name = "label182";
+            this.label182.Size = new System.Drawing.Size(116, 16);
+            this.label182.TabIndex = 458;
+            this.label182.Text = "Ly Do Dang Ky";
+            // 
+            // rtxtLyDoDangKy
+            // 
+            this.rtxtLyDoDangKy.Location = new System.Drawing.Point(726, 1412);
+            this.rtxtLyDoDangKy.Name = "rtxtLyDoDangKy";
+            this.rtxtLyDoDangKy.Size = new System.Drawing.Size(170, 48);
+            this.rtxtLyDoDangKy.TabIndex = 459;
+            this.rtxtLyDoDangKy.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label183
+            // 
+            this.label183.Location = new System.Drawing.Point(6, 1469);
+            this.label183.Name = "label183";
+            this.label183.Size = new System.Drawing.Size(116, 16);
+            this.label183.TabIndex = 460;
+            this.label183.Text = "Giay To Kem Theo";
+            // 
+            // rtxtGiayToKemTheo
+            // 
+            this.rtxtGiayToKemTheo.Location = new System.Drawing.Point(126, 1466);
+            this.rtxtGiayToKemTheo.Name = "rtxtGiayToKemTheo";
+            this.rtxtGiayToKemTheo.Size = new System.Drawing.Size(170, 48);
+            this.rtxtGiayToKemTheo.TabIndex = 461;
+            this.rtxtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // grpAreaDetails
             // 
-            this.grpAreaDetails.Location = new System.Drawing.Point(6, 1774);
+            this.grpAreaDetails.Location = new System.Drawing.Point(6, 1494);
             this.grpAreaDetails.Name = "grpAreaDetails";
             this.grpAreaDetails.Size = new System.Drawing.Size(900, 432);
-            this.grpAreaDetails.TabIndex = 520;
+            this.grpAreaDetails.TabIndex = 462;
             this.grpAreaDetails.Text = "Mục đích sử dụng 2";
-            this.grpAreaDetails.Controls.Add(this.label212);
-            this.grpAreaDetails.Controls.Add(this.defaultCodeInput);
-            this.grpAreaDetails.Controls.Add(this.sharedUseCheckBox);
-            this.grpAreaDetails.Controls.Add(this.label213);
+            this.grpAreaDetails.Controls.Add(this.label184);
             this.grpAreaDetails.Controls.Add(this.applicantName);
-            this.grpAreaDetails.Controls.Add(this.label214);
-            this.grpAreaDetails.Controls.Add(this.applicantEmail);
-            this.grpAreaDetails.Controls.Add(this.label215);
-            this.grpAreaDetails.Controls.Add(this.applicantFax);
-            this.grpAreaDetails.Controls.Add(this.label216);
-            this.grpAreaDetails.Controls.Add(this.applicantRegNo);
-            this.grpAreaDetails.Controls.Add(this.label217);
-            this.grpAreaDetails.Controls.Add(this.applicantBank);
-            this.grpAreaDetails.Controls.Add(this.label218);
+            this.grpAreaDetails.Controls.Add(this.label185);
             this.grpAreaDetails.Controls.Add(this.applicantIssuer);
-            this.grpAreaDetails.Controls.Add(this.noteCheck);
-            this.grpAreaDetails.Controls.Add(this.label219);
-            this.grpAreaDetails.Controls.Add(this.originSourceCombo2);
-            this.grpAreaDetails.Controls.Add(this.label220);
-            this.grpAreaDetails.Controls.Add(this.applicantAddress);
-            this.grpAreaDetails.Controls.Add(this.label221);
-            this.grpAreaDetails.Controls.Add(this.applicantPhone);
-            this.grpAreaDetails.Controls.Add(this.label222);
-            this.grpAreaDetails.Controls.Add(this.applicantId);
-            this.grpAreaDetails.Controls.Add(this.label223);
-            this.grpAreaDetails.Controls.Add(this.applicantBirthYear);
-            this.grpAreaDetails.Controls.Add(this.label224);
-            this.grpAreaDetails.Controls.Add(this.applicantTaxCode);
-            this.grpAreaDetails.Controls.Add(this.label225);
-            this.grpAreaDetails.Controls.Add(this.districtSelector);
-            this.grpAreaDetails.Controls.Add(this.districtLabel);
-            this.grpAreaDetails.Controls.Add(this.label226);
-            this.grpAreaDetails.Controls.Add(this.areaTextBox4);
-            this.grpAreaDetails.Controls.Add(this.label227);
-            this.grpAreaDetails.Controls.Add(this.thirdUsageTermTextBox);
-            this.grpAreaDetails.Controls.Add(this.wardLabel);
-            this.grpAreaDetails.Controls.Add(this.villageLabel);
-            this.grpAreaDetails.Controls.Add(this.isJointCheck);
-            this.grpAreaDetails.Controls.Add(this.landNoLabel);
-            this.grpAreaDetails.Controls.Add(this.label228);
-            this.grpAreaDetails.Controls.Add(this.detailedPurposeBox3);
-            this.grpAreaDetails.Controls.Add(this.noteLabel);
-            this.grpAreaDetails.Controls.Add(this.certificatePurposeBox3);
-            this.grpAreaDetails.Controls.Add(this.lbl_parcelInput);
-            this.grpAreaDetails.Controls.Add(this.parcelInput);
-            this.grpAreaDetails.Controls.Add(this.applicantIdLabel);
-            this.grpAreaDetails.Controls.Add(this.applicantNameLabel);
-            this.grpAreaDetails.Controls.Add(this.areaLabel);
-            this.grpAreaDetails.Controls.Add(this.ownerLabel);
-            this.grpAreaDetails.Controls.Add(this.lbl_courseCombo);
-            this.grpAreaDetails.Controls.Add(this.courseCombo);
-            this.grpAreaDetails.Controls.Add(this.lbl_classCombo);
-            this.grpAreaDetails.Controls.Add(this.classCombo);
-            this.grpAreaDetails.Controls.Add(this.lbl_msCodeBox3);
-            this.grpAreaDetails.Controls.Add(this.msCodeBox3);
-            this.grpAreaDetails.Controls.Add(this.lbl_msCodeBox2);
-            this.grpAreaDetails.Controls.Add(this.msCodeBox2);
-            this.grpAreaDetails.Controls.Add(this.lbl_contactInput);
-            this.grpAreaDetails.Controls.Add(this.contactInput);
+            this.grpAreaDetails.Controls.Add(this.label186);
+            this.grpAreaDetails.Controls.Add(this.applicantRegNo);
+            this.grpAreaDetails.Controls.Add(this.label187);
+            this.grpAreaDetails.Controls.Add(this.applicantEmail);
+            this.grpAreaDetails.Controls.Add(this.label188);
+            this.grpAreaDetails.Controls.Add(this.applicantBank);
+            this.grpAreaDetails.Controls.Add(this.label189);
+            this.grpAreaDetails.Controls.Add(this.defaultCodeInput);
+            this.grpAreaDetails.Controls.Add(this.label190);
+            this.grpAreaDetails.Controls.Add(this.applicantFax);
             this.grpAreaDetails.Controls.Add(this.houseModeCheck);
             this.grpAreaDetails.Controls.Add(this.houseModeLabel);
             this.grpAreaDetails.Controls.Add(this.forestModeCheck);
             this.grpAreaDetails.Controls.Add(this.forestModeLabel);
-            this.grpAreaDetails.Controls.Add(this.submitButton);
             this.grpAreaDetails.Controls.Add(this.mainPurposeCheckBox3);
             this.grpAreaDetails.Controls.Add(this.secondaryLabel);
+            this.grpAreaDetails.Controls.Add(this.sharedUseCheckBox);
+            this.grpAreaDetails.Controls.Add(this.label191);
+            this.grpAreaDetails.Controls.Add(this.classCombo);
+            this.grpAreaDetails.Controls.Add(this.label192);
+            this.grpAreaDetails.Controls.Add(this.applicantBirthYear);
+            this.grpAreaDetails.Controls.Add(this.label193);
+            this.grpAreaDetails.Controls.Add(this.applicantTaxCode);
+            this.grpAreaDetails.Controls.Add(this.label194);
+            this.grpAreaDetails.Controls.Add(this.applicantId);
+            this.grpAreaDetails.Controls.Add(this.label195);
+            this.grpAreaDetails.Controls.Add(this.applicantPhone);
+            this.grpAreaDetails.Controls.Add(this.noteCheck);
+            this.grpAreaDetails.Controls.Add(this.label196);
+            this.grpAreaDetails.Controls.Add(this.applicantAddress);
+            this.grpAreaDetails.Controls.Add(this.label197);
+            this.grpAreaDetails.Controls.Add(this.originSourceCombo2);
+            this.grpAreaDetails.Controls.Add(this.label198);
+            this.grpAreaDetails.Controls.Add(this.courseCombo);
+            this.grpAreaDetails.Controls.Add(this.label199);
+            this.grpAreaDetails.Controls.Add(this.certificatePurposeBox3);
+            this.grpAreaDetails.Controls.Add(this.label200);
+            this.grpAreaDetails.Controls.Add(this.parcelInput);
+            this.grpAreaDetails.Controls.Add(this.label201);
+            this.grpAreaDetails.Controls.Add(this.detailedPurposeBox3);
+            this.grpAreaDetails.Controls.Add(this.isJointCheck);
+            this.grpAreaDetails.Controls.Add(this.label202);
+            this.grpAreaDetails.Controls.Add(this.areaTextBox4);
+            this.grpAreaDetails.Controls.Add(this.label203);
+            this.grpAreaDetails.Controls.Add(this.districtSelector);
+            this.grpAreaDetails.Controls.Add(this.label204);
+            this.grpAreaDetails.Controls.Add(this.thirdUsageTermTextBox);
+            this.grpAreaDetails.Controls.Add(this.label205);
+            this.grpAreaDetails.Controls.Add(this.contactInput);
+            this.grpAreaDetails.Controls.Add(this.label206);
+            this.grpAreaDetails.Controls.Add(this.msCodeBox2);
+            this.grpAreaDetails.Controls.Add(this.label207);
+            this.grpAreaDetails.Controls.Add(this.msCodeBox3);
+            this.grpAreaDetails.Controls.Add(this.submitButton);
+            this.grpAreaDetails.Controls.Add(this.applicantIdLabel);
+            this.grpAreaDetails.Controls.Add(this.villageLabel);
+            this.grpAreaDetails.Controls.Add(this.wardLabel);
+            this.grpAreaDetails.Controls.Add(this.districtLabel);
+            this.grpAreaDetails.Controls.Add(this.applicantNameLabel);
+            this.grpAreaDetails.Controls.Add(this.areaLabel);
+            this.grpAreaDetails.Controls.Add(this.ownerLabel);
+            this.grpAreaDetails.Controls.Add(this.landNoLabel);
             // 
-            // label212
+            // label184
             // 
-            this.label212.Location = new System.Drawing.Point(6, 23);
-            this.label212.Name = "label212";
-            this.label212.Size = new System.Drawing.Size(116, 16);
-            this.label212.TabIndex = 521;
-            this.label212.Text = "NguonGocTat";
-            // 
-            // defaultCodeInput
-            // 
-            this.defaultCodeInput.Location = new System.Drawing.Point(126, 20);
-            this.defaultCodeInput.Name = "defaultCodeInput";
-            this.defaultCodeInput.Size = new System.Drawing.Size(170, 22);
-            this.defaultCodeInput.TabIndex = 522;
-            this.defaultCodeInput.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.defaultCodeInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySixthFieldOnEnter);
-            this.defaultCodeInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortyFirstFieldOnEnter);
-            // 
-            // sharedUseCheckBox
-            // 
-            this.sharedUseCheckBox.Location = new System.Drawing.Point(306, 20);
-            this.sharedUseCheckBox.Name = "sharedUseCheckBox";
-            this.sharedUseCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.sharedUseCheckBox.TabIndex = 523;
-            this.sharedUseCheckBox.Text = "shared Use Check Box";
-            this.sharedUseCheckBox.UseVisualStyleBackColor = true;
-            // 
-            // label213
-            // 
-            this.label213.Location = new System.Drawing.Point(606, 23);
-            this.label213.Name = "label213";
-            this.label213.Size = new System.Drawing.Size(116, 16);
-            this.label213.TabIndex = 524;
-            this.label213.Text = "Ma_MDSD";
+            this.label184.Location = new System.Drawing.Point(6, 23);
+            this.label184.Name = "label184";
+            this.label184.Size = new System.Drawing.Size(116, 16);
+            this.label184.TabIndex = 463;
+            this.label184.Text = "Ma_MDSD";
             // 
             // applicantName
             // 
-            this.applicantName.Location = new System.Drawing.Point(726, 20);
+            this.applicantName.Location = new System.Drawing.Point(126, 20);
             this.applicantName.Name = "applicantName";
             this.applicantName.Size = new System.Drawing.Size(170, 22);
-            this.applicantName.TabIndex = 525;
+            this.applicantName.TabIndex = 464;
             this.applicantName.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFifthFieldOnEnter);
+            this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFourthFieldOnEnter);
             // 
-            // label214
+            // label185
             // 
-            this.label214.Location = new System.Drawing.Point(6, 51);
-            this.label214.Name = "label214";
-            this.label214.Size = new System.Drawing.Size(116, 16);
-            this.label214.TabIndex = 526;
-            this.label214.Text = "MDSDChiTiet";
+            this.label185.Location = new System.Drawing.Point(306, 23);
+            this.label185.Name = "label185";
+            this.label185.Size = new System.Drawing.Size(116, 16);
+            this.label185.TabIndex = 465;
+            this.label185.Text = "MDSDQuyHoach";
+            // 
+            // applicantIssuer
+            // 
+            this.applicantIssuer.Location = new System.Drawing.Point(426, 20);
+            this.applicantIssuer.Name = "applicantIssuer";
+            this.applicantIssuer.Size = new System.Drawing.Size(170, 22);
+            this.applicantIssuer.TabIndex = 466;
+            this.applicantIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
+            this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextFieldOnEnter);
+            // 
+            // label186
+            // 
+            this.label186.Location = new System.Drawing.Point(606, 23);
+            this.label186.Name = "label186";
+            this.label186.Size = new System.Drawing.Size(116, 16);
+            this.label186.TabIndex = 467;
+            this.label186.Text = "MDSDKiemKe";
+            // 
+            // applicantRegNo
+            // 
+            this.applicantRegNo.Location = new System.Drawing.Point(726, 20);
+            this.applicantRegNo.Name = "applicantRegNo";
+            this.applicantRegNo.Size = new System.Drawing.Size(170, 22);
+            this.applicantRegNo.TabIndex = 468;
+            this.applicantRegNo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFifthFieldOnEnter);
+            // 
+            // label187
+            // 
+            this.label187.Location = new System.Drawing.Point(6, 51);
+            this.label187.Name = "label187";
+            this.label187.Size = new System.Drawing.Size(116, 16);
+            this.label187.TabIndex = 469;
+            this.label187.Text = "MDSDChiTiet";
             // 
             // applicantEmail
             // 
             this.applicantEmail.Location = new System.Drawing.Point(126, 48);
             this.applicantEmail.Name = "applicantEmail";
             this.applicantEmail.Size = new System.Drawing.Size(170, 22);
-            this.applicantEmail.TabIndex = 527;
+            this.applicantEmail.TabIndex = 470;
             this.applicantEmail.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunHandlerOnEnter);
             // 
-            // label215
+            // label188
             // 
-            this.label215.Location = new System.Drawing.Point(306, 51);
-            this.label215.Name = "label215";
-            this.label215.Size = new System.Drawing.Size(116, 16);
-            this.label215.TabIndex = 528;
-            this.label215.Text = "DienTich";
-            // 
-            // applicantFax
-            // 
-            this.applicantFax.Location = new System.Drawing.Point(426, 48);
-            this.applicantFax.Name = "applicantFax";
-            this.applicantFax.Size = new System.Drawing.Size(170, 22);
-            this.applicantFax.TabIndex = 529;
-            this.applicantFax.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantFax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
-            this.applicantFax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextFieldOnEnter);
-            this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
-            // 
-            // label216
-            // 
-            this.label216.Location = new System.Drawing.Point(606, 51);
-            this.label216.Name = "label216";
-            this.label216.Size = new System.Drawing.Size(116, 16);
-            this.label216.TabIndex = 530;
-            this.label216.Text = "MDSDKiemKe";
-            // 
-            // applicantRegNo
-            // 
-            this.applicantRegNo.Location = new System.Drawing.Point(726, 48);
-            this.applicantRegNo.Name = "applicantRegNo";
-            this.applicantRegNo.Size = new System.Drawing.Size(170, 22);
-            this.applicantRegNo.TabIndex = 531;
-            this.applicantRegNo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunHandlerOnEnter);
-            // 
-            // label217
-            // 
-            this.label217.Location = new System.Drawing.Point(6, 79);
-            this.label217.Name = "label217";
-            this.label217.Size = new System.Drawing.Size(116, 16);
-            this.label217.TabIndex = 532;
-            this.label217.Text = "HanSuDung";
+            this.label188.Location = new System.Drawing.Point(306, 51);
+            this.label188.Name = "label188";
+            this.label188.Size = new System.Drawing.Size(116, 16);
+            this.label188.TabIndex = 471;
+            this.label188.Text = "HanSuDung";
             // 
             // applicantBank
             // 
-            this.applicantBank.Location = new System.Drawing.Point(126, 76);
+            this.applicantBank.Location = new System.Drawing.Point(426, 48);
             this.applicantBank.Name = "applicantBank";
             this.applicantBank.Size = new System.Drawing.Size(170, 22);
-            this.applicantBank.TabIndex = 533;
+            this.applicantBank.TabIndex = 472;
             this.applicantBank.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFourthFieldOnEnter);
-            // 
-            // label218
-            // 
-            this.label218.Location = new System.Drawing.Point(306, 79);
-            this.label218.Name = "label218";
-            this.label218.Size = new System.Drawing.Size(116, 16);
-            this.label218.TabIndex = 534;
-            this.label218.Text = "MDSDQuyHoach";
-            // 
-            // applicantIssuer
-            // 
-            this.applicantIssuer.Location = new System.Drawing.Point(426, 76);
-            this.applicantIssuer.Name = "applicantIssuer";
-            this.applicantIssuer.Size = new System.Drawing.Size(170, 22);
-            this.applicantIssuer.TabIndex = 535;
-            this.applicantIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // noteCheck
-            // 
-            this.noteCheck.Location = new System.Drawing.Point(606, 76);
-            this.noteCheck.Name = "noteCheck";
-            this.noteCheck.Size = new System.Drawing.Size(290, 22);
-            this.noteCheck.TabIndex = 536;
-            this.noteCheck.Text = "note Check";
-            this.noteCheck.UseVisualStyleBackColor = true;
-            this.noteCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyEighthFieldOnEnter);
-            // 
-            // label219
-            // 
-            this.label219.Location = new System.Drawing.Point(6, 107);
-            this.label219.Name = "label219";
-            this.label219.Size = new System.Drawing.Size(116, 16);
-            this.label219.TabIndex = 537;
-            this.label219.Text = "NguonGocTat";
-            // 
-            // originSourceCombo2
-            // 
-            this.originSourceCombo2.Location = new System.Drawing.Point(126, 104);
-            this.originSourceCombo2.Name = "originSourceCombo2";
-            this.originSourceCombo2.Size = new System.Drawing.Size(170, 22);
-            this.originSourceCombo2.TabIndex = 538;
-            this.originSourceCombo2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.originSourceCombo2.DisplayMember = "NguonGocTat";
-            this.originSourceCombo2.ValueMember = "NguonGocTat";
-            this.originSourceCombo2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
-            // 
-            // label220
-            // 
-            this.label220.Location = new System.Drawing.Point(306, 107);
-            this.label220.Name = "label220";
-            this.label220.Size = new System.Drawing.Size(116, 16);
-            this.label220.TabIndex = 539;
-            this.label220.Text = "DienTich";
-            // 
-            // applicantAddress
-            // 
-            this.applicantAddress.Location = new System.Drawing.Point(426, 104);
-            this.applicantAddress.Name = "applicantAddress";
-            this.applicantAddress.Size = new System.Drawing.Size(170, 22);
-            this.applicantAddress.TabIndex = 540;
-            this.applicantAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunSecondHandlerOnEnter);
-            this.applicantAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress12);
-            // 
-            // label221
-            // 
-            this.label221.Location = new System.Drawing.Point(606, 107);
-            this.label221.Name = "label221";
-            this.label221.Size = new System.Drawing.Size(116, 16);
-            this.label221.TabIndex = 541;
-            this.label221.Text = "HanSuDung";
-            // 
-            // applicantPhone
-            // 
-            this.applicantPhone.Location = new System.Drawing.Point(726, 104);
-            this.applicantPhone.Name = "applicantPhone";
-            this.applicantPhone.Size = new System.Drawing.Size(170, 22);
-            this.applicantPhone.TabIndex = 542;
-            this.applicantPhone.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortiethFieldOnEnter);
-            // 
-            // label222
-            // 
-            this.label222.Location = new System.Drawing.Point(6, 135);
-            this.label222.Name = "label222";
-            this.label222.Size = new System.Drawing.Size(116, 16);
-            this.label222.TabIndex = 543;
-            this.label222.Text = "MDSDChiTiet";
-            // 
-            // applicantId
-            // 
-            this.applicantId.Location = new System.Drawing.Point(126, 132);
-            this.applicantId.Name = "applicantId";
-            this.applicantId.Size = new System.Drawing.Size(170, 22);
-            this.applicantId.TabIndex = 544;
-            this.applicantId.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextResultOnEnter);
-            // 
-            // label223
-            // 
-            this.label223.Location = new System.Drawing.Point(306, 135);
-            this.label223.Name = "label223";
-            this.label223.Size = new System.Drawing.Size(116, 16);
-            this.label223.TabIndex = 545;
-            this.label223.Text = "MucDichSuDungGCN";
-            // 
-            // applicantBirthYear
-            // 
-            this.applicantBirthYear.Location = new System.Drawing.Point(426, 132);
-            this.applicantBirthYear.Name = "applicantBirthYear";
-            this.applicantBirthYear.Size = new System.Drawing.Size(170, 22);
-            this.applicantBirthYear.TabIndex = 546;
-            this.applicantBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyNinthFieldOnEnter);
-            // 
-            // label224
-            // 
-            this.label224.Location = new System.Drawing.Point(606, 135);
-            this.label224.Name = "label224";
-            this.label224.Size = new System.Drawing.Size(116, 16);
-            this.label224.TabIndex = 547;
-            this.label224.Text = "MucDichSuDungQuyHoach";
-            // 
-            // applicantTaxCode
-            // 
-            this.applicantTaxCode.Location = new System.Drawing.Point(726, 132);
-            this.applicantTaxCode.Name = "applicantTaxCode";
-            this.applicantTaxCode.Size = new System.Drawing.Size(170, 22);
-            this.applicantTaxCode.TabIndex = 548;
-            this.applicantTaxCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortySecondFieldOnEnter);
-            // 
-            // label225
-            // 
-            this.label225.Location = new System.Drawing.Point(6, 163);
-            this.label225.Name = "label225";
-            this.label225.Size = new System.Drawing.Size(116, 16);
-            this.label225.TabIndex = 549;
-            this.label225.Text = "NguonGocTat2";
-            // 
-            // districtSelector
-            // 
-            this.districtSelector.Location = new System.Drawing.Point(126, 160);
-            this.districtSelector.Name = "districtSelector";
-            this.districtSelector.Size = new System.Drawing.Size(170, 22);
-            this.districtSelector.TabIndex = 550;
-            this.districtSelector.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.districtSelector.DisplayMember = "NguonGocTat";
-            this.districtSelector.ValueMember = "NguonGocTat";
-            this.districtSelector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
-            // 
-            // districtLabel
-            // 
-            this.districtLabel.Location = new System.Drawing.Point(306, 163);
-            this.districtLabel.Name = "districtLabel";
-            this.districtLabel.Size = new System.Drawing.Size(290, 16);
-            this.districtLabel.TabIndex = 551;
-            this.districtLabel.Text = "district Label";
-            // 
-            // label226
-            // 
-            this.label226.Location = new System.Drawing.Point(606, 163);
-            this.label226.Name = "label226";
-            this.label226.Size = new System.Drawing.Size(116, 16);
-            this.label226.TabIndex = 552;
-            this.label226.Text = "DienTich";
-            // 
-            // areaTextBox4
-            // 
-            this.areaTextBox4.Location = new System.Drawing.Point(726, 160);
-            this.areaTextBox4.Name = "areaTextBox4";
-            this.areaTextBox4.Size = new System.Drawing.Size(170, 22);
-            this.areaTextBox4.TabIndex = 553;
-            this.areaTextBox4.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunThirdHandlerOnEnter);
-            this.areaTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress13);
-            // 
-            // label227
-            // 
-            this.label227.Location = new System.Drawing.Point(6, 191);
-            this.label227.Name = "label227";
-            this.label227.Size = new System.Drawing.Size(116, 16);
-            this.label227.TabIndex = 554;
-            this.label227.Text = "HanSuDung2";
-            // 
-            // thirdUsageTermTextBox
-            // 
-            this.thirdUsageTermTextBox.Location = new System.Drawing.Point(126, 188);
-            this.thirdUsageTermTextBox.Name = "thirdUsageTermTextBox";
-            this.thirdUsageTermTextBox.Size = new System.Drawing.Size(170, 22);
-            this.thirdUsageTermTextBox.TabIndex = 555;
-            this.thirdUsageTermTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.thirdUsageTermTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
-            // 
-            // wardLabel
-            // 
-            this.wardLabel.Location = new System.Drawing.Point(306, 191);
-            this.wardLabel.Name = "wardLabel";
-            this.wardLabel.Size = new System.Drawing.Size(290, 16);
-            this.wardLabel.TabIndex = 556;
-            this.wardLabel.Text = "ward Label";
-            // 
-            // villageLabel
-            // 
-            this.villageLabel.Location = new System.Drawing.Point(606, 191);
-            this.villageLabel.Name = "villageLabel";
-            this.villageLabel.Size = new System.Drawing.Size(290, 16);
-            this.villageLabel.TabIndex = 557;
-            this.villageLabel.Text = "village Label";
-            // 
-            // isJointCheck
-            // 
-            this.isJointCheck.Location = new System.Drawing.Point(6, 216);
-            this.isJointCheck.Name = "isJointCheck";
-            this.isJointCheck.Size = new System.Drawing.Size(290, 22);
-            this.isJointCheck.TabIndex = 558;
-            this.isJointCheck.Text = "is Joint Check";
-            this.isJointCheck.UseVisualStyleBackColor = true;
-            this.isJointCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
-            // 
-            // landNoLabel
-            // 
-            this.landNoLabel.Location = new System.Drawing.Point(306, 219);
-            this.landNoLabel.Name = "landNoLabel";
-            this.landNoLabel.Size = new System.Drawing.Size(290, 16);
-            this.landNoLabel.TabIndex = 559;
-            this.landNoLabel.Text = "land No Label";
-            // 
-            // label228
-            // 
-            this.label228.Location = new System.Drawing.Point(606, 219);
-            this.label228.Name = "label228";
-            this.label228.Size = new System.Drawing.Size(116, 16);
-            this.label228.TabIndex = 560;
-            this.label228.Text = "MDSDChiTiet2";
-            // 
-            // detailedPurposeBox3
-            // 
-            this.detailedPurposeBox3.Location = new System.Drawing.Point(726, 216);
-            this.detailedPurposeBox3.Name = "detailedPurposeBox3";
-            this.detailedPurposeBox3.Size = new System.Drawing.Size(170, 22);
-            this.detailedPurposeBox3.TabIndex = 561;
-            this.detailedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusResultFieldOnEnter);
-            // 
-            // noteLabel
-            // 
-            this.noteLabel.Location = new System.Drawing.Point(6, 247);
-            this.noteLabel.Name = "noteLabel";
-            this.noteLabel.Size = new System.Drawing.Size(116, 16);
-            this.noteLabel.TabIndex = 562;
-            this.noteLabel.Text = "MucDichSuDungGCN";
-            // 
-            // certificatePurposeBox3
-            // 
-            this.certificatePurposeBox3.Location = new System.Drawing.Point(126, 244);
-            this.certificatePurposeBox3.Name = "certificatePurposeBox3";
-            this.certificatePurposeBox3.Size = new System.Drawing.Size(170, 22);
-            this.certificatePurposeBox3.TabIndex = 563;
-            this.certificatePurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
-            // 
-            // lbl_parcelInput
-            // 
-            this.lbl_parcelInput.Location = new System.Drawing.Point(306, 247);
-            this.lbl_parcelInput.Name = "lbl_parcelInput";
-            this.lbl_parcelInput.Size = new System.Drawing.Size(116, 16);
-            this.lbl_parcelInput.TabIndex = 564;
-            this.lbl_parcelInput.Text = "MucDichSuDungQuyHoach";
-            // 
-            // parcelInput
-            // 
-            this.parcelInput.Location = new System.Drawing.Point(426, 244);
-            this.parcelInput.Name = "parcelInput";
-            this.parcelInput.Size = new System.Drawing.Size(170, 22);
-            this.parcelInput.TabIndex = 565;
-            this.parcelInput.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // applicantIdLabel
-            // 
-            this.applicantIdLabel.Location = new System.Drawing.Point(606, 247);
-            this.applicantIdLabel.Name = "applicantIdLabel";
-            this.applicantIdLabel.Size = new System.Drawing.Size(290, 16);
-            this.applicantIdLabel.TabIndex = 566;
-            this.applicantIdLabel.Text = "applicant Id Label";
-            // 
-            // applicantNameLabel
-            // 
-            this.applicantNameLabel.Location = new System.Drawing.Point(6, 275);
-            this.applicantNameLabel.Name = "applicantNameLabel";
-            this.applicantNameLabel.Size = new System.Drawing.Size(290, 16);
-            this.applicantNameLabel.TabIndex = 567;
-            this.applicantNameLabel.Text = "applicant Name Label";
-            // 
-            // areaLabel
-            // 
-            this.areaLabel.Location = new System.Drawing.Point(306, 275);
-            this.areaLabel.Name = "areaLabel";
-            this.areaLabel.Size = new System.Drawing.Size(290, 16);
-            this.areaLabel.TabIndex = 568;
-            this.areaLabel.Text = "area Label";
-            // 
-            // ownerLabel
-            // 
-            this.ownerLabel.Location = new System.Drawing.Point(606, 275);
-            this.ownerLabel.Name = "ownerLabel";
-            this.ownerLabel.Size = new System.Drawing.Size(290, 16);
-            this.ownerLabel.TabIndex = 569;
-            this.ownerLabel.Text = "owner Label";
-            // 
-            // lbl_courseCombo
-            // 
-            this.lbl_courseCombo.Location = new System.Drawing.Point(6, 303);
-            this.lbl_courseCombo.Name = "lbl_courseCombo";
-            this.lbl_courseCombo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_courseCombo.TabIndex = 570;
-            this.lbl_courseCombo.Text = "MucDichSuDung";
-            // 
-            // courseCombo
-            // 
-            this.courseCombo.Location = new System.Drawing.Point(126, 300);
-            this.courseCombo.Name = "courseCombo";
-            this.courseCombo.Size = new System.Drawing.Size(170, 22);
-            this.courseCombo.TabIndex = 571;
-            this.courseCombo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.courseCombo.DisplayMember = "MDSuDung";
-            this.courseCombo.ValueMember = "MDSuDung";
-            this.courseCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusVisibleOrNextOnEnter);
-            this.courseCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
-            // 
-            // lbl_classCombo
-            // 
-            this.lbl_classCombo.Location = new System.Drawing.Point(306, 303);
-            this.lbl_classCombo.Name = "lbl_classCombo";
-            this.lbl_classCombo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_classCombo.TabIndex = 572;
-            this.lbl_classCombo.Text = "MucDichSuDung";
-            // 
-            // classCombo
-            // 
-            this.classCombo.Location = new System.Drawing.Point(426, 300);
-            this.classCombo.Name = "classCombo";
-            this.classCombo.Size = new System.Drawing.Size(170, 22);
-            this.classCombo.TabIndex = 573;
-            this.classCombo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.classCombo.DisplayMember = "MDSuDung";
-            this.classCombo.ValueMember = "MDSuDung";
-            this.classCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
-            // 
-            // lbl_msCodeBox3
-            // 
-            this.lbl_msCodeBox3.Location = new System.Drawing.Point(606, 303);
-            this.lbl_msCodeBox3.Name = "lbl_msCodeBox3";
-            this.lbl_msCodeBox3.Size = new System.Drawing.Size(116, 16);
-            this.lbl_msCodeBox3.TabIndex = 574;
-            this.lbl_msCodeBox3.Text = "MSMucDichSuDung";
-            // 
-            // msCodeBox3
-            // 
-            this.msCodeBox3.Location = new System.Drawing.Point(726, 300);
-            this.msCodeBox3.Name = "msCodeBox3";
-            this.msCodeBox3.Size = new System.Drawing.Size(170, 22);
-            this.msCodeBox3.TabIndex = 575;
-            this.msCodeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // lbl_msCodeBox2
-            // 
-            this.lbl_msCodeBox2.Location = new System.Drawing.Point(6, 331);
-            this.lbl_msCodeBox2.Name = "lbl_msCodeBox2";
-            this.lbl_msCodeBox2.Size = new System.Drawing.Size(116, 16);
-            this.lbl_msCodeBox2.TabIndex = 576;
-            this.lbl_msCodeBox2.Text = "MSMucDichSuDung";
-            // 
-            // msCodeBox2
-            // 
-            this.msCodeBox2.Location = new System.Drawing.Point(126, 328);
-            this.msCodeBox2.Name = "msCodeBox2";
-            this.msCodeBox2.Size = new System.Drawing.Size(170, 22);
-            this.msCodeBox2.TabIndex = 577;
-            this.msCodeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // lbl_contactInput
-            // 
-            this.lbl_contactInput.Location = new System.Drawing.Point(306, 331);
-            this.lbl_contactInput.Name = "lbl_contactInput";
-            this.lbl_contactInput.Size = new System.Drawing.Size(116, 16);
-            this.lbl_contactInput.TabIndex = 578;
-            this.lbl_contactInput.Text = "MSMucDichSuDung";
-            // 
-            // contactInput
-            // 
-            this.contactInput.Location = new System.Drawing.Point(426, 328);
-            this.contactInput.Name = "contactInput";
-            this.contactInput.Size = new System.Drawing.Size(170, 22);
-            this.contactInput.TabIndex = 579;
-            this.contactInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySeventhFieldOnEnter);
+            // 
+            // label189
+            // 
+            this.label189.Location = new System.Drawing.Point(606, 51);
+            this.label189.Name = "label189";
+            this.label189.Size = new System.Drawing.Size(116, 16);
+            this.label189.TabIndex = 473;
+            this.label189.Text = "NguonGocTat";
+            // 
+            // defaultCodeInput
+            // 
+            this.defaultCodeInput.Location = new System.Drawing.Point(726, 48);
+            this.defaultCodeInput.Name = "defaultCodeInput";
+            this.defaultCodeInput.Size = new System.Drawing.Size(170, 22);
+            this.defaultCodeInput.TabIndex = 474;
+            this.defaultCodeInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label190
+            // 
+            this.label190.Location = new System.Drawing.Point(6, 79);
+            this.label190.Name = "label190";
+            this.label190.Size = new System.Drawing.Size(116, 16);
+            this.label190.TabIndex = 475;
+            this.label190.Text = "DienTich";
+            // 
+            // applicantFax
+            // 
+            this.applicantFax.Location = new System.Drawing.Point(126, 76);
+            this.applicantFax.Name = "applicantFax";
+            this.applicantFax.Size = new System.Drawing.Size(170, 22);
+            this.applicantFax.TabIndex = 476;
+            this.applicantFax.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
             // 
             // houseModeCheck
             // 
-            this.houseModeCheck.Location = new System.Drawing.Point(606, 328);
+            this.houseModeCheck.Location = new System.Drawing.Point(306, 76);
             this.houseModeCheck.Name = "houseModeCheck";
             this.houseModeCheck.Size = new System.Drawing.Size(290, 22);
-            this.houseModeCheck.TabIndex = 580;
+            this.houseModeCheck.TabIndex = 477;
             this.houseModeCheck.Text = "house Mode Check";
             this.houseModeCheck.UseVisualStyleBackColor = true;
             this.houseModeCheck.CheckedChanged += new System.EventHandler(this.ShowExtendedFieldsOnCheck);
             // 
             // houseModeLabel
             // 
-            this.houseModeLabel.Location = new System.Drawing.Point(6, 359);
+            this.houseModeLabel.Location = new System.Drawing.Point(606, 79);
             this.houseModeLabel.Name = "houseModeLabel";
             this.houseModeLabel.Size = new System.Drawing.Size(290, 16);
-            this.houseModeLabel.TabIndex = 581;
+            this.houseModeLabel.TabIndex = 478;
             this.houseModeLabel.Text = "house Mode Label";
             // 
             // forestModeCheck
             // 
-            this.forestModeCheck.Location = new System.Drawing.Point(306, 356);
+            this.forestModeCheck.Location = new System.Drawing.Point(6, 104);
             this.forestModeCheck.Name = "forestModeCheck";
             this.forestModeCheck.Size = new System.Drawing.Size(290, 22);
-            this.forestModeCheck.TabIndex = 582;
+            this.forestModeCheck.TabIndex = 479;
             this.forestModeCheck.Text = "forest Mode Check";
             this.forestModeCheck.UseVisualStyleBackColor = true;
             this.forestModeCheck.CheckedChanged += new System.EventHandler(this.HandleSecondOptionChecked);
             // 
             // forestModeLabel
             // 
-            this.forestModeLabel.Location = new System.Drawing.Point(606, 359);
+            this.forestModeLabel.Location = new System.Drawing.Point(306, 107);
             this.forestModeLabel.Name = "forestModeLabel";
             this.forestModeLabel.Size = new System.Drawing.Size(290, 16);
-            this.forestModeLabel.TabIndex = 583;
+            this.forestModeLabel.TabIndex = 480;
             this.forestModeLabel.Text = "forest Mode Label";
+            // 
+            // mainPurposeCheckBox3
+            // 
+            this.mainPurposeCheckBox3.Location = new System.Drawing.Point(606, 104);
+            this.mainPurposeCheckBox3.Name = "mainPurposeCheckBox3";
+            this.mainPurposeCheckBox3.Size = new System.Drawing.Size(290, 22);
+            this.mainPurposeCheckBox3.TabIndex = 481;
+            this.mainPurposeCheckBox3.Text = "main Purpose Check Box3";
+            this.mainPurposeCheckBox3.UseVisualStyleBackColor = true;
+            this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySixthFieldOnEnter);
+            this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortyFirstFieldOnEnter);
+            // 
+            // secondaryLabel
+            // 
+            this.secondaryLabel.Location = new System.Drawing.Point(6, 135);
+            this.secondaryLabel.Name = "secondaryLabel";
+            this.secondaryLabel.Size = new System.Drawing.Size(290, 16);
+            this.secondaryLabel.TabIndex = 482;
+            this.secondaryLabel.Text = "secondary Label";
+            // 
+            // sharedUseCheckBox
+            // 
+            this.sharedUseCheckBox.Location = new System.Drawing.Point(306, 132);
+            this.sharedUseCheckBox.Name = "sharedUseCheckBox";
+            this.sharedUseCheckBox.Size = new System.Drawing.Size(290, 22);
+            this.sharedUseCheckBox.TabIndex = 483;
+            this.sharedUseCheckBox.Text = "shared Use Check Box";
+            this.sharedUseCheckBox.UseVisualStyleBackColor = true;
+            this.sharedUseCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusVisibleOrNextOnEnter);
+            // 
+            // label191
+            // 
+            this.label191.Location = new System.Drawing.Point(606, 135);
+            this.label191.Name = "label191";
+            this.label191.Size = new System.Drawing.Size(116, 16);
+            this.label191.TabIndex = 484;
+            this.label191.Text = "MucDichSuDung";
+            // 
+            // classCombo
+            // 
+            this.classCombo.Location = new System.Drawing.Point(726, 132);
+            this.classCombo.Name = "classCombo";
+            this.classCombo.Size = new System.Drawing.Size(170, 22);
+            this.classCombo.TabIndex = 485;
+            this.classCombo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.classCombo.DisplayMember = "MDSuDung";
+            this.classCombo.ValueMember = "MDSuDung";
+            this.classCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextResultOnEnter);
+            this.classCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
+            // 
+            // label192
+            // 
+            this.label192.Location = new System.Drawing.Point(6, 163);
+            this.label192.Name = "label192";
+            this.label192.Size = new System.Drawing.Size(116, 16);
+            this.label192.TabIndex = 486;
+            this.label192.Text = "MucDichSuDungGCN";
+            // 
+            // applicantBirthYear
+            // 
+            this.applicantBirthYear.Location = new System.Drawing.Point(126, 160);
+            this.applicantBirthYear.Name = "applicantBirthYear";
+            this.applicantBirthYear.Size = new System.Drawing.Size(170, 22);
+            this.applicantBirthYear.TabIndex = 487;
+            this.applicantBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyNinthFieldOnEnter);
+            // 
+            // label193
+            // 
+            this.label193.Location = new System.Drawing.Point(306, 163);
+            this.label193.Name = "label193";
+            this.label193.Size = new System.Drawing.Size(116, 16);
+            this.label193.TabIndex = 488;
+            this.label193.Text = "MucDichSuDungQuyHoach";
+            // 
+            // applicantTaxCode
+            // 
+            this.applicantTaxCode.Location = new System.Drawing.Point(426, 160);
+            this.applicantTaxCode.Name = "applicantTaxCode";
+            this.applicantTaxCode.Size = new System.Drawing.Size(170, 22);
+            this.applicantTaxCode.TabIndex = 489;
+            this.applicantTaxCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortiethFieldOnEnter);
+            // 
+            // label194
+            // 
+            this.label194.Location = new System.Drawing.Point(606, 163);
+            this.label194.Name = "label194";
+            this.label194.Size = new System.Drawing.Size(116, 16);
+            this.label194.TabIndex = 490;
+            this.label194.Text = "MDSDChiTiet";
+            // 
+            // applicantId
+            // 
+            this.applicantId.Location = new System.Drawing.Point(726, 160);
+            this.applicantId.Name = "applicantId";
+            this.applicantId.Size = new System.Drawing.Size(170, 22);
+            this.applicantId.TabIndex = 491;
+            this.applicantId.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunSecondHandlerOnEnter);
+            // 
+            // label195
+            // 
+            this.label195.Location = new System.Drawing.Point(6, 191);
+            this.label195.Name = "label195";
+            this.label195.Size = new System.Drawing.Size(116, 16);
+            this.label195.TabIndex = 492;
+            this.label195.Text = "HanSuDung";
+            // 
+            // applicantPhone
+            // 
+            this.applicantPhone.Location = new System.Drawing.Point(126, 188);
+            this.applicantPhone.Name = "applicantPhone";
+            this.applicantPhone.Size = new System.Drawing.Size(170, 22);
+            this.applicantPhone.TabIndex = 493;
+            this.applicantPhone.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // noteCheck
+            // 
+            this.noteCheck.Location = new System.Drawing.Point(306, 188);
+            this.noteCheck.Name = "noteCheck";
+            this.noteCheck.Size = new System.Drawing.Size(290, 22);
+            this.noteCheck.TabIndex = 494;
+            this.noteCheck.Text = "note Check";
+            this.noteCheck.UseVisualStyleBackColor = true;
+            this.noteCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
+            // 
+            // label196
+            // 
+            this.label196.Location = new System.Drawing.Point(606, 191);
+            this.label196.Name = "label196";
+            this.label196.Size = new System.Drawing.Size(116, 16);
+            this.label196.TabIndex = 495;
+            this.label196.Text = "DienTich";
+            // 
+            // applicantAddress
+            // 
+            this.applicantAddress.Location = new System.Drawing.Point(726, 188);
+            this.applicantAddress.Name = "applicantAddress";
+            this.applicantAddress.Size = new System.Drawing.Size(170, 22);
+            this.applicantAddress.TabIndex = 496;
+            this.applicantAddress.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyEighthFieldOnEnter);
+            this.applicantAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress12);
+            // 
+            // label197
+            // 
+            this.label197.Location = new System.Drawing.Point(6, 219);
+            this.label197.Name = "label197";
+            this.label197.Size = new System.Drawing.Size(116, 16);
+            this.label197.TabIndex = 497;
+            this.label197.Text = "NguonGocTat";
+            // 
+            // originSourceCombo2
+            // 
+            this.originSourceCombo2.Location = new System.Drawing.Point(126, 216);
+            this.originSourceCombo2.Name = "originSourceCombo2";
+            this.originSourceCombo2.Size = new System.Drawing.Size(170, 22);
+            this.originSourceCombo2.TabIndex = 498;
+            this.originSourceCombo2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.originSourceCombo2.DisplayMember = "NguonGocTat";
+            this.originSourceCombo2.ValueMember = "NguonGocTat";
+            // 
+            // label198
+            // 
+            this.label198.Location = new System.Drawing.Point(306, 219);
+            this.label198.Name = "label198";
+            this.label198.Size = new System.Drawing.Size(116, 16);
+            this.label198.TabIndex = 499;
+            this.label198.Text = "MucDichSuDung";
+            // 
+            // courseCombo
+            // 
+            this.courseCombo.Location = new System.Drawing.Point(426, 216);
+            this.courseCombo.Name = "courseCombo";
+            this.courseCombo.Size = new System.Drawing.Size(170, 22);
+            this.courseCombo.TabIndex = 500;
+            this.courseCombo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.courseCombo.DisplayMember = "MDSuDung";
+            this.courseCombo.ValueMember = "MDSuDung";
+            this.courseCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusResultFieldOnEnter);
+            this.courseCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
+            // 
+            // label199
+            // 
+            this.label199.Location = new System.Drawing.Point(606, 219);
+            this.label199.Name = "label199";
+            this.label199.Size = new System.Drawing.Size(116, 16);
+            this.label199.TabIndex = 501;
+            this.label199.Text = "MucDichSuDungGCN";
+            // 
+            // certificatePurposeBox3
+            // 
+            this.certificatePurposeBox3.Location = new System.Drawing.Point(726, 216);
+            this.certificatePurposeBox3.Name = "certificatePurposeBox3";
+            this.certificatePurposeBox3.Size = new System.Drawing.Size(170, 22);
+            this.certificatePurposeBox3.TabIndex = 502;
+            this.certificatePurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
+            // 
+            // label200
+            // 
+            this.label200.Location = new System.Drawing.Point(6, 247);
+            this.label200.Name = "label200";
+            this.label200.Size = new System.Drawing.Size(116, 16);
+            this.label200.TabIndex = 503;
+            this.label200.Text = "MucDichSuDungQuyHoach";
+            // 
+            // parcelInput
+            // 
+            this.parcelInput.Location = new System.Drawing.Point(126, 244);
+            this.parcelInput.Name = "parcelInput";
+            this.parcelInput.Size = new System.Drawing.Size(170, 22);
+            this.parcelInput.TabIndex = 504;
+            this.parcelInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.parcelInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
+            // 
+            // label201
+            // 
+            this.label201.Location = new System.Drawing.Point(306, 247);
+            this.label201.Name = "label201";
+            this.label201.Size = new System.Drawing.Size(116, 16);
+            this.label201.TabIndex = 505;
+            this.label201.Text = "MDSDChiTiet2";
+            // 
+            // detailedPurposeBox3
+            // 
+            this.detailedPurposeBox3.Location = new System.Drawing.Point(426, 244);
+            this.detailedPurposeBox3.Name = "detailedPurposeBox3";
+            this.detailedPurposeBox3.Size = new System.Drawing.Size(170, 22);
+            this.detailedPurposeBox3.TabIndex = 506;
+            this.detailedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
+            // 
+            // isJointCheck
+            // 
+            this.isJointCheck.Location = new System.Drawing.Point(606, 244);
+            this.isJointCheck.Name = "isJointCheck";
+            this.isJointCheck.Size = new System.Drawing.Size(290, 22);
+            this.isJointCheck.TabIndex = 507;
+            this.isJointCheck.Text = "is Joint Check";
+            this.isJointCheck.UseVisualStyleBackColor = true;
+            this.isJointCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
+            // 
+            // label202
+            // 
+            this.label202.Location = new System.Drawing.Point(6, 275);
+            this.label202.Name = "label202";
+            this.label202.Size = new System.Drawing.Size(116, 16);
+            this.label202.TabIndex = 508;
+            this.label202.Text = "DienTich";
+            // 
+            // areaTextBox4
+            // 
+            this.areaTextBox4.Location = new System.Drawing.Point(126, 272);
+            this.areaTextBox4.Name = "areaTextBox4";
+            this.areaTextBox4.Size = new System.Drawing.Size(170, 22);
+            this.areaTextBox4.TabIndex = 509;
+            this.areaTextBox4.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortySecondFieldOnEnter);
+            this.areaTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress13);
+            // 
+            // label203
+            // 
+            this.label203.Location = new System.Drawing.Point(306, 275);
+            this.label203.Name = "label203";
+            this.label203.Size = new System.Drawing.Size(116, 16);
+            this.label203.TabIndex = 510;
+            this.label203.Text = "NguonGocTat2";
+            // 
+            // districtSelector
+            // 
+            this.districtSelector.Location = new System.Drawing.Point(426, 272);
+            this.districtSelector.Name = "districtSelector";
+            this.districtSelector.Size = new System.Drawing.Size(170, 22);
+            this.districtSelector.TabIndex = 511;
+            this.districtSelector.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.districtSelector.DisplayMember = "NguonGocTat";
+            this.districtSelector.ValueMember = "NguonGocTat";
+            this.districtSelector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunThirdHandlerOnEnter);
+            // 
+            // label204
+            // 
+            this.label204.Location = new System.Drawing.Point(606, 275);
+            this.label204.Name = "label204";
+            this.label204.Size = new System.Drawing.Size(116, 16);
+            this.label204.TabIndex = 512;
+            this.label204.Text = "HanSuDung2";
+            // 
+            // thirdUsageTermTextBox
+            // 
+            this.thirdUsageTermTextBox.Location = new System.Drawing.Point(726, 272);
+            this.thirdUsageTermTextBox.Name = "thirdUsageTermTextBox";
+            this.thirdUsageTermTextBox.Size = new System.Drawing.Size(170, 22);
+            this.thirdUsageTermTextBox.TabIndex = 513;
+            this.thirdUsageTermTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label205
+            // 
+            this.label205.Location = new System.Drawing.Point(6, 303);
+            this.label205.Name = "label205";
+            this.label205.Size = new System.Drawing.Size(116, 16);
+            this.label205.TabIndex = 514;
+            this.label205.Text = "MSMucDichSuDung";
+            // 
+            // contactInput
+            // 
+            this.contactInput.Location = new System.Drawing.Point(126, 300);
+            this.contactInput.Name = "contactInput";
+            this.contactInput.Size = new System.Drawing.Size(170, 22);
+            this.contactInput.TabIndex = 515;
+            this.contactInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label206
+            // 
+            this.label206.Location = new System.Drawing.Point(306, 303);
+            this.label206.Name = "label206";
+            this.label206.Size = new System.Drawing.Size(116, 16);
+            this.label206.TabIndex = 516;
+            this.label206.Text = "MSMucDichSuDung";
+            // 
+            // msCodeBox2
+            // 
+            this.msCodeBox2.Location = new System.Drawing.Point(426, 300);
+            this.msCodeBox2.Name = "msCodeBox2";
+            this.msCodeBox2.Size = new System.Drawing.Size(170, 22);
+            this.msCodeBox2.TabIndex = 517;
+            this.msCodeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
+            // 
+            // label207
+            // 
+            this.label207.Location = new System.Drawing.Point(606, 303);
+            this.label207.Name = "label207";
+            this.label207.Size = new System.Drawing.Size(116, 16);
+            this.label207.TabIndex = 518;
+            this.label207.Text = "MSMucDichSuDung";
+            // 
+            // msCodeBox3
+            // 
+            this.msCodeBox3.Location = new System.Drawing.Point(726, 300);
+            this.msCodeBox3.Name = "msCodeBox3";
+            this.msCodeBox3.Size = new System.Drawing.Size(170, 22);
+            this.msCodeBox3.TabIndex = 519;
+            this.msCodeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // submitButton
             // 
-            this.submitButton.Location = new System.Drawing.Point(6, 384);
+            this.submitButton.Location = new System.Drawing.Point(6, 328);
             this.submitButton.Name = "submitButton";
             this.submitButton.Size = new System.Drawing.Size(290, 22);
-            this.submitButton.TabIndex = 584;
+            this.submitButton.TabIndex = 520;
             this.submitButton.Text = "submit Button";
             this.submitButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.submitButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.submitButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.submitButton.UseVisualStyleBackColor = true;
             // 
-            // mainPurposeCheckBox3
+            // applicantIdLabel
             // 
-            this.mainPurposeCheckBox3.Location = new System.Drawing.Point(306, 384);
-            this.mainPurposeCheckBox3.Name = "mainPurposeCheckBox3";
-            this.mainPurposeCheckBox3.Size = new System.Drawing.Size(290, 22);
-            this.mainPurposeCheckBox3.TabIndex = 585;
-            this.mainPurposeCheckBox3.Text = "main Purpose Check Box3";
-            this.mainPurposeCheckBox3.UseVisualStyleBackColor = true;
+            this.applicantIdLabel.Location = new System.Drawing.Point(306, 331);
+            this.applicantIdLabel.Name = "applicantIdLabel";
+            this.applicantIdLabel.Size = new System.Drawing.Size(290, 16);
+            this.applicantIdLabel.TabIndex = 521;
+            this.applicantIdLabel.Text = "applicant Id Label";
             // 
-            // secondaryLabel
+            // villageLabel
             // 
-            this.secondaryLabel.Location = new System.Drawing.Point(606, 387);
-            this.secondaryLabel.Name = "secondaryLabel";
-            this.secondaryLabel.Size = new System.Drawing.Size(290, 16);
-            this.secondaryLabel.TabIndex = 586;
-            this.secondaryLabel.Text = "secondary Label";
+            this.villageLabel.Location = new System.Drawing.Point(606, 331);
+            this.villageLabel.Name = "villageLabel";
+            this.villageLabel.Size = new System.Drawing.Size(290, 16);
+            this.villageLabel.TabIndex = 522;
+            this.villageLabel.Text = "village Label";
+            // 
+            // wardLabel
+            // 
+            this.wardLabel.Location = new System.Drawing.Point(6, 359);
+            this.wardLabel.Name = "wardLabel";
+            this.wardLabel.Size = new System.Drawing.Size(290, 16);
+            this.wardLabel.TabIndex = 523;
+            this.wardLabel.Text = "ward Label";
+            // 
+            // districtLabel
+            // 
+            this.districtLabel.Location = new System.Drawing.Point(306, 359);
+            this.districtLabel.Name = "districtLabel";
+            this.districtLabel.Size = new System.Drawing.Size(290, 16);
+            this.districtLabel.TabIndex = 524;
+            this.districtLabel.Text = "district Label";
+            // 
+            // applicantNameLabel
+            // 
+            this.applicantNameLabel.Location = new System.Drawing.Point(606, 359);
+            this.applicantNameLabel.Name = "applicantNameLabel";
+            this.applicantNameLabel.Size = new System.Drawing.Size(290, 16);
+            this.applicantNameLabel.TabIndex = 525;
+            this.applicantNameLabel.Text = "applicant Name Label";
+            // 
+            // areaLabel
+            // 
+            this.areaLabel.Location = new System.Drawing.Point(6, 387);
+            this.areaLabel.Name = "areaLabel";
+            this.areaLabel.Size = new System.Drawing.Size(290, 16);
+            this.areaLabel.TabIndex = 526;
+            this.areaLabel.Text = "area Label";
+            // 
+            // ownerLabel
+            // 
+            this.ownerLabel.Location = new System.Drawing.Point(306, 387);
+            this.ownerLabel.Name = "ownerLabel";
+            this.ownerLabel.Size = new System.Drawing.Size(290, 16);
+            this.ownerLabel.TabIndex = 527;
+            this.ownerLabel.Text = "owner Label";
+            // 
+            // landNoLabel
+            // 
+            this.landNoLabel.Location = new System.Drawing.Point(606, 387);
+            this.landNoLabel.Name = "landNoLabel";
+            this.landNoLabel.Size = new System.Drawing.Size(290, 16);
+            this.landNoLabel.TabIndex = 528;
+            this.landNoLabel.Text = "land No Label";
             // 
             // searchButton
             // 
             this.searchButton.Location = new System.Drawing.Point(6, 8);
             this.searchButton.Name = "searchButton";
             this.searchButton.Size = new System.Drawing.Size(210, 22);
-            this.searchButton.TabIndex = 587;
+            this.searchButton.TabIndex = 529;
             this.searchButton.Text = "Tìm";
             this.searchButton.UseVisualStyleBackColor = true;
             // 
@@ -7579,7 +6940,7 @@ namespace LIS
             this.btnTypeTwo.Location = new System.Drawing.Point(226, 8);
             this.btnTypeTwo.Name = "btnTypeTwo";
             this.btnTypeTwo.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeTwo.TabIndex = 588;
+            this.btnTypeTwo.TabIndex = 530;
             this.btnTypeTwo.Text = "Đơn biến động";
             this.btnTypeTwo.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeTwo.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7592,7 +6953,7 @@ namespace LIS
             this.btnTypeOne.Location = new System.Drawing.Point(446, 8);
             this.btnTypeOne.Name = "btnTypeOne";
             this.btnTypeOne.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeOne.TabIndex = 589;
+            this.btnTypeOne.TabIndex = 531;
             this.btnTypeOne.Text = "Đơn cấp đổi";
             this.btnTypeOne.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeOne.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7605,7 +6966,7 @@ namespace LIS
             this.btnTypeZero.Location = new System.Drawing.Point(666, 8);
             this.btnTypeZero.Name = "btnTypeZero";
             this.btnTypeZero.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeZero.TabIndex = 590;
+            this.btnTypeZero.TabIndex = 532;
             this.btnTypeZero.Text = "Đơn cấp mới";
             this.btnTypeZero.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeZero.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7618,7 +6979,7 @@ namespace LIS
             this.xpButton7.Location = new System.Drawing.Point(6, 36);
             this.xpButton7.Name = "xpButton7";
             this.xpButton7.Size = new System.Drawing.Size(210, 22);
-            this.xpButton7.TabIndex = 591;
+            this.xpButton7.TabIndex = 533;
             this.xpButton7.Text = "TB cấp đổi";
             this.xpButton7.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton7.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7631,7 +6992,7 @@ namespace LIS
             this.xpButton8.Location = new System.Drawing.Point(226, 36);
             this.xpButton8.Name = "xpButton8";
             this.xpButton8.Size = new System.Drawing.Size(210, 22);
-            this.xpButton8.TabIndex = 592;
+            this.xpButton8.TabIndex = 534;
             this.xpButton8.Text = "TB chuyển quyền";
             this.xpButton8.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton8.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7644,7 +7005,7 @@ namespace LIS
             this.xpButton9.Location = new System.Drawing.Point(446, 36);
             this.xpButton9.Name = "xpButton9";
             this.xpButton9.Size = new System.Drawing.Size(210, 22);
-            this.xpButton9.TabIndex = 593;
+            this.xpButton9.TabIndex = 535;
             this.xpButton9.Text = "TB chuyển MĐ";
             this.xpButton9.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton9.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7657,7 +7018,7 @@ namespace LIS
             this.xpButton10.Location = new System.Drawing.Point(666, 36);
             this.xpButton10.Name = "xpButton10";
             this.xpButton10.Size = new System.Drawing.Size(210, 22);
-            this.xpButton10.TabIndex = 594;
+            this.xpButton10.TabIndex = 536;
             this.xpButton10.Text = "Phiếu thẩm định";
             this.xpButton10.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton10.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7670,7 +7031,7 @@ namespace LIS
             this.xpButton11.Location = new System.Drawing.Point(6, 64);
             this.xpButton11.Name = "xpButton11";
             this.xpButton11.Size = new System.Drawing.Size(210, 22);
-            this.xpButton11.TabIndex = 595;
+            this.xpButton11.TabIndex = 537;
             this.xpButton11.Text = "Ý kiến KDC";
             this.xpButton11.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton11.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7683,7 +7044,7 @@ namespace LIS
             this.xpButton12.Location = new System.Drawing.Point(226, 64);
             this.xpButton12.Name = "xpButton12";
             this.xpButton12.Size = new System.Drawing.Size(210, 22);
-            this.xpButton12.TabIndex = 596;
+            this.xpButton12.TabIndex = 538;
             this.xpButton12.Text = "Đơn chuyển MĐSD";
             this.xpButton12.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton12.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7696,7 +7057,7 @@ namespace LIS
             this.xpButton13.Location = new System.Drawing.Point(446, 64);
             this.xpButton13.Name = "xpButton13";
             this.xpButton13.Size = new System.Drawing.Size(210, 22);
-            this.xpButton13.TabIndex = 597;
+            this.xpButton13.TabIndex = 539;
             this.xpButton13.Text = "TB đăng ký";
             this.xpButton13.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton13.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7709,7 +7070,7 @@ namespace LIS
             this.xpButton14.Location = new System.Drawing.Point(666, 64);
             this.xpButton14.Name = "xpButton14";
             this.xpButton14.Size = new System.Drawing.Size(210, 22);
-            this.xpButton14.TabIndex = 598;
+            this.xpButton14.TabIndex = 540;
             this.xpButton14.Text = "Giao nhận DT (Excel)";
             this.xpButton14.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton14.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7722,7 +7083,7 @@ namespace LIS
             this.xpButton15.Location = new System.Drawing.Point(6, 92);
             this.xpButton15.Name = "xpButton15";
             this.xpButton15.Size = new System.Drawing.Size(210, 22);
-            this.xpButton15.TabIndex = 599;
+            this.xpButton15.TabIndex = 541;
             this.xpButton15.Text = "DT theo chủ (Excel)";
             this.xpButton15.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton15.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7735,7 +7096,7 @@ namespace LIS
             this.xpButton16.Location = new System.Drawing.Point(226, 92);
             this.xpButton16.Name = "xpButton16";
             this.xpButton16.Size = new System.Drawing.Size(210, 22);
-            this.xpButton16.TabIndex = 600;
+            this.xpButton16.TabIndex = 542;
             this.xpButton16.Text = "Phiếu chuyển TTĐC";
             this.xpButton16.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton16.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7748,7 +7109,7 @@ namespace LIS
             this.xpButton17.Location = new System.Drawing.Point(446, 92);
             this.xpButton17.Name = "xpButton17";
             this.xpButton17.Size = new System.Drawing.Size(210, 22);
-            this.xpButton17.TabIndex = 601;
+            this.xpButton17.TabIndex = 543;
             this.xpButton17.Text = "Phiếu xét duyệt (Excel)";
             this.xpButton17.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton17.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7761,7 +7122,7 @@ namespace LIS
             this.xpButton18.Location = new System.Drawing.Point(666, 92);
             this.xpButton18.Name = "xpButton18";
             this.xpButton18.Size = new System.Drawing.Size(210, 22);
-            this.xpButton18.TabIndex = 602;
+            this.xpButton18.TabIndex = 544;
             this.xpButton18.Text = "Biên bản xét duyệt";
             this.xpButton18.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton18.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7774,7 +7135,7 @@ namespace LIS
             this.xpButton19.Location = new System.Drawing.Point(6, 120);
             this.xpButton19.Name = "xpButton19";
             this.xpButton19.Size = new System.Drawing.Size(210, 22);
-            this.xpButton19.TabIndex = 603;
+            this.xpButton19.TabIndex = 545;
             this.xpButton19.Text = "Người dùng";
             this.xpButton19.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton19.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7787,7 +7148,7 @@ namespace LIS
             this.xpButton20.Location = new System.Drawing.Point(226, 120);
             this.xpButton20.Name = "xpButton20";
             this.xpButton20.Size = new System.Drawing.Size(210, 22);
-            this.xpButton20.TabIndex = 604;
+            this.xpButton20.TabIndex = 546;
             this.xpButton20.Text = "CQ kiểm định";
             this.xpButton20.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton20.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7800,7 +7161,7 @@ namespace LIS
             this.xpButton21.Location = new System.Drawing.Point(446, 120);
             this.xpButton21.Name = "xpButton21";
             this.xpButton21.Size = new System.Drawing.Size(210, 22);
-            this.xpButton21.TabIndex = 605;
+            this.xpButton21.TabIndex = 547;
             this.xpButton21.Text = "Đơn vị đo vẽ";
             this.xpButton21.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton21.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7813,7 +7174,7 @@ namespace LIS
             this.xpButton25.Location = new System.Drawing.Point(666, 120);
             this.xpButton25.Name = "xpButton25";
             this.xpButton25.Size = new System.Drawing.Size(210, 22);
-            this.xpButton25.TabIndex = 606;
+            this.xpButton25.TabIndex = 548;
             this.xpButton25.Text = "DS nhiều thửa";
             this.xpButton25.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton25.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7826,7 +7187,7 @@ namespace LIS
             this.radioButton1.Location = new System.Drawing.Point(6, 148);
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Size = new System.Drawing.Size(210, 22);
-            this.radioButton1.TabIndex = 607;
+            this.radioButton1.TabIndex = 549;
             this.radioButton1.Text = "radio Button1";
             this.radioButton1.UseVisualStyleBackColor = true;
             this.radioButton1.Click += new System.EventHandler(this.OnToTrinhChecked);
@@ -7836,25 +7197,25 @@ namespace LIS
             this.radioButton2.Location = new System.Drawing.Point(226, 148);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Size = new System.Drawing.Size(210, 22);
-            this.radioButton2.TabIndex = 608;
+            this.radioButton2.TabIndex = 550;
             this.radioButton2.Text = "radio Button2";
             this.radioButton2.UseVisualStyleBackColor = true;
             this.radioButton2.Click += new System.EventHandler(this.OnQuyetDinhChecked);
             // 
-            // lbl_txtPaperPath
+            // label208
             // 
-            this.lbl_txtPaperPath.Location = new System.Drawing.Point(6, 11);
-            this.lbl_txtPaperPath.Name = "lbl_txtPaperPath";
-            this.lbl_txtPaperPath.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtPaperPath.TabIndex = 609;
-            this.lbl_txtPaperPath.Text = "Paper Path";
+            this.label208.Location = new System.Drawing.Point(6, 11);
+            this.label208.Name = "label208";
+            this.label208.Size = new System.Drawing.Size(116, 16);
+            this.label208.TabIndex = 551;
+            this.label208.Text = "Paper Path";
             // 
             // txtPaperPath
             // 
             this.txtPaperPath.Location = new System.Drawing.Point(126, 8);
             this.txtPaperPath.Name = "txtPaperPath";
             this.txtPaperPath.Size = new System.Drawing.Size(480, 22);
-            this.txtPaperPath.TabIndex = 610;
+            this.txtPaperPath.TabIndex = 552;
             this.txtPaperPath.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // browseButton
@@ -7862,7 +7223,7 @@ namespace LIS
             this.browseButton.Location = new System.Drawing.Point(612, 6);
             this.browseButton.Name = "browseButton";
             this.browseButton.Size = new System.Drawing.Size(150, 26);
-            this.browseButton.TabIndex = 611;
+            this.browseButton.TabIndex = 553;
             this.browseButton.Text = "Thư mục hồ sơ quét";
             this.browseButton.UseVisualStyleBackColor = true;
             this.browseButton.Click += new System.EventHandler(this.OnChooseFolderClick);
@@ -7872,7 +7233,7 @@ namespace LIS
             this.genderGroupBox.Location = new System.Drawing.Point(6, 38);
             this.genderGroupBox.Name = "genderGroupBox";
             this.genderGroupBox.Size = new System.Drawing.Size(400, 46);
-            this.genderGroupBox.TabIndex = 612;
+            this.genderGroupBox.TabIndex = 554;
             this.genderGroupBox.Text = "Lưu file theo";
             this.genderGroupBox.Controls.Add(this.maleRadioButton);
             this.genderGroupBox.Controls.Add(this.femaleRadioButton);
@@ -7882,7 +7243,7 @@ namespace LIS
             this.maleRadioButton.Location = new System.Drawing.Point(10, 18);
             this.maleRadioButton.Name = "maleRadioButton";
             this.maleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.maleRadioButton.TabIndex = 613;
+            this.maleRadioButton.TabIndex = 555;
             this.maleRadioButton.Text = "Thư mục theo thửa";
             this.maleRadioButton.UseVisualStyleBackColor = true;
             // 
@@ -7891,24 +7252,24 @@ namespace LIS
             this.femaleRadioButton.Location = new System.Drawing.Point(200, 18);
             this.femaleRadioButton.Name = "femaleRadioButton";
             this.femaleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.femaleRadioButton.TabIndex = 614;
+            this.femaleRadioButton.TabIndex = 556;
             this.femaleRadioButton.Text = "Một thư mục";
             this.femaleRadioButton.UseVisualStyleBackColor = true;
             // 
-            // lbl_txtOutputPath01
+            // label209
             // 
-            this.lbl_txtOutputPath01.Location = new System.Drawing.Point(420, 55);
-            this.lbl_txtOutputPath01.Name = "lbl_txtOutputPath01";
-            this.lbl_txtOutputPath01.Size = new System.Drawing.Size(100, 16);
-            this.lbl_txtOutputPath01.TabIndex = 615;
-            this.lbl_txtOutputPath01.Text = "Output Path01";
+            this.label209.Location = new System.Drawing.Point(420, 55);
+            this.label209.Name = "label209";
+            this.label209.Size = new System.Drawing.Size(100, 16);
+            this.label209.TabIndex = 557;
+            this.label209.Text = "Output Path01";
             // 
             // txtOutputPath01
             // 
             this.txtOutputPath01.Location = new System.Drawing.Point(522, 52);
             this.txtOutputPath01.Name = "txtOutputPath01";
             this.txtOutputPath01.Size = new System.Drawing.Size(240, 22);
-            this.txtOutputPath01.TabIndex = 616;
+            this.txtOutputPath01.TabIndex = 558;
             this.txtOutputPath01.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOutputPath01.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSubmitButton);
             this.txtOutputPath01.Leave += new System.EventHandler(this.OnPrimaryFieldLeave);
@@ -7924,7 +7285,7 @@ namespace LIS
             this.submitButton2.Location = new System.Drawing.Point(770, 50);
             this.submitButton2.Name = "submitButton2";
             this.submitButton2.Size = new System.Drawing.Size(130, 26);
-            this.submitButton2.TabIndex = 617;
+            this.submitButton2.TabIndex = 559;
             this.submitButton2.Text = "Lưu hồ sơ quét";
             this.submitButton2.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.submitButton2.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7937,7 +7298,7 @@ namespace LIS
             this.documentGrid.Location = new System.Drawing.Point(6, 92);
             this.documentGrid.Name = "documentGrid";
             this.documentGrid.Size = new System.Drawing.Size(900, 420);
-            this.documentGrid.TabIndex = 618;
+            this.documentGrid.TabIndex = 560;
             this.documentGrid.AllowUserToAddRows = false;
             this.documentGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnPaperGridCellClick);
             // 
@@ -7946,7 +7307,7 @@ namespace LIS
             this.printButton.Location = new System.Drawing.Point(6, 8);
             this.printButton.Name = "printButton";
             this.printButton.Size = new System.Drawing.Size(290, 22);
-            this.printButton.TabIndex = 619;
+            this.printButton.TabIndex = 561;
             this.printButton.Text = "print Button";
             this.printButton.UseVisualStyleBackColor = true;
             // 
@@ -7955,7 +7316,7 @@ namespace LIS
             this.xpButton5.Location = new System.Drawing.Point(306, 8);
             this.xpButton5.Name = "xpButton5";
             this.xpButton5.Size = new System.Drawing.Size(290, 22);
-            this.xpButton5.TabIndex = 620;
+            this.xpButton5.TabIndex = 562;
             this.xpButton5.Text = "xp Button5";
             this.xpButton5.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton5.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7967,7 +7328,7 @@ namespace LIS
             this.textBox1.Location = new System.Drawing.Point(726, 8);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(170, 22);
-            this.textBox1.TabIndex = 621;
+            this.textBox1.TabIndex = 563;
             this.textBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox2
@@ -7975,7 +7336,7 @@ namespace LIS
             this.textBox2.Location = new System.Drawing.Point(126, 36);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(170, 22);
-            this.textBox2.TabIndex = 622;
+            this.textBox2.TabIndex = 564;
             this.textBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox3
@@ -7983,7 +7344,7 @@ namespace LIS
             this.textBox3.Location = new System.Drawing.Point(426, 36);
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(170, 22);
-            this.textBox3.TabIndex = 623;
+            this.textBox3.TabIndex = 565;
             this.textBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox4
@@ -7991,7 +7352,7 @@ namespace LIS
             this.textBox4.Location = new System.Drawing.Point(726, 36);
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(170, 22);
-            this.textBox4.TabIndex = 624;
+            this.textBox4.TabIndex = 566;
             this.textBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox5
@@ -7999,7 +7360,7 @@ namespace LIS
             this.textBox5.Location = new System.Drawing.Point(126, 64);
             this.textBox5.Name = "textBox5";
             this.textBox5.Size = new System.Drawing.Size(170, 22);
-            this.textBox5.TabIndex = 625;
+            this.textBox5.TabIndex = 567;
             this.textBox5.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox1
@@ -8007,7 +7368,7 @@ namespace LIS
             this.checkBox1.Location = new System.Drawing.Point(306, 64);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(290, 22);
-            this.checkBox1.TabIndex = 626;
+            this.checkBox1.TabIndex = 568;
             this.checkBox1.Text = "check Box1";
             this.checkBox1.UseVisualStyleBackColor = true;
             // 
@@ -8016,7 +7377,7 @@ namespace LIS
             this.textBox6.Location = new System.Drawing.Point(726, 64);
             this.textBox6.Name = "textBox6";
             this.textBox6.Size = new System.Drawing.Size(170, 22);
-            this.textBox6.TabIndex = 627;
+            this.textBox6.TabIndex = 569;
             this.textBox6.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox7
@@ -8024,7 +7385,7 @@ namespace LIS
             this.textBox7.Location = new System.Drawing.Point(126, 92);
             this.textBox7.Name = "textBox7";
             this.textBox7.Size = new System.Drawing.Size(170, 22);
-            this.textBox7.TabIndex = 628;
+            this.textBox7.TabIndex = 570;
             this.textBox7.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox8
@@ -8032,7 +7393,7 @@ namespace LIS
             this.textBox8.Location = new System.Drawing.Point(426, 92);
             this.textBox8.Name = "textBox8";
             this.textBox8.Size = new System.Drawing.Size(170, 22);
-            this.textBox8.TabIndex = 629;
+            this.textBox8.TabIndex = 571;
             this.textBox8.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox9
@@ -8040,7 +7401,7 @@ namespace LIS
             this.textBox9.Location = new System.Drawing.Point(726, 92);
             this.textBox9.Name = "textBox9";
             this.textBox9.Size = new System.Drawing.Size(170, 22);
-            this.textBox9.TabIndex = 630;
+            this.textBox9.TabIndex = 572;
             this.textBox9.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox9.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnly01);
             // 
@@ -8049,7 +7410,7 @@ namespace LIS
             this.firstRecordButton.Location = new System.Drawing.Point(6, 120);
             this.firstRecordButton.Name = "firstRecordButton";
             this.firstRecordButton.Size = new System.Drawing.Size(290, 22);
-            this.firstRecordButton.TabIndex = 631;
+            this.firstRecordButton.TabIndex = 573;
             this.firstRecordButton.Text = "first Record Button";
             this.firstRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.firstRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8061,7 +7422,7 @@ namespace LIS
             this.previousRecordButton.Location = new System.Drawing.Point(306, 120);
             this.previousRecordButton.Name = "previousRecordButton";
             this.previousRecordButton.Size = new System.Drawing.Size(290, 22);
-            this.previousRecordButton.TabIndex = 632;
+            this.previousRecordButton.TabIndex = 574;
             this.previousRecordButton.Text = "previous Record Button";
             this.previousRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.previousRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8073,7 +7434,7 @@ namespace LIS
             this.nextRecordButton.Location = new System.Drawing.Point(606, 120);
             this.nextRecordButton.Name = "nextRecordButton";
             this.nextRecordButton.Size = new System.Drawing.Size(290, 22);
-            this.nextRecordButton.TabIndex = 633;
+            this.nextRecordButton.TabIndex = 575;
             this.nextRecordButton.Text = "next Record Button";
             this.nextRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.nextRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8085,7 +7446,7 @@ namespace LIS
             this.textBox10.Location = new System.Drawing.Point(126, 148);
             this.textBox10.Name = "textBox10";
             this.textBox10.Size = new System.Drawing.Size(170, 22);
-            this.textBox10.TabIndex = 634;
+            this.textBox10.TabIndex = 576;
             this.textBox10.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox11
@@ -8093,7 +7454,7 @@ namespace LIS
             this.textBox11.Location = new System.Drawing.Point(426, 148);
             this.textBox11.Name = "textBox11";
             this.textBox11.Size = new System.Drawing.Size(170, 22);
-            this.textBox11.TabIndex = 635;
+            this.textBox11.TabIndex = 577;
             this.textBox11.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox12
@@ -8101,7 +7462,7 @@ namespace LIS
             this.textBox12.Location = new System.Drawing.Point(726, 148);
             this.textBox12.Name = "textBox12";
             this.textBox12.Size = new System.Drawing.Size(170, 22);
-            this.textBox12.TabIndex = 636;
+            this.textBox12.TabIndex = 578;
             this.textBox12.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox13
@@ -8109,7 +7470,7 @@ namespace LIS
             this.textBox13.Location = new System.Drawing.Point(126, 176);
             this.textBox13.Name = "textBox13";
             this.textBox13.Size = new System.Drawing.Size(170, 22);
-            this.textBox13.TabIndex = 637;
+            this.textBox13.TabIndex = 579;
             this.textBox13.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox14
@@ -8117,7 +7478,7 @@ namespace LIS
             this.textBox14.Location = new System.Drawing.Point(426, 176);
             this.textBox14.Name = "textBox14";
             this.textBox14.Size = new System.Drawing.Size(170, 22);
-            this.textBox14.TabIndex = 638;
+            this.textBox14.TabIndex = 580;
             this.textBox14.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox16
@@ -8125,7 +7486,7 @@ namespace LIS
             this.textBox16.Location = new System.Drawing.Point(726, 176);
             this.textBox16.Name = "textBox16";
             this.textBox16.Size = new System.Drawing.Size(170, 22);
-            this.textBox16.TabIndex = 639;
+            this.textBox16.TabIndex = 581;
             this.textBox16.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox17
@@ -8133,7 +7494,7 @@ namespace LIS
             this.textBox17.Location = new System.Drawing.Point(126, 204);
             this.textBox17.Name = "textBox17";
             this.textBox17.Size = new System.Drawing.Size(170, 22);
-            this.textBox17.TabIndex = 640;
+            this.textBox17.TabIndex = 582;
             this.textBox17.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox18
@@ -8141,7 +7502,7 @@ namespace LIS
             this.textBox18.Location = new System.Drawing.Point(426, 204);
             this.textBox18.Name = "textBox18";
             this.textBox18.Size = new System.Drawing.Size(170, 22);
-            this.textBox18.TabIndex = 641;
+            this.textBox18.TabIndex = 583;
             this.textBox18.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox19
@@ -8149,7 +7510,7 @@ namespace LIS
             this.textBox19.Location = new System.Drawing.Point(726, 204);
             this.textBox19.Name = "textBox19";
             this.textBox19.Size = new System.Drawing.Size(170, 22);
-            this.textBox19.TabIndex = 642;
+            this.textBox19.TabIndex = 584;
             this.textBox19.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox20
@@ -8157,7 +7518,7 @@ namespace LIS
             this.textBox20.Location = new System.Drawing.Point(126, 232);
             this.textBox20.Name = "textBox20";
             this.textBox20.Size = new System.Drawing.Size(170, 22);
-            this.textBox20.TabIndex = 643;
+            this.textBox20.TabIndex = 585;
             this.textBox20.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox21
@@ -8165,7 +7526,7 @@ namespace LIS
             this.textBox21.Location = new System.Drawing.Point(426, 232);
             this.textBox21.Name = "textBox21";
             this.textBox21.Size = new System.Drawing.Size(170, 22);
-            this.textBox21.TabIndex = 644;
+            this.textBox21.TabIndex = 586;
             this.textBox21.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox22
@@ -8173,7 +7534,7 @@ namespace LIS
             this.textBox22.Location = new System.Drawing.Point(726, 232);
             this.textBox22.Name = "textBox22";
             this.textBox22.Size = new System.Drawing.Size(170, 22);
-            this.textBox22.TabIndex = 645;
+            this.textBox22.TabIndex = 587;
             this.textBox22.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox23
@@ -8181,7 +7542,7 @@ namespace LIS
             this.textBox23.Location = new System.Drawing.Point(126, 260);
             this.textBox23.Name = "textBox23";
             this.textBox23.Size = new System.Drawing.Size(170, 22);
-            this.textBox23.TabIndex = 646;
+            this.textBox23.TabIndex = 588;
             this.textBox23.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox2
@@ -8189,7 +7550,7 @@ namespace LIS
             this.checkBox2.Location = new System.Drawing.Point(306, 260);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Size = new System.Drawing.Size(290, 22);
-            this.checkBox2.TabIndex = 647;
+            this.checkBox2.TabIndex = 589;
             this.checkBox2.Text = "check Box2";
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusFirstCheckBox);
@@ -8199,7 +7560,7 @@ namespace LIS
             this.reportButton.Location = new System.Drawing.Point(606, 260);
             this.reportButton.Name = "reportButton";
             this.reportButton.Size = new System.Drawing.Size(290, 22);
-            this.reportButton.TabIndex = 648;
+            this.reportButton.TabIndex = 590;
             this.reportButton.Text = "report Button";
             this.reportButton.UseVisualStyleBackColor = true;
             // 
@@ -8208,63 +7569,63 @@ namespace LIS
             this.firstCheckBox.Location = new System.Drawing.Point(6, 288);
             this.firstCheckBox.Name = "firstCheckBox";
             this.firstCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.firstCheckBox.TabIndex = 649;
+            this.firstCheckBox.TabIndex = 591;
             this.firstCheckBox.Text = "first Check Box";
             this.firstCheckBox.UseVisualStyleBackColor = true;
             // 
-            // lbl_unitComboBox
+            // label210
             // 
-            this.lbl_unitComboBox.Location = new System.Drawing.Point(306, 291);
-            this.lbl_unitComboBox.Name = "lbl_unitComboBox";
-            this.lbl_unitComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_unitComboBox.TabIndex = 650;
-            this.lbl_unitComboBox.Text = "unit Combo Box";
+            this.label210.Location = new System.Drawing.Point(306, 291);
+            this.label210.Name = "label210";
+            this.label210.Size = new System.Drawing.Size(116, 16);
+            this.label210.TabIndex = 592;
+            this.label210.Text = "unit Combo Box";
             // 
             // unitComboBox
             // 
             this.unitComboBox.Location = new System.Drawing.Point(426, 288);
             this.unitComboBox.Name = "unitComboBox";
             this.unitComboBox.Size = new System.Drawing.Size(170, 22);
-            this.unitComboBox.TabIndex = 651;
+            this.unitComboBox.TabIndex = 593;
             this.unitComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitComboBox.DisplayMember = "TenDonViDoVe";
             this.unitComboBox.ValueMember = "MSDonViDoVe";
             this.unitComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionDateText);
             // 
-            // lbl_agencyComboBox
+            // label211
             // 
-            this.lbl_agencyComboBox.Location = new System.Drawing.Point(606, 291);
-            this.lbl_agencyComboBox.Name = "lbl_agencyComboBox";
-            this.lbl_agencyComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_agencyComboBox.TabIndex = 652;
-            this.lbl_agencyComboBox.Text = "agency Combo Box";
+            this.label211.Location = new System.Drawing.Point(606, 291);
+            this.label211.Name = "label211";
+            this.label211.Size = new System.Drawing.Size(116, 16);
+            this.label211.TabIndex = 594;
+            this.label211.Text = "agency Combo Box";
             // 
             // agencyComboBox
             // 
             this.agencyComboBox.Location = new System.Drawing.Point(726, 288);
             this.agencyComboBox.Name = "agencyComboBox";
             this.agencyComboBox.Size = new System.Drawing.Size(170, 22);
-            this.agencyComboBox.TabIndex = 653;
+            this.agencyComboBox.TabIndex = 595;
             this.agencyComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.agencyComboBox.DisplayMember = "TenCoQuanKiemDinh";
             this.agencyComboBox.ValueMember = "MSCoQuanKiemDinh";
             this.agencyComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionAuthorityText);
             this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionValueFieldOnReturn);
             // 
-            // lbl_registrationNoTextBox
+            // label212
             // 
-            this.lbl_registrationNoTextBox.Location = new System.Drawing.Point(6, 319);
-            this.lbl_registrationNoTextBox.Name = "lbl_registrationNoTextBox";
-            this.lbl_registrationNoTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_registrationNoTextBox.TabIndex = 654;
-            this.lbl_registrationNoTextBox.Text = "registration No Text Box";
+            this.label212.Location = new System.Drawing.Point(6, 319);
+            this.label212.Name = "label212";
+            this.label212.Size = new System.Drawing.Size(116, 16);
+            this.label212.TabIndex = 596;
+            this.label212.Text = "registration No Text Box";
             // 
             // registrationNoTextBox
             // 
             this.registrationNoTextBox.Location = new System.Drawing.Point(126, 316);
             this.registrationNoTextBox.Name = "registrationNoTextBox";
             this.registrationNoTextBox.Size = new System.Drawing.Size(170, 22);
-            this.registrationNoTextBox.TabIndex = 655;
+            this.registrationNoTextBox.TabIndex = 597;
             this.registrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateDecisionTypeCodeOnReturn);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionTypeCode);
@@ -8274,199 +7635,199 @@ namespace LIS
             this.textBox24.Location = new System.Drawing.Point(426, 316);
             this.textBox24.Name = "textBox24";
             this.textBox24.Size = new System.Drawing.Size(170, 22);
-            this.textBox24.TabIndex = 656;
+            this.textBox24.TabIndex = 598;
             this.textBox24.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateHandler);
             this.textBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeHandler);
             // 
-            // lbl_beforeHandlerTextBox
+            // label213
             // 
-            this.lbl_beforeHandlerTextBox.Location = new System.Drawing.Point(606, 319);
-            this.lbl_beforeHandlerTextBox.Name = "lbl_beforeHandlerTextBox";
-            this.lbl_beforeHandlerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_beforeHandlerTextBox.TabIndex = 657;
-            this.lbl_beforeHandlerTextBox.Text = "before Handler Text Box";
+            this.label213.Location = new System.Drawing.Point(606, 319);
+            this.label213.Name = "label213";
+            this.label213.Size = new System.Drawing.Size(116, 16);
+            this.label213.TabIndex = 599;
+            this.label213.Text = "before Handler Text Box";
             // 
             // beforeHandlerTextBox
             // 
             this.beforeHandlerTextBox.Location = new System.Drawing.Point(726, 316);
             this.beforeHandlerTextBox.Name = "beforeHandlerTextBox";
             this.beforeHandlerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeHandlerTextBox.TabIndex = 658;
+            this.beforeHandlerTextBox.TabIndex = 600;
             this.beforeHandlerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeHandlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateReviewer);
             this.beforeHandlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeReviewer);
             // 
-            // lbl_beforeReviewerTextBox
+            // label214
             // 
-            this.lbl_beforeReviewerTextBox.Location = new System.Drawing.Point(6, 347);
-            this.lbl_beforeReviewerTextBox.Name = "lbl_beforeReviewerTextBox";
-            this.lbl_beforeReviewerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_beforeReviewerTextBox.TabIndex = 659;
-            this.lbl_beforeReviewerTextBox.Text = "before Reviewer Text Box";
+            this.label214.Location = new System.Drawing.Point(6, 347);
+            this.label214.Name = "label214";
+            this.label214.Size = new System.Drawing.Size(116, 16);
+            this.label214.TabIndex = 601;
+            this.label214.Text = "before Reviewer Text Box";
             // 
             // beforeReviewerTextBox
             // 
             this.beforeReviewerTextBox.Location = new System.Drawing.Point(126, 344);
             this.beforeReviewerTextBox.Name = "beforeReviewerTextBox";
             this.beforeReviewerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeReviewerTextBox.TabIndex = 660;
+            this.beforeReviewerTextBox.TabIndex = 602;
             this.beforeReviewerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeReviewerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusReviewer);
             // 
-            // lbl_reviewerTextBox
+            // label215
             // 
-            this.lbl_reviewerTextBox.Location = new System.Drawing.Point(306, 347);
-            this.lbl_reviewerTextBox.Name = "lbl_reviewerTextBox";
-            this.lbl_reviewerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_reviewerTextBox.TabIndex = 661;
-            this.lbl_reviewerTextBox.Text = "reviewer Text Box";
+            this.label215.Location = new System.Drawing.Point(306, 347);
+            this.label215.Name = "label215";
+            this.label215.Size = new System.Drawing.Size(116, 16);
+            this.label215.TabIndex = 603;
+            this.label215.Text = "reviewer Text Box";
             // 
             // reviewerTextBox
             // 
             this.reviewerTextBox.Location = new System.Drawing.Point(426, 344);
             this.reviewerTextBox.Name = "reviewerTextBox";
             this.reviewerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.reviewerTextBox.TabIndex = 662;
+            this.reviewerTextBox.TabIndex = 604;
             this.reviewerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // lbl_reviewerComboBox
+            // label216
             // 
-            this.lbl_reviewerComboBox.Location = new System.Drawing.Point(606, 347);
-            this.lbl_reviewerComboBox.Name = "lbl_reviewerComboBox";
-            this.lbl_reviewerComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_reviewerComboBox.TabIndex = 663;
-            this.lbl_reviewerComboBox.Text = "reviewer Combo Box";
+            this.label216.Location = new System.Drawing.Point(606, 347);
+            this.label216.Name = "label216";
+            this.label216.Size = new System.Drawing.Size(116, 16);
+            this.label216.TabIndex = 605;
+            this.label216.Text = "reviewer Combo Box";
             // 
             // reviewerComboBox
             // 
             this.reviewerComboBox.Location = new System.Drawing.Point(726, 344);
             this.reviewerComboBox.Name = "reviewerComboBox";
             this.reviewerComboBox.Size = new System.Drawing.Size(170, 22);
-            this.reviewerComboBox.TabIndex = 664;
+            this.reviewerComboBox.TabIndex = 606;
             this.reviewerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.reviewerComboBox.DisplayMember = "HoTen";
             this.reviewerComboBox.ValueMember = "MSNguoiDung";
             this.reviewerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionTypeText);
             // 
-            // lbl_handlerComboBox
+            // label217
             // 
-            this.lbl_handlerComboBox.Location = new System.Drawing.Point(6, 375);
-            this.lbl_handlerComboBox.Name = "lbl_handlerComboBox";
-            this.lbl_handlerComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_handlerComboBox.TabIndex = 665;
-            this.lbl_handlerComboBox.Text = "handler Combo Box";
+            this.label217.Location = new System.Drawing.Point(6, 375);
+            this.label217.Name = "label217";
+            this.label217.Size = new System.Drawing.Size(116, 16);
+            this.label217.TabIndex = 607;
+            this.label217.Text = "handler Combo Box";
             // 
             // handlerComboBox
             // 
             this.handlerComboBox.Location = new System.Drawing.Point(126, 372);
             this.handlerComboBox.Name = "handlerComboBox";
             this.handlerComboBox.Size = new System.Drawing.Size(170, 22);
-            this.handlerComboBox.TabIndex = 666;
+            this.handlerComboBox.TabIndex = 608;
             this.handlerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerComboBox.DisplayMember = "HoTen";
             this.handlerComboBox.ValueMember = "MSNguoiDung";
             this.handlerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionStatusText);
             // 
-            // lbl_handlerTextBox
+            // label218
             // 
-            this.lbl_handlerTextBox.Location = new System.Drawing.Point(306, 375);
-            this.lbl_handlerTextBox.Name = "lbl_handlerTextBox";
-            this.lbl_handlerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_handlerTextBox.TabIndex = 667;
-            this.lbl_handlerTextBox.Text = "handler Text Box";
+            this.label218.Location = new System.Drawing.Point(306, 375);
+            this.label218.Name = "label218";
+            this.label218.Size = new System.Drawing.Size(116, 16);
+            this.label218.TabIndex = 609;
+            this.label218.Text = "handler Text Box";
             // 
             // handlerTextBox
             // 
             this.handlerTextBox.Location = new System.Drawing.Point(426, 372);
             this.handlerTextBox.Name = "handlerTextBox";
             this.handlerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.handlerTextBox.TabIndex = 668;
+            this.handlerTextBox.TabIndex = 610;
             this.handlerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeAgency);
             // 
-            // lbl_beforeAgencyTextBox
+            // label219
             // 
-            this.lbl_beforeAgencyTextBox.Location = new System.Drawing.Point(606, 375);
-            this.lbl_beforeAgencyTextBox.Name = "lbl_beforeAgencyTextBox";
-            this.lbl_beforeAgencyTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_beforeAgencyTextBox.TabIndex = 669;
-            this.lbl_beforeAgencyTextBox.Text = "before Agency Text Box";
+            this.label219.Location = new System.Drawing.Point(606, 375);
+            this.label219.Name = "label219";
+            this.label219.Size = new System.Drawing.Size(116, 16);
+            this.label219.TabIndex = 611;
+            this.label219.Text = "before Agency Text Box";
             // 
             // beforeAgencyTextBox
             // 
             this.beforeAgencyTextBox.Location = new System.Drawing.Point(726, 372);
             this.beforeAgencyTextBox.Name = "beforeAgencyTextBox";
             this.beforeAgencyTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeAgencyTextBox.TabIndex = 670;
+            this.beforeAgencyTextBox.TabIndex = 612;
             this.beforeAgencyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeAgencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusUnitText);
             // 
-            // lbl_unitTextBox
+            // label220
             // 
-            this.lbl_unitTextBox.Location = new System.Drawing.Point(6, 403);
-            this.lbl_unitTextBox.Name = "lbl_unitTextBox";
-            this.lbl_unitTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_unitTextBox.TabIndex = 671;
-            this.lbl_unitTextBox.Text = "unit Text Box";
+            this.label220.Location = new System.Drawing.Point(6, 403);
+            this.label220.Name = "label220";
+            this.label220.Size = new System.Drawing.Size(116, 16);
+            this.label220.TabIndex = 613;
+            this.label220.Text = "unit Text Box";
             // 
             // unitTextBox
             // 
             this.unitTextBox.Location = new System.Drawing.Point(126, 400);
             this.unitTextBox.Name = "unitTextBox";
             this.unitTextBox.Size = new System.Drawing.Size(170, 22);
-            this.unitTextBox.TabIndex = 672;
+            this.unitTextBox.TabIndex = 614;
             this.unitTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterDecisionType);
             // 
-            // lbl_afterDecisionTypeTextBox
+            // label221
             // 
-            this.lbl_afterDecisionTypeTextBox.Location = new System.Drawing.Point(306, 403);
-            this.lbl_afterDecisionTypeTextBox.Name = "lbl_afterDecisionTypeTextBox";
-            this.lbl_afterDecisionTypeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_afterDecisionTypeTextBox.TabIndex = 673;
-            this.lbl_afterDecisionTypeTextBox.Text = "after Decision Type Text Box";
+            this.label221.Location = new System.Drawing.Point(306, 403);
+            this.label221.Name = "label221";
+            this.label221.Size = new System.Drawing.Size(116, 16);
+            this.label221.TabIndex = 615;
+            this.label221.Text = "after Decision Type Text Box";
             // 
             // afterDecisionTypeTextBox
             // 
             this.afterDecisionTypeTextBox.Location = new System.Drawing.Point(426, 400);
             this.afterDecisionTypeTextBox.Name = "afterDecisionTypeTextBox";
             this.afterDecisionTypeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterDecisionTypeTextBox.TabIndex = 674;
+            this.afterDecisionTypeTextBox.TabIndex = 616;
             this.afterDecisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterDecisionTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterUnit);
             // 
-            // lbl_afterUnitTextBox
+            // label222
             // 
-            this.lbl_afterUnitTextBox.Location = new System.Drawing.Point(606, 403);
-            this.lbl_afterUnitTextBox.Name = "lbl_afterUnitTextBox";
-            this.lbl_afterUnitTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_afterUnitTextBox.TabIndex = 675;
-            this.lbl_afterUnitTextBox.Text = "after Unit Text Box";
+            this.label222.Location = new System.Drawing.Point(606, 403);
+            this.label222.Name = "label222";
+            this.label222.Size = new System.Drawing.Size(116, 16);
+            this.label222.TabIndex = 617;
+            this.label222.Text = "after Unit Text Box";
             // 
             // afterUnitTextBox
             // 
             this.afterUnitTextBox.Location = new System.Drawing.Point(726, 400);
             this.afterUnitTextBox.Name = "afterUnitTextBox";
             this.afterUnitTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterUnitTextBox.TabIndex = 676;
+            this.afterUnitTextBox.TabIndex = 618;
             this.afterUnitTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterUnitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterRegistrationNo);
             // 
-            // lbl_afterRegistrationNoTextBox
+            // label223
             // 
-            this.lbl_afterRegistrationNoTextBox.Location = new System.Drawing.Point(6, 431);
-            this.lbl_afterRegistrationNoTextBox.Name = "lbl_afterRegistrationNoTextBox";
-            this.lbl_afterRegistrationNoTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_afterRegistrationNoTextBox.TabIndex = 677;
-            this.lbl_afterRegistrationNoTextBox.Text = "after Registration No Text Box";
+            this.label223.Location = new System.Drawing.Point(6, 431);
+            this.label223.Name = "label223";
+            this.label223.Size = new System.Drawing.Size(116, 16);
+            this.label223.TabIndex = 619;
+            this.label223.Text = "after Registration No Text Box";
             // 
             // afterRegistrationNoTextBox
             // 
             this.afterRegistrationNoTextBox.Location = new System.Drawing.Point(126, 428);
             this.afterRegistrationNoTextBox.Name = "afterRegistrationNoTextBox";
             this.afterRegistrationNoTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterRegistrationNoTextBox.TabIndex = 678;
+            this.afterRegistrationNoTextBox.TabIndex = 620;
             this.afterRegistrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox25
@@ -8474,7 +7835,7 @@ namespace LIS
             this.textBox25.Location = new System.Drawing.Point(426, 428);
             this.textBox25.Name = "textBox25";
             this.textBox25.Size = new System.Drawing.Size(170, 22);
-            this.textBox25.TabIndex = 679;
+            this.textBox25.TabIndex = 621;
             this.textBox25.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox26
@@ -8482,7 +7843,7 @@ namespace LIS
             this.textBox26.Location = new System.Drawing.Point(726, 428);
             this.textBox26.Name = "textBox26";
             this.textBox26.Size = new System.Drawing.Size(170, 22);
-            this.textBox26.TabIndex = 680;
+            this.textBox26.TabIndex = 622;
             this.textBox26.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox27
@@ -8490,7 +7851,7 @@ namespace LIS
             this.textBox27.Location = new System.Drawing.Point(126, 456);
             this.textBox27.Name = "textBox27";
             this.textBox27.Size = new System.Drawing.Size(170, 22);
-            this.textBox27.TabIndex = 681;
+            this.textBox27.TabIndex = 623;
             this.textBox27.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox28
@@ -8498,7 +7859,7 @@ namespace LIS
             this.textBox28.Location = new System.Drawing.Point(426, 456);
             this.textBox28.Name = "textBox28";
             this.textBox28.Size = new System.Drawing.Size(170, 22);
-            this.textBox28.TabIndex = 682;
+            this.textBox28.TabIndex = 624;
             this.textBox28.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox29
@@ -8506,7 +7867,7 @@ namespace LIS
             this.textBox29.Location = new System.Drawing.Point(726, 456);
             this.textBox29.Name = "textBox29";
             this.textBox29.Size = new System.Drawing.Size(170, 22);
-            this.textBox29.TabIndex = 683;
+            this.textBox29.TabIndex = 625;
             this.textBox29.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox30
@@ -8514,7 +7875,7 @@ namespace LIS
             this.textBox30.Location = new System.Drawing.Point(126, 484);
             this.textBox30.Name = "textBox30";
             this.textBox30.Size = new System.Drawing.Size(170, 22);
-            this.textBox30.TabIndex = 684;
+            this.textBox30.TabIndex = 626;
             this.textBox30.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox31
@@ -8522,7 +7883,7 @@ namespace LIS
             this.textBox31.Location = new System.Drawing.Point(426, 484);
             this.textBox31.Name = "textBox31";
             this.textBox31.Size = new System.Drawing.Size(170, 22);
-            this.textBox31.TabIndex = 685;
+            this.textBox31.TabIndex = 627;
             this.textBox31.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox1
@@ -8530,43 +7891,43 @@ namespace LIS
             this.comboBox1.Location = new System.Drawing.Point(726, 484);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(170, 22);
-            this.comboBox1.TabIndex = 686;
+            this.comboBox1.TabIndex = 628;
             this.comboBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // lbl_decisionTypeComboBox
+            // label224
             // 
-            this.lbl_decisionTypeComboBox.Location = new System.Drawing.Point(6, 515);
-            this.lbl_decisionTypeComboBox.Name = "lbl_decisionTypeComboBox";
-            this.lbl_decisionTypeComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionTypeComboBox.TabIndex = 687;
-            this.lbl_decisionTypeComboBox.Text = "decision Type Combo Box";
+            this.label224.Location = new System.Drawing.Point(6, 515);
+            this.label224.Name = "label224";
+            this.label224.Size = new System.Drawing.Size(116, 16);
+            this.label224.TabIndex = 629;
+            this.label224.Text = "decision Type Combo Box";
             // 
             // decisionTypeComboBox
             // 
             this.decisionTypeComboBox.Location = new System.Drawing.Point(126, 512);
             this.decisionTypeComboBox.Name = "decisionTypeComboBox";
             this.decisionTypeComboBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionTypeComboBox.TabIndex = 688;
+            this.decisionTypeComboBox.TabIndex = 630;
             this.decisionTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionTypeComboBox.DisplayMember = "TaiLieuDodac";
             this.decisionTypeComboBox.ValueMember = "MSTaiLieuDodac";
             this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionNameText);
             this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionType);
             // 
-            // lbl_decisionTypeTextBox
+            // label225
             // 
-            this.lbl_decisionTypeTextBox.Location = new System.Drawing.Point(306, 515);
-            this.lbl_decisionTypeTextBox.Name = "lbl_decisionTypeTextBox";
-            this.lbl_decisionTypeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionTypeTextBox.TabIndex = 689;
-            this.lbl_decisionTypeTextBox.Text = "decision Type Text Box";
+            this.label225.Location = new System.Drawing.Point(306, 515);
+            this.label225.Name = "label225";
+            this.label225.Size = new System.Drawing.Size(116, 16);
+            this.label225.TabIndex = 631;
+            this.label225.Text = "decision Type Text Box";
             // 
             // decisionTypeTextBox
             // 
             this.decisionTypeTextBox.Location = new System.Drawing.Point(426, 512);
             this.decisionTypeTextBox.Name = "decisionTypeTextBox";
             this.decisionTypeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionTypeTextBox.TabIndex = 690;
+            this.decisionTypeTextBox.TabIndex = 632;
             this.decisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox32
@@ -8574,7 +7935,7 @@ namespace LIS
             this.textBox32.Location = new System.Drawing.Point(726, 512);
             this.textBox32.Name = "textBox32";
             this.textBox32.Size = new System.Drawing.Size(170, 22);
-            this.textBox32.TabIndex = 691;
+            this.textBox32.TabIndex = 633;
             this.textBox32.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox33
@@ -8582,7 +7943,7 @@ namespace LIS
             this.textBox33.Location = new System.Drawing.Point(126, 540);
             this.textBox33.Name = "textBox33";
             this.textBox33.Size = new System.Drawing.Size(170, 22);
-            this.textBox33.TabIndex = 692;
+            this.textBox33.TabIndex = 634;
             this.textBox33.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox34
@@ -8590,59 +7951,59 @@ namespace LIS
             this.textBox34.Location = new System.Drawing.Point(426, 540);
             this.textBox34.Name = "textBox34";
             this.textBox34.Size = new System.Drawing.Size(170, 22);
-            this.textBox34.TabIndex = 693;
+            this.textBox34.TabIndex = 635;
             this.textBox34.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox34.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterUnitField);
             // 
-            // lbl_afterUnitFieldTextBox
+            // label226
             // 
-            this.lbl_afterUnitFieldTextBox.Location = new System.Drawing.Point(606, 543);
-            this.lbl_afterUnitFieldTextBox.Name = "lbl_afterUnitFieldTextBox";
-            this.lbl_afterUnitFieldTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_afterUnitFieldTextBox.TabIndex = 694;
-            this.lbl_afterUnitFieldTextBox.Text = "after Unit Field Text Box";
+            this.label226.Location = new System.Drawing.Point(606, 543);
+            this.label226.Name = "label226";
+            this.label226.Size = new System.Drawing.Size(116, 16);
+            this.label226.TabIndex = 636;
+            this.label226.Text = "after Unit Field Text Box";
             // 
             // afterUnitFieldTextBox
             // 
             this.afterUnitFieldTextBox.Location = new System.Drawing.Point(726, 540);
             this.afterUnitFieldTextBox.Name = "afterUnitFieldTextBox";
             this.afterUnitFieldTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterUnitFieldTextBox.TabIndex = 695;
+            this.afterUnitFieldTextBox.TabIndex = 637;
             this.afterUnitFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionPhoneFieldOnReturn);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateAgency);
             // 
-            // lbl_beforeAgencyFieldTextBox
+            // label227
             // 
-            this.lbl_beforeAgencyFieldTextBox.Location = new System.Drawing.Point(6, 571);
-            this.lbl_beforeAgencyFieldTextBox.Name = "lbl_beforeAgencyFieldTextBox";
-            this.lbl_beforeAgencyFieldTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_beforeAgencyFieldTextBox.TabIndex = 696;
-            this.lbl_beforeAgencyFieldTextBox.Text = "before Agency Field Text Box";
+            this.label227.Location = new System.Drawing.Point(6, 571);
+            this.label227.Name = "label227";
+            this.label227.Size = new System.Drawing.Size(116, 16);
+            this.label227.TabIndex = 638;
+            this.label227.Text = "before Agency Field Text Box";
             // 
             // beforeAgencyFieldTextBox
             // 
             this.beforeAgencyFieldTextBox.Location = new System.Drawing.Point(126, 568);
             this.beforeAgencyFieldTextBox.Name = "beforeAgencyFieldTextBox";
             this.beforeAgencyFieldTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeAgencyFieldTextBox.TabIndex = 697;
+            this.beforeAgencyFieldTextBox.TabIndex = 639;
             this.beforeAgencyFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeAgencyFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionRemarkFieldOnReturn);
             // 
-            // lbl_afterRegistrationFieldTextBox
+            // label228
             // 
-            this.lbl_afterRegistrationFieldTextBox.Location = new System.Drawing.Point(306, 571);
-            this.lbl_afterRegistrationFieldTextBox.Name = "lbl_afterRegistrationFieldTextBox";
-            this.lbl_afterRegistrationFieldTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_afterRegistrationFieldTextBox.TabIndex = 698;
-            this.lbl_afterRegistrationFieldTextBox.Text = "after Registration Field Text Box";
+            this.label228.Location = new System.Drawing.Point(306, 571);
+            this.label228.Name = "label228";
+            this.label228.Size = new System.Drawing.Size(116, 16);
+            this.label228.TabIndex = 640;
+            this.label228.Text = "after Registration Field Text Box";
             // 
             // afterRegistrationFieldTextBox
             // 
             this.afterRegistrationFieldTextBox.Location = new System.Drawing.Point(426, 568);
             this.afterRegistrationFieldTextBox.Name = "afterRegistrationFieldTextBox";
             this.afterRegistrationFieldTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterRegistrationFieldTextBox.TabIndex = 699;
+            this.afterRegistrationFieldTextBox.TabIndex = 641;
             this.afterRegistrationFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox35
@@ -8650,7 +8011,7 @@ namespace LIS
             this.textBox35.Location = new System.Drawing.Point(726, 568);
             this.textBox35.Name = "textBox35";
             this.textBox35.Size = new System.Drawing.Size(170, 22);
-            this.textBox35.TabIndex = 700;
+            this.textBox35.TabIndex = 642;
             this.textBox35.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox36
@@ -8658,7 +8019,7 @@ namespace LIS
             this.textBox36.Location = new System.Drawing.Point(126, 596);
             this.textBox36.Name = "textBox36";
             this.textBox36.Size = new System.Drawing.Size(170, 22);
-            this.textBox36.TabIndex = 701;
+            this.textBox36.TabIndex = 643;
             this.textBox36.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox37
@@ -8666,7 +8027,7 @@ namespace LIS
             this.textBox37.Location = new System.Drawing.Point(426, 596);
             this.textBox37.Name = "textBox37";
             this.textBox37.Size = new System.Drawing.Size(170, 22);
-            this.textBox37.TabIndex = 702;
+            this.textBox37.TabIndex = 644;
             this.textBox37.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox38
@@ -8674,7 +8035,7 @@ namespace LIS
             this.textBox38.Location = new System.Drawing.Point(726, 596);
             this.textBox38.Name = "textBox38";
             this.textBox38.Size = new System.Drawing.Size(170, 22);
-            this.textBox38.TabIndex = 703;
+            this.textBox38.TabIndex = 645;
             this.textBox38.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox39
@@ -8682,7 +8043,7 @@ namespace LIS
             this.textBox39.Location = new System.Drawing.Point(126, 624);
             this.textBox39.Name = "textBox39";
             this.textBox39.Size = new System.Drawing.Size(170, 22);
-            this.textBox39.TabIndex = 704;
+            this.textBox39.TabIndex = 646;
             this.textBox39.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox40
@@ -8690,7 +8051,7 @@ namespace LIS
             this.textBox40.Location = new System.Drawing.Point(426, 624);
             this.textBox40.Name = "textBox40";
             this.textBox40.Size = new System.Drawing.Size(170, 22);
-            this.textBox40.TabIndex = 705;
+            this.textBox40.TabIndex = 647;
             this.textBox40.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox41
@@ -8698,7 +8059,7 @@ namespace LIS
             this.textBox41.Location = new System.Drawing.Point(726, 624);
             this.textBox41.Name = "textBox41";
             this.textBox41.Size = new System.Drawing.Size(170, 22);
-            this.textBox41.TabIndex = 706;
+            this.textBox41.TabIndex = 648;
             this.textBox41.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox42
@@ -8706,7 +8067,7 @@ namespace LIS
             this.textBox42.Location = new System.Drawing.Point(126, 652);
             this.textBox42.Name = "textBox42";
             this.textBox42.Size = new System.Drawing.Size(170, 22);
-            this.textBox42.TabIndex = 707;
+            this.textBox42.TabIndex = 649;
             this.textBox42.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox43
@@ -8714,7 +8075,7 @@ namespace LIS
             this.textBox43.Location = new System.Drawing.Point(426, 652);
             this.textBox43.Name = "textBox43";
             this.textBox43.Size = new System.Drawing.Size(170, 22);
-            this.textBox43.TabIndex = 708;
+            this.textBox43.TabIndex = 650;
             this.textBox43.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox44
@@ -8722,7 +8083,7 @@ namespace LIS
             this.textBox44.Location = new System.Drawing.Point(726, 652);
             this.textBox44.Name = "textBox44";
             this.textBox44.Size = new System.Drawing.Size(170, 22);
-            this.textBox44.TabIndex = 709;
+            this.textBox44.TabIndex = 651;
             this.textBox44.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox45
@@ -8730,7 +8091,7 @@ namespace LIS
             this.textBox45.Location = new System.Drawing.Point(126, 680);
             this.textBox45.Name = "textBox45";
             this.textBox45.Size = new System.Drawing.Size(170, 22);
-            this.textBox45.TabIndex = 710;
+            this.textBox45.TabIndex = 652;
             this.textBox45.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox46
@@ -8738,7 +8099,7 @@ namespace LIS
             this.textBox46.Location = new System.Drawing.Point(426, 680);
             this.textBox46.Name = "textBox46";
             this.textBox46.Size = new System.Drawing.Size(170, 22);
-            this.textBox46.TabIndex = 711;
+            this.textBox46.TabIndex = 653;
             this.textBox46.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox47
@@ -8746,7 +8107,7 @@ namespace LIS
             this.textBox47.Location = new System.Drawing.Point(726, 680);
             this.textBox47.Name = "textBox47";
             this.textBox47.Size = new System.Drawing.Size(170, 22);
-            this.textBox47.TabIndex = 712;
+            this.textBox47.TabIndex = 654;
             this.textBox47.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox3
@@ -8754,7 +8115,7 @@ namespace LIS
             this.checkBox3.Location = new System.Drawing.Point(6, 708);
             this.checkBox3.Name = "checkBox3";
             this.checkBox3.Size = new System.Drawing.Size(290, 22);
-            this.checkBox3.TabIndex = 713;
+            this.checkBox3.TabIndex = 655;
             this.checkBox3.Text = "check Box3";
             this.checkBox3.UseVisualStyleBackColor = true;
             // 
@@ -8763,7 +8124,7 @@ namespace LIS
             this.checkBox4.Location = new System.Drawing.Point(306, 708);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Size = new System.Drawing.Size(290, 22);
-            this.checkBox4.TabIndex = 714;
+            this.checkBox4.TabIndex = 656;
             this.checkBox4.Text = "check Box4";
             this.checkBox4.UseVisualStyleBackColor = true;
             // 
@@ -8772,7 +8133,7 @@ namespace LIS
             this.textBox48.Location = new System.Drawing.Point(726, 708);
             this.textBox48.Name = "textBox48";
             this.textBox48.Size = new System.Drawing.Size(170, 22);
-            this.textBox48.TabIndex = 715;
+            this.textBox48.TabIndex = 657;
             this.textBox48.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // dataGridView1
@@ -8780,14 +8141,14 @@ namespace LIS
             this.dataGridView1.Location = new System.Drawing.Point(6, 736);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Size = new System.Drawing.Size(890, 150);
-            this.dataGridView1.TabIndex = 716;
+            this.dataGridView1.TabIndex = 658;
             // 
             // textBox49
             // 
             this.textBox49.Location = new System.Drawing.Point(126, 892);
             this.textBox49.Name = "textBox49";
             this.textBox49.Size = new System.Drawing.Size(170, 22);
-            this.textBox49.TabIndex = 717;
+            this.textBox49.TabIndex = 659;
             this.textBox49.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox50
@@ -8795,7 +8156,7 @@ namespace LIS
             this.textBox50.Location = new System.Drawing.Point(426, 892);
             this.textBox50.Name = "textBox50";
             this.textBox50.Size = new System.Drawing.Size(170, 22);
-            this.textBox50.TabIndex = 718;
+            this.textBox50.TabIndex = 660;
             this.textBox50.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox51
@@ -8803,7 +8164,7 @@ namespace LIS
             this.textBox51.Location = new System.Drawing.Point(726, 892);
             this.textBox51.Name = "textBox51";
             this.textBox51.Size = new System.Drawing.Size(170, 22);
-            this.textBox51.TabIndex = 719;
+            this.textBox51.TabIndex = 661;
             this.textBox51.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox52
@@ -8811,7 +8172,7 @@ namespace LIS
             this.textBox52.Location = new System.Drawing.Point(126, 920);
             this.textBox52.Name = "textBox52";
             this.textBox52.Size = new System.Drawing.Size(170, 22);
-            this.textBox52.TabIndex = 720;
+            this.textBox52.TabIndex = 662;
             this.textBox52.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox53
@@ -8819,7 +8180,7 @@ namespace LIS
             this.textBox53.Location = new System.Drawing.Point(426, 920);
             this.textBox53.Name = "textBox53";
             this.textBox53.Size = new System.Drawing.Size(170, 22);
-            this.textBox53.TabIndex = 721;
+            this.textBox53.TabIndex = 663;
             this.textBox53.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox54
@@ -8827,7 +8188,7 @@ namespace LIS
             this.textBox54.Location = new System.Drawing.Point(726, 920);
             this.textBox54.Name = "textBox54";
             this.textBox54.Size = new System.Drawing.Size(170, 22);
-            this.textBox54.TabIndex = 722;
+            this.textBox54.TabIndex = 664;
             this.textBox54.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox2
@@ -8835,7 +8196,7 @@ namespace LIS
             this.comboBox2.Location = new System.Drawing.Point(126, 948);
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(170, 22);
-            this.comboBox2.TabIndex = 723;
+            this.comboBox2.TabIndex = 665;
             this.comboBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // chkCompactLayout
@@ -8843,7 +8204,7 @@ namespace LIS
             this.chkCompactLayout.Location = new System.Drawing.Point(306, 948);
             this.chkCompactLayout.Name = "chkCompactLayout";
             this.chkCompactLayout.Size = new System.Drawing.Size(290, 22);
-            this.chkCompactLayout.TabIndex = 724;
+            this.chkCompactLayout.TabIndex = 666;
             this.chkCompactLayout.Text = "Compact Layout";
             this.chkCompactLayout.UseVisualStyleBackColor = true;
             this.chkCompactLayout.CheckedChanged += new System.EventHandler(this.ToggleOwnerLayout);
@@ -8853,7 +8214,7 @@ namespace LIS
             this.textBox55.Location = new System.Drawing.Point(726, 948);
             this.textBox55.Name = "textBox55";
             this.textBox55.Size = new System.Drawing.Size(170, 22);
-            this.textBox55.TabIndex = 725;
+            this.textBox55.TabIndex = 667;
             this.textBox55.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox56
@@ -8861,7 +8222,7 @@ namespace LIS
             this.textBox56.Location = new System.Drawing.Point(126, 976);
             this.textBox56.Name = "textBox56";
             this.textBox56.Size = new System.Drawing.Size(170, 22);
-            this.textBox56.TabIndex = 726;
+            this.textBox56.TabIndex = 668;
             this.textBox56.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox57
@@ -8869,7 +8230,7 @@ namespace LIS
             this.textBox57.Location = new System.Drawing.Point(426, 976);
             this.textBox57.Name = "textBox57";
             this.textBox57.Size = new System.Drawing.Size(170, 22);
-            this.textBox57.TabIndex = 727;
+            this.textBox57.TabIndex = 669;
             this.textBox57.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox58
@@ -8877,7 +8238,7 @@ namespace LIS
             this.textBox58.Location = new System.Drawing.Point(726, 976);
             this.textBox58.Name = "textBox58";
             this.textBox58.Size = new System.Drawing.Size(170, 22);
-            this.textBox58.TabIndex = 728;
+            this.textBox58.TabIndex = 670;
             this.textBox58.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox59
@@ -8885,7 +8246,7 @@ namespace LIS
             this.textBox59.Location = new System.Drawing.Point(126, 1004);
             this.textBox59.Name = "textBox59";
             this.textBox59.Size = new System.Drawing.Size(170, 22);
-            this.textBox59.TabIndex = 729;
+            this.textBox59.TabIndex = 671;
             this.textBox59.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox60
@@ -8893,7 +8254,7 @@ namespace LIS
             this.textBox60.Location = new System.Drawing.Point(426, 1004);
             this.textBox60.Name = "textBox60";
             this.textBox60.Size = new System.Drawing.Size(170, 22);
-            this.textBox60.TabIndex = 730;
+            this.textBox60.TabIndex = 672;
             this.textBox60.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox61
@@ -8901,7 +8262,7 @@ namespace LIS
             this.textBox61.Location = new System.Drawing.Point(726, 1004);
             this.textBox61.Name = "textBox61";
             this.textBox61.Size = new System.Drawing.Size(170, 22);
-            this.textBox61.TabIndex = 731;
+            this.textBox61.TabIndex = 673;
             this.textBox61.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox62
@@ -8909,7 +8270,7 @@ namespace LIS
             this.textBox62.Location = new System.Drawing.Point(126, 1032);
             this.textBox62.Name = "textBox62";
             this.textBox62.Size = new System.Drawing.Size(170, 22);
-            this.textBox62.TabIndex = 732;
+            this.textBox62.TabIndex = 674;
             this.textBox62.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox63
@@ -8917,7 +8278,7 @@ namespace LIS
             this.textBox63.Location = new System.Drawing.Point(426, 1032);
             this.textBox63.Name = "textBox63";
             this.textBox63.Size = new System.Drawing.Size(170, 22);
-            this.textBox63.TabIndex = 733;
+            this.textBox63.TabIndex = 675;
             this.textBox63.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox63.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSecondCheckBox);
             // 
@@ -8926,7 +8287,7 @@ namespace LIS
             this.secondCheckBox.Location = new System.Drawing.Point(606, 1032);
             this.secondCheckBox.Name = "secondCheckBox";
             this.secondCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.secondCheckBox.TabIndex = 734;
+            this.secondCheckBox.TabIndex = 676;
             this.secondCheckBox.Text = "second Check Box";
             this.secondCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -8935,7 +8296,7 @@ namespace LIS
             this.checkBox5.Location = new System.Drawing.Point(6, 1060);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Size = new System.Drawing.Size(290, 22);
-            this.checkBox5.TabIndex = 735;
+            this.checkBox5.TabIndex = 677;
             this.checkBox5.Text = "check Box5";
             this.checkBox5.UseVisualStyleBackColor = true;
             // 
@@ -8944,7 +8305,7 @@ namespace LIS
             this.checkBox6.Location = new System.Drawing.Point(306, 1060);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Size = new System.Drawing.Size(290, 22);
-            this.checkBox6.TabIndex = 736;
+            this.checkBox6.TabIndex = 678;
             this.checkBox6.Text = "check Box6";
             this.checkBox6.UseVisualStyleBackColor = true;
             this.checkBox6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusThirdCheckBox);
@@ -8954,25 +8315,25 @@ namespace LIS
             this.thirdCheckBox.Location = new System.Drawing.Point(606, 1060);
             this.thirdCheckBox.Name = "thirdCheckBox";
             this.thirdCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.thirdCheckBox.TabIndex = 737;
+            this.thirdCheckBox.TabIndex = 679;
             this.thirdCheckBox.Text = "third Check Box";
             this.thirdCheckBox.UseVisualStyleBackColor = true;
             this.thirdCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeCheckBox);
             // 
-            // lbl_beforeCheckBoxTextBox
+            // noteLabel
             // 
-            this.lbl_beforeCheckBoxTextBox.Location = new System.Drawing.Point(6, 1091);
-            this.lbl_beforeCheckBoxTextBox.Name = "lbl_beforeCheckBoxTextBox";
-            this.lbl_beforeCheckBoxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_beforeCheckBoxTextBox.TabIndex = 738;
-            this.lbl_beforeCheckBoxTextBox.Text = "before Check Box Text Box";
+            this.noteLabel.Location = new System.Drawing.Point(6, 1091);
+            this.noteLabel.Name = "noteLabel";
+            this.noteLabel.Size = new System.Drawing.Size(116, 16);
+            this.noteLabel.TabIndex = 680;
+            this.noteLabel.Text = "before Check Box Text Box";
             // 
             // beforeCheckBoxTextBox
             // 
             this.beforeCheckBoxTextBox.Location = new System.Drawing.Point(126, 1088);
             this.beforeCheckBoxTextBox.Name = "beforeCheckBoxTextBox";
             this.beforeCheckBoxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeCheckBoxTextBox.TabIndex = 739;
+            this.beforeCheckBoxTextBox.TabIndex = 681;
             this.beforeCheckBoxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionStatusFieldOnReturn);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateUnit);
@@ -8982,7 +8343,7 @@ namespace LIS
             this.lbl_agencyTextBox.Location = new System.Drawing.Point(306, 1091);
             this.lbl_agencyTextBox.Name = "lbl_agencyTextBox";
             this.lbl_agencyTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_agencyTextBox.TabIndex = 740;
+            this.lbl_agencyTextBox.TabIndex = 682;
             this.lbl_agencyTextBox.Text = "agency Text Box";
             // 
             // agencyTextBox
@@ -8990,7 +8351,7 @@ namespace LIS
             this.agencyTextBox.Location = new System.Drawing.Point(426, 1088);
             this.agencyTextBox.Name = "agencyTextBox";
             this.agencyTextBox.Size = new System.Drawing.Size(170, 22);
-            this.agencyTextBox.TabIndex = 741;
+            this.agencyTextBox.TabIndex = 683;
             this.agencyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox64
@@ -8998,7 +8359,7 @@ namespace LIS
             this.textBox64.Location = new System.Drawing.Point(726, 1088);
             this.textBox64.Name = "textBox64";
             this.textBox64.Size = new System.Drawing.Size(170, 22);
-            this.textBox64.TabIndex = 742;
+            this.textBox64.TabIndex = 684;
             this.textBox64.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox65
@@ -9006,7 +8367,7 @@ namespace LIS
             this.textBox65.Location = new System.Drawing.Point(126, 1116);
             this.textBox65.Name = "textBox65";
             this.textBox65.Size = new System.Drawing.Size(170, 22);
-            this.textBox65.TabIndex = 743;
+            this.textBox65.TabIndex = 685;
             this.textBox65.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox66
@@ -9014,7 +8375,7 @@ namespace LIS
             this.textBox66.Location = new System.Drawing.Point(426, 1116);
             this.textBox66.Name = "textBox66";
             this.textBox66.Size = new System.Drawing.Size(170, 22);
-            this.textBox66.TabIndex = 744;
+            this.textBox66.TabIndex = 686;
             this.textBox66.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox67
@@ -9022,7 +8383,7 @@ namespace LIS
             this.textBox67.Location = new System.Drawing.Point(726, 1116);
             this.textBox67.Name = "textBox67";
             this.textBox67.Size = new System.Drawing.Size(170, 22);
-            this.textBox67.TabIndex = 745;
+            this.textBox67.TabIndex = 687;
             this.textBox67.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox68
@@ -9030,7 +8391,7 @@ namespace LIS
             this.textBox68.Location = new System.Drawing.Point(126, 1144);
             this.textBox68.Name = "textBox68";
             this.textBox68.Size = new System.Drawing.Size(170, 22);
-            this.textBox68.TabIndex = 746;
+            this.textBox68.TabIndex = 688;
             this.textBox68.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox69
@@ -9038,7 +8399,7 @@ namespace LIS
             this.textBox69.Location = new System.Drawing.Point(426, 1144);
             this.textBox69.Name = "textBox69";
             this.textBox69.Size = new System.Drawing.Size(170, 22);
-            this.textBox69.TabIndex = 747;
+            this.textBox69.TabIndex = 689;
             this.textBox69.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox70
@@ -9046,7 +8407,7 @@ namespace LIS
             this.textBox70.Location = new System.Drawing.Point(726, 1144);
             this.textBox70.Name = "textBox70";
             this.textBox70.Size = new System.Drawing.Size(170, 22);
-            this.textBox70.TabIndex = 748;
+            this.textBox70.TabIndex = 690;
             this.textBox70.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox71
@@ -9054,7 +8415,7 @@ namespace LIS
             this.textBox71.Location = new System.Drawing.Point(126, 1172);
             this.textBox71.Name = "textBox71";
             this.textBox71.Size = new System.Drawing.Size(170, 22);
-            this.textBox71.TabIndex = 749;
+            this.textBox71.TabIndex = 691;
             this.textBox71.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox72
@@ -9062,7 +8423,7 @@ namespace LIS
             this.textBox72.Location = new System.Drawing.Point(426, 1172);
             this.textBox72.Name = "textBox72";
             this.textBox72.Size = new System.Drawing.Size(170, 22);
-            this.textBox72.TabIndex = 750;
+            this.textBox72.TabIndex = 692;
             this.textBox72.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // xpButton24
@@ -9070,7 +8431,7 @@ namespace LIS
             this.xpButton24.Location = new System.Drawing.Point(606, 1172);
             this.xpButton24.Name = "xpButton24";
             this.xpButton24.Size = new System.Drawing.Size(290, 22);
-            this.xpButton24.TabIndex = 751;
+            this.xpButton24.TabIndex = 693;
             this.xpButton24.Text = "xp Button24";
             this.xpButton24.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton24.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -9082,7 +8443,7 @@ namespace LIS
             this.comboBox3.Location = new System.Drawing.Point(126, 1200);
             this.comboBox3.Name = "comboBox3";
             this.comboBox3.Size = new System.Drawing.Size(170, 22);
-            this.comboBox3.TabIndex = 752;
+            this.comboBox3.TabIndex = 694;
             this.comboBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox7
@@ -9090,7 +8451,7 @@ namespace LIS
             this.checkBox7.Location = new System.Drawing.Point(306, 1200);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Size = new System.Drawing.Size(290, 22);
-            this.checkBox7.TabIndex = 753;
+            this.checkBox7.TabIndex = 695;
             this.checkBox7.Text = "check Box7";
             this.checkBox7.UseVisualStyleBackColor = true;
             // 
@@ -9099,7 +8460,7 @@ namespace LIS
             this.textBox73.Location = new System.Drawing.Point(726, 1200);
             this.textBox73.Name = "textBox73";
             this.textBox73.Size = new System.Drawing.Size(170, 22);
-            this.textBox73.TabIndex = 754;
+            this.textBox73.TabIndex = 696;
             this.textBox73.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox4
@@ -9107,7 +8468,7 @@ namespace LIS
             this.comboBox4.Location = new System.Drawing.Point(126, 1228);
             this.comboBox4.Name = "comboBox4";
             this.comboBox4.Size = new System.Drawing.Size(170, 22);
-            this.comboBox4.TabIndex = 755;
+            this.comboBox4.TabIndex = 697;
             this.comboBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox74
@@ -9115,7 +8476,7 @@ namespace LIS
             this.textBox74.Location = new System.Drawing.Point(426, 1228);
             this.textBox74.Name = "textBox74";
             this.textBox74.Size = new System.Drawing.Size(170, 22);
-            this.textBox74.TabIndex = 756;
+            this.textBox74.TabIndex = 698;
             this.textBox74.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox75
@@ -9123,7 +8484,7 @@ namespace LIS
             this.textBox75.Location = new System.Drawing.Point(726, 1228);
             this.textBox75.Name = "textBox75";
             this.textBox75.Size = new System.Drawing.Size(170, 22);
-            this.textBox75.TabIndex = 757;
+            this.textBox75.TabIndex = 699;
             this.textBox75.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox76
@@ -9131,7 +8492,7 @@ namespace LIS
             this.textBox76.Location = new System.Drawing.Point(126, 1256);
             this.textBox76.Name = "textBox76";
             this.textBox76.Size = new System.Drawing.Size(170, 22);
-            this.textBox76.TabIndex = 758;
+            this.textBox76.TabIndex = 700;
             this.textBox76.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox77
@@ -9139,7 +8500,7 @@ namespace LIS
             this.textBox77.Location = new System.Drawing.Point(426, 1256);
             this.textBox77.Name = "textBox77";
             this.textBox77.Size = new System.Drawing.Size(170, 22);
-            this.textBox77.TabIndex = 759;
+            this.textBox77.TabIndex = 701;
             this.textBox77.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox78
@@ -9147,7 +8508,7 @@ namespace LIS
             this.textBox78.Location = new System.Drawing.Point(726, 1256);
             this.textBox78.Name = "textBox78";
             this.textBox78.Size = new System.Drawing.Size(170, 22);
-            this.textBox78.TabIndex = 760;
+            this.textBox78.TabIndex = 702;
             this.textBox78.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox79
@@ -9155,7 +8516,7 @@ namespace LIS
             this.textBox79.Location = new System.Drawing.Point(126, 1284);
             this.textBox79.Name = "textBox79";
             this.textBox79.Size = new System.Drawing.Size(170, 22);
-            this.textBox79.TabIndex = 761;
+            this.textBox79.TabIndex = 703;
             this.textBox79.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox80
@@ -9163,7 +8524,7 @@ namespace LIS
             this.textBox80.Location = new System.Drawing.Point(426, 1284);
             this.textBox80.Name = "textBox80";
             this.textBox80.Size = new System.Drawing.Size(170, 22);
-            this.textBox80.TabIndex = 762;
+            this.textBox80.TabIndex = 704;
             this.textBox80.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // button31
@@ -9171,7 +8532,7 @@ namespace LIS
             this.button31.Location = new System.Drawing.Point(606, 1284);
             this.button31.Name = "button31";
             this.button31.Size = new System.Drawing.Size(290, 22);
-            this.button31.TabIndex = 763;
+            this.button31.TabIndex = 705;
             this.button31.Text = "button31";
             this.button31.UseVisualStyleBackColor = true;
             // 
@@ -9180,7 +8541,7 @@ namespace LIS
             this.button32.Location = new System.Drawing.Point(6, 1312);
             this.button32.Name = "button32";
             this.button32.Size = new System.Drawing.Size(290, 22);
-            this.button32.TabIndex = 764;
+            this.button32.TabIndex = 706;
             this.button32.Text = "button32";
             this.button32.UseVisualStyleBackColor = true;
             // 
@@ -9189,7 +8550,7 @@ namespace LIS
             this.button33.Location = new System.Drawing.Point(306, 1312);
             this.button33.Name = "button33";
             this.button33.Size = new System.Drawing.Size(290, 22);
-            this.button33.TabIndex = 765;
+            this.button33.TabIndex = 707;
             this.button33.Text = "button33";
             this.button33.UseVisualStyleBackColor = true;
             // 
@@ -9198,7 +8559,7 @@ namespace LIS
             this.textBox81.Location = new System.Drawing.Point(726, 1312);
             this.textBox81.Name = "textBox81";
             this.textBox81.Size = new System.Drawing.Size(170, 22);
-            this.textBox81.TabIndex = 766;
+            this.textBox81.TabIndex = 708;
             this.textBox81.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox82
@@ -9206,7 +8567,7 @@ namespace LIS
             this.textBox82.Location = new System.Drawing.Point(126, 1340);
             this.textBox82.Name = "textBox82";
             this.textBox82.Size = new System.Drawing.Size(170, 22);
-            this.textBox82.TabIndex = 767;
+            this.textBox82.TabIndex = 709;
             this.textBox82.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox83
@@ -9214,7 +8575,7 @@ namespace LIS
             this.textBox83.Location = new System.Drawing.Point(426, 1340);
             this.textBox83.Name = "textBox83";
             this.textBox83.Size = new System.Drawing.Size(170, 22);
-            this.textBox83.TabIndex = 768;
+            this.textBox83.TabIndex = 710;
             this.textBox83.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // closeButton
@@ -9222,7 +8583,7 @@ namespace LIS
             this.closeButton.Location = new System.Drawing.Point(606, 1340);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(290, 22);
-            this.closeButton.TabIndex = 769;
+            this.closeButton.TabIndex = 711;
             this.closeButton.Text = "close Button";
             this.closeButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.closeButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -9234,7 +8595,7 @@ namespace LIS
             this.lbl_areaReportTextBox.Location = new System.Drawing.Point(6, 1371);
             this.lbl_areaReportTextBox.Name = "lbl_areaReportTextBox";
             this.lbl_areaReportTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_areaReportTextBox.TabIndex = 770;
+            this.lbl_areaReportTextBox.TabIndex = 712;
             this.lbl_areaReportTextBox.Text = "area Report Text Box";
             // 
             // areaReportTextBox
@@ -9242,7 +8603,7 @@ namespace LIS
             this.areaReportTextBox.Location = new System.Drawing.Point(126, 1368);
             this.areaReportTextBox.Name = "areaReportTextBox";
             this.areaReportTextBox.Size = new System.Drawing.Size(170, 22);
-            this.areaReportTextBox.TabIndex = 771;
+            this.areaReportTextBox.TabIndex = 713;
             this.areaReportTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetValueFromCheckboxOnEnter);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
@@ -9253,7 +8614,7 @@ namespace LIS
             this.btnCapNhat.Location = new System.Drawing.Point(306, 1368);
             this.btnCapNhat.Name = "btnCapNhat";
             this.btnCapNhat.Size = new System.Drawing.Size(290, 22);
-            this.btnCapNhat.TabIndex = 772;
+            this.btnCapNhat.TabIndex = 714;
             this.btnCapNhat.Text = "Cap Nhat";
             this.btnCapNhat.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnCapNhat.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -9265,7 +8626,7 @@ namespace LIS
             this.lbl_cboGC_MSLoai.Location = new System.Drawing.Point(606, 1371);
             this.lbl_cboGC_MSLoai.Name = "lbl_cboGC_MSLoai";
             this.lbl_cboGC_MSLoai.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboGC_MSLoai.TabIndex = 773;
+            this.lbl_cboGC_MSLoai.TabIndex = 715;
             this.lbl_cboGC_MSLoai.Text = "GC MSLoai";
             // 
             // cboGC_MSLoai
@@ -9273,7 +8634,7 @@ namespace LIS
             this.cboGC_MSLoai.Location = new System.Drawing.Point(726, 1368);
             this.cboGC_MSLoai.Name = "cboGC_MSLoai";
             this.cboGC_MSLoai.Size = new System.Drawing.Size(170, 22);
-            this.cboGC_MSLoai.TabIndex = 774;
+            this.cboGC_MSLoai.TabIndex = 716;
             this.cboGC_MSLoai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboGC_MSLoai.DisplayMember = "LoaiGCN";
             this.cboGC_MSLoai.ValueMember = "MSLoaiGCN";
@@ -9283,7 +8644,7 @@ namespace LIS
             this.lbl_cboLoaiBanDo.Location = new System.Drawing.Point(6, 1399);
             this.lbl_cboLoaiBanDo.Name = "lbl_cboLoaiBanDo";
             this.lbl_cboLoaiBanDo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboLoaiBanDo.TabIndex = 775;
+            this.lbl_cboLoaiBanDo.TabIndex = 717;
             this.lbl_cboLoaiBanDo.Text = "Loai Ban Do";
             // 
             // cboLoaiBanDo
@@ -9291,7 +8652,7 @@ namespace LIS
             this.cboLoaiBanDo.Location = new System.Drawing.Point(126, 1396);
             this.cboLoaiBanDo.Name = "cboLoaiBanDo";
             this.cboLoaiBanDo.Size = new System.Drawing.Size(170, 22);
-            this.cboLoaiBanDo.TabIndex = 776;
+            this.cboLoaiBanDo.TabIndex = 718;
             this.cboLoaiBanDo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboLoaiGD
@@ -9299,7 +8660,7 @@ namespace LIS
             this.lbl_cboLoaiGD.Location = new System.Drawing.Point(306, 1399);
             this.lbl_cboLoaiGD.Name = "lbl_cboLoaiGD";
             this.lbl_cboLoaiGD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboLoaiGD.TabIndex = 777;
+            this.lbl_cboLoaiGD.TabIndex = 719;
             this.lbl_cboLoaiGD.Text = "Loai GD";
             // 
             // cboLoaiGD
@@ -9307,7 +8668,7 @@ namespace LIS
             this.cboLoaiGD.Location = new System.Drawing.Point(426, 1396);
             this.cboLoaiGD.Name = "cboLoaiGD";
             this.cboLoaiGD.Size = new System.Drawing.Size(170, 22);
-            this.cboLoaiGD.TabIndex = 778;
+            this.cboLoaiGD.TabIndex = 720;
             this.cboLoaiGD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboLyDo
@@ -9315,7 +8676,7 @@ namespace LIS
             this.lbl_cboLyDo.Location = new System.Drawing.Point(606, 1399);
             this.lbl_cboLyDo.Name = "lbl_cboLyDo";
             this.lbl_cboLyDo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboLyDo.TabIndex = 779;
+            this.lbl_cboLyDo.TabIndex = 721;
             this.lbl_cboLyDo.Text = "Ly Do";
             // 
             // cboLyDo
@@ -9323,7 +8684,7 @@ namespace LIS
             this.cboLyDo.Location = new System.Drawing.Point(726, 1396);
             this.cboLyDo.Name = "cboLyDo";
             this.cboLyDo.Size = new System.Drawing.Size(170, 22);
-            this.cboLyDo.TabIndex = 780;
+            this.cboLyDo.TabIndex = 722;
             this.cboLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLyDo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
             // 
@@ -9332,7 +8693,7 @@ namespace LIS
             this.lbl_cboMSGiayTo.Location = new System.Drawing.Point(6, 1427);
             this.lbl_cboMSGiayTo.Name = "lbl_cboMSGiayTo";
             this.lbl_cboMSGiayTo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboMSGiayTo.TabIndex = 781;
+            this.lbl_cboMSGiayTo.TabIndex = 723;
             this.lbl_cboMSGiayTo.Text = "MSGiay To";
             // 
             // cboMSGiayTo
@@ -9340,7 +8701,7 @@ namespace LIS
             this.cboMSGiayTo.Location = new System.Drawing.Point(126, 1424);
             this.cboMSGiayTo.Name = "cboMSGiayTo";
             this.cboMSGiayTo.Size = new System.Drawing.Size(170, 22);
-            this.cboMSGiayTo.TabIndex = 782;
+            this.cboMSGiayTo.TabIndex = 724;
             this.cboMSGiayTo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboMaHuyen
@@ -9348,7 +8709,7 @@ namespace LIS
             this.lbl_cboMaHuyen.Location = new System.Drawing.Point(306, 1427);
             this.lbl_cboMaHuyen.Name = "lbl_cboMaHuyen";
             this.lbl_cboMaHuyen.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboMaHuyen.TabIndex = 783;
+            this.lbl_cboMaHuyen.TabIndex = 725;
             this.lbl_cboMaHuyen.Text = "Ma Huyen";
             // 
             // cboMaHuyen
@@ -9356,7 +8717,7 @@ namespace LIS
             this.cboMaHuyen.Location = new System.Drawing.Point(426, 1424);
             this.cboMaHuyen.Name = "cboMaHuyen";
             this.cboMaHuyen.Size = new System.Drawing.Size(170, 22);
-            this.cboMaHuyen.TabIndex = 784;
+            this.cboMaHuyen.TabIndex = 726;
             this.cboMaHuyen.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboSH_MSBD
@@ -9364,7 +8725,7 @@ namespace LIS
             this.lbl_cboSH_MSBD.Location = new System.Drawing.Point(606, 1427);
             this.lbl_cboSH_MSBD.Name = "lbl_cboSH_MSBD";
             this.lbl_cboSH_MSBD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboSH_MSBD.TabIndex = 785;
+            this.lbl_cboSH_MSBD.TabIndex = 727;
             this.lbl_cboSH_MSBD.Text = "SH MSBD";
             // 
             // cboSH_MSBD
@@ -9372,7 +8733,7 @@ namespace LIS
             this.cboSH_MSBD.Location = new System.Drawing.Point(726, 1424);
             this.cboSH_MSBD.Name = "cboSH_MSBD";
             this.cboSH_MSBD.Size = new System.Drawing.Size(170, 22);
-            this.cboSH_MSBD.TabIndex = 786;
+            this.cboSH_MSBD.TabIndex = 728;
             this.cboSH_MSBD.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboSH_MSBD.DisplayMember = "TenLoaiBienDong";
             this.cboSH_MSBD.ValueMember = "MSLoaiBienDong";
@@ -9382,7 +8743,7 @@ namespace LIS
             this.lbl_cboSH_MSLoaiNha.Location = new System.Drawing.Point(6, 1455);
             this.lbl_cboSH_MSLoaiNha.Name = "lbl_cboSH_MSLoaiNha";
             this.lbl_cboSH_MSLoaiNha.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboSH_MSLoaiNha.TabIndex = 787;
+            this.lbl_cboSH_MSLoaiNha.TabIndex = 729;
             this.lbl_cboSH_MSLoaiNha.Text = "SH MSLoai Nha";
             // 
             // cboSH_MSLoaiNha
@@ -9390,7 +8751,7 @@ namespace LIS
             this.cboSH_MSLoaiNha.Location = new System.Drawing.Point(126, 1452);
             this.cboSH_MSLoaiNha.Name = "cboSH_MSLoaiNha";
             this.cboSH_MSLoaiNha.Size = new System.Drawing.Size(170, 22);
-            this.cboSH_MSLoaiNha.TabIndex = 788;
+            this.cboSH_MSLoaiNha.TabIndex = 730;
             this.cboSH_MSLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboSH_MSLoaiNha.DisplayMember = "LoaiHinhThucSoHuu";
             this.cboSH_MSLoaiNha.ValueMember = "MSLoaiHinhThucSoHuu";
@@ -9400,7 +8761,7 @@ namespace LIS
             this.chkNu.Location = new System.Drawing.Point(306, 1452);
             this.chkNu.Name = "chkNu";
             this.chkNu.Size = new System.Drawing.Size(290, 22);
-            this.chkNu.TabIndex = 789;
+            this.chkNu.TabIndex = 731;
             this.chkNu.Text = "Nu";
             this.chkNu.UseVisualStyleBackColor = true;
             this.chkNu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFirstFieldOnEnter);
@@ -9410,7 +8771,7 @@ namespace LIS
             this.lbl_commonAreaBox.Location = new System.Drawing.Point(606, 1455);
             this.lbl_commonAreaBox.Name = "lbl_commonAreaBox";
             this.lbl_commonAreaBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_commonAreaBox.TabIndex = 790;
+            this.lbl_commonAreaBox.TabIndex = 732;
             this.lbl_commonAreaBox.Text = "common Area Box";
             // 
             // commonAreaBox
@@ -9418,7 +8779,7 @@ namespace LIS
             this.commonAreaBox.Location = new System.Drawing.Point(726, 1452);
             this.commonAreaBox.Name = "commonAreaBox";
             this.commonAreaBox.Size = new System.Drawing.Size(170, 22);
-            this.commonAreaBox.TabIndex = 791;
+            this.commonAreaBox.TabIndex = 733;
             this.commonAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.commonAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressFirst);
             this.commonAreaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionAuthorityFieldOnReturn);
@@ -9428,7 +8789,7 @@ namespace LIS
             this.lbl_decisionAuthorityTextBox.Location = new System.Drawing.Point(6, 1483);
             this.lbl_decisionAuthorityTextBox.Name = "lbl_decisionAuthorityTextBox";
             this.lbl_decisionAuthorityTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionAuthorityTextBox.TabIndex = 792;
+            this.lbl_decisionAuthorityTextBox.TabIndex = 734;
             this.lbl_decisionAuthorityTextBox.Text = "decision Authority Text Box";
             // 
             // decisionAuthorityTextBox
@@ -9436,7 +8797,7 @@ namespace LIS
             this.decisionAuthorityTextBox.Location = new System.Drawing.Point(126, 1480);
             this.decisionAuthorityTextBox.Name = "decisionAuthorityTextBox";
             this.decisionAuthorityTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionAuthorityTextBox.TabIndex = 793;
+            this.decisionAuthorityTextBox.TabIndex = 735;
             this.decisionAuthorityTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_decisionContentTextBox
@@ -9444,7 +8805,7 @@ namespace LIS
             this.lbl_decisionContentTextBox.Location = new System.Drawing.Point(306, 1483);
             this.lbl_decisionContentTextBox.Name = "lbl_decisionContentTextBox";
             this.lbl_decisionContentTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionContentTextBox.TabIndex = 794;
+            this.lbl_decisionContentTextBox.TabIndex = 736;
             this.lbl_decisionContentTextBox.Text = "decision Content Text Box";
             // 
             // decisionContentTextBox
@@ -9452,7 +8813,7 @@ namespace LIS
             this.decisionContentTextBox.Location = new System.Drawing.Point(426, 1480);
             this.decisionContentTextBox.Name = "decisionContentTextBox";
             this.decisionContentTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionContentTextBox.TabIndex = 795;
+            this.decisionContentTextBox.TabIndex = 737;
             this.decisionContentTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionContentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionCountryFieldOnReturn);
             // 
@@ -9461,7 +8822,7 @@ namespace LIS
             this.lbl_decisionCountryTextBox.Location = new System.Drawing.Point(606, 1483);
             this.lbl_decisionCountryTextBox.Name = "lbl_decisionCountryTextBox";
             this.lbl_decisionCountryTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionCountryTextBox.TabIndex = 796;
+            this.lbl_decisionCountryTextBox.TabIndex = 738;
             this.lbl_decisionCountryTextBox.Text = "decision Country Text Box";
             // 
             // decisionCountryTextBox
@@ -9469,7 +8830,7 @@ namespace LIS
             this.decisionCountryTextBox.Location = new System.Drawing.Point(726, 1480);
             this.decisionCountryTextBox.Name = "decisionCountryTextBox";
             this.decisionCountryTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionCountryTextBox.TabIndex = 797;
+            this.decisionCountryTextBox.TabIndex = 739;
             this.decisionCountryTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionCountryTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionDateFieldOnReturn);
             // 
@@ -9478,7 +8839,7 @@ namespace LIS
             this.lbl_decisionDateTextBox.Location = new System.Drawing.Point(6, 1511);
             this.lbl_decisionDateTextBox.Name = "lbl_decisionDateTextBox";
             this.lbl_decisionDateTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionDateTextBox.TabIndex = 798;
+            this.lbl_decisionDateTextBox.TabIndex = 740;
             this.lbl_decisionDateTextBox.Text = "decision Date Text Box";
             // 
             // decisionDateTextBox
@@ -9486,7 +8847,7 @@ namespace LIS
             this.decisionDateTextBox.Location = new System.Drawing.Point(126, 1508);
             this.decisionDateTextBox.Name = "decisionDateTextBox";
             this.decisionDateTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionDateTextBox.TabIndex = 799;
+            this.decisionDateTextBox.TabIndex = 741;
             this.decisionDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionDistrictFieldOnReturn);
             // 
@@ -9495,7 +8856,7 @@ namespace LIS
             this.lbl_decisionDistrictTextBox.Location = new System.Drawing.Point(306, 1511);
             this.lbl_decisionDistrictTextBox.Name = "lbl_decisionDistrictTextBox";
             this.lbl_decisionDistrictTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionDistrictTextBox.TabIndex = 800;
+            this.lbl_decisionDistrictTextBox.TabIndex = 742;
             this.lbl_decisionDistrictTextBox.Text = "decision District Text Box";
             // 
             // decisionDistrictTextBox
@@ -9503,7 +8864,7 @@ namespace LIS
             this.decisionDistrictTextBox.Location = new System.Drawing.Point(426, 1508);
             this.decisionDistrictTextBox.Name = "decisionDistrictTextBox";
             this.decisionDistrictTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionDistrictTextBox.TabIndex = 801;
+            this.decisionDistrictTextBox.TabIndex = 743;
             this.decisionDistrictTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionDistrictTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionFaxFieldOnReturn);
             // 
@@ -9512,7 +8873,7 @@ namespace LIS
             this.lbl_decisionFaxTextBox.Location = new System.Drawing.Point(606, 1511);
             this.lbl_decisionFaxTextBox.Name = "lbl_decisionFaxTextBox";
             this.lbl_decisionFaxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionFaxTextBox.TabIndex = 802;
+            this.lbl_decisionFaxTextBox.TabIndex = 744;
             this.lbl_decisionFaxTextBox.Text = "decision Fax Text Box";
             // 
             // decisionFaxTextBox
@@ -9520,7 +8881,7 @@ namespace LIS
             this.decisionFaxTextBox.Location = new System.Drawing.Point(726, 1508);
             this.decisionFaxTextBox.Name = "decisionFaxTextBox";
             this.decisionFaxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionFaxTextBox.TabIndex = 803;
+            this.decisionFaxTextBox.TabIndex = 745;
             this.decisionFaxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionFaxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionNoteFieldOnReturn);
             // 
@@ -9529,7 +8890,7 @@ namespace LIS
             this.lbl_decisionNoteTextBox.Location = new System.Drawing.Point(6, 1539);
             this.lbl_decisionNoteTextBox.Name = "lbl_decisionNoteTextBox";
             this.lbl_decisionNoteTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionNoteTextBox.TabIndex = 804;
+            this.lbl_decisionNoteTextBox.TabIndex = 746;
             this.lbl_decisionNoteTextBox.Text = "decision Note Text Box";
             // 
             // decisionNoteTextBox
@@ -9537,7 +8898,7 @@ namespace LIS
             this.decisionNoteTextBox.Location = new System.Drawing.Point(126, 1536);
             this.decisionNoteTextBox.Name = "decisionNoteTextBox";
             this.decisionNoteTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionNoteTextBox.TabIndex = 805;
+            this.decisionNoteTextBox.TabIndex = 747;
             this.decisionNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionNumberFieldOnReturn);
             // 
@@ -9546,7 +8907,7 @@ namespace LIS
             this.lbl_decisionNumberTextBox.Location = new System.Drawing.Point(306, 1539);
             this.lbl_decisionNumberTextBox.Name = "lbl_decisionNumberTextBox";
             this.lbl_decisionNumberTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionNumberTextBox.TabIndex = 806;
+            this.lbl_decisionNumberTextBox.TabIndex = 748;
             this.lbl_decisionNumberTextBox.Text = "decision Number Text Box";
             // 
             // decisionNumberTextBox
@@ -9554,7 +8915,7 @@ namespace LIS
             this.decisionNumberTextBox.Location = new System.Drawing.Point(426, 1536);
             this.decisionNumberTextBox.Name = "decisionNumberTextBox";
             this.decisionNumberTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionNumberTextBox.TabIndex = 807;
+            this.decisionNumberTextBox.TabIndex = 749;
             this.decisionNumberTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionProvinceFieldOnReturn);
             // 
@@ -9563,7 +8924,7 @@ namespace LIS
             this.lbl_decisionProvinceTextBox.Location = new System.Drawing.Point(606, 1539);
             this.lbl_decisionProvinceTextBox.Name = "lbl_decisionProvinceTextBox";
             this.lbl_decisionProvinceTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionProvinceTextBox.TabIndex = 808;
+            this.lbl_decisionProvinceTextBox.TabIndex = 750;
             this.lbl_decisionProvinceTextBox.Text = "decision Province Text Box";
             // 
             // decisionProvinceTextBox
@@ -9571,7 +8932,7 @@ namespace LIS
             this.decisionProvinceTextBox.Location = new System.Drawing.Point(726, 1536);
             this.decisionProvinceTextBox.Name = "decisionProvinceTextBox";
             this.decisionProvinceTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionProvinceTextBox.TabIndex = 809;
+            this.decisionProvinceTextBox.TabIndex = 751;
             this.decisionProvinceTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionSignerFieldOnReturn);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionEmailFieldOnReturn);
@@ -9581,7 +8942,7 @@ namespace LIS
             this.lbl_decisionSignerTextBox.Location = new System.Drawing.Point(6, 1567);
             this.lbl_decisionSignerTextBox.Name = "lbl_decisionSignerTextBox";
             this.lbl_decisionSignerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionSignerTextBox.TabIndex = 810;
+            this.lbl_decisionSignerTextBox.TabIndex = 752;
             this.lbl_decisionSignerTextBox.Text = "decision Signer Text Box";
             // 
             // decisionSignerTextBox
@@ -9589,7 +8950,7 @@ namespace LIS
             this.decisionSignerTextBox.Location = new System.Drawing.Point(126, 1564);
             this.decisionSignerTextBox.Name = "decisionSignerTextBox";
             this.decisionSignerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionSignerTextBox.TabIndex = 811;
+            this.decisionSignerTextBox.TabIndex = 753;
             this.decisionSignerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionSignerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionWardFieldOnReturn);
             // 
@@ -9598,7 +8959,7 @@ namespace LIS
             this.lbl_decisionWardTextBox.Location = new System.Drawing.Point(306, 1567);
             this.lbl_decisionWardTextBox.Name = "lbl_decisionWardTextBox";
             this.lbl_decisionWardTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionWardTextBox.TabIndex = 812;
+            this.lbl_decisionWardTextBox.TabIndex = 754;
             this.lbl_decisionWardTextBox.Text = "decision Ward Text Box";
             // 
             // decisionWardTextBox
@@ -9606,7 +8967,7 @@ namespace LIS
             this.decisionWardTextBox.Location = new System.Drawing.Point(426, 1564);
             this.decisionWardTextBox.Name = "decisionWardTextBox";
             this.decisionWardTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionWardTextBox.TabIndex = 813;
+            this.decisionWardTextBox.TabIndex = 755;
             this.decisionWardTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionWardTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDistrictFieldOnReturn);
             // 
@@ -9615,7 +8976,7 @@ namespace LIS
             this.lbl_districtTextBox.Location = new System.Drawing.Point(606, 1567);
             this.lbl_districtTextBox.Name = "lbl_districtTextBox";
             this.lbl_districtTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_districtTextBox.TabIndex = 814;
+            this.lbl_districtTextBox.TabIndex = 756;
             this.lbl_districtTextBox.Text = "district Text Box";
             // 
             // districtTextBox
@@ -9623,7 +8984,7 @@ namespace LIS
             this.districtTextBox.Location = new System.Drawing.Point(726, 1564);
             this.districtTextBox.Name = "districtTextBox";
             this.districtTextBox.Size = new System.Drawing.Size(170, 22);
-            this.districtTextBox.TabIndex = 815;
+            this.districtTextBox.TabIndex = 757;
             this.districtTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEmailFieldOnReturn);
             // 
@@ -9632,7 +8993,7 @@ namespace LIS
             this.lbl_emailTextBox.Location = new System.Drawing.Point(6, 1595);
             this.lbl_emailTextBox.Name = "lbl_emailTextBox";
             this.lbl_emailTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_emailTextBox.TabIndex = 816;
+            this.lbl_emailTextBox.TabIndex = 758;
             this.lbl_emailTextBox.Text = "email Text Box";
             // 
             // emailTextBox
@@ -9640,7 +9001,7 @@ namespace LIS
             this.emailTextBox.Location = new System.Drawing.Point(126, 1592);
             this.emailTextBox.Name = "emailTextBox";
             this.emailTextBox.Size = new System.Drawing.Size(170, 22);
-            this.emailTextBox.TabIndex = 817;
+            this.emailTextBox.TabIndex = 759;
             this.emailTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.emailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFaxFieldOnReturn);
             // 
@@ -9649,7 +9010,7 @@ namespace LIS
             this.lbl_faxTextBox.Location = new System.Drawing.Point(306, 1595);
             this.lbl_faxTextBox.Name = "lbl_faxTextBox";
             this.lbl_faxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_faxTextBox.TabIndex = 818;
+            this.lbl_faxTextBox.TabIndex = 760;
             this.lbl_faxTextBox.Text = "fax Text Box";
             // 
             // faxTextBox
@@ -9657,7 +9018,7 @@ namespace LIS
             this.faxTextBox.Location = new System.Drawing.Point(426, 1592);
             this.faxTextBox.Name = "faxTextBox";
             this.faxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.faxTextBox.TabIndex = 819;
+            this.faxTextBox.TabIndex = 761;
             this.faxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.faxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
             // 
@@ -9666,7 +9027,7 @@ namespace LIS
             this.lbl_fieldBox11.Location = new System.Drawing.Point(606, 1595);
             this.lbl_fieldBox11.Name = "lbl_fieldBox11";
             this.lbl_fieldBox11.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox11.TabIndex = 820;
+            this.lbl_fieldBox11.TabIndex = 762;
             this.lbl_fieldBox11.Text = "field Box11";
             // 
             // fieldBox11
@@ -9674,7 +9035,7 @@ namespace LIS
             this.fieldBox11.Location = new System.Drawing.Point(726, 1592);
             this.fieldBox11.Name = "fieldBox11";
             this.fieldBox11.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox11.TabIndex = 821;
+            this.fieldBox11.TabIndex = 763;
             this.fieldBox11.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox11.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
             // 
@@ -9683,7 +9044,7 @@ namespace LIS
             this.lbl_fieldBox12.Location = new System.Drawing.Point(6, 1623);
             this.lbl_fieldBox12.Name = "lbl_fieldBox12";
             this.lbl_fieldBox12.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox12.TabIndex = 822;
+            this.lbl_fieldBox12.TabIndex = 764;
             this.lbl_fieldBox12.Text = "field Box12";
             // 
             // fieldBox12
@@ -9691,7 +9052,7 @@ namespace LIS
             this.fieldBox12.Location = new System.Drawing.Point(126, 1620);
             this.fieldBox12.Name = "fieldBox12";
             this.fieldBox12.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox12.TabIndex = 823;
+            this.fieldBox12.TabIndex = 765;
             this.fieldBox12.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
             // 
@@ -9700,7 +9061,7 @@ namespace LIS
             this.lbl_fieldBox13.Location = new System.Drawing.Point(306, 1623);
             this.lbl_fieldBox13.Name = "lbl_fieldBox13";
             this.lbl_fieldBox13.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox13.TabIndex = 824;
+            this.lbl_fieldBox13.TabIndex = 766;
             this.lbl_fieldBox13.Text = "field Box13";
             // 
             // fieldBox13
@@ -9708,7 +9069,7 @@ namespace LIS
             this.fieldBox13.Location = new System.Drawing.Point(426, 1620);
             this.fieldBox13.Name = "fieldBox13";
             this.fieldBox13.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox13.TabIndex = 825;
+            this.fieldBox13.TabIndex = 767;
             this.fieldBox13.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox13.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
             // 
@@ -9717,7 +9078,7 @@ namespace LIS
             this.lbl_fieldBox14.Location = new System.Drawing.Point(606, 1623);
             this.lbl_fieldBox14.Name = "lbl_fieldBox14";
             this.lbl_fieldBox14.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox14.TabIndex = 826;
+            this.lbl_fieldBox14.TabIndex = 768;
             this.lbl_fieldBox14.Text = "field Box14";
             // 
             // fieldBox14
@@ -9725,7 +9086,7 @@ namespace LIS
             this.fieldBox14.Location = new System.Drawing.Point(726, 1620);
             this.fieldBox14.Name = "fieldBox14";
             this.fieldBox14.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox14.TabIndex = 827;
+            this.fieldBox14.TabIndex = 769;
             this.fieldBox14.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox14.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
             // 
@@ -9734,7 +9095,7 @@ namespace LIS
             this.lbl_fieldBox15.Location = new System.Drawing.Point(6, 1651);
             this.lbl_fieldBox15.Name = "lbl_fieldBox15";
             this.lbl_fieldBox15.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox15.TabIndex = 828;
+            this.lbl_fieldBox15.TabIndex = 770;
             this.lbl_fieldBox15.Text = "field Box15";
             // 
             // fieldBox15
@@ -9742,7 +9103,7 @@ namespace LIS
             this.fieldBox15.Location = new System.Drawing.Point(126, 1648);
             this.fieldBox15.Name = "fieldBox15";
             this.fieldBox15.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox15.TabIndex = 829;
+            this.fieldBox15.TabIndex = 771;
             this.fieldBox15.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox15.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
             // 
@@ -9751,7 +9112,7 @@ namespace LIS
             this.lbl_fieldBox16.Location = new System.Drawing.Point(306, 1651);
             this.lbl_fieldBox16.Name = "lbl_fieldBox16";
             this.lbl_fieldBox16.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox16.TabIndex = 830;
+            this.lbl_fieldBox16.TabIndex = 772;
             this.lbl_fieldBox16.Text = "field Box16";
             // 
             // fieldBox16
@@ -9759,7 +9120,7 @@ namespace LIS
             this.fieldBox16.Location = new System.Drawing.Point(426, 1648);
             this.fieldBox16.Name = "fieldBox16";
             this.fieldBox16.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox16.TabIndex = 831;
+            this.fieldBox16.TabIndex = 773;
             this.fieldBox16.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox16.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
             // 
@@ -9768,7 +9129,7 @@ namespace LIS
             this.lbl_fieldBox17.Location = new System.Drawing.Point(606, 1651);
             this.lbl_fieldBox17.Name = "lbl_fieldBox17";
             this.lbl_fieldBox17.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox17.TabIndex = 832;
+            this.lbl_fieldBox17.TabIndex = 774;
             this.lbl_fieldBox17.Text = "field Box17";
             // 
             // fieldBox17
@@ -9776,7 +9137,7 @@ namespace LIS
             this.fieldBox17.Location = new System.Drawing.Point(726, 1648);
             this.fieldBox17.Name = "fieldBox17";
             this.fieldBox17.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox17.TabIndex = 833;
+            this.fieldBox17.TabIndex = 775;
             this.fieldBox17.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox17.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
             // 
@@ -9785,7 +9146,7 @@ namespace LIS
             this.lbl_fieldBox18.Location = new System.Drawing.Point(6, 1679);
             this.lbl_fieldBox18.Name = "lbl_fieldBox18";
             this.lbl_fieldBox18.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox18.TabIndex = 834;
+            this.lbl_fieldBox18.TabIndex = 776;
             this.lbl_fieldBox18.Text = "field Box18";
             // 
             // fieldBox18
@@ -9793,7 +9154,7 @@ namespace LIS
             this.fieldBox18.Location = new System.Drawing.Point(126, 1676);
             this.fieldBox18.Name = "fieldBox18";
             this.fieldBox18.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox18.TabIndex = 835;
+            this.fieldBox18.TabIndex = 777;
             this.fieldBox18.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox18.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
             // 
@@ -9802,7 +9163,7 @@ namespace LIS
             this.lbl_fieldBox19.Location = new System.Drawing.Point(306, 1679);
             this.lbl_fieldBox19.Name = "lbl_fieldBox19";
             this.lbl_fieldBox19.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox19.TabIndex = 836;
+            this.lbl_fieldBox19.TabIndex = 778;
             this.lbl_fieldBox19.Text = "field Box19";
             // 
             // fieldBox19
@@ -9810,7 +9171,7 @@ namespace LIS
             this.fieldBox19.Location = new System.Drawing.Point(426, 1676);
             this.fieldBox19.Name = "fieldBox19";
             this.fieldBox19.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox19.TabIndex = 837;
+            this.fieldBox19.TabIndex = 779;
             this.fieldBox19.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox19.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
             // 
@@ -9819,7 +9180,7 @@ namespace LIS
             this.lbl_fieldBox20.Location = new System.Drawing.Point(606, 1679);
             this.lbl_fieldBox20.Name = "lbl_fieldBox20";
             this.lbl_fieldBox20.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox20.TabIndex = 838;
+            this.lbl_fieldBox20.TabIndex = 780;
             this.lbl_fieldBox20.Text = "field Box20";
             // 
             // fieldBox20
@@ -9827,7 +9188,7 @@ namespace LIS
             this.fieldBox20.Location = new System.Drawing.Point(726, 1676);
             this.fieldBox20.Name = "fieldBox20";
             this.fieldBox20.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox20.TabIndex = 839;
+            this.fieldBox20.TabIndex = 781;
             this.fieldBox20.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox20.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
             // 
@@ -9836,7 +9197,7 @@ namespace LIS
             this.lbl_fieldBox21.Location = new System.Drawing.Point(6, 1707);
             this.lbl_fieldBox21.Name = "lbl_fieldBox21";
             this.lbl_fieldBox21.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox21.TabIndex = 840;
+            this.lbl_fieldBox21.TabIndex = 782;
             this.lbl_fieldBox21.Text = "field Box21";
             // 
             // fieldBox21
@@ -9844,7 +9205,7 @@ namespace LIS
             this.fieldBox21.Location = new System.Drawing.Point(126, 1704);
             this.fieldBox21.Name = "fieldBox21";
             this.fieldBox21.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox21.TabIndex = 841;
+            this.fieldBox21.TabIndex = 783;
             this.fieldBox21.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox21.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
             // 
@@ -9853,7 +9214,7 @@ namespace LIS
             this.lbl_fieldBox22.Location = new System.Drawing.Point(306, 1707);
             this.lbl_fieldBox22.Name = "lbl_fieldBox22";
             this.lbl_fieldBox22.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox22.TabIndex = 842;
+            this.lbl_fieldBox22.TabIndex = 784;
             this.lbl_fieldBox22.Text = "field Box22";
             // 
             // fieldBox22
@@ -9861,7 +9222,7 @@ namespace LIS
             this.fieldBox22.Location = new System.Drawing.Point(426, 1704);
             this.fieldBox22.Name = "fieldBox22";
             this.fieldBox22.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox22.TabIndex = 843;
+            this.fieldBox22.TabIndex = 785;
             this.fieldBox22.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
             // 
@@ -9870,7 +9231,7 @@ namespace LIS
             this.lbl_fieldBox23.Location = new System.Drawing.Point(606, 1707);
             this.lbl_fieldBox23.Name = "lbl_fieldBox23";
             this.lbl_fieldBox23.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox23.TabIndex = 844;
+            this.lbl_fieldBox23.TabIndex = 786;
             this.lbl_fieldBox23.Text = "field Box23";
             // 
             // fieldBox23
@@ -9878,7 +9239,7 @@ namespace LIS
             this.fieldBox23.Location = new System.Drawing.Point(726, 1704);
             this.fieldBox23.Name = "fieldBox23";
             this.fieldBox23.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox23.TabIndex = 845;
+            this.fieldBox23.TabIndex = 787;
             this.fieldBox23.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox23.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
             // 
@@ -9887,7 +9248,7 @@ namespace LIS
             this.lbl_fieldBox24.Location = new System.Drawing.Point(6, 1735);
             this.lbl_fieldBox24.Name = "lbl_fieldBox24";
             this.lbl_fieldBox24.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox24.TabIndex = 846;
+            this.lbl_fieldBox24.TabIndex = 788;
             this.lbl_fieldBox24.Text = "field Box24";
             // 
             // fieldBox24
@@ -9895,7 +9256,7 @@ namespace LIS
             this.fieldBox24.Location = new System.Drawing.Point(126, 1732);
             this.fieldBox24.Name = "fieldBox24";
             this.fieldBox24.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox24.TabIndex = 847;
+            this.fieldBox24.TabIndex = 789;
             this.fieldBox24.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
             // 
@@ -9904,7 +9265,7 @@ namespace LIS
             this.lbl_fieldBox26.Location = new System.Drawing.Point(306, 1735);
             this.lbl_fieldBox26.Name = "lbl_fieldBox26";
             this.lbl_fieldBox26.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox26.TabIndex = 848;
+            this.lbl_fieldBox26.TabIndex = 790;
             this.lbl_fieldBox26.Text = "field Box26";
             // 
             // fieldBox26
@@ -9912,7 +9273,7 @@ namespace LIS
             this.fieldBox26.Location = new System.Drawing.Point(426, 1732);
             this.fieldBox26.Name = "fieldBox26";
             this.fieldBox26.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox26.TabIndex = 849;
+            this.fieldBox26.TabIndex = 791;
             this.fieldBox26.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox26.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
             // 
@@ -9921,7 +9282,7 @@ namespace LIS
             this.lbl_fieldBox27.Location = new System.Drawing.Point(606, 1735);
             this.lbl_fieldBox27.Name = "lbl_fieldBox27";
             this.lbl_fieldBox27.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox27.TabIndex = 850;
+            this.lbl_fieldBox27.TabIndex = 792;
             this.lbl_fieldBox27.Text = "field Box27";
             // 
             // fieldBox27
@@ -9929,7 +9290,7 @@ namespace LIS
             this.fieldBox27.Location = new System.Drawing.Point(726, 1732);
             this.fieldBox27.Name = "fieldBox27";
             this.fieldBox27.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox27.TabIndex = 851;
+            this.fieldBox27.TabIndex = 793;
             this.fieldBox27.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox27.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
             // 
@@ -9938,7 +9299,7 @@ namespace LIS
             this.lbl_fieldBox28.Location = new System.Drawing.Point(6, 1763);
             this.lbl_fieldBox28.Name = "lbl_fieldBox28";
             this.lbl_fieldBox28.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox28.TabIndex = 852;
+            this.lbl_fieldBox28.TabIndex = 794;
             this.lbl_fieldBox28.Text = "field Box28";
             // 
             // fieldBox28
@@ -9946,7 +9307,7 @@ namespace LIS
             this.fieldBox28.Location = new System.Drawing.Point(126, 1760);
             this.fieldBox28.Name = "fieldBox28";
             this.fieldBox28.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox28.TabIndex = 853;
+            this.fieldBox28.TabIndex = 795;
             this.fieldBox28.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox28.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
             // 
@@ -9955,7 +9316,7 @@ namespace LIS
             this.lbl_fieldBox29.Location = new System.Drawing.Point(306, 1763);
             this.lbl_fieldBox29.Name = "lbl_fieldBox29";
             this.lbl_fieldBox29.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox29.TabIndex = 854;
+            this.lbl_fieldBox29.TabIndex = 796;
             this.lbl_fieldBox29.Text = "field Box29";
             // 
             // fieldBox29
@@ -9963,7 +9324,7 @@ namespace LIS
             this.fieldBox29.Location = new System.Drawing.Point(426, 1760);
             this.fieldBox29.Name = "fieldBox29";
             this.fieldBox29.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox29.TabIndex = 855;
+            this.fieldBox29.TabIndex = 797;
             this.fieldBox29.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox29.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
             // 
@@ -9972,7 +9333,7 @@ namespace LIS
             this.lbl_fieldBox30.Location = new System.Drawing.Point(606, 1763);
             this.lbl_fieldBox30.Name = "lbl_fieldBox30";
             this.lbl_fieldBox30.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox30.TabIndex = 856;
+            this.lbl_fieldBox30.TabIndex = 798;
             this.lbl_fieldBox30.Text = "field Box30";
             // 
             // fieldBox30
@@ -9980,7 +9341,7 @@ namespace LIS
             this.fieldBox30.Location = new System.Drawing.Point(726, 1760);
             this.fieldBox30.Name = "fieldBox30";
             this.fieldBox30.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox30.TabIndex = 857;
+            this.fieldBox30.TabIndex = 799;
             this.fieldBox30.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox30.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWallFieldOnReturn);
             // 
@@ -9989,7 +9350,7 @@ namespace LIS
             this.lbl_forestType.Location = new System.Drawing.Point(6, 1791);
             this.lbl_forestType.Name = "lbl_forestType";
             this.lbl_forestType.Size = new System.Drawing.Size(116, 16);
-            this.lbl_forestType.TabIndex = 858;
+            this.lbl_forestType.TabIndex = 800;
             this.lbl_forestType.Text = "forest Type";
             // 
             // forestType
@@ -9997,7 +9358,7 @@ namespace LIS
             this.forestType.Location = new System.Drawing.Point(126, 1788);
             this.forestType.Name = "forestType";
             this.forestType.Size = new System.Drawing.Size(170, 22);
-            this.forestType.TabIndex = 859;
+            this.forestType.TabIndex = 801;
             this.forestType.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_houseTypeCodeTextBox
@@ -10005,7 +9366,7 @@ namespace LIS
             this.lbl_houseTypeCodeTextBox.Location = new System.Drawing.Point(306, 1791);
             this.lbl_houseTypeCodeTextBox.Name = "lbl_houseTypeCodeTextBox";
             this.lbl_houseTypeCodeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_houseTypeCodeTextBox.TabIndex = 860;
+            this.lbl_houseTypeCodeTextBox.TabIndex = 802;
             this.lbl_houseTypeCodeTextBox.Text = "house Type Code Text Box";
             // 
             // houseTypeCodeTextBox
@@ -10013,7 +9374,7 @@ namespace LIS
             this.houseTypeCodeTextBox.Location = new System.Drawing.Point(426, 1788);
             this.houseTypeCodeTextBox.Name = "houseTypeCodeTextBox";
             this.houseTypeCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.houseTypeCodeTextBox.TabIndex = 861;
+            this.houseTypeCodeTextBox.TabIndex = 803;
             this.houseTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // importFromXmlCheckBox
@@ -10021,7 +9382,7 @@ namespace LIS
             this.importFromXmlCheckBox.Location = new System.Drawing.Point(606, 1788);
             this.importFromXmlCheckBox.Name = "importFromXmlCheckBox";
             this.importFromXmlCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.importFromXmlCheckBox.TabIndex = 862;
+            this.importFromXmlCheckBox.TabIndex = 804;
             this.importFromXmlCheckBox.Text = "import From Xml Check Box";
             this.importFromXmlCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -10030,7 +9391,7 @@ namespace LIS
             this.lbl_issueDateBox.Location = new System.Drawing.Point(6, 1819);
             this.lbl_issueDateBox.Name = "lbl_issueDateBox";
             this.lbl_issueDateBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_issueDateBox.TabIndex = 863;
+            this.lbl_issueDateBox.TabIndex = 805;
             this.lbl_issueDateBox.Text = "issue Date Box";
             // 
             // issueDateBox
@@ -10038,7 +9399,7 @@ namespace LIS
             this.issueDateBox.Location = new System.Drawing.Point(126, 1816);
             this.issueDateBox.Name = "issueDateBox";
             this.issueDateBox.Size = new System.Drawing.Size(170, 22);
-            this.issueDateBox.TabIndex = 864;
+            this.issueDateBox.TabIndex = 806;
             this.issueDateBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.issueDateBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIssueDateFieldOnReturn);
             // 
@@ -10047,7 +9408,7 @@ namespace LIS
             this.lbl_issueDateTextBox.Location = new System.Drawing.Point(306, 1819);
             this.lbl_issueDateTextBox.Name = "lbl_issueDateTextBox";
             this.lbl_issueDateTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_issueDateTextBox.TabIndex = 865;
+            this.lbl_issueDateTextBox.TabIndex = 807;
             this.lbl_issueDateTextBox.Text = "issue Date Text Box";
             // 
             // issueDateTextBox
@@ -10055,7 +9416,7 @@ namespace LIS
             this.issueDateTextBox.Location = new System.Drawing.Point(426, 1816);
             this.issueDateTextBox.Name = "issueDateTextBox";
             this.issueDateTextBox.Size = new System.Drawing.Size(170, 22);
-            this.issueDateTextBox.TabIndex = 866;
+            this.issueDateTextBox.TabIndex = 808;
             this.issueDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.issueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyEighthFieldOnEnter);
             // 
@@ -10064,7 +9425,7 @@ namespace LIS
             this.lbl_mapSheetBox.Location = new System.Drawing.Point(606, 1819);
             this.lbl_mapSheetBox.Name = "lbl_mapSheetBox";
             this.lbl_mapSheetBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_mapSheetBox.TabIndex = 867;
+            this.lbl_mapSheetBox.TabIndex = 809;
             this.lbl_mapSheetBox.Text = "map Sheet Box";
             // 
             // mapSheetBox
@@ -10072,7 +9433,7 @@ namespace LIS
             this.mapSheetBox.Location = new System.Drawing.Point(726, 1816);
             this.mapSheetBox.Name = "mapSheetBox";
             this.mapSheetBox.Size = new System.Drawing.Size(170, 22);
-            this.mapSheetBox.TabIndex = 868;
+            this.mapSheetBox.TabIndex = 810;
             this.mapSheetBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNoteFieldOnReturn);
             // 
@@ -10081,7 +9442,7 @@ namespace LIS
             this.lbl_noteTextBox.Location = new System.Drawing.Point(6, 1847);
             this.lbl_noteTextBox.Name = "lbl_noteTextBox";
             this.lbl_noteTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_noteTextBox.TabIndex = 869;
+            this.lbl_noteTextBox.TabIndex = 811;
             this.lbl_noteTextBox.Text = "note Text Box";
             // 
             // noteTextBox
@@ -10089,7 +9450,7 @@ namespace LIS
             this.noteTextBox.Location = new System.Drawing.Point(126, 1844);
             this.noteTextBox.Name = "noteTextBox";
             this.noteTextBox.Size = new System.Drawing.Size(170, 22);
-            this.noteTextBox.TabIndex = 870;
+            this.noteTextBox.TabIndex = 812;
             this.noteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.noteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseTypeFieldOnReturn);
             // 
@@ -10098,7 +9459,7 @@ namespace LIS
             this.lbl_oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(306, 1847);
             this.lbl_oldHouseTypeCodeTextBox.Name = "lbl_oldHouseTypeCodeTextBox";
             this.lbl_oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldHouseTypeCodeTextBox.TabIndex = 871;
+            this.lbl_oldHouseTypeCodeTextBox.TabIndex = 813;
             this.lbl_oldHouseTypeCodeTextBox.Text = "old House Type Code Text Box";
             // 
             // oldHouseTypeCodeTextBox
@@ -10106,7 +9467,7 @@ namespace LIS
             this.oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(426, 1844);
             this.oldHouseTypeCodeTextBox.Name = "oldHouseTypeCodeTextBox";
             this.oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.oldHouseTypeCodeTextBox.TabIndex = 872;
+            this.oldHouseTypeCodeTextBox.TabIndex = 814;
             this.oldHouseTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateHouseTypeCodeOnReturn);
             // 
@@ -10115,7 +9476,7 @@ namespace LIS
             this.lbl_oldMapSheetBox.Location = new System.Drawing.Point(606, 1847);
             this.lbl_oldMapSheetBox.Name = "lbl_oldMapSheetBox";
             this.lbl_oldMapSheetBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldMapSheetBox.TabIndex = 873;
+            this.lbl_oldMapSheetBox.TabIndex = 815;
             this.lbl_oldMapSheetBox.Text = "old Map Sheet Box";
             // 
             // oldMapSheetBox
@@ -10123,7 +9484,7 @@ namespace LIS
             this.oldMapSheetBox.Location = new System.Drawing.Point(726, 1844);
             this.oldMapSheetBox.Name = "oldMapSheetBox";
             this.oldMapSheetBox.Size = new System.Drawing.Size(170, 22);
-            this.oldMapSheetBox.TabIndex = 874;
+            this.oldMapSheetBox.TabIndex = 816;
             this.oldMapSheetBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldParcelNumberBox
@@ -10131,7 +9492,7 @@ namespace LIS
             this.lbl_oldParcelNumberBox.Location = new System.Drawing.Point(6, 1875);
             this.lbl_oldParcelNumberBox.Name = "lbl_oldParcelNumberBox";
             this.lbl_oldParcelNumberBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldParcelNumberBox.TabIndex = 875;
+            this.lbl_oldParcelNumberBox.TabIndex = 817;
             this.lbl_oldParcelNumberBox.Text = "old Parcel Number Box";
             // 
             // oldParcelNumberBox
@@ -10139,7 +9500,7 @@ namespace LIS
             this.oldParcelNumberBox.Location = new System.Drawing.Point(126, 1872);
             this.oldParcelNumberBox.Name = "oldParcelNumberBox";
             this.oldParcelNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.oldParcelNumberBox.TabIndex = 876;
+            this.oldParcelNumberBox.TabIndex = 818;
             this.oldParcelNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldRegistryDateBox
@@ -10147,7 +9508,7 @@ namespace LIS
             this.lbl_oldRegistryDateBox.Location = new System.Drawing.Point(306, 1875);
             this.lbl_oldRegistryDateBox.Name = "lbl_oldRegistryDateBox";
             this.lbl_oldRegistryDateBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldRegistryDateBox.TabIndex = 877;
+            this.lbl_oldRegistryDateBox.TabIndex = 819;
             this.lbl_oldRegistryDateBox.Text = "old Registry Date Box";
             // 
             // oldRegistryDateBox
@@ -10155,7 +9516,7 @@ namespace LIS
             this.oldRegistryDateBox.Location = new System.Drawing.Point(426, 1872);
             this.oldRegistryDateBox.Name = "oldRegistryDateBox";
             this.oldRegistryDateBox.Size = new System.Drawing.Size(170, 22);
-            this.oldRegistryDateBox.TabIndex = 878;
+            this.oldRegistryDateBox.TabIndex = 820;
             this.oldRegistryDateBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldRegistryNumberBox
@@ -10163,7 +9524,7 @@ namespace LIS
             this.lbl_oldRegistryNumberBox.Location = new System.Drawing.Point(606, 1875);
             this.lbl_oldRegistryNumberBox.Name = "lbl_oldRegistryNumberBox";
             this.lbl_oldRegistryNumberBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldRegistryNumberBox.TabIndex = 879;
+            this.lbl_oldRegistryNumberBox.TabIndex = 821;
             this.lbl_oldRegistryNumberBox.Text = "old Registry Number Box";
             // 
             // oldRegistryNumberBox
@@ -10171,7 +9532,7 @@ namespace LIS
             this.oldRegistryNumberBox.Location = new System.Drawing.Point(726, 1872);
             this.oldRegistryNumberBox.Name = "oldRegistryNumberBox";
             this.oldRegistryNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.oldRegistryNumberBox.TabIndex = 880;
+            this.oldRegistryNumberBox.TabIndex = 822;
             this.oldRegistryNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_paperTypeCombo
@@ -10179,7 +9540,7 @@ namespace LIS
             this.lbl_paperTypeCombo.Location = new System.Drawing.Point(6, 1903);
             this.lbl_paperTypeCombo.Name = "lbl_paperTypeCombo";
             this.lbl_paperTypeCombo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_paperTypeCombo.TabIndex = 881;
+            this.lbl_paperTypeCombo.TabIndex = 823;
             this.lbl_paperTypeCombo.Text = "paper Type Combo";
             // 
             // paperTypeCombo
@@ -10187,7 +9548,7 @@ namespace LIS
             this.paperTypeCombo.Location = new System.Drawing.Point(126, 1900);
             this.paperTypeCombo.Name = "paperTypeCombo";
             this.paperTypeCombo.Size = new System.Drawing.Size(170, 22);
-            this.paperTypeCombo.TabIndex = 882;
+            this.paperTypeCombo.TabIndex = 824;
             this.paperTypeCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.paperTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextWhenHiddenAndFocusOnEnter);
             // 
@@ -10196,7 +9557,7 @@ namespace LIS
             this.lbl_privateAreaBox.Location = new System.Drawing.Point(306, 1903);
             this.lbl_privateAreaBox.Name = "lbl_privateAreaBox";
             this.lbl_privateAreaBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_privateAreaBox.TabIndex = 883;
+            this.lbl_privateAreaBox.TabIndex = 825;
             this.lbl_privateAreaBox.Text = "private Area Box";
             // 
             // privateAreaBox
@@ -10204,7 +9565,7 @@ namespace LIS
             this.privateAreaBox.Location = new System.Drawing.Point(426, 1900);
             this.privateAreaBox.Name = "privateAreaBox";
             this.privateAreaBox.Size = new System.Drawing.Size(170, 22);
-            this.privateAreaBox.TabIndex = 884;
+            this.privateAreaBox.TabIndex = 826;
             this.privateAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.privateAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressSecond);
             // 
@@ -10213,7 +9574,7 @@ namespace LIS
             this.rbtnHo.Location = new System.Drawing.Point(606, 1900);
             this.rbtnHo.Name = "rbtnHo";
             this.rbtnHo.Size = new System.Drawing.Size(290, 22);
-            this.rbtnHo.TabIndex = 885;
+            this.rbtnHo.TabIndex = 827;
             this.rbtnHo.Text = "Ho";
             this.rbtnHo.UseVisualStyleBackColor = true;
             // 
@@ -10222,7 +9583,7 @@ namespace LIS
             this.rbtnSo.Location = new System.Drawing.Point(6, 1928);
             this.rbtnSo.Name = "rbtnSo";
             this.rbtnSo.Size = new System.Drawing.Size(290, 22);
-            this.rbtnSo.TabIndex = 886;
+            this.rbtnSo.TabIndex = 828;
             this.rbtnSo.Text = "So";
             this.rbtnSo.UseVisualStyleBackColor = true;
             // 
@@ -10231,7 +9592,7 @@ namespace LIS
             this.lbl_recordCodeBox.Location = new System.Drawing.Point(306, 1931);
             this.lbl_recordCodeBox.Name = "lbl_recordCodeBox";
             this.lbl_recordCodeBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_recordCodeBox.TabIndex = 887;
+            this.lbl_recordCodeBox.TabIndex = 829;
             this.lbl_recordCodeBox.Text = "record Code Box";
             // 
             // recordCodeBox
@@ -10239,7 +9600,7 @@ namespace LIS
             this.recordCodeBox.Location = new System.Drawing.Point(426, 1928);
             this.recordCodeBox.Name = "recordCodeBox";
             this.recordCodeBox.Size = new System.Drawing.Size(170, 22);
-            this.recordCodeBox.TabIndex = 888;
+            this.recordCodeBox.TabIndex = 830;
             this.recordCodeBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_registrationTypeComboBox
@@ -10247,7 +9608,7 @@ namespace LIS
             this.lbl_registrationTypeComboBox.Location = new System.Drawing.Point(606, 1931);
             this.lbl_registrationTypeComboBox.Name = "lbl_registrationTypeComboBox";
             this.lbl_registrationTypeComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_registrationTypeComboBox.TabIndex = 889;
+            this.lbl_registrationTypeComboBox.TabIndex = 831;
             this.lbl_registrationTypeComboBox.Text = "registration Type Combo Box";
             // 
             // registrationTypeComboBox
@@ -10255,7 +9616,7 @@ namespace LIS
             this.registrationTypeComboBox.Location = new System.Drawing.Point(726, 1928);
             this.registrationTypeComboBox.Name = "registrationTypeComboBox";
             this.registrationTypeComboBox.Size = new System.Drawing.Size(170, 22);
-            this.registrationTypeComboBox.TabIndex = 890;
+            this.registrationTypeComboBox.TabIndex = 832;
             this.registrationTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registrationTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionCodeText);
             // 
@@ -10264,7 +9625,7 @@ namespace LIS
             this.lbl_registryNumberBox.Location = new System.Drawing.Point(6, 1959);
             this.lbl_registryNumberBox.Name = "lbl_registryNumberBox";
             this.lbl_registryNumberBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_registryNumberBox.TabIndex = 891;
+            this.lbl_registryNumberBox.TabIndex = 833;
             this.lbl_registryNumberBox.Text = "registry Number Box";
             // 
             // registryNumberBox
@@ -10272,7 +9633,7 @@ namespace LIS
             this.registryNumberBox.Location = new System.Drawing.Point(126, 1956);
             this.registryNumberBox.Name = "registryNumberBox";
             this.registryNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.registryNumberBox.TabIndex = 892;
+            this.registryNumberBox.TabIndex = 834;
             this.registryNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registryNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRemarkFieldOnReturn);
             // 
@@ -10281,7 +9642,7 @@ namespace LIS
             this.lbl_remarkTextBox.Location = new System.Drawing.Point(306, 1959);
             this.lbl_remarkTextBox.Name = "lbl_remarkTextBox";
             this.lbl_remarkTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_remarkTextBox.TabIndex = 893;
+            this.lbl_remarkTextBox.TabIndex = 835;
             this.lbl_remarkTextBox.Text = "remark Text Box";
             // 
             // remarkTextBox
@@ -10289,7 +9650,7 @@ namespace LIS
             this.remarkTextBox.Location = new System.Drawing.Point(426, 1956);
             this.remarkTextBox.Name = "remarkTextBox";
             this.remarkTextBox.Size = new System.Drawing.Size(170, 22);
-            this.remarkTextBox.TabIndex = 894;
+            this.remarkTextBox.TabIndex = 836;
             this.remarkTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.remarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSignerFieldOnReturn);
             // 
@@ -10298,7 +9659,7 @@ namespace LIS
             this.lbl_signerTextBox.Location = new System.Drawing.Point(606, 1959);
             this.lbl_signerTextBox.Name = "lbl_signerTextBox";
             this.lbl_signerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_signerTextBox.TabIndex = 895;
+            this.lbl_signerTextBox.TabIndex = 837;
             this.lbl_signerTextBox.Text = "signer Text Box";
             // 
             // signerTextBox
@@ -10306,7 +9667,7 @@ namespace LIS
             this.signerTextBox.Location = new System.Drawing.Point(726, 1956);
             this.signerTextBox.Name = "signerTextBox";
             this.signerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.signerTextBox.TabIndex = 896;
+            this.signerTextBox.TabIndex = 838;
             this.signerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.signerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusStatusFieldOnReturn);
             // 
@@ -10315,7 +9676,7 @@ namespace LIS
             this.lbl_statusTextBox.Location = new System.Drawing.Point(6, 1987);
             this.lbl_statusTextBox.Name = "lbl_statusTextBox";
             this.lbl_statusTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_statusTextBox.TabIndex = 897;
+            this.lbl_statusTextBox.TabIndex = 839;
             this.lbl_statusTextBox.Text = "status Text Box";
             // 
             // statusTextBox
@@ -10323,7 +9684,7 @@ namespace LIS
             this.statusTextBox.Location = new System.Drawing.Point(126, 1984);
             this.statusTextBox.Name = "statusTextBox";
             this.statusTextBox.Size = new System.Drawing.Size(170, 22);
-            this.statusTextBox.TabIndex = 898;
+            this.statusTextBox.TabIndex = 840;
             this.statusTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_structureCodeTextBox
@@ -10331,7 +9692,7 @@ namespace LIS
             this.lbl_structureCodeTextBox.Location = new System.Drawing.Point(306, 1987);
             this.lbl_structureCodeTextBox.Name = "lbl_structureCodeTextBox";
             this.lbl_structureCodeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_structureCodeTextBox.TabIndex = 899;
+            this.lbl_structureCodeTextBox.TabIndex = 841;
             this.lbl_structureCodeTextBox.Text = "structure Code Text Box";
             // 
             // structureCodeTextBox
@@ -10339,7 +9700,7 @@ namespace LIS
             this.structureCodeTextBox.Location = new System.Drawing.Point(426, 1984);
             this.structureCodeTextBox.Name = "structureCodeTextBox";
             this.structureCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.structureCodeTextBox.TabIndex = 900;
+            this.structureCodeTextBox.TabIndex = 842;
             this.structureCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.structureCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTaxFieldOnReturn);
             // 
@@ -10348,7 +9709,7 @@ namespace LIS
             this.lbl_taxTextBox.Location = new System.Drawing.Point(606, 1987);
             this.lbl_taxTextBox.Name = "lbl_taxTextBox";
             this.lbl_taxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_taxTextBox.TabIndex = 901;
+            this.lbl_taxTextBox.TabIndex = 843;
             this.lbl_taxTextBox.Text = "tax Text Box";
             // 
             // taxTextBox
@@ -10356,7 +9717,7 @@ namespace LIS
             this.taxTextBox.Location = new System.Drawing.Point(726, 1984);
             this.taxTextBox.Name = "taxTextBox";
             this.taxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.taxTextBox.TabIndex = 902;
+            this.taxTextBox.TabIndex = 844;
             this.taxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txt01NgayCapCMND
@@ -10364,7 +9725,7 @@ namespace LIS
             this.lbl_txt01NgayCapCMND.Location = new System.Drawing.Point(6, 2015);
             this.lbl_txt01NgayCapCMND.Name = "lbl_txt01NgayCapCMND";
             this.lbl_txt01NgayCapCMND.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txt01NgayCapCMND.TabIndex = 903;
+            this.lbl_txt01NgayCapCMND.TabIndex = 845;
             this.lbl_txt01NgayCapCMND.Text = "01 Ngay Cap CMND";
             // 
             // txt01NgayCapCMND
@@ -10372,7 +9733,7 @@ namespace LIS
             this.txt01NgayCapCMND.Location = new System.Drawing.Point(126, 2012);
             this.txt01NgayCapCMND.Name = "txt01NgayCapCMND";
             this.txt01NgayCapCMND.Size = new System.Drawing.Size(170, 22);
-            this.txt01NgayCapCMND.TabIndex = 904;
+            this.txt01NgayCapCMND.TabIndex = 846;
             this.txt01NgayCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txt01NoiCapCMND
@@ -10380,7 +9741,7 @@ namespace LIS
             this.lbl_txt01NoiCapCMND.Location = new System.Drawing.Point(306, 2015);
             this.lbl_txt01NoiCapCMND.Name = "lbl_txt01NoiCapCMND";
             this.lbl_txt01NoiCapCMND.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txt01NoiCapCMND.TabIndex = 905;
+            this.lbl_txt01NoiCapCMND.TabIndex = 847;
             this.lbl_txt01NoiCapCMND.Text = "01 Noi Cap CMND";
             // 
             // txt01NoiCapCMND
@@ -10388,7 +9749,7 @@ namespace LIS
             this.txt01NoiCapCMND.Location = new System.Drawing.Point(426, 2012);
             this.txt01NoiCapCMND.Name = "txt01NoiCapCMND";
             this.txt01NoiCapCMND.Size = new System.Drawing.Size(170, 22);
-            this.txt01NoiCapCMND.TabIndex = 906;
+            this.txt01NoiCapCMND.TabIndex = 848;
             this.txt01NoiCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txt01NoiCapCMND.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
             // 
@@ -10397,7 +9758,7 @@ namespace LIS
             this.lbl_txtCMND.Location = new System.Drawing.Point(606, 2015);
             this.lbl_txtCMND.Name = "lbl_txtCMND";
             this.lbl_txtCMND.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCMND.TabIndex = 907;
+            this.lbl_txtCMND.TabIndex = 849;
             this.lbl_txtCMND.Text = "CMND";
             // 
             // txtCMND
@@ -10405,7 +9766,7 @@ namespace LIS
             this.txtCMND.Location = new System.Drawing.Point(726, 2012);
             this.txtCMND.Name = "txtCMND";
             this.txtCMND.Size = new System.Drawing.Size(170, 22);
-            this.txtCMND.TabIndex = 908;
+            this.txtCMND.TabIndex = 850;
             this.txtCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN10A
@@ -10413,7 +9774,7 @@ namespace LIS
             this.lbl_txtCN10A.Location = new System.Drawing.Point(6, 2043);
             this.lbl_txtCN10A.Name = "lbl_txtCN10A";
             this.lbl_txtCN10A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN10A.TabIndex = 909;
+            this.lbl_txtCN10A.TabIndex = 851;
             this.lbl_txtCN10A.Text = "CN10 A";
             // 
             // txtCN10A
@@ -10421,7 +9782,7 @@ namespace LIS
             this.txtCN10A.Location = new System.Drawing.Point(126, 2040);
             this.txtCN10A.Name = "txtCN10A";
             this.txtCN10A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN10A.TabIndex = 910;
+            this.txtCN10A.TabIndex = 852;
             this.txtCN10A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1A
@@ -10429,7 +9790,7 @@ namespace LIS
             this.lbl_txtCN1A.Location = new System.Drawing.Point(306, 2043);
             this.lbl_txtCN1A.Name = "lbl_txtCN1A";
             this.lbl_txtCN1A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1A.TabIndex = 911;
+            this.lbl_txtCN1A.TabIndex = 853;
             this.lbl_txtCN1A.Text = "CN1 A";
             // 
             // txtCN1A
@@ -10437,7 +9798,7 @@ namespace LIS
             this.txtCN1A.Location = new System.Drawing.Point(426, 2040);
             this.txtCN1A.Name = "txtCN1A";
             this.txtCN1A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1A.TabIndex = 912;
+            this.txtCN1A.TabIndex = 854;
             this.txtCN1A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1DTLienKet
@@ -10445,7 +9806,7 @@ namespace LIS
             this.lbl_txtCN1DTLienKet.Location = new System.Drawing.Point(606, 2043);
             this.lbl_txtCN1DTLienKet.Name = "lbl_txtCN1DTLienKet";
             this.lbl_txtCN1DTLienKet.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1DTLienKet.TabIndex = 913;
+            this.lbl_txtCN1DTLienKet.TabIndex = 855;
             this.lbl_txtCN1DTLienKet.Text = "CN1 DTLien Ket";
             // 
             // txtCN1DTLienKet
@@ -10453,7 +9814,7 @@ namespace LIS
             this.txtCN1DTLienKet.Location = new System.Drawing.Point(726, 2040);
             this.txtCN1DTLienKet.Name = "txtCN1DTLienKet";
             this.txtCN1DTLienKet.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1DTLienKet.TabIndex = 914;
+            this.txtCN1DTLienKet.TabIndex = 856;
             this.txtCN1DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1DTTich
@@ -10461,7 +9822,7 @@ namespace LIS
             this.lbl_txtCN1DTTich.Location = new System.Drawing.Point(6, 2071);
             this.lbl_txtCN1DTTich.Name = "lbl_txtCN1DTTich";
             this.lbl_txtCN1DTTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1DTTich.TabIndex = 915;
+            this.lbl_txtCN1DTTich.TabIndex = 857;
             this.lbl_txtCN1DTTich.Text = "CN1 DTTich";
             // 
             // txtCN1DTTich
@@ -10469,7 +9830,7 @@ namespace LIS
             this.txtCN1DTTich.Location = new System.Drawing.Point(126, 2068);
             this.txtCN1DTTich.Name = "txtCN1DTTich";
             this.txtCN1DTTich.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1DTTich.TabIndex = 916;
+            this.txtCN1DTTich.TabIndex = 858;
             this.txtCN1DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1MucDichSDD
@@ -10477,7 +9838,7 @@ namespace LIS
             this.lbl_txtCN1MucDichSDD.Location = new System.Drawing.Point(306, 2071);
             this.lbl_txtCN1MucDichSDD.Name = "lbl_txtCN1MucDichSDD";
             this.lbl_txtCN1MucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1MucDichSDD.TabIndex = 917;
+            this.lbl_txtCN1MucDichSDD.TabIndex = 859;
             this.lbl_txtCN1MucDichSDD.Text = "CN1 Muc Dich SDD";
             // 
             // txtCN1MucDichSDD
@@ -10485,7 +9846,7 @@ namespace LIS
             this.txtCN1MucDichSDD.Location = new System.Drawing.Point(426, 2068);
             this.txtCN1MucDichSDD.Name = "txtCN1MucDichSDD";
             this.txtCN1MucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1MucDichSDD.TabIndex = 918;
+            this.txtCN1MucDichSDD.TabIndex = 860;
             this.txtCN1MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2A
@@ -10493,7 +9854,7 @@ namespace LIS
             this.lbl_txtCN2A.Location = new System.Drawing.Point(606, 2071);
             this.lbl_txtCN2A.Name = "lbl_txtCN2A";
             this.lbl_txtCN2A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2A.TabIndex = 919;
+            this.lbl_txtCN2A.TabIndex = 861;
             this.lbl_txtCN2A.Text = "CN2 A";
             // 
             // txtCN2A
@@ -10501,7 +9862,7 @@ namespace LIS
             this.txtCN2A.Location = new System.Drawing.Point(726, 2068);
             this.txtCN2A.Name = "txtCN2A";
             this.txtCN2A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2A.TabIndex = 920;
+            this.txtCN2A.TabIndex = 862;
             this.txtCN2A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2DTLienKet
@@ -10509,7 +9870,7 @@ namespace LIS
             this.lbl_txtCN2DTLienKet.Location = new System.Drawing.Point(6, 2099);
             this.lbl_txtCN2DTLienKet.Name = "lbl_txtCN2DTLienKet";
             this.lbl_txtCN2DTLienKet.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2DTLienKet.TabIndex = 921;
+            this.lbl_txtCN2DTLienKet.TabIndex = 863;
             this.lbl_txtCN2DTLienKet.Text = "CN2 DTLien Ket";
             // 
             // txtCN2DTLienKet
@@ -10517,7 +9878,7 @@ namespace LIS
             this.txtCN2DTLienKet.Location = new System.Drawing.Point(126, 2096);
             this.txtCN2DTLienKet.Name = "txtCN2DTLienKet";
             this.txtCN2DTLienKet.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2DTLienKet.TabIndex = 922;
+            this.txtCN2DTLienKet.TabIndex = 864;
             this.txtCN2DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2DTTich
@@ -10525,7 +9886,7 @@ namespace LIS
             this.lbl_txtCN2DTTich.Location = new System.Drawing.Point(306, 2099);
             this.lbl_txtCN2DTTich.Name = "lbl_txtCN2DTTich";
             this.lbl_txtCN2DTTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2DTTich.TabIndex = 923;
+            this.lbl_txtCN2DTTich.TabIndex = 865;
             this.lbl_txtCN2DTTich.Text = "CN2 DTTich";
             // 
             // txtCN2DTTich
@@ -10533,7 +9894,7 @@ namespace LIS
             this.txtCN2DTTich.Location = new System.Drawing.Point(426, 2096);
             this.txtCN2DTTich.Name = "txtCN2DTTich";
             this.txtCN2DTTich.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2DTTich.TabIndex = 924;
+            this.txtCN2DTTich.TabIndex = 866;
             this.txtCN2DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2MucDichSDD
@@ -10541,7 +9902,7 @@ namespace LIS
             this.lbl_txtCN2MucDichSDD.Location = new System.Drawing.Point(606, 2099);
             this.lbl_txtCN2MucDichSDD.Name = "lbl_txtCN2MucDichSDD";
             this.lbl_txtCN2MucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2MucDichSDD.TabIndex = 925;
+            this.lbl_txtCN2MucDichSDD.TabIndex = 867;
             this.lbl_txtCN2MucDichSDD.Text = "CN2 Muc Dich SDD";
             // 
             // txtCN2MucDichSDD
@@ -10549,7 +9910,7 @@ namespace LIS
             this.txtCN2MucDichSDD.Location = new System.Drawing.Point(726, 2096);
             this.txtCN2MucDichSDD.Name = "txtCN2MucDichSDD";
             this.txtCN2MucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2MucDichSDD.TabIndex = 926;
+            this.txtCN2MucDichSDD.TabIndex = 868;
             this.txtCN2MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3A
@@ -10557,7 +9918,7 @@ namespace LIS
             this.lbl_txtCN3A.Location = new System.Drawing.Point(6, 2127);
             this.lbl_txtCN3A.Name = "lbl_txtCN3A";
             this.lbl_txtCN3A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3A.TabIndex = 927;
+            this.lbl_txtCN3A.TabIndex = 869;
             this.lbl_txtCN3A.Text = "CN3 A";
             // 
             // txtCN3A
@@ -10565,7 +9926,7 @@ namespace LIS
             this.txtCN3A.Location = new System.Drawing.Point(126, 2124);
             this.txtCN3A.Name = "txtCN3A";
             this.txtCN3A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3A.TabIndex = 928;
+            this.txtCN3A.TabIndex = 870;
             this.txtCN3A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3DTLienKet
@@ -10573,7 +9934,7 @@ namespace LIS
             this.lbl_txtCN3DTLienKet.Location = new System.Drawing.Point(306, 2127);
             this.lbl_txtCN3DTLienKet.Name = "lbl_txtCN3DTLienKet";
             this.lbl_txtCN3DTLienKet.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3DTLienKet.TabIndex = 929;
+            this.lbl_txtCN3DTLienKet.TabIndex = 871;
             this.lbl_txtCN3DTLienKet.Text = "CN3 DTLien Ket";
             // 
             // txtCN3DTLienKet
@@ -10581,7 +9942,7 @@ namespace LIS
             this.txtCN3DTLienKet.Location = new System.Drawing.Point(426, 2124);
             this.txtCN3DTLienKet.Name = "txtCN3DTLienKet";
             this.txtCN3DTLienKet.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3DTLienKet.TabIndex = 930;
+            this.txtCN3DTLienKet.TabIndex = 872;
             this.txtCN3DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3DTTich
@@ -10589,7 +9950,7 @@ namespace LIS
             this.lbl_txtCN3DTTich.Location = new System.Drawing.Point(606, 2127);
             this.lbl_txtCN3DTTich.Name = "lbl_txtCN3DTTich";
             this.lbl_txtCN3DTTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3DTTich.TabIndex = 931;
+            this.lbl_txtCN3DTTich.TabIndex = 873;
             this.lbl_txtCN3DTTich.Text = "CN3 DTTich";
             // 
             // txtCN3DTTich
@@ -10597,7 +9958,7 @@ namespace LIS
             this.txtCN3DTTich.Location = new System.Drawing.Point(726, 2124);
             this.txtCN3DTTich.Name = "txtCN3DTTich";
             this.txtCN3DTTich.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3DTTich.TabIndex = 932;
+            this.txtCN3DTTich.TabIndex = 874;
             this.txtCN3DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3MucDichSDD
@@ -10605,7 +9966,7 @@ namespace LIS
             this.lbl_txtCN3MucDichSDD.Location = new System.Drawing.Point(6, 2155);
             this.lbl_txtCN3MucDichSDD.Name = "lbl_txtCN3MucDichSDD";
             this.lbl_txtCN3MucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3MucDichSDD.TabIndex = 933;
+            this.lbl_txtCN3MucDichSDD.TabIndex = 875;
             this.lbl_txtCN3MucDichSDD.Text = "CN3 Muc Dich SDD";
             // 
             // txtCN3MucDichSDD
@@ -10613,7 +9974,7 @@ namespace LIS
             this.txtCN3MucDichSDD.Location = new System.Drawing.Point(126, 2152);
             this.txtCN3MucDichSDD.Name = "txtCN3MucDichSDD";
             this.txtCN3MucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3MucDichSDD.TabIndex = 934;
+            this.txtCN3MucDichSDD.TabIndex = 876;
             this.txtCN3MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN4A
@@ -10621,7 +9982,7 @@ namespace LIS
             this.lbl_txtCN4A.Location = new System.Drawing.Point(306, 2155);
             this.lbl_txtCN4A.Name = "lbl_txtCN4A";
             this.lbl_txtCN4A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN4A.TabIndex = 935;
+            this.lbl_txtCN4A.TabIndex = 877;
             this.lbl_txtCN4A.Text = "CN4 A";
             // 
             // txtCN4A
@@ -10629,7 +9990,7 @@ namespace LIS
             this.txtCN4A.Location = new System.Drawing.Point(426, 2152);
             this.txtCN4A.Name = "txtCN4A";
             this.txtCN4A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN4A.TabIndex = 936;
+            this.txtCN4A.TabIndex = 878;
             this.txtCN4A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN5A
@@ -10637,7 +9998,7 @@ namespace LIS
             this.lbl_txtCN5A.Location = new System.Drawing.Point(606, 2155);
             this.lbl_txtCN5A.Name = "lbl_txtCN5A";
             this.lbl_txtCN5A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN5A.TabIndex = 937;
+            this.lbl_txtCN5A.TabIndex = 879;
             this.lbl_txtCN5A.Text = "CN5 A";
             // 
             // txtCN5A
@@ -10645,7 +10006,7 @@ namespace LIS
             this.txtCN5A.Location = new System.Drawing.Point(726, 2152);
             this.txtCN5A.Name = "txtCN5A";
             this.txtCN5A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN5A.TabIndex = 938;
+            this.txtCN5A.TabIndex = 880;
             this.txtCN5A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN6A
@@ -10653,7 +10014,7 @@ namespace LIS
             this.lbl_txtCN6A.Location = new System.Drawing.Point(6, 2183);
             this.lbl_txtCN6A.Name = "lbl_txtCN6A";
             this.lbl_txtCN6A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN6A.TabIndex = 939;
+            this.lbl_txtCN6A.TabIndex = 881;
             this.lbl_txtCN6A.Text = "CN6 A";
             // 
             // txtCN6A
@@ -10661,7 +10022,7 @@ namespace LIS
             this.txtCN6A.Location = new System.Drawing.Point(126, 2180);
             this.txtCN6A.Name = "txtCN6A";
             this.txtCN6A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN6A.TabIndex = 940;
+            this.txtCN6A.TabIndex = 882;
             this.txtCN6A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN7A
@@ -10669,7 +10030,7 @@ namespace LIS
             this.lbl_txtCN7A.Location = new System.Drawing.Point(306, 2183);
             this.lbl_txtCN7A.Name = "lbl_txtCN7A";
             this.lbl_txtCN7A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN7A.TabIndex = 941;
+            this.lbl_txtCN7A.TabIndex = 883;
             this.lbl_txtCN7A.Text = "CN7 A";
             // 
             // txtCN7A
@@ -10677,7 +10038,7 @@ namespace LIS
             this.txtCN7A.Location = new System.Drawing.Point(426, 2180);
             this.txtCN7A.Name = "txtCN7A";
             this.txtCN7A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN7A.TabIndex = 942;
+            this.txtCN7A.TabIndex = 884;
             this.txtCN7A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN8A
@@ -10685,7 +10046,7 @@ namespace LIS
             this.lbl_txtCN8A.Location = new System.Drawing.Point(606, 2183);
             this.lbl_txtCN8A.Name = "lbl_txtCN8A";
             this.lbl_txtCN8A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN8A.TabIndex = 943;
+            this.lbl_txtCN8A.TabIndex = 885;
             this.lbl_txtCN8A.Text = "CN8 A";
             // 
             // txtCN8A
@@ -10693,7 +10054,7 @@ namespace LIS
             this.txtCN8A.Location = new System.Drawing.Point(726, 2180);
             this.txtCN8A.Name = "txtCN8A";
             this.txtCN8A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN8A.TabIndex = 944;
+            this.txtCN8A.TabIndex = 886;
             this.txtCN8A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCTDTCu
@@ -10701,7 +10062,7 @@ namespace LIS
             this.lbl_txtCTDTCu.Location = new System.Drawing.Point(6, 2211);
             this.lbl_txtCTDTCu.Name = "lbl_txtCTDTCu";
             this.lbl_txtCTDTCu.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCTDTCu.TabIndex = 945;
+            this.lbl_txtCTDTCu.TabIndex = 887;
             this.lbl_txtCTDTCu.Text = "CTDTCu";
             // 
             // txtCTDTCu
@@ -10709,7 +10070,7 @@ namespace LIS
             this.txtCTDTCu.Location = new System.Drawing.Point(126, 2208);
             this.txtCTDTCu.Name = "txtCTDTCu";
             this.txtCTDTCu.Size = new System.Drawing.Size(170, 22);
-            this.txtCTDTCu.TabIndex = 946;
+            this.txtCTDTCu.TabIndex = 888;
             this.txtCTDTCu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtCTDTCu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
             // 
@@ -10718,7 +10079,7 @@ namespace LIS
             this.lbl_txtCao.Location = new System.Drawing.Point(306, 2211);
             this.lbl_txtCao.Name = "lbl_txtCao";
             this.lbl_txtCao.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCao.TabIndex = 947;
+            this.lbl_txtCao.TabIndex = 889;
             this.lbl_txtCao.Text = "Cao";
             // 
             // txtCao
@@ -10726,7 +10087,7 @@ namespace LIS
             this.txtCao.Location = new System.Drawing.Point(426, 2208);
             this.txtCao.Name = "txtCao";
             this.txtCao.Size = new System.Drawing.Size(170, 22);
-            this.txtCao.TabIndex = 948;
+            this.txtCao.TabIndex = 890;
             this.txtCao.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtCao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultOnEnter);
             // 
@@ -10735,7 +10096,7 @@ namespace LIS
             this.lbl_txtChuSuDung.Location = new System.Drawing.Point(606, 2211);
             this.lbl_txtChuSuDung.Name = "lbl_txtChuSuDung";
             this.lbl_txtChuSuDung.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtChuSuDung.TabIndex = 949;
+            this.lbl_txtChuSuDung.TabIndex = 891;
             this.lbl_txtChuSuDung.Text = "Chu Su Dung";
             // 
             // txtChuSuDung
@@ -10743,7 +10104,7 @@ namespace LIS
             this.txtChuSuDung.Location = new System.Drawing.Point(726, 2208);
             this.txtChuSuDung.Name = "txtChuSuDung";
             this.txtChuSuDung.Size = new System.Drawing.Size(170, 22);
-            this.txtChuSuDung.TabIndex = 950;
+            this.txtChuSuDung.TabIndex = 892;
             this.txtChuSuDung.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtChuSuDung.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySixthFieldOnEnter);
             // 
@@ -10752,7 +10113,7 @@ namespace LIS
             this.lbl_txtContactInfo.Location = new System.Drawing.Point(6, 2239);
             this.lbl_txtContactInfo.Name = "lbl_txtContactInfo";
             this.lbl_txtContactInfo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtContactInfo.TabIndex = 951;
+            this.lbl_txtContactInfo.TabIndex = 893;
             this.lbl_txtContactInfo.Text = "Contact Info";
             // 
             // txtContactInfo
@@ -10760,7 +10121,7 @@ namespace LIS
             this.txtContactInfo.Location = new System.Drawing.Point(126, 2236);
             this.txtContactInfo.Name = "txtContactInfo";
             this.txtContactInfo.Size = new System.Drawing.Size(170, 22);
-            this.txtContactInfo.TabIndex = 952;
+            this.txtContactInfo.TabIndex = 894;
             this.txtContactInfo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtDTChung
@@ -10768,7 +10129,7 @@ namespace LIS
             this.lbl_txtDTChung.Location = new System.Drawing.Point(306, 2239);
             this.lbl_txtDTChung.Name = "lbl_txtDTChung";
             this.lbl_txtDTChung.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDTChung.TabIndex = 953;
+            this.lbl_txtDTChung.TabIndex = 895;
             this.lbl_txtDTChung.Text = "DTChung";
             // 
             // txtDTChung
@@ -10776,7 +10137,7 @@ namespace LIS
             this.txtDTChung.Location = new System.Drawing.Point(426, 2236);
             this.txtDTChung.Name = "txtDTChung";
             this.txtDTChung.Size = new System.Drawing.Size(170, 22);
-            this.txtDTChung.TabIndex = 954;
+            this.txtDTChung.TabIndex = 896;
             this.txtDTChung.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTChung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressFirst);
             // 
@@ -10785,7 +10146,7 @@ namespace LIS
             this.lbl_txtDTRieng.Location = new System.Drawing.Point(606, 2239);
             this.lbl_txtDTRieng.Name = "lbl_txtDTRieng";
             this.lbl_txtDTRieng.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDTRieng.TabIndex = 955;
+            this.lbl_txtDTRieng.TabIndex = 897;
             this.lbl_txtDTRieng.Text = "DTRieng";
             // 
             // txtDTRieng
@@ -10793,7 +10154,7 @@ namespace LIS
             this.txtDTRieng.Location = new System.Drawing.Point(726, 2236);
             this.txtDTRieng.Name = "txtDTRieng";
             this.txtDTRieng.Size = new System.Drawing.Size(170, 22);
-            this.txtDTRieng.TabIndex = 956;
+            this.txtDTRieng.TabIndex = 898;
             this.txtDTRieng.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTRieng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
             this.txtDTRieng.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressSecond);
@@ -10803,7 +10164,7 @@ namespace LIS
             this.lbl_txtDiaChi.Location = new System.Drawing.Point(6, 2267);
             this.lbl_txtDiaChi.Name = "lbl_txtDiaChi";
             this.lbl_txtDiaChi.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDiaChi.TabIndex = 957;
+            this.lbl_txtDiaChi.TabIndex = 899;
             this.lbl_txtDiaChi.Text = "Dia Chi";
             // 
             // txtDiaChi
@@ -10811,7 +10172,7 @@ namespace LIS
             this.txtDiaChi.Location = new System.Drawing.Point(126, 2264);
             this.txtDiaChi.Name = "txtDiaChi";
             this.txtDiaChi.Size = new System.Drawing.Size(170, 22);
-            this.txtDiaChi.TabIndex = 958;
+            this.txtDiaChi.TabIndex = 900;
             this.txtDiaChi.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDiaChi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
             // 
@@ -10820,7 +10181,7 @@ namespace LIS
             this.lbl_txtDienGiai.Location = new System.Drawing.Point(306, 2267);
             this.lbl_txtDienGiai.Name = "lbl_txtDienGiai";
             this.lbl_txtDienGiai.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDienGiai.TabIndex = 959;
+            this.lbl_txtDienGiai.TabIndex = 901;
             this.lbl_txtDienGiai.Text = "Dien Giai";
             // 
             // txtDienGiai
@@ -10828,7 +10189,7 @@ namespace LIS
             this.txtDienGiai.Location = new System.Drawing.Point(426, 2264);
             this.txtDienGiai.Name = "txtDienGiai";
             this.txtDienGiai.Size = new System.Drawing.Size(170, 22);
-            this.txtDienGiai.TabIndex = 960;
+            this.txtDienGiai.TabIndex = 902;
             this.txtDienGiai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienGiai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
             // 
@@ -10837,7 +10198,7 @@ namespace LIS
             this.lbl_txtDienTich.Location = new System.Drawing.Point(606, 2267);
             this.lbl_txtDienTich.Name = "lbl_txtDienTich";
             this.lbl_txtDienTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDienTich.TabIndex = 961;
+            this.lbl_txtDienTich.TabIndex = 903;
             this.lbl_txtDienTich.Text = "Dien Tich";
             // 
             // txtDienTich
@@ -10845,7 +10206,7 @@ namespace LIS
             this.txtDienTich.Location = new System.Drawing.Point(726, 2264);
             this.txtDienTich.Name = "txtDienTich";
             this.txtDienTich.Size = new System.Drawing.Size(170, 22);
-            this.txtDienTich.TabIndex = 962;
+            this.txtDienTich.TabIndex = 904;
             this.txtDienTich.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienTich.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressThird);
             // 
@@ -10854,7 +10215,7 @@ namespace LIS
             this.lbl_txtKyHieu.Location = new System.Drawing.Point(6, 2295);
             this.lbl_txtKyHieu.Name = "lbl_txtKyHieu";
             this.lbl_txtKyHieu.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtKyHieu.TabIndex = 963;
+            this.lbl_txtKyHieu.TabIndex = 905;
             this.lbl_txtKyHieu.Text = "Ky Hieu";
             // 
             // txtKyHieu
@@ -10862,7 +10223,7 @@ namespace LIS
             this.txtKyHieu.Location = new System.Drawing.Point(126, 2292);
             this.txtKyHieu.Name = "txtKyHieu";
             this.txtKyHieu.Size = new System.Drawing.Size(170, 22);
-            this.txtKyHieu.TabIndex = 964;
+            this.txtKyHieu.TabIndex = 906;
             this.txtKyHieu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtKyHieu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
             // 
@@ -10871,7 +10232,7 @@ namespace LIS
             this.lbl_txtMaHS.Location = new System.Drawing.Point(306, 2295);
             this.lbl_txtMaHS.Name = "lbl_txtMaHS";
             this.lbl_txtMaHS.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMaHS.TabIndex = 965;
+            this.lbl_txtMaHS.TabIndex = 907;
             this.lbl_txtMaHS.Text = "Ma HS";
             // 
             // txtMaHS
@@ -10879,7 +10240,7 @@ namespace LIS
             this.txtMaHS.Location = new System.Drawing.Point(426, 2292);
             this.txtMaHS.Name = "txtMaHS";
             this.txtMaHS.Size = new System.Drawing.Size(170, 22);
-            this.txtMaHS.TabIndex = 966;
+            this.txtMaHS.TabIndex = 908;
             this.txtMaHS.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaHS.Leave += new System.EventHandler(this.FillDefaultOnLeave);
             this.txtMaHS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter41);
@@ -10889,7 +10250,7 @@ namespace LIS
             this.lbl_txtMaKetCau.Location = new System.Drawing.Point(606, 2295);
             this.lbl_txtMaKetCau.Name = "lbl_txtMaKetCau";
             this.lbl_txtMaKetCau.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMaKetCau.TabIndex = 967;
+            this.lbl_txtMaKetCau.TabIndex = 909;
             this.lbl_txtMaKetCau.Text = "Ma Ket Cau";
             // 
             // txtMaKetCau
@@ -10897,7 +10258,7 @@ namespace LIS
             this.txtMaKetCau.Location = new System.Drawing.Point(726, 2292);
             this.txtMaKetCau.Name = "txtMaKetCau";
             this.txtMaKetCau.Size = new System.Drawing.Size(170, 22);
-            this.txtMaKetCau.TabIndex = 968;
+            this.txtMaKetCau.TabIndex = 910;
             this.txtMaKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter36);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeOnEnter);
@@ -10907,7 +10268,7 @@ namespace LIS
             this.lbl_txtMaLoaiNha.Location = new System.Drawing.Point(6, 2323);
             this.lbl_txtMaLoaiNha.Name = "lbl_txtMaLoaiNha";
             this.lbl_txtMaLoaiNha.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMaLoaiNha.TabIndex = 969;
+            this.lbl_txtMaLoaiNha.TabIndex = 911;
             this.lbl_txtMaLoaiNha.Text = "Ma Loai Nha";
             // 
             // txtMaLoaiNha
@@ -10915,7 +10276,7 @@ namespace LIS
             this.txtMaLoaiNha.Location = new System.Drawing.Point(126, 2320);
             this.txtMaLoaiNha.Name = "txtMaLoaiNha";
             this.txtMaLoaiNha.Size = new System.Drawing.Size(170, 22);
-            this.txtMaLoaiNha.TabIndex = 970;
+            this.txtMaLoaiNha.TabIndex = 912;
             this.txtMaLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaLoaiNha.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRoomTypeOnEnter);
             // 
@@ -10924,7 +10285,7 @@ namespace LIS
             this.lbl_txtMucDichSDD.Location = new System.Drawing.Point(306, 2323);
             this.lbl_txtMucDichSDD.Name = "lbl_txtMucDichSDD";
             this.lbl_txtMucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMucDichSDD.TabIndex = 971;
+            this.lbl_txtMucDichSDD.TabIndex = 913;
             this.lbl_txtMucDichSDD.Text = "Muc Dich SDD";
             // 
             // txtMucDichSDD
@@ -10932,7 +10293,7 @@ namespace LIS
             this.txtMucDichSDD.Location = new System.Drawing.Point(426, 2320);
             this.txtMucDichSDD.Name = "txtMucDichSDD";
             this.txtMucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtMucDichSDD.TabIndex = 972;
+            this.txtMucDichSDD.TabIndex = 914;
             this.txtMucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMucDichSDD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillNameOnEnter);
             // 
@@ -10941,7 +10302,7 @@ namespace LIS
             this.lbl_txtNguoiKy.Location = new System.Drawing.Point(606, 2323);
             this.lbl_txtNguoiKy.Name = "lbl_txtNguoiKy";
             this.lbl_txtNguoiKy.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNguoiKy.TabIndex = 973;
+            this.lbl_txtNguoiKy.TabIndex = 915;
             this.lbl_txtNguoiKy.Text = "Nguoi Ky";
             // 
             // txtNguoiKy
@@ -10949,7 +10310,7 @@ namespace LIS
             this.txtNguoiKy.Location = new System.Drawing.Point(726, 2320);
             this.txtNguoiKy.Name = "txtNguoiKy";
             this.txtNguoiKy.Size = new System.Drawing.Size(170, 22);
-            this.txtNguoiKy.TabIndex = 974;
+            this.txtNguoiKy.TabIndex = 916;
             this.txtNguoiKy.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNha
@@ -10957,7 +10318,7 @@ namespace LIS
             this.lbl_txtNha.Location = new System.Drawing.Point(6, 2351);
             this.lbl_txtNha.Name = "lbl_txtNha";
             this.lbl_txtNha.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNha.TabIndex = 975;
+            this.lbl_txtNha.TabIndex = 917;
             this.lbl_txtNha.Text = "Nha";
             // 
             // txtNha
@@ -10965,7 +10326,7 @@ namespace LIS
             this.txtNha.Location = new System.Drawing.Point(126, 2348);
             this.txtNha.Name = "txtNha";
             this.txtNha.Size = new System.Drawing.Size(170, 22);
-            this.txtNha.TabIndex = 976;
+            this.txtNha.TabIndex = 918;
             this.txtNha.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNhaKhac
@@ -10973,7 +10334,7 @@ namespace LIS
             this.lbl_txtNhaKhac.Location = new System.Drawing.Point(306, 2351);
             this.lbl_txtNhaKhac.Name = "lbl_txtNhaKhac";
             this.lbl_txtNhaKhac.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNhaKhac.TabIndex = 977;
+            this.lbl_txtNhaKhac.TabIndex = 919;
             this.lbl_txtNhaKhac.Text = "Nha Khac";
             // 
             // txtNhaKhac
@@ -10981,7 +10342,7 @@ namespace LIS
             this.txtNhaKhac.Location = new System.Drawing.Point(426, 2348);
             this.txtNhaKhac.Name = "txtNhaKhac";
             this.txtNhaKhac.Size = new System.Drawing.Size(170, 22);
-            this.txtNhaKhac.TabIndex = 978;
+            this.txtNhaKhac.TabIndex = 920;
             this.txtNhaKhac.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNoiCapGCN
@@ -10989,7 +10350,7 @@ namespace LIS
             this.lbl_txtNoiCapGCN.Location = new System.Drawing.Point(606, 2351);
             this.lbl_txtNoiCapGCN.Name = "lbl_txtNoiCapGCN";
             this.lbl_txtNoiCapGCN.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNoiCapGCN.TabIndex = 979;
+            this.lbl_txtNoiCapGCN.TabIndex = 921;
             this.lbl_txtNoiCapGCN.Text = "Noi Cap GCN";
             // 
             // txtNoiCapGCN
@@ -10997,7 +10358,7 @@ namespace LIS
             this.txtNoiCapGCN.Location = new System.Drawing.Point(726, 2348);
             this.txtNoiCapGCN.Name = "txtNoiCapGCN";
             this.txtNoiCapGCN.Size = new System.Drawing.Size(170, 22);
-            this.txtNoiCapGCN.TabIndex = 980;
+            this.txtNoiCapGCN.TabIndex = 922;
             this.txtNoiCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtNoiCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFourthFieldOnEnter);
             // 
@@ -11006,7 +10367,7 @@ namespace LIS
             this.lbl_txtOwnerAddress.Location = new System.Drawing.Point(6, 2379);
             this.lbl_txtOwnerAddress.Name = "lbl_txtOwnerAddress";
             this.lbl_txtOwnerAddress.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerAddress.TabIndex = 981;
+            this.lbl_txtOwnerAddress.TabIndex = 923;
             this.lbl_txtOwnerAddress.Text = "Owner Address";
             // 
             // txtOwnerAddress
@@ -11014,7 +10375,7 @@ namespace LIS
             this.txtOwnerAddress.Location = new System.Drawing.Point(126, 2376);
             this.txtOwnerAddress.Name = "txtOwnerAddress";
             this.txtOwnerAddress.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerAddress.TabIndex = 982;
+            this.txtOwnerAddress.TabIndex = 924;
             this.txtOwnerAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFirstFieldOnEnter);
             // 
@@ -11023,7 +10384,7 @@ namespace LIS
             this.lbl_txtOwnerIdNumber.Location = new System.Drawing.Point(306, 2379);
             this.lbl_txtOwnerIdNumber.Name = "lbl_txtOwnerIdNumber";
             this.lbl_txtOwnerIdNumber.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerIdNumber.TabIndex = 983;
+            this.lbl_txtOwnerIdNumber.TabIndex = 925;
             this.lbl_txtOwnerIdNumber.Text = "Owner Id Number";
             // 
             // txtOwnerIdNumber
@@ -11031,7 +10392,7 @@ namespace LIS
             this.txtOwnerIdNumber.Location = new System.Drawing.Point(426, 2376);
             this.txtOwnerIdNumber.Name = "txtOwnerIdNumber";
             this.txtOwnerIdNumber.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerIdNumber.TabIndex = 984;
+            this.txtOwnerIdNumber.TabIndex = 926;
             this.txtOwnerIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySecondFieldOnEnter);
             // 
@@ -11040,7 +10401,7 @@ namespace LIS
             this.lbl_txtOwnerIssueDate.Location = new System.Drawing.Point(606, 2379);
             this.lbl_txtOwnerIssueDate.Name = "lbl_txtOwnerIssueDate";
             this.lbl_txtOwnerIssueDate.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerIssueDate.TabIndex = 985;
+            this.lbl_txtOwnerIssueDate.TabIndex = 927;
             this.lbl_txtOwnerIssueDate.Text = "Owner Issue Date";
             // 
             // txtOwnerIssueDate
@@ -11048,7 +10409,7 @@ namespace LIS
             this.txtOwnerIssueDate.Location = new System.Drawing.Point(726, 2376);
             this.txtOwnerIssueDate.Name = "txtOwnerIssueDate";
             this.txtOwnerIssueDate.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerIssueDate.TabIndex = 986;
+            this.txtOwnerIssueDate.TabIndex = 928;
             this.txtOwnerIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyThirdFieldOnEnter);
             // 
@@ -11057,7 +10418,7 @@ namespace LIS
             this.lbl_txtOwnerIssuePlace.Location = new System.Drawing.Point(6, 2407);
             this.lbl_txtOwnerIssuePlace.Name = "lbl_txtOwnerIssuePlace";
             this.lbl_txtOwnerIssuePlace.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerIssuePlace.TabIndex = 987;
+            this.lbl_txtOwnerIssuePlace.TabIndex = 929;
             this.lbl_txtOwnerIssuePlace.Text = "Owner Issue Place";
             // 
             // txtOwnerIssuePlace
@@ -11065,7 +10426,7 @@ namespace LIS
             this.txtOwnerIssuePlace.Location = new System.Drawing.Point(126, 2404);
             this.txtOwnerIssuePlace.Name = "txtOwnerIssuePlace";
             this.txtOwnerIssuePlace.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerIssuePlace.TabIndex = 988;
+            this.txtOwnerIssuePlace.TabIndex = 930;
             this.txtOwnerIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyNinthFieldOnEnter);
             // 
@@ -11074,7 +10435,7 @@ namespace LIS
             this.lbl_txtPlaceCode.Location = new System.Drawing.Point(306, 2407);
             this.lbl_txtPlaceCode.Name = "lbl_txtPlaceCode";
             this.lbl_txtPlaceCode.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtPlaceCode.TabIndex = 989;
+            this.lbl_txtPlaceCode.TabIndex = 931;
             this.lbl_txtPlaceCode.Text = "Place Code";
             // 
             // txtPlaceCode
@@ -11082,7 +10443,7 @@ namespace LIS
             this.txtPlaceCode.Location = new System.Drawing.Point(426, 2404);
             this.txtPlaceCode.Name = "txtPlaceCode";
             this.txtPlaceCode.Size = new System.Drawing.Size(170, 22);
-            this.txtPlaceCode.TabIndex = 990;
+            this.txtPlaceCode.TabIndex = 932;
             this.txtPlaceCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndApplyPlaceCodeOnEnter);
             this.txtPlaceCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FocusAndApplyPlaceCodeOnEnterKeyPress);
@@ -11093,7 +10454,7 @@ namespace LIS
             this.lbl_txtPlaceDetail.Location = new System.Drawing.Point(606, 2407);
             this.lbl_txtPlaceDetail.Name = "lbl_txtPlaceDetail";
             this.lbl_txtPlaceDetail.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtPlaceDetail.TabIndex = 991;
+            this.lbl_txtPlaceDetail.TabIndex = 933;
             this.lbl_txtPlaceDetail.Text = "Place Detail";
             // 
             // txtPlaceDetail
@@ -11101,7 +10462,7 @@ namespace LIS
             this.txtPlaceDetail.Location = new System.Drawing.Point(726, 2404);
             this.txtPlaceDetail.Name = "txtPlaceDetail";
             this.txtPlaceDetail.Size = new System.Drawing.Size(170, 22);
-            this.txtPlaceDetail.TabIndex = 992;
+            this.txtPlaceDetail.TabIndex = 934;
             this.txtPlaceDetail.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
             // 
@@ -11110,7 +10471,7 @@ namespace LIS
             this.lbl_txtSDT.Location = new System.Drawing.Point(6, 2435);
             this.lbl_txtSDT.Name = "lbl_txtSDT";
             this.lbl_txtSDT.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtSDT.TabIndex = 993;
+            this.lbl_txtSDT.TabIndex = 935;
             this.lbl_txtSDT.Text = "SDT";
             // 
             // txtSDT
@@ -11118,7 +10479,7 @@ namespace LIS
             this.txtSDT.Location = new System.Drawing.Point(126, 2432);
             this.txtSDT.Name = "txtSDT";
             this.txtSDT.Size = new System.Drawing.Size(170, 22);
-            this.txtSDT.TabIndex = 994;
+            this.txtSDT.TabIndex = 936;
             this.txtSDT.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtSoVaoSoGCN
@@ -11126,7 +10487,7 @@ namespace LIS
             this.lbl_txtSoVaoSoGCN.Location = new System.Drawing.Point(306, 2435);
             this.lbl_txtSoVaoSoGCN.Name = "lbl_txtSoVaoSoGCN";
             this.lbl_txtSoVaoSoGCN.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtSoVaoSoGCN.TabIndex = 995;
+            this.lbl_txtSoVaoSoGCN.TabIndex = 937;
             this.lbl_txtSoVaoSoGCN.Text = "So Vao So GCN";
             // 
             // txtSoVaoSoGCN
@@ -11134,7 +10495,7 @@ namespace LIS
             this.txtSoVaoSoGCN.Location = new System.Drawing.Point(426, 2432);
             this.txtSoVaoSoGCN.Name = "txtSoVaoSoGCN";
             this.txtSoVaoSoGCN.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoSoGCN.TabIndex = 996;
+            this.txtSoVaoSoGCN.TabIndex = 938;
             this.txtSoVaoSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSoVaoSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
             // 
@@ -11143,7 +10504,7 @@ namespace LIS
             this.lbl_txtThuaDat.Location = new System.Drawing.Point(606, 2435);
             this.lbl_txtThuaDat.Name = "lbl_txtThuaDat";
             this.lbl_txtThuaDat.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtThuaDat.TabIndex = 997;
+            this.lbl_txtThuaDat.TabIndex = 939;
             this.lbl_txtThuaDat.Text = "Thua Dat";
             // 
             // txtThuaDat
@@ -11151,7 +10512,7 @@ namespace LIS
             this.txtThuaDat.Location = new System.Drawing.Point(726, 2432);
             this.txtThuaDat.Name = "txtThuaDat";
             this.txtThuaDat.Size = new System.Drawing.Size(170, 22);
-            this.txtThuaDat.TabIndex = 998;
+            this.txtThuaDat.TabIndex = 940;
             this.txtThuaDat.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtThuaDat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookupCodeOnEnter);
             this.txtThuaDat.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookupCodeOnKeyPress);
@@ -11161,7 +10522,7 @@ namespace LIS
             this.lbl_txtThuaDatCu.Location = new System.Drawing.Point(6, 2463);
             this.lbl_txtThuaDatCu.Name = "lbl_txtThuaDatCu";
             this.lbl_txtThuaDatCu.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtThuaDatCu.TabIndex = 999;
+            this.lbl_txtThuaDatCu.TabIndex = 941;
             this.lbl_txtThuaDatCu.Text = "Thua Dat Cu";
             // 
             // txtThuaDatCu
@@ -11169,7 +10530,7 @@ namespace LIS
             this.txtThuaDatCu.Location = new System.Drawing.Point(126, 2460);
             this.txtThuaDatCu.Name = "txtThuaDatCu";
             this.txtThuaDatCu.Size = new System.Drawing.Size(170, 22);
-            this.txtThuaDatCu.TabIndex = 1000;
+            this.txtThuaDatCu.TabIndex = 942;
             this.txtThuaDatCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtVaoSo
@@ -11177,7 +10538,7 @@ namespace LIS
             this.lbl_txtVaoSo.Location = new System.Drawing.Point(306, 2463);
             this.lbl_txtVaoSo.Name = "lbl_txtVaoSo";
             this.lbl_txtVaoSo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtVaoSo.TabIndex = 1001;
+            this.lbl_txtVaoSo.TabIndex = 943;
             this.lbl_txtVaoSo.Text = "Vao So";
             // 
             // txtVaoSo
@@ -11185,7 +10546,7 @@ namespace LIS
             this.txtVaoSo.Location = new System.Drawing.Point(426, 2460);
             this.txtVaoSo.Name = "txtVaoSo";
             this.txtVaoSo.Size = new System.Drawing.Size(170, 22);
-            this.txtVaoSo.TabIndex = 1002;
+            this.txtVaoSo.TabIndex = 944;
             this.txtVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySecondFieldOnEnter);
             // 
@@ -11194,7 +10555,7 @@ namespace LIS
             this.lbl_usagePurposeBox.Location = new System.Drawing.Point(606, 2463);
             this.lbl_usagePurposeBox.Name = "lbl_usagePurposeBox";
             this.lbl_usagePurposeBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_usagePurposeBox.TabIndex = 1003;
+            this.lbl_usagePurposeBox.TabIndex = 945;
             this.lbl_usagePurposeBox.Text = "usage Purpose Box";
             // 
             // usagePurposeBox
@@ -11202,7 +10563,7 @@ namespace LIS
             this.usagePurposeBox.Location = new System.Drawing.Point(726, 2460);
             this.usagePurposeBox.Name = "usagePurposeBox";
             this.usagePurposeBox.Size = new System.Drawing.Size(170, 22);
-            this.usagePurposeBox.TabIndex = 1004;
+            this.usagePurposeBox.TabIndex = 946;
             this.usagePurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.usagePurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyThirdFieldOnEnter);
             // 
@@ -11211,7 +10572,7 @@ namespace LIS
             this.lbl_usageTermBox.Location = new System.Drawing.Point(6, 2491);
             this.lbl_usageTermBox.Name = "lbl_usageTermBox";
             this.lbl_usageTermBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_usageTermBox.TabIndex = 1005;
+            this.lbl_usageTermBox.TabIndex = 947;
             this.lbl_usageTermBox.Text = "usage Term Box";
             // 
             // usageTermBox
@@ -11219,7 +10580,7 @@ namespace LIS
             this.usageTermBox.Location = new System.Drawing.Point(126, 2488);
             this.usageTermBox.Name = "usageTermBox";
             this.usageTermBox.Size = new System.Drawing.Size(170, 22);
-            this.usageTermBox.TabIndex = 1006;
+            this.usageTermBox.TabIndex = 948;
             this.usageTermBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.usageTermBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusValuationFieldOnReturn);
             // 
@@ -11228,7 +10589,7 @@ namespace LIS
             this.lbl_valuationTextBox.Location = new System.Drawing.Point(306, 2491);
             this.lbl_valuationTextBox.Name = "lbl_valuationTextBox";
             this.lbl_valuationTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_valuationTextBox.TabIndex = 1007;
+            this.lbl_valuationTextBox.TabIndex = 949;
             this.lbl_valuationTextBox.Text = "valuation Text Box";
             // 
             // valuationTextBox
@@ -11236,7 +10597,7 @@ namespace LIS
             this.valuationTextBox.Location = new System.Drawing.Point(426, 2488);
             this.valuationTextBox.Name = "valuationTextBox";
             this.valuationTextBox.Size = new System.Drawing.Size(170, 22);
-            this.valuationTextBox.TabIndex = 1008;
+            this.valuationTextBox.TabIndex = 950;
             this.valuationTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.valuationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWardFieldOnReturn);
             // 
@@ -11245,7 +10606,7 @@ namespace LIS
             this.lbl_wardTextBox.Location = new System.Drawing.Point(606, 2491);
             this.lbl_wardTextBox.Name = "lbl_wardTextBox";
             this.lbl_wardTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_wardTextBox.TabIndex = 1009;
+            this.lbl_wardTextBox.TabIndex = 951;
             this.lbl_wardTextBox.Text = "ward Text Box";
             // 
             // wardTextBox
@@ -11253,7 +10614,7 @@ namespace LIS
             this.wardTextBox.Location = new System.Drawing.Point(726, 2488);
             this.wardTextBox.Name = "wardTextBox";
             this.wardTextBox.Size = new System.Drawing.Size(170, 22);
-            this.wardTextBox.TabIndex = 1010;
+            this.wardTextBox.TabIndex = 952;
             this.wardTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboQĐ_MSLoai
@@ -11261,7 +10622,7 @@ namespace LIS
             this.lbl_cboQĐ_MSLoai.Location = new System.Drawing.Point(6, 2519);
             this.lbl_cboQĐ_MSLoai.Name = "lbl_cboQĐ_MSLoai";
             this.lbl_cboQĐ_MSLoai.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboQĐ_MSLoai.TabIndex = 1011;
+            this.lbl_cboQĐ_MSLoai.TabIndex = 953;
             this.lbl_cboQĐ_MSLoai.Text = "QĐ MSLoai";
             // 
             // cboQĐ_MSLoai
@@ -11269,7 +10630,7 @@ namespace LIS
             this.cboQĐ_MSLoai.Location = new System.Drawing.Point(126, 2516);
             this.cboQĐ_MSLoai.Name = "cboQĐ_MSLoai";
             this.cboQĐ_MSLoai.Size = new System.Drawing.Size(170, 22);
-            this.cboQĐ_MSLoai.TabIndex = 1012;
+            this.cboQĐ_MSLoai.TabIndex = 954;
             this.cboQĐ_MSLoai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboQĐ_MSLoai.DisplayMember = "TenLoaiQuyetDinh";
             this.cboQĐ_MSLoai.ValueMember = "MSLoaiQuyetDinh";

@@ -21,7 +21,6 @@ namespace LIS
         private DataGridView dgvDongChuSuDung;
         private IContainer components = null;
 
-        private ProcessData DatabaseHelper;
         private DataSet dsDongChu;
         private string sMa_CSD;
         private const string sSQL = "Select * From DongChuSuDung ";
@@ -29,7 +28,6 @@ namespace LIS
         public frmDongChuSuDung()
         {
             InitializeComponent();
-            DatabaseHelper = new ProcessData();
         }
 
         /// <summary>
@@ -60,22 +58,47 @@ namespace LIS
                 e.Row["Ma_Xa"] = GlobalDefining.strMaXa;
             };
             dgvDongChuSuDung.DataSource = table;
-            foreach (string hidden in new string[] { "ID", "Ma_CSD", "Ma_Xa" })
+            foreach (string hidden in new string[] { "Ma_CSD", "Ma_Xa" })
                 if (dgvDongChuSuDung.Columns.Contains(hidden))
                     dgvDongChuSuDung.Columns[hidden].Visible = false;
         }
 
+        /// <summary>
+        /// Writes the grid back: the rows stored for this owner are replaced by the rows now in the
+        /// grid (the table has no key to update single rows by).
+        /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             dgvDongChuSuDung.EndEdit();
             BindingContext[dgvDongChuSuDung.DataSource].EndCurrentEdit();
-            if (dsDongChu != null && dsDongChu.HasChanges())
+            if (dsDongChu == null || !dsDongChu.HasChanges())
+                return;
+            DataTable table = dsDongChu.Tables["DongChuSuDung"];
+            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
             {
-                DatabaseHelper.UpdateDB(dsDongChu, "DongChuSuDung", sSQL);
-                MessageBox.Show("Cập nhật dữ liệu thành công",
-                        GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                LoadFormData();
+                cnn.Open();
+                OleDbCommand del = new OleDbCommand("Delete From DongChuSuDung Where Ma_CSD = ?", cnn);
+                del.Parameters.AddWithValue("@Ma_CSD", sMa_CSD ?? "");
+                del.ExecuteNonQuery();
+                string columns = "", marks = "";
+                foreach (DataColumn column in table.Columns)
+                {
+                    columns += (columns == "" ? "" : ", ") + "[" + column.ColumnName + "]";
+                    marks += (marks == "" ? "" : ", ") + "?";
+                }
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted)
+                        continue;
+                    OleDbCommand ins = new OleDbCommand("Insert into DongChuSuDung(" + columns + ") Values(" + marks + ")", cnn);
+                    foreach (DataColumn column in table.Columns)
+                        ins.Parameters.AddWithValue("@" + column.ColumnName, row[column]);
+                    ins.ExecuteNonQuery();
+                }
             }
+            MessageBox.Show("Cập nhật dữ liệu thành công",
+                    GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            LoadFormData();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -22,7 +22,6 @@ namespace LIS
         private DataGridView dgvHopThua;
         private IContainer components = null;
 
-        private ProcessData DatabaseHelper;
         private DataSet dsHopThua;
         private string sToBanDo;
         private string sThuaSo;
@@ -31,7 +30,6 @@ namespace LIS
         public frmTachHopThua()
         {
             InitializeComponent();
-            DatabaseHelper = new ProcessData();
         }
 
         /// <summary>
@@ -68,17 +66,43 @@ namespace LIS
                     dgvHopThua.Columns[hidden].Visible = false;
         }
 
+        /// <summary>
+        /// Writes the grid back: the rows stored for this parcel are replaced by the rows now in the
+        /// grid (the table has no key to update single rows by).
+        /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             dgvHopThua.EndEdit();
             BindingContext[dgvHopThua.DataSource].EndCurrentEdit();
-            if (dsHopThua != null && dsHopThua.HasChanges())
+            if (dsHopThua == null || !dsHopThua.HasChanges())
+                return;
+            DataTable table = dsHopThua.Tables["HopThua"];
+            using (OleDbConnection cnn = new OleDbConnection(GlobalDefining.sConn))
             {
-                DatabaseHelper.UpdateDB(dsHopThua, "HopThua", sSQL);
-                MessageBox.Show("Cập nhật dữ liệu thành công",
-                        GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                LoadFormData();
+                cnn.Open();
+                OleDbCommand del = new OleDbCommand("Delete From HopThua Where ToBanDo = ? and ThuaSo = ?", cnn);
+                del.Parameters.AddWithValue("@ToBanDo", sToBanDo ?? "");
+                del.Parameters.AddWithValue("@ThuaSo", sThuaSo ?? "");
+                del.ExecuteNonQuery();
+                string columns = "", marks = "";
+                foreach (DataColumn column in table.Columns)
+                {
+                    columns += (columns == "" ? "" : ", ") + "[" + column.ColumnName + "]";
+                    marks += (marks == "" ? "" : ", ") + "?";
+                }
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted)
+                        continue;
+                    OleDbCommand ins = new OleDbCommand("Insert into HopThua(" + columns + ") Values(" + marks + ")", cnn);
+                    foreach (DataColumn column in table.Columns)
+                        ins.Parameters.AddWithValue("@" + column.ColumnName, row[column]);
+                    ins.ExecuteNonQuery();
+                }
             }
+            MessageBox.Show("Cập nhật dữ liệu thành công",
+                    GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            LoadFormData();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
