@@ -451,9 +451,9 @@ namespace LIS
                 sqlQuery +=", 0";
             }
             // SelectedValue is inserted unquoted. An empty selection defaults to 5.
-            if (this.cbHTCNQSDD.Text.Trim() != string.Empty)
+            if (this.cbHinhThucSoHuu.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ", " + this.cbHTCNQSDD.SelectedValue.ToString() + " ";
+                sqlQuery = sqlQuery + ", " + this.cbHinhThucSoHuu.SelectedValue.ToString() + " ";
             }
             else
             {

@@ -6,7 +6,6 @@ namespace LIS
         private System.Windows.Forms.TextBox areaReportTextBox;
         private LIS.Components.MyXPButton btnCapNhat;
         private System.Windows.Forms.ComboBox cbDiaChinhPCP;
-        private System.Windows.Forms.ComboBox cbHTCNQSDD;
         private System.Windows.Forms.ComboBox cbHinhThucSoHuu;
         private System.Windows.Forms.CheckBox cbKBNghiaVu;
         private System.Windows.Forms.ComboBox cbQuaTrinhBD;
@@ -25,14 +24,11 @@ namespace LIS
         private System.Windows.Forms.ComboBox cbValSua;
         private System.Windows.Forms.ComboBox cbValnguoiky;
         private System.Windows.Forms.ComboBox cbo11Form3_trauocnay;
-        private System.Windows.Forms.ComboBox cboGC_MSLoai;
         private System.Windows.Forms.ComboBox cboLoaiBanDo;
         private System.Windows.Forms.ComboBox cboLoaiGD;
         private System.Windows.Forms.ComboBox cboLyDo;
         private System.Windows.Forms.ComboBox cboMSGiayTo;
         private System.Windows.Forms.ComboBox cboMaHuyen;
-        private System.Windows.Forms.ComboBox cboSH_MSBD;
-        private System.Windows.Forms.ComboBox cboSH_MSLoaiNha;
         private System.Windows.Forms.ComboBox cbqtLoaiBienDong;
         private System.Windows.Forms.CheckBox chDuDieuKien;
         private System.Windows.Forms.ComboBox changeTypeComboBox;
@@ -231,16 +227,12 @@ namespace LIS
         private System.Windows.Forms.TextBox valuationTextBox;
         private System.Windows.Forms.TextBox wardTextBox;
         private System.Windows.Forms.ComboBox cboQĐ_MSLoai;
-        private System.Windows.Forms.Label lbl_agencyTextBox;
         private System.Windows.Forms.Label lbl_areaReportTextBox;
-        private System.Windows.Forms.Label lbl_cboGC_MSLoai;
         private System.Windows.Forms.Label lbl_cboLoaiBanDo;
         private System.Windows.Forms.Label lbl_cboLoaiGD;
         private System.Windows.Forms.Label lbl_cboLyDo;
         private System.Windows.Forms.Label lbl_cboMSGiayTo;
         private System.Windows.Forms.Label lbl_cboMaHuyen;
-        private System.Windows.Forms.Label lbl_cboSH_MSBD;
-        private System.Windows.Forms.Label lbl_cboSH_MSLoaiNha;
         private System.Windows.Forms.Label lbl_commonAreaBox;
         private System.Windows.Forms.Label lbl_decisionAuthorityTextBox;
         private System.Windows.Forms.Label lbl_decisionContentTextBox;
@@ -1013,7 +1005,6 @@ namespace LIS
             this.areaReportTextBox = new System.Windows.Forms.TextBox();
             this.btnCapNhat = new LIS.Components.MyXPButton();
             this.cbDiaChinhPCP = new System.Windows.Forms.ComboBox();
-            this.cbHTCNQSDD = new System.Windows.Forms.ComboBox();
             this.cbHinhThucSoHuu = new System.Windows.Forms.ComboBox();
             this.cbKBNghiaVu = new System.Windows.Forms.CheckBox();
             this.cbQuaTrinhBD = new System.Windows.Forms.ComboBox();
@@ -1032,14 +1023,11 @@ namespace LIS
             this.cbValSua = new System.Windows.Forms.ComboBox();
             this.cbValnguoiky = new System.Windows.Forms.ComboBox();
             this.cbo11Form3_trauocnay = new System.Windows.Forms.ComboBox();
-            this.cboGC_MSLoai = new System.Windows.Forms.ComboBox();
             this.cboLoaiBanDo = new System.Windows.Forms.ComboBox();
             this.cboLoaiGD = new System.Windows.Forms.ComboBox();
             this.cboLyDo = new System.Windows.Forms.ComboBox();
             this.cboMSGiayTo = new System.Windows.Forms.ComboBox();
             this.cboMaHuyen = new System.Windows.Forms.ComboBox();
-            this.cboSH_MSBD = new System.Windows.Forms.ComboBox();
-            this.cboSH_MSLoaiNha = new System.Windows.Forms.ComboBox();
             this.cbqtLoaiBienDong = new System.Windows.Forms.ComboBox();
             this.chDuDieuKien = new System.Windows.Forms.CheckBox();
             this.changeTypeComboBox = new System.Windows.Forms.ComboBox();
@@ -1238,16 +1226,12 @@ namespace LIS
             this.valuationTextBox = new System.Windows.Forms.TextBox();
             this.wardTextBox = new System.Windows.Forms.TextBox();
             this.cboQĐ_MSLoai = new System.Windows.Forms.ComboBox();
-            this.lbl_agencyTextBox = new System.Windows.Forms.Label();
             this.lbl_areaReportTextBox = new System.Windows.Forms.Label();
-            this.lbl_cboGC_MSLoai = new System.Windows.Forms.Label();
             this.lbl_cboLoaiBanDo = new System.Windows.Forms.Label();
             this.lbl_cboLoaiGD = new System.Windows.Forms.Label();
             this.lbl_cboLyDo = new System.Windows.Forms.Label();
             this.lbl_cboMSGiayTo = new System.Windows.Forms.Label();
             this.lbl_cboMaHuyen = new System.Windows.Forms.Label();
-            this.lbl_cboSH_MSBD = new System.Windows.Forms.Label();
-            this.lbl_cboSH_MSLoaiNha = new System.Windows.Forms.Label();
             this.lbl_commonAreaBox = new System.Windows.Forms.Label();
             this.lbl_decisionAuthorityTextBox = new System.Windows.Forms.Label();
             this.lbl_decisionContentTextBox = new System.Windows.Forms.Label();
@@ -2220,68 +2204,66 @@ namespace LIS
             this.tabPage1.Controls.Add(this.label153);
             this.tabPage1.Controls.Add(this.cbVNNET);
             this.tabPage1.Controls.Add(this.label154);
-            this.tabPage1.Controls.Add(this.cbHTCNQSDD);
-            this.tabPage1.Controls.Add(this.label155);
             this.tabPage1.Controls.Add(this.cbValGiaytoNhan);
-            this.tabPage1.Controls.Add(this.label156);
+            this.tabPage1.Controls.Add(this.label155);
             this.tabPage1.Controls.Add(this.txtNguoiKyETValue);
-            this.tabPage1.Controls.Add(this.label157);
+            this.tabPage1.Controls.Add(this.label156);
             this.tabPage1.Controls.Add(this.cbValnguoiky);
-            this.tabPage1.Controls.Add(this.label158);
+            this.tabPage1.Controls.Add(this.label157);
             this.tabPage1.Controls.Add(this.txtChucvuETValue);
-            this.tabPage1.Controls.Add(this.label159);
+            this.tabPage1.Controls.Add(this.label158);
             this.tabPage1.Controls.Add(this.txtNgayVBDVC);
-            this.tabPage1.Controls.Add(this.label160);
+            this.tabPage1.Controls.Add(this.label159);
             this.tabPage1.Controls.Add(this.txtNgayVBTHD);
-            this.tabPage1.Controls.Add(this.label161);
+            this.tabPage1.Controls.Add(this.label160);
             this.tabPage1.Controls.Add(this.cbValMaNoiDung);
             this.tabPage1.Controls.Add(this.cbKBNghiaVu);
-            this.tabPage1.Controls.Add(this.label162);
+            this.tabPage1.Controls.Add(this.label161);
             this.tabPage1.Controls.Add(this.cbVBLLS);
-            this.tabPage1.Controls.Add(this.label163);
+            this.tabPage1.Controls.Add(this.label162);
             this.tabPage1.Controls.Add(this.cbValSua);
-            this.tabPage1.Controls.Add(this.label164);
+            this.tabPage1.Controls.Add(this.label163);
             this.tabPage1.Controls.Add(this.txtVBDDK);
             this.tabPage1.Controls.Add(this.ckbVB30);
             this.tabPage1.Controls.Add(this.chkKeKhaiSDChung);
-            this.tabPage1.Controls.Add(this.label165);
+            this.tabPage1.Controls.Add(this.label164);
             this.tabPage1.Controls.Add(this.tbMaVach);
-            this.tabPage1.Controls.Add(this.label166);
+            this.tabPage1.Controls.Add(this.label165);
             this.tabPage1.Controls.Add(this.txtOwnerCode);
             this.tabPage1.Controls.Add(this.chkTypeSelected);
-            this.tabPage1.Controls.Add(this.label167);
+            this.tabPage1.Controls.Add(this.label166);
             this.tabPage1.Controls.Add(this.originAreaTextBox);
-            this.tabPage1.Controls.Add(this.label168);
+            this.tabPage1.Controls.Add(this.label167);
             this.tabPage1.Controls.Add(this.districtCodeTextBox);
-            this.tabPage1.Controls.Add(this.label169);
+            this.tabPage1.Controls.Add(this.label168);
             this.tabPage1.Controls.Add(this.districtNextInput);
-            this.tabPage1.Controls.Add(this.label170);
+            this.tabPage1.Controls.Add(this.label169);
             this.tabPage1.Controls.Add(this.changeTypeSymbolTextBox);
-            this.tabPage1.Controls.Add(this.label171);
+            this.tabPage1.Controls.Add(this.label170);
             this.tabPage1.Controls.Add(this.changeTypeComboBox);
-            this.tabPage1.Controls.Add(this.label172);
+            this.tabPage1.Controls.Add(this.label171);
             this.tabPage1.Controls.Add(this.changeTypeNextInput);
-            this.tabPage1.Controls.Add(this.label173);
+            this.tabPage1.Controls.Add(this.label172);
             this.tabPage1.Controls.Add(this.cbo11Form3_trauocnay);
-            this.tabPage1.Controls.Add(this.label174);
+            this.tabPage1.Controls.Add(this.label173);
             this.tabPage1.Controls.Add(this.txtForm3_DienTCuoi);
-            this.tabPage1.Controls.Add(this.label175);
+            this.tabPage1.Controls.Add(this.label174);
             this.tabPage1.Controls.Add(this.txteForm3_dientcu);
-            this.tabPage1.Controls.Add(this.label176);
+            this.tabPage1.Controls.Add(this.label175);
             this.tabPage1.Controls.Add(this.oldHouseAddress);
-            this.tabPage1.Controls.Add(this.label177);
+            this.tabPage1.Controls.Add(this.label176);
             this.tabPage1.Controls.Add(this.forestStatusCode);
-            this.tabPage1.Controls.Add(this.label178);
+            this.tabPage1.Controls.Add(this.label177);
             this.tabPage1.Controls.Add(this.txtDTC);
-            this.tabPage1.Controls.Add(this.label179);
+            this.tabPage1.Controls.Add(this.label178);
             this.tabPage1.Controls.Add(this.txtDTTC);
-            this.tabPage1.Controls.Add(this.label180);
+            this.tabPage1.Controls.Add(this.label179);
             this.tabPage1.Controls.Add(this.txtSoVaoGCNCu);
-            this.tabPage1.Controls.Add(this.label181);
+            this.tabPage1.Controls.Add(this.label180);
             this.tabPage1.Controls.Add(this.txtHanSuDungCu);
-            this.tabPage1.Controls.Add(this.label182);
+            this.tabPage1.Controls.Add(this.label181);
             this.tabPage1.Controls.Add(this.rtxtLyDoDangKy);
-            this.tabPage1.Controls.Add(this.label183);
+            this.tabPage1.Controls.Add(this.label182);
             this.tabPage1.Controls.Add(this.rtxtGiayToKemTheo);
             this.tabPage1.Controls.Add(this.grpAreaDetails);
             // 
@@ -2326,11 +2308,11 @@ namespace LIS
             this.tabPage3.Text = "Hồ sơ quét";
             this.tabPage3.AutoScroll = true;
             this.tabPage3.UseVisualStyleBackColor = true;
-            this.tabPage3.Controls.Add(this.label208);
+            this.tabPage3.Controls.Add(this.label207);
             this.tabPage3.Controls.Add(this.txtPaperPath);
             this.tabPage3.Controls.Add(this.browseButton);
             this.tabPage3.Controls.Add(this.genderGroupBox);
-            this.tabPage3.Controls.Add(this.label209);
+            this.tabPage3.Controls.Add(this.label208);
             this.tabPage3.Controls.Add(this.txtOutputPath01);
             this.tabPage3.Controls.Add(this.submitButton2);
             this.tabPage3.Controls.Add(this.documentGrid);
@@ -2375,34 +2357,34 @@ namespace LIS
             this.tabPage4.Controls.Add(this.checkBox2);
             this.tabPage4.Controls.Add(this.reportButton);
             this.tabPage4.Controls.Add(this.firstCheckBox);
-            this.tabPage4.Controls.Add(this.label210);
+            this.tabPage4.Controls.Add(this.label209);
             this.tabPage4.Controls.Add(this.unitComboBox);
-            this.tabPage4.Controls.Add(this.label211);
+            this.tabPage4.Controls.Add(this.label210);
             this.tabPage4.Controls.Add(this.agencyComboBox);
-            this.tabPage4.Controls.Add(this.label212);
+            this.tabPage4.Controls.Add(this.label211);
             this.tabPage4.Controls.Add(this.registrationNoTextBox);
             this.tabPage4.Controls.Add(this.textBox24);
-            this.tabPage4.Controls.Add(this.label213);
+            this.tabPage4.Controls.Add(this.label212);
             this.tabPage4.Controls.Add(this.beforeHandlerTextBox);
-            this.tabPage4.Controls.Add(this.label214);
+            this.tabPage4.Controls.Add(this.label213);
             this.tabPage4.Controls.Add(this.beforeReviewerTextBox);
-            this.tabPage4.Controls.Add(this.label215);
+            this.tabPage4.Controls.Add(this.label214);
             this.tabPage4.Controls.Add(this.reviewerTextBox);
-            this.tabPage4.Controls.Add(this.label216);
+            this.tabPage4.Controls.Add(this.label215);
             this.tabPage4.Controls.Add(this.reviewerComboBox);
-            this.tabPage4.Controls.Add(this.label217);
+            this.tabPage4.Controls.Add(this.label216);
             this.tabPage4.Controls.Add(this.handlerComboBox);
-            this.tabPage4.Controls.Add(this.label218);
+            this.tabPage4.Controls.Add(this.label217);
             this.tabPage4.Controls.Add(this.handlerTextBox);
-            this.tabPage4.Controls.Add(this.label219);
+            this.tabPage4.Controls.Add(this.label218);
             this.tabPage4.Controls.Add(this.beforeAgencyTextBox);
-            this.tabPage4.Controls.Add(this.label220);
+            this.tabPage4.Controls.Add(this.label219);
             this.tabPage4.Controls.Add(this.unitTextBox);
-            this.tabPage4.Controls.Add(this.label221);
+            this.tabPage4.Controls.Add(this.label220);
             this.tabPage4.Controls.Add(this.afterDecisionTypeTextBox);
-            this.tabPage4.Controls.Add(this.label222);
+            this.tabPage4.Controls.Add(this.label221);
             this.tabPage4.Controls.Add(this.afterUnitTextBox);
-            this.tabPage4.Controls.Add(this.label223);
+            this.tabPage4.Controls.Add(this.label222);
             this.tabPage4.Controls.Add(this.afterRegistrationNoTextBox);
             this.tabPage4.Controls.Add(this.textBox25);
             this.tabPage4.Controls.Add(this.textBox26);
@@ -2412,18 +2394,18 @@ namespace LIS
             this.tabPage4.Controls.Add(this.textBox30);
             this.tabPage4.Controls.Add(this.textBox31);
             this.tabPage4.Controls.Add(this.comboBox1);
-            this.tabPage4.Controls.Add(this.label224);
+            this.tabPage4.Controls.Add(this.label223);
             this.tabPage4.Controls.Add(this.decisionTypeComboBox);
-            this.tabPage4.Controls.Add(this.label225);
+            this.tabPage4.Controls.Add(this.label224);
             this.tabPage4.Controls.Add(this.decisionTypeTextBox);
             this.tabPage4.Controls.Add(this.textBox32);
             this.tabPage4.Controls.Add(this.textBox33);
             this.tabPage4.Controls.Add(this.textBox34);
-            this.tabPage4.Controls.Add(this.label226);
+            this.tabPage4.Controls.Add(this.label225);
             this.tabPage4.Controls.Add(this.afterUnitFieldTextBox);
-            this.tabPage4.Controls.Add(this.label227);
+            this.tabPage4.Controls.Add(this.label226);
             this.tabPage4.Controls.Add(this.beforeAgencyFieldTextBox);
-            this.tabPage4.Controls.Add(this.label228);
+            this.tabPage4.Controls.Add(this.label227);
             this.tabPage4.Controls.Add(this.afterRegistrationFieldTextBox);
             this.tabPage4.Controls.Add(this.textBox35);
             this.tabPage4.Controls.Add(this.textBox36);
@@ -2463,9 +2445,9 @@ namespace LIS
             this.tabPage4.Controls.Add(this.checkBox5);
             this.tabPage4.Controls.Add(this.checkBox6);
             this.tabPage4.Controls.Add(this.thirdCheckBox);
-            this.tabPage4.Controls.Add(this.noteLabel);
+            this.tabPage4.Controls.Add(this.label228);
             this.tabPage4.Controls.Add(this.beforeCheckBoxTextBox);
-            this.tabPage4.Controls.Add(this.lbl_agencyTextBox);
+            this.tabPage4.Controls.Add(this.noteLabel);
             this.tabPage4.Controls.Add(this.agencyTextBox);
             this.tabPage4.Controls.Add(this.textBox64);
             this.tabPage4.Controls.Add(this.textBox65);
@@ -2498,8 +2480,6 @@ namespace LIS
             this.tabPage4.Controls.Add(this.lbl_areaReportTextBox);
             this.tabPage4.Controls.Add(this.areaReportTextBox);
             this.tabPage4.Controls.Add(this.btnCapNhat);
-            this.tabPage4.Controls.Add(this.lbl_cboGC_MSLoai);
-            this.tabPage4.Controls.Add(this.cboGC_MSLoai);
             this.tabPage4.Controls.Add(this.lbl_cboLoaiBanDo);
             this.tabPage4.Controls.Add(this.cboLoaiBanDo);
             this.tabPage4.Controls.Add(this.lbl_cboLoaiGD);
@@ -2510,10 +2490,6 @@ namespace LIS
             this.tabPage4.Controls.Add(this.cboMSGiayTo);
             this.tabPage4.Controls.Add(this.lbl_cboMaHuyen);
             this.tabPage4.Controls.Add(this.cboMaHuyen);
-            this.tabPage4.Controls.Add(this.lbl_cboSH_MSBD);
-            this.tabPage4.Controls.Add(this.cboSH_MSBD);
-            this.tabPage4.Controls.Add(this.lbl_cboSH_MSLoaiNha);
-            this.tabPage4.Controls.Add(this.cboSH_MSLoaiNha);
             this.tabPage4.Controls.Add(this.chkNu);
             this.tabPage4.Controls.Add(this.lbl_commonAreaBox);
             this.tabPage4.Controls.Add(this.commonAreaBox);
@@ -4365,6 +4341,8 @@ namespace LIS
             this.cbHinhThucSoHuu.Size = new System.Drawing.Size(170, 22);
             this.cbHinhThucSoHuu.TabIndex = 233;
             this.cbHinhThucSoHuu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbHinhThucSoHuu.DisplayMember = "LoaiHinhThucSoHuu";
+            this.cbHinhThucSoHuu.ValueMember = "MSLoaiHinhThucSoHuu";
             // 
             // label78
             // 
@@ -4693,6 +4671,8 @@ namespace LIS
             this.cbqtLoaiBienDong.Size = new System.Drawing.Size(170, 22);
             this.cbqtLoaiBienDong.TabIndex = 273;
             this.cbqtLoaiBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbqtLoaiBienDong.DisplayMember = "TenLoaiBienDong";
+            this.cbqtLoaiBienDong.ValueMember = "MSLoaiBienDong";
             // 
             // label96
             // 
@@ -4709,6 +4689,8 @@ namespace LIS
             this.txtMaLoaiDon.Size = new System.Drawing.Size(170, 22);
             this.txtMaLoaiDon.TabIndex = 275;
             this.txtMaLoaiDon.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtMaLoaiDon.DisplayMember = "LoaiGCN";
+            this.txtMaLoaiDon.ValueMember = "MSLoaiGCN";
             // 
             // chkTachHop
             // 
@@ -5760,15 +5742,15 @@ namespace LIS
             this.label154.Name = "label154";
             this.label154.Size = new System.Drawing.Size(116, 16);
             this.label154.TabIndex = 398;
-            this.label154.Text = "HTCNQSDD";
+            this.label154.Text = "Val Giayto Nhan";
             // 
-            // cbHTCNQSDD
+            // cbValGiaytoNhan
             // 
-            this.cbHTCNQSDD.Location = new System.Drawing.Point(126, 1132);
-            this.cbHTCNQSDD.Name = "cbHTCNQSDD";
-            this.cbHTCNQSDD.Size = new System.Drawing.Size(170, 22);
-            this.cbHTCNQSDD.TabIndex = 399;
-            this.cbHTCNQSDD.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValGiaytoNhan.Location = new System.Drawing.Point(126, 1132);
+            this.cbValGiaytoNhan.Name = "cbValGiaytoNhan";
+            this.cbValGiaytoNhan.Size = new System.Drawing.Size(170, 22);
+            this.cbValGiaytoNhan.TabIndex = 399;
+            this.cbValGiaytoNhan.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label155
             // 
@@ -5776,15 +5758,15 @@ namespace LIS
             this.label155.Name = "label155";
             this.label155.Size = new System.Drawing.Size(116, 16);
             this.label155.TabIndex = 400;
-            this.label155.Text = "Val Giayto Nhan";
+            this.label155.Text = "Nguoi Ky ETValue";
             // 
-            // cbValGiaytoNhan
+            // txtNguoiKyETValue
             // 
-            this.cbValGiaytoNhan.Location = new System.Drawing.Point(426, 1132);
-            this.cbValGiaytoNhan.Name = "cbValGiaytoNhan";
-            this.cbValGiaytoNhan.Size = new System.Drawing.Size(170, 22);
-            this.cbValGiaytoNhan.TabIndex = 401;
-            this.cbValGiaytoNhan.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNguoiKyETValue.Location = new System.Drawing.Point(426, 1132);
+            this.txtNguoiKyETValue.Name = "txtNguoiKyETValue";
+            this.txtNguoiKyETValue.Size = new System.Drawing.Size(170, 22);
+            this.txtNguoiKyETValue.TabIndex = 401;
+            this.txtNguoiKyETValue.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label156
             // 
@@ -5792,15 +5774,15 @@ namespace LIS
             this.label156.Name = "label156";
             this.label156.Size = new System.Drawing.Size(116, 16);
             this.label156.TabIndex = 402;
-            this.label156.Text = "Nguoi Ky ETValue";
+            this.label156.Text = "Valnguoiky";
             // 
-            // txtNguoiKyETValue
+            // cbValnguoiky
             // 
-            this.txtNguoiKyETValue.Location = new System.Drawing.Point(726, 1132);
-            this.txtNguoiKyETValue.Name = "txtNguoiKyETValue";
-            this.txtNguoiKyETValue.Size = new System.Drawing.Size(170, 22);
-            this.txtNguoiKyETValue.TabIndex = 403;
-            this.txtNguoiKyETValue.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValnguoiky.Location = new System.Drawing.Point(726, 1132);
+            this.cbValnguoiky.Name = "cbValnguoiky";
+            this.cbValnguoiky.Size = new System.Drawing.Size(170, 22);
+            this.cbValnguoiky.TabIndex = 403;
+            this.cbValnguoiky.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label157
             // 
@@ -5808,15 +5790,15 @@ namespace LIS
             this.label157.Name = "label157";
             this.label157.Size = new System.Drawing.Size(116, 16);
             this.label157.TabIndex = 404;
-            this.label157.Text = "Valnguoiky";
+            this.label157.Text = "Chucvu ETValue";
             // 
-            // cbValnguoiky
+            // txtChucvuETValue
             // 
-            this.cbValnguoiky.Location = new System.Drawing.Point(126, 1160);
-            this.cbValnguoiky.Name = "cbValnguoiky";
-            this.cbValnguoiky.Size = new System.Drawing.Size(170, 22);
-            this.cbValnguoiky.TabIndex = 405;
-            this.cbValnguoiky.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtChucvuETValue.Location = new System.Drawing.Point(126, 1160);
+            this.txtChucvuETValue.Name = "txtChucvuETValue";
+            this.txtChucvuETValue.Size = new System.Drawing.Size(170, 22);
+            this.txtChucvuETValue.TabIndex = 405;
+            this.txtChucvuETValue.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label158
             // 
@@ -5824,15 +5806,15 @@ namespace LIS
             this.label158.Name = "label158";
             this.label158.Size = new System.Drawing.Size(116, 16);
             this.label158.TabIndex = 406;
-            this.label158.Text = "Chucvu ETValue";
+            this.label158.Text = "Ngay VBDVC";
             // 
-            // txtChucvuETValue
+            // txtNgayVBDVC
             // 
-            this.txtChucvuETValue.Location = new System.Drawing.Point(426, 1160);
-            this.txtChucvuETValue.Name = "txtChucvuETValue";
-            this.txtChucvuETValue.Size = new System.Drawing.Size(170, 22);
-            this.txtChucvuETValue.TabIndex = 407;
-            this.txtChucvuETValue.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNgayVBDVC.Location = new System.Drawing.Point(426, 1160);
+            this.txtNgayVBDVC.Name = "txtNgayVBDVC";
+            this.txtNgayVBDVC.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayVBDVC.TabIndex = 407;
+            this.txtNgayVBDVC.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label159
             // 
@@ -5840,15 +5822,15 @@ namespace LIS
             this.label159.Name = "label159";
             this.label159.Size = new System.Drawing.Size(116, 16);
             this.label159.TabIndex = 408;
-            this.label159.Text = "Ngay VBDVC";
+            this.label159.Text = "Ngay VBTHD";
             // 
-            // txtNgayVBDVC
+            // txtNgayVBTHD
             // 
-            this.txtNgayVBDVC.Location = new System.Drawing.Point(726, 1160);
-            this.txtNgayVBDVC.Name = "txtNgayVBDVC";
-            this.txtNgayVBDVC.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayVBDVC.TabIndex = 409;
-            this.txtNgayVBDVC.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtNgayVBTHD.Location = new System.Drawing.Point(726, 1160);
+            this.txtNgayVBTHD.Name = "txtNgayVBTHD";
+            this.txtNgayVBTHD.Size = new System.Drawing.Size(170, 22);
+            this.txtNgayVBTHD.TabIndex = 409;
+            this.txtNgayVBTHD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label160
             // 
@@ -5856,40 +5838,40 @@ namespace LIS
             this.label160.Name = "label160";
             this.label160.Size = new System.Drawing.Size(116, 16);
             this.label160.TabIndex = 410;
-            this.label160.Text = "Ngay VBTHD";
-            // 
-            // txtNgayVBTHD
-            // 
-            this.txtNgayVBTHD.Location = new System.Drawing.Point(126, 1188);
-            this.txtNgayVBTHD.Name = "txtNgayVBTHD";
-            this.txtNgayVBTHD.Size = new System.Drawing.Size(170, 22);
-            this.txtNgayVBTHD.TabIndex = 411;
-            this.txtNgayVBTHD.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label161
-            // 
-            this.label161.Location = new System.Drawing.Point(306, 1191);
-            this.label161.Name = "label161";
-            this.label161.Size = new System.Drawing.Size(116, 16);
-            this.label161.TabIndex = 412;
-            this.label161.Text = "Val Ma Noi Dung";
+            this.label160.Text = "Val Ma Noi Dung";
             // 
             // cbValMaNoiDung
             // 
-            this.cbValMaNoiDung.Location = new System.Drawing.Point(426, 1188);
+            this.cbValMaNoiDung.Location = new System.Drawing.Point(126, 1188);
             this.cbValMaNoiDung.Name = "cbValMaNoiDung";
             this.cbValMaNoiDung.Size = new System.Drawing.Size(170, 22);
-            this.cbValMaNoiDung.TabIndex = 413;
+            this.cbValMaNoiDung.TabIndex = 411;
             this.cbValMaNoiDung.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // cbKBNghiaVu
             // 
-            this.cbKBNghiaVu.Location = new System.Drawing.Point(606, 1188);
+            this.cbKBNghiaVu.Location = new System.Drawing.Point(306, 1188);
             this.cbKBNghiaVu.Name = "cbKBNghiaVu";
             this.cbKBNghiaVu.Size = new System.Drawing.Size(290, 22);
-            this.cbKBNghiaVu.TabIndex = 414;
+            this.cbKBNghiaVu.TabIndex = 412;
             this.cbKBNghiaVu.Text = "KBNghia Vu";
             this.cbKBNghiaVu.UseVisualStyleBackColor = true;
+            // 
+            // label161
+            // 
+            this.label161.Location = new System.Drawing.Point(606, 1191);
+            this.label161.Name = "label161";
+            this.label161.Size = new System.Drawing.Size(116, 16);
+            this.label161.TabIndex = 413;
+            this.label161.Text = "VBLLS";
+            // 
+            // cbVBLLS
+            // 
+            this.cbVBLLS.Location = new System.Drawing.Point(726, 1188);
+            this.cbVBLLS.Name = "cbVBLLS";
+            this.cbVBLLS.Size = new System.Drawing.Size(170, 22);
+            this.cbVBLLS.TabIndex = 414;
+            this.cbVBLLS.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label162
             // 
@@ -5897,15 +5879,15 @@ namespace LIS
             this.label162.Name = "label162";
             this.label162.Size = new System.Drawing.Size(116, 16);
             this.label162.TabIndex = 415;
-            this.label162.Text = "VBLLS";
+            this.label162.Text = "Val Sua";
             // 
-            // cbVBLLS
+            // cbValSua
             // 
-            this.cbVBLLS.Location = new System.Drawing.Point(126, 1216);
-            this.cbVBLLS.Name = "cbVBLLS";
-            this.cbVBLLS.Size = new System.Drawing.Size(170, 22);
-            this.cbVBLLS.TabIndex = 416;
-            this.cbVBLLS.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbValSua.Location = new System.Drawing.Point(126, 1216);
+            this.cbValSua.Name = "cbValSua";
+            this.cbValSua.Size = new System.Drawing.Size(170, 22);
+            this.cbValSua.TabIndex = 416;
+            this.cbValSua.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label163
             // 
@@ -5913,49 +5895,49 @@ namespace LIS
             this.label163.Name = "label163";
             this.label163.Size = new System.Drawing.Size(116, 16);
             this.label163.TabIndex = 417;
-            this.label163.Text = "Val Sua";
-            // 
-            // cbValSua
-            // 
-            this.cbValSua.Location = new System.Drawing.Point(426, 1216);
-            this.cbValSua.Name = "cbValSua";
-            this.cbValSua.Size = new System.Drawing.Size(170, 22);
-            this.cbValSua.TabIndex = 418;
-            this.cbValSua.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label164
-            // 
-            this.label164.Location = new System.Drawing.Point(606, 1219);
-            this.label164.Name = "label164";
-            this.label164.Size = new System.Drawing.Size(116, 16);
-            this.label164.TabIndex = 419;
-            this.label164.Text = "VBDDK";
+            this.label163.Text = "VBDDK";
             // 
             // txtVBDDK
             // 
-            this.txtVBDDK.Location = new System.Drawing.Point(726, 1216);
+            this.txtVBDDK.Location = new System.Drawing.Point(426, 1216);
             this.txtVBDDK.Name = "txtVBDDK";
             this.txtVBDDK.Size = new System.Drawing.Size(170, 22);
-            this.txtVBDDK.TabIndex = 420;
+            this.txtVBDDK.TabIndex = 418;
             this.txtVBDDK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // ckbVB30
             // 
-            this.ckbVB30.Location = new System.Drawing.Point(6, 1244);
+            this.ckbVB30.Location = new System.Drawing.Point(606, 1216);
             this.ckbVB30.Name = "ckbVB30";
             this.ckbVB30.Size = new System.Drawing.Size(290, 22);
-            this.ckbVB30.TabIndex = 421;
+            this.ckbVB30.TabIndex = 419;
             this.ckbVB30.Text = "VB30";
             this.ckbVB30.UseVisualStyleBackColor = true;
             // 
             // chkKeKhaiSDChung
             // 
-            this.chkKeKhaiSDChung.Location = new System.Drawing.Point(306, 1244);
+            this.chkKeKhaiSDChung.Location = new System.Drawing.Point(6, 1244);
             this.chkKeKhaiSDChung.Name = "chkKeKhaiSDChung";
             this.chkKeKhaiSDChung.Size = new System.Drawing.Size(290, 22);
-            this.chkKeKhaiSDChung.TabIndex = 422;
+            this.chkKeKhaiSDChung.TabIndex = 420;
             this.chkKeKhaiSDChung.Text = "Ke Khai SDChung";
             this.chkKeKhaiSDChung.UseVisualStyleBackColor = true;
+            // 
+            // label164
+            // 
+            this.label164.Location = new System.Drawing.Point(306, 1247);
+            this.label164.Name = "label164";
+            this.label164.Size = new System.Drawing.Size(116, 16);
+            this.label164.TabIndex = 421;
+            this.label164.Text = "Ma Vach";
+            // 
+            // tbMaVach
+            // 
+            this.tbMaVach.Location = new System.Drawing.Point(426, 1244);
+            this.tbMaVach.Name = "tbMaVach";
+            this.tbMaVach.Size = new System.Drawing.Size(170, 22);
+            this.tbMaVach.TabIndex = 422;
+            this.tbMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label165
             // 
@@ -5963,40 +5945,41 @@ namespace LIS
             this.label165.Name = "label165";
             this.label165.Size = new System.Drawing.Size(116, 16);
             this.label165.TabIndex = 423;
-            this.label165.Text = "Ma Vach";
-            // 
-            // tbMaVach
-            // 
-            this.tbMaVach.Location = new System.Drawing.Point(726, 1244);
-            this.tbMaVach.Name = "tbMaVach";
-            this.tbMaVach.Size = new System.Drawing.Size(170, 22);
-            this.tbMaVach.TabIndex = 424;
-            this.tbMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label166
-            // 
-            this.label166.Location = new System.Drawing.Point(6, 1275);
-            this.label166.Name = "label166";
-            this.label166.Size = new System.Drawing.Size(116, 16);
-            this.label166.TabIndex = 425;
-            this.label166.Text = "Owner Code";
+            this.label165.Text = "Owner Code";
             // 
             // txtOwnerCode
             // 
-            this.txtOwnerCode.Location = new System.Drawing.Point(126, 1272);
+            this.txtOwnerCode.Location = new System.Drawing.Point(726, 1244);
             this.txtOwnerCode.Name = "txtOwnerCode";
             this.txtOwnerCode.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerCode.TabIndex = 426;
+            this.txtOwnerCode.TabIndex = 424;
             this.txtOwnerCode.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // chkTypeSelected
             // 
-            this.chkTypeSelected.Location = new System.Drawing.Point(306, 1272);
+            this.chkTypeSelected.Location = new System.Drawing.Point(6, 1272);
             this.chkTypeSelected.Name = "chkTypeSelected";
             this.chkTypeSelected.Size = new System.Drawing.Size(290, 22);
-            this.chkTypeSelected.TabIndex = 427;
+            this.chkTypeSelected.TabIndex = 425;
             this.chkTypeSelected.Text = "Type Selected";
             this.chkTypeSelected.UseVisualStyleBackColor = true;
+            // 
+            // label166
+            // 
+            this.label166.Location = new System.Drawing.Point(306, 1275);
+            this.label166.Name = "label166";
+            this.label166.Size = new System.Drawing.Size(116, 16);
+            this.label166.TabIndex = 426;
+            this.label166.Text = "origin Area Text Box";
+            // 
+            // originAreaTextBox
+            // 
+            this.originAreaTextBox.Location = new System.Drawing.Point(426, 1272);
+            this.originAreaTextBox.Name = "originAreaTextBox";
+            this.originAreaTextBox.Size = new System.Drawing.Size(170, 22);
+            this.originAreaTextBox.TabIndex = 427;
+            this.originAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
             // 
             // label167
             // 
@@ -6004,16 +5987,15 @@ namespace LIS
             this.label167.Name = "label167";
             this.label167.Size = new System.Drawing.Size(116, 16);
             this.label167.TabIndex = 428;
-            this.label167.Text = "origin Area Text Box";
+            this.label167.Text = "district Code Text Box";
             // 
-            // originAreaTextBox
+            // districtCodeTextBox
             // 
-            this.originAreaTextBox.Location = new System.Drawing.Point(726, 1272);
-            this.originAreaTextBox.Name = "originAreaTextBox";
-            this.originAreaTextBox.Size = new System.Drawing.Size(170, 22);
-            this.originAreaTextBox.TabIndex = 429;
-            this.originAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
+            this.districtCodeTextBox.Location = new System.Drawing.Point(726, 1272);
+            this.districtCodeTextBox.Name = "districtCodeTextBox";
+            this.districtCodeTextBox.Size = new System.Drawing.Size(170, 22);
+            this.districtCodeTextBox.TabIndex = 429;
+            this.districtCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label168
             // 
@@ -6021,15 +6003,15 @@ namespace LIS
             this.label168.Name = "label168";
             this.label168.Size = new System.Drawing.Size(116, 16);
             this.label168.TabIndex = 430;
-            this.label168.Text = "district Code Text Box";
+            this.label168.Text = "district Next Input";
             // 
-            // districtCodeTextBox
+            // districtNextInput
             // 
-            this.districtCodeTextBox.Location = new System.Drawing.Point(126, 1300);
-            this.districtCodeTextBox.Name = "districtCodeTextBox";
-            this.districtCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.districtCodeTextBox.TabIndex = 431;
-            this.districtCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.districtNextInput.Location = new System.Drawing.Point(126, 1300);
+            this.districtNextInput.Name = "districtNextInput";
+            this.districtNextInput.Size = new System.Drawing.Size(170, 22);
+            this.districtNextInput.TabIndex = 431;
+            this.districtNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label169
             // 
@@ -6037,15 +6019,15 @@ namespace LIS
             this.label169.Name = "label169";
             this.label169.Size = new System.Drawing.Size(116, 16);
             this.label169.TabIndex = 432;
-            this.label169.Text = "district Next Input";
+            this.label169.Text = "change Type Symbol Text Box";
             // 
-            // districtNextInput
+            // changeTypeSymbolTextBox
             // 
-            this.districtNextInput.Location = new System.Drawing.Point(426, 1300);
-            this.districtNextInput.Name = "districtNextInput";
-            this.districtNextInput.Size = new System.Drawing.Size(170, 22);
-            this.districtNextInput.TabIndex = 433;
-            this.districtNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.changeTypeSymbolTextBox.Location = new System.Drawing.Point(426, 1300);
+            this.changeTypeSymbolTextBox.Name = "changeTypeSymbolTextBox";
+            this.changeTypeSymbolTextBox.Size = new System.Drawing.Size(170, 22);
+            this.changeTypeSymbolTextBox.TabIndex = 433;
+            this.changeTypeSymbolTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label170
             // 
@@ -6053,15 +6035,16 @@ namespace LIS
             this.label170.Name = "label170";
             this.label170.Size = new System.Drawing.Size(116, 16);
             this.label170.TabIndex = 434;
-            this.label170.Text = "change Type Symbol Text Box";
+            this.label170.Text = "change Type Combo Box";
             // 
-            // changeTypeSymbolTextBox
+            // changeTypeComboBox
             // 
-            this.changeTypeSymbolTextBox.Location = new System.Drawing.Point(726, 1300);
-            this.changeTypeSymbolTextBox.Name = "changeTypeSymbolTextBox";
-            this.changeTypeSymbolTextBox.Size = new System.Drawing.Size(170, 22);
-            this.changeTypeSymbolTextBox.TabIndex = 435;
-            this.changeTypeSymbolTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.changeTypeComboBox.Location = new System.Drawing.Point(726, 1300);
+            this.changeTypeComboBox.Name = "changeTypeComboBox";
+            this.changeTypeComboBox.Size = new System.Drawing.Size(170, 22);
+            this.changeTypeComboBox.TabIndex = 435;
+            this.changeTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
             // 
             // label171
             // 
@@ -6069,16 +6052,15 @@ namespace LIS
             this.label171.Name = "label171";
             this.label171.Size = new System.Drawing.Size(116, 16);
             this.label171.TabIndex = 436;
-            this.label171.Text = "change Type Combo Box";
+            this.label171.Text = "change Type Next Input";
             // 
-            // changeTypeComboBox
+            // changeTypeNextInput
             // 
-            this.changeTypeComboBox.Location = new System.Drawing.Point(126, 1328);
-            this.changeTypeComboBox.Name = "changeTypeComboBox";
-            this.changeTypeComboBox.Size = new System.Drawing.Size(170, 22);
-            this.changeTypeComboBox.TabIndex = 437;
-            this.changeTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
+            this.changeTypeNextInput.Location = new System.Drawing.Point(126, 1328);
+            this.changeTypeNextInput.Name = "changeTypeNextInput";
+            this.changeTypeNextInput.Size = new System.Drawing.Size(170, 22);
+            this.changeTypeNextInput.TabIndex = 437;
+            this.changeTypeNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label172
             // 
@@ -6086,15 +6068,15 @@ namespace LIS
             this.label172.Name = "label172";
             this.label172.Size = new System.Drawing.Size(116, 16);
             this.label172.TabIndex = 438;
-            this.label172.Text = "change Type Next Input";
+            this.label172.Text = "11 Form3 trauocnay";
             // 
-            // changeTypeNextInput
+            // cbo11Form3_trauocnay
             // 
-            this.changeTypeNextInput.Location = new System.Drawing.Point(426, 1328);
-            this.changeTypeNextInput.Name = "changeTypeNextInput";
-            this.changeTypeNextInput.Size = new System.Drawing.Size(170, 22);
-            this.changeTypeNextInput.TabIndex = 439;
-            this.changeTypeNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.cbo11Form3_trauocnay.Location = new System.Drawing.Point(426, 1328);
+            this.cbo11Form3_trauocnay.Name = "cbo11Form3_trauocnay";
+            this.cbo11Form3_trauocnay.Size = new System.Drawing.Size(170, 22);
+            this.cbo11Form3_trauocnay.TabIndex = 439;
+            this.cbo11Form3_trauocnay.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label173
             // 
@@ -6102,15 +6084,15 @@ namespace LIS
             this.label173.Name = "label173";
             this.label173.Size = new System.Drawing.Size(116, 16);
             this.label173.TabIndex = 440;
-            this.label173.Text = "11 Form3 trauocnay";
+            this.label173.Text = "Form3 Dien TCuoi";
             // 
-            // cbo11Form3_trauocnay
+            // txtForm3_DienTCuoi
             // 
-            this.cbo11Form3_trauocnay.Location = new System.Drawing.Point(726, 1328);
-            this.cbo11Form3_trauocnay.Name = "cbo11Form3_trauocnay";
-            this.cbo11Form3_trauocnay.Size = new System.Drawing.Size(170, 22);
-            this.cbo11Form3_trauocnay.TabIndex = 441;
-            this.cbo11Form3_trauocnay.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtForm3_DienTCuoi.Location = new System.Drawing.Point(726, 1328);
+            this.txtForm3_DienTCuoi.Name = "txtForm3_DienTCuoi";
+            this.txtForm3_DienTCuoi.Size = new System.Drawing.Size(170, 22);
+            this.txtForm3_DienTCuoi.TabIndex = 441;
+            this.txtForm3_DienTCuoi.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label174
             // 
@@ -6118,15 +6100,16 @@ namespace LIS
             this.label174.Name = "label174";
             this.label174.Size = new System.Drawing.Size(116, 16);
             this.label174.TabIndex = 442;
-            this.label174.Text = "Form3 Dien TCuoi";
+            this.label174.Text = "txte Form3 dientcu";
             // 
-            // txtForm3_DienTCuoi
+            // txteForm3_dientcu
             // 
-            this.txtForm3_DienTCuoi.Location = new System.Drawing.Point(126, 1356);
-            this.txtForm3_DienTCuoi.Name = "txtForm3_DienTCuoi";
-            this.txtForm3_DienTCuoi.Size = new System.Drawing.Size(170, 22);
-            this.txtForm3_DienTCuoi.TabIndex = 443;
-            this.txtForm3_DienTCuoi.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txteForm3_dientcu.Location = new System.Drawing.Point(126, 1356);
+            this.txteForm3_dientcu.Name = "txteForm3_dientcu";
+            this.txteForm3_dientcu.Size = new System.Drawing.Size(170, 22);
+            this.txteForm3_dientcu.TabIndex = 443;
+            this.txteForm3_dientcu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegionFieldOnReturn);
             // 
             // label175
             // 
@@ -6134,16 +6117,16 @@ namespace LIS
             this.label175.Name = "label175";
             this.label175.Size = new System.Drawing.Size(116, 16);
             this.label175.TabIndex = 444;
-            this.label175.Text = "txte Form3 dientcu";
+            this.label175.Text = "old House Address";
             // 
-            // txteForm3_dientcu
+            // oldHouseAddress
             // 
-            this.txteForm3_dientcu.Location = new System.Drawing.Point(426, 1356);
-            this.txteForm3_dientcu.Name = "txteForm3_dientcu";
-            this.txteForm3_dientcu.Size = new System.Drawing.Size(170, 22);
-            this.txteForm3_dientcu.TabIndex = 445;
-            this.txteForm3_dientcu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegionFieldOnReturn);
+            this.oldHouseAddress.Location = new System.Drawing.Point(426, 1356);
+            this.oldHouseAddress.Name = "oldHouseAddress";
+            this.oldHouseAddress.Size = new System.Drawing.Size(170, 22);
+            this.oldHouseAddress.TabIndex = 445;
+            this.oldHouseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatus);
             // 
             // label176
             // 
@@ -6151,16 +6134,16 @@ namespace LIS
             this.label176.Name = "label176";
             this.label176.Size = new System.Drawing.Size(116, 16);
             this.label176.TabIndex = 446;
-            this.label176.Text = "old House Address";
+            this.label176.Text = "forest Status Code";
             // 
-            // oldHouseAddress
+            // forestStatusCode
             // 
-            this.oldHouseAddress.Location = new System.Drawing.Point(726, 1356);
-            this.oldHouseAddress.Name = "oldHouseAddress";
-            this.oldHouseAddress.Size = new System.Drawing.Size(170, 22);
-            this.oldHouseAddress.TabIndex = 447;
-            this.oldHouseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatus);
+            this.forestStatusCode.Location = new System.Drawing.Point(726, 1356);
+            this.forestStatusCode.Name = "forestStatusCode";
+            this.forestStatusCode.Size = new System.Drawing.Size(170, 22);
+            this.forestStatusCode.TabIndex = 447;
+            this.forestStatusCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestStatusCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateForestStatus);
             // 
             // label177
             // 
@@ -6168,16 +6151,16 @@ namespace LIS
             this.label177.Name = "label177";
             this.label177.Size = new System.Drawing.Size(116, 16);
             this.label177.TabIndex = 448;
-            this.label177.Text = "forest Status Code";
+            this.label177.Text = "DTC";
             // 
-            // forestStatusCode
+            // txtDTC
             // 
-            this.forestStatusCode.Location = new System.Drawing.Point(126, 1384);
-            this.forestStatusCode.Name = "forestStatusCode";
-            this.forestStatusCode.Size = new System.Drawing.Size(170, 22);
-            this.forestStatusCode.TabIndex = 449;
-            this.forestStatusCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestStatusCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateForestStatus);
+            this.txtDTC.Location = new System.Drawing.Point(126, 1384);
+            this.txtDTC.Name = "txtDTC";
+            this.txtDTC.Size = new System.Drawing.Size(170, 22);
+            this.txtDTC.TabIndex = 449;
+            this.txtDTC.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
             // 
             // label178
             // 
@@ -6185,16 +6168,16 @@ namespace LIS
             this.label178.Name = "label178";
             this.label178.Size = new System.Drawing.Size(116, 16);
             this.label178.TabIndex = 450;
-            this.label178.Text = "DTC";
+            this.label178.Text = "DTTC";
             // 
-            // txtDTC
+            // txtDTTC
             // 
-            this.txtDTC.Location = new System.Drawing.Point(426, 1384);
-            this.txtDTC.Name = "txtDTC";
-            this.txtDTC.Size = new System.Drawing.Size(170, 22);
-            this.txtDTC.TabIndex = 451;
-            this.txtDTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
+            this.txtDTTC.Location = new System.Drawing.Point(426, 1384);
+            this.txtDTTC.Name = "txtDTTC";
+            this.txtDTTC.Size = new System.Drawing.Size(170, 22);
+            this.txtDTTC.TabIndex = 451;
+            this.txtDTTC.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
             // 
             // label179
             // 
@@ -6202,16 +6185,15 @@ namespace LIS
             this.label179.Name = "label179";
             this.label179.Size = new System.Drawing.Size(116, 16);
             this.label179.TabIndex = 452;
-            this.label179.Text = "DTTC";
+            this.label179.Text = "So Vao GCNCu";
             // 
-            // txtDTTC
+            // txtSoVaoGCNCu
             // 
-            this.txtDTTC.Location = new System.Drawing.Point(726, 1384);
-            this.txtDTTC.Name = "txtDTTC";
-            this.txtDTTC.Size = new System.Drawing.Size(170, 22);
-            this.txtDTTC.TabIndex = 453;
-            this.txtDTTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
+            this.txtSoVaoGCNCu.Location = new System.Drawing.Point(726, 1384);
+            this.txtSoVaoGCNCu.Name = "txtSoVaoGCNCu";
+            this.txtSoVaoGCNCu.Size = new System.Drawing.Size(170, 22);
+            this.txtSoVaoGCNCu.TabIndex = 453;
+            this.txtSoVaoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label180
             // 
@@ -6219,15 +6201,15 @@ namespace LIS
             this.label180.Name = "label180";
             this.label180.Size = new System.Drawing.Size(116, 16);
             this.label180.TabIndex = 454;
-            this.label180.Text = "So Vao GCNCu";
+            this.label180.Text = "Han Su Dung Cu";
             // 
-            // txtSoVaoGCNCu
+            // txtHanSuDungCu
             // 
-            this.txtSoVaoGCNCu.Location = new System.Drawing.Point(126, 1412);
-            this.txtSoVaoGCNCu.Name = "txtSoVaoGCNCu";
-            this.txtSoVaoGCNCu.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoGCNCu.TabIndex = 455;
-            this.txtSoVaoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtHanSuDungCu.Location = new System.Drawing.Point(126, 1412);
+            this.txtHanSuDungCu.Name = "txtHanSuDungCu";
+            this.txtHanSuDungCu.Size = new System.Drawing.Size(170, 22);
+            this.txtHanSuDungCu.TabIndex = 455;
+            this.txtHanSuDungCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label181
             // 
@@ -6235,15 +6217,15 @@ namespace LIS
             this.label181.Name = "label181";
             this.label181.Size = new System.Drawing.Size(116, 16);
             this.label181.TabIndex = 456;
-            this.label181.Text = "Han Su Dung Cu";
+            this.label181.Text = "Ly Do Dang Ky";
             // 
-            // txtHanSuDungCu
+            // rtxtLyDoDangKy
             // 
-            this.txtHanSuDungCu.Location = new System.Drawing.Point(426, 1412);
-            this.txtHanSuDungCu.Name = "txtHanSuDungCu";
-            this.txtHanSuDungCu.Size = new System.Drawing.Size(170, 22);
-            this.txtHanSuDungCu.TabIndex = 457;
-            this.txtHanSuDungCu.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.rtxtLyDoDangKy.Location = new System.Drawing.Point(426, 1412);
+            this.rtxtLyDoDangKy.Name = "rtxtLyDoDangKy";
+            this.rtxtLyDoDangKy.Size = new System.Drawing.Size(170, 48);
+            this.rtxtLyDoDangKy.TabIndex = 457;
+            this.rtxtLyDoDangKy.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label182
             // 
@@ -6251,30 +6233,14 @@ namespace LIS
             this.label182.Name = "label182";
             this.label182.Size = new System.Drawing.Size(116, 16);
             this.label182.TabIndex = 458;
-            this.label182.Text = "Ly Do Dang Ky";
-            // 
-            // rtxtLyDoDangKy
-            // 
-            this.rtxtLyDoDangKy.Location = new System.Drawing.Point(726, 1412);
-            this.rtxtLyDoDangKy.Name = "rtxtLyDoDangKy";
-            this.rtxtLyDoDangKy.Size = new System.Drawing.Size(170, 48);
-            this.rtxtLyDoDangKy.TabIndex = 459;
-            this.rtxtLyDoDangKy.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // label183
-            // 
-            this.label183.Location = new System.Drawing.Point(6, 1469);
-            this.label183.Name = "label183";
-            this.label183.Size = new System.Drawing.Size(116, 16);
-            this.label183.TabIndex = 460;
-            this.label183.Text = "Giay To Kem Theo";
+            this.label182.Text = "Giay To Kem Theo";
             // 
             // rtxtGiayToKemTheo
             // 
-            this.rtxtGiayToKemTheo.Location = new System.Drawing.Point(126, 1466);
+            this.rtxtGiayToKemTheo.Location = new System.Drawing.Point(726, 1412);
             this.rtxtGiayToKemTheo.Name = "rtxtGiayToKemTheo";
             this.rtxtGiayToKemTheo.Size = new System.Drawing.Size(170, 48);
-            this.rtxtGiayToKemTheo.TabIndex = 461;
+            this.rtxtGiayToKemTheo.TabIndex = 459;
             this.rtxtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // grpAreaDetails
@@ -6282,21 +6248,21 @@ namespace LIS
             this.grpAreaDetails.Location = new System.Drawing.Point(6, 1494);
             this.grpAreaDetails.Name = "grpAreaDetails";
             this.grpAreaDetails.Size = new System.Drawing.Size(900, 432);
-            this.grpAreaDetails.TabIndex = 462;
+            this.grpAreaDetails.TabIndex = 460;
             this.grpAreaDetails.Text = "Mục đích sử dụng 2";
-            this.grpAreaDetails.Controls.Add(this.label184);
+            this.grpAreaDetails.Controls.Add(this.label183);
             this.grpAreaDetails.Controls.Add(this.applicantName);
-            this.grpAreaDetails.Controls.Add(this.label185);
+            this.grpAreaDetails.Controls.Add(this.label184);
             this.grpAreaDetails.Controls.Add(this.applicantIssuer);
-            this.grpAreaDetails.Controls.Add(this.label186);
+            this.grpAreaDetails.Controls.Add(this.label185);
             this.grpAreaDetails.Controls.Add(this.applicantRegNo);
-            this.grpAreaDetails.Controls.Add(this.label187);
+            this.grpAreaDetails.Controls.Add(this.label186);
             this.grpAreaDetails.Controls.Add(this.applicantEmail);
-            this.grpAreaDetails.Controls.Add(this.label188);
+            this.grpAreaDetails.Controls.Add(this.label187);
             this.grpAreaDetails.Controls.Add(this.applicantBank);
-            this.grpAreaDetails.Controls.Add(this.label189);
+            this.grpAreaDetails.Controls.Add(this.label188);
             this.grpAreaDetails.Controls.Add(this.defaultCodeInput);
-            this.grpAreaDetails.Controls.Add(this.label190);
+            this.grpAreaDetails.Controls.Add(this.label189);
             this.grpAreaDetails.Controls.Add(this.applicantFax);
             this.grpAreaDetails.Controls.Add(this.houseModeCheck);
             this.grpAreaDetails.Controls.Add(this.houseModeLabel);
@@ -6305,41 +6271,41 @@ namespace LIS
             this.grpAreaDetails.Controls.Add(this.mainPurposeCheckBox3);
             this.grpAreaDetails.Controls.Add(this.secondaryLabel);
             this.grpAreaDetails.Controls.Add(this.sharedUseCheckBox);
-            this.grpAreaDetails.Controls.Add(this.label191);
+            this.grpAreaDetails.Controls.Add(this.label190);
             this.grpAreaDetails.Controls.Add(this.classCombo);
-            this.grpAreaDetails.Controls.Add(this.label192);
+            this.grpAreaDetails.Controls.Add(this.label191);
             this.grpAreaDetails.Controls.Add(this.applicantBirthYear);
-            this.grpAreaDetails.Controls.Add(this.label193);
+            this.grpAreaDetails.Controls.Add(this.label192);
             this.grpAreaDetails.Controls.Add(this.applicantTaxCode);
-            this.grpAreaDetails.Controls.Add(this.label194);
+            this.grpAreaDetails.Controls.Add(this.label193);
             this.grpAreaDetails.Controls.Add(this.applicantId);
-            this.grpAreaDetails.Controls.Add(this.label195);
+            this.grpAreaDetails.Controls.Add(this.label194);
             this.grpAreaDetails.Controls.Add(this.applicantPhone);
             this.grpAreaDetails.Controls.Add(this.noteCheck);
-            this.grpAreaDetails.Controls.Add(this.label196);
+            this.grpAreaDetails.Controls.Add(this.label195);
             this.grpAreaDetails.Controls.Add(this.applicantAddress);
-            this.grpAreaDetails.Controls.Add(this.label197);
+            this.grpAreaDetails.Controls.Add(this.label196);
             this.grpAreaDetails.Controls.Add(this.originSourceCombo2);
-            this.grpAreaDetails.Controls.Add(this.label198);
+            this.grpAreaDetails.Controls.Add(this.label197);
             this.grpAreaDetails.Controls.Add(this.courseCombo);
-            this.grpAreaDetails.Controls.Add(this.label199);
+            this.grpAreaDetails.Controls.Add(this.label198);
             this.grpAreaDetails.Controls.Add(this.certificatePurposeBox3);
-            this.grpAreaDetails.Controls.Add(this.label200);
+            this.grpAreaDetails.Controls.Add(this.label199);
             this.grpAreaDetails.Controls.Add(this.parcelInput);
-            this.grpAreaDetails.Controls.Add(this.label201);
+            this.grpAreaDetails.Controls.Add(this.label200);
             this.grpAreaDetails.Controls.Add(this.detailedPurposeBox3);
             this.grpAreaDetails.Controls.Add(this.isJointCheck);
-            this.grpAreaDetails.Controls.Add(this.label202);
+            this.grpAreaDetails.Controls.Add(this.label201);
             this.grpAreaDetails.Controls.Add(this.areaTextBox4);
-            this.grpAreaDetails.Controls.Add(this.label203);
+            this.grpAreaDetails.Controls.Add(this.label202);
             this.grpAreaDetails.Controls.Add(this.districtSelector);
-            this.grpAreaDetails.Controls.Add(this.label204);
+            this.grpAreaDetails.Controls.Add(this.label203);
             this.grpAreaDetails.Controls.Add(this.thirdUsageTermTextBox);
-            this.grpAreaDetails.Controls.Add(this.label205);
+            this.grpAreaDetails.Controls.Add(this.label204);
             this.grpAreaDetails.Controls.Add(this.contactInput);
-            this.grpAreaDetails.Controls.Add(this.label206);
+            this.grpAreaDetails.Controls.Add(this.label205);
             this.grpAreaDetails.Controls.Add(this.msCodeBox2);
-            this.grpAreaDetails.Controls.Add(this.label207);
+            this.grpAreaDetails.Controls.Add(this.label206);
             this.grpAreaDetails.Controls.Add(this.msCodeBox3);
             this.grpAreaDetails.Controls.Add(this.submitButton);
             this.grpAreaDetails.Controls.Add(this.applicantIdLabel);
@@ -6351,122 +6317,122 @@ namespace LIS
             this.grpAreaDetails.Controls.Add(this.ownerLabel);
             this.grpAreaDetails.Controls.Add(this.landNoLabel);
             // 
-            // label184
+            // label183
             // 
-            this.label184.Location = new System.Drawing.Point(6, 23);
-            this.label184.Name = "label184";
-            this.label184.Size = new System.Drawing.Size(116, 16);
-            this.label184.TabIndex = 463;
-            this.label184.Text = "Ma_MDSD";
+            this.label183.Location = new System.Drawing.Point(6, 23);
+            this.label183.Name = "label183";
+            this.label183.Size = new System.Drawing.Size(116, 16);
+            this.label183.TabIndex = 461;
+            this.label183.Text = "Ma_MDSD";
             // 
             // applicantName
             // 
             this.applicantName.Location = new System.Drawing.Point(126, 20);
             this.applicantName.Name = "applicantName";
             this.applicantName.Size = new System.Drawing.Size(170, 22);
-            this.applicantName.TabIndex = 464;
+            this.applicantName.TabIndex = 462;
             this.applicantName.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFourthFieldOnEnter);
             // 
-            // label185
+            // label184
             // 
-            this.label185.Location = new System.Drawing.Point(306, 23);
-            this.label185.Name = "label185";
-            this.label185.Size = new System.Drawing.Size(116, 16);
-            this.label185.TabIndex = 465;
-            this.label185.Text = "MDSDQuyHoach";
+            this.label184.Location = new System.Drawing.Point(306, 23);
+            this.label184.Name = "label184";
+            this.label184.Size = new System.Drawing.Size(116, 16);
+            this.label184.TabIndex = 463;
+            this.label184.Text = "MDSDQuyHoach";
             // 
             // applicantIssuer
             // 
             this.applicantIssuer.Location = new System.Drawing.Point(426, 20);
             this.applicantIssuer.Name = "applicantIssuer";
             this.applicantIssuer.Size = new System.Drawing.Size(170, 22);
-            this.applicantIssuer.TabIndex = 466;
+            this.applicantIssuer.TabIndex = 464;
             this.applicantIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
             this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextFieldOnEnter);
             // 
-            // label186
+            // label185
             // 
-            this.label186.Location = new System.Drawing.Point(606, 23);
-            this.label186.Name = "label186";
-            this.label186.Size = new System.Drawing.Size(116, 16);
-            this.label186.TabIndex = 467;
-            this.label186.Text = "MDSDKiemKe";
+            this.label185.Location = new System.Drawing.Point(606, 23);
+            this.label185.Name = "label185";
+            this.label185.Size = new System.Drawing.Size(116, 16);
+            this.label185.TabIndex = 465;
+            this.label185.Text = "MDSDKiemKe";
             // 
             // applicantRegNo
             // 
             this.applicantRegNo.Location = new System.Drawing.Point(726, 20);
             this.applicantRegNo.Name = "applicantRegNo";
             this.applicantRegNo.Size = new System.Drawing.Size(170, 22);
-            this.applicantRegNo.TabIndex = 468;
+            this.applicantRegNo.TabIndex = 466;
             this.applicantRegNo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFifthFieldOnEnter);
             // 
-            // label187
+            // label186
             // 
-            this.label187.Location = new System.Drawing.Point(6, 51);
-            this.label187.Name = "label187";
-            this.label187.Size = new System.Drawing.Size(116, 16);
-            this.label187.TabIndex = 469;
-            this.label187.Text = "MDSDChiTiet";
+            this.label186.Location = new System.Drawing.Point(6, 51);
+            this.label186.Name = "label186";
+            this.label186.Size = new System.Drawing.Size(116, 16);
+            this.label186.TabIndex = 467;
+            this.label186.Text = "MDSDChiTiet";
             // 
             // applicantEmail
             // 
             this.applicantEmail.Location = new System.Drawing.Point(126, 48);
             this.applicantEmail.Name = "applicantEmail";
             this.applicantEmail.Size = new System.Drawing.Size(170, 22);
-            this.applicantEmail.TabIndex = 470;
+            this.applicantEmail.TabIndex = 468;
             this.applicantEmail.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunHandlerOnEnter);
             // 
-            // label188
+            // label187
             // 
-            this.label188.Location = new System.Drawing.Point(306, 51);
-            this.label188.Name = "label188";
-            this.label188.Size = new System.Drawing.Size(116, 16);
-            this.label188.TabIndex = 471;
-            this.label188.Text = "HanSuDung";
+            this.label187.Location = new System.Drawing.Point(306, 51);
+            this.label187.Name = "label187";
+            this.label187.Size = new System.Drawing.Size(116, 16);
+            this.label187.TabIndex = 469;
+            this.label187.Text = "HanSuDung";
             // 
             // applicantBank
             // 
             this.applicantBank.Location = new System.Drawing.Point(426, 48);
             this.applicantBank.Name = "applicantBank";
             this.applicantBank.Size = new System.Drawing.Size(170, 22);
-            this.applicantBank.TabIndex = 472;
+            this.applicantBank.TabIndex = 470;
             this.applicantBank.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySeventhFieldOnEnter);
             // 
-            // label189
+            // label188
             // 
-            this.label189.Location = new System.Drawing.Point(606, 51);
-            this.label189.Name = "label189";
-            this.label189.Size = new System.Drawing.Size(116, 16);
-            this.label189.TabIndex = 473;
-            this.label189.Text = "NguonGocTat";
+            this.label188.Location = new System.Drawing.Point(606, 51);
+            this.label188.Name = "label188";
+            this.label188.Size = new System.Drawing.Size(116, 16);
+            this.label188.TabIndex = 471;
+            this.label188.Text = "NguonGocTat";
             // 
             // defaultCodeInput
             // 
             this.defaultCodeInput.Location = new System.Drawing.Point(726, 48);
             this.defaultCodeInput.Name = "defaultCodeInput";
             this.defaultCodeInput.Size = new System.Drawing.Size(170, 22);
-            this.defaultCodeInput.TabIndex = 474;
+            this.defaultCodeInput.TabIndex = 472;
             this.defaultCodeInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label190
+            // label189
             // 
-            this.label190.Location = new System.Drawing.Point(6, 79);
-            this.label190.Name = "label190";
-            this.label190.Size = new System.Drawing.Size(116, 16);
-            this.label190.TabIndex = 475;
-            this.label190.Text = "DienTich";
+            this.label189.Location = new System.Drawing.Point(6, 79);
+            this.label189.Name = "label189";
+            this.label189.Size = new System.Drawing.Size(116, 16);
+            this.label189.TabIndex = 473;
+            this.label189.Text = "DienTich";
             // 
             // applicantFax
             // 
             this.applicantFax.Location = new System.Drawing.Point(126, 76);
             this.applicantFax.Name = "applicantFax";
             this.applicantFax.Size = new System.Drawing.Size(170, 22);
-            this.applicantFax.TabIndex = 476;
+            this.applicantFax.TabIndex = 474;
             this.applicantFax.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
             // 
@@ -6475,7 +6441,7 @@ namespace LIS
             this.houseModeCheck.Location = new System.Drawing.Point(306, 76);
             this.houseModeCheck.Name = "houseModeCheck";
             this.houseModeCheck.Size = new System.Drawing.Size(290, 22);
-            this.houseModeCheck.TabIndex = 477;
+            this.houseModeCheck.TabIndex = 475;
             this.houseModeCheck.Text = "house Mode Check";
             this.houseModeCheck.UseVisualStyleBackColor = true;
             this.houseModeCheck.CheckedChanged += new System.EventHandler(this.ShowExtendedFieldsOnCheck);
@@ -6485,7 +6451,7 @@ namespace LIS
             this.houseModeLabel.Location = new System.Drawing.Point(606, 79);
             this.houseModeLabel.Name = "houseModeLabel";
             this.houseModeLabel.Size = new System.Drawing.Size(290, 16);
-            this.houseModeLabel.TabIndex = 478;
+            this.houseModeLabel.TabIndex = 476;
             this.houseModeLabel.Text = "house Mode Label";
             // 
             // forestModeCheck
@@ -6493,7 +6459,7 @@ namespace LIS
             this.forestModeCheck.Location = new System.Drawing.Point(6, 104);
             this.forestModeCheck.Name = "forestModeCheck";
             this.forestModeCheck.Size = new System.Drawing.Size(290, 22);
-            this.forestModeCheck.TabIndex = 479;
+            this.forestModeCheck.TabIndex = 477;
             this.forestModeCheck.Text = "forest Mode Check";
             this.forestModeCheck.UseVisualStyleBackColor = true;
             this.forestModeCheck.CheckedChanged += new System.EventHandler(this.HandleSecondOptionChecked);
@@ -6503,7 +6469,7 @@ namespace LIS
             this.forestModeLabel.Location = new System.Drawing.Point(306, 107);
             this.forestModeLabel.Name = "forestModeLabel";
             this.forestModeLabel.Size = new System.Drawing.Size(290, 16);
-            this.forestModeLabel.TabIndex = 480;
+            this.forestModeLabel.TabIndex = 478;
             this.forestModeLabel.Text = "forest Mode Label";
             // 
             // mainPurposeCheckBox3
@@ -6511,7 +6477,7 @@ namespace LIS
             this.mainPurposeCheckBox3.Location = new System.Drawing.Point(606, 104);
             this.mainPurposeCheckBox3.Name = "mainPurposeCheckBox3";
             this.mainPurposeCheckBox3.Size = new System.Drawing.Size(290, 22);
-            this.mainPurposeCheckBox3.TabIndex = 481;
+            this.mainPurposeCheckBox3.TabIndex = 479;
             this.mainPurposeCheckBox3.Text = "main Purpose Check Box3";
             this.mainPurposeCheckBox3.UseVisualStyleBackColor = true;
             this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySixthFieldOnEnter);
@@ -6522,7 +6488,7 @@ namespace LIS
             this.secondaryLabel.Location = new System.Drawing.Point(6, 135);
             this.secondaryLabel.Name = "secondaryLabel";
             this.secondaryLabel.Size = new System.Drawing.Size(290, 16);
-            this.secondaryLabel.TabIndex = 482;
+            this.secondaryLabel.TabIndex = 480;
             this.secondaryLabel.Text = "secondary Label";
             // 
             // sharedUseCheckBox
@@ -6530,96 +6496,96 @@ namespace LIS
             this.sharedUseCheckBox.Location = new System.Drawing.Point(306, 132);
             this.sharedUseCheckBox.Name = "sharedUseCheckBox";
             this.sharedUseCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.sharedUseCheckBox.TabIndex = 483;
+            this.sharedUseCheckBox.TabIndex = 481;
             this.sharedUseCheckBox.Text = "shared Use Check Box";
             this.sharedUseCheckBox.UseVisualStyleBackColor = true;
             this.sharedUseCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusVisibleOrNextOnEnter);
             // 
-            // label191
+            // label190
             // 
-            this.label191.Location = new System.Drawing.Point(606, 135);
-            this.label191.Name = "label191";
-            this.label191.Size = new System.Drawing.Size(116, 16);
-            this.label191.TabIndex = 484;
-            this.label191.Text = "MucDichSuDung";
+            this.label190.Location = new System.Drawing.Point(606, 135);
+            this.label190.Name = "label190";
+            this.label190.Size = new System.Drawing.Size(116, 16);
+            this.label190.TabIndex = 482;
+            this.label190.Text = "MucDichSuDung";
             // 
             // classCombo
             // 
             this.classCombo.Location = new System.Drawing.Point(726, 132);
             this.classCombo.Name = "classCombo";
             this.classCombo.Size = new System.Drawing.Size(170, 22);
-            this.classCombo.TabIndex = 485;
+            this.classCombo.TabIndex = 483;
             this.classCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.classCombo.DisplayMember = "MDSuDung";
             this.classCombo.ValueMember = "MDSuDung";
             this.classCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextResultOnEnter);
             this.classCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
             // 
-            // label192
+            // label191
             // 
-            this.label192.Location = new System.Drawing.Point(6, 163);
-            this.label192.Name = "label192";
-            this.label192.Size = new System.Drawing.Size(116, 16);
-            this.label192.TabIndex = 486;
-            this.label192.Text = "MucDichSuDungGCN";
+            this.label191.Location = new System.Drawing.Point(6, 163);
+            this.label191.Name = "label191";
+            this.label191.Size = new System.Drawing.Size(116, 16);
+            this.label191.TabIndex = 484;
+            this.label191.Text = "MucDichSuDungGCN";
             // 
             // applicantBirthYear
             // 
             this.applicantBirthYear.Location = new System.Drawing.Point(126, 160);
             this.applicantBirthYear.Name = "applicantBirthYear";
             this.applicantBirthYear.Size = new System.Drawing.Size(170, 22);
-            this.applicantBirthYear.TabIndex = 487;
+            this.applicantBirthYear.TabIndex = 485;
             this.applicantBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyNinthFieldOnEnter);
             // 
-            // label193
+            // label192
             // 
-            this.label193.Location = new System.Drawing.Point(306, 163);
-            this.label193.Name = "label193";
-            this.label193.Size = new System.Drawing.Size(116, 16);
-            this.label193.TabIndex = 488;
-            this.label193.Text = "MucDichSuDungQuyHoach";
+            this.label192.Location = new System.Drawing.Point(306, 163);
+            this.label192.Name = "label192";
+            this.label192.Size = new System.Drawing.Size(116, 16);
+            this.label192.TabIndex = 486;
+            this.label192.Text = "MucDichSuDungQuyHoach";
             // 
             // applicantTaxCode
             // 
             this.applicantTaxCode.Location = new System.Drawing.Point(426, 160);
             this.applicantTaxCode.Name = "applicantTaxCode";
             this.applicantTaxCode.Size = new System.Drawing.Size(170, 22);
-            this.applicantTaxCode.TabIndex = 489;
+            this.applicantTaxCode.TabIndex = 487;
             this.applicantTaxCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortiethFieldOnEnter);
             // 
-            // label194
+            // label193
             // 
-            this.label194.Location = new System.Drawing.Point(606, 163);
-            this.label194.Name = "label194";
-            this.label194.Size = new System.Drawing.Size(116, 16);
-            this.label194.TabIndex = 490;
-            this.label194.Text = "MDSDChiTiet";
+            this.label193.Location = new System.Drawing.Point(606, 163);
+            this.label193.Name = "label193";
+            this.label193.Size = new System.Drawing.Size(116, 16);
+            this.label193.TabIndex = 488;
+            this.label193.Text = "MDSDChiTiet";
             // 
             // applicantId
             // 
             this.applicantId.Location = new System.Drawing.Point(726, 160);
             this.applicantId.Name = "applicantId";
             this.applicantId.Size = new System.Drawing.Size(170, 22);
-            this.applicantId.TabIndex = 491;
+            this.applicantId.TabIndex = 489;
             this.applicantId.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunSecondHandlerOnEnter);
             // 
-            // label195
+            // label194
             // 
-            this.label195.Location = new System.Drawing.Point(6, 191);
-            this.label195.Name = "label195";
-            this.label195.Size = new System.Drawing.Size(116, 16);
-            this.label195.TabIndex = 492;
-            this.label195.Text = "HanSuDung";
+            this.label194.Location = new System.Drawing.Point(6, 191);
+            this.label194.Name = "label194";
+            this.label194.Size = new System.Drawing.Size(116, 16);
+            this.label194.TabIndex = 490;
+            this.label194.Text = "HanSuDung";
             // 
             // applicantPhone
             // 
             this.applicantPhone.Location = new System.Drawing.Point(126, 188);
             this.applicantPhone.Name = "applicantPhone";
             this.applicantPhone.Size = new System.Drawing.Size(170, 22);
-            this.applicantPhone.TabIndex = 493;
+            this.applicantPhone.TabIndex = 491;
             this.applicantPhone.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // noteCheck
@@ -6627,115 +6593,115 @@ namespace LIS
             this.noteCheck.Location = new System.Drawing.Point(306, 188);
             this.noteCheck.Name = "noteCheck";
             this.noteCheck.Size = new System.Drawing.Size(290, 22);
-            this.noteCheck.TabIndex = 494;
+            this.noteCheck.TabIndex = 492;
             this.noteCheck.Text = "note Check";
             this.noteCheck.UseVisualStyleBackColor = true;
             this.noteCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
             // 
-            // label196
+            // label195
             // 
-            this.label196.Location = new System.Drawing.Point(606, 191);
-            this.label196.Name = "label196";
-            this.label196.Size = new System.Drawing.Size(116, 16);
-            this.label196.TabIndex = 495;
-            this.label196.Text = "DienTich";
+            this.label195.Location = new System.Drawing.Point(606, 191);
+            this.label195.Name = "label195";
+            this.label195.Size = new System.Drawing.Size(116, 16);
+            this.label195.TabIndex = 493;
+            this.label195.Text = "DienTich";
             // 
             // applicantAddress
             // 
             this.applicantAddress.Location = new System.Drawing.Point(726, 188);
             this.applicantAddress.Name = "applicantAddress";
             this.applicantAddress.Size = new System.Drawing.Size(170, 22);
-            this.applicantAddress.TabIndex = 496;
+            this.applicantAddress.TabIndex = 494;
             this.applicantAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyEighthFieldOnEnter);
             this.applicantAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress12);
             // 
-            // label197
+            // label196
             // 
-            this.label197.Location = new System.Drawing.Point(6, 219);
-            this.label197.Name = "label197";
-            this.label197.Size = new System.Drawing.Size(116, 16);
-            this.label197.TabIndex = 497;
-            this.label197.Text = "NguonGocTat";
+            this.label196.Location = new System.Drawing.Point(6, 219);
+            this.label196.Name = "label196";
+            this.label196.Size = new System.Drawing.Size(116, 16);
+            this.label196.TabIndex = 495;
+            this.label196.Text = "NguonGocTat";
             // 
             // originSourceCombo2
             // 
             this.originSourceCombo2.Location = new System.Drawing.Point(126, 216);
             this.originSourceCombo2.Name = "originSourceCombo2";
             this.originSourceCombo2.Size = new System.Drawing.Size(170, 22);
-            this.originSourceCombo2.TabIndex = 498;
+            this.originSourceCombo2.TabIndex = 496;
             this.originSourceCombo2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.originSourceCombo2.DisplayMember = "NguonGocTat";
             this.originSourceCombo2.ValueMember = "NguonGocTat";
             // 
-            // label198
+            // label197
             // 
-            this.label198.Location = new System.Drawing.Point(306, 219);
-            this.label198.Name = "label198";
-            this.label198.Size = new System.Drawing.Size(116, 16);
-            this.label198.TabIndex = 499;
-            this.label198.Text = "MucDichSuDung";
+            this.label197.Location = new System.Drawing.Point(306, 219);
+            this.label197.Name = "label197";
+            this.label197.Size = new System.Drawing.Size(116, 16);
+            this.label197.TabIndex = 497;
+            this.label197.Text = "MucDichSuDung";
             // 
             // courseCombo
             // 
             this.courseCombo.Location = new System.Drawing.Point(426, 216);
             this.courseCombo.Name = "courseCombo";
             this.courseCombo.Size = new System.Drawing.Size(170, 22);
-            this.courseCombo.TabIndex = 500;
+            this.courseCombo.TabIndex = 498;
             this.courseCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.courseCombo.DisplayMember = "MDSuDung";
             this.courseCombo.ValueMember = "MDSuDung";
             this.courseCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusResultFieldOnEnter);
             this.courseCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
             // 
-            // label199
+            // label198
             // 
-            this.label199.Location = new System.Drawing.Point(606, 219);
-            this.label199.Name = "label199";
-            this.label199.Size = new System.Drawing.Size(116, 16);
-            this.label199.TabIndex = 501;
-            this.label199.Text = "MucDichSuDungGCN";
+            this.label198.Location = new System.Drawing.Point(606, 219);
+            this.label198.Name = "label198";
+            this.label198.Size = new System.Drawing.Size(116, 16);
+            this.label198.TabIndex = 499;
+            this.label198.Text = "MucDichSuDungGCN";
             // 
             // certificatePurposeBox3
             // 
             this.certificatePurposeBox3.Location = new System.Drawing.Point(726, 216);
             this.certificatePurposeBox3.Name = "certificatePurposeBox3";
             this.certificatePurposeBox3.Size = new System.Drawing.Size(170, 22);
-            this.certificatePurposeBox3.TabIndex = 502;
+            this.certificatePurposeBox3.TabIndex = 500;
             this.certificatePurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
             // 
-            // label200
+            // label199
             // 
-            this.label200.Location = new System.Drawing.Point(6, 247);
-            this.label200.Name = "label200";
-            this.label200.Size = new System.Drawing.Size(116, 16);
-            this.label200.TabIndex = 503;
-            this.label200.Text = "MucDichSuDungQuyHoach";
+            this.label199.Location = new System.Drawing.Point(6, 247);
+            this.label199.Name = "label199";
+            this.label199.Size = new System.Drawing.Size(116, 16);
+            this.label199.TabIndex = 501;
+            this.label199.Text = "MucDichSuDungQuyHoach";
             // 
             // parcelInput
             // 
             this.parcelInput.Location = new System.Drawing.Point(126, 244);
             this.parcelInput.Name = "parcelInput";
             this.parcelInput.Size = new System.Drawing.Size(170, 22);
-            this.parcelInput.TabIndex = 504;
+            this.parcelInput.TabIndex = 502;
             this.parcelInput.Font = new System.Drawing.Font(".VnTime", 10F);
             this.parcelInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
             // 
-            // label201
+            // label200
             // 
-            this.label201.Location = new System.Drawing.Point(306, 247);
-            this.label201.Name = "label201";
-            this.label201.Size = new System.Drawing.Size(116, 16);
-            this.label201.TabIndex = 505;
-            this.label201.Text = "MDSDChiTiet2";
+            this.label200.Location = new System.Drawing.Point(306, 247);
+            this.label200.Name = "label200";
+            this.label200.Size = new System.Drawing.Size(116, 16);
+            this.label200.TabIndex = 503;
+            this.label200.Text = "MDSDChiTiet2";
             // 
             // detailedPurposeBox3
             // 
             this.detailedPurposeBox3.Location = new System.Drawing.Point(426, 244);
             this.detailedPurposeBox3.Name = "detailedPurposeBox3";
             this.detailedPurposeBox3.Size = new System.Drawing.Size(170, 22);
-            this.detailedPurposeBox3.TabIndex = 506;
+            this.detailedPurposeBox3.TabIndex = 504;
             this.detailedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
             // 
@@ -6744,110 +6710,110 @@ namespace LIS
             this.isJointCheck.Location = new System.Drawing.Point(606, 244);
             this.isJointCheck.Name = "isJointCheck";
             this.isJointCheck.Size = new System.Drawing.Size(290, 22);
-            this.isJointCheck.TabIndex = 507;
+            this.isJointCheck.TabIndex = 505;
             this.isJointCheck.Text = "is Joint Check";
             this.isJointCheck.UseVisualStyleBackColor = true;
             this.isJointCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
             // 
-            // label202
+            // label201
             // 
-            this.label202.Location = new System.Drawing.Point(6, 275);
-            this.label202.Name = "label202";
-            this.label202.Size = new System.Drawing.Size(116, 16);
-            this.label202.TabIndex = 508;
-            this.label202.Text = "DienTich";
+            this.label201.Location = new System.Drawing.Point(6, 275);
+            this.label201.Name = "label201";
+            this.label201.Size = new System.Drawing.Size(116, 16);
+            this.label201.TabIndex = 506;
+            this.label201.Text = "DienTich";
             // 
             // areaTextBox4
             // 
             this.areaTextBox4.Location = new System.Drawing.Point(126, 272);
             this.areaTextBox4.Name = "areaTextBox4";
             this.areaTextBox4.Size = new System.Drawing.Size(170, 22);
-            this.areaTextBox4.TabIndex = 509;
+            this.areaTextBox4.TabIndex = 507;
             this.areaTextBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortySecondFieldOnEnter);
             this.areaTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress13);
             // 
-            // label203
+            // label202
             // 
-            this.label203.Location = new System.Drawing.Point(306, 275);
-            this.label203.Name = "label203";
-            this.label203.Size = new System.Drawing.Size(116, 16);
-            this.label203.TabIndex = 510;
-            this.label203.Text = "NguonGocTat2";
+            this.label202.Location = new System.Drawing.Point(306, 275);
+            this.label202.Name = "label202";
+            this.label202.Size = new System.Drawing.Size(116, 16);
+            this.label202.TabIndex = 508;
+            this.label202.Text = "NguonGocTat2";
             // 
             // districtSelector
             // 
             this.districtSelector.Location = new System.Drawing.Point(426, 272);
             this.districtSelector.Name = "districtSelector";
             this.districtSelector.Size = new System.Drawing.Size(170, 22);
-            this.districtSelector.TabIndex = 511;
+            this.districtSelector.TabIndex = 509;
             this.districtSelector.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtSelector.DisplayMember = "NguonGocTat";
             this.districtSelector.ValueMember = "NguonGocTat";
             this.districtSelector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunThirdHandlerOnEnter);
             // 
-            // label204
+            // label203
             // 
-            this.label204.Location = new System.Drawing.Point(606, 275);
-            this.label204.Name = "label204";
-            this.label204.Size = new System.Drawing.Size(116, 16);
-            this.label204.TabIndex = 512;
-            this.label204.Text = "HanSuDung2";
+            this.label203.Location = new System.Drawing.Point(606, 275);
+            this.label203.Name = "label203";
+            this.label203.Size = new System.Drawing.Size(116, 16);
+            this.label203.TabIndex = 510;
+            this.label203.Text = "HanSuDung2";
             // 
             // thirdUsageTermTextBox
             // 
             this.thirdUsageTermTextBox.Location = new System.Drawing.Point(726, 272);
             this.thirdUsageTermTextBox.Name = "thirdUsageTermTextBox";
             this.thirdUsageTermTextBox.Size = new System.Drawing.Size(170, 22);
-            this.thirdUsageTermTextBox.TabIndex = 513;
+            this.thirdUsageTermTextBox.TabIndex = 511;
             this.thirdUsageTermTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label205
+            // label204
             // 
-            this.label205.Location = new System.Drawing.Point(6, 303);
-            this.label205.Name = "label205";
-            this.label205.Size = new System.Drawing.Size(116, 16);
-            this.label205.TabIndex = 514;
-            this.label205.Text = "MSMucDichSuDung";
+            this.label204.Location = new System.Drawing.Point(6, 303);
+            this.label204.Name = "label204";
+            this.label204.Size = new System.Drawing.Size(116, 16);
+            this.label204.TabIndex = 512;
+            this.label204.Text = "MSMucDichSuDung";
             // 
             // contactInput
             // 
             this.contactInput.Location = new System.Drawing.Point(126, 300);
             this.contactInput.Name = "contactInput";
             this.contactInput.Size = new System.Drawing.Size(170, 22);
-            this.contactInput.TabIndex = 515;
+            this.contactInput.TabIndex = 513;
             this.contactInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label206
+            // label205
             // 
-            this.label206.Location = new System.Drawing.Point(306, 303);
-            this.label206.Name = "label206";
-            this.label206.Size = new System.Drawing.Size(116, 16);
-            this.label206.TabIndex = 516;
-            this.label206.Text = "MSMucDichSuDung";
+            this.label205.Location = new System.Drawing.Point(306, 303);
+            this.label205.Name = "label205";
+            this.label205.Size = new System.Drawing.Size(116, 16);
+            this.label205.TabIndex = 514;
+            this.label205.Text = "MSMucDichSuDung";
             // 
             // msCodeBox2
             // 
             this.msCodeBox2.Location = new System.Drawing.Point(426, 300);
             this.msCodeBox2.Name = "msCodeBox2";
             this.msCodeBox2.Size = new System.Drawing.Size(170, 22);
-            this.msCodeBox2.TabIndex = 517;
+            this.msCodeBox2.TabIndex = 515;
             this.msCodeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label207
+            // label206
             // 
-            this.label207.Location = new System.Drawing.Point(606, 303);
-            this.label207.Name = "label207";
-            this.label207.Size = new System.Drawing.Size(116, 16);
-            this.label207.TabIndex = 518;
-            this.label207.Text = "MSMucDichSuDung";
+            this.label206.Location = new System.Drawing.Point(606, 303);
+            this.label206.Name = "label206";
+            this.label206.Size = new System.Drawing.Size(116, 16);
+            this.label206.TabIndex = 516;
+            this.label206.Text = "MSMucDichSuDung";
             // 
             // msCodeBox3
             // 
             this.msCodeBox3.Location = new System.Drawing.Point(726, 300);
             this.msCodeBox3.Name = "msCodeBox3";
             this.msCodeBox3.Size = new System.Drawing.Size(170, 22);
-            this.msCodeBox3.TabIndex = 519;
+            this.msCodeBox3.TabIndex = 517;
             this.msCodeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // submitButton
@@ -6855,7 +6821,7 @@ namespace LIS
             this.submitButton.Location = new System.Drawing.Point(6, 328);
             this.submitButton.Name = "submitButton";
             this.submitButton.Size = new System.Drawing.Size(290, 22);
-            this.submitButton.TabIndex = 520;
+            this.submitButton.TabIndex = 518;
             this.submitButton.Text = "submit Button";
             this.submitButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.submitButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6867,7 +6833,7 @@ namespace LIS
             this.applicantIdLabel.Location = new System.Drawing.Point(306, 331);
             this.applicantIdLabel.Name = "applicantIdLabel";
             this.applicantIdLabel.Size = new System.Drawing.Size(290, 16);
-            this.applicantIdLabel.TabIndex = 521;
+            this.applicantIdLabel.TabIndex = 519;
             this.applicantIdLabel.Text = "applicant Id Label";
             // 
             // villageLabel
@@ -6875,7 +6841,7 @@ namespace LIS
             this.villageLabel.Location = new System.Drawing.Point(606, 331);
             this.villageLabel.Name = "villageLabel";
             this.villageLabel.Size = new System.Drawing.Size(290, 16);
-            this.villageLabel.TabIndex = 522;
+            this.villageLabel.TabIndex = 520;
             this.villageLabel.Text = "village Label";
             // 
             // wardLabel
@@ -6883,7 +6849,7 @@ namespace LIS
             this.wardLabel.Location = new System.Drawing.Point(6, 359);
             this.wardLabel.Name = "wardLabel";
             this.wardLabel.Size = new System.Drawing.Size(290, 16);
-            this.wardLabel.TabIndex = 523;
+            this.wardLabel.TabIndex = 521;
             this.wardLabel.Text = "ward Label";
             // 
             // districtLabel
@@ -6891,7 +6857,7 @@ namespace LIS
             this.districtLabel.Location = new System.Drawing.Point(306, 359);
             this.districtLabel.Name = "districtLabel";
             this.districtLabel.Size = new System.Drawing.Size(290, 16);
-            this.districtLabel.TabIndex = 524;
+            this.districtLabel.TabIndex = 522;
             this.districtLabel.Text = "district Label";
             // 
             // applicantNameLabel
@@ -6899,7 +6865,7 @@ namespace LIS
             this.applicantNameLabel.Location = new System.Drawing.Point(606, 359);
             this.applicantNameLabel.Name = "applicantNameLabel";
             this.applicantNameLabel.Size = new System.Drawing.Size(290, 16);
-            this.applicantNameLabel.TabIndex = 525;
+            this.applicantNameLabel.TabIndex = 523;
             this.applicantNameLabel.Text = "applicant Name Label";
             // 
             // areaLabel
@@ -6907,7 +6873,7 @@ namespace LIS
             this.areaLabel.Location = new System.Drawing.Point(6, 387);
             this.areaLabel.Name = "areaLabel";
             this.areaLabel.Size = new System.Drawing.Size(290, 16);
-            this.areaLabel.TabIndex = 526;
+            this.areaLabel.TabIndex = 524;
             this.areaLabel.Text = "area Label";
             // 
             // ownerLabel
@@ -6915,7 +6881,7 @@ namespace LIS
             this.ownerLabel.Location = new System.Drawing.Point(306, 387);
             this.ownerLabel.Name = "ownerLabel";
             this.ownerLabel.Size = new System.Drawing.Size(290, 16);
-            this.ownerLabel.TabIndex = 527;
+            this.ownerLabel.TabIndex = 525;
             this.ownerLabel.Text = "owner Label";
             // 
             // landNoLabel
@@ -6923,7 +6889,7 @@ namespace LIS
             this.landNoLabel.Location = new System.Drawing.Point(606, 387);
             this.landNoLabel.Name = "landNoLabel";
             this.landNoLabel.Size = new System.Drawing.Size(290, 16);
-            this.landNoLabel.TabIndex = 528;
+            this.landNoLabel.TabIndex = 526;
             this.landNoLabel.Text = "land No Label";
             // 
             // searchButton
@@ -6931,7 +6897,7 @@ namespace LIS
             this.searchButton.Location = new System.Drawing.Point(6, 8);
             this.searchButton.Name = "searchButton";
             this.searchButton.Size = new System.Drawing.Size(210, 22);
-            this.searchButton.TabIndex = 529;
+            this.searchButton.TabIndex = 527;
             this.searchButton.Text = "Tìm";
             this.searchButton.UseVisualStyleBackColor = true;
             // 
@@ -6940,7 +6906,7 @@ namespace LIS
             this.btnTypeTwo.Location = new System.Drawing.Point(226, 8);
             this.btnTypeTwo.Name = "btnTypeTwo";
             this.btnTypeTwo.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeTwo.TabIndex = 530;
+            this.btnTypeTwo.TabIndex = 528;
             this.btnTypeTwo.Text = "Đơn biến động";
             this.btnTypeTwo.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeTwo.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6953,7 +6919,7 @@ namespace LIS
             this.btnTypeOne.Location = new System.Drawing.Point(446, 8);
             this.btnTypeOne.Name = "btnTypeOne";
             this.btnTypeOne.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeOne.TabIndex = 531;
+            this.btnTypeOne.TabIndex = 529;
             this.btnTypeOne.Text = "Đơn cấp đổi";
             this.btnTypeOne.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeOne.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6966,7 +6932,7 @@ namespace LIS
             this.btnTypeZero.Location = new System.Drawing.Point(666, 8);
             this.btnTypeZero.Name = "btnTypeZero";
             this.btnTypeZero.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeZero.TabIndex = 532;
+            this.btnTypeZero.TabIndex = 530;
             this.btnTypeZero.Text = "Đơn cấp mới";
             this.btnTypeZero.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeZero.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6979,7 +6945,7 @@ namespace LIS
             this.xpButton7.Location = new System.Drawing.Point(6, 36);
             this.xpButton7.Name = "xpButton7";
             this.xpButton7.Size = new System.Drawing.Size(210, 22);
-            this.xpButton7.TabIndex = 533;
+            this.xpButton7.TabIndex = 531;
             this.xpButton7.Text = "TB cấp đổi";
             this.xpButton7.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton7.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6992,7 +6958,7 @@ namespace LIS
             this.xpButton8.Location = new System.Drawing.Point(226, 36);
             this.xpButton8.Name = "xpButton8";
             this.xpButton8.Size = new System.Drawing.Size(210, 22);
-            this.xpButton8.TabIndex = 534;
+            this.xpButton8.TabIndex = 532;
             this.xpButton8.Text = "TB chuyển quyền";
             this.xpButton8.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton8.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7005,7 +6971,7 @@ namespace LIS
             this.xpButton9.Location = new System.Drawing.Point(446, 36);
             this.xpButton9.Name = "xpButton9";
             this.xpButton9.Size = new System.Drawing.Size(210, 22);
-            this.xpButton9.TabIndex = 535;
+            this.xpButton9.TabIndex = 533;
             this.xpButton9.Text = "TB chuyển MĐ";
             this.xpButton9.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton9.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7018,7 +6984,7 @@ namespace LIS
             this.xpButton10.Location = new System.Drawing.Point(666, 36);
             this.xpButton10.Name = "xpButton10";
             this.xpButton10.Size = new System.Drawing.Size(210, 22);
-            this.xpButton10.TabIndex = 536;
+            this.xpButton10.TabIndex = 534;
             this.xpButton10.Text = "Phiếu thẩm định";
             this.xpButton10.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton10.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7031,7 +6997,7 @@ namespace LIS
             this.xpButton11.Location = new System.Drawing.Point(6, 64);
             this.xpButton11.Name = "xpButton11";
             this.xpButton11.Size = new System.Drawing.Size(210, 22);
-            this.xpButton11.TabIndex = 537;
+            this.xpButton11.TabIndex = 535;
             this.xpButton11.Text = "Ý kiến KDC";
             this.xpButton11.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton11.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7044,7 +7010,7 @@ namespace LIS
             this.xpButton12.Location = new System.Drawing.Point(226, 64);
             this.xpButton12.Name = "xpButton12";
             this.xpButton12.Size = new System.Drawing.Size(210, 22);
-            this.xpButton12.TabIndex = 538;
+            this.xpButton12.TabIndex = 536;
             this.xpButton12.Text = "Đơn chuyển MĐSD";
             this.xpButton12.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton12.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7057,7 +7023,7 @@ namespace LIS
             this.xpButton13.Location = new System.Drawing.Point(446, 64);
             this.xpButton13.Name = "xpButton13";
             this.xpButton13.Size = new System.Drawing.Size(210, 22);
-            this.xpButton13.TabIndex = 539;
+            this.xpButton13.TabIndex = 537;
             this.xpButton13.Text = "TB đăng ký";
             this.xpButton13.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton13.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7070,7 +7036,7 @@ namespace LIS
             this.xpButton14.Location = new System.Drawing.Point(666, 64);
             this.xpButton14.Name = "xpButton14";
             this.xpButton14.Size = new System.Drawing.Size(210, 22);
-            this.xpButton14.TabIndex = 540;
+            this.xpButton14.TabIndex = 538;
             this.xpButton14.Text = "Giao nhận DT (Excel)";
             this.xpButton14.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton14.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7083,7 +7049,7 @@ namespace LIS
             this.xpButton15.Location = new System.Drawing.Point(6, 92);
             this.xpButton15.Name = "xpButton15";
             this.xpButton15.Size = new System.Drawing.Size(210, 22);
-            this.xpButton15.TabIndex = 541;
+            this.xpButton15.TabIndex = 539;
             this.xpButton15.Text = "DT theo chủ (Excel)";
             this.xpButton15.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton15.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7096,7 +7062,7 @@ namespace LIS
             this.xpButton16.Location = new System.Drawing.Point(226, 92);
             this.xpButton16.Name = "xpButton16";
             this.xpButton16.Size = new System.Drawing.Size(210, 22);
-            this.xpButton16.TabIndex = 542;
+            this.xpButton16.TabIndex = 540;
             this.xpButton16.Text = "Phiếu chuyển TTĐC";
             this.xpButton16.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton16.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7109,7 +7075,7 @@ namespace LIS
             this.xpButton17.Location = new System.Drawing.Point(446, 92);
             this.xpButton17.Name = "xpButton17";
             this.xpButton17.Size = new System.Drawing.Size(210, 22);
-            this.xpButton17.TabIndex = 543;
+            this.xpButton17.TabIndex = 541;
             this.xpButton17.Text = "Phiếu xét duyệt (Excel)";
             this.xpButton17.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton17.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7122,7 +7088,7 @@ namespace LIS
             this.xpButton18.Location = new System.Drawing.Point(666, 92);
             this.xpButton18.Name = "xpButton18";
             this.xpButton18.Size = new System.Drawing.Size(210, 22);
-            this.xpButton18.TabIndex = 544;
+            this.xpButton18.TabIndex = 542;
             this.xpButton18.Text = "Biên bản xét duyệt";
             this.xpButton18.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton18.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7135,7 +7101,7 @@ namespace LIS
             this.xpButton19.Location = new System.Drawing.Point(6, 120);
             this.xpButton19.Name = "xpButton19";
             this.xpButton19.Size = new System.Drawing.Size(210, 22);
-            this.xpButton19.TabIndex = 545;
+            this.xpButton19.TabIndex = 543;
             this.xpButton19.Text = "Người dùng";
             this.xpButton19.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton19.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7148,7 +7114,7 @@ namespace LIS
             this.xpButton20.Location = new System.Drawing.Point(226, 120);
             this.xpButton20.Name = "xpButton20";
             this.xpButton20.Size = new System.Drawing.Size(210, 22);
-            this.xpButton20.TabIndex = 546;
+            this.xpButton20.TabIndex = 544;
             this.xpButton20.Text = "CQ kiểm định";
             this.xpButton20.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton20.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7161,7 +7127,7 @@ namespace LIS
             this.xpButton21.Location = new System.Drawing.Point(446, 120);
             this.xpButton21.Name = "xpButton21";
             this.xpButton21.Size = new System.Drawing.Size(210, 22);
-            this.xpButton21.TabIndex = 547;
+            this.xpButton21.TabIndex = 545;
             this.xpButton21.Text = "Đơn vị đo vẽ";
             this.xpButton21.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton21.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7174,7 +7140,7 @@ namespace LIS
             this.xpButton25.Location = new System.Drawing.Point(666, 120);
             this.xpButton25.Name = "xpButton25";
             this.xpButton25.Size = new System.Drawing.Size(210, 22);
-            this.xpButton25.TabIndex = 548;
+            this.xpButton25.TabIndex = 546;
             this.xpButton25.Text = "DS nhiều thửa";
             this.xpButton25.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton25.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7187,7 +7153,7 @@ namespace LIS
             this.radioButton1.Location = new System.Drawing.Point(6, 148);
             this.radioButton1.Name = "radioButton1";
             this.radioButton1.Size = new System.Drawing.Size(210, 22);
-            this.radioButton1.TabIndex = 549;
+            this.radioButton1.TabIndex = 547;
             this.radioButton1.Text = "radio Button1";
             this.radioButton1.UseVisualStyleBackColor = true;
             this.radioButton1.Click += new System.EventHandler(this.OnToTrinhChecked);
@@ -7197,25 +7163,25 @@ namespace LIS
             this.radioButton2.Location = new System.Drawing.Point(226, 148);
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Size = new System.Drawing.Size(210, 22);
-            this.radioButton2.TabIndex = 550;
+            this.radioButton2.TabIndex = 548;
             this.radioButton2.Text = "radio Button2";
             this.radioButton2.UseVisualStyleBackColor = true;
             this.radioButton2.Click += new System.EventHandler(this.OnQuyetDinhChecked);
             // 
-            // label208
+            // label207
             // 
-            this.label208.Location = new System.Drawing.Point(6, 11);
-            this.label208.Name = "label208";
-            this.label208.Size = new System.Drawing.Size(116, 16);
-            this.label208.TabIndex = 551;
-            this.label208.Text = "Paper Path";
+            this.label207.Location = new System.Drawing.Point(6, 11);
+            this.label207.Name = "label207";
+            this.label207.Size = new System.Drawing.Size(116, 16);
+            this.label207.TabIndex = 549;
+            this.label207.Text = "Paper Path";
             // 
             // txtPaperPath
             // 
             this.txtPaperPath.Location = new System.Drawing.Point(126, 8);
             this.txtPaperPath.Name = "txtPaperPath";
             this.txtPaperPath.Size = new System.Drawing.Size(480, 22);
-            this.txtPaperPath.TabIndex = 552;
+            this.txtPaperPath.TabIndex = 550;
             this.txtPaperPath.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // browseButton
@@ -7223,7 +7189,7 @@ namespace LIS
             this.browseButton.Location = new System.Drawing.Point(612, 6);
             this.browseButton.Name = "browseButton";
             this.browseButton.Size = new System.Drawing.Size(150, 26);
-            this.browseButton.TabIndex = 553;
+            this.browseButton.TabIndex = 551;
             this.browseButton.Text = "Thư mục hồ sơ quét";
             this.browseButton.UseVisualStyleBackColor = true;
             this.browseButton.Click += new System.EventHandler(this.OnChooseFolderClick);
@@ -7233,7 +7199,7 @@ namespace LIS
             this.genderGroupBox.Location = new System.Drawing.Point(6, 38);
             this.genderGroupBox.Name = "genderGroupBox";
             this.genderGroupBox.Size = new System.Drawing.Size(400, 46);
-            this.genderGroupBox.TabIndex = 554;
+            this.genderGroupBox.TabIndex = 552;
             this.genderGroupBox.Text = "Lưu file theo";
             this.genderGroupBox.Controls.Add(this.maleRadioButton);
             this.genderGroupBox.Controls.Add(this.femaleRadioButton);
@@ -7243,7 +7209,7 @@ namespace LIS
             this.maleRadioButton.Location = new System.Drawing.Point(10, 18);
             this.maleRadioButton.Name = "maleRadioButton";
             this.maleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.maleRadioButton.TabIndex = 555;
+            this.maleRadioButton.TabIndex = 553;
             this.maleRadioButton.Text = "Thư mục theo thửa";
             this.maleRadioButton.UseVisualStyleBackColor = true;
             // 
@@ -7252,24 +7218,24 @@ namespace LIS
             this.femaleRadioButton.Location = new System.Drawing.Point(200, 18);
             this.femaleRadioButton.Name = "femaleRadioButton";
             this.femaleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.femaleRadioButton.TabIndex = 556;
+            this.femaleRadioButton.TabIndex = 554;
             this.femaleRadioButton.Text = "Một thư mục";
             this.femaleRadioButton.UseVisualStyleBackColor = true;
             // 
-            // label209
+            // label208
             // 
-            this.label209.Location = new System.Drawing.Point(420, 55);
-            this.label209.Name = "label209";
-            this.label209.Size = new System.Drawing.Size(100, 16);
-            this.label209.TabIndex = 557;
-            this.label209.Text = "Output Path01";
+            this.label208.Location = new System.Drawing.Point(420, 55);
+            this.label208.Name = "label208";
+            this.label208.Size = new System.Drawing.Size(100, 16);
+            this.label208.TabIndex = 555;
+            this.label208.Text = "Output Path01";
             // 
             // txtOutputPath01
             // 
             this.txtOutputPath01.Location = new System.Drawing.Point(522, 52);
             this.txtOutputPath01.Name = "txtOutputPath01";
             this.txtOutputPath01.Size = new System.Drawing.Size(240, 22);
-            this.txtOutputPath01.TabIndex = 558;
+            this.txtOutputPath01.TabIndex = 556;
             this.txtOutputPath01.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOutputPath01.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSubmitButton);
             this.txtOutputPath01.Leave += new System.EventHandler(this.OnPrimaryFieldLeave);
@@ -7285,7 +7251,7 @@ namespace LIS
             this.submitButton2.Location = new System.Drawing.Point(770, 50);
             this.submitButton2.Name = "submitButton2";
             this.submitButton2.Size = new System.Drawing.Size(130, 26);
-            this.submitButton2.TabIndex = 559;
+            this.submitButton2.TabIndex = 557;
             this.submitButton2.Text = "Lưu hồ sơ quét";
             this.submitButton2.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.submitButton2.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7298,7 +7264,7 @@ namespace LIS
             this.documentGrid.Location = new System.Drawing.Point(6, 92);
             this.documentGrid.Name = "documentGrid";
             this.documentGrid.Size = new System.Drawing.Size(900, 420);
-            this.documentGrid.TabIndex = 560;
+            this.documentGrid.TabIndex = 558;
             this.documentGrid.AllowUserToAddRows = false;
             this.documentGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnPaperGridCellClick);
             // 
@@ -7307,7 +7273,7 @@ namespace LIS
             this.printButton.Location = new System.Drawing.Point(6, 8);
             this.printButton.Name = "printButton";
             this.printButton.Size = new System.Drawing.Size(290, 22);
-            this.printButton.TabIndex = 561;
+            this.printButton.TabIndex = 559;
             this.printButton.Text = "print Button";
             this.printButton.UseVisualStyleBackColor = true;
             // 
@@ -7316,7 +7282,7 @@ namespace LIS
             this.xpButton5.Location = new System.Drawing.Point(306, 8);
             this.xpButton5.Name = "xpButton5";
             this.xpButton5.Size = new System.Drawing.Size(290, 22);
-            this.xpButton5.TabIndex = 562;
+            this.xpButton5.TabIndex = 560;
             this.xpButton5.Text = "xp Button5";
             this.xpButton5.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton5.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7328,7 +7294,7 @@ namespace LIS
             this.textBox1.Location = new System.Drawing.Point(726, 8);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(170, 22);
-            this.textBox1.TabIndex = 563;
+            this.textBox1.TabIndex = 561;
             this.textBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox2
@@ -7336,7 +7302,7 @@ namespace LIS
             this.textBox2.Location = new System.Drawing.Point(126, 36);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(170, 22);
-            this.textBox2.TabIndex = 564;
+            this.textBox2.TabIndex = 562;
             this.textBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox3
@@ -7344,7 +7310,7 @@ namespace LIS
             this.textBox3.Location = new System.Drawing.Point(426, 36);
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(170, 22);
-            this.textBox3.TabIndex = 565;
+            this.textBox3.TabIndex = 563;
             this.textBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox4
@@ -7352,7 +7318,7 @@ namespace LIS
             this.textBox4.Location = new System.Drawing.Point(726, 36);
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(170, 22);
-            this.textBox4.TabIndex = 566;
+            this.textBox4.TabIndex = 564;
             this.textBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox5
@@ -7360,7 +7326,7 @@ namespace LIS
             this.textBox5.Location = new System.Drawing.Point(126, 64);
             this.textBox5.Name = "textBox5";
             this.textBox5.Size = new System.Drawing.Size(170, 22);
-            this.textBox5.TabIndex = 567;
+            this.textBox5.TabIndex = 565;
             this.textBox5.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox1
@@ -7368,7 +7334,7 @@ namespace LIS
             this.checkBox1.Location = new System.Drawing.Point(306, 64);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(290, 22);
-            this.checkBox1.TabIndex = 568;
+            this.checkBox1.TabIndex = 566;
             this.checkBox1.Text = "check Box1";
             this.checkBox1.UseVisualStyleBackColor = true;
             // 
@@ -7377,7 +7343,7 @@ namespace LIS
             this.textBox6.Location = new System.Drawing.Point(726, 64);
             this.textBox6.Name = "textBox6";
             this.textBox6.Size = new System.Drawing.Size(170, 22);
-            this.textBox6.TabIndex = 569;
+            this.textBox6.TabIndex = 567;
             this.textBox6.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox7
@@ -7385,7 +7351,7 @@ namespace LIS
             this.textBox7.Location = new System.Drawing.Point(126, 92);
             this.textBox7.Name = "textBox7";
             this.textBox7.Size = new System.Drawing.Size(170, 22);
-            this.textBox7.TabIndex = 570;
+            this.textBox7.TabIndex = 568;
             this.textBox7.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox8
@@ -7393,7 +7359,7 @@ namespace LIS
             this.textBox8.Location = new System.Drawing.Point(426, 92);
             this.textBox8.Name = "textBox8";
             this.textBox8.Size = new System.Drawing.Size(170, 22);
-            this.textBox8.TabIndex = 571;
+            this.textBox8.TabIndex = 569;
             this.textBox8.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox9
@@ -7401,7 +7367,7 @@ namespace LIS
             this.textBox9.Location = new System.Drawing.Point(726, 92);
             this.textBox9.Name = "textBox9";
             this.textBox9.Size = new System.Drawing.Size(170, 22);
-            this.textBox9.TabIndex = 572;
+            this.textBox9.TabIndex = 570;
             this.textBox9.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox9.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnly01);
             // 
@@ -7410,7 +7376,7 @@ namespace LIS
             this.firstRecordButton.Location = new System.Drawing.Point(6, 120);
             this.firstRecordButton.Name = "firstRecordButton";
             this.firstRecordButton.Size = new System.Drawing.Size(290, 22);
-            this.firstRecordButton.TabIndex = 573;
+            this.firstRecordButton.TabIndex = 571;
             this.firstRecordButton.Text = "first Record Button";
             this.firstRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.firstRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7422,7 +7388,7 @@ namespace LIS
             this.previousRecordButton.Location = new System.Drawing.Point(306, 120);
             this.previousRecordButton.Name = "previousRecordButton";
             this.previousRecordButton.Size = new System.Drawing.Size(290, 22);
-            this.previousRecordButton.TabIndex = 574;
+            this.previousRecordButton.TabIndex = 572;
             this.previousRecordButton.Text = "previous Record Button";
             this.previousRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.previousRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7434,7 +7400,7 @@ namespace LIS
             this.nextRecordButton.Location = new System.Drawing.Point(606, 120);
             this.nextRecordButton.Name = "nextRecordButton";
             this.nextRecordButton.Size = new System.Drawing.Size(290, 22);
-            this.nextRecordButton.TabIndex = 575;
+            this.nextRecordButton.TabIndex = 573;
             this.nextRecordButton.Text = "next Record Button";
             this.nextRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.nextRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7446,7 +7412,7 @@ namespace LIS
             this.textBox10.Location = new System.Drawing.Point(126, 148);
             this.textBox10.Name = "textBox10";
             this.textBox10.Size = new System.Drawing.Size(170, 22);
-            this.textBox10.TabIndex = 576;
+            this.textBox10.TabIndex = 574;
             this.textBox10.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox11
@@ -7454,7 +7420,7 @@ namespace LIS
             this.textBox11.Location = new System.Drawing.Point(426, 148);
             this.textBox11.Name = "textBox11";
             this.textBox11.Size = new System.Drawing.Size(170, 22);
-            this.textBox11.TabIndex = 577;
+            this.textBox11.TabIndex = 575;
             this.textBox11.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox12
@@ -7462,7 +7428,7 @@ namespace LIS
             this.textBox12.Location = new System.Drawing.Point(726, 148);
             this.textBox12.Name = "textBox12";
             this.textBox12.Size = new System.Drawing.Size(170, 22);
-            this.textBox12.TabIndex = 578;
+            this.textBox12.TabIndex = 576;
             this.textBox12.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox13
@@ -7470,7 +7436,7 @@ namespace LIS
             this.textBox13.Location = new System.Drawing.Point(126, 176);
             this.textBox13.Name = "textBox13";
             this.textBox13.Size = new System.Drawing.Size(170, 22);
-            this.textBox13.TabIndex = 579;
+            this.textBox13.TabIndex = 577;
             this.textBox13.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox14
@@ -7478,7 +7444,7 @@ namespace LIS
             this.textBox14.Location = new System.Drawing.Point(426, 176);
             this.textBox14.Name = "textBox14";
             this.textBox14.Size = new System.Drawing.Size(170, 22);
-            this.textBox14.TabIndex = 580;
+            this.textBox14.TabIndex = 578;
             this.textBox14.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox16
@@ -7486,7 +7452,7 @@ namespace LIS
             this.textBox16.Location = new System.Drawing.Point(726, 176);
             this.textBox16.Name = "textBox16";
             this.textBox16.Size = new System.Drawing.Size(170, 22);
-            this.textBox16.TabIndex = 581;
+            this.textBox16.TabIndex = 579;
             this.textBox16.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox17
@@ -7494,7 +7460,7 @@ namespace LIS
             this.textBox17.Location = new System.Drawing.Point(126, 204);
             this.textBox17.Name = "textBox17";
             this.textBox17.Size = new System.Drawing.Size(170, 22);
-            this.textBox17.TabIndex = 582;
+            this.textBox17.TabIndex = 580;
             this.textBox17.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox18
@@ -7502,7 +7468,7 @@ namespace LIS
             this.textBox18.Location = new System.Drawing.Point(426, 204);
             this.textBox18.Name = "textBox18";
             this.textBox18.Size = new System.Drawing.Size(170, 22);
-            this.textBox18.TabIndex = 583;
+            this.textBox18.TabIndex = 581;
             this.textBox18.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox19
@@ -7510,7 +7476,7 @@ namespace LIS
             this.textBox19.Location = new System.Drawing.Point(726, 204);
             this.textBox19.Name = "textBox19";
             this.textBox19.Size = new System.Drawing.Size(170, 22);
-            this.textBox19.TabIndex = 584;
+            this.textBox19.TabIndex = 582;
             this.textBox19.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox20
@@ -7518,7 +7484,7 @@ namespace LIS
             this.textBox20.Location = new System.Drawing.Point(126, 232);
             this.textBox20.Name = "textBox20";
             this.textBox20.Size = new System.Drawing.Size(170, 22);
-            this.textBox20.TabIndex = 585;
+            this.textBox20.TabIndex = 583;
             this.textBox20.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox21
@@ -7526,7 +7492,7 @@ namespace LIS
             this.textBox21.Location = new System.Drawing.Point(426, 232);
             this.textBox21.Name = "textBox21";
             this.textBox21.Size = new System.Drawing.Size(170, 22);
-            this.textBox21.TabIndex = 586;
+            this.textBox21.TabIndex = 584;
             this.textBox21.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox22
@@ -7534,7 +7500,7 @@ namespace LIS
             this.textBox22.Location = new System.Drawing.Point(726, 232);
             this.textBox22.Name = "textBox22";
             this.textBox22.Size = new System.Drawing.Size(170, 22);
-            this.textBox22.TabIndex = 587;
+            this.textBox22.TabIndex = 585;
             this.textBox22.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox23
@@ -7542,7 +7508,7 @@ namespace LIS
             this.textBox23.Location = new System.Drawing.Point(126, 260);
             this.textBox23.Name = "textBox23";
             this.textBox23.Size = new System.Drawing.Size(170, 22);
-            this.textBox23.TabIndex = 588;
+            this.textBox23.TabIndex = 586;
             this.textBox23.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox2
@@ -7550,7 +7516,7 @@ namespace LIS
             this.checkBox2.Location = new System.Drawing.Point(306, 260);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Size = new System.Drawing.Size(290, 22);
-            this.checkBox2.TabIndex = 589;
+            this.checkBox2.TabIndex = 587;
             this.checkBox2.Text = "check Box2";
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusFirstCheckBox);
@@ -7560,7 +7526,7 @@ namespace LIS
             this.reportButton.Location = new System.Drawing.Point(606, 260);
             this.reportButton.Name = "reportButton";
             this.reportButton.Size = new System.Drawing.Size(290, 22);
-            this.reportButton.TabIndex = 590;
+            this.reportButton.TabIndex = 588;
             this.reportButton.Text = "report Button";
             this.reportButton.UseVisualStyleBackColor = true;
             // 
@@ -7569,63 +7535,63 @@ namespace LIS
             this.firstCheckBox.Location = new System.Drawing.Point(6, 288);
             this.firstCheckBox.Name = "firstCheckBox";
             this.firstCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.firstCheckBox.TabIndex = 591;
+            this.firstCheckBox.TabIndex = 589;
             this.firstCheckBox.Text = "first Check Box";
             this.firstCheckBox.UseVisualStyleBackColor = true;
             // 
-            // label210
+            // label209
             // 
-            this.label210.Location = new System.Drawing.Point(306, 291);
-            this.label210.Name = "label210";
-            this.label210.Size = new System.Drawing.Size(116, 16);
-            this.label210.TabIndex = 592;
-            this.label210.Text = "unit Combo Box";
+            this.label209.Location = new System.Drawing.Point(306, 291);
+            this.label209.Name = "label209";
+            this.label209.Size = new System.Drawing.Size(116, 16);
+            this.label209.TabIndex = 590;
+            this.label209.Text = "unit Combo Box";
             // 
             // unitComboBox
             // 
             this.unitComboBox.Location = new System.Drawing.Point(426, 288);
             this.unitComboBox.Name = "unitComboBox";
             this.unitComboBox.Size = new System.Drawing.Size(170, 22);
-            this.unitComboBox.TabIndex = 593;
+            this.unitComboBox.TabIndex = 591;
             this.unitComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitComboBox.DisplayMember = "TenDonViDoVe";
             this.unitComboBox.ValueMember = "MSDonViDoVe";
             this.unitComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionDateText);
             // 
-            // label211
+            // label210
             // 
-            this.label211.Location = new System.Drawing.Point(606, 291);
-            this.label211.Name = "label211";
-            this.label211.Size = new System.Drawing.Size(116, 16);
-            this.label211.TabIndex = 594;
-            this.label211.Text = "agency Combo Box";
+            this.label210.Location = new System.Drawing.Point(606, 291);
+            this.label210.Name = "label210";
+            this.label210.Size = new System.Drawing.Size(116, 16);
+            this.label210.TabIndex = 592;
+            this.label210.Text = "agency Combo Box";
             // 
             // agencyComboBox
             // 
             this.agencyComboBox.Location = new System.Drawing.Point(726, 288);
             this.agencyComboBox.Name = "agencyComboBox";
             this.agencyComboBox.Size = new System.Drawing.Size(170, 22);
-            this.agencyComboBox.TabIndex = 595;
+            this.agencyComboBox.TabIndex = 593;
             this.agencyComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.agencyComboBox.DisplayMember = "TenCoQuanKiemDinh";
             this.agencyComboBox.ValueMember = "MSCoQuanKiemDinh";
             this.agencyComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionAuthorityText);
             this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionValueFieldOnReturn);
             // 
-            // label212
+            // label211
             // 
-            this.label212.Location = new System.Drawing.Point(6, 319);
-            this.label212.Name = "label212";
-            this.label212.Size = new System.Drawing.Size(116, 16);
-            this.label212.TabIndex = 596;
-            this.label212.Text = "registration No Text Box";
+            this.label211.Location = new System.Drawing.Point(6, 319);
+            this.label211.Name = "label211";
+            this.label211.Size = new System.Drawing.Size(116, 16);
+            this.label211.TabIndex = 594;
+            this.label211.Text = "registration No Text Box";
             // 
             // registrationNoTextBox
             // 
             this.registrationNoTextBox.Location = new System.Drawing.Point(126, 316);
             this.registrationNoTextBox.Name = "registrationNoTextBox";
             this.registrationNoTextBox.Size = new System.Drawing.Size(170, 22);
-            this.registrationNoTextBox.TabIndex = 597;
+            this.registrationNoTextBox.TabIndex = 595;
             this.registrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateDecisionTypeCodeOnReturn);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionTypeCode);
@@ -7635,199 +7601,199 @@ namespace LIS
             this.textBox24.Location = new System.Drawing.Point(426, 316);
             this.textBox24.Name = "textBox24";
             this.textBox24.Size = new System.Drawing.Size(170, 22);
-            this.textBox24.TabIndex = 598;
+            this.textBox24.TabIndex = 596;
             this.textBox24.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateHandler);
             this.textBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeHandler);
             // 
-            // label213
+            // label212
             // 
-            this.label213.Location = new System.Drawing.Point(606, 319);
-            this.label213.Name = "label213";
-            this.label213.Size = new System.Drawing.Size(116, 16);
-            this.label213.TabIndex = 599;
-            this.label213.Text = "before Handler Text Box";
+            this.label212.Location = new System.Drawing.Point(606, 319);
+            this.label212.Name = "label212";
+            this.label212.Size = new System.Drawing.Size(116, 16);
+            this.label212.TabIndex = 597;
+            this.label212.Text = "before Handler Text Box";
             // 
             // beforeHandlerTextBox
             // 
             this.beforeHandlerTextBox.Location = new System.Drawing.Point(726, 316);
             this.beforeHandlerTextBox.Name = "beforeHandlerTextBox";
             this.beforeHandlerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeHandlerTextBox.TabIndex = 600;
+            this.beforeHandlerTextBox.TabIndex = 598;
             this.beforeHandlerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeHandlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateReviewer);
             this.beforeHandlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeReviewer);
             // 
-            // label214
+            // label213
             // 
-            this.label214.Location = new System.Drawing.Point(6, 347);
-            this.label214.Name = "label214";
-            this.label214.Size = new System.Drawing.Size(116, 16);
-            this.label214.TabIndex = 601;
-            this.label214.Text = "before Reviewer Text Box";
+            this.label213.Location = new System.Drawing.Point(6, 347);
+            this.label213.Name = "label213";
+            this.label213.Size = new System.Drawing.Size(116, 16);
+            this.label213.TabIndex = 599;
+            this.label213.Text = "before Reviewer Text Box";
             // 
             // beforeReviewerTextBox
             // 
             this.beforeReviewerTextBox.Location = new System.Drawing.Point(126, 344);
             this.beforeReviewerTextBox.Name = "beforeReviewerTextBox";
             this.beforeReviewerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeReviewerTextBox.TabIndex = 602;
+            this.beforeReviewerTextBox.TabIndex = 600;
             this.beforeReviewerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeReviewerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusReviewer);
             // 
-            // label215
+            // label214
             // 
-            this.label215.Location = new System.Drawing.Point(306, 347);
-            this.label215.Name = "label215";
-            this.label215.Size = new System.Drawing.Size(116, 16);
-            this.label215.TabIndex = 603;
-            this.label215.Text = "reviewer Text Box";
+            this.label214.Location = new System.Drawing.Point(306, 347);
+            this.label214.Name = "label214";
+            this.label214.Size = new System.Drawing.Size(116, 16);
+            this.label214.TabIndex = 601;
+            this.label214.Text = "reviewer Text Box";
             // 
             // reviewerTextBox
             // 
             this.reviewerTextBox.Location = new System.Drawing.Point(426, 344);
             this.reviewerTextBox.Name = "reviewerTextBox";
             this.reviewerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.reviewerTextBox.TabIndex = 604;
+            this.reviewerTextBox.TabIndex = 602;
             this.reviewerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label216
+            // label215
             // 
-            this.label216.Location = new System.Drawing.Point(606, 347);
-            this.label216.Name = "label216";
-            this.label216.Size = new System.Drawing.Size(116, 16);
-            this.label216.TabIndex = 605;
-            this.label216.Text = "reviewer Combo Box";
+            this.label215.Location = new System.Drawing.Point(606, 347);
+            this.label215.Name = "label215";
+            this.label215.Size = new System.Drawing.Size(116, 16);
+            this.label215.TabIndex = 603;
+            this.label215.Text = "reviewer Combo Box";
             // 
             // reviewerComboBox
             // 
             this.reviewerComboBox.Location = new System.Drawing.Point(726, 344);
             this.reviewerComboBox.Name = "reviewerComboBox";
             this.reviewerComboBox.Size = new System.Drawing.Size(170, 22);
-            this.reviewerComboBox.TabIndex = 606;
+            this.reviewerComboBox.TabIndex = 604;
             this.reviewerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.reviewerComboBox.DisplayMember = "HoTen";
             this.reviewerComboBox.ValueMember = "MSNguoiDung";
             this.reviewerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionTypeText);
             // 
-            // label217
+            // label216
             // 
-            this.label217.Location = new System.Drawing.Point(6, 375);
-            this.label217.Name = "label217";
-            this.label217.Size = new System.Drawing.Size(116, 16);
-            this.label217.TabIndex = 607;
-            this.label217.Text = "handler Combo Box";
+            this.label216.Location = new System.Drawing.Point(6, 375);
+            this.label216.Name = "label216";
+            this.label216.Size = new System.Drawing.Size(116, 16);
+            this.label216.TabIndex = 605;
+            this.label216.Text = "handler Combo Box";
             // 
             // handlerComboBox
             // 
             this.handlerComboBox.Location = new System.Drawing.Point(126, 372);
             this.handlerComboBox.Name = "handlerComboBox";
             this.handlerComboBox.Size = new System.Drawing.Size(170, 22);
-            this.handlerComboBox.TabIndex = 608;
+            this.handlerComboBox.TabIndex = 606;
             this.handlerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerComboBox.DisplayMember = "HoTen";
             this.handlerComboBox.ValueMember = "MSNguoiDung";
             this.handlerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionStatusText);
             // 
-            // label218
+            // label217
             // 
-            this.label218.Location = new System.Drawing.Point(306, 375);
-            this.label218.Name = "label218";
-            this.label218.Size = new System.Drawing.Size(116, 16);
-            this.label218.TabIndex = 609;
-            this.label218.Text = "handler Text Box";
+            this.label217.Location = new System.Drawing.Point(306, 375);
+            this.label217.Name = "label217";
+            this.label217.Size = new System.Drawing.Size(116, 16);
+            this.label217.TabIndex = 607;
+            this.label217.Text = "handler Text Box";
             // 
             // handlerTextBox
             // 
             this.handlerTextBox.Location = new System.Drawing.Point(426, 372);
             this.handlerTextBox.Name = "handlerTextBox";
             this.handlerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.handlerTextBox.TabIndex = 610;
+            this.handlerTextBox.TabIndex = 608;
             this.handlerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeAgency);
             // 
-            // label219
+            // label218
             // 
-            this.label219.Location = new System.Drawing.Point(606, 375);
-            this.label219.Name = "label219";
-            this.label219.Size = new System.Drawing.Size(116, 16);
-            this.label219.TabIndex = 611;
-            this.label219.Text = "before Agency Text Box";
+            this.label218.Location = new System.Drawing.Point(606, 375);
+            this.label218.Name = "label218";
+            this.label218.Size = new System.Drawing.Size(116, 16);
+            this.label218.TabIndex = 609;
+            this.label218.Text = "before Agency Text Box";
             // 
             // beforeAgencyTextBox
             // 
             this.beforeAgencyTextBox.Location = new System.Drawing.Point(726, 372);
             this.beforeAgencyTextBox.Name = "beforeAgencyTextBox";
             this.beforeAgencyTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeAgencyTextBox.TabIndex = 612;
+            this.beforeAgencyTextBox.TabIndex = 610;
             this.beforeAgencyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeAgencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusUnitText);
             // 
-            // label220
+            // label219
             // 
-            this.label220.Location = new System.Drawing.Point(6, 403);
-            this.label220.Name = "label220";
-            this.label220.Size = new System.Drawing.Size(116, 16);
-            this.label220.TabIndex = 613;
-            this.label220.Text = "unit Text Box";
+            this.label219.Location = new System.Drawing.Point(6, 403);
+            this.label219.Name = "label219";
+            this.label219.Size = new System.Drawing.Size(116, 16);
+            this.label219.TabIndex = 611;
+            this.label219.Text = "unit Text Box";
             // 
             // unitTextBox
             // 
             this.unitTextBox.Location = new System.Drawing.Point(126, 400);
             this.unitTextBox.Name = "unitTextBox";
             this.unitTextBox.Size = new System.Drawing.Size(170, 22);
-            this.unitTextBox.TabIndex = 614;
+            this.unitTextBox.TabIndex = 612;
             this.unitTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterDecisionType);
             // 
-            // label221
+            // label220
             // 
-            this.label221.Location = new System.Drawing.Point(306, 403);
-            this.label221.Name = "label221";
-            this.label221.Size = new System.Drawing.Size(116, 16);
-            this.label221.TabIndex = 615;
-            this.label221.Text = "after Decision Type Text Box";
+            this.label220.Location = new System.Drawing.Point(306, 403);
+            this.label220.Name = "label220";
+            this.label220.Size = new System.Drawing.Size(116, 16);
+            this.label220.TabIndex = 613;
+            this.label220.Text = "after Decision Type Text Box";
             // 
             // afterDecisionTypeTextBox
             // 
             this.afterDecisionTypeTextBox.Location = new System.Drawing.Point(426, 400);
             this.afterDecisionTypeTextBox.Name = "afterDecisionTypeTextBox";
             this.afterDecisionTypeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterDecisionTypeTextBox.TabIndex = 616;
+            this.afterDecisionTypeTextBox.TabIndex = 614;
             this.afterDecisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterDecisionTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterUnit);
             // 
-            // label222
+            // label221
             // 
-            this.label222.Location = new System.Drawing.Point(606, 403);
-            this.label222.Name = "label222";
-            this.label222.Size = new System.Drawing.Size(116, 16);
-            this.label222.TabIndex = 617;
-            this.label222.Text = "after Unit Text Box";
+            this.label221.Location = new System.Drawing.Point(606, 403);
+            this.label221.Name = "label221";
+            this.label221.Size = new System.Drawing.Size(116, 16);
+            this.label221.TabIndex = 615;
+            this.label221.Text = "after Unit Text Box";
             // 
             // afterUnitTextBox
             // 
             this.afterUnitTextBox.Location = new System.Drawing.Point(726, 400);
             this.afterUnitTextBox.Name = "afterUnitTextBox";
             this.afterUnitTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterUnitTextBox.TabIndex = 618;
+            this.afterUnitTextBox.TabIndex = 616;
             this.afterUnitTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterUnitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterRegistrationNo);
             // 
-            // label223
+            // label222
             // 
-            this.label223.Location = new System.Drawing.Point(6, 431);
-            this.label223.Name = "label223";
-            this.label223.Size = new System.Drawing.Size(116, 16);
-            this.label223.TabIndex = 619;
-            this.label223.Text = "after Registration No Text Box";
+            this.label222.Location = new System.Drawing.Point(6, 431);
+            this.label222.Name = "label222";
+            this.label222.Size = new System.Drawing.Size(116, 16);
+            this.label222.TabIndex = 617;
+            this.label222.Text = "after Registration No Text Box";
             // 
             // afterRegistrationNoTextBox
             // 
             this.afterRegistrationNoTextBox.Location = new System.Drawing.Point(126, 428);
             this.afterRegistrationNoTextBox.Name = "afterRegistrationNoTextBox";
             this.afterRegistrationNoTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterRegistrationNoTextBox.TabIndex = 620;
+            this.afterRegistrationNoTextBox.TabIndex = 618;
             this.afterRegistrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox25
@@ -7835,7 +7801,7 @@ namespace LIS
             this.textBox25.Location = new System.Drawing.Point(426, 428);
             this.textBox25.Name = "textBox25";
             this.textBox25.Size = new System.Drawing.Size(170, 22);
-            this.textBox25.TabIndex = 621;
+            this.textBox25.TabIndex = 619;
             this.textBox25.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox26
@@ -7843,7 +7809,7 @@ namespace LIS
             this.textBox26.Location = new System.Drawing.Point(726, 428);
             this.textBox26.Name = "textBox26";
             this.textBox26.Size = new System.Drawing.Size(170, 22);
-            this.textBox26.TabIndex = 622;
+            this.textBox26.TabIndex = 620;
             this.textBox26.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox27
@@ -7851,7 +7817,7 @@ namespace LIS
             this.textBox27.Location = new System.Drawing.Point(126, 456);
             this.textBox27.Name = "textBox27";
             this.textBox27.Size = new System.Drawing.Size(170, 22);
-            this.textBox27.TabIndex = 623;
+            this.textBox27.TabIndex = 621;
             this.textBox27.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox28
@@ -7859,7 +7825,7 @@ namespace LIS
             this.textBox28.Location = new System.Drawing.Point(426, 456);
             this.textBox28.Name = "textBox28";
             this.textBox28.Size = new System.Drawing.Size(170, 22);
-            this.textBox28.TabIndex = 624;
+            this.textBox28.TabIndex = 622;
             this.textBox28.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox29
@@ -7867,7 +7833,7 @@ namespace LIS
             this.textBox29.Location = new System.Drawing.Point(726, 456);
             this.textBox29.Name = "textBox29";
             this.textBox29.Size = new System.Drawing.Size(170, 22);
-            this.textBox29.TabIndex = 625;
+            this.textBox29.TabIndex = 623;
             this.textBox29.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox30
@@ -7875,7 +7841,7 @@ namespace LIS
             this.textBox30.Location = new System.Drawing.Point(126, 484);
             this.textBox30.Name = "textBox30";
             this.textBox30.Size = new System.Drawing.Size(170, 22);
-            this.textBox30.TabIndex = 626;
+            this.textBox30.TabIndex = 624;
             this.textBox30.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox31
@@ -7883,7 +7849,7 @@ namespace LIS
             this.textBox31.Location = new System.Drawing.Point(426, 484);
             this.textBox31.Name = "textBox31";
             this.textBox31.Size = new System.Drawing.Size(170, 22);
-            this.textBox31.TabIndex = 627;
+            this.textBox31.TabIndex = 625;
             this.textBox31.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox1
@@ -7891,43 +7857,43 @@ namespace LIS
             this.comboBox1.Location = new System.Drawing.Point(726, 484);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(170, 22);
-            this.comboBox1.TabIndex = 628;
+            this.comboBox1.TabIndex = 626;
             this.comboBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // label224
+            // label223
             // 
-            this.label224.Location = new System.Drawing.Point(6, 515);
-            this.label224.Name = "label224";
-            this.label224.Size = new System.Drawing.Size(116, 16);
-            this.label224.TabIndex = 629;
-            this.label224.Text = "decision Type Combo Box";
+            this.label223.Location = new System.Drawing.Point(6, 515);
+            this.label223.Name = "label223";
+            this.label223.Size = new System.Drawing.Size(116, 16);
+            this.label223.TabIndex = 627;
+            this.label223.Text = "decision Type Combo Box";
             // 
             // decisionTypeComboBox
             // 
             this.decisionTypeComboBox.Location = new System.Drawing.Point(126, 512);
             this.decisionTypeComboBox.Name = "decisionTypeComboBox";
             this.decisionTypeComboBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionTypeComboBox.TabIndex = 630;
+            this.decisionTypeComboBox.TabIndex = 628;
             this.decisionTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionTypeComboBox.DisplayMember = "TaiLieuDodac";
             this.decisionTypeComboBox.ValueMember = "MSTaiLieuDodac";
             this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionNameText);
             this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionType);
             // 
-            // label225
+            // label224
             // 
-            this.label225.Location = new System.Drawing.Point(306, 515);
-            this.label225.Name = "label225";
-            this.label225.Size = new System.Drawing.Size(116, 16);
-            this.label225.TabIndex = 631;
-            this.label225.Text = "decision Type Text Box";
+            this.label224.Location = new System.Drawing.Point(306, 515);
+            this.label224.Name = "label224";
+            this.label224.Size = new System.Drawing.Size(116, 16);
+            this.label224.TabIndex = 629;
+            this.label224.Text = "decision Type Text Box";
             // 
             // decisionTypeTextBox
             // 
             this.decisionTypeTextBox.Location = new System.Drawing.Point(426, 512);
             this.decisionTypeTextBox.Name = "decisionTypeTextBox";
             this.decisionTypeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionTypeTextBox.TabIndex = 632;
+            this.decisionTypeTextBox.TabIndex = 630;
             this.decisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox32
@@ -7935,7 +7901,7 @@ namespace LIS
             this.textBox32.Location = new System.Drawing.Point(726, 512);
             this.textBox32.Name = "textBox32";
             this.textBox32.Size = new System.Drawing.Size(170, 22);
-            this.textBox32.TabIndex = 633;
+            this.textBox32.TabIndex = 631;
             this.textBox32.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox33
@@ -7943,7 +7909,7 @@ namespace LIS
             this.textBox33.Location = new System.Drawing.Point(126, 540);
             this.textBox33.Name = "textBox33";
             this.textBox33.Size = new System.Drawing.Size(170, 22);
-            this.textBox33.TabIndex = 634;
+            this.textBox33.TabIndex = 632;
             this.textBox33.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox34
@@ -7951,59 +7917,59 @@ namespace LIS
             this.textBox34.Location = new System.Drawing.Point(426, 540);
             this.textBox34.Name = "textBox34";
             this.textBox34.Size = new System.Drawing.Size(170, 22);
-            this.textBox34.TabIndex = 635;
+            this.textBox34.TabIndex = 633;
             this.textBox34.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox34.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterUnitField);
             // 
-            // label226
+            // label225
             // 
-            this.label226.Location = new System.Drawing.Point(606, 543);
-            this.label226.Name = "label226";
-            this.label226.Size = new System.Drawing.Size(116, 16);
-            this.label226.TabIndex = 636;
-            this.label226.Text = "after Unit Field Text Box";
+            this.label225.Location = new System.Drawing.Point(606, 543);
+            this.label225.Name = "label225";
+            this.label225.Size = new System.Drawing.Size(116, 16);
+            this.label225.TabIndex = 634;
+            this.label225.Text = "after Unit Field Text Box";
             // 
             // afterUnitFieldTextBox
             // 
             this.afterUnitFieldTextBox.Location = new System.Drawing.Point(726, 540);
             this.afterUnitFieldTextBox.Name = "afterUnitFieldTextBox";
             this.afterUnitFieldTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterUnitFieldTextBox.TabIndex = 637;
+            this.afterUnitFieldTextBox.TabIndex = 635;
             this.afterUnitFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionPhoneFieldOnReturn);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateAgency);
             // 
-            // label227
+            // label226
             // 
-            this.label227.Location = new System.Drawing.Point(6, 571);
-            this.label227.Name = "label227";
-            this.label227.Size = new System.Drawing.Size(116, 16);
-            this.label227.TabIndex = 638;
-            this.label227.Text = "before Agency Field Text Box";
+            this.label226.Location = new System.Drawing.Point(6, 571);
+            this.label226.Name = "label226";
+            this.label226.Size = new System.Drawing.Size(116, 16);
+            this.label226.TabIndex = 636;
+            this.label226.Text = "before Agency Field Text Box";
             // 
             // beforeAgencyFieldTextBox
             // 
             this.beforeAgencyFieldTextBox.Location = new System.Drawing.Point(126, 568);
             this.beforeAgencyFieldTextBox.Name = "beforeAgencyFieldTextBox";
             this.beforeAgencyFieldTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeAgencyFieldTextBox.TabIndex = 639;
+            this.beforeAgencyFieldTextBox.TabIndex = 637;
             this.beforeAgencyFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeAgencyFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionRemarkFieldOnReturn);
             // 
-            // label228
+            // label227
             // 
-            this.label228.Location = new System.Drawing.Point(306, 571);
-            this.label228.Name = "label228";
-            this.label228.Size = new System.Drawing.Size(116, 16);
-            this.label228.TabIndex = 640;
-            this.label228.Text = "after Registration Field Text Box";
+            this.label227.Location = new System.Drawing.Point(306, 571);
+            this.label227.Name = "label227";
+            this.label227.Size = new System.Drawing.Size(116, 16);
+            this.label227.TabIndex = 638;
+            this.label227.Text = "after Registration Field Text Box";
             // 
             // afterRegistrationFieldTextBox
             // 
             this.afterRegistrationFieldTextBox.Location = new System.Drawing.Point(426, 568);
             this.afterRegistrationFieldTextBox.Name = "afterRegistrationFieldTextBox";
             this.afterRegistrationFieldTextBox.Size = new System.Drawing.Size(170, 22);
-            this.afterRegistrationFieldTextBox.TabIndex = 641;
+            this.afterRegistrationFieldTextBox.TabIndex = 639;
             this.afterRegistrationFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox35
@@ -8011,7 +7977,7 @@ namespace LIS
             this.textBox35.Location = new System.Drawing.Point(726, 568);
             this.textBox35.Name = "textBox35";
             this.textBox35.Size = new System.Drawing.Size(170, 22);
-            this.textBox35.TabIndex = 642;
+            this.textBox35.TabIndex = 640;
             this.textBox35.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox36
@@ -8019,7 +7985,7 @@ namespace LIS
             this.textBox36.Location = new System.Drawing.Point(126, 596);
             this.textBox36.Name = "textBox36";
             this.textBox36.Size = new System.Drawing.Size(170, 22);
-            this.textBox36.TabIndex = 643;
+            this.textBox36.TabIndex = 641;
             this.textBox36.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox37
@@ -8027,7 +7993,7 @@ namespace LIS
             this.textBox37.Location = new System.Drawing.Point(426, 596);
             this.textBox37.Name = "textBox37";
             this.textBox37.Size = new System.Drawing.Size(170, 22);
-            this.textBox37.TabIndex = 644;
+            this.textBox37.TabIndex = 642;
             this.textBox37.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox38
@@ -8035,7 +8001,7 @@ namespace LIS
             this.textBox38.Location = new System.Drawing.Point(726, 596);
             this.textBox38.Name = "textBox38";
             this.textBox38.Size = new System.Drawing.Size(170, 22);
-            this.textBox38.TabIndex = 645;
+            this.textBox38.TabIndex = 643;
             this.textBox38.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox39
@@ -8043,7 +8009,7 @@ namespace LIS
             this.textBox39.Location = new System.Drawing.Point(126, 624);
             this.textBox39.Name = "textBox39";
             this.textBox39.Size = new System.Drawing.Size(170, 22);
-            this.textBox39.TabIndex = 646;
+            this.textBox39.TabIndex = 644;
             this.textBox39.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox40
@@ -8051,7 +8017,7 @@ namespace LIS
             this.textBox40.Location = new System.Drawing.Point(426, 624);
             this.textBox40.Name = "textBox40";
             this.textBox40.Size = new System.Drawing.Size(170, 22);
-            this.textBox40.TabIndex = 647;
+            this.textBox40.TabIndex = 645;
             this.textBox40.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox41
@@ -8059,7 +8025,7 @@ namespace LIS
             this.textBox41.Location = new System.Drawing.Point(726, 624);
             this.textBox41.Name = "textBox41";
             this.textBox41.Size = new System.Drawing.Size(170, 22);
-            this.textBox41.TabIndex = 648;
+            this.textBox41.TabIndex = 646;
             this.textBox41.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox42
@@ -8067,7 +8033,7 @@ namespace LIS
             this.textBox42.Location = new System.Drawing.Point(126, 652);
             this.textBox42.Name = "textBox42";
             this.textBox42.Size = new System.Drawing.Size(170, 22);
-            this.textBox42.TabIndex = 649;
+            this.textBox42.TabIndex = 647;
             this.textBox42.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox43
@@ -8075,7 +8041,7 @@ namespace LIS
             this.textBox43.Location = new System.Drawing.Point(426, 652);
             this.textBox43.Name = "textBox43";
             this.textBox43.Size = new System.Drawing.Size(170, 22);
-            this.textBox43.TabIndex = 650;
+            this.textBox43.TabIndex = 648;
             this.textBox43.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox44
@@ -8083,7 +8049,7 @@ namespace LIS
             this.textBox44.Location = new System.Drawing.Point(726, 652);
             this.textBox44.Name = "textBox44";
             this.textBox44.Size = new System.Drawing.Size(170, 22);
-            this.textBox44.TabIndex = 651;
+            this.textBox44.TabIndex = 649;
             this.textBox44.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox45
@@ -8091,7 +8057,7 @@ namespace LIS
             this.textBox45.Location = new System.Drawing.Point(126, 680);
             this.textBox45.Name = "textBox45";
             this.textBox45.Size = new System.Drawing.Size(170, 22);
-            this.textBox45.TabIndex = 652;
+            this.textBox45.TabIndex = 650;
             this.textBox45.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox46
@@ -8099,7 +8065,7 @@ namespace LIS
             this.textBox46.Location = new System.Drawing.Point(426, 680);
             this.textBox46.Name = "textBox46";
             this.textBox46.Size = new System.Drawing.Size(170, 22);
-            this.textBox46.TabIndex = 653;
+            this.textBox46.TabIndex = 651;
             this.textBox46.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox47
@@ -8107,7 +8073,7 @@ namespace LIS
             this.textBox47.Location = new System.Drawing.Point(726, 680);
             this.textBox47.Name = "textBox47";
             this.textBox47.Size = new System.Drawing.Size(170, 22);
-            this.textBox47.TabIndex = 654;
+            this.textBox47.TabIndex = 652;
             this.textBox47.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox3
@@ -8115,7 +8081,7 @@ namespace LIS
             this.checkBox3.Location = new System.Drawing.Point(6, 708);
             this.checkBox3.Name = "checkBox3";
             this.checkBox3.Size = new System.Drawing.Size(290, 22);
-            this.checkBox3.TabIndex = 655;
+            this.checkBox3.TabIndex = 653;
             this.checkBox3.Text = "check Box3";
             this.checkBox3.UseVisualStyleBackColor = true;
             // 
@@ -8124,7 +8090,7 @@ namespace LIS
             this.checkBox4.Location = new System.Drawing.Point(306, 708);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Size = new System.Drawing.Size(290, 22);
-            this.checkBox4.TabIndex = 656;
+            this.checkBox4.TabIndex = 654;
             this.checkBox4.Text = "check Box4";
             this.checkBox4.UseVisualStyleBackColor = true;
             // 
@@ -8133,7 +8099,7 @@ namespace LIS
             this.textBox48.Location = new System.Drawing.Point(726, 708);
             this.textBox48.Name = "textBox48";
             this.textBox48.Size = new System.Drawing.Size(170, 22);
-            this.textBox48.TabIndex = 657;
+            this.textBox48.TabIndex = 655;
             this.textBox48.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // dataGridView1
@@ -8141,14 +8107,14 @@ namespace LIS
             this.dataGridView1.Location = new System.Drawing.Point(6, 736);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Size = new System.Drawing.Size(890, 150);
-            this.dataGridView1.TabIndex = 658;
+            this.dataGridView1.TabIndex = 656;
             // 
             // textBox49
             // 
             this.textBox49.Location = new System.Drawing.Point(126, 892);
             this.textBox49.Name = "textBox49";
             this.textBox49.Size = new System.Drawing.Size(170, 22);
-            this.textBox49.TabIndex = 659;
+            this.textBox49.TabIndex = 657;
             this.textBox49.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox50
@@ -8156,7 +8122,7 @@ namespace LIS
             this.textBox50.Location = new System.Drawing.Point(426, 892);
             this.textBox50.Name = "textBox50";
             this.textBox50.Size = new System.Drawing.Size(170, 22);
-            this.textBox50.TabIndex = 660;
+            this.textBox50.TabIndex = 658;
             this.textBox50.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox51
@@ -8164,7 +8130,7 @@ namespace LIS
             this.textBox51.Location = new System.Drawing.Point(726, 892);
             this.textBox51.Name = "textBox51";
             this.textBox51.Size = new System.Drawing.Size(170, 22);
-            this.textBox51.TabIndex = 661;
+            this.textBox51.TabIndex = 659;
             this.textBox51.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox52
@@ -8172,7 +8138,7 @@ namespace LIS
             this.textBox52.Location = new System.Drawing.Point(126, 920);
             this.textBox52.Name = "textBox52";
             this.textBox52.Size = new System.Drawing.Size(170, 22);
-            this.textBox52.TabIndex = 662;
+            this.textBox52.TabIndex = 660;
             this.textBox52.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox53
@@ -8180,7 +8146,7 @@ namespace LIS
             this.textBox53.Location = new System.Drawing.Point(426, 920);
             this.textBox53.Name = "textBox53";
             this.textBox53.Size = new System.Drawing.Size(170, 22);
-            this.textBox53.TabIndex = 663;
+            this.textBox53.TabIndex = 661;
             this.textBox53.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox54
@@ -8188,7 +8154,7 @@ namespace LIS
             this.textBox54.Location = new System.Drawing.Point(726, 920);
             this.textBox54.Name = "textBox54";
             this.textBox54.Size = new System.Drawing.Size(170, 22);
-            this.textBox54.TabIndex = 664;
+            this.textBox54.TabIndex = 662;
             this.textBox54.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox2
@@ -8196,7 +8162,7 @@ namespace LIS
             this.comboBox2.Location = new System.Drawing.Point(126, 948);
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(170, 22);
-            this.comboBox2.TabIndex = 665;
+            this.comboBox2.TabIndex = 663;
             this.comboBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // chkCompactLayout
@@ -8204,7 +8170,7 @@ namespace LIS
             this.chkCompactLayout.Location = new System.Drawing.Point(306, 948);
             this.chkCompactLayout.Name = "chkCompactLayout";
             this.chkCompactLayout.Size = new System.Drawing.Size(290, 22);
-            this.chkCompactLayout.TabIndex = 666;
+            this.chkCompactLayout.TabIndex = 664;
             this.chkCompactLayout.Text = "Compact Layout";
             this.chkCompactLayout.UseVisualStyleBackColor = true;
             this.chkCompactLayout.CheckedChanged += new System.EventHandler(this.ToggleOwnerLayout);
@@ -8214,7 +8180,7 @@ namespace LIS
             this.textBox55.Location = new System.Drawing.Point(726, 948);
             this.textBox55.Name = "textBox55";
             this.textBox55.Size = new System.Drawing.Size(170, 22);
-            this.textBox55.TabIndex = 667;
+            this.textBox55.TabIndex = 665;
             this.textBox55.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox56
@@ -8222,7 +8188,7 @@ namespace LIS
             this.textBox56.Location = new System.Drawing.Point(126, 976);
             this.textBox56.Name = "textBox56";
             this.textBox56.Size = new System.Drawing.Size(170, 22);
-            this.textBox56.TabIndex = 668;
+            this.textBox56.TabIndex = 666;
             this.textBox56.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox57
@@ -8230,7 +8196,7 @@ namespace LIS
             this.textBox57.Location = new System.Drawing.Point(426, 976);
             this.textBox57.Name = "textBox57";
             this.textBox57.Size = new System.Drawing.Size(170, 22);
-            this.textBox57.TabIndex = 669;
+            this.textBox57.TabIndex = 667;
             this.textBox57.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox58
@@ -8238,7 +8204,7 @@ namespace LIS
             this.textBox58.Location = new System.Drawing.Point(726, 976);
             this.textBox58.Name = "textBox58";
             this.textBox58.Size = new System.Drawing.Size(170, 22);
-            this.textBox58.TabIndex = 670;
+            this.textBox58.TabIndex = 668;
             this.textBox58.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox59
@@ -8246,7 +8212,7 @@ namespace LIS
             this.textBox59.Location = new System.Drawing.Point(126, 1004);
             this.textBox59.Name = "textBox59";
             this.textBox59.Size = new System.Drawing.Size(170, 22);
-            this.textBox59.TabIndex = 671;
+            this.textBox59.TabIndex = 669;
             this.textBox59.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox60
@@ -8254,7 +8220,7 @@ namespace LIS
             this.textBox60.Location = new System.Drawing.Point(426, 1004);
             this.textBox60.Name = "textBox60";
             this.textBox60.Size = new System.Drawing.Size(170, 22);
-            this.textBox60.TabIndex = 672;
+            this.textBox60.TabIndex = 670;
             this.textBox60.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox61
@@ -8262,7 +8228,7 @@ namespace LIS
             this.textBox61.Location = new System.Drawing.Point(726, 1004);
             this.textBox61.Name = "textBox61";
             this.textBox61.Size = new System.Drawing.Size(170, 22);
-            this.textBox61.TabIndex = 673;
+            this.textBox61.TabIndex = 671;
             this.textBox61.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox62
@@ -8270,7 +8236,7 @@ namespace LIS
             this.textBox62.Location = new System.Drawing.Point(126, 1032);
             this.textBox62.Name = "textBox62";
             this.textBox62.Size = new System.Drawing.Size(170, 22);
-            this.textBox62.TabIndex = 674;
+            this.textBox62.TabIndex = 672;
             this.textBox62.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox63
@@ -8278,7 +8244,7 @@ namespace LIS
             this.textBox63.Location = new System.Drawing.Point(426, 1032);
             this.textBox63.Name = "textBox63";
             this.textBox63.Size = new System.Drawing.Size(170, 22);
-            this.textBox63.TabIndex = 675;
+            this.textBox63.TabIndex = 673;
             this.textBox63.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox63.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSecondCheckBox);
             // 
@@ -8287,7 +8253,7 @@ namespace LIS
             this.secondCheckBox.Location = new System.Drawing.Point(606, 1032);
             this.secondCheckBox.Name = "secondCheckBox";
             this.secondCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.secondCheckBox.TabIndex = 676;
+            this.secondCheckBox.TabIndex = 674;
             this.secondCheckBox.Text = "second Check Box";
             this.secondCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -8296,7 +8262,7 @@ namespace LIS
             this.checkBox5.Location = new System.Drawing.Point(6, 1060);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Size = new System.Drawing.Size(290, 22);
-            this.checkBox5.TabIndex = 677;
+            this.checkBox5.TabIndex = 675;
             this.checkBox5.Text = "check Box5";
             this.checkBox5.UseVisualStyleBackColor = true;
             // 
@@ -8305,7 +8271,7 @@ namespace LIS
             this.checkBox6.Location = new System.Drawing.Point(306, 1060);
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Size = new System.Drawing.Size(290, 22);
-            this.checkBox6.TabIndex = 678;
+            this.checkBox6.TabIndex = 676;
             this.checkBox6.Text = "check Box6";
             this.checkBox6.UseVisualStyleBackColor = true;
             this.checkBox6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusThirdCheckBox);
@@ -8315,43 +8281,43 @@ namespace LIS
             this.thirdCheckBox.Location = new System.Drawing.Point(606, 1060);
             this.thirdCheckBox.Name = "thirdCheckBox";
             this.thirdCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.thirdCheckBox.TabIndex = 679;
+            this.thirdCheckBox.TabIndex = 677;
             this.thirdCheckBox.Text = "third Check Box";
             this.thirdCheckBox.UseVisualStyleBackColor = true;
             this.thirdCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeCheckBox);
             // 
-            // noteLabel
+            // label228
             // 
-            this.noteLabel.Location = new System.Drawing.Point(6, 1091);
-            this.noteLabel.Name = "noteLabel";
-            this.noteLabel.Size = new System.Drawing.Size(116, 16);
-            this.noteLabel.TabIndex = 680;
-            this.noteLabel.Text = "before Check Box Text Box";
+            this.label228.Location = new System.Drawing.Point(6, 1091);
+            this.label228.Name = "label228";
+            this.label228.Size = new System.Drawing.Size(116, 16);
+            this.label228.TabIndex = 678;
+            this.label228.Text = "before Check Box Text Box";
             // 
             // beforeCheckBoxTextBox
             // 
             this.beforeCheckBoxTextBox.Location = new System.Drawing.Point(126, 1088);
             this.beforeCheckBoxTextBox.Name = "beforeCheckBoxTextBox";
             this.beforeCheckBoxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.beforeCheckBoxTextBox.TabIndex = 681;
+            this.beforeCheckBoxTextBox.TabIndex = 679;
             this.beforeCheckBoxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionStatusFieldOnReturn);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateUnit);
             // 
-            // lbl_agencyTextBox
+            // noteLabel
             // 
-            this.lbl_agencyTextBox.Location = new System.Drawing.Point(306, 1091);
-            this.lbl_agencyTextBox.Name = "lbl_agencyTextBox";
-            this.lbl_agencyTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_agencyTextBox.TabIndex = 682;
-            this.lbl_agencyTextBox.Text = "agency Text Box";
+            this.noteLabel.Location = new System.Drawing.Point(306, 1091);
+            this.noteLabel.Name = "noteLabel";
+            this.noteLabel.Size = new System.Drawing.Size(116, 16);
+            this.noteLabel.TabIndex = 680;
+            this.noteLabel.Text = "agency Text Box";
             // 
             // agencyTextBox
             // 
             this.agencyTextBox.Location = new System.Drawing.Point(426, 1088);
             this.agencyTextBox.Name = "agencyTextBox";
             this.agencyTextBox.Size = new System.Drawing.Size(170, 22);
-            this.agencyTextBox.TabIndex = 683;
+            this.agencyTextBox.TabIndex = 681;
             this.agencyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox64
@@ -8359,7 +8325,7 @@ namespace LIS
             this.textBox64.Location = new System.Drawing.Point(726, 1088);
             this.textBox64.Name = "textBox64";
             this.textBox64.Size = new System.Drawing.Size(170, 22);
-            this.textBox64.TabIndex = 684;
+            this.textBox64.TabIndex = 682;
             this.textBox64.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox65
@@ -8367,7 +8333,7 @@ namespace LIS
             this.textBox65.Location = new System.Drawing.Point(126, 1116);
             this.textBox65.Name = "textBox65";
             this.textBox65.Size = new System.Drawing.Size(170, 22);
-            this.textBox65.TabIndex = 685;
+            this.textBox65.TabIndex = 683;
             this.textBox65.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox66
@@ -8375,7 +8341,7 @@ namespace LIS
             this.textBox66.Location = new System.Drawing.Point(426, 1116);
             this.textBox66.Name = "textBox66";
             this.textBox66.Size = new System.Drawing.Size(170, 22);
-            this.textBox66.TabIndex = 686;
+            this.textBox66.TabIndex = 684;
             this.textBox66.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox67
@@ -8383,7 +8349,7 @@ namespace LIS
             this.textBox67.Location = new System.Drawing.Point(726, 1116);
             this.textBox67.Name = "textBox67";
             this.textBox67.Size = new System.Drawing.Size(170, 22);
-            this.textBox67.TabIndex = 687;
+            this.textBox67.TabIndex = 685;
             this.textBox67.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox68
@@ -8391,7 +8357,7 @@ namespace LIS
             this.textBox68.Location = new System.Drawing.Point(126, 1144);
             this.textBox68.Name = "textBox68";
             this.textBox68.Size = new System.Drawing.Size(170, 22);
-            this.textBox68.TabIndex = 688;
+            this.textBox68.TabIndex = 686;
             this.textBox68.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox69
@@ -8399,7 +8365,7 @@ namespace LIS
             this.textBox69.Location = new System.Drawing.Point(426, 1144);
             this.textBox69.Name = "textBox69";
             this.textBox69.Size = new System.Drawing.Size(170, 22);
-            this.textBox69.TabIndex = 689;
+            this.textBox69.TabIndex = 687;
             this.textBox69.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox70
@@ -8407,7 +8373,7 @@ namespace LIS
             this.textBox70.Location = new System.Drawing.Point(726, 1144);
             this.textBox70.Name = "textBox70";
             this.textBox70.Size = new System.Drawing.Size(170, 22);
-            this.textBox70.TabIndex = 690;
+            this.textBox70.TabIndex = 688;
             this.textBox70.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox71
@@ -8415,7 +8381,7 @@ namespace LIS
             this.textBox71.Location = new System.Drawing.Point(126, 1172);
             this.textBox71.Name = "textBox71";
             this.textBox71.Size = new System.Drawing.Size(170, 22);
-            this.textBox71.TabIndex = 691;
+            this.textBox71.TabIndex = 689;
             this.textBox71.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox72
@@ -8423,7 +8389,7 @@ namespace LIS
             this.textBox72.Location = new System.Drawing.Point(426, 1172);
             this.textBox72.Name = "textBox72";
             this.textBox72.Size = new System.Drawing.Size(170, 22);
-            this.textBox72.TabIndex = 692;
+            this.textBox72.TabIndex = 690;
             this.textBox72.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // xpButton24
@@ -8431,7 +8397,7 @@ namespace LIS
             this.xpButton24.Location = new System.Drawing.Point(606, 1172);
             this.xpButton24.Name = "xpButton24";
             this.xpButton24.Size = new System.Drawing.Size(290, 22);
-            this.xpButton24.TabIndex = 693;
+            this.xpButton24.TabIndex = 691;
             this.xpButton24.Text = "xp Button24";
             this.xpButton24.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton24.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8443,7 +8409,7 @@ namespace LIS
             this.comboBox3.Location = new System.Drawing.Point(126, 1200);
             this.comboBox3.Name = "comboBox3";
             this.comboBox3.Size = new System.Drawing.Size(170, 22);
-            this.comboBox3.TabIndex = 694;
+            this.comboBox3.TabIndex = 692;
             this.comboBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox7
@@ -8451,7 +8417,7 @@ namespace LIS
             this.checkBox7.Location = new System.Drawing.Point(306, 1200);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Size = new System.Drawing.Size(290, 22);
-            this.checkBox7.TabIndex = 695;
+            this.checkBox7.TabIndex = 693;
             this.checkBox7.Text = "check Box7";
             this.checkBox7.UseVisualStyleBackColor = true;
             // 
@@ -8460,7 +8426,7 @@ namespace LIS
             this.textBox73.Location = new System.Drawing.Point(726, 1200);
             this.textBox73.Name = "textBox73";
             this.textBox73.Size = new System.Drawing.Size(170, 22);
-            this.textBox73.TabIndex = 696;
+            this.textBox73.TabIndex = 694;
             this.textBox73.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox4
@@ -8468,7 +8434,7 @@ namespace LIS
             this.comboBox4.Location = new System.Drawing.Point(126, 1228);
             this.comboBox4.Name = "comboBox4";
             this.comboBox4.Size = new System.Drawing.Size(170, 22);
-            this.comboBox4.TabIndex = 697;
+            this.comboBox4.TabIndex = 695;
             this.comboBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox74
@@ -8476,7 +8442,7 @@ namespace LIS
             this.textBox74.Location = new System.Drawing.Point(426, 1228);
             this.textBox74.Name = "textBox74";
             this.textBox74.Size = new System.Drawing.Size(170, 22);
-            this.textBox74.TabIndex = 698;
+            this.textBox74.TabIndex = 696;
             this.textBox74.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox75
@@ -8484,7 +8450,7 @@ namespace LIS
             this.textBox75.Location = new System.Drawing.Point(726, 1228);
             this.textBox75.Name = "textBox75";
             this.textBox75.Size = new System.Drawing.Size(170, 22);
-            this.textBox75.TabIndex = 699;
+            this.textBox75.TabIndex = 697;
             this.textBox75.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox76
@@ -8492,7 +8458,7 @@ namespace LIS
             this.textBox76.Location = new System.Drawing.Point(126, 1256);
             this.textBox76.Name = "textBox76";
             this.textBox76.Size = new System.Drawing.Size(170, 22);
-            this.textBox76.TabIndex = 700;
+            this.textBox76.TabIndex = 698;
             this.textBox76.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox77
@@ -8500,7 +8466,7 @@ namespace LIS
             this.textBox77.Location = new System.Drawing.Point(426, 1256);
             this.textBox77.Name = "textBox77";
             this.textBox77.Size = new System.Drawing.Size(170, 22);
-            this.textBox77.TabIndex = 701;
+            this.textBox77.TabIndex = 699;
             this.textBox77.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox78
@@ -8508,7 +8474,7 @@ namespace LIS
             this.textBox78.Location = new System.Drawing.Point(726, 1256);
             this.textBox78.Name = "textBox78";
             this.textBox78.Size = new System.Drawing.Size(170, 22);
-            this.textBox78.TabIndex = 702;
+            this.textBox78.TabIndex = 700;
             this.textBox78.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox79
@@ -8516,7 +8482,7 @@ namespace LIS
             this.textBox79.Location = new System.Drawing.Point(126, 1284);
             this.textBox79.Name = "textBox79";
             this.textBox79.Size = new System.Drawing.Size(170, 22);
-            this.textBox79.TabIndex = 703;
+            this.textBox79.TabIndex = 701;
             this.textBox79.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox80
@@ -8524,7 +8490,7 @@ namespace LIS
             this.textBox80.Location = new System.Drawing.Point(426, 1284);
             this.textBox80.Name = "textBox80";
             this.textBox80.Size = new System.Drawing.Size(170, 22);
-            this.textBox80.TabIndex = 704;
+            this.textBox80.TabIndex = 702;
             this.textBox80.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // button31
@@ -8532,7 +8498,7 @@ namespace LIS
             this.button31.Location = new System.Drawing.Point(606, 1284);
             this.button31.Name = "button31";
             this.button31.Size = new System.Drawing.Size(290, 22);
-            this.button31.TabIndex = 705;
+            this.button31.TabIndex = 703;
             this.button31.Text = "button31";
             this.button31.UseVisualStyleBackColor = true;
             // 
@@ -8541,7 +8507,7 @@ namespace LIS
             this.button32.Location = new System.Drawing.Point(6, 1312);
             this.button32.Name = "button32";
             this.button32.Size = new System.Drawing.Size(290, 22);
-            this.button32.TabIndex = 706;
+            this.button32.TabIndex = 704;
             this.button32.Text = "button32";
             this.button32.UseVisualStyleBackColor = true;
             // 
@@ -8550,7 +8516,7 @@ namespace LIS
             this.button33.Location = new System.Drawing.Point(306, 1312);
             this.button33.Name = "button33";
             this.button33.Size = new System.Drawing.Size(290, 22);
-            this.button33.TabIndex = 707;
+            this.button33.TabIndex = 705;
             this.button33.Text = "button33";
             this.button33.UseVisualStyleBackColor = true;
             // 
@@ -8559,7 +8525,7 @@ namespace LIS
             this.textBox81.Location = new System.Drawing.Point(726, 1312);
             this.textBox81.Name = "textBox81";
             this.textBox81.Size = new System.Drawing.Size(170, 22);
-            this.textBox81.TabIndex = 708;
+            this.textBox81.TabIndex = 706;
             this.textBox81.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox82
@@ -8567,7 +8533,7 @@ namespace LIS
             this.textBox82.Location = new System.Drawing.Point(126, 1340);
             this.textBox82.Name = "textBox82";
             this.textBox82.Size = new System.Drawing.Size(170, 22);
-            this.textBox82.TabIndex = 709;
+            this.textBox82.TabIndex = 707;
             this.textBox82.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox83
@@ -8575,7 +8541,7 @@ namespace LIS
             this.textBox83.Location = new System.Drawing.Point(426, 1340);
             this.textBox83.Name = "textBox83";
             this.textBox83.Size = new System.Drawing.Size(170, 22);
-            this.textBox83.TabIndex = 710;
+            this.textBox83.TabIndex = 708;
             this.textBox83.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // closeButton
@@ -8583,7 +8549,7 @@ namespace LIS
             this.closeButton.Location = new System.Drawing.Point(606, 1340);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(290, 22);
-            this.closeButton.TabIndex = 711;
+            this.closeButton.TabIndex = 709;
             this.closeButton.Text = "close Button";
             this.closeButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.closeButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8595,7 +8561,7 @@ namespace LIS
             this.lbl_areaReportTextBox.Location = new System.Drawing.Point(6, 1371);
             this.lbl_areaReportTextBox.Name = "lbl_areaReportTextBox";
             this.lbl_areaReportTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_areaReportTextBox.TabIndex = 712;
+            this.lbl_areaReportTextBox.TabIndex = 710;
             this.lbl_areaReportTextBox.Text = "area Report Text Box";
             // 
             // areaReportTextBox
@@ -8603,7 +8569,7 @@ namespace LIS
             this.areaReportTextBox.Location = new System.Drawing.Point(126, 1368);
             this.areaReportTextBox.Name = "areaReportTextBox";
             this.areaReportTextBox.Size = new System.Drawing.Size(170, 22);
-            this.areaReportTextBox.TabIndex = 713;
+            this.areaReportTextBox.TabIndex = 711;
             this.areaReportTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetValueFromCheckboxOnEnter);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
@@ -8614,1836 +8580,1782 @@ namespace LIS
             this.btnCapNhat.Location = new System.Drawing.Point(306, 1368);
             this.btnCapNhat.Name = "btnCapNhat";
             this.btnCapNhat.Size = new System.Drawing.Size(290, 22);
-            this.btnCapNhat.TabIndex = 714;
+            this.btnCapNhat.TabIndex = 712;
             this.btnCapNhat.Text = "Cap Nhat";
             this.btnCapNhat.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnCapNhat.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.btnCapNhat.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.btnCapNhat.UseVisualStyleBackColor = true;
             // 
-            // lbl_cboGC_MSLoai
-            // 
-            this.lbl_cboGC_MSLoai.Location = new System.Drawing.Point(606, 1371);
-            this.lbl_cboGC_MSLoai.Name = "lbl_cboGC_MSLoai";
-            this.lbl_cboGC_MSLoai.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboGC_MSLoai.TabIndex = 715;
-            this.lbl_cboGC_MSLoai.Text = "GC MSLoai";
-            // 
-            // cboGC_MSLoai
-            // 
-            this.cboGC_MSLoai.Location = new System.Drawing.Point(726, 1368);
-            this.cboGC_MSLoai.Name = "cboGC_MSLoai";
-            this.cboGC_MSLoai.Size = new System.Drawing.Size(170, 22);
-            this.cboGC_MSLoai.TabIndex = 716;
-            this.cboGC_MSLoai.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboGC_MSLoai.DisplayMember = "LoaiGCN";
-            this.cboGC_MSLoai.ValueMember = "MSLoaiGCN";
-            // 
             // lbl_cboLoaiBanDo
             // 
-            this.lbl_cboLoaiBanDo.Location = new System.Drawing.Point(6, 1399);
+            this.lbl_cboLoaiBanDo.Location = new System.Drawing.Point(606, 1371);
             this.lbl_cboLoaiBanDo.Name = "lbl_cboLoaiBanDo";
             this.lbl_cboLoaiBanDo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboLoaiBanDo.TabIndex = 717;
+            this.lbl_cboLoaiBanDo.TabIndex = 713;
             this.lbl_cboLoaiBanDo.Text = "Loai Ban Do";
             // 
             // cboLoaiBanDo
             // 
-            this.cboLoaiBanDo.Location = new System.Drawing.Point(126, 1396);
+            this.cboLoaiBanDo.Location = new System.Drawing.Point(726, 1368);
             this.cboLoaiBanDo.Name = "cboLoaiBanDo";
             this.cboLoaiBanDo.Size = new System.Drawing.Size(170, 22);
-            this.cboLoaiBanDo.TabIndex = 718;
+            this.cboLoaiBanDo.TabIndex = 714;
             this.cboLoaiBanDo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboLoaiGD
             // 
-            this.lbl_cboLoaiGD.Location = new System.Drawing.Point(306, 1399);
+            this.lbl_cboLoaiGD.Location = new System.Drawing.Point(6, 1399);
             this.lbl_cboLoaiGD.Name = "lbl_cboLoaiGD";
             this.lbl_cboLoaiGD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboLoaiGD.TabIndex = 719;
+            this.lbl_cboLoaiGD.TabIndex = 715;
             this.lbl_cboLoaiGD.Text = "Loai GD";
             // 
             // cboLoaiGD
             // 
-            this.cboLoaiGD.Location = new System.Drawing.Point(426, 1396);
+            this.cboLoaiGD.Location = new System.Drawing.Point(126, 1396);
             this.cboLoaiGD.Name = "cboLoaiGD";
             this.cboLoaiGD.Size = new System.Drawing.Size(170, 22);
-            this.cboLoaiGD.TabIndex = 720;
+            this.cboLoaiGD.TabIndex = 716;
             this.cboLoaiGD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboLyDo
             // 
-            this.lbl_cboLyDo.Location = new System.Drawing.Point(606, 1399);
+            this.lbl_cboLyDo.Location = new System.Drawing.Point(306, 1399);
             this.lbl_cboLyDo.Name = "lbl_cboLyDo";
             this.lbl_cboLyDo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboLyDo.TabIndex = 721;
+            this.lbl_cboLyDo.TabIndex = 717;
             this.lbl_cboLyDo.Text = "Ly Do";
             // 
             // cboLyDo
             // 
-            this.cboLyDo.Location = new System.Drawing.Point(726, 1396);
+            this.cboLyDo.Location = new System.Drawing.Point(426, 1396);
             this.cboLyDo.Name = "cboLyDo";
             this.cboLyDo.Size = new System.Drawing.Size(170, 22);
-            this.cboLyDo.TabIndex = 722;
+            this.cboLyDo.TabIndex = 718;
             this.cboLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLyDo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
             // 
             // lbl_cboMSGiayTo
             // 
-            this.lbl_cboMSGiayTo.Location = new System.Drawing.Point(6, 1427);
+            this.lbl_cboMSGiayTo.Location = new System.Drawing.Point(606, 1399);
             this.lbl_cboMSGiayTo.Name = "lbl_cboMSGiayTo";
             this.lbl_cboMSGiayTo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboMSGiayTo.TabIndex = 723;
+            this.lbl_cboMSGiayTo.TabIndex = 719;
             this.lbl_cboMSGiayTo.Text = "MSGiay To";
             // 
             // cboMSGiayTo
             // 
-            this.cboMSGiayTo.Location = new System.Drawing.Point(126, 1424);
+            this.cboMSGiayTo.Location = new System.Drawing.Point(726, 1396);
             this.cboMSGiayTo.Name = "cboMSGiayTo";
             this.cboMSGiayTo.Size = new System.Drawing.Size(170, 22);
-            this.cboMSGiayTo.TabIndex = 724;
+            this.cboMSGiayTo.TabIndex = 720;
             this.cboMSGiayTo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboMaHuyen
             // 
-            this.lbl_cboMaHuyen.Location = new System.Drawing.Point(306, 1427);
+            this.lbl_cboMaHuyen.Location = new System.Drawing.Point(6, 1427);
             this.lbl_cboMaHuyen.Name = "lbl_cboMaHuyen";
             this.lbl_cboMaHuyen.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboMaHuyen.TabIndex = 725;
+            this.lbl_cboMaHuyen.TabIndex = 721;
             this.lbl_cboMaHuyen.Text = "Ma Huyen";
             // 
             // cboMaHuyen
             // 
-            this.cboMaHuyen.Location = new System.Drawing.Point(426, 1424);
+            this.cboMaHuyen.Location = new System.Drawing.Point(126, 1424);
             this.cboMaHuyen.Name = "cboMaHuyen";
             this.cboMaHuyen.Size = new System.Drawing.Size(170, 22);
-            this.cboMaHuyen.TabIndex = 726;
+            this.cboMaHuyen.TabIndex = 722;
             this.cboMaHuyen.Font = new System.Drawing.Font(".VnTime", 10F);
-            // 
-            // lbl_cboSH_MSBD
-            // 
-            this.lbl_cboSH_MSBD.Location = new System.Drawing.Point(606, 1427);
-            this.lbl_cboSH_MSBD.Name = "lbl_cboSH_MSBD";
-            this.lbl_cboSH_MSBD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboSH_MSBD.TabIndex = 727;
-            this.lbl_cboSH_MSBD.Text = "SH MSBD";
-            // 
-            // cboSH_MSBD
-            // 
-            this.cboSH_MSBD.Location = new System.Drawing.Point(726, 1424);
-            this.cboSH_MSBD.Name = "cboSH_MSBD";
-            this.cboSH_MSBD.Size = new System.Drawing.Size(170, 22);
-            this.cboSH_MSBD.TabIndex = 728;
-            this.cboSH_MSBD.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboSH_MSBD.DisplayMember = "TenLoaiBienDong";
-            this.cboSH_MSBD.ValueMember = "MSLoaiBienDong";
-            // 
-            // lbl_cboSH_MSLoaiNha
-            // 
-            this.lbl_cboSH_MSLoaiNha.Location = new System.Drawing.Point(6, 1455);
-            this.lbl_cboSH_MSLoaiNha.Name = "lbl_cboSH_MSLoaiNha";
-            this.lbl_cboSH_MSLoaiNha.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboSH_MSLoaiNha.TabIndex = 729;
-            this.lbl_cboSH_MSLoaiNha.Text = "SH MSLoai Nha";
-            // 
-            // cboSH_MSLoaiNha
-            // 
-            this.cboSH_MSLoaiNha.Location = new System.Drawing.Point(126, 1452);
-            this.cboSH_MSLoaiNha.Name = "cboSH_MSLoaiNha";
-            this.cboSH_MSLoaiNha.Size = new System.Drawing.Size(170, 22);
-            this.cboSH_MSLoaiNha.TabIndex = 730;
-            this.cboSH_MSLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboSH_MSLoaiNha.DisplayMember = "LoaiHinhThucSoHuu";
-            this.cboSH_MSLoaiNha.ValueMember = "MSLoaiHinhThucSoHuu";
             // 
             // chkNu
             // 
-            this.chkNu.Location = new System.Drawing.Point(306, 1452);
+            this.chkNu.Location = new System.Drawing.Point(306, 1424);
             this.chkNu.Name = "chkNu";
             this.chkNu.Size = new System.Drawing.Size(290, 22);
-            this.chkNu.TabIndex = 731;
+            this.chkNu.TabIndex = 723;
             this.chkNu.Text = "Nu";
             this.chkNu.UseVisualStyleBackColor = true;
             this.chkNu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFirstFieldOnEnter);
             // 
             // lbl_commonAreaBox
             // 
-            this.lbl_commonAreaBox.Location = new System.Drawing.Point(606, 1455);
+            this.lbl_commonAreaBox.Location = new System.Drawing.Point(606, 1427);
             this.lbl_commonAreaBox.Name = "lbl_commonAreaBox";
             this.lbl_commonAreaBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_commonAreaBox.TabIndex = 732;
+            this.lbl_commonAreaBox.TabIndex = 724;
             this.lbl_commonAreaBox.Text = "common Area Box";
             // 
             // commonAreaBox
             // 
-            this.commonAreaBox.Location = new System.Drawing.Point(726, 1452);
+            this.commonAreaBox.Location = new System.Drawing.Point(726, 1424);
             this.commonAreaBox.Name = "commonAreaBox";
             this.commonAreaBox.Size = new System.Drawing.Size(170, 22);
-            this.commonAreaBox.TabIndex = 733;
+            this.commonAreaBox.TabIndex = 725;
             this.commonAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.commonAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressFirst);
             this.commonAreaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionAuthorityFieldOnReturn);
             // 
             // lbl_decisionAuthorityTextBox
             // 
-            this.lbl_decisionAuthorityTextBox.Location = new System.Drawing.Point(6, 1483);
+            this.lbl_decisionAuthorityTextBox.Location = new System.Drawing.Point(6, 1455);
             this.lbl_decisionAuthorityTextBox.Name = "lbl_decisionAuthorityTextBox";
             this.lbl_decisionAuthorityTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionAuthorityTextBox.TabIndex = 734;
+            this.lbl_decisionAuthorityTextBox.TabIndex = 726;
             this.lbl_decisionAuthorityTextBox.Text = "decision Authority Text Box";
             // 
             // decisionAuthorityTextBox
             // 
-            this.decisionAuthorityTextBox.Location = new System.Drawing.Point(126, 1480);
+            this.decisionAuthorityTextBox.Location = new System.Drawing.Point(126, 1452);
             this.decisionAuthorityTextBox.Name = "decisionAuthorityTextBox";
             this.decisionAuthorityTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionAuthorityTextBox.TabIndex = 735;
+            this.decisionAuthorityTextBox.TabIndex = 727;
             this.decisionAuthorityTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_decisionContentTextBox
             // 
-            this.lbl_decisionContentTextBox.Location = new System.Drawing.Point(306, 1483);
+            this.lbl_decisionContentTextBox.Location = new System.Drawing.Point(306, 1455);
             this.lbl_decisionContentTextBox.Name = "lbl_decisionContentTextBox";
             this.lbl_decisionContentTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionContentTextBox.TabIndex = 736;
+            this.lbl_decisionContentTextBox.TabIndex = 728;
             this.lbl_decisionContentTextBox.Text = "decision Content Text Box";
             // 
             // decisionContentTextBox
             // 
-            this.decisionContentTextBox.Location = new System.Drawing.Point(426, 1480);
+            this.decisionContentTextBox.Location = new System.Drawing.Point(426, 1452);
             this.decisionContentTextBox.Name = "decisionContentTextBox";
             this.decisionContentTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionContentTextBox.TabIndex = 737;
+            this.decisionContentTextBox.TabIndex = 729;
             this.decisionContentTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionContentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionCountryFieldOnReturn);
             // 
             // lbl_decisionCountryTextBox
             // 
-            this.lbl_decisionCountryTextBox.Location = new System.Drawing.Point(606, 1483);
+            this.lbl_decisionCountryTextBox.Location = new System.Drawing.Point(606, 1455);
             this.lbl_decisionCountryTextBox.Name = "lbl_decisionCountryTextBox";
             this.lbl_decisionCountryTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionCountryTextBox.TabIndex = 738;
+            this.lbl_decisionCountryTextBox.TabIndex = 730;
             this.lbl_decisionCountryTextBox.Text = "decision Country Text Box";
             // 
             // decisionCountryTextBox
             // 
-            this.decisionCountryTextBox.Location = new System.Drawing.Point(726, 1480);
+            this.decisionCountryTextBox.Location = new System.Drawing.Point(726, 1452);
             this.decisionCountryTextBox.Name = "decisionCountryTextBox";
             this.decisionCountryTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionCountryTextBox.TabIndex = 739;
+            this.decisionCountryTextBox.TabIndex = 731;
             this.decisionCountryTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionCountryTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionDateFieldOnReturn);
             // 
             // lbl_decisionDateTextBox
             // 
-            this.lbl_decisionDateTextBox.Location = new System.Drawing.Point(6, 1511);
+            this.lbl_decisionDateTextBox.Location = new System.Drawing.Point(6, 1483);
             this.lbl_decisionDateTextBox.Name = "lbl_decisionDateTextBox";
             this.lbl_decisionDateTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionDateTextBox.TabIndex = 740;
+            this.lbl_decisionDateTextBox.TabIndex = 732;
             this.lbl_decisionDateTextBox.Text = "decision Date Text Box";
             // 
             // decisionDateTextBox
             // 
-            this.decisionDateTextBox.Location = new System.Drawing.Point(126, 1508);
+            this.decisionDateTextBox.Location = new System.Drawing.Point(126, 1480);
             this.decisionDateTextBox.Name = "decisionDateTextBox";
             this.decisionDateTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionDateTextBox.TabIndex = 741;
+            this.decisionDateTextBox.TabIndex = 733;
             this.decisionDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionDistrictFieldOnReturn);
             // 
             // lbl_decisionDistrictTextBox
             // 
-            this.lbl_decisionDistrictTextBox.Location = new System.Drawing.Point(306, 1511);
+            this.lbl_decisionDistrictTextBox.Location = new System.Drawing.Point(306, 1483);
             this.lbl_decisionDistrictTextBox.Name = "lbl_decisionDistrictTextBox";
             this.lbl_decisionDistrictTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionDistrictTextBox.TabIndex = 742;
+            this.lbl_decisionDistrictTextBox.TabIndex = 734;
             this.lbl_decisionDistrictTextBox.Text = "decision District Text Box";
             // 
             // decisionDistrictTextBox
             // 
-            this.decisionDistrictTextBox.Location = new System.Drawing.Point(426, 1508);
+            this.decisionDistrictTextBox.Location = new System.Drawing.Point(426, 1480);
             this.decisionDistrictTextBox.Name = "decisionDistrictTextBox";
             this.decisionDistrictTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionDistrictTextBox.TabIndex = 743;
+            this.decisionDistrictTextBox.TabIndex = 735;
             this.decisionDistrictTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionDistrictTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionFaxFieldOnReturn);
             // 
             // lbl_decisionFaxTextBox
             // 
-            this.lbl_decisionFaxTextBox.Location = new System.Drawing.Point(606, 1511);
+            this.lbl_decisionFaxTextBox.Location = new System.Drawing.Point(606, 1483);
             this.lbl_decisionFaxTextBox.Name = "lbl_decisionFaxTextBox";
             this.lbl_decisionFaxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionFaxTextBox.TabIndex = 744;
+            this.lbl_decisionFaxTextBox.TabIndex = 736;
             this.lbl_decisionFaxTextBox.Text = "decision Fax Text Box";
             // 
             // decisionFaxTextBox
             // 
-            this.decisionFaxTextBox.Location = new System.Drawing.Point(726, 1508);
+            this.decisionFaxTextBox.Location = new System.Drawing.Point(726, 1480);
             this.decisionFaxTextBox.Name = "decisionFaxTextBox";
             this.decisionFaxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionFaxTextBox.TabIndex = 745;
+            this.decisionFaxTextBox.TabIndex = 737;
             this.decisionFaxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionFaxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionNoteFieldOnReturn);
             // 
             // lbl_decisionNoteTextBox
             // 
-            this.lbl_decisionNoteTextBox.Location = new System.Drawing.Point(6, 1539);
+            this.lbl_decisionNoteTextBox.Location = new System.Drawing.Point(6, 1511);
             this.lbl_decisionNoteTextBox.Name = "lbl_decisionNoteTextBox";
             this.lbl_decisionNoteTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionNoteTextBox.TabIndex = 746;
+            this.lbl_decisionNoteTextBox.TabIndex = 738;
             this.lbl_decisionNoteTextBox.Text = "decision Note Text Box";
             // 
             // decisionNoteTextBox
             // 
-            this.decisionNoteTextBox.Location = new System.Drawing.Point(126, 1536);
+            this.decisionNoteTextBox.Location = new System.Drawing.Point(126, 1508);
             this.decisionNoteTextBox.Name = "decisionNoteTextBox";
             this.decisionNoteTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionNoteTextBox.TabIndex = 747;
+            this.decisionNoteTextBox.TabIndex = 739;
             this.decisionNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionNumberFieldOnReturn);
             // 
             // lbl_decisionNumberTextBox
             // 
-            this.lbl_decisionNumberTextBox.Location = new System.Drawing.Point(306, 1539);
+            this.lbl_decisionNumberTextBox.Location = new System.Drawing.Point(306, 1511);
             this.lbl_decisionNumberTextBox.Name = "lbl_decisionNumberTextBox";
             this.lbl_decisionNumberTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionNumberTextBox.TabIndex = 748;
+            this.lbl_decisionNumberTextBox.TabIndex = 740;
             this.lbl_decisionNumberTextBox.Text = "decision Number Text Box";
             // 
             // decisionNumberTextBox
             // 
-            this.decisionNumberTextBox.Location = new System.Drawing.Point(426, 1536);
+            this.decisionNumberTextBox.Location = new System.Drawing.Point(426, 1508);
             this.decisionNumberTextBox.Name = "decisionNumberTextBox";
             this.decisionNumberTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionNumberTextBox.TabIndex = 749;
+            this.decisionNumberTextBox.TabIndex = 741;
             this.decisionNumberTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionProvinceFieldOnReturn);
             // 
             // lbl_decisionProvinceTextBox
             // 
-            this.lbl_decisionProvinceTextBox.Location = new System.Drawing.Point(606, 1539);
+            this.lbl_decisionProvinceTextBox.Location = new System.Drawing.Point(606, 1511);
             this.lbl_decisionProvinceTextBox.Name = "lbl_decisionProvinceTextBox";
             this.lbl_decisionProvinceTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionProvinceTextBox.TabIndex = 750;
+            this.lbl_decisionProvinceTextBox.TabIndex = 742;
             this.lbl_decisionProvinceTextBox.Text = "decision Province Text Box";
             // 
             // decisionProvinceTextBox
             // 
-            this.decisionProvinceTextBox.Location = new System.Drawing.Point(726, 1536);
+            this.decisionProvinceTextBox.Location = new System.Drawing.Point(726, 1508);
             this.decisionProvinceTextBox.Name = "decisionProvinceTextBox";
             this.decisionProvinceTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionProvinceTextBox.TabIndex = 751;
+            this.decisionProvinceTextBox.TabIndex = 743;
             this.decisionProvinceTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionSignerFieldOnReturn);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionEmailFieldOnReturn);
             // 
             // lbl_decisionSignerTextBox
             // 
-            this.lbl_decisionSignerTextBox.Location = new System.Drawing.Point(6, 1567);
+            this.lbl_decisionSignerTextBox.Location = new System.Drawing.Point(6, 1539);
             this.lbl_decisionSignerTextBox.Name = "lbl_decisionSignerTextBox";
             this.lbl_decisionSignerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionSignerTextBox.TabIndex = 752;
+            this.lbl_decisionSignerTextBox.TabIndex = 744;
             this.lbl_decisionSignerTextBox.Text = "decision Signer Text Box";
             // 
             // decisionSignerTextBox
             // 
-            this.decisionSignerTextBox.Location = new System.Drawing.Point(126, 1564);
+            this.decisionSignerTextBox.Location = new System.Drawing.Point(126, 1536);
             this.decisionSignerTextBox.Name = "decisionSignerTextBox";
             this.decisionSignerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionSignerTextBox.TabIndex = 753;
+            this.decisionSignerTextBox.TabIndex = 745;
             this.decisionSignerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionSignerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionWardFieldOnReturn);
             // 
             // lbl_decisionWardTextBox
             // 
-            this.lbl_decisionWardTextBox.Location = new System.Drawing.Point(306, 1567);
+            this.lbl_decisionWardTextBox.Location = new System.Drawing.Point(306, 1539);
             this.lbl_decisionWardTextBox.Name = "lbl_decisionWardTextBox";
             this.lbl_decisionWardTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_decisionWardTextBox.TabIndex = 754;
+            this.lbl_decisionWardTextBox.TabIndex = 746;
             this.lbl_decisionWardTextBox.Text = "decision Ward Text Box";
             // 
             // decisionWardTextBox
             // 
-            this.decisionWardTextBox.Location = new System.Drawing.Point(426, 1564);
+            this.decisionWardTextBox.Location = new System.Drawing.Point(426, 1536);
             this.decisionWardTextBox.Name = "decisionWardTextBox";
             this.decisionWardTextBox.Size = new System.Drawing.Size(170, 22);
-            this.decisionWardTextBox.TabIndex = 755;
+            this.decisionWardTextBox.TabIndex = 747;
             this.decisionWardTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionWardTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDistrictFieldOnReturn);
             // 
             // lbl_districtTextBox
             // 
-            this.lbl_districtTextBox.Location = new System.Drawing.Point(606, 1567);
+            this.lbl_districtTextBox.Location = new System.Drawing.Point(606, 1539);
             this.lbl_districtTextBox.Name = "lbl_districtTextBox";
             this.lbl_districtTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_districtTextBox.TabIndex = 756;
+            this.lbl_districtTextBox.TabIndex = 748;
             this.lbl_districtTextBox.Text = "district Text Box";
             // 
             // districtTextBox
             // 
-            this.districtTextBox.Location = new System.Drawing.Point(726, 1564);
+            this.districtTextBox.Location = new System.Drawing.Point(726, 1536);
             this.districtTextBox.Name = "districtTextBox";
             this.districtTextBox.Size = new System.Drawing.Size(170, 22);
-            this.districtTextBox.TabIndex = 757;
+            this.districtTextBox.TabIndex = 749;
             this.districtTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEmailFieldOnReturn);
             // 
             // lbl_emailTextBox
             // 
-            this.lbl_emailTextBox.Location = new System.Drawing.Point(6, 1595);
+            this.lbl_emailTextBox.Location = new System.Drawing.Point(6, 1567);
             this.lbl_emailTextBox.Name = "lbl_emailTextBox";
             this.lbl_emailTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_emailTextBox.TabIndex = 758;
+            this.lbl_emailTextBox.TabIndex = 750;
             this.lbl_emailTextBox.Text = "email Text Box";
             // 
             // emailTextBox
             // 
-            this.emailTextBox.Location = new System.Drawing.Point(126, 1592);
+            this.emailTextBox.Location = new System.Drawing.Point(126, 1564);
             this.emailTextBox.Name = "emailTextBox";
             this.emailTextBox.Size = new System.Drawing.Size(170, 22);
-            this.emailTextBox.TabIndex = 759;
+            this.emailTextBox.TabIndex = 751;
             this.emailTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.emailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFaxFieldOnReturn);
             // 
             // lbl_faxTextBox
             // 
-            this.lbl_faxTextBox.Location = new System.Drawing.Point(306, 1595);
+            this.lbl_faxTextBox.Location = new System.Drawing.Point(306, 1567);
             this.lbl_faxTextBox.Name = "lbl_faxTextBox";
             this.lbl_faxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_faxTextBox.TabIndex = 760;
+            this.lbl_faxTextBox.TabIndex = 752;
             this.lbl_faxTextBox.Text = "fax Text Box";
             // 
             // faxTextBox
             // 
-            this.faxTextBox.Location = new System.Drawing.Point(426, 1592);
+            this.faxTextBox.Location = new System.Drawing.Point(426, 1564);
             this.faxTextBox.Name = "faxTextBox";
             this.faxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.faxTextBox.TabIndex = 761;
+            this.faxTextBox.TabIndex = 753;
             this.faxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.faxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
             // 
             // lbl_fieldBox11
             // 
-            this.lbl_fieldBox11.Location = new System.Drawing.Point(606, 1595);
+            this.lbl_fieldBox11.Location = new System.Drawing.Point(606, 1567);
             this.lbl_fieldBox11.Name = "lbl_fieldBox11";
             this.lbl_fieldBox11.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox11.TabIndex = 762;
+            this.lbl_fieldBox11.TabIndex = 754;
             this.lbl_fieldBox11.Text = "field Box11";
             // 
             // fieldBox11
             // 
-            this.fieldBox11.Location = new System.Drawing.Point(726, 1592);
+            this.fieldBox11.Location = new System.Drawing.Point(726, 1564);
             this.fieldBox11.Name = "fieldBox11";
             this.fieldBox11.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox11.TabIndex = 763;
+            this.fieldBox11.TabIndex = 755;
             this.fieldBox11.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox11.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
             // 
             // lbl_fieldBox12
             // 
-            this.lbl_fieldBox12.Location = new System.Drawing.Point(6, 1623);
+            this.lbl_fieldBox12.Location = new System.Drawing.Point(6, 1595);
             this.lbl_fieldBox12.Name = "lbl_fieldBox12";
             this.lbl_fieldBox12.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox12.TabIndex = 764;
+            this.lbl_fieldBox12.TabIndex = 756;
             this.lbl_fieldBox12.Text = "field Box12";
             // 
             // fieldBox12
             // 
-            this.fieldBox12.Location = new System.Drawing.Point(126, 1620);
+            this.fieldBox12.Location = new System.Drawing.Point(126, 1592);
             this.fieldBox12.Name = "fieldBox12";
             this.fieldBox12.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox12.TabIndex = 765;
+            this.fieldBox12.TabIndex = 757;
             this.fieldBox12.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
             // 
             // lbl_fieldBox13
             // 
-            this.lbl_fieldBox13.Location = new System.Drawing.Point(306, 1623);
+            this.lbl_fieldBox13.Location = new System.Drawing.Point(306, 1595);
             this.lbl_fieldBox13.Name = "lbl_fieldBox13";
             this.lbl_fieldBox13.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox13.TabIndex = 766;
+            this.lbl_fieldBox13.TabIndex = 758;
             this.lbl_fieldBox13.Text = "field Box13";
             // 
             // fieldBox13
             // 
-            this.fieldBox13.Location = new System.Drawing.Point(426, 1620);
+            this.fieldBox13.Location = new System.Drawing.Point(426, 1592);
             this.fieldBox13.Name = "fieldBox13";
             this.fieldBox13.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox13.TabIndex = 767;
+            this.fieldBox13.TabIndex = 759;
             this.fieldBox13.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox13.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
             // 
             // lbl_fieldBox14
             // 
-            this.lbl_fieldBox14.Location = new System.Drawing.Point(606, 1623);
+            this.lbl_fieldBox14.Location = new System.Drawing.Point(606, 1595);
             this.lbl_fieldBox14.Name = "lbl_fieldBox14";
             this.lbl_fieldBox14.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox14.TabIndex = 768;
+            this.lbl_fieldBox14.TabIndex = 760;
             this.lbl_fieldBox14.Text = "field Box14";
             // 
             // fieldBox14
             // 
-            this.fieldBox14.Location = new System.Drawing.Point(726, 1620);
+            this.fieldBox14.Location = new System.Drawing.Point(726, 1592);
             this.fieldBox14.Name = "fieldBox14";
             this.fieldBox14.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox14.TabIndex = 769;
+            this.fieldBox14.TabIndex = 761;
             this.fieldBox14.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox14.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
             // 
             // lbl_fieldBox15
             // 
-            this.lbl_fieldBox15.Location = new System.Drawing.Point(6, 1651);
+            this.lbl_fieldBox15.Location = new System.Drawing.Point(6, 1623);
             this.lbl_fieldBox15.Name = "lbl_fieldBox15";
             this.lbl_fieldBox15.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox15.TabIndex = 770;
+            this.lbl_fieldBox15.TabIndex = 762;
             this.lbl_fieldBox15.Text = "field Box15";
             // 
             // fieldBox15
             // 
-            this.fieldBox15.Location = new System.Drawing.Point(126, 1648);
+            this.fieldBox15.Location = new System.Drawing.Point(126, 1620);
             this.fieldBox15.Name = "fieldBox15";
             this.fieldBox15.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox15.TabIndex = 771;
+            this.fieldBox15.TabIndex = 763;
             this.fieldBox15.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox15.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
             // 
             // lbl_fieldBox16
             // 
-            this.lbl_fieldBox16.Location = new System.Drawing.Point(306, 1651);
+            this.lbl_fieldBox16.Location = new System.Drawing.Point(306, 1623);
             this.lbl_fieldBox16.Name = "lbl_fieldBox16";
             this.lbl_fieldBox16.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox16.TabIndex = 772;
+            this.lbl_fieldBox16.TabIndex = 764;
             this.lbl_fieldBox16.Text = "field Box16";
             // 
             // fieldBox16
             // 
-            this.fieldBox16.Location = new System.Drawing.Point(426, 1648);
+            this.fieldBox16.Location = new System.Drawing.Point(426, 1620);
             this.fieldBox16.Name = "fieldBox16";
             this.fieldBox16.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox16.TabIndex = 773;
+            this.fieldBox16.TabIndex = 765;
             this.fieldBox16.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox16.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
             // 
             // lbl_fieldBox17
             // 
-            this.lbl_fieldBox17.Location = new System.Drawing.Point(606, 1651);
+            this.lbl_fieldBox17.Location = new System.Drawing.Point(606, 1623);
             this.lbl_fieldBox17.Name = "lbl_fieldBox17";
             this.lbl_fieldBox17.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox17.TabIndex = 774;
+            this.lbl_fieldBox17.TabIndex = 766;
             this.lbl_fieldBox17.Text = "field Box17";
             // 
             // fieldBox17
             // 
-            this.fieldBox17.Location = new System.Drawing.Point(726, 1648);
+            this.fieldBox17.Location = new System.Drawing.Point(726, 1620);
             this.fieldBox17.Name = "fieldBox17";
             this.fieldBox17.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox17.TabIndex = 775;
+            this.fieldBox17.TabIndex = 767;
             this.fieldBox17.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox17.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
             // 
             // lbl_fieldBox18
             // 
-            this.lbl_fieldBox18.Location = new System.Drawing.Point(6, 1679);
+            this.lbl_fieldBox18.Location = new System.Drawing.Point(6, 1651);
             this.lbl_fieldBox18.Name = "lbl_fieldBox18";
             this.lbl_fieldBox18.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox18.TabIndex = 776;
+            this.lbl_fieldBox18.TabIndex = 768;
             this.lbl_fieldBox18.Text = "field Box18";
             // 
             // fieldBox18
             // 
-            this.fieldBox18.Location = new System.Drawing.Point(126, 1676);
+            this.fieldBox18.Location = new System.Drawing.Point(126, 1648);
             this.fieldBox18.Name = "fieldBox18";
             this.fieldBox18.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox18.TabIndex = 777;
+            this.fieldBox18.TabIndex = 769;
             this.fieldBox18.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox18.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
             // 
             // lbl_fieldBox19
             // 
-            this.lbl_fieldBox19.Location = new System.Drawing.Point(306, 1679);
+            this.lbl_fieldBox19.Location = new System.Drawing.Point(306, 1651);
             this.lbl_fieldBox19.Name = "lbl_fieldBox19";
             this.lbl_fieldBox19.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox19.TabIndex = 778;
+            this.lbl_fieldBox19.TabIndex = 770;
             this.lbl_fieldBox19.Text = "field Box19";
             // 
             // fieldBox19
             // 
-            this.fieldBox19.Location = new System.Drawing.Point(426, 1676);
+            this.fieldBox19.Location = new System.Drawing.Point(426, 1648);
             this.fieldBox19.Name = "fieldBox19";
             this.fieldBox19.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox19.TabIndex = 779;
+            this.fieldBox19.TabIndex = 771;
             this.fieldBox19.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox19.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
             // 
             // lbl_fieldBox20
             // 
-            this.lbl_fieldBox20.Location = new System.Drawing.Point(606, 1679);
+            this.lbl_fieldBox20.Location = new System.Drawing.Point(606, 1651);
             this.lbl_fieldBox20.Name = "lbl_fieldBox20";
             this.lbl_fieldBox20.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox20.TabIndex = 780;
+            this.lbl_fieldBox20.TabIndex = 772;
             this.lbl_fieldBox20.Text = "field Box20";
             // 
             // fieldBox20
             // 
-            this.fieldBox20.Location = new System.Drawing.Point(726, 1676);
+            this.fieldBox20.Location = new System.Drawing.Point(726, 1648);
             this.fieldBox20.Name = "fieldBox20";
             this.fieldBox20.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox20.TabIndex = 781;
+            this.fieldBox20.TabIndex = 773;
             this.fieldBox20.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox20.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
             // 
             // lbl_fieldBox21
             // 
-            this.lbl_fieldBox21.Location = new System.Drawing.Point(6, 1707);
+            this.lbl_fieldBox21.Location = new System.Drawing.Point(6, 1679);
             this.lbl_fieldBox21.Name = "lbl_fieldBox21";
             this.lbl_fieldBox21.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox21.TabIndex = 782;
+            this.lbl_fieldBox21.TabIndex = 774;
             this.lbl_fieldBox21.Text = "field Box21";
             // 
             // fieldBox21
             // 
-            this.fieldBox21.Location = new System.Drawing.Point(126, 1704);
+            this.fieldBox21.Location = new System.Drawing.Point(126, 1676);
             this.fieldBox21.Name = "fieldBox21";
             this.fieldBox21.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox21.TabIndex = 783;
+            this.fieldBox21.TabIndex = 775;
             this.fieldBox21.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox21.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
             // 
             // lbl_fieldBox22
             // 
-            this.lbl_fieldBox22.Location = new System.Drawing.Point(306, 1707);
+            this.lbl_fieldBox22.Location = new System.Drawing.Point(306, 1679);
             this.lbl_fieldBox22.Name = "lbl_fieldBox22";
             this.lbl_fieldBox22.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox22.TabIndex = 784;
+            this.lbl_fieldBox22.TabIndex = 776;
             this.lbl_fieldBox22.Text = "field Box22";
             // 
             // fieldBox22
             // 
-            this.fieldBox22.Location = new System.Drawing.Point(426, 1704);
+            this.fieldBox22.Location = new System.Drawing.Point(426, 1676);
             this.fieldBox22.Name = "fieldBox22";
             this.fieldBox22.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox22.TabIndex = 785;
+            this.fieldBox22.TabIndex = 777;
             this.fieldBox22.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
             // 
             // lbl_fieldBox23
             // 
-            this.lbl_fieldBox23.Location = new System.Drawing.Point(606, 1707);
+            this.lbl_fieldBox23.Location = new System.Drawing.Point(606, 1679);
             this.lbl_fieldBox23.Name = "lbl_fieldBox23";
             this.lbl_fieldBox23.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox23.TabIndex = 786;
+            this.lbl_fieldBox23.TabIndex = 778;
             this.lbl_fieldBox23.Text = "field Box23";
             // 
             // fieldBox23
             // 
-            this.fieldBox23.Location = new System.Drawing.Point(726, 1704);
+            this.fieldBox23.Location = new System.Drawing.Point(726, 1676);
             this.fieldBox23.Name = "fieldBox23";
             this.fieldBox23.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox23.TabIndex = 787;
+            this.fieldBox23.TabIndex = 779;
             this.fieldBox23.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox23.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
             // 
             // lbl_fieldBox24
             // 
-            this.lbl_fieldBox24.Location = new System.Drawing.Point(6, 1735);
+            this.lbl_fieldBox24.Location = new System.Drawing.Point(6, 1707);
             this.lbl_fieldBox24.Name = "lbl_fieldBox24";
             this.lbl_fieldBox24.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox24.TabIndex = 788;
+            this.lbl_fieldBox24.TabIndex = 780;
             this.lbl_fieldBox24.Text = "field Box24";
             // 
             // fieldBox24
             // 
-            this.fieldBox24.Location = new System.Drawing.Point(126, 1732);
+            this.fieldBox24.Location = new System.Drawing.Point(126, 1704);
             this.fieldBox24.Name = "fieldBox24";
             this.fieldBox24.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox24.TabIndex = 789;
+            this.fieldBox24.TabIndex = 781;
             this.fieldBox24.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
             // 
             // lbl_fieldBox26
             // 
-            this.lbl_fieldBox26.Location = new System.Drawing.Point(306, 1735);
+            this.lbl_fieldBox26.Location = new System.Drawing.Point(306, 1707);
             this.lbl_fieldBox26.Name = "lbl_fieldBox26";
             this.lbl_fieldBox26.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox26.TabIndex = 790;
+            this.lbl_fieldBox26.TabIndex = 782;
             this.lbl_fieldBox26.Text = "field Box26";
             // 
             // fieldBox26
             // 
-            this.fieldBox26.Location = new System.Drawing.Point(426, 1732);
+            this.fieldBox26.Location = new System.Drawing.Point(426, 1704);
             this.fieldBox26.Name = "fieldBox26";
             this.fieldBox26.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox26.TabIndex = 791;
+            this.fieldBox26.TabIndex = 783;
             this.fieldBox26.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox26.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
             // 
             // lbl_fieldBox27
             // 
-            this.lbl_fieldBox27.Location = new System.Drawing.Point(606, 1735);
+            this.lbl_fieldBox27.Location = new System.Drawing.Point(606, 1707);
             this.lbl_fieldBox27.Name = "lbl_fieldBox27";
             this.lbl_fieldBox27.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox27.TabIndex = 792;
+            this.lbl_fieldBox27.TabIndex = 784;
             this.lbl_fieldBox27.Text = "field Box27";
             // 
             // fieldBox27
             // 
-            this.fieldBox27.Location = new System.Drawing.Point(726, 1732);
+            this.fieldBox27.Location = new System.Drawing.Point(726, 1704);
             this.fieldBox27.Name = "fieldBox27";
             this.fieldBox27.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox27.TabIndex = 793;
+            this.fieldBox27.TabIndex = 785;
             this.fieldBox27.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox27.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
             // 
             // lbl_fieldBox28
             // 
-            this.lbl_fieldBox28.Location = new System.Drawing.Point(6, 1763);
+            this.lbl_fieldBox28.Location = new System.Drawing.Point(6, 1735);
             this.lbl_fieldBox28.Name = "lbl_fieldBox28";
             this.lbl_fieldBox28.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox28.TabIndex = 794;
+            this.lbl_fieldBox28.TabIndex = 786;
             this.lbl_fieldBox28.Text = "field Box28";
             // 
             // fieldBox28
             // 
-            this.fieldBox28.Location = new System.Drawing.Point(126, 1760);
+            this.fieldBox28.Location = new System.Drawing.Point(126, 1732);
             this.fieldBox28.Name = "fieldBox28";
             this.fieldBox28.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox28.TabIndex = 795;
+            this.fieldBox28.TabIndex = 787;
             this.fieldBox28.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox28.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
             // 
             // lbl_fieldBox29
             // 
-            this.lbl_fieldBox29.Location = new System.Drawing.Point(306, 1763);
+            this.lbl_fieldBox29.Location = new System.Drawing.Point(306, 1735);
             this.lbl_fieldBox29.Name = "lbl_fieldBox29";
             this.lbl_fieldBox29.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox29.TabIndex = 796;
+            this.lbl_fieldBox29.TabIndex = 788;
             this.lbl_fieldBox29.Text = "field Box29";
             // 
             // fieldBox29
             // 
-            this.fieldBox29.Location = new System.Drawing.Point(426, 1760);
+            this.fieldBox29.Location = new System.Drawing.Point(426, 1732);
             this.fieldBox29.Name = "fieldBox29";
             this.fieldBox29.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox29.TabIndex = 797;
+            this.fieldBox29.TabIndex = 789;
             this.fieldBox29.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox29.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
             // 
             // lbl_fieldBox30
             // 
-            this.lbl_fieldBox30.Location = new System.Drawing.Point(606, 1763);
+            this.lbl_fieldBox30.Location = new System.Drawing.Point(606, 1735);
             this.lbl_fieldBox30.Name = "lbl_fieldBox30";
             this.lbl_fieldBox30.Size = new System.Drawing.Size(116, 16);
-            this.lbl_fieldBox30.TabIndex = 798;
+            this.lbl_fieldBox30.TabIndex = 790;
             this.lbl_fieldBox30.Text = "field Box30";
             // 
             // fieldBox30
             // 
-            this.fieldBox30.Location = new System.Drawing.Point(726, 1760);
+            this.fieldBox30.Location = new System.Drawing.Point(726, 1732);
             this.fieldBox30.Name = "fieldBox30";
             this.fieldBox30.Size = new System.Drawing.Size(170, 22);
-            this.fieldBox30.TabIndex = 799;
+            this.fieldBox30.TabIndex = 791;
             this.fieldBox30.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox30.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWallFieldOnReturn);
             // 
             // lbl_forestType
             // 
-            this.lbl_forestType.Location = new System.Drawing.Point(6, 1791);
+            this.lbl_forestType.Location = new System.Drawing.Point(6, 1763);
             this.lbl_forestType.Name = "lbl_forestType";
             this.lbl_forestType.Size = new System.Drawing.Size(116, 16);
-            this.lbl_forestType.TabIndex = 800;
+            this.lbl_forestType.TabIndex = 792;
             this.lbl_forestType.Text = "forest Type";
             // 
             // forestType
             // 
-            this.forestType.Location = new System.Drawing.Point(126, 1788);
+            this.forestType.Location = new System.Drawing.Point(126, 1760);
             this.forestType.Name = "forestType";
             this.forestType.Size = new System.Drawing.Size(170, 22);
-            this.forestType.TabIndex = 801;
+            this.forestType.TabIndex = 793;
             this.forestType.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_houseTypeCodeTextBox
             // 
-            this.lbl_houseTypeCodeTextBox.Location = new System.Drawing.Point(306, 1791);
+            this.lbl_houseTypeCodeTextBox.Location = new System.Drawing.Point(306, 1763);
             this.lbl_houseTypeCodeTextBox.Name = "lbl_houseTypeCodeTextBox";
             this.lbl_houseTypeCodeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_houseTypeCodeTextBox.TabIndex = 802;
+            this.lbl_houseTypeCodeTextBox.TabIndex = 794;
             this.lbl_houseTypeCodeTextBox.Text = "house Type Code Text Box";
             // 
             // houseTypeCodeTextBox
             // 
-            this.houseTypeCodeTextBox.Location = new System.Drawing.Point(426, 1788);
+            this.houseTypeCodeTextBox.Location = new System.Drawing.Point(426, 1760);
             this.houseTypeCodeTextBox.Name = "houseTypeCodeTextBox";
             this.houseTypeCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.houseTypeCodeTextBox.TabIndex = 803;
+            this.houseTypeCodeTextBox.TabIndex = 795;
             this.houseTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // importFromXmlCheckBox
             // 
-            this.importFromXmlCheckBox.Location = new System.Drawing.Point(606, 1788);
+            this.importFromXmlCheckBox.Location = new System.Drawing.Point(606, 1760);
             this.importFromXmlCheckBox.Name = "importFromXmlCheckBox";
             this.importFromXmlCheckBox.Size = new System.Drawing.Size(290, 22);
-            this.importFromXmlCheckBox.TabIndex = 804;
+            this.importFromXmlCheckBox.TabIndex = 796;
             this.importFromXmlCheckBox.Text = "import From Xml Check Box";
             this.importFromXmlCheckBox.UseVisualStyleBackColor = true;
             // 
             // lbl_issueDateBox
             // 
-            this.lbl_issueDateBox.Location = new System.Drawing.Point(6, 1819);
+            this.lbl_issueDateBox.Location = new System.Drawing.Point(6, 1791);
             this.lbl_issueDateBox.Name = "lbl_issueDateBox";
             this.lbl_issueDateBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_issueDateBox.TabIndex = 805;
+            this.lbl_issueDateBox.TabIndex = 797;
             this.lbl_issueDateBox.Text = "issue Date Box";
             // 
             // issueDateBox
             // 
-            this.issueDateBox.Location = new System.Drawing.Point(126, 1816);
+            this.issueDateBox.Location = new System.Drawing.Point(126, 1788);
             this.issueDateBox.Name = "issueDateBox";
             this.issueDateBox.Size = new System.Drawing.Size(170, 22);
-            this.issueDateBox.TabIndex = 806;
+            this.issueDateBox.TabIndex = 798;
             this.issueDateBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.issueDateBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIssueDateFieldOnReturn);
             // 
             // lbl_issueDateTextBox
             // 
-            this.lbl_issueDateTextBox.Location = new System.Drawing.Point(306, 1819);
+            this.lbl_issueDateTextBox.Location = new System.Drawing.Point(306, 1791);
             this.lbl_issueDateTextBox.Name = "lbl_issueDateTextBox";
             this.lbl_issueDateTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_issueDateTextBox.TabIndex = 807;
+            this.lbl_issueDateTextBox.TabIndex = 799;
             this.lbl_issueDateTextBox.Text = "issue Date Text Box";
             // 
             // issueDateTextBox
             // 
-            this.issueDateTextBox.Location = new System.Drawing.Point(426, 1816);
+            this.issueDateTextBox.Location = new System.Drawing.Point(426, 1788);
             this.issueDateTextBox.Name = "issueDateTextBox";
             this.issueDateTextBox.Size = new System.Drawing.Size(170, 22);
-            this.issueDateTextBox.TabIndex = 808;
+            this.issueDateTextBox.TabIndex = 800;
             this.issueDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.issueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyEighthFieldOnEnter);
             // 
             // lbl_mapSheetBox
             // 
-            this.lbl_mapSheetBox.Location = new System.Drawing.Point(606, 1819);
+            this.lbl_mapSheetBox.Location = new System.Drawing.Point(606, 1791);
             this.lbl_mapSheetBox.Name = "lbl_mapSheetBox";
             this.lbl_mapSheetBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_mapSheetBox.TabIndex = 809;
+            this.lbl_mapSheetBox.TabIndex = 801;
             this.lbl_mapSheetBox.Text = "map Sheet Box";
             // 
             // mapSheetBox
             // 
-            this.mapSheetBox.Location = new System.Drawing.Point(726, 1816);
+            this.mapSheetBox.Location = new System.Drawing.Point(726, 1788);
             this.mapSheetBox.Name = "mapSheetBox";
             this.mapSheetBox.Size = new System.Drawing.Size(170, 22);
-            this.mapSheetBox.TabIndex = 810;
+            this.mapSheetBox.TabIndex = 802;
             this.mapSheetBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNoteFieldOnReturn);
             // 
             // lbl_noteTextBox
             // 
-            this.lbl_noteTextBox.Location = new System.Drawing.Point(6, 1847);
+            this.lbl_noteTextBox.Location = new System.Drawing.Point(6, 1819);
             this.lbl_noteTextBox.Name = "lbl_noteTextBox";
             this.lbl_noteTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_noteTextBox.TabIndex = 811;
+            this.lbl_noteTextBox.TabIndex = 803;
             this.lbl_noteTextBox.Text = "note Text Box";
             // 
             // noteTextBox
             // 
-            this.noteTextBox.Location = new System.Drawing.Point(126, 1844);
+            this.noteTextBox.Location = new System.Drawing.Point(126, 1816);
             this.noteTextBox.Name = "noteTextBox";
             this.noteTextBox.Size = new System.Drawing.Size(170, 22);
-            this.noteTextBox.TabIndex = 812;
+            this.noteTextBox.TabIndex = 804;
             this.noteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.noteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseTypeFieldOnReturn);
             // 
             // lbl_oldHouseTypeCodeTextBox
             // 
-            this.lbl_oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(306, 1847);
+            this.lbl_oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(306, 1819);
             this.lbl_oldHouseTypeCodeTextBox.Name = "lbl_oldHouseTypeCodeTextBox";
             this.lbl_oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldHouseTypeCodeTextBox.TabIndex = 813;
+            this.lbl_oldHouseTypeCodeTextBox.TabIndex = 805;
             this.lbl_oldHouseTypeCodeTextBox.Text = "old House Type Code Text Box";
             // 
             // oldHouseTypeCodeTextBox
             // 
-            this.oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(426, 1844);
+            this.oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(426, 1816);
             this.oldHouseTypeCodeTextBox.Name = "oldHouseTypeCodeTextBox";
             this.oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.oldHouseTypeCodeTextBox.TabIndex = 814;
+            this.oldHouseTypeCodeTextBox.TabIndex = 806;
             this.oldHouseTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateHouseTypeCodeOnReturn);
             // 
             // lbl_oldMapSheetBox
             // 
-            this.lbl_oldMapSheetBox.Location = new System.Drawing.Point(606, 1847);
+            this.lbl_oldMapSheetBox.Location = new System.Drawing.Point(606, 1819);
             this.lbl_oldMapSheetBox.Name = "lbl_oldMapSheetBox";
             this.lbl_oldMapSheetBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldMapSheetBox.TabIndex = 815;
+            this.lbl_oldMapSheetBox.TabIndex = 807;
             this.lbl_oldMapSheetBox.Text = "old Map Sheet Box";
             // 
             // oldMapSheetBox
             // 
-            this.oldMapSheetBox.Location = new System.Drawing.Point(726, 1844);
+            this.oldMapSheetBox.Location = new System.Drawing.Point(726, 1816);
             this.oldMapSheetBox.Name = "oldMapSheetBox";
             this.oldMapSheetBox.Size = new System.Drawing.Size(170, 22);
-            this.oldMapSheetBox.TabIndex = 816;
+            this.oldMapSheetBox.TabIndex = 808;
             this.oldMapSheetBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldParcelNumberBox
             // 
-            this.lbl_oldParcelNumberBox.Location = new System.Drawing.Point(6, 1875);
+            this.lbl_oldParcelNumberBox.Location = new System.Drawing.Point(6, 1847);
             this.lbl_oldParcelNumberBox.Name = "lbl_oldParcelNumberBox";
             this.lbl_oldParcelNumberBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldParcelNumberBox.TabIndex = 817;
+            this.lbl_oldParcelNumberBox.TabIndex = 809;
             this.lbl_oldParcelNumberBox.Text = "old Parcel Number Box";
             // 
             // oldParcelNumberBox
             // 
-            this.oldParcelNumberBox.Location = new System.Drawing.Point(126, 1872);
+            this.oldParcelNumberBox.Location = new System.Drawing.Point(126, 1844);
             this.oldParcelNumberBox.Name = "oldParcelNumberBox";
             this.oldParcelNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.oldParcelNumberBox.TabIndex = 818;
+            this.oldParcelNumberBox.TabIndex = 810;
             this.oldParcelNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldRegistryDateBox
             // 
-            this.lbl_oldRegistryDateBox.Location = new System.Drawing.Point(306, 1875);
+            this.lbl_oldRegistryDateBox.Location = new System.Drawing.Point(306, 1847);
             this.lbl_oldRegistryDateBox.Name = "lbl_oldRegistryDateBox";
             this.lbl_oldRegistryDateBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldRegistryDateBox.TabIndex = 819;
+            this.lbl_oldRegistryDateBox.TabIndex = 811;
             this.lbl_oldRegistryDateBox.Text = "old Registry Date Box";
             // 
             // oldRegistryDateBox
             // 
-            this.oldRegistryDateBox.Location = new System.Drawing.Point(426, 1872);
+            this.oldRegistryDateBox.Location = new System.Drawing.Point(426, 1844);
             this.oldRegistryDateBox.Name = "oldRegistryDateBox";
             this.oldRegistryDateBox.Size = new System.Drawing.Size(170, 22);
-            this.oldRegistryDateBox.TabIndex = 820;
+            this.oldRegistryDateBox.TabIndex = 812;
             this.oldRegistryDateBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldRegistryNumberBox
             // 
-            this.lbl_oldRegistryNumberBox.Location = new System.Drawing.Point(606, 1875);
+            this.lbl_oldRegistryNumberBox.Location = new System.Drawing.Point(606, 1847);
             this.lbl_oldRegistryNumberBox.Name = "lbl_oldRegistryNumberBox";
             this.lbl_oldRegistryNumberBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_oldRegistryNumberBox.TabIndex = 821;
+            this.lbl_oldRegistryNumberBox.TabIndex = 813;
             this.lbl_oldRegistryNumberBox.Text = "old Registry Number Box";
             // 
             // oldRegistryNumberBox
             // 
-            this.oldRegistryNumberBox.Location = new System.Drawing.Point(726, 1872);
+            this.oldRegistryNumberBox.Location = new System.Drawing.Point(726, 1844);
             this.oldRegistryNumberBox.Name = "oldRegistryNumberBox";
             this.oldRegistryNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.oldRegistryNumberBox.TabIndex = 822;
+            this.oldRegistryNumberBox.TabIndex = 814;
             this.oldRegistryNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_paperTypeCombo
             // 
-            this.lbl_paperTypeCombo.Location = new System.Drawing.Point(6, 1903);
+            this.lbl_paperTypeCombo.Location = new System.Drawing.Point(6, 1875);
             this.lbl_paperTypeCombo.Name = "lbl_paperTypeCombo";
             this.lbl_paperTypeCombo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_paperTypeCombo.TabIndex = 823;
+            this.lbl_paperTypeCombo.TabIndex = 815;
             this.lbl_paperTypeCombo.Text = "paper Type Combo";
             // 
             // paperTypeCombo
             // 
-            this.paperTypeCombo.Location = new System.Drawing.Point(126, 1900);
+            this.paperTypeCombo.Location = new System.Drawing.Point(126, 1872);
             this.paperTypeCombo.Name = "paperTypeCombo";
             this.paperTypeCombo.Size = new System.Drawing.Size(170, 22);
-            this.paperTypeCombo.TabIndex = 824;
+            this.paperTypeCombo.TabIndex = 816;
             this.paperTypeCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.paperTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextWhenHiddenAndFocusOnEnter);
             // 
             // lbl_privateAreaBox
             // 
-            this.lbl_privateAreaBox.Location = new System.Drawing.Point(306, 1903);
+            this.lbl_privateAreaBox.Location = new System.Drawing.Point(306, 1875);
             this.lbl_privateAreaBox.Name = "lbl_privateAreaBox";
             this.lbl_privateAreaBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_privateAreaBox.TabIndex = 825;
+            this.lbl_privateAreaBox.TabIndex = 817;
             this.lbl_privateAreaBox.Text = "private Area Box";
             // 
             // privateAreaBox
             // 
-            this.privateAreaBox.Location = new System.Drawing.Point(426, 1900);
+            this.privateAreaBox.Location = new System.Drawing.Point(426, 1872);
             this.privateAreaBox.Name = "privateAreaBox";
             this.privateAreaBox.Size = new System.Drawing.Size(170, 22);
-            this.privateAreaBox.TabIndex = 826;
+            this.privateAreaBox.TabIndex = 818;
             this.privateAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.privateAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressSecond);
             // 
             // rbtnHo
             // 
-            this.rbtnHo.Location = new System.Drawing.Point(606, 1900);
+            this.rbtnHo.Location = new System.Drawing.Point(606, 1872);
             this.rbtnHo.Name = "rbtnHo";
             this.rbtnHo.Size = new System.Drawing.Size(290, 22);
-            this.rbtnHo.TabIndex = 827;
+            this.rbtnHo.TabIndex = 819;
             this.rbtnHo.Text = "Ho";
             this.rbtnHo.UseVisualStyleBackColor = true;
             // 
             // rbtnSo
             // 
-            this.rbtnSo.Location = new System.Drawing.Point(6, 1928);
+            this.rbtnSo.Location = new System.Drawing.Point(6, 1900);
             this.rbtnSo.Name = "rbtnSo";
             this.rbtnSo.Size = new System.Drawing.Size(290, 22);
-            this.rbtnSo.TabIndex = 828;
+            this.rbtnSo.TabIndex = 820;
             this.rbtnSo.Text = "So";
             this.rbtnSo.UseVisualStyleBackColor = true;
             // 
             // lbl_recordCodeBox
             // 
-            this.lbl_recordCodeBox.Location = new System.Drawing.Point(306, 1931);
+            this.lbl_recordCodeBox.Location = new System.Drawing.Point(306, 1903);
             this.lbl_recordCodeBox.Name = "lbl_recordCodeBox";
             this.lbl_recordCodeBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_recordCodeBox.TabIndex = 829;
+            this.lbl_recordCodeBox.TabIndex = 821;
             this.lbl_recordCodeBox.Text = "record Code Box";
             // 
             // recordCodeBox
             // 
-            this.recordCodeBox.Location = new System.Drawing.Point(426, 1928);
+            this.recordCodeBox.Location = new System.Drawing.Point(426, 1900);
             this.recordCodeBox.Name = "recordCodeBox";
             this.recordCodeBox.Size = new System.Drawing.Size(170, 22);
-            this.recordCodeBox.TabIndex = 830;
+            this.recordCodeBox.TabIndex = 822;
             this.recordCodeBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_registrationTypeComboBox
             // 
-            this.lbl_registrationTypeComboBox.Location = new System.Drawing.Point(606, 1931);
+            this.lbl_registrationTypeComboBox.Location = new System.Drawing.Point(606, 1903);
             this.lbl_registrationTypeComboBox.Name = "lbl_registrationTypeComboBox";
             this.lbl_registrationTypeComboBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_registrationTypeComboBox.TabIndex = 831;
+            this.lbl_registrationTypeComboBox.TabIndex = 823;
             this.lbl_registrationTypeComboBox.Text = "registration Type Combo Box";
             // 
             // registrationTypeComboBox
             // 
-            this.registrationTypeComboBox.Location = new System.Drawing.Point(726, 1928);
+            this.registrationTypeComboBox.Location = new System.Drawing.Point(726, 1900);
             this.registrationTypeComboBox.Name = "registrationTypeComboBox";
             this.registrationTypeComboBox.Size = new System.Drawing.Size(170, 22);
-            this.registrationTypeComboBox.TabIndex = 832;
+            this.registrationTypeComboBox.TabIndex = 824;
             this.registrationTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registrationTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionCodeText);
             // 
             // lbl_registryNumberBox
             // 
-            this.lbl_registryNumberBox.Location = new System.Drawing.Point(6, 1959);
+            this.lbl_registryNumberBox.Location = new System.Drawing.Point(6, 1931);
             this.lbl_registryNumberBox.Name = "lbl_registryNumberBox";
             this.lbl_registryNumberBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_registryNumberBox.TabIndex = 833;
+            this.lbl_registryNumberBox.TabIndex = 825;
             this.lbl_registryNumberBox.Text = "registry Number Box";
             // 
             // registryNumberBox
             // 
-            this.registryNumberBox.Location = new System.Drawing.Point(126, 1956);
+            this.registryNumberBox.Location = new System.Drawing.Point(126, 1928);
             this.registryNumberBox.Name = "registryNumberBox";
             this.registryNumberBox.Size = new System.Drawing.Size(170, 22);
-            this.registryNumberBox.TabIndex = 834;
+            this.registryNumberBox.TabIndex = 826;
             this.registryNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registryNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRemarkFieldOnReturn);
             // 
             // lbl_remarkTextBox
             // 
-            this.lbl_remarkTextBox.Location = new System.Drawing.Point(306, 1959);
+            this.lbl_remarkTextBox.Location = new System.Drawing.Point(306, 1931);
             this.lbl_remarkTextBox.Name = "lbl_remarkTextBox";
             this.lbl_remarkTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_remarkTextBox.TabIndex = 835;
+            this.lbl_remarkTextBox.TabIndex = 827;
             this.lbl_remarkTextBox.Text = "remark Text Box";
             // 
             // remarkTextBox
             // 
-            this.remarkTextBox.Location = new System.Drawing.Point(426, 1956);
+            this.remarkTextBox.Location = new System.Drawing.Point(426, 1928);
             this.remarkTextBox.Name = "remarkTextBox";
             this.remarkTextBox.Size = new System.Drawing.Size(170, 22);
-            this.remarkTextBox.TabIndex = 836;
+            this.remarkTextBox.TabIndex = 828;
             this.remarkTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.remarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSignerFieldOnReturn);
             // 
             // lbl_signerTextBox
             // 
-            this.lbl_signerTextBox.Location = new System.Drawing.Point(606, 1959);
+            this.lbl_signerTextBox.Location = new System.Drawing.Point(606, 1931);
             this.lbl_signerTextBox.Name = "lbl_signerTextBox";
             this.lbl_signerTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_signerTextBox.TabIndex = 837;
+            this.lbl_signerTextBox.TabIndex = 829;
             this.lbl_signerTextBox.Text = "signer Text Box";
             // 
             // signerTextBox
             // 
-            this.signerTextBox.Location = new System.Drawing.Point(726, 1956);
+            this.signerTextBox.Location = new System.Drawing.Point(726, 1928);
             this.signerTextBox.Name = "signerTextBox";
             this.signerTextBox.Size = new System.Drawing.Size(170, 22);
-            this.signerTextBox.TabIndex = 838;
+            this.signerTextBox.TabIndex = 830;
             this.signerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.signerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusStatusFieldOnReturn);
             // 
             // lbl_statusTextBox
             // 
-            this.lbl_statusTextBox.Location = new System.Drawing.Point(6, 1987);
+            this.lbl_statusTextBox.Location = new System.Drawing.Point(6, 1959);
             this.lbl_statusTextBox.Name = "lbl_statusTextBox";
             this.lbl_statusTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_statusTextBox.TabIndex = 839;
+            this.lbl_statusTextBox.TabIndex = 831;
             this.lbl_statusTextBox.Text = "status Text Box";
             // 
             // statusTextBox
             // 
-            this.statusTextBox.Location = new System.Drawing.Point(126, 1984);
+            this.statusTextBox.Location = new System.Drawing.Point(126, 1956);
             this.statusTextBox.Name = "statusTextBox";
             this.statusTextBox.Size = new System.Drawing.Size(170, 22);
-            this.statusTextBox.TabIndex = 840;
+            this.statusTextBox.TabIndex = 832;
             this.statusTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_structureCodeTextBox
             // 
-            this.lbl_structureCodeTextBox.Location = new System.Drawing.Point(306, 1987);
+            this.lbl_structureCodeTextBox.Location = new System.Drawing.Point(306, 1959);
             this.lbl_structureCodeTextBox.Name = "lbl_structureCodeTextBox";
             this.lbl_structureCodeTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_structureCodeTextBox.TabIndex = 841;
+            this.lbl_structureCodeTextBox.TabIndex = 833;
             this.lbl_structureCodeTextBox.Text = "structure Code Text Box";
             // 
             // structureCodeTextBox
             // 
-            this.structureCodeTextBox.Location = new System.Drawing.Point(426, 1984);
+            this.structureCodeTextBox.Location = new System.Drawing.Point(426, 1956);
             this.structureCodeTextBox.Name = "structureCodeTextBox";
             this.structureCodeTextBox.Size = new System.Drawing.Size(170, 22);
-            this.structureCodeTextBox.TabIndex = 842;
+            this.structureCodeTextBox.TabIndex = 834;
             this.structureCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.structureCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTaxFieldOnReturn);
             // 
             // lbl_taxTextBox
             // 
-            this.lbl_taxTextBox.Location = new System.Drawing.Point(606, 1987);
+            this.lbl_taxTextBox.Location = new System.Drawing.Point(606, 1959);
             this.lbl_taxTextBox.Name = "lbl_taxTextBox";
             this.lbl_taxTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_taxTextBox.TabIndex = 843;
+            this.lbl_taxTextBox.TabIndex = 835;
             this.lbl_taxTextBox.Text = "tax Text Box";
             // 
             // taxTextBox
             // 
-            this.taxTextBox.Location = new System.Drawing.Point(726, 1984);
+            this.taxTextBox.Location = new System.Drawing.Point(726, 1956);
             this.taxTextBox.Name = "taxTextBox";
             this.taxTextBox.Size = new System.Drawing.Size(170, 22);
-            this.taxTextBox.TabIndex = 844;
+            this.taxTextBox.TabIndex = 836;
             this.taxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txt01NgayCapCMND
             // 
-            this.lbl_txt01NgayCapCMND.Location = new System.Drawing.Point(6, 2015);
+            this.lbl_txt01NgayCapCMND.Location = new System.Drawing.Point(6, 1987);
             this.lbl_txt01NgayCapCMND.Name = "lbl_txt01NgayCapCMND";
             this.lbl_txt01NgayCapCMND.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txt01NgayCapCMND.TabIndex = 845;
+            this.lbl_txt01NgayCapCMND.TabIndex = 837;
             this.lbl_txt01NgayCapCMND.Text = "01 Ngay Cap CMND";
             // 
             // txt01NgayCapCMND
             // 
-            this.txt01NgayCapCMND.Location = new System.Drawing.Point(126, 2012);
+            this.txt01NgayCapCMND.Location = new System.Drawing.Point(126, 1984);
             this.txt01NgayCapCMND.Name = "txt01NgayCapCMND";
             this.txt01NgayCapCMND.Size = new System.Drawing.Size(170, 22);
-            this.txt01NgayCapCMND.TabIndex = 846;
+            this.txt01NgayCapCMND.TabIndex = 838;
             this.txt01NgayCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txt01NoiCapCMND
             // 
-            this.lbl_txt01NoiCapCMND.Location = new System.Drawing.Point(306, 2015);
+            this.lbl_txt01NoiCapCMND.Location = new System.Drawing.Point(306, 1987);
             this.lbl_txt01NoiCapCMND.Name = "lbl_txt01NoiCapCMND";
             this.lbl_txt01NoiCapCMND.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txt01NoiCapCMND.TabIndex = 847;
+            this.lbl_txt01NoiCapCMND.TabIndex = 839;
             this.lbl_txt01NoiCapCMND.Text = "01 Noi Cap CMND";
             // 
             // txt01NoiCapCMND
             // 
-            this.txt01NoiCapCMND.Location = new System.Drawing.Point(426, 2012);
+            this.txt01NoiCapCMND.Location = new System.Drawing.Point(426, 1984);
             this.txt01NoiCapCMND.Name = "txt01NoiCapCMND";
             this.txt01NoiCapCMND.Size = new System.Drawing.Size(170, 22);
-            this.txt01NoiCapCMND.TabIndex = 848;
+            this.txt01NoiCapCMND.TabIndex = 840;
             this.txt01NoiCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txt01NoiCapCMND.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
             // 
             // lbl_txtCMND
             // 
-            this.lbl_txtCMND.Location = new System.Drawing.Point(606, 2015);
+            this.lbl_txtCMND.Location = new System.Drawing.Point(606, 1987);
             this.lbl_txtCMND.Name = "lbl_txtCMND";
             this.lbl_txtCMND.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCMND.TabIndex = 849;
+            this.lbl_txtCMND.TabIndex = 841;
             this.lbl_txtCMND.Text = "CMND";
             // 
             // txtCMND
             // 
-            this.txtCMND.Location = new System.Drawing.Point(726, 2012);
+            this.txtCMND.Location = new System.Drawing.Point(726, 1984);
             this.txtCMND.Name = "txtCMND";
             this.txtCMND.Size = new System.Drawing.Size(170, 22);
-            this.txtCMND.TabIndex = 850;
+            this.txtCMND.TabIndex = 842;
             this.txtCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN10A
             // 
-            this.lbl_txtCN10A.Location = new System.Drawing.Point(6, 2043);
+            this.lbl_txtCN10A.Location = new System.Drawing.Point(6, 2015);
             this.lbl_txtCN10A.Name = "lbl_txtCN10A";
             this.lbl_txtCN10A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN10A.TabIndex = 851;
+            this.lbl_txtCN10A.TabIndex = 843;
             this.lbl_txtCN10A.Text = "CN10 A";
             // 
             // txtCN10A
             // 
-            this.txtCN10A.Location = new System.Drawing.Point(126, 2040);
+            this.txtCN10A.Location = new System.Drawing.Point(126, 2012);
             this.txtCN10A.Name = "txtCN10A";
             this.txtCN10A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN10A.TabIndex = 852;
+            this.txtCN10A.TabIndex = 844;
             this.txtCN10A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1A
             // 
-            this.lbl_txtCN1A.Location = new System.Drawing.Point(306, 2043);
+            this.lbl_txtCN1A.Location = new System.Drawing.Point(306, 2015);
             this.lbl_txtCN1A.Name = "lbl_txtCN1A";
             this.lbl_txtCN1A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1A.TabIndex = 853;
+            this.lbl_txtCN1A.TabIndex = 845;
             this.lbl_txtCN1A.Text = "CN1 A";
             // 
             // txtCN1A
             // 
-            this.txtCN1A.Location = new System.Drawing.Point(426, 2040);
+            this.txtCN1A.Location = new System.Drawing.Point(426, 2012);
             this.txtCN1A.Name = "txtCN1A";
             this.txtCN1A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1A.TabIndex = 854;
+            this.txtCN1A.TabIndex = 846;
             this.txtCN1A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1DTLienKet
             // 
-            this.lbl_txtCN1DTLienKet.Location = new System.Drawing.Point(606, 2043);
+            this.lbl_txtCN1DTLienKet.Location = new System.Drawing.Point(606, 2015);
             this.lbl_txtCN1DTLienKet.Name = "lbl_txtCN1DTLienKet";
             this.lbl_txtCN1DTLienKet.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1DTLienKet.TabIndex = 855;
+            this.lbl_txtCN1DTLienKet.TabIndex = 847;
             this.lbl_txtCN1DTLienKet.Text = "CN1 DTLien Ket";
             // 
             // txtCN1DTLienKet
             // 
-            this.txtCN1DTLienKet.Location = new System.Drawing.Point(726, 2040);
+            this.txtCN1DTLienKet.Location = new System.Drawing.Point(726, 2012);
             this.txtCN1DTLienKet.Name = "txtCN1DTLienKet";
             this.txtCN1DTLienKet.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1DTLienKet.TabIndex = 856;
+            this.txtCN1DTLienKet.TabIndex = 848;
             this.txtCN1DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1DTTich
             // 
-            this.lbl_txtCN1DTTich.Location = new System.Drawing.Point(6, 2071);
+            this.lbl_txtCN1DTTich.Location = new System.Drawing.Point(6, 2043);
             this.lbl_txtCN1DTTich.Name = "lbl_txtCN1DTTich";
             this.lbl_txtCN1DTTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1DTTich.TabIndex = 857;
+            this.lbl_txtCN1DTTich.TabIndex = 849;
             this.lbl_txtCN1DTTich.Text = "CN1 DTTich";
             // 
             // txtCN1DTTich
             // 
-            this.txtCN1DTTich.Location = new System.Drawing.Point(126, 2068);
+            this.txtCN1DTTich.Location = new System.Drawing.Point(126, 2040);
             this.txtCN1DTTich.Name = "txtCN1DTTich";
             this.txtCN1DTTich.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1DTTich.TabIndex = 858;
+            this.txtCN1DTTich.TabIndex = 850;
             this.txtCN1DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1MucDichSDD
             // 
-            this.lbl_txtCN1MucDichSDD.Location = new System.Drawing.Point(306, 2071);
+            this.lbl_txtCN1MucDichSDD.Location = new System.Drawing.Point(306, 2043);
             this.lbl_txtCN1MucDichSDD.Name = "lbl_txtCN1MucDichSDD";
             this.lbl_txtCN1MucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN1MucDichSDD.TabIndex = 859;
+            this.lbl_txtCN1MucDichSDD.TabIndex = 851;
             this.lbl_txtCN1MucDichSDD.Text = "CN1 Muc Dich SDD";
             // 
             // txtCN1MucDichSDD
             // 
-            this.txtCN1MucDichSDD.Location = new System.Drawing.Point(426, 2068);
+            this.txtCN1MucDichSDD.Location = new System.Drawing.Point(426, 2040);
             this.txtCN1MucDichSDD.Name = "txtCN1MucDichSDD";
             this.txtCN1MucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtCN1MucDichSDD.TabIndex = 860;
+            this.txtCN1MucDichSDD.TabIndex = 852;
             this.txtCN1MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2A
             // 
-            this.lbl_txtCN2A.Location = new System.Drawing.Point(606, 2071);
+            this.lbl_txtCN2A.Location = new System.Drawing.Point(606, 2043);
             this.lbl_txtCN2A.Name = "lbl_txtCN2A";
             this.lbl_txtCN2A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2A.TabIndex = 861;
+            this.lbl_txtCN2A.TabIndex = 853;
             this.lbl_txtCN2A.Text = "CN2 A";
             // 
             // txtCN2A
             // 
-            this.txtCN2A.Location = new System.Drawing.Point(726, 2068);
+            this.txtCN2A.Location = new System.Drawing.Point(726, 2040);
             this.txtCN2A.Name = "txtCN2A";
             this.txtCN2A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2A.TabIndex = 862;
+            this.txtCN2A.TabIndex = 854;
             this.txtCN2A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2DTLienKet
             // 
-            this.lbl_txtCN2DTLienKet.Location = new System.Drawing.Point(6, 2099);
+            this.lbl_txtCN2DTLienKet.Location = new System.Drawing.Point(6, 2071);
             this.lbl_txtCN2DTLienKet.Name = "lbl_txtCN2DTLienKet";
             this.lbl_txtCN2DTLienKet.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2DTLienKet.TabIndex = 863;
+            this.lbl_txtCN2DTLienKet.TabIndex = 855;
             this.lbl_txtCN2DTLienKet.Text = "CN2 DTLien Ket";
             // 
             // txtCN2DTLienKet
             // 
-            this.txtCN2DTLienKet.Location = new System.Drawing.Point(126, 2096);
+            this.txtCN2DTLienKet.Location = new System.Drawing.Point(126, 2068);
             this.txtCN2DTLienKet.Name = "txtCN2DTLienKet";
             this.txtCN2DTLienKet.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2DTLienKet.TabIndex = 864;
+            this.txtCN2DTLienKet.TabIndex = 856;
             this.txtCN2DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2DTTich
             // 
-            this.lbl_txtCN2DTTich.Location = new System.Drawing.Point(306, 2099);
+            this.lbl_txtCN2DTTich.Location = new System.Drawing.Point(306, 2071);
             this.lbl_txtCN2DTTich.Name = "lbl_txtCN2DTTich";
             this.lbl_txtCN2DTTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2DTTich.TabIndex = 865;
+            this.lbl_txtCN2DTTich.TabIndex = 857;
             this.lbl_txtCN2DTTich.Text = "CN2 DTTich";
             // 
             // txtCN2DTTich
             // 
-            this.txtCN2DTTich.Location = new System.Drawing.Point(426, 2096);
+            this.txtCN2DTTich.Location = new System.Drawing.Point(426, 2068);
             this.txtCN2DTTich.Name = "txtCN2DTTich";
             this.txtCN2DTTich.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2DTTich.TabIndex = 866;
+            this.txtCN2DTTich.TabIndex = 858;
             this.txtCN2DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2MucDichSDD
             // 
-            this.lbl_txtCN2MucDichSDD.Location = new System.Drawing.Point(606, 2099);
+            this.lbl_txtCN2MucDichSDD.Location = new System.Drawing.Point(606, 2071);
             this.lbl_txtCN2MucDichSDD.Name = "lbl_txtCN2MucDichSDD";
             this.lbl_txtCN2MucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN2MucDichSDD.TabIndex = 867;
+            this.lbl_txtCN2MucDichSDD.TabIndex = 859;
             this.lbl_txtCN2MucDichSDD.Text = "CN2 Muc Dich SDD";
             // 
             // txtCN2MucDichSDD
             // 
-            this.txtCN2MucDichSDD.Location = new System.Drawing.Point(726, 2096);
+            this.txtCN2MucDichSDD.Location = new System.Drawing.Point(726, 2068);
             this.txtCN2MucDichSDD.Name = "txtCN2MucDichSDD";
             this.txtCN2MucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtCN2MucDichSDD.TabIndex = 868;
+            this.txtCN2MucDichSDD.TabIndex = 860;
             this.txtCN2MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3A
             // 
-            this.lbl_txtCN3A.Location = new System.Drawing.Point(6, 2127);
+            this.lbl_txtCN3A.Location = new System.Drawing.Point(6, 2099);
             this.lbl_txtCN3A.Name = "lbl_txtCN3A";
             this.lbl_txtCN3A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3A.TabIndex = 869;
+            this.lbl_txtCN3A.TabIndex = 861;
             this.lbl_txtCN3A.Text = "CN3 A";
             // 
             // txtCN3A
             // 
-            this.txtCN3A.Location = new System.Drawing.Point(126, 2124);
+            this.txtCN3A.Location = new System.Drawing.Point(126, 2096);
             this.txtCN3A.Name = "txtCN3A";
             this.txtCN3A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3A.TabIndex = 870;
+            this.txtCN3A.TabIndex = 862;
             this.txtCN3A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3DTLienKet
             // 
-            this.lbl_txtCN3DTLienKet.Location = new System.Drawing.Point(306, 2127);
+            this.lbl_txtCN3DTLienKet.Location = new System.Drawing.Point(306, 2099);
             this.lbl_txtCN3DTLienKet.Name = "lbl_txtCN3DTLienKet";
             this.lbl_txtCN3DTLienKet.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3DTLienKet.TabIndex = 871;
+            this.lbl_txtCN3DTLienKet.TabIndex = 863;
             this.lbl_txtCN3DTLienKet.Text = "CN3 DTLien Ket";
             // 
             // txtCN3DTLienKet
             // 
-            this.txtCN3DTLienKet.Location = new System.Drawing.Point(426, 2124);
+            this.txtCN3DTLienKet.Location = new System.Drawing.Point(426, 2096);
             this.txtCN3DTLienKet.Name = "txtCN3DTLienKet";
             this.txtCN3DTLienKet.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3DTLienKet.TabIndex = 872;
+            this.txtCN3DTLienKet.TabIndex = 864;
             this.txtCN3DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3DTTich
             // 
-            this.lbl_txtCN3DTTich.Location = new System.Drawing.Point(606, 2127);
+            this.lbl_txtCN3DTTich.Location = new System.Drawing.Point(606, 2099);
             this.lbl_txtCN3DTTich.Name = "lbl_txtCN3DTTich";
             this.lbl_txtCN3DTTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3DTTich.TabIndex = 873;
+            this.lbl_txtCN3DTTich.TabIndex = 865;
             this.lbl_txtCN3DTTich.Text = "CN3 DTTich";
             // 
             // txtCN3DTTich
             // 
-            this.txtCN3DTTich.Location = new System.Drawing.Point(726, 2124);
+            this.txtCN3DTTich.Location = new System.Drawing.Point(726, 2096);
             this.txtCN3DTTich.Name = "txtCN3DTTich";
             this.txtCN3DTTich.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3DTTich.TabIndex = 874;
+            this.txtCN3DTTich.TabIndex = 866;
             this.txtCN3DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3MucDichSDD
             // 
-            this.lbl_txtCN3MucDichSDD.Location = new System.Drawing.Point(6, 2155);
+            this.lbl_txtCN3MucDichSDD.Location = new System.Drawing.Point(6, 2127);
             this.lbl_txtCN3MucDichSDD.Name = "lbl_txtCN3MucDichSDD";
             this.lbl_txtCN3MucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN3MucDichSDD.TabIndex = 875;
+            this.lbl_txtCN3MucDichSDD.TabIndex = 867;
             this.lbl_txtCN3MucDichSDD.Text = "CN3 Muc Dich SDD";
             // 
             // txtCN3MucDichSDD
             // 
-            this.txtCN3MucDichSDD.Location = new System.Drawing.Point(126, 2152);
+            this.txtCN3MucDichSDD.Location = new System.Drawing.Point(126, 2124);
             this.txtCN3MucDichSDD.Name = "txtCN3MucDichSDD";
             this.txtCN3MucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtCN3MucDichSDD.TabIndex = 876;
+            this.txtCN3MucDichSDD.TabIndex = 868;
             this.txtCN3MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN4A
             // 
-            this.lbl_txtCN4A.Location = new System.Drawing.Point(306, 2155);
+            this.lbl_txtCN4A.Location = new System.Drawing.Point(306, 2127);
             this.lbl_txtCN4A.Name = "lbl_txtCN4A";
             this.lbl_txtCN4A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN4A.TabIndex = 877;
+            this.lbl_txtCN4A.TabIndex = 869;
             this.lbl_txtCN4A.Text = "CN4 A";
             // 
             // txtCN4A
             // 
-            this.txtCN4A.Location = new System.Drawing.Point(426, 2152);
+            this.txtCN4A.Location = new System.Drawing.Point(426, 2124);
             this.txtCN4A.Name = "txtCN4A";
             this.txtCN4A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN4A.TabIndex = 878;
+            this.txtCN4A.TabIndex = 870;
             this.txtCN4A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN5A
             // 
-            this.lbl_txtCN5A.Location = new System.Drawing.Point(606, 2155);
+            this.lbl_txtCN5A.Location = new System.Drawing.Point(606, 2127);
             this.lbl_txtCN5A.Name = "lbl_txtCN5A";
             this.lbl_txtCN5A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN5A.TabIndex = 879;
+            this.lbl_txtCN5A.TabIndex = 871;
             this.lbl_txtCN5A.Text = "CN5 A";
             // 
             // txtCN5A
             // 
-            this.txtCN5A.Location = new System.Drawing.Point(726, 2152);
+            this.txtCN5A.Location = new System.Drawing.Point(726, 2124);
             this.txtCN5A.Name = "txtCN5A";
             this.txtCN5A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN5A.TabIndex = 880;
+            this.txtCN5A.TabIndex = 872;
             this.txtCN5A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN6A
             // 
-            this.lbl_txtCN6A.Location = new System.Drawing.Point(6, 2183);
+            this.lbl_txtCN6A.Location = new System.Drawing.Point(6, 2155);
             this.lbl_txtCN6A.Name = "lbl_txtCN6A";
             this.lbl_txtCN6A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN6A.TabIndex = 881;
+            this.lbl_txtCN6A.TabIndex = 873;
             this.lbl_txtCN6A.Text = "CN6 A";
             // 
             // txtCN6A
             // 
-            this.txtCN6A.Location = new System.Drawing.Point(126, 2180);
+            this.txtCN6A.Location = new System.Drawing.Point(126, 2152);
             this.txtCN6A.Name = "txtCN6A";
             this.txtCN6A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN6A.TabIndex = 882;
+            this.txtCN6A.TabIndex = 874;
             this.txtCN6A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN7A
             // 
-            this.lbl_txtCN7A.Location = new System.Drawing.Point(306, 2183);
+            this.lbl_txtCN7A.Location = new System.Drawing.Point(306, 2155);
             this.lbl_txtCN7A.Name = "lbl_txtCN7A";
             this.lbl_txtCN7A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN7A.TabIndex = 883;
+            this.lbl_txtCN7A.TabIndex = 875;
             this.lbl_txtCN7A.Text = "CN7 A";
             // 
             // txtCN7A
             // 
-            this.txtCN7A.Location = new System.Drawing.Point(426, 2180);
+            this.txtCN7A.Location = new System.Drawing.Point(426, 2152);
             this.txtCN7A.Name = "txtCN7A";
             this.txtCN7A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN7A.TabIndex = 884;
+            this.txtCN7A.TabIndex = 876;
             this.txtCN7A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN8A
             // 
-            this.lbl_txtCN8A.Location = new System.Drawing.Point(606, 2183);
+            this.lbl_txtCN8A.Location = new System.Drawing.Point(606, 2155);
             this.lbl_txtCN8A.Name = "lbl_txtCN8A";
             this.lbl_txtCN8A.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCN8A.TabIndex = 885;
+            this.lbl_txtCN8A.TabIndex = 877;
             this.lbl_txtCN8A.Text = "CN8 A";
             // 
             // txtCN8A
             // 
-            this.txtCN8A.Location = new System.Drawing.Point(726, 2180);
+            this.txtCN8A.Location = new System.Drawing.Point(726, 2152);
             this.txtCN8A.Name = "txtCN8A";
             this.txtCN8A.Size = new System.Drawing.Size(170, 22);
-            this.txtCN8A.TabIndex = 886;
+            this.txtCN8A.TabIndex = 878;
             this.txtCN8A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCTDTCu
             // 
-            this.lbl_txtCTDTCu.Location = new System.Drawing.Point(6, 2211);
+            this.lbl_txtCTDTCu.Location = new System.Drawing.Point(6, 2183);
             this.lbl_txtCTDTCu.Name = "lbl_txtCTDTCu";
             this.lbl_txtCTDTCu.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCTDTCu.TabIndex = 887;
+            this.lbl_txtCTDTCu.TabIndex = 879;
             this.lbl_txtCTDTCu.Text = "CTDTCu";
             // 
             // txtCTDTCu
             // 
-            this.txtCTDTCu.Location = new System.Drawing.Point(126, 2208);
+            this.txtCTDTCu.Location = new System.Drawing.Point(126, 2180);
             this.txtCTDTCu.Name = "txtCTDTCu";
             this.txtCTDTCu.Size = new System.Drawing.Size(170, 22);
-            this.txtCTDTCu.TabIndex = 888;
+            this.txtCTDTCu.TabIndex = 880;
             this.txtCTDTCu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtCTDTCu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
             // 
             // lbl_txtCao
             // 
-            this.lbl_txtCao.Location = new System.Drawing.Point(306, 2211);
+            this.lbl_txtCao.Location = new System.Drawing.Point(306, 2183);
             this.lbl_txtCao.Name = "lbl_txtCao";
             this.lbl_txtCao.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtCao.TabIndex = 889;
+            this.lbl_txtCao.TabIndex = 881;
             this.lbl_txtCao.Text = "Cao";
             // 
             // txtCao
             // 
-            this.txtCao.Location = new System.Drawing.Point(426, 2208);
+            this.txtCao.Location = new System.Drawing.Point(426, 2180);
             this.txtCao.Name = "txtCao";
             this.txtCao.Size = new System.Drawing.Size(170, 22);
-            this.txtCao.TabIndex = 890;
+            this.txtCao.TabIndex = 882;
             this.txtCao.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtCao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultOnEnter);
             // 
             // lbl_txtChuSuDung
             // 
-            this.lbl_txtChuSuDung.Location = new System.Drawing.Point(606, 2211);
+            this.lbl_txtChuSuDung.Location = new System.Drawing.Point(606, 2183);
             this.lbl_txtChuSuDung.Name = "lbl_txtChuSuDung";
             this.lbl_txtChuSuDung.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtChuSuDung.TabIndex = 891;
+            this.lbl_txtChuSuDung.TabIndex = 883;
             this.lbl_txtChuSuDung.Text = "Chu Su Dung";
             // 
             // txtChuSuDung
             // 
-            this.txtChuSuDung.Location = new System.Drawing.Point(726, 2208);
+            this.txtChuSuDung.Location = new System.Drawing.Point(726, 2180);
             this.txtChuSuDung.Name = "txtChuSuDung";
             this.txtChuSuDung.Size = new System.Drawing.Size(170, 22);
-            this.txtChuSuDung.TabIndex = 892;
+            this.txtChuSuDung.TabIndex = 884;
             this.txtChuSuDung.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtChuSuDung.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySixthFieldOnEnter);
             // 
             // lbl_txtContactInfo
             // 
-            this.lbl_txtContactInfo.Location = new System.Drawing.Point(6, 2239);
+            this.lbl_txtContactInfo.Location = new System.Drawing.Point(6, 2211);
             this.lbl_txtContactInfo.Name = "lbl_txtContactInfo";
             this.lbl_txtContactInfo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtContactInfo.TabIndex = 893;
+            this.lbl_txtContactInfo.TabIndex = 885;
             this.lbl_txtContactInfo.Text = "Contact Info";
             // 
             // txtContactInfo
             // 
-            this.txtContactInfo.Location = new System.Drawing.Point(126, 2236);
+            this.txtContactInfo.Location = new System.Drawing.Point(126, 2208);
             this.txtContactInfo.Name = "txtContactInfo";
             this.txtContactInfo.Size = new System.Drawing.Size(170, 22);
-            this.txtContactInfo.TabIndex = 894;
+            this.txtContactInfo.TabIndex = 886;
             this.txtContactInfo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtDTChung
             // 
-            this.lbl_txtDTChung.Location = new System.Drawing.Point(306, 2239);
+            this.lbl_txtDTChung.Location = new System.Drawing.Point(306, 2211);
             this.lbl_txtDTChung.Name = "lbl_txtDTChung";
             this.lbl_txtDTChung.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDTChung.TabIndex = 895;
+            this.lbl_txtDTChung.TabIndex = 887;
             this.lbl_txtDTChung.Text = "DTChung";
             // 
             // txtDTChung
             // 
-            this.txtDTChung.Location = new System.Drawing.Point(426, 2236);
+            this.txtDTChung.Location = new System.Drawing.Point(426, 2208);
             this.txtDTChung.Name = "txtDTChung";
             this.txtDTChung.Size = new System.Drawing.Size(170, 22);
-            this.txtDTChung.TabIndex = 896;
+            this.txtDTChung.TabIndex = 888;
             this.txtDTChung.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTChung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressFirst);
             // 
             // lbl_txtDTRieng
             // 
-            this.lbl_txtDTRieng.Location = new System.Drawing.Point(606, 2239);
+            this.lbl_txtDTRieng.Location = new System.Drawing.Point(606, 2211);
             this.lbl_txtDTRieng.Name = "lbl_txtDTRieng";
             this.lbl_txtDTRieng.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDTRieng.TabIndex = 897;
+            this.lbl_txtDTRieng.TabIndex = 889;
             this.lbl_txtDTRieng.Text = "DTRieng";
             // 
             // txtDTRieng
             // 
-            this.txtDTRieng.Location = new System.Drawing.Point(726, 2236);
+            this.txtDTRieng.Location = new System.Drawing.Point(726, 2208);
             this.txtDTRieng.Name = "txtDTRieng";
             this.txtDTRieng.Size = new System.Drawing.Size(170, 22);
-            this.txtDTRieng.TabIndex = 898;
+            this.txtDTRieng.TabIndex = 890;
             this.txtDTRieng.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTRieng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
             this.txtDTRieng.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressSecond);
             // 
             // lbl_txtDiaChi
             // 
-            this.lbl_txtDiaChi.Location = new System.Drawing.Point(6, 2267);
+            this.lbl_txtDiaChi.Location = new System.Drawing.Point(6, 2239);
             this.lbl_txtDiaChi.Name = "lbl_txtDiaChi";
             this.lbl_txtDiaChi.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDiaChi.TabIndex = 899;
+            this.lbl_txtDiaChi.TabIndex = 891;
             this.lbl_txtDiaChi.Text = "Dia Chi";
             // 
             // txtDiaChi
             // 
-            this.txtDiaChi.Location = new System.Drawing.Point(126, 2264);
+            this.txtDiaChi.Location = new System.Drawing.Point(126, 2236);
             this.txtDiaChi.Name = "txtDiaChi";
             this.txtDiaChi.Size = new System.Drawing.Size(170, 22);
-            this.txtDiaChi.TabIndex = 900;
+            this.txtDiaChi.TabIndex = 892;
             this.txtDiaChi.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDiaChi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
             // 
             // lbl_txtDienGiai
             // 
-            this.lbl_txtDienGiai.Location = new System.Drawing.Point(306, 2267);
+            this.lbl_txtDienGiai.Location = new System.Drawing.Point(306, 2239);
             this.lbl_txtDienGiai.Name = "lbl_txtDienGiai";
             this.lbl_txtDienGiai.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDienGiai.TabIndex = 901;
+            this.lbl_txtDienGiai.TabIndex = 893;
             this.lbl_txtDienGiai.Text = "Dien Giai";
             // 
             // txtDienGiai
             // 
-            this.txtDienGiai.Location = new System.Drawing.Point(426, 2264);
+            this.txtDienGiai.Location = new System.Drawing.Point(426, 2236);
             this.txtDienGiai.Name = "txtDienGiai";
             this.txtDienGiai.Size = new System.Drawing.Size(170, 22);
-            this.txtDienGiai.TabIndex = 902;
+            this.txtDienGiai.TabIndex = 894;
             this.txtDienGiai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienGiai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
             // 
             // lbl_txtDienTich
             // 
-            this.lbl_txtDienTich.Location = new System.Drawing.Point(606, 2267);
+            this.lbl_txtDienTich.Location = new System.Drawing.Point(606, 2239);
             this.lbl_txtDienTich.Name = "lbl_txtDienTich";
             this.lbl_txtDienTich.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtDienTich.TabIndex = 903;
+            this.lbl_txtDienTich.TabIndex = 895;
             this.lbl_txtDienTich.Text = "Dien Tich";
             // 
             // txtDienTich
             // 
-            this.txtDienTich.Location = new System.Drawing.Point(726, 2264);
+            this.txtDienTich.Location = new System.Drawing.Point(726, 2236);
             this.txtDienTich.Name = "txtDienTich";
             this.txtDienTich.Size = new System.Drawing.Size(170, 22);
-            this.txtDienTich.TabIndex = 904;
+            this.txtDienTich.TabIndex = 896;
             this.txtDienTich.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienTich.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressThird);
             // 
             // lbl_txtKyHieu
             // 
-            this.lbl_txtKyHieu.Location = new System.Drawing.Point(6, 2295);
+            this.lbl_txtKyHieu.Location = new System.Drawing.Point(6, 2267);
             this.lbl_txtKyHieu.Name = "lbl_txtKyHieu";
             this.lbl_txtKyHieu.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtKyHieu.TabIndex = 905;
+            this.lbl_txtKyHieu.TabIndex = 897;
             this.lbl_txtKyHieu.Text = "Ky Hieu";
             // 
             // txtKyHieu
             // 
-            this.txtKyHieu.Location = new System.Drawing.Point(126, 2292);
+            this.txtKyHieu.Location = new System.Drawing.Point(126, 2264);
             this.txtKyHieu.Name = "txtKyHieu";
             this.txtKyHieu.Size = new System.Drawing.Size(170, 22);
-            this.txtKyHieu.TabIndex = 906;
+            this.txtKyHieu.TabIndex = 898;
             this.txtKyHieu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtKyHieu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
             // 
             // lbl_txtMaHS
             // 
-            this.lbl_txtMaHS.Location = new System.Drawing.Point(306, 2295);
+            this.lbl_txtMaHS.Location = new System.Drawing.Point(306, 2267);
             this.lbl_txtMaHS.Name = "lbl_txtMaHS";
             this.lbl_txtMaHS.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMaHS.TabIndex = 907;
+            this.lbl_txtMaHS.TabIndex = 899;
             this.lbl_txtMaHS.Text = "Ma HS";
             // 
             // txtMaHS
             // 
-            this.txtMaHS.Location = new System.Drawing.Point(426, 2292);
+            this.txtMaHS.Location = new System.Drawing.Point(426, 2264);
             this.txtMaHS.Name = "txtMaHS";
             this.txtMaHS.Size = new System.Drawing.Size(170, 22);
-            this.txtMaHS.TabIndex = 908;
+            this.txtMaHS.TabIndex = 900;
             this.txtMaHS.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaHS.Leave += new System.EventHandler(this.FillDefaultOnLeave);
             this.txtMaHS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter41);
             // 
             // lbl_txtMaKetCau
             // 
-            this.lbl_txtMaKetCau.Location = new System.Drawing.Point(606, 2295);
+            this.lbl_txtMaKetCau.Location = new System.Drawing.Point(606, 2267);
             this.lbl_txtMaKetCau.Name = "lbl_txtMaKetCau";
             this.lbl_txtMaKetCau.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMaKetCau.TabIndex = 909;
+            this.lbl_txtMaKetCau.TabIndex = 901;
             this.lbl_txtMaKetCau.Text = "Ma Ket Cau";
             // 
             // txtMaKetCau
             // 
-            this.txtMaKetCau.Location = new System.Drawing.Point(726, 2292);
+            this.txtMaKetCau.Location = new System.Drawing.Point(726, 2264);
             this.txtMaKetCau.Name = "txtMaKetCau";
             this.txtMaKetCau.Size = new System.Drawing.Size(170, 22);
-            this.txtMaKetCau.TabIndex = 910;
+            this.txtMaKetCau.TabIndex = 902;
             this.txtMaKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter36);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeOnEnter);
             // 
             // lbl_txtMaLoaiNha
             // 
-            this.lbl_txtMaLoaiNha.Location = new System.Drawing.Point(6, 2323);
+            this.lbl_txtMaLoaiNha.Location = new System.Drawing.Point(6, 2295);
             this.lbl_txtMaLoaiNha.Name = "lbl_txtMaLoaiNha";
             this.lbl_txtMaLoaiNha.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMaLoaiNha.TabIndex = 911;
+            this.lbl_txtMaLoaiNha.TabIndex = 903;
             this.lbl_txtMaLoaiNha.Text = "Ma Loai Nha";
             // 
             // txtMaLoaiNha
             // 
-            this.txtMaLoaiNha.Location = new System.Drawing.Point(126, 2320);
+            this.txtMaLoaiNha.Location = new System.Drawing.Point(126, 2292);
             this.txtMaLoaiNha.Name = "txtMaLoaiNha";
             this.txtMaLoaiNha.Size = new System.Drawing.Size(170, 22);
-            this.txtMaLoaiNha.TabIndex = 912;
+            this.txtMaLoaiNha.TabIndex = 904;
             this.txtMaLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaLoaiNha.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRoomTypeOnEnter);
             // 
             // lbl_txtMucDichSDD
             // 
-            this.lbl_txtMucDichSDD.Location = new System.Drawing.Point(306, 2323);
+            this.lbl_txtMucDichSDD.Location = new System.Drawing.Point(306, 2295);
             this.lbl_txtMucDichSDD.Name = "lbl_txtMucDichSDD";
             this.lbl_txtMucDichSDD.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtMucDichSDD.TabIndex = 913;
+            this.lbl_txtMucDichSDD.TabIndex = 905;
             this.lbl_txtMucDichSDD.Text = "Muc Dich SDD";
             // 
             // txtMucDichSDD
             // 
-            this.txtMucDichSDD.Location = new System.Drawing.Point(426, 2320);
+            this.txtMucDichSDD.Location = new System.Drawing.Point(426, 2292);
             this.txtMucDichSDD.Name = "txtMucDichSDD";
             this.txtMucDichSDD.Size = new System.Drawing.Size(170, 22);
-            this.txtMucDichSDD.TabIndex = 914;
+            this.txtMucDichSDD.TabIndex = 906;
             this.txtMucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMucDichSDD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillNameOnEnter);
             // 
             // lbl_txtNguoiKy
             // 
-            this.lbl_txtNguoiKy.Location = new System.Drawing.Point(606, 2323);
+            this.lbl_txtNguoiKy.Location = new System.Drawing.Point(606, 2295);
             this.lbl_txtNguoiKy.Name = "lbl_txtNguoiKy";
             this.lbl_txtNguoiKy.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNguoiKy.TabIndex = 915;
+            this.lbl_txtNguoiKy.TabIndex = 907;
             this.lbl_txtNguoiKy.Text = "Nguoi Ky";
             // 
             // txtNguoiKy
             // 
-            this.txtNguoiKy.Location = new System.Drawing.Point(726, 2320);
+            this.txtNguoiKy.Location = new System.Drawing.Point(726, 2292);
             this.txtNguoiKy.Name = "txtNguoiKy";
             this.txtNguoiKy.Size = new System.Drawing.Size(170, 22);
-            this.txtNguoiKy.TabIndex = 916;
+            this.txtNguoiKy.TabIndex = 908;
             this.txtNguoiKy.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNha
             // 
-            this.lbl_txtNha.Location = new System.Drawing.Point(6, 2351);
+            this.lbl_txtNha.Location = new System.Drawing.Point(6, 2323);
             this.lbl_txtNha.Name = "lbl_txtNha";
             this.lbl_txtNha.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNha.TabIndex = 917;
+            this.lbl_txtNha.TabIndex = 909;
             this.lbl_txtNha.Text = "Nha";
             // 
             // txtNha
             // 
-            this.txtNha.Location = new System.Drawing.Point(126, 2348);
+            this.txtNha.Location = new System.Drawing.Point(126, 2320);
             this.txtNha.Name = "txtNha";
             this.txtNha.Size = new System.Drawing.Size(170, 22);
-            this.txtNha.TabIndex = 918;
+            this.txtNha.TabIndex = 910;
             this.txtNha.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNhaKhac
             // 
-            this.lbl_txtNhaKhac.Location = new System.Drawing.Point(306, 2351);
+            this.lbl_txtNhaKhac.Location = new System.Drawing.Point(306, 2323);
             this.lbl_txtNhaKhac.Name = "lbl_txtNhaKhac";
             this.lbl_txtNhaKhac.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNhaKhac.TabIndex = 919;
+            this.lbl_txtNhaKhac.TabIndex = 911;
             this.lbl_txtNhaKhac.Text = "Nha Khac";
             // 
             // txtNhaKhac
             // 
-            this.txtNhaKhac.Location = new System.Drawing.Point(426, 2348);
+            this.txtNhaKhac.Location = new System.Drawing.Point(426, 2320);
             this.txtNhaKhac.Name = "txtNhaKhac";
             this.txtNhaKhac.Size = new System.Drawing.Size(170, 22);
-            this.txtNhaKhac.TabIndex = 920;
+            this.txtNhaKhac.TabIndex = 912;
             this.txtNhaKhac.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNoiCapGCN
             // 
-            this.lbl_txtNoiCapGCN.Location = new System.Drawing.Point(606, 2351);
+            this.lbl_txtNoiCapGCN.Location = new System.Drawing.Point(606, 2323);
             this.lbl_txtNoiCapGCN.Name = "lbl_txtNoiCapGCN";
             this.lbl_txtNoiCapGCN.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtNoiCapGCN.TabIndex = 921;
+            this.lbl_txtNoiCapGCN.TabIndex = 913;
             this.lbl_txtNoiCapGCN.Text = "Noi Cap GCN";
             // 
             // txtNoiCapGCN
             // 
-            this.txtNoiCapGCN.Location = new System.Drawing.Point(726, 2348);
+            this.txtNoiCapGCN.Location = new System.Drawing.Point(726, 2320);
             this.txtNoiCapGCN.Name = "txtNoiCapGCN";
             this.txtNoiCapGCN.Size = new System.Drawing.Size(170, 22);
-            this.txtNoiCapGCN.TabIndex = 922;
+            this.txtNoiCapGCN.TabIndex = 914;
             this.txtNoiCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtNoiCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFourthFieldOnEnter);
             // 
             // lbl_txtOwnerAddress
             // 
-            this.lbl_txtOwnerAddress.Location = new System.Drawing.Point(6, 2379);
+            this.lbl_txtOwnerAddress.Location = new System.Drawing.Point(6, 2351);
             this.lbl_txtOwnerAddress.Name = "lbl_txtOwnerAddress";
             this.lbl_txtOwnerAddress.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerAddress.TabIndex = 923;
+            this.lbl_txtOwnerAddress.TabIndex = 915;
             this.lbl_txtOwnerAddress.Text = "Owner Address";
             // 
             // txtOwnerAddress
             // 
-            this.txtOwnerAddress.Location = new System.Drawing.Point(126, 2376);
+            this.txtOwnerAddress.Location = new System.Drawing.Point(126, 2348);
             this.txtOwnerAddress.Name = "txtOwnerAddress";
             this.txtOwnerAddress.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerAddress.TabIndex = 924;
+            this.txtOwnerAddress.TabIndex = 916;
             this.txtOwnerAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFirstFieldOnEnter);
             // 
             // lbl_txtOwnerIdNumber
             // 
-            this.lbl_txtOwnerIdNumber.Location = new System.Drawing.Point(306, 2379);
+            this.lbl_txtOwnerIdNumber.Location = new System.Drawing.Point(306, 2351);
             this.lbl_txtOwnerIdNumber.Name = "lbl_txtOwnerIdNumber";
             this.lbl_txtOwnerIdNumber.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerIdNumber.TabIndex = 925;
+            this.lbl_txtOwnerIdNumber.TabIndex = 917;
             this.lbl_txtOwnerIdNumber.Text = "Owner Id Number";
             // 
             // txtOwnerIdNumber
             // 
-            this.txtOwnerIdNumber.Location = new System.Drawing.Point(426, 2376);
+            this.txtOwnerIdNumber.Location = new System.Drawing.Point(426, 2348);
             this.txtOwnerIdNumber.Name = "txtOwnerIdNumber";
             this.txtOwnerIdNumber.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerIdNumber.TabIndex = 926;
+            this.txtOwnerIdNumber.TabIndex = 918;
             this.txtOwnerIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySecondFieldOnEnter);
             // 
             // lbl_txtOwnerIssueDate
             // 
-            this.lbl_txtOwnerIssueDate.Location = new System.Drawing.Point(606, 2379);
+            this.lbl_txtOwnerIssueDate.Location = new System.Drawing.Point(606, 2351);
             this.lbl_txtOwnerIssueDate.Name = "lbl_txtOwnerIssueDate";
             this.lbl_txtOwnerIssueDate.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerIssueDate.TabIndex = 927;
+            this.lbl_txtOwnerIssueDate.TabIndex = 919;
             this.lbl_txtOwnerIssueDate.Text = "Owner Issue Date";
             // 
             // txtOwnerIssueDate
             // 
-            this.txtOwnerIssueDate.Location = new System.Drawing.Point(726, 2376);
+            this.txtOwnerIssueDate.Location = new System.Drawing.Point(726, 2348);
             this.txtOwnerIssueDate.Name = "txtOwnerIssueDate";
             this.txtOwnerIssueDate.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerIssueDate.TabIndex = 928;
+            this.txtOwnerIssueDate.TabIndex = 920;
             this.txtOwnerIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyThirdFieldOnEnter);
             // 
             // lbl_txtOwnerIssuePlace
             // 
-            this.lbl_txtOwnerIssuePlace.Location = new System.Drawing.Point(6, 2407);
+            this.lbl_txtOwnerIssuePlace.Location = new System.Drawing.Point(6, 2379);
             this.lbl_txtOwnerIssuePlace.Name = "lbl_txtOwnerIssuePlace";
             this.lbl_txtOwnerIssuePlace.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtOwnerIssuePlace.TabIndex = 929;
+            this.lbl_txtOwnerIssuePlace.TabIndex = 921;
             this.lbl_txtOwnerIssuePlace.Text = "Owner Issue Place";
             // 
             // txtOwnerIssuePlace
             // 
-            this.txtOwnerIssuePlace.Location = new System.Drawing.Point(126, 2404);
+            this.txtOwnerIssuePlace.Location = new System.Drawing.Point(126, 2376);
             this.txtOwnerIssuePlace.Name = "txtOwnerIssuePlace";
             this.txtOwnerIssuePlace.Size = new System.Drawing.Size(170, 22);
-            this.txtOwnerIssuePlace.TabIndex = 930;
+            this.txtOwnerIssuePlace.TabIndex = 922;
             this.txtOwnerIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyNinthFieldOnEnter);
             // 
             // lbl_txtPlaceCode
             // 
-            this.lbl_txtPlaceCode.Location = new System.Drawing.Point(306, 2407);
+            this.lbl_txtPlaceCode.Location = new System.Drawing.Point(306, 2379);
             this.lbl_txtPlaceCode.Name = "lbl_txtPlaceCode";
             this.lbl_txtPlaceCode.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtPlaceCode.TabIndex = 931;
+            this.lbl_txtPlaceCode.TabIndex = 923;
             this.lbl_txtPlaceCode.Text = "Place Code";
             // 
             // txtPlaceCode
             // 
-            this.txtPlaceCode.Location = new System.Drawing.Point(426, 2404);
+            this.txtPlaceCode.Location = new System.Drawing.Point(426, 2376);
             this.txtPlaceCode.Name = "txtPlaceCode";
             this.txtPlaceCode.Size = new System.Drawing.Size(170, 22);
-            this.txtPlaceCode.TabIndex = 932;
+            this.txtPlaceCode.TabIndex = 924;
             this.txtPlaceCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndApplyPlaceCodeOnEnter);
             this.txtPlaceCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FocusAndApplyPlaceCodeOnEnterKeyPress);
@@ -10451,186 +10363,186 @@ namespace LIS
             // 
             // lbl_txtPlaceDetail
             // 
-            this.lbl_txtPlaceDetail.Location = new System.Drawing.Point(606, 2407);
+            this.lbl_txtPlaceDetail.Location = new System.Drawing.Point(606, 2379);
             this.lbl_txtPlaceDetail.Name = "lbl_txtPlaceDetail";
             this.lbl_txtPlaceDetail.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtPlaceDetail.TabIndex = 933;
+            this.lbl_txtPlaceDetail.TabIndex = 925;
             this.lbl_txtPlaceDetail.Text = "Place Detail";
             // 
             // txtPlaceDetail
             // 
-            this.txtPlaceDetail.Location = new System.Drawing.Point(726, 2404);
+            this.txtPlaceDetail.Location = new System.Drawing.Point(726, 2376);
             this.txtPlaceDetail.Name = "txtPlaceDetail";
             this.txtPlaceDetail.Size = new System.Drawing.Size(170, 22);
-            this.txtPlaceDetail.TabIndex = 934;
+            this.txtPlaceDetail.TabIndex = 926;
             this.txtPlaceDetail.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
             // 
             // lbl_txtSDT
             // 
-            this.lbl_txtSDT.Location = new System.Drawing.Point(6, 2435);
+            this.lbl_txtSDT.Location = new System.Drawing.Point(6, 2407);
             this.lbl_txtSDT.Name = "lbl_txtSDT";
             this.lbl_txtSDT.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtSDT.TabIndex = 935;
+            this.lbl_txtSDT.TabIndex = 927;
             this.lbl_txtSDT.Text = "SDT";
             // 
             // txtSDT
             // 
-            this.txtSDT.Location = new System.Drawing.Point(126, 2432);
+            this.txtSDT.Location = new System.Drawing.Point(126, 2404);
             this.txtSDT.Name = "txtSDT";
             this.txtSDT.Size = new System.Drawing.Size(170, 22);
-            this.txtSDT.TabIndex = 936;
+            this.txtSDT.TabIndex = 928;
             this.txtSDT.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtSoVaoSoGCN
             // 
-            this.lbl_txtSoVaoSoGCN.Location = new System.Drawing.Point(306, 2435);
+            this.lbl_txtSoVaoSoGCN.Location = new System.Drawing.Point(306, 2407);
             this.lbl_txtSoVaoSoGCN.Name = "lbl_txtSoVaoSoGCN";
             this.lbl_txtSoVaoSoGCN.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtSoVaoSoGCN.TabIndex = 937;
+            this.lbl_txtSoVaoSoGCN.TabIndex = 929;
             this.lbl_txtSoVaoSoGCN.Text = "So Vao So GCN";
             // 
             // txtSoVaoSoGCN
             // 
-            this.txtSoVaoSoGCN.Location = new System.Drawing.Point(426, 2432);
+            this.txtSoVaoSoGCN.Location = new System.Drawing.Point(426, 2404);
             this.txtSoVaoSoGCN.Name = "txtSoVaoSoGCN";
             this.txtSoVaoSoGCN.Size = new System.Drawing.Size(170, 22);
-            this.txtSoVaoSoGCN.TabIndex = 938;
+            this.txtSoVaoSoGCN.TabIndex = 930;
             this.txtSoVaoSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSoVaoSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
             // 
             // lbl_txtThuaDat
             // 
-            this.lbl_txtThuaDat.Location = new System.Drawing.Point(606, 2435);
+            this.lbl_txtThuaDat.Location = new System.Drawing.Point(606, 2407);
             this.lbl_txtThuaDat.Name = "lbl_txtThuaDat";
             this.lbl_txtThuaDat.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtThuaDat.TabIndex = 939;
+            this.lbl_txtThuaDat.TabIndex = 931;
             this.lbl_txtThuaDat.Text = "Thua Dat";
             // 
             // txtThuaDat
             // 
-            this.txtThuaDat.Location = new System.Drawing.Point(726, 2432);
+            this.txtThuaDat.Location = new System.Drawing.Point(726, 2404);
             this.txtThuaDat.Name = "txtThuaDat";
             this.txtThuaDat.Size = new System.Drawing.Size(170, 22);
-            this.txtThuaDat.TabIndex = 940;
+            this.txtThuaDat.TabIndex = 932;
             this.txtThuaDat.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtThuaDat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookupCodeOnEnter);
             this.txtThuaDat.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookupCodeOnKeyPress);
             // 
             // lbl_txtThuaDatCu
             // 
-            this.lbl_txtThuaDatCu.Location = new System.Drawing.Point(6, 2463);
+            this.lbl_txtThuaDatCu.Location = new System.Drawing.Point(6, 2435);
             this.lbl_txtThuaDatCu.Name = "lbl_txtThuaDatCu";
             this.lbl_txtThuaDatCu.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtThuaDatCu.TabIndex = 941;
+            this.lbl_txtThuaDatCu.TabIndex = 933;
             this.lbl_txtThuaDatCu.Text = "Thua Dat Cu";
             // 
             // txtThuaDatCu
             // 
-            this.txtThuaDatCu.Location = new System.Drawing.Point(126, 2460);
+            this.txtThuaDatCu.Location = new System.Drawing.Point(126, 2432);
             this.txtThuaDatCu.Name = "txtThuaDatCu";
             this.txtThuaDatCu.Size = new System.Drawing.Size(170, 22);
-            this.txtThuaDatCu.TabIndex = 942;
+            this.txtThuaDatCu.TabIndex = 934;
             this.txtThuaDatCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtVaoSo
             // 
-            this.lbl_txtVaoSo.Location = new System.Drawing.Point(306, 2463);
+            this.lbl_txtVaoSo.Location = new System.Drawing.Point(306, 2435);
             this.lbl_txtVaoSo.Name = "lbl_txtVaoSo";
             this.lbl_txtVaoSo.Size = new System.Drawing.Size(116, 16);
-            this.lbl_txtVaoSo.TabIndex = 943;
+            this.lbl_txtVaoSo.TabIndex = 935;
             this.lbl_txtVaoSo.Text = "Vao So";
             // 
             // txtVaoSo
             // 
-            this.txtVaoSo.Location = new System.Drawing.Point(426, 2460);
+            this.txtVaoSo.Location = new System.Drawing.Point(426, 2432);
             this.txtVaoSo.Name = "txtVaoSo";
             this.txtVaoSo.Size = new System.Drawing.Size(170, 22);
-            this.txtVaoSo.TabIndex = 944;
+            this.txtVaoSo.TabIndex = 936;
             this.txtVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySecondFieldOnEnter);
             // 
             // lbl_usagePurposeBox
             // 
-            this.lbl_usagePurposeBox.Location = new System.Drawing.Point(606, 2463);
+            this.lbl_usagePurposeBox.Location = new System.Drawing.Point(606, 2435);
             this.lbl_usagePurposeBox.Name = "lbl_usagePurposeBox";
             this.lbl_usagePurposeBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_usagePurposeBox.TabIndex = 945;
+            this.lbl_usagePurposeBox.TabIndex = 937;
             this.lbl_usagePurposeBox.Text = "usage Purpose Box";
             // 
             // usagePurposeBox
             // 
-            this.usagePurposeBox.Location = new System.Drawing.Point(726, 2460);
+            this.usagePurposeBox.Location = new System.Drawing.Point(726, 2432);
             this.usagePurposeBox.Name = "usagePurposeBox";
             this.usagePurposeBox.Size = new System.Drawing.Size(170, 22);
-            this.usagePurposeBox.TabIndex = 946;
+            this.usagePurposeBox.TabIndex = 938;
             this.usagePurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.usagePurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyThirdFieldOnEnter);
             // 
             // lbl_usageTermBox
             // 
-            this.lbl_usageTermBox.Location = new System.Drawing.Point(6, 2491);
+            this.lbl_usageTermBox.Location = new System.Drawing.Point(6, 2463);
             this.lbl_usageTermBox.Name = "lbl_usageTermBox";
             this.lbl_usageTermBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_usageTermBox.TabIndex = 947;
+            this.lbl_usageTermBox.TabIndex = 939;
             this.lbl_usageTermBox.Text = "usage Term Box";
             // 
             // usageTermBox
             // 
-            this.usageTermBox.Location = new System.Drawing.Point(126, 2488);
+            this.usageTermBox.Location = new System.Drawing.Point(126, 2460);
             this.usageTermBox.Name = "usageTermBox";
             this.usageTermBox.Size = new System.Drawing.Size(170, 22);
-            this.usageTermBox.TabIndex = 948;
+            this.usageTermBox.TabIndex = 940;
             this.usageTermBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.usageTermBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusValuationFieldOnReturn);
             // 
             // lbl_valuationTextBox
             // 
-            this.lbl_valuationTextBox.Location = new System.Drawing.Point(306, 2491);
+            this.lbl_valuationTextBox.Location = new System.Drawing.Point(306, 2463);
             this.lbl_valuationTextBox.Name = "lbl_valuationTextBox";
             this.lbl_valuationTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_valuationTextBox.TabIndex = 949;
+            this.lbl_valuationTextBox.TabIndex = 941;
             this.lbl_valuationTextBox.Text = "valuation Text Box";
             // 
             // valuationTextBox
             // 
-            this.valuationTextBox.Location = new System.Drawing.Point(426, 2488);
+            this.valuationTextBox.Location = new System.Drawing.Point(426, 2460);
             this.valuationTextBox.Name = "valuationTextBox";
             this.valuationTextBox.Size = new System.Drawing.Size(170, 22);
-            this.valuationTextBox.TabIndex = 950;
+            this.valuationTextBox.TabIndex = 942;
             this.valuationTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.valuationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWardFieldOnReturn);
             // 
             // lbl_wardTextBox
             // 
-            this.lbl_wardTextBox.Location = new System.Drawing.Point(606, 2491);
+            this.lbl_wardTextBox.Location = new System.Drawing.Point(606, 2463);
             this.lbl_wardTextBox.Name = "lbl_wardTextBox";
             this.lbl_wardTextBox.Size = new System.Drawing.Size(116, 16);
-            this.lbl_wardTextBox.TabIndex = 951;
+            this.lbl_wardTextBox.TabIndex = 943;
             this.lbl_wardTextBox.Text = "ward Text Box";
             // 
             // wardTextBox
             // 
-            this.wardTextBox.Location = new System.Drawing.Point(726, 2488);
+            this.wardTextBox.Location = new System.Drawing.Point(726, 2460);
             this.wardTextBox.Name = "wardTextBox";
             this.wardTextBox.Size = new System.Drawing.Size(170, 22);
-            this.wardTextBox.TabIndex = 952;
+            this.wardTextBox.TabIndex = 944;
             this.wardTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboQĐ_MSLoai
             // 
-            this.lbl_cboQĐ_MSLoai.Location = new System.Drawing.Point(6, 2519);
+            this.lbl_cboQĐ_MSLoai.Location = new System.Drawing.Point(6, 2491);
             this.lbl_cboQĐ_MSLoai.Name = "lbl_cboQĐ_MSLoai";
             this.lbl_cboQĐ_MSLoai.Size = new System.Drawing.Size(116, 16);
-            this.lbl_cboQĐ_MSLoai.TabIndex = 953;
+            this.lbl_cboQĐ_MSLoai.TabIndex = 945;
             this.lbl_cboQĐ_MSLoai.Text = "QĐ MSLoai";
             // 
             // cboQĐ_MSLoai
             // 
-            this.cboQĐ_MSLoai.Location = new System.Drawing.Point(126, 2516);
+            this.cboQĐ_MSLoai.Location = new System.Drawing.Point(126, 2488);
             this.cboQĐ_MSLoai.Name = "cboQĐ_MSLoai";
             this.cboQĐ_MSLoai.Size = new System.Drawing.Size(170, 22);
-            this.cboQĐ_MSLoai.TabIndex = 954;
+            this.cboQĐ_MSLoai.TabIndex = 946;
             this.cboQĐ_MSLoai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboQĐ_MSLoai.DisplayMember = "TenLoaiQuyetDinh";
             this.cboQĐ_MSLoai.ValueMember = "MSLoaiQuyetDinh";

@@ -73,7 +73,19 @@ namespace LIS
         {
             sqlQuery2 = query;
             dataProcessor.ConnectDB(sqlQuery2);
-            list.DataSource = dataProcessor.oDataSet.Tables[0];
+            System.Data.DataTable table = dataProcessor.oDataSet.Tables[0];
+            // The form selects by code as text (SelectedValue = reader[...].ToString()). Mono's
+            // binding does not turn a text key into the number type of the code column as .NET
+            // does, so the codes are held as text.
+            if (table.Columns[0].DataType != typeof(string))
+            {
+                System.Data.DataTable text = table.Clone();
+                text.Columns[0].DataType = typeof(string);
+                foreach (System.Data.DataRow row in table.Rows)
+                    text.ImportRow(row);
+                table = text;
+            }
+            list.DataSource = table;
         }
 
         void LoadLookups(object sender, EventArgs e)
@@ -105,11 +117,11 @@ namespace LIS
 
             BindLookupList(cmbRegistrationType, "Select LoaiDon, TenLoaiDon  From LoaiDon order by LoaiDon ");
 
-            BindLookupList(cboGC_MSLoai, "Select MSLoaiGCN, LoaiGCN  From LoaiGiayCN order by ThuTu ");
+            BindLookupList(txtMaLoaiDon, "Select MSLoaiGCN, LoaiGCN  From LoaiGiayCN order by ThuTu ");
 
-            BindLookupList(cboSH_MSBD, "Select MSLoaiBienDong, TenLoaiBienDong  From LoaiBienDong order by ThuTu ");
+            BindLookupList(cbqtLoaiBienDong, "Select MSLoaiBienDong, TenLoaiBienDong  From LoaiBienDong order by ThuTu ");
 
-            BindLookupList(cboSH_MSLoaiNha, "Select MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu From LoaiHinhThucSoHuu order by ThuTu ");
+            BindLookupList(cbHinhThucSoHuu, "Select MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu From LoaiHinhThucSoHuu order by ThuTu ");
 
             BindLookupList(houseType, "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ");
             BindLookupList(oldHouseType, "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ");
