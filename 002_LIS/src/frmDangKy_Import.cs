@@ -212,7 +212,11 @@ namespace LIS
                 
 
                 lblstrThongTinDangKy.Text = "Tổng số  " + clsUtilityKetNoiData.CountOwnersDnOne(dataProcessor.oConnect) + " chủ sử dụng và " + strSoThua_ABS1 + " thửa đất";
-                lblstrThongTinDangKy.Text = lblstrThongTinDangKy.Text + "  =  " + Math.Round(double.Parse( clsUtilityKetNoiData.SumAreaDnOne(dataProcessor.oConnect, 0)), 2) + " m2";
+                // A commune with no parcel yet has no sum; like the second sum below it counts as
+                // 0, so the place names further on are still read.
+                double tongDienTich = 0;
+                Double.TryParse(clsUtilityKetNoiData.SumAreaDnOne(dataProcessor.oConnect, 0), out tongDienTich);
+                lblstrThongTinDangKy.Text = lblstrThongTinDangKy.Text + "  =  " + Math.Round(tongDienTich, 2) + " m2";
                 lblstrThongTinDangKy.Text = lblstrThongTinDangKy.Text + " (" + strSoThua_CapMoi + " cấp mới,  " + strSoThua_CapDoi + " cấp đổi,  " + strSoThua_CapBienDong + " đăng ký biến động)";
 
                 lblstrThongTinDangKy1.Text = "Trong đó có  " + strSoCSD_DuDieuKien + " chủ sử dụng và " + strSoThua_DuDieuKien + " thửa đất";

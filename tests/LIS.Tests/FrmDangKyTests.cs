@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using LIS.Components;
 using Xunit;
 
 namespace LIS.Tests
@@ -19,6 +21,10 @@ namespace LIS.Tests
             // Catalog rows a person enters first: application types and forms of ownership.
             TestDatabase.Exec("Insert into LoaiDon(LoaiDon, TenLoaiDon) Values(?, ?)", 0, "CÊp míi");
             TestDatabase.Exec("Insert into LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu, ThuTu) Values(?, ?, ?)", 5, "Riªng", 1);
+            // The commune picked, with its district and province (the place catalogs).
+            TestDatabase.Exec("Insert into Tinh(Ma_Tinh, TEN_TINH) Values(?, ?)", "01", "Hµ Néi");
+            TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) Values(?, ?, ?)", "01", "001", "Ba §×nh");
+            TestDatabase.Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) Values(?, ?, ?, ?)", "001", "12345", "Phóc X¸", 1);
             FrmDangKy form = new FrmDangKy();
             // The owner and parcel lists raise their selection events once they have handles.
             form.CreateControl();
@@ -80,36 +86,6 @@ namespace LIS.Tests
             Assert.Equal(new[] { "3", "45" }, new[] { parcels.Items[0].Text, parcels.Items[0].SubItems[1].Text });
         }
 
-        /// <summary>
-        /// Clicks a button whose code asks Yes/No first, answering Yes (Ui answers every other box).
-        /// </summary>
-        private static void ClickAnsweringYes(Control form, string name)
-        {
-            // Ui answers every box with OK: its timer rests while this click runs.
-            Timer ok = (Timer)typeof(Ui).GetField("closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            if (ok != null)
-            {
-                ok.Stop();
-            }
-            Timer yes = new Timer { Interval = 20 };
-            yes.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    box.DialogResult = DialogResult.Yes;
-                    box.Close();
-                }
-            };
-            yes.Start();
-            Control control = form.Controls.Find(name, true).Single();
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-            yes.Stop();
-            if (ok != null)
-            {
-                ok.Start();
-            }
-        }
-
         private static void Select(ListView list, string text)
         {
             foreach (ListViewItem item in list.Items)
@@ -166,7 +142,7 @@ namespace LIS.Tests
             string code = AddOwner(form, "Nguyen", "An");
             AddParcel(form, "3", "45", "120");
 
-            ClickAnsweringYes(form, "btnDelete");
+            Ui.Click(form, "btnDelete");
 
             Assert.Equal(0, TestDatabase.Query("Select * From CHUSD Where Ma_CSD = ?", code).Rows.Count);
             Assert.Equal("-1", TestDatabase.Query("Select Ma_CSD From THUADAT Where SH_BD = 3 and Ma_Thua = 45").Rows[0][0].ToString());
@@ -192,10 +168,150 @@ namespace LIS.Tests
             AddOwner(form, "Nguyen", "An");
             AddParcel(form, "3", "45", "120");
 
-            ClickAnsweringYes(form, "deleteButton");
+            Ui.Click(form, "deleteButton");
 
             Assert.Equal("-1", TestDatabase.Query("Select Ma_CSD From THUADAT Where SH_BD = 3 and Ma_Thua = 45").Rows[0][0].ToString());
             Assert.Empty(Ui.Find<ListView>(form, "parcelListView").Items);
+        }
+
+        private static T OpenedForm<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>The files a job wrote under StartupPath\&lt;MaXa&gt;\&lt;folder&gt;.</summary>
+        private static string[] Written(string folder)
+        {
+            string dir = Path.Combine(Application.StartupPath, GlobalDefining.strMaXa, folder);
+            return Directory.Exists(dir) ? Directory.GetFiles(dir, "*", SearchOption.AllDirectories) : new string[0];
+        }
+
+        private static FrmDangKy OpenWithParcel()
+        {
+            FrmDangKy form = Open();
+            string outputs = Path.Combine(Application.StartupPath, GlobalDefining.strMaXa);
+            if (Directory.Exists(outputs))
+            {
+                Directory.Delete(outputs, true);
+            }
+            AddOwner(form, "Nguyen", "An");
+            AddParcel(form, "3", "45", "120");
+            return form;
+        }
+
+        [Fact]
+        public void CoOwners_AreSavedForTheOwner()
+        {
+            FrmDangKy form = Open();
+            string code = AddOwner(form, "Nguyen", "An");
+
+            Ui.Click(form, "xpButton22");
+            frmDongChuSuDung coOwners = OpenedForm<frmDongChuSuDung>();
+            DataTable grid = (DataTable)Ui.Find<DataGridView>(coOwners, "dgvDongChuSuDung").DataSource;
+            DataRow row = grid.NewRow();
+            row["Ho"] = "Tran";
+            row["Ten"] = "Binh";
+            grid.Rows.Add(row);
+            Ui.Click(coOwners, "btnUpdate");
+            coOwners.Close();
+
+            DataTable t = TestDatabase.Query("Select Ten, Ma_xa From DongChuSuDung Where Ma_CSD = ?", code);
+            Assert.Equal("Binh", t.Rows[0]["Ten"]);
+            Assert.Equal("12345", t.Rows[0]["Ma_xa"]);
+        }
+
+        [Fact]
+        public void SplitMerge_SavesTheOldParcelsOfTheSelectedParcel()
+        {
+            FrmDangKy form = OpenWithParcel();
+
+            Ui.Click(form, "xpButton6");
+            frmTachHopThua splitMerge = OpenedForm<frmTachHopThua>();
+            DataTable grid = (DataTable)Ui.Find<DataGridView>(splitMerge, "dgvHopThua").DataSource;
+            DataRow row = grid.NewRow();
+            row["ToCu"] = "1";
+            row["ThuaCu"] = "7";
+            grid.Rows.Add(row);
+            Ui.Click(splitMerge, "btnUpdate");
+            splitMerge.Close();
+
+            Assert.Equal("7", TestDatabase.Query("Select ThuaCu From HopThua Where ToBanDo = 3 and ThuaSo = 45").Rows[0][0]);
+        }
+
+        [Fact]
+        public void PrintApplication_OpensTheReportForTheSelectedParcel()
+        {
+            FrmDangKy form = OpenWithParcel();
+
+            Ui.Click(form, "btnTypeZero");
+            frmReport report = OpenedForm<frmReport>();
+            string text = report.cRV.ReportText;
+            report.Close();
+
+            Assert.Contains("paraToBanDo: 3", text);
+            Assert.Contains("paraThua: 45", text);
+        }
+
+        [Fact]
+        public void RegistrationNotice_WritesTheWordDocument()
+        {
+            FrmDangKy form = OpenWithParcel();
+            // The templates ship in Template\ beside the program.
+            string templates = Path.Combine(Application.StartupPath, "Template");
+            Directory.CreateDirectory(templates);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "PhuLuc15.dot"), Path.Combine(templates, "PhuLuc15.dot"), true);
+
+            try
+            {
+                Ui.Click(form, "xpButton13");
+            }
+            catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception)
+            {
+                // The saved document is then shell-opened, which needs a desktop to open it with.
+            }
+
+            string document = Written("ThongBaoDangKy").Single();
+            Assert.StartsWith("{\\rtf1", File.ReadAllText(document));
+            Assert.Contains("45", File.ReadAllText(document));
+        }
+
+        /// <summary>The Excel jobs; which one a button runs depends on the province.</summary>
+        [Theory]
+        [InlineData("xpButton17", "19", "PhieuXetDuyet")]
+        [InlineData("xpButton17", "44", "PhieuXetDuyet")]
+        [InlineData("xpButton17", "01", "PhieuXetDuyet")]
+        [InlineData("xpButton14", "01", "GiaoNhanDienTich")]
+        [InlineData("xpButton14", "89", "GiaoNhanDienTich")]
+        [InlineData("xpButton15", "01", "TKDienTichTheoChu")]
+        public void ExcelExport_WritesTheWorkbook(string button, string province, string folder)
+        {
+            FrmDangKy form = OpenWithParcel();
+            GlobalDefining.strMaTinh = province;
+
+            Ui.Click(form, button);
+
+            string file = Written(folder).Single();
+            Assert.EndsWith(".xls", file);
+            Assert.Contains("<Workbook", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void ScannedPapers_GridShowsThePapersOfTheParcelAndSavesEdits()
+        {
+            FrmDangKy form = OpenWithParcel();
+            // A paper scanned earlier for the parcel.
+            TestDatabase.Exec("Insert into HoSoQuet(MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values(?, ?, ?, ?)", 1, "12345", 3, 45);
+            TestDatabase.Exec("Insert into Paper(MSPaper, MSHoSoQuet, MSXa, Num, FileName, FilePath, LoaiGiayTo) Values(?, ?, ?, ?, ?, ?, ?)", 1, 1, "12345", 1, "a.pdf", "/tmp/a.pdf", "GT");
+            ListView parcels = Ui.Find<ListView>(form, "parcelListView");
+            parcels.Items[0].Selected = false;
+            parcels.Items[0].Selected = true;
+
+            DataGridView grid = Ui.Find<DataGridView>(form, "documentGrid");
+            Assert.Equal("a.pdf", grid.Rows[0].Cells[2].Value);
+            grid.Rows[0].Cells[4].Value = "GCN";
+            Ui.Click(form, "submitButton2");
+
+            Assert.Equal("GCN", TestDatabase.Query("Select LoaiGiayTo From Paper Where MSPaper = 1").Rows[0][0]);
         }
     }
 }
