@@ -2276,7 +2276,6 @@ namespace LIS
             this.tabPage2.Text = "In ấn, xuất";
             this.tabPage2.AutoScroll = true;
             this.tabPage2.UseVisualStyleBackColor = true;
-            this.tabPage2.Controls.Add(this.searchButton);
             this.tabPage2.Controls.Add(this.btnTypeTwo);
             this.tabPage2.Controls.Add(this.btnTypeOne);
             this.tabPage2.Controls.Add(this.btnTypeZero);
@@ -2961,40 +2960,40 @@ namespace LIS
             // 
             this.lblFullName.Location = new System.Drawing.Point(6, 11);
             this.lblFullName.Name = "lblFullName";
-            this.lblFullName.Size = new System.Drawing.Size(260, 16);
+            this.lblFullName.Size = new System.Drawing.Size(230, 16);
             this.lblFullName.TabIndex = 75;
             this.lblFullName.Text = "Full Name";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(276, 11);
+            this.label8.Location = new System.Drawing.Point(246, 11);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(104, 16);
+            this.label8.Size = new System.Drawing.Size(96, 16);
             this.label8.TabIndex = 76;
             this.label8.Text = "Ho_CSD";
             // 
             // familyNameBox
             // 
-            this.familyNameBox.Location = new System.Drawing.Point(384, 8);
+            this.familyNameBox.Location = new System.Drawing.Point(346, 8);
             this.familyNameBox.Name = "familyNameBox";
-            this.familyNameBox.Size = new System.Drawing.Size(152, 22);
+            this.familyNameBox.Size = new System.Drawing.Size(130, 22);
             this.familyNameBox.TabIndex = 77;
             this.familyNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.familyNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToNameField);
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(546, 11);
+            this.label9.Location = new System.Drawing.Point(486, 11);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(104, 16);
+            this.label9.Size = new System.Drawing.Size(96, 16);
             this.label9.TabIndex = 78;
             this.label9.Text = "Ten_CSD";
             // 
             // givenNameBox
             // 
-            this.givenNameBox.Location = new System.Drawing.Point(654, 8);
+            this.givenNameBox.Location = new System.Drawing.Point(586, 8);
             this.givenNameBox.Name = "givenNameBox";
-            this.givenNameBox.Size = new System.Drawing.Size(152, 22);
+            this.givenNameBox.Size = new System.Drawing.Size(130, 22);
             this.givenNameBox.TabIndex = 79;
             this.givenNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIdNumber);
@@ -3003,49 +3002,49 @@ namespace LIS
             // 
             this.label10.Location = new System.Drawing.Point(6, 39);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(104, 16);
+            this.label10.Size = new System.Drawing.Size(96, 16);
             this.label10.TabIndex = 80;
             this.label10.Text = "SO_CMND";
             // 
             // txtIdNumber
             // 
-            this.txtIdNumber.Location = new System.Drawing.Point(114, 36);
+            this.txtIdNumber.Location = new System.Drawing.Point(106, 36);
             this.txtIdNumber.Name = "txtIdNumber";
-            this.txtIdNumber.Size = new System.Drawing.Size(152, 22);
+            this.txtIdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtIdNumber.TabIndex = 81;
             this.txtIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToBirthYear);
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(276, 39);
+            this.label11.Location = new System.Drawing.Point(246, 39);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(104, 16);
+            this.label11.Size = new System.Drawing.Size(96, 16);
             this.label11.TabIndex = 82;
             this.label11.Text = "NAM_SINH";
             // 
             // txtBirthYear
             // 
-            this.txtBirthYear.Location = new System.Drawing.Point(384, 36);
+            this.txtBirthYear.Location = new System.Drawing.Point(346, 36);
             this.txtBirthYear.Name = "txtBirthYear";
-            this.txtBirthYear.Size = new System.Drawing.Size(152, 22);
+            this.txtBirthYear.Size = new System.Drawing.Size(130, 22);
             this.txtBirthYear.TabIndex = 83;
             this.txtBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToDocumentField);
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(546, 39);
+            this.label12.Location = new System.Drawing.Point(486, 39);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(104, 16);
+            this.label12.Size = new System.Drawing.Size(96, 16);
             this.label12.TabIndex = 84;
             this.label12.Text = "NamMat";
             // 
             // txtDeathYear
             // 
-            this.txtDeathYear.Location = new System.Drawing.Point(654, 36);
+            this.txtDeathYear.Location = new System.Drawing.Point(586, 36);
             this.txtDeathYear.Name = "txtDeathYear";
-            this.txtDeathYear.Size = new System.Drawing.Size(152, 22);
+            this.txtDeathYear.Size = new System.Drawing.Size(130, 22);
             this.txtDeathYear.TabIndex = 85;
             this.txtDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIssueDate);
@@ -3054,49 +3053,49 @@ namespace LIS
             // 
             this.label13.Location = new System.Drawing.Point(6, 67);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(104, 16);
+            this.label13.Size = new System.Drawing.Size(96, 16);
             this.label13.TabIndex = 86;
             this.label13.Text = "NGAY_CAP";
             // 
             // txtIdIssueDate
             // 
-            this.txtIdIssueDate.Location = new System.Drawing.Point(114, 64);
+            this.txtIdIssueDate.Location = new System.Drawing.Point(106, 64);
             this.txtIdIssueDate.Name = "txtIdIssueDate";
-            this.txtIdIssueDate.Size = new System.Drawing.Size(152, 22);
+            this.txtIdIssueDate.Size = new System.Drawing.Size(130, 22);
             this.txtIdIssueDate.TabIndex = 87;
             this.txtIdIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtIdIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToIssuePlace);
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(276, 67);
+            this.label14.Location = new System.Drawing.Point(246, 67);
             this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(104, 16);
+            this.label14.Size = new System.Drawing.Size(96, 16);
             this.label14.TabIndex = 88;
             this.label14.Text = "CAP_TAI";
             // 
             // txtIdIssuePlace
             // 
-            this.txtIdIssuePlace.Location = new System.Drawing.Point(384, 64);
+            this.txtIdIssuePlace.Location = new System.Drawing.Point(346, 64);
             this.txtIdIssuePlace.Name = "txtIdIssuePlace";
-            this.txtIdIssuePlace.Size = new System.Drawing.Size(152, 22);
+            this.txtIdIssuePlace.Size = new System.Drawing.Size(130, 22);
             this.txtIdIssuePlace.TabIndex = 89;
             this.txtIdIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtIdIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneName);
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(546, 67);
+            this.label15.Location = new System.Drawing.Point(486, 67);
             this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(104, 16);
+            this.label15.Size = new System.Drawing.Size(96, 16);
             this.label15.TabIndex = 90;
             this.label15.Text = "QuocTich";
             // 
             // txtNationality
             // 
-            this.txtNationality.Location = new System.Drawing.Point(654, 64);
+            this.txtNationality.Location = new System.Drawing.Point(586, 64);
             this.txtNationality.Name = "txtNationality";
-            this.txtNationality.Size = new System.Drawing.Size(152, 22);
+            this.txtNationality.Size = new System.Drawing.Size(130, 22);
             this.txtNationality.TabIndex = 91;
             this.txtNationality.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtNationality.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToParcelNumber);
@@ -3105,49 +3104,49 @@ namespace LIS
             // 
             this.label16.Location = new System.Drawing.Point(6, 95);
             this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(104, 16);
+            this.label16.Size = new System.Drawing.Size(96, 16);
             this.label16.TabIndex = 92;
             this.label16.Text = "SO_HOKHAU";
             // 
             // txtHouseholdNumber
             // 
-            this.txtHouseholdNumber.Location = new System.Drawing.Point(114, 92);
+            this.txtHouseholdNumber.Location = new System.Drawing.Point(106, 92);
             this.txtHouseholdNumber.Name = "txtHouseholdNumber";
-            this.txtHouseholdNumber.Size = new System.Drawing.Size(152, 22);
+            this.txtHouseholdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtHouseholdNumber.TabIndex = 93;
             this.txtHouseholdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtHouseholdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToMapSheet);
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(276, 95);
+            this.label17.Location = new System.Drawing.Point(246, 95);
             this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(104, 16);
+            this.label17.Size = new System.Drawing.Size(96, 16);
             this.label17.TabIndex = 94;
             this.label17.Text = "NgayCapHK";
             // 
             // txtHouseholdIssueDate
             // 
-            this.txtHouseholdIssueDate.Location = new System.Drawing.Point(384, 92);
+            this.txtHouseholdIssueDate.Location = new System.Drawing.Point(346, 92);
             this.txtHouseholdIssueDate.Name = "txtHouseholdIssueDate";
-            this.txtHouseholdIssueDate.Size = new System.Drawing.Size(152, 22);
+            this.txtHouseholdIssueDate.Size = new System.Drawing.Size(130, 22);
             this.txtHouseholdIssueDate.TabIndex = 95;
             this.txtHouseholdIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtHouseholdIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToAddressOverride);
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(546, 95);
+            this.label18.Location = new System.Drawing.Point(486, 95);
             this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(104, 16);
+            this.label18.Size = new System.Drawing.Size(96, 16);
             this.label18.TabIndex = 96;
             this.label18.Text = "DIA_CHI";
             // 
             // txtAddress
             // 
-            this.txtAddress.Location = new System.Drawing.Point(654, 92);
+            this.txtAddress.Location = new System.Drawing.Point(586, 92);
             this.txtAddress.Name = "txtAddress";
-            this.txtAddress.Size = new System.Drawing.Size(152, 22);
+            this.txtAddress.Size = new System.Drawing.Size(130, 22);
             this.txtAddress.TabIndex = 97;
             this.txtAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToHouseNumber);
@@ -3156,49 +3155,49 @@ namespace LIS
             // 
             this.label19.Location = new System.Drawing.Point(6, 123);
             this.label19.Name = "label19";
-            this.label19.Size = new System.Drawing.Size(104, 16);
+            this.label19.Size = new System.Drawing.Size(96, 16);
             this.label19.TabIndex = 98;
             this.label19.Text = "SoNha";
             // 
             // txtHouseNumber2
             // 
-            this.txtHouseNumber2.Location = new System.Drawing.Point(114, 120);
+            this.txtHouseNumber2.Location = new System.Drawing.Point(106, 120);
             this.txtHouseNumber2.Name = "txtHouseNumber2";
-            this.txtHouseNumber2.Size = new System.Drawing.Size(152, 22);
+            this.txtHouseNumber2.Size = new System.Drawing.Size(130, 22);
             this.txtHouseNumber2.TabIndex = 99;
             this.txtHouseNumber2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtHouseNumber2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseName);
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(276, 123);
+            this.label20.Location = new System.Drawing.Point(246, 123);
             this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(104, 16);
+            this.label20.Size = new System.Drawing.Size(96, 16);
             this.label20.TabIndex = 100;
             this.label20.Text = "HO_TEN(V/C)";
             // 
             // txtHouseNumber
             // 
-            this.txtHouseNumber.Location = new System.Drawing.Point(384, 120);
+            this.txtHouseNumber.Location = new System.Drawing.Point(346, 120);
             this.txtHouseNumber.Name = "txtHouseNumber";
-            this.txtHouseNumber.Size = new System.Drawing.Size(152, 22);
+            this.txtHouseNumber.Size = new System.Drawing.Size(130, 22);
             this.txtHouseNumber.TabIndex = 101;
             this.txtHouseNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtHouseNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseBirthYear);
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(546, 123);
+            this.label21.Location = new System.Drawing.Point(486, 123);
             this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(104, 16);
+            this.label21.Size = new System.Drawing.Size(96, 16);
             this.label21.TabIndex = 102;
             this.label21.Text = "NamSinhVC";
             // 
             // txtSpouseBirthYear2
             // 
-            this.txtSpouseBirthYear2.Location = new System.Drawing.Point(654, 120);
+            this.txtSpouseBirthYear2.Location = new System.Drawing.Point(586, 120);
             this.txtSpouseBirthYear2.Name = "txtSpouseBirthYear2";
-            this.txtSpouseBirthYear2.Size = new System.Drawing.Size(152, 22);
+            this.txtSpouseBirthYear2.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseBirthYear2.TabIndex = 103;
             this.txtSpouseBirthYear2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSpouseBirthYear2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToLastField);
@@ -3207,49 +3206,49 @@ namespace LIS
             // 
             this.label22.Location = new System.Drawing.Point(6, 151);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(104, 16);
+            this.label22.Size = new System.Drawing.Size(96, 16);
             this.label22.TabIndex = 104;
             this.label22.Text = "NamMatVC";
             // 
             // txtSpouseDeathYear
             // 
-            this.txtSpouseDeathYear.Location = new System.Drawing.Point(114, 148);
+            this.txtSpouseDeathYear.Location = new System.Drawing.Point(106, 148);
             this.txtSpouseDeathYear.Name = "txtSpouseDeathYear";
-            this.txtSpouseDeathYear.Size = new System.Drawing.Size(152, 22);
+            this.txtSpouseDeathYear.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseDeathYear.TabIndex = 105;
             this.txtSpouseDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSpouseDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondFieldOnEnter);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(276, 151);
+            this.label23.Location = new System.Drawing.Point(246, 151);
             this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(104, 16);
+            this.label23.Size = new System.Drawing.Size(96, 16);
             this.label23.TabIndex = 106;
             this.label23.Text = "CMNDVC";
             // 
             // txtSpouseIdNumber
             // 
-            this.txtSpouseIdNumber.Location = new System.Drawing.Point(384, 148);
+            this.txtSpouseIdNumber.Location = new System.Drawing.Point(346, 148);
             this.txtSpouseIdNumber.Name = "txtSpouseIdNumber";
-            this.txtSpouseIdNumber.Size = new System.Drawing.Size(152, 22);
+            this.txtSpouseIdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseIdNumber.TabIndex = 107;
             this.txtSpouseIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdFieldOnEnter);
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(546, 151);
+            this.label24.Location = new System.Drawing.Point(486, 151);
             this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(104, 16);
+            this.label24.Size = new System.Drawing.Size(96, 16);
             this.label24.TabIndex = 108;
             this.label24.Text = "NgayCapVC";
             // 
             // txtSpouseBirthYear
             // 
-            this.txtSpouseBirthYear.Location = new System.Drawing.Point(654, 148);
+            this.txtSpouseBirthYear.Location = new System.Drawing.Point(586, 148);
             this.txtSpouseBirthYear.Name = "txtSpouseBirthYear";
-            this.txtSpouseBirthYear.Size = new System.Drawing.Size(152, 22);
+            this.txtSpouseBirthYear.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseBirthYear.TabIndex = 109;
             this.txtSpouseBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourthFieldOnEnter);
@@ -3258,49 +3257,49 @@ namespace LIS
             // 
             this.label25.Location = new System.Drawing.Point(6, 179);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(104, 16);
+            this.label25.Size = new System.Drawing.Size(96, 16);
             this.label25.TabIndex = 110;
             this.label25.Text = "CapTaiVC";
             // 
             // txtSpouseIssuePlace
             // 
-            this.txtSpouseIssuePlace.Location = new System.Drawing.Point(114, 176);
+            this.txtSpouseIssuePlace.Location = new System.Drawing.Point(106, 176);
             this.txtSpouseIssuePlace.Name = "txtSpouseIssuePlace";
-            this.txtSpouseIssuePlace.Size = new System.Drawing.Size(152, 22);
+            this.txtSpouseIssuePlace.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseIssuePlace.TabIndex = 111;
             this.txtSpouseIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventhFieldOnEnter);
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(276, 179);
+            this.label26.Location = new System.Drawing.Point(246, 179);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(104, 16);
+            this.label26.Size = new System.Drawing.Size(96, 16);
             this.label26.TabIndex = 112;
             this.label26.Text = "QuocTichVC";
             // 
             // txtPhone2
             // 
-            this.txtPhone2.Location = new System.Drawing.Point(384, 176);
+            this.txtPhone2.Location = new System.Drawing.Point(346, 176);
             this.txtPhone2.Name = "txtPhone2";
-            this.txtPhone2.Size = new System.Drawing.Size(152, 22);
+            this.txtPhone2.Size = new System.Drawing.Size(130, 22);
             this.txtPhone2.TabIndex = 113;
             this.txtPhone2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPhone2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToUseArea);
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(546, 179);
+            this.label27.Location = new System.Drawing.Point(486, 179);
             this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(104, 16);
+            this.label27.Size = new System.Drawing.Size(96, 16);
             this.label27.TabIndex = 114;
             this.label27.Text = "NgheNghiep";
             // 
             // txtOccupation
             // 
-            this.txtOccupation.Location = new System.Drawing.Point(654, 176);
+            this.txtOccupation.Location = new System.Drawing.Point(586, 176);
             this.txtOccupation.Name = "txtOccupation";
-            this.txtOccupation.Size = new System.Drawing.Size(152, 22);
+            this.txtOccupation.Size = new System.Drawing.Size(130, 22);
             this.txtOccupation.TabIndex = 115;
             this.txtOccupation.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOccupation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusAndCopyAddress);
@@ -3309,48 +3308,48 @@ namespace LIS
             // 
             this.label28.Location = new System.Drawing.Point(6, 207);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(104, 16);
+            this.label28.Size = new System.Drawing.Size(96, 16);
             this.label28.TabIndex = 116;
             this.label28.Text = "DienThoai";
             // 
             // txtPhone
             // 
-            this.txtPhone.Location = new System.Drawing.Point(114, 204);
+            this.txtPhone.Location = new System.Drawing.Point(106, 204);
             this.txtPhone.Name = "txtPhone";
-            this.txtPhone.Size = new System.Drawing.Size(152, 22);
+            this.txtPhone.Size = new System.Drawing.Size(130, 22);
             this.txtPhone.TabIndex = 117;
             this.txtPhone.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondName);
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(276, 207);
+            this.label29.Location = new System.Drawing.Point(246, 207);
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(104, 16);
+            this.label29.Size = new System.Drawing.Size(96, 16);
             this.label29.TabIndex = 118;
             this.label29.Text = "LoaiGiayTo1";
             // 
             // cboIdType1
             // 
-            this.cboIdType1.Location = new System.Drawing.Point(384, 204);
+            this.cboIdType1.Location = new System.Drawing.Point(346, 204);
             this.cboIdType1.Name = "cboIdType1";
-            this.cboIdType1.Size = new System.Drawing.Size(152, 22);
+            this.cboIdType1.Size = new System.Drawing.Size(130, 22);
             this.cboIdType1.TabIndex = 119;
             this.cboIdType1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(546, 207);
+            this.label30.Location = new System.Drawing.Point(486, 207);
             this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(104, 16);
+            this.label30.Size = new System.Drawing.Size(96, 16);
             this.label30.TabIndex = 120;
             this.label30.Text = "LoaiGiayTo2";
             // 
             // cboIdType2
             // 
-            this.cboIdType2.Location = new System.Drawing.Point(654, 204);
+            this.cboIdType2.Location = new System.Drawing.Point(586, 204);
             this.cboIdType2.Name = "cboIdType2";
-            this.cboIdType2.Size = new System.Drawing.Size(152, 22);
+            this.cboIdType2.Size = new System.Drawing.Size(130, 22);
             this.cboIdType2.TabIndex = 121;
             this.cboIdType2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -3358,15 +3357,15 @@ namespace LIS
             // 
             this.label31.Location = new System.Drawing.Point(6, 235);
             this.label31.Name = "label31";
-            this.label31.Size = new System.Drawing.Size(104, 16);
+            this.label31.Size = new System.Drawing.Size(96, 16);
             this.label31.TabIndex = 122;
             this.label31.Text = "MA_DTSD";
             // 
             // cboLandUseType
             // 
-            this.cboLandUseType.Location = new System.Drawing.Point(114, 232);
+            this.cboLandUseType.Location = new System.Drawing.Point(106, 232);
             this.cboLandUseType.Name = "cboLandUseType";
-            this.cboLandUseType.Size = new System.Drawing.Size(152, 22);
+            this.cboLandUseType.Size = new System.Drawing.Size(130, 22);
             this.cboLandUseType.TabIndex = 123;
             this.cboLandUseType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLandUseType.DisplayMember = "TEN_DTSD";
@@ -3375,18 +3374,18 @@ namespace LIS
             // 
             // chkIsHouseholdHead
             // 
-            this.chkIsHouseholdHead.Location = new System.Drawing.Point(276, 232);
+            this.chkIsHouseholdHead.Location = new System.Drawing.Point(246, 232);
             this.chkIsHouseholdHead.Name = "chkIsHouseholdHead";
-            this.chkIsHouseholdHead.Size = new System.Drawing.Size(260, 22);
+            this.chkIsHouseholdHead.Size = new System.Drawing.Size(230, 22);
             this.chkIsHouseholdHead.TabIndex = 124;
             this.chkIsHouseholdHead.Text = "CHUHO";
             this.chkIsHouseholdHead.UseVisualStyleBackColor = true;
             // 
             // maleCheckBox
             // 
-            this.maleCheckBox.Location = new System.Drawing.Point(546, 232);
+            this.maleCheckBox.Location = new System.Drawing.Point(486, 232);
             this.maleCheckBox.Name = "maleCheckBox";
-            this.maleCheckBox.Size = new System.Drawing.Size(260, 22);
+            this.maleCheckBox.Size = new System.Drawing.Size(230, 22);
             this.maleCheckBox.TabIndex = 125;
             this.maleCheckBox.Text = "Gioi_Tinh";
             this.maleCheckBox.UseVisualStyleBackColor = true;
@@ -3396,25 +3395,25 @@ namespace LIS
             // 
             this.chkIsMarried.Location = new System.Drawing.Point(6, 260);
             this.chkIsMarried.Name = "chkIsMarried";
-            this.chkIsMarried.Size = new System.Drawing.Size(260, 22);
+            this.chkIsMarried.Size = new System.Drawing.Size(230, 22);
             this.chkIsMarried.TabIndex = 126;
             this.chkIsMarried.Text = "VoChong";
             this.chkIsMarried.UseVisualStyleBackColor = true;
             // 
             // activeCheckBox
             // 
-            this.activeCheckBox.Location = new System.Drawing.Point(276, 260);
+            this.activeCheckBox.Location = new System.Drawing.Point(246, 260);
             this.activeCheckBox.Name = "activeCheckBox";
-            this.activeCheckBox.Size = new System.Drawing.Size(260, 22);
+            this.activeCheckBox.Size = new System.Drawing.Size(230, 22);
             this.activeCheckBox.TabIndex = 127;
             this.activeCheckBox.Text = "GioiTinhDongSuDung";
             this.activeCheckBox.UseVisualStyleBackColor = true;
             // 
             // chkIsEnterprise
             // 
-            this.chkIsEnterprise.Location = new System.Drawing.Point(546, 260);
+            this.chkIsEnterprise.Location = new System.Drawing.Point(486, 260);
             this.chkIsEnterprise.Name = "chkIsEnterprise";
-            this.chkIsEnterprise.Size = new System.Drawing.Size(260, 22);
+            this.chkIsEnterprise.Size = new System.Drawing.Size(230, 22);
             this.chkIsEnterprise.TabIndex = 128;
             this.chkIsEnterprise.Text = "DN";
             this.chkIsEnterprise.UseVisualStyleBackColor = true;
@@ -3424,7 +3423,7 @@ namespace LIS
             // 
             this.chkIsLandOwner.Location = new System.Drawing.Point(6, 288);
             this.chkIsLandOwner.Name = "chkIsLandOwner";
-            this.chkIsLandOwner.Size = new System.Drawing.Size(260, 22);
+            this.chkIsLandOwner.Size = new System.Drawing.Size(230, 22);
             this.chkIsLandOwner.TabIndex = 129;
             this.chkIsLandOwner.Text = "DongChuSuDung";
             this.chkIsLandOwner.UseVisualStyleBackColor = true;
@@ -3432,17 +3431,17 @@ namespace LIS
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(276, 291);
+            this.label32.Location = new System.Drawing.Point(246, 291);
             this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(104, 16);
+            this.label32.Size = new System.Drawing.Size(96, 16);
             this.label32.TabIndex = 130;
             this.label32.Text = "Dia_danho";
             // 
             // txtLocationCode
             // 
-            this.txtLocationCode.Location = new System.Drawing.Point(384, 288);
+            this.txtLocationCode.Location = new System.Drawing.Point(346, 288);
             this.txtLocationCode.Name = "txtLocationCode";
-            this.txtLocationCode.Size = new System.Drawing.Size(152, 22);
+            this.txtLocationCode.Size = new System.Drawing.Size(130, 22);
             this.txtLocationCode.TabIndex = 131;
             this.txtLocationCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtLocationCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookUpCommuneOnReturnKey);
@@ -3450,17 +3449,17 @@ namespace LIS
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(546, 291);
+            this.label33.Location = new System.Drawing.Point(486, 291);
             this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(104, 16);
+            this.label33.Size = new System.Drawing.Size(96, 16);
             this.label33.TabIndex = 132;
             this.label33.Text = "Dia_danho";
             // 
             // cboLocation
             // 
-            this.cboLocation.Location = new System.Drawing.Point(654, 288);
+            this.cboLocation.Location = new System.Drawing.Point(586, 288);
             this.cboLocation.Name = "cboLocation";
-            this.cboLocation.Size = new System.Drawing.Size(152, 22);
+            this.cboLocation.Size = new System.Drawing.Size(130, 22);
             this.cboLocation.TabIndex = 133;
             this.cboLocation.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLocation.DisplayMember = "Ten_DD";
@@ -3472,15 +3471,15 @@ namespace LIS
             // 
             this.label34.Location = new System.Drawing.Point(6, 319);
             this.label34.Name = "label34";
-            this.label34.Size = new System.Drawing.Size(104, 16);
+            this.label34.Size = new System.Drawing.Size(96, 16);
             this.label34.TabIndex = 134;
             this.label34.Text = "Kind Code";
             // 
             // txtKindCode
             // 
-            this.txtKindCode.Location = new System.Drawing.Point(114, 316);
+            this.txtKindCode.Location = new System.Drawing.Point(106, 316);
             this.txtKindCode.Name = "txtKindCode";
-            this.txtKindCode.Size = new System.Drawing.Size(152, 22);
+            this.txtKindCode.Size = new System.Drawing.Size(130, 22);
             this.txtKindCode.TabIndex = 135;
             this.txtKindCode.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -3488,49 +3487,49 @@ namespace LIS
             // 
             this.label35.Location = new System.Drawing.Point(6, 11);
             this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(104, 16);
+            this.label35.Size = new System.Drawing.Size(96, 16);
             this.label35.TabIndex = 136;
             this.label35.Text = "Ho_CSD";
             // 
             // txtEnterpriseName
             // 
-            this.txtEnterpriseName.Location = new System.Drawing.Point(114, 8);
+            this.txtEnterpriseName.Location = new System.Drawing.Point(106, 8);
             this.txtEnterpriseName.Name = "txtEnterpriseName";
-            this.txtEnterpriseName.Size = new System.Drawing.Size(152, 22);
+            this.txtEnterpriseName.Size = new System.Drawing.Size(130, 22);
             this.txtEnterpriseName.TabIndex = 137;
             this.txtEnterpriseName.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondAddress);
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(276, 11);
+            this.label36.Location = new System.Drawing.Point(246, 11);
             this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(104, 16);
+            this.label36.Size = new System.Drawing.Size(96, 16);
             this.label36.TabIndex = 138;
             this.label36.Text = "DiaChiVC";
             // 
             // txtContactAddress
             // 
-            this.txtContactAddress.Location = new System.Drawing.Point(384, 8);
+            this.txtContactAddress.Location = new System.Drawing.Point(346, 8);
             this.txtContactAddress.Name = "txtContactAddress";
-            this.txtContactAddress.Size = new System.Drawing.Size(152, 22);
+            this.txtContactAddress.Size = new System.Drawing.Size(130, 22);
             this.txtContactAddress.TabIndex = 139;
             this.txtContactAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtContactAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToRemarks);
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(546, 11);
+            this.label37.Location = new System.Drawing.Point(486, 11);
             this.label37.Name = "label37";
-            this.label37.Size = new System.Drawing.Size(104, 16);
+            this.label37.Size = new System.Drawing.Size(96, 16);
             this.label37.TabIndex = 140;
             this.label37.Text = "MSDanToc1";
             // 
             // cboEthnicity1
             // 
-            this.cboEthnicity1.Location = new System.Drawing.Point(654, 8);
+            this.cboEthnicity1.Location = new System.Drawing.Point(586, 8);
             this.cboEthnicity1.Name = "cboEthnicity1";
-            this.cboEthnicity1.Size = new System.Drawing.Size(152, 22);
+            this.cboEthnicity1.Size = new System.Drawing.Size(130, 22);
             this.cboEthnicity1.TabIndex = 141;
             this.cboEthnicity1.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboEthnicity1.DisplayMember = "TenDanToc";
@@ -3541,15 +3540,15 @@ namespace LIS
             // 
             this.label38.Location = new System.Drawing.Point(6, 39);
             this.label38.Name = "label38";
-            this.label38.Size = new System.Drawing.Size(104, 16);
+            this.label38.Size = new System.Drawing.Size(96, 16);
             this.label38.TabIndex = 142;
             this.label38.Text = "MSDanToc2";
             // 
             // cboEthnicity2
             // 
-            this.cboEthnicity2.Location = new System.Drawing.Point(114, 36);
+            this.cboEthnicity2.Location = new System.Drawing.Point(106, 36);
             this.cboEthnicity2.Name = "cboEthnicity2";
-            this.cboEthnicity2.Size = new System.Drawing.Size(152, 22);
+            this.cboEthnicity2.Size = new System.Drawing.Size(130, 22);
             this.cboEthnicity2.TabIndex = 143;
             this.cboEthnicity2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboEthnicity2.DisplayMember = "TenDanToc";
@@ -3559,34 +3558,34 @@ namespace LIS
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(276, 39);
+            this.label39.Location = new System.Drawing.Point(246, 39);
             this.label39.Name = "label39";
-            this.label39.Size = new System.Drawing.Size(104, 16);
+            this.label39.Size = new System.Drawing.Size(96, 16);
             this.label39.TabIndex = 144;
             this.label39.Text = "LoaiGiayTo1";
             // 
             // cboEnterpriseIdType
             // 
-            this.cboEnterpriseIdType.Location = new System.Drawing.Point(384, 36);
+            this.cboEnterpriseIdType.Location = new System.Drawing.Point(346, 36);
             this.cboEnterpriseIdType.Name = "cboEnterpriseIdType";
-            this.cboEnterpriseIdType.Size = new System.Drawing.Size(152, 22);
+            this.cboEnterpriseIdType.Size = new System.Drawing.Size(130, 22);
             this.cboEnterpriseIdType.TabIndex = 145;
             this.cboEnterpriseIdType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboEnterpriseIdType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwelfthFieldOnEnter);
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(546, 39);
+            this.label40.Location = new System.Drawing.Point(486, 39);
             this.label40.Name = "label40";
-            this.label40.Size = new System.Drawing.Size(104, 16);
+            this.label40.Size = new System.Drawing.Size(96, 16);
             this.label40.TabIndex = 146;
             this.label40.Text = "SO_CMND";
             // 
             // txtDecisionNo
             // 
-            this.txtDecisionNo.Location = new System.Drawing.Point(654, 36);
+            this.txtDecisionNo.Location = new System.Drawing.Point(586, 36);
             this.txtDecisionNo.Name = "txtDecisionNo";
-            this.txtDecisionNo.Size = new System.Drawing.Size(152, 22);
+            this.txtDecisionNo.Size = new System.Drawing.Size(130, 22);
             this.txtDecisionNo.TabIndex = 147;
             this.txtDecisionNo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDecisionNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirteenthFieldOnEnter);
@@ -3595,32 +3594,32 @@ namespace LIS
             // 
             this.label41.Location = new System.Drawing.Point(6, 67);
             this.label41.Name = "label41";
-            this.label41.Size = new System.Drawing.Size(104, 16);
+            this.label41.Size = new System.Drawing.Size(96, 16);
             this.label41.TabIndex = 148;
             this.label41.Text = "NGAY_CAP";
             // 
             // txtDocumentDate
             // 
-            this.txtDocumentDate.Location = new System.Drawing.Point(114, 64);
+            this.txtDocumentDate.Location = new System.Drawing.Point(106, 64);
             this.txtDocumentDate.Name = "txtDocumentDate";
-            this.txtDocumentDate.Size = new System.Drawing.Size(152, 22);
+            this.txtDocumentDate.Size = new System.Drawing.Size(130, 22);
             this.txtDocumentDate.TabIndex = 149;
             this.txtDocumentDate.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDocumentDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourteenthFieldOnEnter);
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(276, 67);
+            this.label42.Location = new System.Drawing.Point(246, 67);
             this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(104, 16);
+            this.label42.Size = new System.Drawing.Size(96, 16);
             this.label42.TabIndex = 150;
             this.label42.Text = "CAP_TAI";
             // 
             // txtDecisionIssuer
             // 
-            this.txtDecisionIssuer.Location = new System.Drawing.Point(384, 64);
+            this.txtDecisionIssuer.Location = new System.Drawing.Point(346, 64);
             this.txtDecisionIssuer.Name = "txtDecisionIssuer";
-            this.txtDecisionIssuer.Size = new System.Drawing.Size(152, 22);
+            this.txtDecisionIssuer.Size = new System.Drawing.Size(130, 22);
             this.txtDecisionIssuer.TabIndex = 151;
             this.txtDecisionIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndFocusOnEnter);
@@ -3628,17 +3627,17 @@ namespace LIS
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(546, 67);
+            this.label43.Location = new System.Drawing.Point(486, 67);
             this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(104, 16);
+            this.label43.Size = new System.Drawing.Size(96, 16);
             this.label43.TabIndex = 152;
             this.label43.Text = "DienThoai";
             // 
             // txtCommuneNo
             // 
-            this.txtCommuneNo.Location = new System.Drawing.Point(654, 64);
+            this.txtCommuneNo.Location = new System.Drawing.Point(586, 64);
             this.txtCommuneNo.Name = "txtCommuneNo";
-            this.txtCommuneNo.Size = new System.Drawing.Size(152, 22);
+            this.txtCommuneNo.Size = new System.Drawing.Size(130, 22);
             this.txtCommuneNo.TabIndex = 153;
             this.txtCommuneNo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -3646,31 +3645,31 @@ namespace LIS
             // 
             this.label44.Location = new System.Drawing.Point(6, 95);
             this.label44.Name = "label44";
-            this.label44.Size = new System.Drawing.Size(104, 16);
+            this.label44.Size = new System.Drawing.Size(96, 16);
             this.label44.TabIndex = 154;
             this.label44.Text = "MA_DTSD";
             // 
             // txtLandUseCode2
             // 
-            this.txtLandUseCode2.Location = new System.Drawing.Point(114, 92);
+            this.txtLandUseCode2.Location = new System.Drawing.Point(106, 92);
             this.txtLandUseCode2.Name = "txtLandUseCode2";
-            this.txtLandUseCode2.Size = new System.Drawing.Size(152, 22);
+            this.txtLandUseCode2.Size = new System.Drawing.Size(130, 22);
             this.txtLandUseCode2.TabIndex = 155;
             this.txtLandUseCode2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(276, 95);
+            this.label45.Location = new System.Drawing.Point(246, 95);
             this.label45.Name = "label45";
-            this.label45.Size = new System.Drawing.Size(104, 16);
+            this.label45.Size = new System.Drawing.Size(96, 16);
             this.label45.TabIndex = 156;
             this.label45.Text = "MA_DTSD";
             // 
             // cboLandUseType2
             // 
-            this.cboLandUseType2.Location = new System.Drawing.Point(384, 92);
+            this.cboLandUseType2.Location = new System.Drawing.Point(346, 92);
             this.cboLandUseType2.Name = "cboLandUseType2";
-            this.cboLandUseType2.Size = new System.Drawing.Size(152, 22);
+            this.cboLandUseType2.Size = new System.Drawing.Size(130, 22);
             this.cboLandUseType2.TabIndex = 157;
             this.cboLandUseType2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLandUseType2.DisplayMember = "TEN_DTSD";
@@ -3680,17 +3679,17 @@ namespace LIS
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(546, 95);
+            this.label46.Location = new System.Drawing.Point(486, 95);
             this.label46.Name = "label46";
-            this.label46.Size = new System.Drawing.Size(104, 16);
+            this.label46.Size = new System.Drawing.Size(96, 16);
             this.label46.TabIndex = 158;
             this.label46.Text = "Dia_danho";
             // 
             // txtLocationCode2
             // 
-            this.txtLocationCode2.Location = new System.Drawing.Point(654, 92);
+            this.txtLocationCode2.Location = new System.Drawing.Point(586, 92);
             this.txtLocationCode2.Name = "txtLocationCode2";
-            this.txtLocationCode2.Size = new System.Drawing.Size(152, 22);
+            this.txtLocationCode2.Size = new System.Drawing.Size(130, 22);
             this.txtLocationCode2.TabIndex = 159;
             this.txtLocationCode2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -3698,15 +3697,15 @@ namespace LIS
             // 
             this.label47.Location = new System.Drawing.Point(6, 123);
             this.label47.Name = "label47";
-            this.label47.Size = new System.Drawing.Size(104, 16);
+            this.label47.Size = new System.Drawing.Size(96, 16);
             this.label47.TabIndex = 160;
             this.label47.Text = "Dia_danho";
             // 
             // cboLocation2
             // 
-            this.cboLocation2.Location = new System.Drawing.Point(114, 120);
+            this.cboLocation2.Location = new System.Drawing.Point(106, 120);
             this.cboLocation2.Name = "cboLocation2";
-            this.cboLocation2.Size = new System.Drawing.Size(152, 22);
+            this.cboLocation2.Size = new System.Drawing.Size(130, 22);
             this.cboLocation2.TabIndex = 161;
             this.cboLocation2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLocation2.DisplayMember = "Ten_DD";
@@ -3716,26 +3715,26 @@ namespace LIS
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(276, 123);
+            this.label48.Location = new System.Drawing.Point(246, 123);
             this.label48.Name = "label48";
-            this.label48.Size = new System.Drawing.Size(104, 16);
+            this.label48.Size = new System.Drawing.Size(96, 16);
             this.label48.TabIndex = 162;
             this.label48.Text = "DIA_CHI";
             // 
             // txtAddress2
             // 
-            this.txtAddress2.Location = new System.Drawing.Point(384, 120);
+            this.txtAddress2.Location = new System.Drawing.Point(346, 120);
             this.txtAddress2.Name = "txtAddress2";
-            this.txtAddress2.Size = new System.Drawing.Size(152, 22);
+            this.txtAddress2.Size = new System.Drawing.Size(130, 22);
             this.txtAddress2.TabIndex = 163;
             this.txtAddress2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtAddress2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNinthFieldOnEnter);
             // 
             // chkIsEnterprise2
             // 
-            this.chkIsEnterprise2.Location = new System.Drawing.Point(546, 120);
+            this.chkIsEnterprise2.Location = new System.Drawing.Point(486, 120);
             this.chkIsEnterprise2.Name = "chkIsEnterprise2";
-            this.chkIsEnterprise2.Size = new System.Drawing.Size(260, 22);
+            this.chkIsEnterprise2.Size = new System.Drawing.Size(230, 22);
             this.chkIsEnterprise2.TabIndex = 164;
             this.chkIsEnterprise2.Text = "DN";
             this.chkIsEnterprise2.UseVisualStyleBackColor = true;
@@ -3745,24 +3744,24 @@ namespace LIS
             // 
             this.label49.Location = new System.Drawing.Point(6, 151);
             this.label49.Name = "label49";
-            this.label49.Size = new System.Drawing.Size(104, 16);
+            this.label49.Size = new System.Drawing.Size(96, 16);
             this.label49.TabIndex = 165;
             this.label49.Text = "SoNha";
             // 
             // txtHouseNumber22
             // 
-            this.txtHouseNumber22.Location = new System.Drawing.Point(114, 148);
+            this.txtHouseNumber22.Location = new System.Drawing.Point(106, 148);
             this.txtHouseNumber22.Name = "txtHouseNumber22";
-            this.txtHouseNumber22.Size = new System.Drawing.Size(152, 22);
+            this.txtHouseNumber22.Size = new System.Drawing.Size(130, 22);
             this.txtHouseNumber22.TabIndex = 166;
             this.txtHouseNumber22.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtHouseNumber22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlotFieldOnReturn);
             // 
             // lblOwnerName
             // 
-            this.lblOwnerName.Location = new System.Drawing.Point(276, 151);
+            this.lblOwnerName.Location = new System.Drawing.Point(246, 151);
             this.lblOwnerName.Name = "lblOwnerName";
-            this.lblOwnerName.Size = new System.Drawing.Size(260, 16);
+            this.lblOwnerName.Size = new System.Drawing.Size(230, 16);
             this.lblOwnerName.TabIndex = 167;
             this.lblOwnerName.Text = "Owner Name";
             // 
@@ -3880,40 +3879,40 @@ namespace LIS
             // 
             this.label50.Location = new System.Drawing.Point(6, 43);
             this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(104, 16);
+            this.label50.Size = new System.Drawing.Size(96, 16);
             this.label50.TabIndex = 177;
             this.label50.Text = "Tờ bản đồ (SH_BD)";
             // 
             // docNumberBox
             // 
-            this.docNumberBox.Location = new System.Drawing.Point(114, 40);
+            this.docNumberBox.Location = new System.Drawing.Point(106, 40);
             this.docNumberBox.Name = "docNumberBox";
-            this.docNumberBox.Size = new System.Drawing.Size(152, 22);
+            this.docNumberBox.Size = new System.Drawing.Size(130, 22);
             this.docNumberBox.TabIndex = 178;
             this.docNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.docNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySeventhFieldOnEnter);
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(276, 43);
+            this.label51.Location = new System.Drawing.Point(246, 43);
             this.label51.Name = "label51";
-            this.label51.Size = new System.Drawing.Size(104, 16);
+            this.label51.Size = new System.Drawing.Size(96, 16);
             this.label51.TabIndex = 179;
             this.label51.Text = "Thửa (Ma_Thua)";
             // 
             // parcelNumberBox
             // 
-            this.parcelNumberBox.Location = new System.Drawing.Point(384, 40);
+            this.parcelNumberBox.Location = new System.Drawing.Point(346, 40);
             this.parcelNumberBox.Name = "parcelNumberBox";
-            this.parcelNumberBox.Size = new System.Drawing.Size(152, 22);
+            this.parcelNumberBox.Size = new System.Drawing.Size(130, 22);
             this.parcelNumberBox.TabIndex = 180;
             this.parcelNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lblRecordTitle
             // 
-            this.lblRecordTitle.Location = new System.Drawing.Point(546, 43);
+            this.lblRecordTitle.Location = new System.Drawing.Point(486, 43);
             this.lblRecordTitle.Name = "lblRecordTitle";
-            this.lblRecordTitle.Size = new System.Drawing.Size(260, 16);
+            this.lblRecordTitle.Size = new System.Drawing.Size(230, 16);
             this.lblRecordTitle.TabIndex = 181;
             this.lblRecordTitle.Text = "Record Title";
             // 
@@ -3921,48 +3920,48 @@ namespace LIS
             // 
             this.label52.Location = new System.Drawing.Point(6, 71);
             this.label52.Name = "label52";
-            this.label52.Size = new System.Drawing.Size(104, 16);
+            this.label52.Size = new System.Drawing.Size(96, 16);
             this.label52.TabIndex = 182;
             this.label52.Text = "To Ban Do";
             // 
             // tbToBanDo
             // 
-            this.tbToBanDo.Location = new System.Drawing.Point(114, 68);
+            this.tbToBanDo.Location = new System.Drawing.Point(106, 68);
             this.tbToBanDo.Name = "tbToBanDo";
-            this.tbToBanDo.Size = new System.Drawing.Size(152, 22);
+            this.tbToBanDo.Size = new System.Drawing.Size(130, 22);
             this.tbToBanDo.TabIndex = 183;
             this.tbToBanDo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(276, 71);
+            this.label53.Location = new System.Drawing.Point(246, 71);
             this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(104, 16);
+            this.label53.Size = new System.Drawing.Size(96, 16);
             this.label53.TabIndex = 184;
             this.label53.Text = "So Phat Hanh GCN1";
             // 
             // tbSoPhatHanhGCN1
             // 
-            this.tbSoPhatHanhGCN1.Location = new System.Drawing.Point(384, 68);
+            this.tbSoPhatHanhGCN1.Location = new System.Drawing.Point(346, 68);
             this.tbSoPhatHanhGCN1.Name = "tbSoPhatHanhGCN1";
-            this.tbSoPhatHanhGCN1.Size = new System.Drawing.Size(152, 22);
+            this.tbSoPhatHanhGCN1.Size = new System.Drawing.Size(130, 22);
             this.tbSoPhatHanhGCN1.TabIndex = 185;
             this.tbSoPhatHanhGCN1.Font = new System.Drawing.Font(".VnTime", 10F);
             this.tbSoPhatHanhGCN1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(546, 71);
+            this.label54.Location = new System.Drawing.Point(486, 71);
             this.label54.Name = "label54";
-            this.label54.Size = new System.Drawing.Size(104, 16);
+            this.label54.Size = new System.Drawing.Size(96, 16);
             this.label54.TabIndex = 186;
             this.label54.Text = "LoaiDon";
             // 
             // cmbRegistrationType
             // 
-            this.cmbRegistrationType.Location = new System.Drawing.Point(654, 68);
+            this.cmbRegistrationType.Location = new System.Drawing.Point(586, 68);
             this.cmbRegistrationType.Name = "cmbRegistrationType";
-            this.cmbRegistrationType.Size = new System.Drawing.Size(152, 22);
+            this.cmbRegistrationType.Size = new System.Drawing.Size(130, 22);
             this.cmbRegistrationType.TabIndex = 187;
             this.cmbRegistrationType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cmbRegistrationType.DisplayMember = "TenLoaiDon";
@@ -3973,49 +3972,49 @@ namespace LIS
             // 
             this.label55.Location = new System.Drawing.Point(6, 99);
             this.label55.Name = "label55";
-            this.label55.Size = new System.Drawing.Size(104, 16);
+            this.label55.Size = new System.Drawing.Size(96, 16);
             this.label55.TabIndex = 188;
             this.label55.Text = "Dien_Tich";
             // 
             // areaBox
             // 
-            this.areaBox.Location = new System.Drawing.Point(114, 96);
+            this.areaBox.Location = new System.Drawing.Point(106, 96);
             this.areaBox.Name = "areaBox";
-            this.areaBox.Size = new System.Drawing.Size(152, 22);
+            this.areaBox.Size = new System.Drawing.Size(130, 22);
             this.areaBox.TabIndex = 189;
             this.areaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPress);
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(276, 99);
+            this.label56.Location = new System.Drawing.Point(246, 99);
             this.label56.Name = "label56";
-            this.label56.Size = new System.Drawing.Size(104, 16);
+            this.label56.Size = new System.Drawing.Size(96, 16);
             this.label56.TabIndex = 190;
             this.label56.Text = "DienTichPhapLy";
             // 
             // txtDienTichPhapLy
             // 
-            this.txtDienTichPhapLy.Location = new System.Drawing.Point(384, 96);
+            this.txtDienTichPhapLy.Location = new System.Drawing.Point(346, 96);
             this.txtDienTichPhapLy.Name = "txtDienTichPhapLy";
-            this.txtDienTichPhapLy.Size = new System.Drawing.Size(152, 22);
+            this.txtDienTichPhapLy.Size = new System.Drawing.Size(130, 22);
             this.txtDienTichPhapLy.TabIndex = 191;
             this.txtDienTichPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienTichPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter1);
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(546, 99);
+            this.label57.Location = new System.Drawing.Point(486, 99);
             this.label57.Name = "label57";
-            this.label57.Size = new System.Drawing.Size(104, 16);
+            this.label57.Size = new System.Drawing.Size(96, 16);
             this.label57.TabIndex = 192;
             this.label57.Text = "NguonGoc";
             // 
             // txtNguonGoc
             // 
-            this.txtNguonGoc.Location = new System.Drawing.Point(654, 96);
+            this.txtNguonGoc.Location = new System.Drawing.Point(586, 96);
             this.txtNguonGoc.Name = "txtNguonGoc";
-            this.txtNguonGoc.Size = new System.Drawing.Size(152, 22);
+            this.txtNguonGoc.Size = new System.Drawing.Size(130, 22);
             this.txtNguonGoc.TabIndex = 193;
             this.txtNguonGoc.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4023,47 +4022,47 @@ namespace LIS
             // 
             this.label58.Location = new System.Drawing.Point(6, 127);
             this.label58.Name = "label58";
-            this.label58.Size = new System.Drawing.Size(104, 16);
+            this.label58.Size = new System.Drawing.Size(96, 16);
             this.label58.TabIndex = 194;
             this.label58.Text = "MDSDCu";
             // 
             // txtMDSDCu
             // 
-            this.txtMDSDCu.Location = new System.Drawing.Point(114, 124);
+            this.txtMDSDCu.Location = new System.Drawing.Point(106, 124);
             this.txtMDSDCu.Name = "txtMDSDCu";
-            this.txtMDSDCu.Size = new System.Drawing.Size(152, 22);
+            this.txtMDSDCu.Size = new System.Drawing.Size(130, 22);
             this.txtMDSDCu.TabIndex = 195;
             this.txtMDSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(276, 127);
+            this.label59.Location = new System.Drawing.Point(246, 127);
             this.label59.Name = "label59";
-            this.label59.Size = new System.Drawing.Size(104, 16);
+            this.label59.Size = new System.Drawing.Size(96, 16);
             this.label59.TabIndex = 196;
             this.label59.Text = "ThuaSo";
             // 
             // txtIDUseBB
             // 
-            this.txtIDUseBB.Location = new System.Drawing.Point(384, 124);
+            this.txtIDUseBB.Location = new System.Drawing.Point(346, 124);
             this.txtIDUseBB.Name = "txtIDUseBB";
-            this.txtIDUseBB.Size = new System.Drawing.Size(152, 22);
+            this.txtIDUseBB.Size = new System.Drawing.Size(130, 22);
             this.txtIDUseBB.TabIndex = 197;
             this.txtIDUseBB.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(546, 127);
+            this.label60.Location = new System.Drawing.Point(486, 127);
             this.label60.Name = "label60";
-            this.label60.Size = new System.Drawing.Size(104, 16);
+            this.label60.Size = new System.Drawing.Size(96, 16);
             this.label60.TabIndex = 198;
             this.label60.Text = "DienTichCu";
             // 
             // txtDienTichCu
             // 
-            this.txtDienTichCu.Location = new System.Drawing.Point(654, 124);
+            this.txtDienTichCu.Location = new System.Drawing.Point(586, 124);
             this.txtDienTichCu.Name = "txtDienTichCu";
-            this.txtDienTichCu.Size = new System.Drawing.Size(152, 22);
+            this.txtDienTichCu.Size = new System.Drawing.Size(130, 22);
             this.txtDienTichCu.TabIndex = 199;
             this.txtDienTichCu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienTichCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter2);
@@ -4072,47 +4071,47 @@ namespace LIS
             // 
             this.label61.Location = new System.Drawing.Point(6, 155);
             this.label61.Name = "label61";
-            this.label61.Size = new System.Drawing.Size(104, 16);
+            this.label61.Size = new System.Drawing.Size(96, 16);
             this.label61.TabIndex = 200;
             this.label61.Text = "HanCheQSDD";
             // 
             // txtHanCheQSD
             // 
-            this.txtHanCheQSD.Location = new System.Drawing.Point(114, 152);
+            this.txtHanCheQSD.Location = new System.Drawing.Point(106, 152);
             this.txtHanCheQSD.Name = "txtHanCheQSD";
-            this.txtHanCheQSD.Size = new System.Drawing.Size(152, 22);
+            this.txtHanCheQSD.Size = new System.Drawing.Size(130, 22);
             this.txtHanCheQSD.TabIndex = 201;
             this.txtHanCheQSD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(276, 155);
+            this.label62.Location = new System.Drawing.Point(246, 155);
             this.label62.Name = "label62";
-            this.label62.Size = new System.Drawing.Size(104, 16);
+            this.label62.Size = new System.Drawing.Size(96, 16);
             this.label62.TabIndex = 202;
             this.label62.Text = "HanCheQSDThuaLienKe";
             // 
             // txtHCQSDTL
             // 
-            this.txtHCQSDTL.Location = new System.Drawing.Point(384, 152);
+            this.txtHCQSDTL.Location = new System.Drawing.Point(346, 152);
             this.txtHCQSDTL.Name = "txtHCQSDTL";
-            this.txtHCQSDTL.Size = new System.Drawing.Size(152, 22);
+            this.txtHCQSDTL.Size = new System.Drawing.Size(130, 22);
             this.txtHCQSDTL.TabIndex = 203;
             this.txtHCQSDTL.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(546, 155);
+            this.label63.Location = new System.Drawing.Point(486, 155);
             this.label63.Name = "label63";
-            this.label63.Size = new System.Drawing.Size(104, 16);
+            this.label63.Size = new System.Drawing.Size(96, 16);
             this.label63.TabIndex = 204;
             this.label63.Text = "SoPhatHanhCu";
             // 
             // txtSoPhatHanhCu
             // 
-            this.txtSoPhatHanhCu.Location = new System.Drawing.Point(654, 152);
+            this.txtSoPhatHanhCu.Location = new System.Drawing.Point(586, 152);
             this.txtSoPhatHanhCu.Name = "txtSoPhatHanhCu";
-            this.txtSoPhatHanhCu.Size = new System.Drawing.Size(152, 22);
+            this.txtSoPhatHanhCu.Size = new System.Drawing.Size(130, 22);
             this.txtSoPhatHanhCu.TabIndex = 205;
             this.txtSoPhatHanhCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4120,47 +4119,47 @@ namespace LIS
             // 
             this.label64.Location = new System.Drawing.Point(6, 183);
             this.label64.Name = "label64";
-            this.label64.Size = new System.Drawing.Size(104, 16);
+            this.label64.Size = new System.Drawing.Size(96, 16);
             this.label64.TabIndex = 206;
             this.label64.Text = "SoVaoSoGCNCu";
             // 
             // txtSoVaoSoGCNCu
             // 
-            this.txtSoVaoSoGCNCu.Location = new System.Drawing.Point(114, 180);
+            this.txtSoVaoSoGCNCu.Location = new System.Drawing.Point(106, 180);
             this.txtSoVaoSoGCNCu.Name = "txtSoVaoSoGCNCu";
-            this.txtSoVaoSoGCNCu.Size = new System.Drawing.Size(152, 22);
+            this.txtSoVaoSoGCNCu.Size = new System.Drawing.Size(130, 22);
             this.txtSoVaoSoGCNCu.TabIndex = 207;
             this.txtSoVaoSoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(276, 183);
+            this.label65.Location = new System.Drawing.Point(246, 183);
             this.label65.Name = "label65";
-            this.label65.Size = new System.Drawing.Size(104, 16);
+            this.label65.Size = new System.Drawing.Size(96, 16);
             this.label65.TabIndex = 208;
             this.label65.Text = "NgayCapCu";
             // 
             // txtNgayCapCu
             // 
-            this.txtNgayCapCu.Location = new System.Drawing.Point(384, 180);
+            this.txtNgayCapCu.Location = new System.Drawing.Point(346, 180);
             this.txtNgayCapCu.Name = "txtNgayCapCu";
-            this.txtNgayCapCu.Size = new System.Drawing.Size(152, 22);
+            this.txtNgayCapCu.Size = new System.Drawing.Size(130, 22);
             this.txtNgayCapCu.TabIndex = 209;
             this.txtNgayCapCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(546, 183);
+            this.label66.Location = new System.Drawing.Point(486, 183);
             this.label66.Name = "label66";
-            this.label66.Size = new System.Drawing.Size(104, 16);
+            this.label66.Size = new System.Drawing.Size(96, 16);
             this.label66.TabIndex = 210;
             this.label66.Text = "CoQuanCapCu";
             // 
             // txtCoQuanCapCu
             // 
-            this.txtCoQuanCapCu.Location = new System.Drawing.Point(654, 180);
+            this.txtCoQuanCapCu.Location = new System.Drawing.Point(586, 180);
             this.txtCoQuanCapCu.Name = "txtCoQuanCapCu";
-            this.txtCoQuanCapCu.Size = new System.Drawing.Size(152, 22);
+            this.txtCoQuanCapCu.Size = new System.Drawing.Size(130, 22);
             this.txtCoQuanCapCu.TabIndex = 211;
             this.txtCoQuanCapCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4168,47 +4167,47 @@ namespace LIS
             // 
             this.label67.Location = new System.Drawing.Point(6, 211);
             this.label67.Name = "label67";
-            this.label67.Size = new System.Drawing.Size(104, 16);
+            this.label67.Size = new System.Drawing.Size(96, 16);
             this.label67.TabIndex = 212;
             this.label67.Text = "NamThanhLapBDCu";
             // 
             // txtSoCapNoLA
             // 
-            this.txtSoCapNoLA.Location = new System.Drawing.Point(114, 208);
+            this.txtSoCapNoLA.Location = new System.Drawing.Point(106, 208);
             this.txtSoCapNoLA.Name = "txtSoCapNoLA";
-            this.txtSoCapNoLA.Size = new System.Drawing.Size(152, 22);
+            this.txtSoCapNoLA.Size = new System.Drawing.Size(130, 22);
             this.txtSoCapNoLA.TabIndex = 213;
             this.txtSoCapNoLA.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label68
             // 
-            this.label68.Location = new System.Drawing.Point(276, 211);
+            this.label68.Location = new System.Drawing.Point(246, 211);
             this.label68.Name = "label68";
-            this.label68.Size = new System.Drawing.Size(104, 16);
+            this.label68.Size = new System.Drawing.Size(96, 16);
             this.label68.TabIndex = 214;
             this.label68.Text = "LyDo";
             // 
             // txtLyDo
             // 
-            this.txtLyDo.Location = new System.Drawing.Point(384, 208);
+            this.txtLyDo.Location = new System.Drawing.Point(346, 208);
             this.txtLyDo.Name = "txtLyDo";
-            this.txtLyDo.Size = new System.Drawing.Size(152, 22);
+            this.txtLyDo.Size = new System.Drawing.Size(130, 22);
             this.txtLyDo.TabIndex = 215;
             this.txtLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(546, 211);
+            this.label69.Location = new System.Drawing.Point(486, 211);
             this.label69.Name = "label69";
-            this.label69.Size = new System.Drawing.Size(104, 16);
+            this.label69.Size = new System.Drawing.Size(96, 16);
             this.label69.TabIndex = 216;
             this.label69.Text = "GiayToKemTheo";
             // 
             // txtGiayToKemTheo
             // 
-            this.txtGiayToKemTheo.Location = new System.Drawing.Point(654, 208);
+            this.txtGiayToKemTheo.Location = new System.Drawing.Point(586, 208);
             this.txtGiayToKemTheo.Name = "txtGiayToKemTheo";
-            this.txtGiayToKemTheo.Size = new System.Drawing.Size(152, 22);
+            this.txtGiayToKemTheo.Size = new System.Drawing.Size(130, 22);
             this.txtGiayToKemTheo.TabIndex = 217;
             this.txtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4216,47 +4215,47 @@ namespace LIS
             // 
             this.label70.Location = new System.Drawing.Point(6, 239);
             this.label70.Name = "label70";
-            this.label70.Size = new System.Drawing.Size(104, 16);
+            this.label70.Size = new System.Drawing.Size(96, 16);
             this.label70.TabIndex = 218;
             this.label70.Text = "QuaTrinhThayDoi";
             // 
             // txtQuaTrinhDT
             // 
-            this.txtQuaTrinhDT.Location = new System.Drawing.Point(114, 236);
+            this.txtQuaTrinhDT.Location = new System.Drawing.Point(106, 236);
             this.txtQuaTrinhDT.Name = "txtQuaTrinhDT";
-            this.txtQuaTrinhDT.Size = new System.Drawing.Size(152, 22);
+            this.txtQuaTrinhDT.Size = new System.Drawing.Size(130, 22);
             this.txtQuaTrinhDT.TabIndex = 219;
             this.txtQuaTrinhDT.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(276, 239);
+            this.label71.Location = new System.Drawing.Point(246, 239);
             this.label71.Name = "label71";
-            this.label71.Size = new System.Drawing.Size(104, 16);
+            this.label71.Size = new System.Drawing.Size(96, 16);
             this.label71.TabIndex = 220;
             this.label71.Text = "NgayDangKyLanDau";
             // 
             // txtNgayDKLanDau
             // 
-            this.txtNgayDKLanDau.Location = new System.Drawing.Point(384, 236);
+            this.txtNgayDKLanDau.Location = new System.Drawing.Point(346, 236);
             this.txtNgayDKLanDau.Name = "txtNgayDKLanDau";
-            this.txtNgayDKLanDau.Size = new System.Drawing.Size(152, 22);
+            this.txtNgayDKLanDau.Size = new System.Drawing.Size(130, 22);
             this.txtNgayDKLanDau.TabIndex = 221;
             this.txtNgayDKLanDau.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(546, 239);
+            this.label72.Location = new System.Drawing.Point(486, 239);
             this.label72.Name = "label72";
-            this.label72.Size = new System.Drawing.Size(104, 16);
+            this.label72.Size = new System.Drawing.Size(96, 16);
             this.label72.TabIndex = 222;
             this.label72.Text = "NgayCapGCN";
             // 
             // txtNgayCapGCN
             // 
-            this.txtNgayCapGCN.Location = new System.Drawing.Point(654, 236);
+            this.txtNgayCapGCN.Location = new System.Drawing.Point(586, 236);
             this.txtNgayCapGCN.Name = "txtNgayCapGCN";
-            this.txtNgayCapGCN.Size = new System.Drawing.Size(152, 22);
+            this.txtNgayCapGCN.Size = new System.Drawing.Size(130, 22);
             this.txtNgayCapGCN.TabIndex = 223;
             this.txtNgayCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4264,48 +4263,48 @@ namespace LIS
             // 
             this.label73.Location = new System.Drawing.Point(6, 267);
             this.label73.Name = "label73";
-            this.label73.Size = new System.Drawing.Size(104, 16);
+            this.label73.Size = new System.Drawing.Size(96, 16);
             this.label73.TabIndex = 224;
             this.label73.Text = "NgayVaoSoDiaChinh";
             // 
             // txtNgayVaoSo
             // 
-            this.txtNgayVaoSo.Location = new System.Drawing.Point(114, 264);
+            this.txtNgayVaoSo.Location = new System.Drawing.Point(106, 264);
             this.txtNgayVaoSo.Name = "txtNgayVaoSo";
-            this.txtNgayVaoSo.Size = new System.Drawing.Size(152, 22);
+            this.txtNgayVaoSo.Size = new System.Drawing.Size(130, 22);
             this.txtNgayVaoSo.TabIndex = 225;
             this.txtNgayVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtNgayVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
             // 
             // label74
             // 
-            this.label74.Location = new System.Drawing.Point(276, 267);
+            this.label74.Location = new System.Drawing.Point(246, 267);
             this.label74.Name = "label74";
-            this.label74.Size = new System.Drawing.Size(104, 16);
+            this.label74.Size = new System.Drawing.Size(96, 16);
             this.label74.TabIndex = 226;
             this.label74.Text = "SoPhatHanhGCN";
             // 
             // txtNote
             // 
-            this.txtNote.Location = new System.Drawing.Point(384, 264);
+            this.txtNote.Location = new System.Drawing.Point(346, 264);
             this.txtNote.Name = "txtNote";
-            this.txtNote.Size = new System.Drawing.Size(152, 22);
+            this.txtNote.Size = new System.Drawing.Size(130, 22);
             this.txtNote.TabIndex = 227;
             this.txtNote.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label75
             // 
-            this.label75.Location = new System.Drawing.Point(546, 267);
+            this.label75.Location = new System.Drawing.Point(486, 267);
             this.label75.Name = "label75";
-            this.label75.Size = new System.Drawing.Size(104, 16);
+            this.label75.Size = new System.Drawing.Size(96, 16);
             this.label75.TabIndex = 228;
             this.label75.Text = "SoGCN";
             // 
             // txtSoGCN
             // 
-            this.txtSoGCN.Location = new System.Drawing.Point(654, 264);
+            this.txtSoGCN.Location = new System.Drawing.Point(586, 264);
             this.txtSoGCN.Name = "txtSoGCN";
-            this.txtSoGCN.Size = new System.Drawing.Size(152, 22);
+            this.txtSoGCN.Size = new System.Drawing.Size(130, 22);
             this.txtSoGCN.TabIndex = 229;
             this.txtSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
@@ -4314,31 +4313,31 @@ namespace LIS
             // 
             this.label76.Location = new System.Drawing.Point(6, 295);
             this.label76.Name = "label76";
-            this.label76.Size = new System.Drawing.Size(104, 16);
+            this.label76.Size = new System.Drawing.Size(96, 16);
             this.label76.TabIndex = 230;
             this.label76.Text = "NoiCapGCN";
             // 
             // cmbSubjectCode
             // 
-            this.cmbSubjectCode.Location = new System.Drawing.Point(114, 292);
+            this.cmbSubjectCode.Location = new System.Drawing.Point(106, 292);
             this.cmbSubjectCode.Name = "cmbSubjectCode";
-            this.cmbSubjectCode.Size = new System.Drawing.Size(152, 22);
+            this.cmbSubjectCode.Size = new System.Drawing.Size(130, 22);
             this.cmbSubjectCode.TabIndex = 231;
             this.cmbSubjectCode.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label77
             // 
-            this.label77.Location = new System.Drawing.Point(276, 295);
+            this.label77.Location = new System.Drawing.Point(246, 295);
             this.label77.Name = "label77";
-            this.label77.Size = new System.Drawing.Size(104, 16);
+            this.label77.Size = new System.Drawing.Size(96, 16);
             this.label77.TabIndex = 232;
             this.label77.Text = "HinhThucSoHuu";
             // 
             // cbHinhThucSoHuu
             // 
-            this.cbHinhThucSoHuu.Location = new System.Drawing.Point(384, 292);
+            this.cbHinhThucSoHuu.Location = new System.Drawing.Point(346, 292);
             this.cbHinhThucSoHuu.Name = "cbHinhThucSoHuu";
-            this.cbHinhThucSoHuu.Size = new System.Drawing.Size(152, 22);
+            this.cbHinhThucSoHuu.Size = new System.Drawing.Size(130, 22);
             this.cbHinhThucSoHuu.TabIndex = 233;
             this.cbHinhThucSoHuu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cbHinhThucSoHuu.DisplayMember = "LoaiHinhThucSoHuu";
@@ -4346,17 +4345,17 @@ namespace LIS
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(546, 295);
+            this.label78.Location = new System.Drawing.Point(486, 295);
             this.label78.Name = "label78";
-            this.label78.Size = new System.Drawing.Size(104, 16);
+            this.label78.Size = new System.Drawing.Size(96, 16);
             this.label78.TabIndex = 234;
             this.label78.Text = "CanCuPhapLy";
             // 
             // txtCanCuPL
             // 
-            this.txtCanCuPL.Location = new System.Drawing.Point(654, 292);
+            this.txtCanCuPL.Location = new System.Drawing.Point(586, 292);
             this.txtCanCuPL.Name = "txtCanCuPL";
-            this.txtCanCuPL.Size = new System.Drawing.Size(152, 22);
+            this.txtCanCuPL.Size = new System.Drawing.Size(130, 22);
             this.txtCanCuPL.TabIndex = 235;
             this.txtCanCuPL.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4364,47 +4363,47 @@ namespace LIS
             // 
             this.label79.Location = new System.Drawing.Point(6, 323);
             this.label79.Name = "label79";
-            this.label79.Size = new System.Drawing.Size(104, 16);
+            this.label79.Size = new System.Drawing.Size(96, 16);
             this.label79.TabIndex = 236;
             this.label79.Text = "ThoiDiemBienDong";
             // 
             // txtThoiDiemBD
             // 
-            this.txtThoiDiemBD.Location = new System.Drawing.Point(114, 320);
+            this.txtThoiDiemBD.Location = new System.Drawing.Point(106, 320);
             this.txtThoiDiemBD.Name = "txtThoiDiemBD";
-            this.txtThoiDiemBD.Size = new System.Drawing.Size(152, 22);
+            this.txtThoiDiemBD.Size = new System.Drawing.Size(130, 22);
             this.txtThoiDiemBD.TabIndex = 237;
             this.txtThoiDiemBD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label80
             // 
-            this.label80.Location = new System.Drawing.Point(276, 323);
+            this.label80.Location = new System.Drawing.Point(246, 323);
             this.label80.Name = "label80";
-            this.label80.Size = new System.Drawing.Size(104, 16);
+            this.label80.Size = new System.Drawing.Size(96, 16);
             this.label80.TabIndex = 238;
             this.label80.Text = "ThoiDiemSuDungDat";
             // 
             // txtLiDoSD
             // 
-            this.txtLiDoSD.Location = new System.Drawing.Point(384, 320);
+            this.txtLiDoSD.Location = new System.Drawing.Point(346, 320);
             this.txtLiDoSD.Name = "txtLiDoSD";
-            this.txtLiDoSD.Size = new System.Drawing.Size(152, 22);
+            this.txtLiDoSD.Size = new System.Drawing.Size(130, 22);
             this.txtLiDoSD.TabIndex = 239;
             this.txtLiDoSD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(546, 323);
+            this.label81.Location = new System.Drawing.Point(486, 323);
             this.label81.Name = "label81";
-            this.label81.Size = new System.Drawing.Size(104, 16);
+            this.label81.Size = new System.Drawing.Size(96, 16);
             this.label81.TabIndex = 240;
             this.label81.Text = "GhiChu";
             // 
             // txtGhiChu
             // 
-            this.txtGhiChu.Location = new System.Drawing.Point(654, 320);
+            this.txtGhiChu.Location = new System.Drawing.Point(586, 320);
             this.txtGhiChu.Name = "txtGhiChu";
-            this.txtGhiChu.Size = new System.Drawing.Size(152, 22);
+            this.txtGhiChu.Size = new System.Drawing.Size(130, 22);
             this.txtGhiChu.TabIndex = 241;
             this.txtGhiChu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4412,48 +4411,48 @@ namespace LIS
             // 
             this.label82.Location = new System.Drawing.Point(6, 351);
             this.label82.Name = "label82";
-            this.label82.Size = new System.Drawing.Size(104, 16);
+            this.label82.Size = new System.Drawing.Size(96, 16);
             this.label82.TabIndex = 242;
             this.label82.Text = "DienTichThoCu";
             // 
             // txtDienTichThoCu
             // 
-            this.txtDienTichThoCu.Location = new System.Drawing.Point(114, 348);
+            this.txtDienTichThoCu.Location = new System.Drawing.Point(106, 348);
             this.txtDienTichThoCu.Name = "txtDienTichThoCu";
-            this.txtDienTichThoCu.Size = new System.Drawing.Size(152, 22);
+            this.txtDienTichThoCu.Size = new System.Drawing.Size(130, 22);
             this.txtDienTichThoCu.TabIndex = 243;
             this.txtDienTichThoCu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienTichThoCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter3);
             // 
             // label83
             // 
-            this.label83.Location = new System.Drawing.Point(276, 351);
+            this.label83.Location = new System.Drawing.Point(246, 351);
             this.label83.Name = "label83";
-            this.label83.Size = new System.Drawing.Size(104, 16);
+            this.label83.Size = new System.Drawing.Size(96, 16);
             this.label83.TabIndex = 244;
             this.label83.Text = "HanSuDungCu";
             // 
             // txtHSDCu
             // 
-            this.txtHSDCu.Location = new System.Drawing.Point(384, 348);
+            this.txtHSDCu.Location = new System.Drawing.Point(346, 348);
             this.txtHSDCu.Name = "txtHSDCu";
-            this.txtHSDCu.Size = new System.Drawing.Size(152, 22);
+            this.txtHSDCu.Size = new System.Drawing.Size(130, 22);
             this.txtHSDCu.TabIndex = 245;
             this.txtHSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label84
             // 
-            this.label84.Location = new System.Drawing.Point(546, 351);
+            this.label84.Location = new System.Drawing.Point(486, 351);
             this.label84.Name = "label84";
-            this.label84.Size = new System.Drawing.Size(104, 16);
+            this.label84.Size = new System.Drawing.Size(96, 16);
             this.label84.TabIndex = 246;
             this.label84.Text = "MaVachCu";
             // 
             // txtMaVachCu
             // 
-            this.txtMaVachCu.Location = new System.Drawing.Point(654, 348);
+            this.txtMaVachCu.Location = new System.Drawing.Point(586, 348);
             this.txtMaVachCu.Name = "txtMaVachCu";
-            this.txtMaVachCu.Size = new System.Drawing.Size(152, 22);
+            this.txtMaVachCu.Size = new System.Drawing.Size(130, 22);
             this.txtMaVachCu.TabIndex = 247;
             this.txtMaVachCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4461,7 +4460,7 @@ namespace LIS
             // 
             this.ckbDuDieuKienCapGCN.Location = new System.Drawing.Point(6, 376);
             this.ckbDuDieuKienCapGCN.Name = "ckbDuDieuKienCapGCN";
-            this.ckbDuDieuKienCapGCN.Size = new System.Drawing.Size(260, 22);
+            this.ckbDuDieuKienCapGCN.Size = new System.Drawing.Size(230, 22);
             this.ckbDuDieuKienCapGCN.TabIndex = 248;
             this.ckbDuDieuKienCapGCN.Text = "DuDieuKienCapGiay";
             this.ckbDuDieuKienCapGCN.UseVisualStyleBackColor = true;
@@ -4469,59 +4468,59 @@ namespace LIS
             // 
             // chkConfirmed
             // 
-            this.chkConfirmed.Location = new System.Drawing.Point(276, 376);
+            this.chkConfirmed.Location = new System.Drawing.Point(246, 376);
             this.chkConfirmed.Name = "chkConfirmed";
-            this.chkConfirmed.Size = new System.Drawing.Size(260, 22);
+            this.chkConfirmed.Size = new System.Drawing.Size(230, 22);
             this.chkConfirmed.TabIndex = 249;
             this.chkConfirmed.Text = "DaDangKy";
             this.chkConfirmed.UseVisualStyleBackColor = true;
             // 
             // chDuDieuKien
             // 
-            this.chDuDieuKien.Location = new System.Drawing.Point(546, 376);
+            this.chDuDieuKien.Location = new System.Drawing.Point(486, 376);
             this.chDuDieuKien.Name = "chDuDieuKien";
-            this.chDuDieuKien.Size = new System.Drawing.Size(260, 22);
+            this.chDuDieuKien.Size = new System.Drawing.Size(230, 22);
             this.chDuDieuKien.TabIndex = 250;
             this.chDuDieuKien.Text = "KhuDanCu";
             this.chDuDieuKien.UseVisualStyleBackColor = true;
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(114, 404);
+            this.textBox15.Location = new System.Drawing.Point(106, 404);
             this.textBox15.Name = "textBox15";
-            this.textBox15.Size = new System.Drawing.Size(152, 22);
+            this.textBox15.Size = new System.Drawing.Size(130, 22);
             this.textBox15.TabIndex = 251;
             this.textBox15.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label85
             // 
-            this.label85.Location = new System.Drawing.Point(276, 407);
+            this.label85.Location = new System.Drawing.Point(246, 407);
             this.label85.Name = "label85";
-            this.label85.Size = new System.Drawing.Size(104, 16);
+            this.label85.Size = new System.Drawing.Size(96, 16);
             this.label85.TabIndex = 252;
             this.label85.Text = "ThuaCuTach";
             // 
             // txtThuaCuTach
             // 
-            this.txtThuaCuTach.Location = new System.Drawing.Point(384, 404);
+            this.txtThuaCuTach.Location = new System.Drawing.Point(346, 404);
             this.txtThuaCuTach.Name = "txtThuaCuTach";
-            this.txtThuaCuTach.Size = new System.Drawing.Size(152, 22);
+            this.txtThuaCuTach.Size = new System.Drawing.Size(130, 22);
             this.txtThuaCuTach.TabIndex = 253;
             this.txtThuaCuTach.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(546, 407);
+            this.label86.Location = new System.Drawing.Point(486, 407);
             this.label86.Name = "label86";
-            this.label86.Size = new System.Drawing.Size(104, 16);
+            this.label86.Size = new System.Drawing.Size(96, 16);
             this.label86.TabIndex = 254;
             this.label86.Text = "NguoiSDCu";
             // 
             // txtNguoiSDCu
             // 
-            this.txtNguoiSDCu.Location = new System.Drawing.Point(654, 404);
+            this.txtNguoiSDCu.Location = new System.Drawing.Point(586, 404);
             this.txtNguoiSDCu.Name = "txtNguoiSDCu";
-            this.txtNguoiSDCu.Size = new System.Drawing.Size(152, 22);
+            this.txtNguoiSDCu.Size = new System.Drawing.Size(130, 22);
             this.txtNguoiSDCu.TabIndex = 255;
             this.txtNguoiSDCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4529,47 +4528,47 @@ namespace LIS
             // 
             this.label87.Location = new System.Drawing.Point(6, 435);
             this.label87.Name = "label87";
-            this.label87.Size = new System.Drawing.Size(104, 16);
+            this.label87.Size = new System.Drawing.Size(96, 16);
             this.label87.TabIndex = 256;
             this.label87.Text = "DiaChiCu";
             // 
             // txtDiaChiCu
             // 
-            this.txtDiaChiCu.Location = new System.Drawing.Point(114, 432);
+            this.txtDiaChiCu.Location = new System.Drawing.Point(106, 432);
             this.txtDiaChiCu.Name = "txtDiaChiCu";
-            this.txtDiaChiCu.Size = new System.Drawing.Size(152, 22);
+            this.txtDiaChiCu.Size = new System.Drawing.Size(130, 22);
             this.txtDiaChiCu.TabIndex = 257;
             this.txtDiaChiCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label88
             // 
-            this.label88.Location = new System.Drawing.Point(276, 435);
+            this.label88.Location = new System.Drawing.Point(246, 435);
             this.label88.Name = "label88";
-            this.label88.Size = new System.Drawing.Size(104, 16);
+            this.label88.Size = new System.Drawing.Size(96, 16);
             this.label88.TabIndex = 258;
             this.label88.Text = "DiaChiChuCu";
             // 
             // txtDiaChiChuCu
             // 
-            this.txtDiaChiChuCu.Location = new System.Drawing.Point(384, 432);
+            this.txtDiaChiChuCu.Location = new System.Drawing.Point(346, 432);
             this.txtDiaChiChuCu.Name = "txtDiaChiChuCu";
-            this.txtDiaChiChuCu.Size = new System.Drawing.Size(152, 22);
+            this.txtDiaChiChuCu.Size = new System.Drawing.Size(130, 22);
             this.txtDiaChiChuCu.TabIndex = 259;
             this.txtDiaChiChuCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label89
             // 
-            this.label89.Location = new System.Drawing.Point(546, 435);
+            this.label89.Location = new System.Drawing.Point(486, 435);
             this.label89.Name = "label89";
-            this.label89.Size = new System.Drawing.Size(104, 16);
+            this.label89.Size = new System.Drawing.Size(96, 16);
             this.label89.TabIndex = 260;
             this.label89.Text = "ChuaDuDieuKien";
             // 
             // txtChuaDuDK
             // 
-            this.txtChuaDuDK.Location = new System.Drawing.Point(654, 432);
+            this.txtChuaDuDK.Location = new System.Drawing.Point(586, 432);
             this.txtChuaDuDK.Name = "txtChuaDuDK";
-            this.txtChuaDuDK.Size = new System.Drawing.Size(152, 22);
+            this.txtChuaDuDK.Size = new System.Drawing.Size(130, 22);
             this.txtChuaDuDK.TabIndex = 261;
             this.txtChuaDuDK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4577,47 +4576,47 @@ namespace LIS
             // 
             this.label90.Location = new System.Drawing.Point(6, 463);
             this.label90.Name = "label90";
-            this.label90.Size = new System.Drawing.Size(104, 16);
+            this.label90.Size = new System.Drawing.Size(96, 16);
             this.label90.TabIndex = 262;
             this.label90.Text = "GiayToVeNguonGoc";
             // 
             // txtGiayToNguonGoc
             // 
-            this.txtGiayToNguonGoc.Location = new System.Drawing.Point(114, 460);
+            this.txtGiayToNguonGoc.Location = new System.Drawing.Point(106, 460);
             this.txtGiayToNguonGoc.Name = "txtGiayToNguonGoc";
-            this.txtGiayToNguonGoc.Size = new System.Drawing.Size(152, 22);
+            this.txtGiayToNguonGoc.Size = new System.Drawing.Size(130, 22);
             this.txtGiayToNguonGoc.TabIndex = 263;
             this.txtGiayToNguonGoc.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label91
             // 
-            this.label91.Location = new System.Drawing.Point(276, 463);
+            this.label91.Location = new System.Drawing.Point(246, 463);
             this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(104, 16);
+            this.label91.Size = new System.Drawing.Size(96, 16);
             this.label91.TabIndex = 264;
             this.label91.Text = "NghiaVuTaiChinh";
             // 
             // txtNghiaVuTC
             // 
-            this.txtNghiaVuTC.Location = new System.Drawing.Point(384, 460);
+            this.txtNghiaVuTC.Location = new System.Drawing.Point(346, 460);
             this.txtNghiaVuTC.Name = "txtNghiaVuTC";
-            this.txtNghiaVuTC.Size = new System.Drawing.Size(152, 22);
+            this.txtNghiaVuTC.Size = new System.Drawing.Size(130, 22);
             this.txtNghiaVuTC.TabIndex = 265;
             this.txtNghiaVuTC.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label92
             // 
-            this.label92.Location = new System.Drawing.Point(546, 463);
+            this.label92.Location = new System.Drawing.Point(486, 463);
             this.label92.Name = "label92";
-            this.label92.Size = new System.Drawing.Size(104, 16);
+            this.label92.Size = new System.Drawing.Size(96, 16);
             this.label92.TabIndex = 266;
             this.label92.Text = "Dia_Danh";
             // 
             // districtCombo
             // 
-            this.districtCombo.Location = new System.Drawing.Point(654, 460);
+            this.districtCombo.Location = new System.Drawing.Point(586, 460);
             this.districtCombo.Name = "districtCombo";
-            this.districtCombo.Size = new System.Drawing.Size(152, 22);
+            this.districtCombo.Size = new System.Drawing.Size(130, 22);
             this.districtCombo.TabIndex = 267;
             this.districtCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtCombo.DisplayMember = "Ten_DD";
@@ -4628,47 +4627,47 @@ namespace LIS
             // 
             this.label93.Location = new System.Drawing.Point(6, 491);
             this.label93.Name = "label93";
-            this.label93.Size = new System.Drawing.Size(104, 16);
+            this.label93.Size = new System.Drawing.Size(96, 16);
             this.label93.TabIndex = 268;
             this.label93.Text = "Dia_Danh";
             // 
             // txtDiaDanh
             // 
-            this.txtDiaDanh.Location = new System.Drawing.Point(114, 488);
+            this.txtDiaDanh.Location = new System.Drawing.Point(106, 488);
             this.txtDiaDanh.Name = "txtDiaDanh";
-            this.txtDiaDanh.Size = new System.Drawing.Size(152, 22);
+            this.txtDiaDanh.Size = new System.Drawing.Size(130, 22);
             this.txtDiaDanh.TabIndex = 269;
             this.txtDiaDanh.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label94
             // 
-            this.label94.Location = new System.Drawing.Point(276, 491);
+            this.label94.Location = new System.Drawing.Point(246, 491);
             this.label94.Name = "label94";
-            this.label94.Size = new System.Drawing.Size(104, 16);
+            this.label94.Size = new System.Drawing.Size(96, 16);
             this.label94.TabIndex = 270;
             this.label94.Text = "KyHieuBienDong";
             // 
             // txtKyHieuBienDong
             // 
-            this.txtKyHieuBienDong.Location = new System.Drawing.Point(384, 488);
+            this.txtKyHieuBienDong.Location = new System.Drawing.Point(346, 488);
             this.txtKyHieuBienDong.Name = "txtKyHieuBienDong";
-            this.txtKyHieuBienDong.Size = new System.Drawing.Size(152, 22);
+            this.txtKyHieuBienDong.Size = new System.Drawing.Size(130, 22);
             this.txtKyHieuBienDong.TabIndex = 271;
             this.txtKyHieuBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label95
             // 
-            this.label95.Location = new System.Drawing.Point(546, 491);
+            this.label95.Location = new System.Drawing.Point(486, 491);
             this.label95.Name = "label95";
-            this.label95.Size = new System.Drawing.Size(104, 16);
+            this.label95.Size = new System.Drawing.Size(96, 16);
             this.label95.TabIndex = 272;
             this.label95.Text = "cbqt Loai Bien Dong";
             // 
             // cbqtLoaiBienDong
             // 
-            this.cbqtLoaiBienDong.Location = new System.Drawing.Point(654, 488);
+            this.cbqtLoaiBienDong.Location = new System.Drawing.Point(586, 488);
             this.cbqtLoaiBienDong.Name = "cbqtLoaiBienDong";
-            this.cbqtLoaiBienDong.Size = new System.Drawing.Size(152, 22);
+            this.cbqtLoaiBienDong.Size = new System.Drawing.Size(130, 22);
             this.cbqtLoaiBienDong.TabIndex = 273;
             this.cbqtLoaiBienDong.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cbqtLoaiBienDong.DisplayMember = "TenLoaiBienDong";
@@ -4678,15 +4677,15 @@ namespace LIS
             // 
             this.label96.Location = new System.Drawing.Point(6, 519);
             this.label96.Name = "label96";
-            this.label96.Size = new System.Drawing.Size(104, 16);
+            this.label96.Size = new System.Drawing.Size(96, 16);
             this.label96.TabIndex = 274;
             this.label96.Text = "MSLoaiGCN";
             // 
             // txtMaLoaiDon
             // 
-            this.txtMaLoaiDon.Location = new System.Drawing.Point(114, 516);
+            this.txtMaLoaiDon.Location = new System.Drawing.Point(106, 516);
             this.txtMaLoaiDon.Name = "txtMaLoaiDon";
-            this.txtMaLoaiDon.Size = new System.Drawing.Size(152, 22);
+            this.txtMaLoaiDon.Size = new System.Drawing.Size(130, 22);
             this.txtMaLoaiDon.TabIndex = 275;
             this.txtMaLoaiDon.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaLoaiDon.DisplayMember = "LoaiGCN";
@@ -4694,26 +4693,26 @@ namespace LIS
             // 
             // chkTachHop
             // 
-            this.chkTachHop.Location = new System.Drawing.Point(276, 516);
+            this.chkTachHop.Location = new System.Drawing.Point(246, 516);
             this.chkTachHop.Name = "chkTachHop";
-            this.chkTachHop.Size = new System.Drawing.Size(260, 22);
+            this.chkTachHop.Size = new System.Drawing.Size(230, 22);
             this.chkTachHop.TabIndex = 276;
             this.chkTachHop.Text = "Tach Hop";
             this.chkTachHop.UseVisualStyleBackColor = true;
             // 
             // label97
             // 
-            this.label97.Location = new System.Drawing.Point(546, 519);
+            this.label97.Location = new System.Drawing.Point(486, 519);
             this.label97.Name = "label97";
-            this.label97.Size = new System.Drawing.Size(104, 16);
+            this.label97.Size = new System.Drawing.Size(96, 16);
             this.label97.TabIndex = 277;
             this.label97.Text = "MaVach";
             // 
             // txtMaVach
             // 
-            this.txtMaVach.Location = new System.Drawing.Point(654, 516);
+            this.txtMaVach.Location = new System.Drawing.Point(586, 516);
             this.txtMaVach.Name = "txtMaVach";
-            this.txtMaVach.Size = new System.Drawing.Size(152, 22);
+            this.txtMaVach.Size = new System.Drawing.Size(130, 22);
             this.txtMaVach.TabIndex = 278;
             this.txtMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -4721,31 +4720,31 @@ namespace LIS
             // 
             this.label98.Location = new System.Drawing.Point(6, 547);
             this.label98.Name = "label98";
-            this.label98.Size = new System.Drawing.Size(104, 16);
+            this.label98.Size = new System.Drawing.Size(96, 16);
             this.label98.TabIndex = 279;
             this.label98.Text = "SoHoSoGoc";
             // 
             // txtSoHoSoGoc
             // 
-            this.txtSoHoSoGoc.Location = new System.Drawing.Point(114, 544);
+            this.txtSoHoSoGoc.Location = new System.Drawing.Point(106, 544);
             this.txtSoHoSoGoc.Name = "txtSoHoSoGoc";
-            this.txtSoHoSoGoc.Size = new System.Drawing.Size(152, 22);
+            this.txtSoHoSoGoc.Size = new System.Drawing.Size(130, 22);
             this.txtSoHoSoGoc.TabIndex = 280;
             this.txtSoHoSoGoc.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label99
             // 
-            this.label99.Location = new System.Drawing.Point(276, 547);
+            this.label99.Location = new System.Drawing.Point(246, 547);
             this.label99.Name = "label99";
-            this.label99.Size = new System.Drawing.Size(104, 16);
+            this.label99.Size = new System.Drawing.Size(96, 16);
             this.label99.TabIndex = 281;
             this.label99.Text = "purpose Name Combo Box";
             // 
             // purposeNameComboBox
             // 
-            this.purposeNameComboBox.Location = new System.Drawing.Point(384, 544);
+            this.purposeNameComboBox.Location = new System.Drawing.Point(346, 544);
             this.purposeNameComboBox.Name = "purposeNameComboBox";
-            this.purposeNameComboBox.Size = new System.Drawing.Size(152, 22);
+            this.purposeNameComboBox.Size = new System.Drawing.Size(130, 22);
             this.purposeNameComboBox.TabIndex = 282;
             this.purposeNameComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.purposeNameComboBox.DisplayMember = "Ten";
@@ -4754,17 +4753,17 @@ namespace LIS
             // 
             // label100
             // 
-            this.label100.Location = new System.Drawing.Point(546, 547);
+            this.label100.Location = new System.Drawing.Point(486, 547);
             this.label100.Name = "label100";
-            this.label100.Size = new System.Drawing.Size(104, 16);
+            this.label100.Size = new System.Drawing.Size(96, 16);
             this.label100.TabIndex = 283;
             this.label100.Text = "source Combo Box";
             // 
             // sourceComboBox
             // 
-            this.sourceComboBox.Location = new System.Drawing.Point(654, 544);
+            this.sourceComboBox.Location = new System.Drawing.Point(586, 544);
             this.sourceComboBox.Name = "sourceComboBox";
-            this.sourceComboBox.Size = new System.Drawing.Size(152, 22);
+            this.sourceComboBox.Size = new System.Drawing.Size(130, 22);
             this.sourceComboBox.TabIndex = 284;
             this.sourceComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.sourceComboBox.DisplayMember = "NguonGoc";
@@ -4775,24 +4774,24 @@ namespace LIS
             // 
             this.multiRecordLabel.Location = new System.Drawing.Point(6, 575);
             this.multiRecordLabel.Name = "multiRecordLabel";
-            this.multiRecordLabel.Size = new System.Drawing.Size(260, 16);
+            this.multiRecordLabel.Size = new System.Drawing.Size(230, 16);
             this.multiRecordLabel.TabIndex = 285;
             this.multiRecordLabel.Text = "multi Record Label";
             // 
             // mainPurposeCheckBox
             // 
-            this.mainPurposeCheckBox.Location = new System.Drawing.Point(276, 572);
+            this.mainPurposeCheckBox.Location = new System.Drawing.Point(246, 572);
             this.mainPurposeCheckBox.Name = "mainPurposeCheckBox";
-            this.mainPurposeCheckBox.Size = new System.Drawing.Size(260, 22);
+            this.mainPurposeCheckBox.Size = new System.Drawing.Size(230, 22);
             this.mainPurposeCheckBox.TabIndex = 286;
             this.mainPurposeCheckBox.Text = "main Purpose Check Box";
             this.mainPurposeCheckBox.UseVisualStyleBackColor = true;
             // 
             // mainPurposeCheckBox2
             // 
-            this.mainPurposeCheckBox2.Location = new System.Drawing.Point(546, 572);
+            this.mainPurposeCheckBox2.Location = new System.Drawing.Point(486, 572);
             this.mainPurposeCheckBox2.Name = "mainPurposeCheckBox2";
-            this.mainPurposeCheckBox2.Size = new System.Drawing.Size(260, 22);
+            this.mainPurposeCheckBox2.Size = new System.Drawing.Size(230, 22);
             this.mainPurposeCheckBox2.TabIndex = 287;
             this.mainPurposeCheckBox2.Text = "main Purpose Check Box2";
             this.mainPurposeCheckBox2.UseVisualStyleBackColor = true;
@@ -4802,49 +4801,49 @@ namespace LIS
             // 
             this.label101.Location = new System.Drawing.Point(6, 603);
             this.label101.Name = "label101";
-            this.label101.Size = new System.Drawing.Size(104, 16);
+            this.label101.Size = new System.Drawing.Size(96, 16);
             this.label101.TabIndex = 288;
             this.label101.Text = "DiaChiNha";
             // 
             // houseAddress
             // 
-            this.houseAddress.Location = new System.Drawing.Point(114, 600);
+            this.houseAddress.Location = new System.Drawing.Point(106, 600);
             this.houseAddress.Name = "houseAddress";
-            this.houseAddress.Size = new System.Drawing.Size(152, 22);
+            this.houseAddress.Size = new System.Drawing.Size(130, 22);
             this.houseAddress.TabIndex = 289;
             this.houseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(276, 603);
+            this.label102.Location = new System.Drawing.Point(246, 603);
             this.label102.Name = "label102";
-            this.label102.Size = new System.Drawing.Size(104, 16);
+            this.label102.Size = new System.Drawing.Size(96, 16);
             this.label102.TabIndex = 290;
             this.label102.Text = "SoTang";
             // 
             // floorCount
             // 
-            this.floorCount.Location = new System.Drawing.Point(384, 600);
+            this.floorCount.Location = new System.Drawing.Point(346, 600);
             this.floorCount.Name = "floorCount";
-            this.floorCount.Size = new System.Drawing.Size(152, 22);
+            this.floorCount.Size = new System.Drawing.Size(130, 22);
             this.floorCount.TabIndex = 291;
             this.floorCount.Font = new System.Drawing.Font(".VnTime", 10F);
             this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
             // 
             // label103
             // 
-            this.label103.Location = new System.Drawing.Point(546, 603);
+            this.label103.Location = new System.Drawing.Point(486, 603);
             this.label103.Name = "label103";
-            this.label103.Size = new System.Drawing.Size(104, 16);
+            this.label103.Size = new System.Drawing.Size(96, 16);
             this.label103.TabIndex = 292;
             this.label103.Text = "DienTichXayDung";
             // 
             // buildingArea
             // 
-            this.buildingArea.Location = new System.Drawing.Point(654, 600);
+            this.buildingArea.Location = new System.Drawing.Point(586, 600);
             this.buildingArea.Name = "buildingArea";
-            this.buildingArea.Size = new System.Drawing.Size(152, 22);
+            this.buildingArea.Size = new System.Drawing.Size(130, 22);
             this.buildingArea.TabIndex = 293;
             this.buildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter4);
@@ -4854,15 +4853,15 @@ namespace LIS
             // 
             this.label104.Location = new System.Drawing.Point(6, 631);
             this.label104.Name = "label104";
-            this.label104.Size = new System.Drawing.Size(104, 16);
+            this.label104.Size = new System.Drawing.Size(96, 16);
             this.label104.TabIndex = 294;
             this.label104.Text = "DienTichSan";
             // 
             // floorArea
             // 
-            this.floorArea.Location = new System.Drawing.Point(114, 628);
+            this.floorArea.Location = new System.Drawing.Point(106, 628);
             this.floorArea.Name = "floorArea";
-            this.floorArea.Size = new System.Drawing.Size(152, 22);
+            this.floorArea.Size = new System.Drawing.Size(130, 22);
             this.floorArea.TabIndex = 295;
             this.floorArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter5);
@@ -4870,34 +4869,34 @@ namespace LIS
             // 
             // label105
             // 
-            this.label105.Location = new System.Drawing.Point(276, 631);
+            this.label105.Location = new System.Drawing.Point(246, 631);
             this.label105.Name = "label105";
-            this.label105.Size = new System.Drawing.Size(104, 16);
+            this.label105.Size = new System.Drawing.Size(96, 16);
             this.label105.TabIndex = 296;
             this.label105.Text = "HinhThucSoHuuChung";
             // 
             // sharedOwnershipForm
             // 
-            this.sharedOwnershipForm.Location = new System.Drawing.Point(384, 628);
+            this.sharedOwnershipForm.Location = new System.Drawing.Point(346, 628);
             this.sharedOwnershipForm.Name = "sharedOwnershipForm";
-            this.sharedOwnershipForm.Size = new System.Drawing.Size(152, 22);
+            this.sharedOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.sharedOwnershipForm.TabIndex = 297;
             this.sharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
             this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
             // 
             // label106
             // 
-            this.label106.Location = new System.Drawing.Point(546, 631);
+            this.label106.Location = new System.Drawing.Point(486, 631);
             this.label106.Name = "label106";
-            this.label106.Size = new System.Drawing.Size(104, 16);
+            this.label106.Size = new System.Drawing.Size(96, 16);
             this.label106.TabIndex = 298;
             this.label106.Text = "HinhThucSoHuuRieng";
             // 
             // privateOwnershipForm
             // 
-            this.privateOwnershipForm.Location = new System.Drawing.Point(654, 628);
+            this.privateOwnershipForm.Location = new System.Drawing.Point(586, 628);
             this.privateOwnershipForm.Name = "privateOwnershipForm";
-            this.privateOwnershipForm.Size = new System.Drawing.Size(152, 22);
+            this.privateOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.privateOwnershipForm.TabIndex = 299;
             this.privateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
             this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAreaFieldOnReturn);
@@ -4906,49 +4905,49 @@ namespace LIS
             // 
             this.label107.Location = new System.Drawing.Point(6, 659);
             this.label107.Name = "label107";
-            this.label107.Size = new System.Drawing.Size(104, 16);
+            this.label107.Size = new System.Drawing.Size(96, 16);
             this.label107.TabIndex = 300;
             this.label107.Text = "CapHang";
             // 
             // houseGrade
             // 
-            this.houseGrade.Location = new System.Drawing.Point(114, 656);
+            this.houseGrade.Location = new System.Drawing.Point(106, 656);
             this.houseGrade.Name = "houseGrade";
-            this.houseGrade.Size = new System.Drawing.Size(152, 22);
+            this.houseGrade.Size = new System.Drawing.Size(130, 22);
             this.houseGrade.TabIndex = 301;
             this.houseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
             this.houseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerFieldOnReturn);
             // 
             // label108
             // 
-            this.label108.Location = new System.Drawing.Point(276, 659);
+            this.label108.Location = new System.Drawing.Point(246, 659);
             this.label108.Name = "label108";
-            this.label108.Size = new System.Drawing.Size(104, 16);
+            this.label108.Size = new System.Drawing.Size(96, 16);
             this.label108.TabIndex = 302;
             this.label108.Text = "NamHoanThanhXayDung";
             // 
             // completionYear
             // 
-            this.completionYear.Location = new System.Drawing.Point(384, 656);
+            this.completionYear.Location = new System.Drawing.Point(346, 656);
             this.completionYear.Name = "completionYear";
-            this.completionYear.Size = new System.Drawing.Size(152, 22);
+            this.completionYear.Size = new System.Drawing.Size(130, 22);
             this.completionYear.TabIndex = 303;
             this.completionYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondaryFieldOnReturn);
             // 
             // label109
             // 
-            this.label109.Location = new System.Drawing.Point(546, 659);
+            this.label109.Location = new System.Drawing.Point(486, 659);
             this.label109.Name = "label109";
-            this.label109.Size = new System.Drawing.Size(104, 16);
+            this.label109.Size = new System.Drawing.Size(96, 16);
             this.label109.TabIndex = 304;
             this.label109.Text = "ThoiHanSoHuu";
             // 
             // ownershipTerm
             // 
-            this.ownershipTerm.Location = new System.Drawing.Point(654, 656);
+            this.ownershipTerm.Location = new System.Drawing.Point(586, 656);
             this.ownershipTerm.Name = "ownershipTerm";
-            this.ownershipTerm.Size = new System.Drawing.Size(152, 22);
+            this.ownershipTerm.Size = new System.Drawing.Size(130, 22);
             this.ownershipTerm.TabIndex = 305;
             this.ownershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
             this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelFieldOnReturn);
@@ -4957,32 +4956,32 @@ namespace LIS
             // 
             this.label110.Location = new System.Drawing.Point(6, 687);
             this.label110.Name = "label110";
-            this.label110.Size = new System.Drawing.Size(104, 16);
+            this.label110.Size = new System.Drawing.Size(96, 16);
             this.label110.TabIndex = 306;
             this.label110.Text = "SoTangCu";
             // 
             // oldFloorCount
             // 
-            this.oldFloorCount.Location = new System.Drawing.Point(114, 684);
+            this.oldFloorCount.Location = new System.Drawing.Point(106, 684);
             this.oldFloorCount.Name = "oldFloorCount";
-            this.oldFloorCount.Size = new System.Drawing.Size(152, 22);
+            this.oldFloorCount.Size = new System.Drawing.Size(130, 22);
             this.oldFloorCount.TabIndex = 307;
             this.oldFloorCount.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAddressFieldOnReturn);
             // 
             // label111
             // 
-            this.label111.Location = new System.Drawing.Point(276, 687);
+            this.label111.Location = new System.Drawing.Point(246, 687);
             this.label111.Name = "label111";
-            this.label111.Size = new System.Drawing.Size(104, 16);
+            this.label111.Size = new System.Drawing.Size(96, 16);
             this.label111.TabIndex = 308;
             this.label111.Text = "DienTichXayDungCu";
             // 
             // oldBuildingArea
             // 
-            this.oldBuildingArea.Location = new System.Drawing.Point(384, 684);
+            this.oldBuildingArea.Location = new System.Drawing.Point(346, 684);
             this.oldBuildingArea.Name = "oldBuildingArea";
-            this.oldBuildingArea.Size = new System.Drawing.Size(152, 22);
+            this.oldBuildingArea.Size = new System.Drawing.Size(130, 22);
             this.oldBuildingArea.TabIndex = 309;
             this.oldBuildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
@@ -4990,17 +4989,17 @@ namespace LIS
             // 
             // label112
             // 
-            this.label112.Location = new System.Drawing.Point(546, 687);
+            this.label112.Location = new System.Drawing.Point(486, 687);
             this.label112.Name = "label112";
-            this.label112.Size = new System.Drawing.Size(104, 16);
+            this.label112.Size = new System.Drawing.Size(96, 16);
             this.label112.TabIndex = 310;
             this.label112.Text = "DienTichSanCu";
             // 
             // oldFloorArea
             // 
-            this.oldFloorArea.Location = new System.Drawing.Point(654, 684);
+            this.oldFloorArea.Location = new System.Drawing.Point(586, 684);
             this.oldFloorArea.Name = "oldFloorArea";
-            this.oldFloorArea.Size = new System.Drawing.Size(152, 22);
+            this.oldFloorArea.Size = new System.Drawing.Size(130, 22);
             this.oldFloorArea.TabIndex = 311;
             this.oldFloorArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
@@ -5010,49 +5009,49 @@ namespace LIS
             // 
             this.label113.Location = new System.Drawing.Point(6, 715);
             this.label113.Name = "label113";
-            this.label113.Size = new System.Drawing.Size(104, 16);
+            this.label113.Size = new System.Drawing.Size(96, 16);
             this.label113.TabIndex = 312;
             this.label113.Text = "HinhThucSoHuuChungCu";
             // 
             // oldSharedOwnershipForm
             // 
-            this.oldSharedOwnershipForm.Location = new System.Drawing.Point(114, 712);
+            this.oldSharedOwnershipForm.Location = new System.Drawing.Point(106, 712);
             this.oldSharedOwnershipForm.Name = "oldSharedOwnershipForm";
-            this.oldSharedOwnershipForm.Size = new System.Drawing.Size(152, 22);
+            this.oldSharedOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.oldSharedOwnershipForm.TabIndex = 313;
             this.oldSharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldSharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCopiedCodeFieldOnReturn);
             // 
             // label114
             // 
-            this.label114.Location = new System.Drawing.Point(276, 715);
+            this.label114.Location = new System.Drawing.Point(246, 715);
             this.label114.Name = "label114";
-            this.label114.Size = new System.Drawing.Size(104, 16);
+            this.label114.Size = new System.Drawing.Size(96, 16);
             this.label114.TabIndex = 314;
             this.label114.Text = "HinhThucSoHuuRiengCu";
             // 
             // oldPrivateOwnershipForm
             // 
-            this.oldPrivateOwnershipForm.Location = new System.Drawing.Point(384, 712);
+            this.oldPrivateOwnershipForm.Location = new System.Drawing.Point(346, 712);
             this.oldPrivateOwnershipForm.Name = "oldPrivateOwnershipForm";
-            this.oldPrivateOwnershipForm.Size = new System.Drawing.Size(152, 22);
+            this.oldPrivateOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.oldPrivateOwnershipForm.TabIndex = 315;
             this.oldPrivateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseAreaFieldOnReturn);
             // 
             // label115
             // 
-            this.label115.Location = new System.Drawing.Point(546, 715);
+            this.label115.Location = new System.Drawing.Point(486, 715);
             this.label115.Name = "label115";
-            this.label115.Size = new System.Drawing.Size(104, 16);
+            this.label115.Size = new System.Drawing.Size(96, 16);
             this.label115.TabIndex = 316;
             this.label115.Text = "CapHangCu";
             // 
             // oldHouseGrade
             // 
-            this.oldHouseGrade.Location = new System.Drawing.Point(654, 712);
+            this.oldHouseGrade.Location = new System.Drawing.Point(586, 712);
             this.oldHouseGrade.Name = "oldHouseGrade";
-            this.oldHouseGrade.Size = new System.Drawing.Size(152, 22);
+            this.oldHouseGrade.Size = new System.Drawing.Size(130, 22);
             this.oldHouseGrade.TabIndex = 317;
             this.oldHouseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorFieldOnReturn);
@@ -5061,48 +5060,48 @@ namespace LIS
             // 
             this.label116.Location = new System.Drawing.Point(6, 743);
             this.label116.Name = "label116";
-            this.label116.Size = new System.Drawing.Size(104, 16);
+            this.label116.Size = new System.Drawing.Size(96, 16);
             this.label116.TabIndex = 318;
             this.label116.Text = "NamHoanThanhXayDungCu";
             // 
             // oldCompletionYear
             // 
-            this.oldCompletionYear.Location = new System.Drawing.Point(114, 740);
+            this.oldCompletionYear.Location = new System.Drawing.Point(106, 740);
             this.oldCompletionYear.Name = "oldCompletionYear";
-            this.oldCompletionYear.Size = new System.Drawing.Size(152, 22);
+            this.oldCompletionYear.Size = new System.Drawing.Size(130, 22);
             this.oldCompletionYear.TabIndex = 319;
             this.oldCompletionYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRoofFieldOnReturn);
             // 
             // label117
             // 
-            this.label117.Location = new System.Drawing.Point(276, 743);
+            this.label117.Location = new System.Drawing.Point(246, 743);
             this.label117.Name = "label117";
-            this.label117.Size = new System.Drawing.Size(104, 16);
+            this.label117.Size = new System.Drawing.Size(96, 16);
             this.label117.TabIndex = 320;
             this.label117.Text = "ThoiHanSoHuuCu";
             // 
             // oldOwnershipTerm
             // 
-            this.oldOwnershipTerm.Location = new System.Drawing.Point(384, 740);
+            this.oldOwnershipTerm.Location = new System.Drawing.Point(346, 740);
             this.oldOwnershipTerm.Name = "oldOwnershipTerm";
-            this.oldOwnershipTerm.Size = new System.Drawing.Size(152, 22);
+            this.oldOwnershipTerm.Size = new System.Drawing.Size(130, 22);
             this.oldOwnershipTerm.TabIndex = 321;
             this.oldOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label118
             // 
-            this.label118.Location = new System.Drawing.Point(546, 743);
+            this.label118.Location = new System.Drawing.Point(486, 743);
             this.label118.Name = "label118";
-            this.label118.Size = new System.Drawing.Size(104, 16);
+            this.label118.Size = new System.Drawing.Size(96, 16);
             this.label118.TabIndex = 322;
             this.label118.Text = "LoaiNha";
             // 
             // txtLoaiNha
             // 
-            this.txtLoaiNha.Location = new System.Drawing.Point(654, 740);
+            this.txtLoaiNha.Location = new System.Drawing.Point(586, 740);
             this.txtLoaiNha.Name = "txtLoaiNha";
-            this.txtLoaiNha.Size = new System.Drawing.Size(152, 22);
+            this.txtLoaiNha.Size = new System.Drawing.Size(130, 22);
             this.txtLoaiNha.TabIndex = 323;
             this.txtLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5110,15 +5109,15 @@ namespace LIS
             // 
             this.label119.Location = new System.Drawing.Point(6, 771);
             this.label119.Name = "label119";
-            this.label119.Size = new System.Drawing.Size(104, 16);
+            this.label119.Size = new System.Drawing.Size(96, 16);
             this.label119.TabIndex = 324;
             this.label119.Text = "house Type";
             // 
             // houseType
             // 
-            this.houseType.Location = new System.Drawing.Point(114, 768);
+            this.houseType.Location = new System.Drawing.Point(106, 768);
             this.houseType.Name = "houseType";
-            this.houseType.Size = new System.Drawing.Size(152, 22);
+            this.houseType.Size = new System.Drawing.Size(130, 22);
             this.houseType.TabIndex = 325;
             this.houseType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.houseType.DisplayMember = "LoaiNha";
@@ -5127,33 +5126,33 @@ namespace LIS
             // 
             // label120
             // 
-            this.label120.Location = new System.Drawing.Point(276, 771);
+            this.label120.Location = new System.Drawing.Point(246, 771);
             this.label120.Name = "label120";
-            this.label120.Size = new System.Drawing.Size(104, 16);
+            this.label120.Size = new System.Drawing.Size(96, 16);
             this.label120.TabIndex = 326;
             this.label120.Text = "KetCau";
             // 
             // txtKetCau
             // 
-            this.txtKetCau.Location = new System.Drawing.Point(384, 768);
+            this.txtKetCau.Location = new System.Drawing.Point(346, 768);
             this.txtKetCau.Name = "txtKetCau";
-            this.txtKetCau.Size = new System.Drawing.Size(152, 22);
+            this.txtKetCau.Size = new System.Drawing.Size(130, 22);
             this.txtKetCau.TabIndex = 327;
             this.txtKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label121
             // 
-            this.label121.Location = new System.Drawing.Point(546, 771);
+            this.label121.Location = new System.Drawing.Point(486, 771);
             this.label121.Name = "label121";
-            this.label121.Size = new System.Drawing.Size(104, 16);
+            this.label121.Size = new System.Drawing.Size(96, 16);
             this.label121.TabIndex = 328;
             this.label121.Text = "structure";
             // 
             // structure
             // 
-            this.structure.Location = new System.Drawing.Point(654, 768);
+            this.structure.Location = new System.Drawing.Point(586, 768);
             this.structure.Name = "structure";
-            this.structure.Size = new System.Drawing.Size(152, 22);
+            this.structure.Size = new System.Drawing.Size(130, 22);
             this.structure.TabIndex = 329;
             this.structure.Font = new System.Drawing.Font(".VnTime", 10F);
             this.structure.DisplayMember = "LoaiKetCau";
@@ -5164,31 +5163,31 @@ namespace LIS
             // 
             this.label122.Location = new System.Drawing.Point(6, 799);
             this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(104, 16);
+            this.label122.Size = new System.Drawing.Size(96, 16);
             this.label122.TabIndex = 330;
             this.label122.Text = "LoaiNhaCu";
             // 
             // txtLoaiNhaCu
             // 
-            this.txtLoaiNhaCu.Location = new System.Drawing.Point(114, 796);
+            this.txtLoaiNhaCu.Location = new System.Drawing.Point(106, 796);
             this.txtLoaiNhaCu.Name = "txtLoaiNhaCu";
-            this.txtLoaiNhaCu.Size = new System.Drawing.Size(152, 22);
+            this.txtLoaiNhaCu.Size = new System.Drawing.Size(130, 22);
             this.txtLoaiNhaCu.TabIndex = 331;
             this.txtLoaiNhaCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label123
             // 
-            this.label123.Location = new System.Drawing.Point(276, 799);
+            this.label123.Location = new System.Drawing.Point(246, 799);
             this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(104, 16);
+            this.label123.Size = new System.Drawing.Size(96, 16);
             this.label123.TabIndex = 332;
             this.label123.Text = "old House Type";
             // 
             // oldHouseType
             // 
-            this.oldHouseType.Location = new System.Drawing.Point(384, 796);
+            this.oldHouseType.Location = new System.Drawing.Point(346, 796);
             this.oldHouseType.Name = "oldHouseType";
-            this.oldHouseType.Size = new System.Drawing.Size(152, 22);
+            this.oldHouseType.Size = new System.Drawing.Size(130, 22);
             this.oldHouseType.TabIndex = 333;
             this.oldHouseType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseType.DisplayMember = "LoaiNha";
@@ -5198,17 +5197,17 @@ namespace LIS
             // 
             // label124
             // 
-            this.label124.Location = new System.Drawing.Point(546, 799);
+            this.label124.Location = new System.Drawing.Point(486, 799);
             this.label124.Name = "label124";
-            this.label124.Size = new System.Drawing.Size(104, 16);
+            this.label124.Size = new System.Drawing.Size(96, 16);
             this.label124.TabIndex = 334;
             this.label124.Text = "KetCauCu";
             // 
             // totalTextBox
             // 
-            this.totalTextBox.Location = new System.Drawing.Point(654, 796);
+            this.totalTextBox.Location = new System.Drawing.Point(586, 796);
             this.totalTextBox.Name = "totalTextBox";
-            this.totalTextBox.Size = new System.Drawing.Size(152, 22);
+            this.totalTextBox.Size = new System.Drawing.Size(130, 22);
             this.totalTextBox.TabIndex = 335;
             this.totalTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeCodeOnReturn);
@@ -5217,15 +5216,15 @@ namespace LIS
             // 
             this.label125.Location = new System.Drawing.Point(6, 827);
             this.label125.Name = "label125";
-            this.label125.Size = new System.Drawing.Size(104, 16);
+            this.label125.Size = new System.Drawing.Size(96, 16);
             this.label125.TabIndex = 336;
             this.label125.Text = "old Structure";
             // 
             // oldStructure
             // 
-            this.oldStructure.Location = new System.Drawing.Point(114, 824);
+            this.oldStructure.Location = new System.Drawing.Point(106, 824);
             this.oldStructure.Name = "oldStructure";
-            this.oldStructure.Size = new System.Drawing.Size(152, 22);
+            this.oldStructure.Size = new System.Drawing.Size(130, 22);
             this.oldStructure.TabIndex = 337;
             this.oldStructure.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldStructure.DisplayMember = "LoaiKetCau";
@@ -5235,17 +5234,17 @@ namespace LIS
             // 
             // label126
             // 
-            this.label126.Location = new System.Drawing.Point(276, 827);
+            this.label126.Location = new System.Drawing.Point(246, 827);
             this.label126.Name = "label126";
-            this.label126.Size = new System.Drawing.Size(104, 16);
+            this.label126.Size = new System.Drawing.Size(96, 16);
             this.label126.TabIndex = 338;
             this.label126.Text = "DienTichCoCay";
             // 
             // treeArea
             // 
-            this.treeArea.Location = new System.Drawing.Point(384, 824);
+            this.treeArea.Location = new System.Drawing.Point(346, 824);
             this.treeArea.Name = "treeArea";
-            this.treeArea.Size = new System.Drawing.Size(152, 22);
+            this.treeArea.Size = new System.Drawing.Size(130, 22);
             this.treeArea.TabIndex = 339;
             this.treeArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.treeArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
@@ -5253,17 +5252,17 @@ namespace LIS
             // 
             // label127
             // 
-            this.label127.Location = new System.Drawing.Point(546, 827);
+            this.label127.Location = new System.Drawing.Point(486, 827);
             this.label127.Name = "label127";
-            this.label127.Size = new System.Drawing.Size(104, 16);
+            this.label127.Size = new System.Drawing.Size(96, 16);
             this.label127.TabIndex = 340;
             this.label127.Text = "LoaiCayGanVoiDat";
             // 
             // treeType
             // 
-            this.treeType.Location = new System.Drawing.Point(654, 824);
+            this.treeType.Location = new System.Drawing.Point(586, 824);
             this.treeType.Name = "treeType";
-            this.treeType.Size = new System.Drawing.Size(152, 22);
+            this.treeType.Size = new System.Drawing.Size(130, 22);
             this.treeType.TabIndex = 341;
             this.treeType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.treeType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandUseFieldOnReturn);
@@ -5272,49 +5271,49 @@ namespace LIS
             // 
             this.label128.Location = new System.Drawing.Point(6, 855);
             this.label128.Name = "label128";
-            this.label128.Size = new System.Drawing.Size(104, 16);
+            this.label128.Size = new System.Drawing.Size(96, 16);
             this.label128.TabIndex = 342;
             this.label128.Text = "NguonGocTaoLapCay";
             // 
             // treeOrigin
             // 
-            this.treeOrigin.Location = new System.Drawing.Point(114, 852);
+            this.treeOrigin.Location = new System.Drawing.Point(106, 852);
             this.treeOrigin.Name = "treeOrigin";
-            this.treeOrigin.Size = new System.Drawing.Size(152, 22);
+            this.treeOrigin.Size = new System.Drawing.Size(130, 22);
             this.treeOrigin.TabIndex = 343;
             this.treeOrigin.Font = new System.Drawing.Font(".VnTime", 10F);
             this.treeOrigin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandNumberFieldOnReturn);
             // 
             // label129
             // 
-            this.label129.Location = new System.Drawing.Point(276, 855);
+            this.label129.Location = new System.Drawing.Point(246, 855);
             this.label129.Name = "label129";
-            this.label129.Size = new System.Drawing.Size(104, 16);
+            this.label129.Size = new System.Drawing.Size(96, 16);
             this.label129.TabIndex = 344;
             this.label129.Text = "ThongTinCayTrenGCNCu";
             // 
             // treeOldCertInfo
             // 
-            this.treeOldCertInfo.Location = new System.Drawing.Point(384, 852);
+            this.treeOldCertInfo.Location = new System.Drawing.Point(346, 852);
             this.treeOldCertInfo.Name = "treeOldCertInfo";
-            this.treeOldCertInfo.Size = new System.Drawing.Size(152, 22);
+            this.treeOldCertInfo.Size = new System.Drawing.Size(130, 22);
             this.treeOldCertInfo.TabIndex = 345;
             this.treeOldCertInfo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.treeOldCertInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMapSheetFieldOnReturn);
             // 
             // label130
             // 
-            this.label130.Location = new System.Drawing.Point(546, 855);
+            this.label130.Location = new System.Drawing.Point(486, 855);
             this.label130.Name = "label130";
-            this.label130.Size = new System.Drawing.Size(104, 16);
+            this.label130.Size = new System.Drawing.Size(96, 16);
             this.label130.TabIndex = 346;
             this.label130.Text = "ThongTinCayCoThayDoi";
             // 
             // treeChangeInfo
             // 
-            this.treeChangeInfo.Location = new System.Drawing.Point(654, 852);
+            this.treeChangeInfo.Location = new System.Drawing.Point(586, 852);
             this.treeChangeInfo.Name = "treeChangeInfo";
-            this.treeChangeInfo.Size = new System.Drawing.Size(152, 22);
+            this.treeChangeInfo.Size = new System.Drawing.Size(130, 22);
             this.treeChangeInfo.TabIndex = 347;
             this.treeChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5322,15 +5321,15 @@ namespace LIS
             // 
             this.label131.Location = new System.Drawing.Point(6, 883);
             this.label131.Name = "label131";
-            this.label131.Size = new System.Drawing.Size(104, 16);
+            this.label131.Size = new System.Drawing.Size(96, 16);
             this.label131.TabIndex = 348;
             this.label131.Text = "DienTichCoRung";
             // 
             // forestArea
             // 
-            this.forestArea.Location = new System.Drawing.Point(114, 880);
+            this.forestArea.Location = new System.Drawing.Point(106, 880);
             this.forestArea.Name = "forestArea";
-            this.forestArea.Size = new System.Drawing.Size(152, 22);
+            this.forestArea.Size = new System.Drawing.Size(130, 22);
             this.forestArea.TabIndex = 349;
             this.forestArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
@@ -5338,17 +5337,17 @@ namespace LIS
             // 
             // label132
             // 
-            this.label132.Location = new System.Drawing.Point(276, 883);
+            this.label132.Location = new System.Drawing.Point(246, 883);
             this.label132.Name = "label132";
-            this.label132.Size = new System.Drawing.Size(104, 16);
+            this.label132.Size = new System.Drawing.Size(96, 16);
             this.label132.TabIndex = 350;
             this.label132.Text = "DienTichRungChung";
             // 
             // beforeCopyTextBox
             // 
-            this.beforeCopyTextBox.Location = new System.Drawing.Point(384, 880);
+            this.beforeCopyTextBox.Location = new System.Drawing.Point(346, 880);
             this.beforeCopyTextBox.Name = "beforeCopyTextBox";
-            this.beforeCopyTextBox.Size = new System.Drawing.Size(152, 22);
+            this.beforeCopyTextBox.Size = new System.Drawing.Size(130, 22);
             this.beforeCopyTextBox.TabIndex = 351;
             this.beforeCopyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeCopyTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
@@ -5356,17 +5355,17 @@ namespace LIS
             // 
             // label133
             // 
-            this.label133.Location = new System.Drawing.Point(546, 883);
+            this.label133.Location = new System.Drawing.Point(486, 883);
             this.label133.Name = "label133";
-            this.label133.Size = new System.Drawing.Size(104, 16);
+            this.label133.Size = new System.Drawing.Size(96, 16);
             this.label133.TabIndex = 352;
             this.label133.Text = "DienTichRungRieng";
             // 
             // copyTargetTextBox
             // 
-            this.copyTargetTextBox.Location = new System.Drawing.Point(654, 880);
+            this.copyTargetTextBox.Location = new System.Drawing.Point(586, 880);
             this.copyTargetTextBox.Name = "copyTargetTextBox";
-            this.copyTargetTextBox.Size = new System.Drawing.Size(152, 22);
+            this.copyTargetTextBox.Size = new System.Drawing.Size(130, 22);
             this.copyTargetTextBox.TabIndex = 353;
             this.copyTargetTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.copyTargetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
@@ -5376,48 +5375,48 @@ namespace LIS
             // 
             this.label134.Location = new System.Drawing.Point(6, 911);
             this.label134.Name = "label134";
-            this.label134.Size = new System.Drawing.Size(104, 16);
+            this.label134.Size = new System.Drawing.Size(96, 16);
             this.label134.TabIndex = 354;
             this.label134.Text = "ThoiHanSoHuuRung";
             // 
             // forestOwnershipTerm
             // 
-            this.forestOwnershipTerm.Location = new System.Drawing.Point(114, 908);
+            this.forestOwnershipTerm.Location = new System.Drawing.Point(106, 908);
             this.forestOwnershipTerm.Name = "forestOwnershipTerm";
-            this.forestOwnershipTerm.Size = new System.Drawing.Size(152, 22);
+            this.forestOwnershipTerm.Size = new System.Drawing.Size(130, 22);
             this.forestOwnershipTerm.TabIndex = 355;
             this.forestOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestRemark);
             // 
             // label135
             // 
-            this.label135.Location = new System.Drawing.Point(276, 911);
+            this.label135.Location = new System.Drawing.Point(246, 911);
             this.label135.Name = "label135";
-            this.label135.Size = new System.Drawing.Size(104, 16);
+            this.label135.Size = new System.Drawing.Size(96, 16);
             this.label135.TabIndex = 356;
             this.label135.Text = "HoSoGiaoRung";
             // 
             // forestAssignmentFile
             // 
-            this.forestAssignmentFile.Location = new System.Drawing.Point(384, 908);
+            this.forestAssignmentFile.Location = new System.Drawing.Point(346, 908);
             this.forestAssignmentFile.Name = "forestAssignmentFile";
-            this.forestAssignmentFile.Size = new System.Drawing.Size(152, 22);
+            this.forestAssignmentFile.Size = new System.Drawing.Size(130, 22);
             this.forestAssignmentFile.TabIndex = 357;
             this.forestAssignmentFile.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label136
             // 
-            this.label136.Location = new System.Drawing.Point(546, 911);
+            this.label136.Location = new System.Drawing.Point(486, 911);
             this.label136.Name = "label136";
-            this.label136.Size = new System.Drawing.Size(104, 16);
+            this.label136.Size = new System.Drawing.Size(96, 16);
             this.label136.TabIndex = 358;
             this.label136.Text = "NguonVonTrongRung";
             // 
             // forestCapitalSource
             // 
-            this.forestCapitalSource.Location = new System.Drawing.Point(654, 908);
+            this.forestCapitalSource.Location = new System.Drawing.Point(586, 908);
             this.forestCapitalSource.Name = "forestCapitalSource";
-            this.forestCapitalSource.Size = new System.Drawing.Size(152, 22);
+            this.forestCapitalSource.Size = new System.Drawing.Size(130, 22);
             this.forestCapitalSource.TabIndex = 359;
             this.forestCapitalSource.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestCapitalSource.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestNote);
@@ -5426,41 +5425,41 @@ namespace LIS
             // 
             this.label137.Location = new System.Drawing.Point(6, 939);
             this.label137.Name = "label137";
-            this.label137.Size = new System.Drawing.Size(104, 16);
+            this.label137.Size = new System.Drawing.Size(96, 16);
             this.label137.TabIndex = 360;
             this.label137.Text = "ThongTinRungTrenGCNCu";
             // 
             // forestNoteTextBox
             // 
-            this.forestNoteTextBox.Location = new System.Drawing.Point(114, 936);
+            this.forestNoteTextBox.Location = new System.Drawing.Point(106, 936);
             this.forestNoteTextBox.Name = "forestNoteTextBox";
-            this.forestNoteTextBox.Size = new System.Drawing.Size(152, 22);
+            this.forestNoteTextBox.Size = new System.Drawing.Size(130, 22);
             this.forestNoteTextBox.TabIndex = 361;
             this.forestNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatusNote);
             // 
             // label138
             // 
-            this.label138.Location = new System.Drawing.Point(276, 939);
+            this.label138.Location = new System.Drawing.Point(246, 939);
             this.label138.Name = "label138";
-            this.label138.Size = new System.Drawing.Size(104, 16);
+            this.label138.Size = new System.Drawing.Size(96, 16);
             this.label138.TabIndex = 362;
             this.label138.Text = "ThongTinRungCoThayDoi";
             // 
             // forestChangeInfo
             // 
-            this.forestChangeInfo.Location = new System.Drawing.Point(384, 936);
+            this.forestChangeInfo.Location = new System.Drawing.Point(346, 936);
             this.forestChangeInfo.Name = "forestChangeInfo";
-            this.forestChangeInfo.Size = new System.Drawing.Size(152, 22);
+            this.forestChangeInfo.Size = new System.Drawing.Size(130, 22);
             this.forestChangeInfo.TabIndex = 363;
             this.forestChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestChangeInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusRemark);
             // 
             // remarkCheckBox
             // 
-            this.remarkCheckBox.Location = new System.Drawing.Point(546, 936);
+            this.remarkCheckBox.Location = new System.Drawing.Point(486, 936);
             this.remarkCheckBox.Name = "remarkCheckBox";
-            this.remarkCheckBox.Size = new System.Drawing.Size(260, 22);
+            this.remarkCheckBox.Size = new System.Drawing.Size(230, 22);
             this.remarkCheckBox.TabIndex = 364;
             this.remarkCheckBox.Text = "TuTrongRung";
             this.remarkCheckBox.UseVisualStyleBackColor = true;
@@ -5469,33 +5468,33 @@ namespace LIS
             // 
             this.stateAssignedKtt.Location = new System.Drawing.Point(6, 964);
             this.stateAssignedKtt.Name = "stateAssignedKtt";
-            this.stateAssignedKtt.Size = new System.Drawing.Size(260, 22);
+            this.stateAssignedKtt.Size = new System.Drawing.Size(230, 22);
             this.stateAssignedKtt.TabIndex = 365;
             this.stateAssignedKtt.Text = "NhaNuocGiaoKTT";
             this.stateAssignedKtt.UseVisualStyleBackColor = true;
             // 
             // receivesTransfer
             // 
-            this.receivesTransfer.Location = new System.Drawing.Point(276, 964);
+            this.receivesTransfer.Location = new System.Drawing.Point(246, 964);
             this.receivesTransfer.Name = "receivesTransfer";
-            this.receivesTransfer.Size = new System.Drawing.Size(260, 22);
+            this.receivesTransfer.Size = new System.Drawing.Size(230, 22);
             this.receivesTransfer.TabIndex = 366;
             this.receivesTransfer.Text = "NhanChuyenQuyen";
             this.receivesTransfer.UseVisualStyleBackColor = true;
             // 
             // label139
             // 
-            this.label139.Location = new System.Drawing.Point(546, 967);
+            this.label139.Location = new System.Drawing.Point(486, 967);
             this.label139.Name = "label139";
-            this.label139.Size = new System.Drawing.Size(104, 16);
+            this.label139.Size = new System.Drawing.Size(96, 16);
             this.label139.TabIndex = 367;
             this.label139.Text = "MSTrangThaiRung";
             // 
             // forestStatusComboBox
             // 
-            this.forestStatusComboBox.Location = new System.Drawing.Point(654, 964);
+            this.forestStatusComboBox.Location = new System.Drawing.Point(586, 964);
             this.forestStatusComboBox.Name = "forestStatusComboBox";
-            this.forestStatusComboBox.Size = new System.Drawing.Size(152, 22);
+            this.forestStatusComboBox.Size = new System.Drawing.Size(130, 22);
             this.forestStatusComboBox.TabIndex = 368;
             this.forestStatusComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestStatusComboBox.DisplayMember = "TenTrangThaiRung";
@@ -5506,41 +5505,41 @@ namespace LIS
             // 
             this.label140.Location = new System.Drawing.Point(6, 995);
             this.label140.Name = "label140";
-            this.label140.Size = new System.Drawing.Size(104, 16);
+            this.label140.Size = new System.Drawing.Size(96, 16);
             this.label140.TabIndex = 369;
             this.label140.Text = "Area Phap Ly";
             // 
             // txtAreaPhapLy
             // 
-            this.txtAreaPhapLy.Location = new System.Drawing.Point(114, 992);
+            this.txtAreaPhapLy.Location = new System.Drawing.Point(106, 992);
             this.txtAreaPhapLy.Name = "txtAreaPhapLy";
-            this.txtAreaPhapLy.Size = new System.Drawing.Size(152, 22);
+            this.txtAreaPhapLy.Size = new System.Drawing.Size(130, 22);
             this.txtAreaPhapLy.TabIndex = 370;
             this.txtAreaPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtAreaPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
             // 
             // cbTachThuaHop
             // 
-            this.cbTachThuaHop.Location = new System.Drawing.Point(276, 992);
+            this.cbTachThuaHop.Location = new System.Drawing.Point(246, 992);
             this.cbTachThuaHop.Name = "cbTachThuaHop";
-            this.cbTachThuaHop.Size = new System.Drawing.Size(260, 22);
+            this.cbTachThuaHop.Size = new System.Drawing.Size(230, 22);
             this.cbTachThuaHop.TabIndex = 371;
             this.cbTachThuaHop.Text = "Tach Thua Hop";
             this.cbTachThuaHop.UseVisualStyleBackColor = true;
             // 
             // label141
             // 
-            this.label141.Location = new System.Drawing.Point(546, 995);
+            this.label141.Location = new System.Drawing.Point(486, 995);
             this.label141.Name = "label141";
-            this.label141.Size = new System.Drawing.Size(104, 16);
+            this.label141.Size = new System.Drawing.Size(96, 16);
             this.label141.TabIndex = 372;
             this.label141.Text = "Han SDVC";
             // 
             // txtHanSDVC
             // 
-            this.txtHanSDVC.Location = new System.Drawing.Point(654, 992);
+            this.txtHanSDVC.Location = new System.Drawing.Point(586, 992);
             this.txtHanSDVC.Name = "txtHanSDVC";
-            this.txtHanSDVC.Size = new System.Drawing.Size(152, 22);
+            this.txtHanSDVC.Size = new System.Drawing.Size(130, 22);
             this.txtHanSDVC.TabIndex = 373;
             this.txtHanSDVC.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5548,47 +5547,47 @@ namespace LIS
             // 
             this.label142.Location = new System.Drawing.Point(6, 1023);
             this.label142.Name = "label142";
-            this.label142.Size = new System.Drawing.Size(104, 16);
+            this.label142.Size = new System.Drawing.Size(96, 16);
             this.label142.TabIndex = 374;
             this.label142.Text = "So Thua GPXD";
             // 
             // txtSoThuaGPXD
             // 
-            this.txtSoThuaGPXD.Location = new System.Drawing.Point(114, 1020);
+            this.txtSoThuaGPXD.Location = new System.Drawing.Point(106, 1020);
             this.txtSoThuaGPXD.Name = "txtSoThuaGPXD";
-            this.txtSoThuaGPXD.Size = new System.Drawing.Size(152, 22);
+            this.txtSoThuaGPXD.Size = new System.Drawing.Size(130, 22);
             this.txtSoThuaGPXD.TabIndex = 375;
             this.txtSoThuaGPXD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label143
             // 
-            this.label143.Location = new System.Drawing.Point(276, 1023);
+            this.label143.Location = new System.Drawing.Point(246, 1023);
             this.label143.Name = "label143";
-            this.label143.Size = new System.Drawing.Size(104, 16);
+            this.label143.Size = new System.Drawing.Size(96, 16);
             this.label143.TabIndex = 376;
             this.label143.Text = "Date Capt Giay PXD";
             // 
             // dteDateCaptGiayPXD
             // 
-            this.dteDateCaptGiayPXD.Location = new System.Drawing.Point(384, 1020);
+            this.dteDateCaptGiayPXD.Location = new System.Drawing.Point(346, 1020);
             this.dteDateCaptGiayPXD.Name = "dteDateCaptGiayPXD";
-            this.dteDateCaptGiayPXD.Size = new System.Drawing.Size(152, 22);
+            this.dteDateCaptGiayPXD.Size = new System.Drawing.Size(130, 22);
             this.dteDateCaptGiayPXD.TabIndex = 377;
             this.dteDateCaptGiayPXD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label144
             // 
-            this.label144.Location = new System.Drawing.Point(546, 1023);
+            this.label144.Location = new System.Drawing.Point(486, 1023);
             this.label144.Name = "label144";
-            this.label144.Size = new System.Drawing.Size(104, 16);
+            this.label144.Size = new System.Drawing.Size(96, 16);
             this.label144.TabIndex = 378;
             this.label144.Text = "Val Co Quan Cap PXD";
             // 
             // cbValCoQuanCapPXD
             // 
-            this.cbValCoQuanCapPXD.Location = new System.Drawing.Point(654, 1020);
+            this.cbValCoQuanCapPXD.Location = new System.Drawing.Point(586, 1020);
             this.cbValCoQuanCapPXD.Name = "cbValCoQuanCapPXD";
-            this.cbValCoQuanCapPXD.Size = new System.Drawing.Size(152, 22);
+            this.cbValCoQuanCapPXD.Size = new System.Drawing.Size(130, 22);
             this.cbValCoQuanCapPXD.TabIndex = 379;
             this.cbValCoQuanCapPXD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5596,47 +5595,47 @@ namespace LIS
             // 
             this.label145.Location = new System.Drawing.Point(6, 1051);
             this.label145.Name = "label145";
-            this.label145.Size = new System.Drawing.Size(104, 16);
+            this.label145.Size = new System.Drawing.Size(96, 16);
             this.label145.TabIndex = 380;
             this.label145.Text = "Qua Trinh BD";
             // 
             // cbQuaTrinhBD
             // 
-            this.cbQuaTrinhBD.Location = new System.Drawing.Point(114, 1048);
+            this.cbQuaTrinhBD.Location = new System.Drawing.Point(106, 1048);
             this.cbQuaTrinhBD.Name = "cbQuaTrinhBD";
-            this.cbQuaTrinhBD.Size = new System.Drawing.Size(152, 22);
+            this.cbQuaTrinhBD.Size = new System.Drawing.Size(130, 22);
             this.cbQuaTrinhBD.TabIndex = 381;
             this.cbQuaTrinhBD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label146
             // 
-            this.label146.Location = new System.Drawing.Point(276, 1051);
+            this.label146.Location = new System.Drawing.Point(246, 1051);
             this.label146.Name = "label146";
-            this.label146.Size = new System.Drawing.Size(104, 16);
+            this.label146.Size = new System.Drawing.Size(96, 16);
             this.label146.TabIndex = 382;
             this.label146.Text = "Dia Chinh PCP";
             // 
             // cbDiaChinhPCP
             // 
-            this.cbDiaChinhPCP.Location = new System.Drawing.Point(384, 1048);
+            this.cbDiaChinhPCP.Location = new System.Drawing.Point(346, 1048);
             this.cbDiaChinhPCP.Name = "cbDiaChinhPCP";
-            this.cbDiaChinhPCP.Size = new System.Drawing.Size(152, 22);
+            this.cbDiaChinhPCP.Size = new System.Drawing.Size(130, 22);
             this.cbDiaChinhPCP.TabIndex = 383;
             this.cbDiaChinhPCP.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label147
             // 
-            this.label147.Location = new System.Drawing.Point(546, 1051);
+            this.label147.Location = new System.Drawing.Point(486, 1051);
             this.label147.Name = "label147";
-            this.label147.Size = new System.Drawing.Size(104, 16);
+            this.label147.Size = new System.Drawing.Size(96, 16);
             this.label147.TabIndex = 384;
             this.label147.Text = "Val Ly Do Thay Doi DC";
             // 
             // cbValLyDoThayDoiDC
             // 
-            this.cbValLyDoThayDoiDC.Location = new System.Drawing.Point(654, 1048);
+            this.cbValLyDoThayDoiDC.Location = new System.Drawing.Point(586, 1048);
             this.cbValLyDoThayDoiDC.Name = "cbValLyDoThayDoiDC";
-            this.cbValLyDoThayDoiDC.Size = new System.Drawing.Size(152, 22);
+            this.cbValLyDoThayDoiDC.Size = new System.Drawing.Size(130, 22);
             this.cbValLyDoThayDoiDC.TabIndex = 385;
             this.cbValLyDoThayDoiDC.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5644,47 +5643,47 @@ namespace LIS
             // 
             this.label148.Location = new System.Drawing.Point(6, 1079);
             this.label148.Name = "label148";
-            this.label148.Size = new System.Drawing.Size(104, 16);
+            this.label148.Size = new System.Drawing.Size(96, 16);
             this.label148.TabIndex = 386;
             this.label148.Text = "Val SDChung";
             // 
             // cbValSDChung
             // 
-            this.cbValSDChung.Location = new System.Drawing.Point(114, 1076);
+            this.cbValSDChung.Location = new System.Drawing.Point(106, 1076);
             this.cbValSDChung.Name = "cbValSDChung";
-            this.cbValSDChung.Size = new System.Drawing.Size(152, 22);
+            this.cbValSDChung.Size = new System.Drawing.Size(130, 22);
             this.cbValSDChung.TabIndex = 387;
             this.cbValSDChung.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label149
             // 
-            this.label149.Location = new System.Drawing.Point(276, 1079);
+            this.label149.Location = new System.Drawing.Point(246, 1079);
             this.label149.Name = "label149";
-            this.label149.Size = new System.Drawing.Size(104, 16);
+            this.label149.Size = new System.Drawing.Size(96, 16);
             this.label149.TabIndex = 388;
             this.label149.Text = "Val MDSDChung";
             // 
             // cbValMDSDChung
             // 
-            this.cbValMDSDChung.Location = new System.Drawing.Point(384, 1076);
+            this.cbValMDSDChung.Location = new System.Drawing.Point(346, 1076);
             this.cbValMDSDChung.Name = "cbValMDSDChung";
-            this.cbValMDSDChung.Size = new System.Drawing.Size(152, 22);
+            this.cbValMDSDChung.Size = new System.Drawing.Size(130, 22);
             this.cbValMDSDChung.TabIndex = 389;
             this.cbValMDSDChung.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label150
             // 
-            this.label150.Location = new System.Drawing.Point(546, 1079);
+            this.label150.Location = new System.Drawing.Point(486, 1079);
             this.label150.Name = "label150";
-            this.label150.Size = new System.Drawing.Size(104, 16);
+            this.label150.Size = new System.Drawing.Size(96, 16);
             this.label150.TabIndex = 390;
             this.label150.Text = "Val NTCBD";
             // 
             // cbValNTCBD
             // 
-            this.cbValNTCBD.Location = new System.Drawing.Point(654, 1076);
+            this.cbValNTCBD.Location = new System.Drawing.Point(586, 1076);
             this.cbValNTCBD.Name = "cbValNTCBD";
-            this.cbValNTCBD.Size = new System.Drawing.Size(152, 22);
+            this.cbValNTCBD.Size = new System.Drawing.Size(130, 22);
             this.cbValNTCBD.TabIndex = 391;
             this.cbValNTCBD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5692,47 +5691,47 @@ namespace LIS
             // 
             this.label151.Location = new System.Drawing.Point(6, 1107);
             this.label151.Name = "label151";
-            this.label151.Size = new System.Drawing.Size(104, 16);
+            this.label151.Size = new System.Drawing.Size(96, 16);
             this.label151.TabIndex = 392;
             this.label151.Text = "VNNK";
             // 
             // cbVNNK
             // 
-            this.cbVNNK.Location = new System.Drawing.Point(114, 1104);
+            this.cbVNNK.Location = new System.Drawing.Point(106, 1104);
             this.cbVNNK.Name = "cbVNNK";
-            this.cbVNNK.Size = new System.Drawing.Size(152, 22);
+            this.cbVNNK.Size = new System.Drawing.Size(130, 22);
             this.cbVNNK.TabIndex = 393;
             this.cbVNNK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label152
             // 
-            this.label152.Location = new System.Drawing.Point(276, 1107);
+            this.label152.Location = new System.Drawing.Point(246, 1107);
             this.label152.Name = "label152";
-            this.label152.Size = new System.Drawing.Size(104, 16);
+            this.label152.Size = new System.Drawing.Size(96, 16);
             this.label152.TabIndex = 394;
             this.label152.Text = "VNNCK";
             // 
             // cbVNNCK
             // 
-            this.cbVNNCK.Location = new System.Drawing.Point(384, 1104);
+            this.cbVNNCK.Location = new System.Drawing.Point(346, 1104);
             this.cbVNNCK.Name = "cbVNNCK";
-            this.cbVNNCK.Size = new System.Drawing.Size(152, 22);
+            this.cbVNNCK.Size = new System.Drawing.Size(130, 22);
             this.cbVNNCK.TabIndex = 395;
             this.cbVNNCK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label153
             // 
-            this.label153.Location = new System.Drawing.Point(546, 1107);
+            this.label153.Location = new System.Drawing.Point(486, 1107);
             this.label153.Name = "label153";
-            this.label153.Size = new System.Drawing.Size(104, 16);
+            this.label153.Size = new System.Drawing.Size(96, 16);
             this.label153.TabIndex = 396;
             this.label153.Text = "VNNET";
             // 
             // cbVNNET
             // 
-            this.cbVNNET.Location = new System.Drawing.Point(654, 1104);
+            this.cbVNNET.Location = new System.Drawing.Point(586, 1104);
             this.cbVNNET.Name = "cbVNNET";
-            this.cbVNNET.Size = new System.Drawing.Size(152, 22);
+            this.cbVNNET.Size = new System.Drawing.Size(130, 22);
             this.cbVNNET.TabIndex = 397;
             this.cbVNNET.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5740,47 +5739,47 @@ namespace LIS
             // 
             this.label154.Location = new System.Drawing.Point(6, 1135);
             this.label154.Name = "label154";
-            this.label154.Size = new System.Drawing.Size(104, 16);
+            this.label154.Size = new System.Drawing.Size(96, 16);
             this.label154.TabIndex = 398;
             this.label154.Text = "Val Giayto Nhan";
             // 
             // cbValGiaytoNhan
             // 
-            this.cbValGiaytoNhan.Location = new System.Drawing.Point(114, 1132);
+            this.cbValGiaytoNhan.Location = new System.Drawing.Point(106, 1132);
             this.cbValGiaytoNhan.Name = "cbValGiaytoNhan";
-            this.cbValGiaytoNhan.Size = new System.Drawing.Size(152, 22);
+            this.cbValGiaytoNhan.Size = new System.Drawing.Size(130, 22);
             this.cbValGiaytoNhan.TabIndex = 399;
             this.cbValGiaytoNhan.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label155
             // 
-            this.label155.Location = new System.Drawing.Point(276, 1135);
+            this.label155.Location = new System.Drawing.Point(246, 1135);
             this.label155.Name = "label155";
-            this.label155.Size = new System.Drawing.Size(104, 16);
+            this.label155.Size = new System.Drawing.Size(96, 16);
             this.label155.TabIndex = 400;
             this.label155.Text = "Nguoi Ky ETValue";
             // 
             // txtNguoiKyETValue
             // 
-            this.txtNguoiKyETValue.Location = new System.Drawing.Point(384, 1132);
+            this.txtNguoiKyETValue.Location = new System.Drawing.Point(346, 1132);
             this.txtNguoiKyETValue.Name = "txtNguoiKyETValue";
-            this.txtNguoiKyETValue.Size = new System.Drawing.Size(152, 22);
+            this.txtNguoiKyETValue.Size = new System.Drawing.Size(130, 22);
             this.txtNguoiKyETValue.TabIndex = 401;
             this.txtNguoiKyETValue.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label156
             // 
-            this.label156.Location = new System.Drawing.Point(546, 1135);
+            this.label156.Location = new System.Drawing.Point(486, 1135);
             this.label156.Name = "label156";
-            this.label156.Size = new System.Drawing.Size(104, 16);
+            this.label156.Size = new System.Drawing.Size(96, 16);
             this.label156.TabIndex = 402;
             this.label156.Text = "Valnguoiky";
             // 
             // cbValnguoiky
             // 
-            this.cbValnguoiky.Location = new System.Drawing.Point(654, 1132);
+            this.cbValnguoiky.Location = new System.Drawing.Point(586, 1132);
             this.cbValnguoiky.Name = "cbValnguoiky";
-            this.cbValnguoiky.Size = new System.Drawing.Size(152, 22);
+            this.cbValnguoiky.Size = new System.Drawing.Size(130, 22);
             this.cbValnguoiky.TabIndex = 403;
             this.cbValnguoiky.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5788,47 +5787,47 @@ namespace LIS
             // 
             this.label157.Location = new System.Drawing.Point(6, 1163);
             this.label157.Name = "label157";
-            this.label157.Size = new System.Drawing.Size(104, 16);
+            this.label157.Size = new System.Drawing.Size(96, 16);
             this.label157.TabIndex = 404;
             this.label157.Text = "Chucvu ETValue";
             // 
             // txtChucvuETValue
             // 
-            this.txtChucvuETValue.Location = new System.Drawing.Point(114, 1160);
+            this.txtChucvuETValue.Location = new System.Drawing.Point(106, 1160);
             this.txtChucvuETValue.Name = "txtChucvuETValue";
-            this.txtChucvuETValue.Size = new System.Drawing.Size(152, 22);
+            this.txtChucvuETValue.Size = new System.Drawing.Size(130, 22);
             this.txtChucvuETValue.TabIndex = 405;
             this.txtChucvuETValue.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label158
             // 
-            this.label158.Location = new System.Drawing.Point(276, 1163);
+            this.label158.Location = new System.Drawing.Point(246, 1163);
             this.label158.Name = "label158";
-            this.label158.Size = new System.Drawing.Size(104, 16);
+            this.label158.Size = new System.Drawing.Size(96, 16);
             this.label158.TabIndex = 406;
             this.label158.Text = "Ngay VBDVC";
             // 
             // txtNgayVBDVC
             // 
-            this.txtNgayVBDVC.Location = new System.Drawing.Point(384, 1160);
+            this.txtNgayVBDVC.Location = new System.Drawing.Point(346, 1160);
             this.txtNgayVBDVC.Name = "txtNgayVBDVC";
-            this.txtNgayVBDVC.Size = new System.Drawing.Size(152, 22);
+            this.txtNgayVBDVC.Size = new System.Drawing.Size(130, 22);
             this.txtNgayVBDVC.TabIndex = 407;
             this.txtNgayVBDVC.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label159
             // 
-            this.label159.Location = new System.Drawing.Point(546, 1163);
+            this.label159.Location = new System.Drawing.Point(486, 1163);
             this.label159.Name = "label159";
-            this.label159.Size = new System.Drawing.Size(104, 16);
+            this.label159.Size = new System.Drawing.Size(96, 16);
             this.label159.TabIndex = 408;
             this.label159.Text = "Ngay VBTHD";
             // 
             // txtNgayVBTHD
             // 
-            this.txtNgayVBTHD.Location = new System.Drawing.Point(654, 1160);
+            this.txtNgayVBTHD.Location = new System.Drawing.Point(586, 1160);
             this.txtNgayVBTHD.Name = "txtNgayVBTHD";
-            this.txtNgayVBTHD.Size = new System.Drawing.Size(152, 22);
+            this.txtNgayVBTHD.Size = new System.Drawing.Size(130, 22);
             this.txtNgayVBTHD.TabIndex = 409;
             this.txtNgayVBTHD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5836,40 +5835,40 @@ namespace LIS
             // 
             this.label160.Location = new System.Drawing.Point(6, 1191);
             this.label160.Name = "label160";
-            this.label160.Size = new System.Drawing.Size(104, 16);
+            this.label160.Size = new System.Drawing.Size(96, 16);
             this.label160.TabIndex = 410;
             this.label160.Text = "Val Ma Noi Dung";
             // 
             // cbValMaNoiDung
             // 
-            this.cbValMaNoiDung.Location = new System.Drawing.Point(114, 1188);
+            this.cbValMaNoiDung.Location = new System.Drawing.Point(106, 1188);
             this.cbValMaNoiDung.Name = "cbValMaNoiDung";
-            this.cbValMaNoiDung.Size = new System.Drawing.Size(152, 22);
+            this.cbValMaNoiDung.Size = new System.Drawing.Size(130, 22);
             this.cbValMaNoiDung.TabIndex = 411;
             this.cbValMaNoiDung.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // cbKBNghiaVu
             // 
-            this.cbKBNghiaVu.Location = new System.Drawing.Point(276, 1188);
+            this.cbKBNghiaVu.Location = new System.Drawing.Point(246, 1188);
             this.cbKBNghiaVu.Name = "cbKBNghiaVu";
-            this.cbKBNghiaVu.Size = new System.Drawing.Size(260, 22);
+            this.cbKBNghiaVu.Size = new System.Drawing.Size(230, 22);
             this.cbKBNghiaVu.TabIndex = 412;
             this.cbKBNghiaVu.Text = "KBNghia Vu";
             this.cbKBNghiaVu.UseVisualStyleBackColor = true;
             // 
             // label161
             // 
-            this.label161.Location = new System.Drawing.Point(546, 1191);
+            this.label161.Location = new System.Drawing.Point(486, 1191);
             this.label161.Name = "label161";
-            this.label161.Size = new System.Drawing.Size(104, 16);
+            this.label161.Size = new System.Drawing.Size(96, 16);
             this.label161.TabIndex = 413;
             this.label161.Text = "VBLLS";
             // 
             // cbVBLLS
             // 
-            this.cbVBLLS.Location = new System.Drawing.Point(654, 1188);
+            this.cbVBLLS.Location = new System.Drawing.Point(586, 1188);
             this.cbVBLLS.Name = "cbVBLLS";
-            this.cbVBLLS.Size = new System.Drawing.Size(152, 22);
+            this.cbVBLLS.Size = new System.Drawing.Size(130, 22);
             this.cbVBLLS.TabIndex = 414;
             this.cbVBLLS.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5877,39 +5876,39 @@ namespace LIS
             // 
             this.label162.Location = new System.Drawing.Point(6, 1219);
             this.label162.Name = "label162";
-            this.label162.Size = new System.Drawing.Size(104, 16);
+            this.label162.Size = new System.Drawing.Size(96, 16);
             this.label162.TabIndex = 415;
             this.label162.Text = "Val Sua";
             // 
             // cbValSua
             // 
-            this.cbValSua.Location = new System.Drawing.Point(114, 1216);
+            this.cbValSua.Location = new System.Drawing.Point(106, 1216);
             this.cbValSua.Name = "cbValSua";
-            this.cbValSua.Size = new System.Drawing.Size(152, 22);
+            this.cbValSua.Size = new System.Drawing.Size(130, 22);
             this.cbValSua.TabIndex = 416;
             this.cbValSua.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label163
             // 
-            this.label163.Location = new System.Drawing.Point(276, 1219);
+            this.label163.Location = new System.Drawing.Point(246, 1219);
             this.label163.Name = "label163";
-            this.label163.Size = new System.Drawing.Size(104, 16);
+            this.label163.Size = new System.Drawing.Size(96, 16);
             this.label163.TabIndex = 417;
             this.label163.Text = "VBDDK";
             // 
             // txtVBDDK
             // 
-            this.txtVBDDK.Location = new System.Drawing.Point(384, 1216);
+            this.txtVBDDK.Location = new System.Drawing.Point(346, 1216);
             this.txtVBDDK.Name = "txtVBDDK";
-            this.txtVBDDK.Size = new System.Drawing.Size(152, 22);
+            this.txtVBDDK.Size = new System.Drawing.Size(130, 22);
             this.txtVBDDK.TabIndex = 418;
             this.txtVBDDK.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // ckbVB30
             // 
-            this.ckbVB30.Location = new System.Drawing.Point(546, 1216);
+            this.ckbVB30.Location = new System.Drawing.Point(486, 1216);
             this.ckbVB30.Name = "ckbVB30";
-            this.ckbVB30.Size = new System.Drawing.Size(260, 22);
+            this.ckbVB30.Size = new System.Drawing.Size(230, 22);
             this.ckbVB30.TabIndex = 419;
             this.ckbVB30.Text = "VB30";
             this.ckbVB30.UseVisualStyleBackColor = true;
@@ -5918,40 +5917,40 @@ namespace LIS
             // 
             this.chkKeKhaiSDChung.Location = new System.Drawing.Point(6, 1244);
             this.chkKeKhaiSDChung.Name = "chkKeKhaiSDChung";
-            this.chkKeKhaiSDChung.Size = new System.Drawing.Size(260, 22);
+            this.chkKeKhaiSDChung.Size = new System.Drawing.Size(230, 22);
             this.chkKeKhaiSDChung.TabIndex = 420;
             this.chkKeKhaiSDChung.Text = "Ke Khai SDChung";
             this.chkKeKhaiSDChung.UseVisualStyleBackColor = true;
             // 
             // label164
             // 
-            this.label164.Location = new System.Drawing.Point(276, 1247);
+            this.label164.Location = new System.Drawing.Point(246, 1247);
             this.label164.Name = "label164";
-            this.label164.Size = new System.Drawing.Size(104, 16);
+            this.label164.Size = new System.Drawing.Size(96, 16);
             this.label164.TabIndex = 421;
             this.label164.Text = "Ma Vach";
             // 
             // tbMaVach
             // 
-            this.tbMaVach.Location = new System.Drawing.Point(384, 1244);
+            this.tbMaVach.Location = new System.Drawing.Point(346, 1244);
             this.tbMaVach.Name = "tbMaVach";
-            this.tbMaVach.Size = new System.Drawing.Size(152, 22);
+            this.tbMaVach.Size = new System.Drawing.Size(130, 22);
             this.tbMaVach.TabIndex = 422;
             this.tbMaVach.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label165
             // 
-            this.label165.Location = new System.Drawing.Point(546, 1247);
+            this.label165.Location = new System.Drawing.Point(486, 1247);
             this.label165.Name = "label165";
-            this.label165.Size = new System.Drawing.Size(104, 16);
+            this.label165.Size = new System.Drawing.Size(96, 16);
             this.label165.TabIndex = 423;
             this.label165.Text = "Owner Code";
             // 
             // txtOwnerCode
             // 
-            this.txtOwnerCode.Location = new System.Drawing.Point(654, 1244);
+            this.txtOwnerCode.Location = new System.Drawing.Point(586, 1244);
             this.txtOwnerCode.Name = "txtOwnerCode";
-            this.txtOwnerCode.Size = new System.Drawing.Size(152, 22);
+            this.txtOwnerCode.Size = new System.Drawing.Size(130, 22);
             this.txtOwnerCode.TabIndex = 424;
             this.txtOwnerCode.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -5959,41 +5958,41 @@ namespace LIS
             // 
             this.chkTypeSelected.Location = new System.Drawing.Point(6, 1272);
             this.chkTypeSelected.Name = "chkTypeSelected";
-            this.chkTypeSelected.Size = new System.Drawing.Size(260, 22);
+            this.chkTypeSelected.Size = new System.Drawing.Size(230, 22);
             this.chkTypeSelected.TabIndex = 425;
             this.chkTypeSelected.Text = "Type Selected";
             this.chkTypeSelected.UseVisualStyleBackColor = true;
             // 
             // label166
             // 
-            this.label166.Location = new System.Drawing.Point(276, 1275);
+            this.label166.Location = new System.Drawing.Point(246, 1275);
             this.label166.Name = "label166";
-            this.label166.Size = new System.Drawing.Size(104, 16);
+            this.label166.Size = new System.Drawing.Size(96, 16);
             this.label166.TabIndex = 426;
             this.label166.Text = "origin Area Text Box";
             // 
             // originAreaTextBox
             // 
-            this.originAreaTextBox.Location = new System.Drawing.Point(384, 1272);
+            this.originAreaTextBox.Location = new System.Drawing.Point(346, 1272);
             this.originAreaTextBox.Name = "originAreaTextBox";
-            this.originAreaTextBox.Size = new System.Drawing.Size(152, 22);
+            this.originAreaTextBox.Size = new System.Drawing.Size(130, 22);
             this.originAreaTextBox.TabIndex = 427;
             this.originAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
             // 
             // label167
             // 
-            this.label167.Location = new System.Drawing.Point(546, 1275);
+            this.label167.Location = new System.Drawing.Point(486, 1275);
             this.label167.Name = "label167";
-            this.label167.Size = new System.Drawing.Size(104, 16);
+            this.label167.Size = new System.Drawing.Size(96, 16);
             this.label167.TabIndex = 428;
             this.label167.Text = "district Code Text Box";
             // 
             // districtCodeTextBox
             // 
-            this.districtCodeTextBox.Location = new System.Drawing.Point(654, 1272);
+            this.districtCodeTextBox.Location = new System.Drawing.Point(586, 1272);
             this.districtCodeTextBox.Name = "districtCodeTextBox";
-            this.districtCodeTextBox.Size = new System.Drawing.Size(152, 22);
+            this.districtCodeTextBox.Size = new System.Drawing.Size(130, 22);
             this.districtCodeTextBox.TabIndex = 429;
             this.districtCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6001,47 +6000,47 @@ namespace LIS
             // 
             this.label168.Location = new System.Drawing.Point(6, 1303);
             this.label168.Name = "label168";
-            this.label168.Size = new System.Drawing.Size(104, 16);
+            this.label168.Size = new System.Drawing.Size(96, 16);
             this.label168.TabIndex = 430;
             this.label168.Text = "district Next Input";
             // 
             // districtNextInput
             // 
-            this.districtNextInput.Location = new System.Drawing.Point(114, 1300);
+            this.districtNextInput.Location = new System.Drawing.Point(106, 1300);
             this.districtNextInput.Name = "districtNextInput";
-            this.districtNextInput.Size = new System.Drawing.Size(152, 22);
+            this.districtNextInput.Size = new System.Drawing.Size(130, 22);
             this.districtNextInput.TabIndex = 431;
             this.districtNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label169
             // 
-            this.label169.Location = new System.Drawing.Point(276, 1303);
+            this.label169.Location = new System.Drawing.Point(246, 1303);
             this.label169.Name = "label169";
-            this.label169.Size = new System.Drawing.Size(104, 16);
+            this.label169.Size = new System.Drawing.Size(96, 16);
             this.label169.TabIndex = 432;
             this.label169.Text = "change Type Symbol Text Box";
             // 
             // changeTypeSymbolTextBox
             // 
-            this.changeTypeSymbolTextBox.Location = new System.Drawing.Point(384, 1300);
+            this.changeTypeSymbolTextBox.Location = new System.Drawing.Point(346, 1300);
             this.changeTypeSymbolTextBox.Name = "changeTypeSymbolTextBox";
-            this.changeTypeSymbolTextBox.Size = new System.Drawing.Size(152, 22);
+            this.changeTypeSymbolTextBox.Size = new System.Drawing.Size(130, 22);
             this.changeTypeSymbolTextBox.TabIndex = 433;
             this.changeTypeSymbolTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label170
             // 
-            this.label170.Location = new System.Drawing.Point(546, 1303);
+            this.label170.Location = new System.Drawing.Point(486, 1303);
             this.label170.Name = "label170";
-            this.label170.Size = new System.Drawing.Size(104, 16);
+            this.label170.Size = new System.Drawing.Size(96, 16);
             this.label170.TabIndex = 434;
             this.label170.Text = "change Type Combo Box";
             // 
             // changeTypeComboBox
             // 
-            this.changeTypeComboBox.Location = new System.Drawing.Point(654, 1300);
+            this.changeTypeComboBox.Location = new System.Drawing.Point(586, 1300);
             this.changeTypeComboBox.Name = "changeTypeComboBox";
-            this.changeTypeComboBox.Size = new System.Drawing.Size(152, 22);
+            this.changeTypeComboBox.Size = new System.Drawing.Size(130, 22);
             this.changeTypeComboBox.TabIndex = 435;
             this.changeTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
@@ -6050,47 +6049,47 @@ namespace LIS
             // 
             this.label171.Location = new System.Drawing.Point(6, 1331);
             this.label171.Name = "label171";
-            this.label171.Size = new System.Drawing.Size(104, 16);
+            this.label171.Size = new System.Drawing.Size(96, 16);
             this.label171.TabIndex = 436;
             this.label171.Text = "change Type Next Input";
             // 
             // changeTypeNextInput
             // 
-            this.changeTypeNextInput.Location = new System.Drawing.Point(114, 1328);
+            this.changeTypeNextInput.Location = new System.Drawing.Point(106, 1328);
             this.changeTypeNextInput.Name = "changeTypeNextInput";
-            this.changeTypeNextInput.Size = new System.Drawing.Size(152, 22);
+            this.changeTypeNextInput.Size = new System.Drawing.Size(130, 22);
             this.changeTypeNextInput.TabIndex = 437;
             this.changeTypeNextInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label172
             // 
-            this.label172.Location = new System.Drawing.Point(276, 1331);
+            this.label172.Location = new System.Drawing.Point(246, 1331);
             this.label172.Name = "label172";
-            this.label172.Size = new System.Drawing.Size(104, 16);
+            this.label172.Size = new System.Drawing.Size(96, 16);
             this.label172.TabIndex = 438;
             this.label172.Text = "11 Form3 trauocnay";
             // 
             // cbo11Form3_trauocnay
             // 
-            this.cbo11Form3_trauocnay.Location = new System.Drawing.Point(384, 1328);
+            this.cbo11Form3_trauocnay.Location = new System.Drawing.Point(346, 1328);
             this.cbo11Form3_trauocnay.Name = "cbo11Form3_trauocnay";
-            this.cbo11Form3_trauocnay.Size = new System.Drawing.Size(152, 22);
+            this.cbo11Form3_trauocnay.Size = new System.Drawing.Size(130, 22);
             this.cbo11Form3_trauocnay.TabIndex = 439;
             this.cbo11Form3_trauocnay.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label173
             // 
-            this.label173.Location = new System.Drawing.Point(546, 1331);
+            this.label173.Location = new System.Drawing.Point(486, 1331);
             this.label173.Name = "label173";
-            this.label173.Size = new System.Drawing.Size(104, 16);
+            this.label173.Size = new System.Drawing.Size(96, 16);
             this.label173.TabIndex = 440;
             this.label173.Text = "Form3 Dien TCuoi";
             // 
             // txtForm3_DienTCuoi
             // 
-            this.txtForm3_DienTCuoi.Location = new System.Drawing.Point(654, 1328);
+            this.txtForm3_DienTCuoi.Location = new System.Drawing.Point(586, 1328);
             this.txtForm3_DienTCuoi.Name = "txtForm3_DienTCuoi";
-            this.txtForm3_DienTCuoi.Size = new System.Drawing.Size(152, 22);
+            this.txtForm3_DienTCuoi.Size = new System.Drawing.Size(130, 22);
             this.txtForm3_DienTCuoi.TabIndex = 441;
             this.txtForm3_DienTCuoi.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6098,49 +6097,49 @@ namespace LIS
             // 
             this.label174.Location = new System.Drawing.Point(6, 1359);
             this.label174.Name = "label174";
-            this.label174.Size = new System.Drawing.Size(104, 16);
+            this.label174.Size = new System.Drawing.Size(96, 16);
             this.label174.TabIndex = 442;
             this.label174.Text = "txte Form3 dientcu";
             // 
             // txteForm3_dientcu
             // 
-            this.txteForm3_dientcu.Location = new System.Drawing.Point(114, 1356);
+            this.txteForm3_dientcu.Location = new System.Drawing.Point(106, 1356);
             this.txteForm3_dientcu.Name = "txteForm3_dientcu";
-            this.txteForm3_dientcu.Size = new System.Drawing.Size(152, 22);
+            this.txteForm3_dientcu.Size = new System.Drawing.Size(130, 22);
             this.txteForm3_dientcu.TabIndex = 443;
             this.txteForm3_dientcu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegionFieldOnReturn);
             // 
             // label175
             // 
-            this.label175.Location = new System.Drawing.Point(276, 1359);
+            this.label175.Location = new System.Drawing.Point(246, 1359);
             this.label175.Name = "label175";
-            this.label175.Size = new System.Drawing.Size(104, 16);
+            this.label175.Size = new System.Drawing.Size(96, 16);
             this.label175.TabIndex = 444;
             this.label175.Text = "old House Address";
             // 
             // oldHouseAddress
             // 
-            this.oldHouseAddress.Location = new System.Drawing.Point(384, 1356);
+            this.oldHouseAddress.Location = new System.Drawing.Point(346, 1356);
             this.oldHouseAddress.Name = "oldHouseAddress";
-            this.oldHouseAddress.Size = new System.Drawing.Size(152, 22);
+            this.oldHouseAddress.Size = new System.Drawing.Size(130, 22);
             this.oldHouseAddress.TabIndex = 445;
             this.oldHouseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatus);
             // 
             // label176
             // 
-            this.label176.Location = new System.Drawing.Point(546, 1359);
+            this.label176.Location = new System.Drawing.Point(486, 1359);
             this.label176.Name = "label176";
-            this.label176.Size = new System.Drawing.Size(104, 16);
+            this.label176.Size = new System.Drawing.Size(96, 16);
             this.label176.TabIndex = 446;
             this.label176.Text = "forest Status Code";
             // 
             // forestStatusCode
             // 
-            this.forestStatusCode.Location = new System.Drawing.Point(654, 1356);
+            this.forestStatusCode.Location = new System.Drawing.Point(586, 1356);
             this.forestStatusCode.Name = "forestStatusCode";
-            this.forestStatusCode.Size = new System.Drawing.Size(152, 22);
+            this.forestStatusCode.Size = new System.Drawing.Size(130, 22);
             this.forestStatusCode.TabIndex = 447;
             this.forestStatusCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestStatusCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateForestStatus);
@@ -6149,49 +6148,49 @@ namespace LIS
             // 
             this.label177.Location = new System.Drawing.Point(6, 1387);
             this.label177.Name = "label177";
-            this.label177.Size = new System.Drawing.Size(104, 16);
+            this.label177.Size = new System.Drawing.Size(96, 16);
             this.label177.TabIndex = 448;
             this.label177.Text = "DTC";
             // 
             // txtDTC
             // 
-            this.txtDTC.Location = new System.Drawing.Point(114, 1384);
+            this.txtDTC.Location = new System.Drawing.Point(106, 1384);
             this.txtDTC.Name = "txtDTC";
-            this.txtDTC.Size = new System.Drawing.Size(152, 22);
+            this.txtDTC.Size = new System.Drawing.Size(130, 22);
             this.txtDTC.TabIndex = 449;
             this.txtDTC.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
             // 
             // label178
             // 
-            this.label178.Location = new System.Drawing.Point(276, 1387);
+            this.label178.Location = new System.Drawing.Point(246, 1387);
             this.label178.Name = "label178";
-            this.label178.Size = new System.Drawing.Size(104, 16);
+            this.label178.Size = new System.Drawing.Size(96, 16);
             this.label178.TabIndex = 450;
             this.label178.Text = "DTTC";
             // 
             // txtDTTC
             // 
-            this.txtDTTC.Location = new System.Drawing.Point(384, 1384);
+            this.txtDTTC.Location = new System.Drawing.Point(346, 1384);
             this.txtDTTC.Name = "txtDTTC";
-            this.txtDTTC.Size = new System.Drawing.Size(152, 22);
+            this.txtDTTC.Size = new System.Drawing.Size(130, 22);
             this.txtDTTC.TabIndex = 451;
             this.txtDTTC.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
             // 
             // label179
             // 
-            this.label179.Location = new System.Drawing.Point(546, 1387);
+            this.label179.Location = new System.Drawing.Point(486, 1387);
             this.label179.Name = "label179";
-            this.label179.Size = new System.Drawing.Size(104, 16);
+            this.label179.Size = new System.Drawing.Size(96, 16);
             this.label179.TabIndex = 452;
             this.label179.Text = "So Vao GCNCu";
             // 
             // txtSoVaoGCNCu
             // 
-            this.txtSoVaoGCNCu.Location = new System.Drawing.Point(654, 1384);
+            this.txtSoVaoGCNCu.Location = new System.Drawing.Point(586, 1384);
             this.txtSoVaoGCNCu.Name = "txtSoVaoGCNCu";
-            this.txtSoVaoGCNCu.Size = new System.Drawing.Size(152, 22);
+            this.txtSoVaoGCNCu.Size = new System.Drawing.Size(130, 22);
             this.txtSoVaoGCNCu.TabIndex = 453;
             this.txtSoVaoGCNCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6199,47 +6198,47 @@ namespace LIS
             // 
             this.label180.Location = new System.Drawing.Point(6, 1415);
             this.label180.Name = "label180";
-            this.label180.Size = new System.Drawing.Size(104, 16);
+            this.label180.Size = new System.Drawing.Size(96, 16);
             this.label180.TabIndex = 454;
             this.label180.Text = "Han Su Dung Cu";
             // 
             // txtHanSuDungCu
             // 
-            this.txtHanSuDungCu.Location = new System.Drawing.Point(114, 1412);
+            this.txtHanSuDungCu.Location = new System.Drawing.Point(106, 1412);
             this.txtHanSuDungCu.Name = "txtHanSuDungCu";
-            this.txtHanSuDungCu.Size = new System.Drawing.Size(152, 22);
+            this.txtHanSuDungCu.Size = new System.Drawing.Size(130, 22);
             this.txtHanSuDungCu.TabIndex = 455;
             this.txtHanSuDungCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label181
             // 
-            this.label181.Location = new System.Drawing.Point(276, 1415);
+            this.label181.Location = new System.Drawing.Point(246, 1415);
             this.label181.Name = "label181";
-            this.label181.Size = new System.Drawing.Size(104, 16);
+            this.label181.Size = new System.Drawing.Size(96, 16);
             this.label181.TabIndex = 456;
             this.label181.Text = "Ly Do Dang Ky";
             // 
             // rtxtLyDoDangKy
             // 
-            this.rtxtLyDoDangKy.Location = new System.Drawing.Point(384, 1412);
+            this.rtxtLyDoDangKy.Location = new System.Drawing.Point(346, 1412);
             this.rtxtLyDoDangKy.Name = "rtxtLyDoDangKy";
-            this.rtxtLyDoDangKy.Size = new System.Drawing.Size(152, 48);
+            this.rtxtLyDoDangKy.Size = new System.Drawing.Size(130, 48);
             this.rtxtLyDoDangKy.TabIndex = 457;
             this.rtxtLyDoDangKy.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label182
             // 
-            this.label182.Location = new System.Drawing.Point(546, 1415);
+            this.label182.Location = new System.Drawing.Point(486, 1415);
             this.label182.Name = "label182";
-            this.label182.Size = new System.Drawing.Size(104, 16);
+            this.label182.Size = new System.Drawing.Size(96, 16);
             this.label182.TabIndex = 458;
             this.label182.Text = "Giay To Kem Theo";
             // 
             // rtxtGiayToKemTheo
             // 
-            this.rtxtGiayToKemTheo.Location = new System.Drawing.Point(654, 1412);
+            this.rtxtGiayToKemTheo.Location = new System.Drawing.Point(586, 1412);
             this.rtxtGiayToKemTheo.Name = "rtxtGiayToKemTheo";
-            this.rtxtGiayToKemTheo.Size = new System.Drawing.Size(152, 48);
+            this.rtxtGiayToKemTheo.Size = new System.Drawing.Size(130, 48);
             this.rtxtGiayToKemTheo.TabIndex = 459;
             this.rtxtGiayToKemTheo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6321,32 +6320,32 @@ namespace LIS
             // 
             this.label183.Location = new System.Drawing.Point(6, 23);
             this.label183.Name = "label183";
-            this.label183.Size = new System.Drawing.Size(104, 16);
+            this.label183.Size = new System.Drawing.Size(96, 16);
             this.label183.TabIndex = 461;
             this.label183.Text = "Ma_MDSD";
             // 
             // applicantName
             // 
-            this.applicantName.Location = new System.Drawing.Point(114, 20);
+            this.applicantName.Location = new System.Drawing.Point(106, 20);
             this.applicantName.Name = "applicantName";
-            this.applicantName.Size = new System.Drawing.Size(152, 22);
+            this.applicantName.Size = new System.Drawing.Size(130, 22);
             this.applicantName.TabIndex = 462;
             this.applicantName.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFourthFieldOnEnter);
             // 
             // label184
             // 
-            this.label184.Location = new System.Drawing.Point(276, 23);
+            this.label184.Location = new System.Drawing.Point(246, 23);
             this.label184.Name = "label184";
-            this.label184.Size = new System.Drawing.Size(104, 16);
+            this.label184.Size = new System.Drawing.Size(96, 16);
             this.label184.TabIndex = 463;
             this.label184.Text = "MDSDQuyHoach";
             // 
             // applicantIssuer
             // 
-            this.applicantIssuer.Location = new System.Drawing.Point(384, 20);
+            this.applicantIssuer.Location = new System.Drawing.Point(346, 20);
             this.applicantIssuer.Name = "applicantIssuer";
-            this.applicantIssuer.Size = new System.Drawing.Size(152, 22);
+            this.applicantIssuer.Size = new System.Drawing.Size(130, 22);
             this.applicantIssuer.TabIndex = 464;
             this.applicantIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
@@ -6354,17 +6353,17 @@ namespace LIS
             // 
             // label185
             // 
-            this.label185.Location = new System.Drawing.Point(546, 23);
+            this.label185.Location = new System.Drawing.Point(486, 23);
             this.label185.Name = "label185";
-            this.label185.Size = new System.Drawing.Size(104, 16);
+            this.label185.Size = new System.Drawing.Size(96, 16);
             this.label185.TabIndex = 465;
             this.label185.Text = "MDSDKiemKe";
             // 
             // applicantRegNo
             // 
-            this.applicantRegNo.Location = new System.Drawing.Point(654, 20);
+            this.applicantRegNo.Location = new System.Drawing.Point(586, 20);
             this.applicantRegNo.Name = "applicantRegNo";
-            this.applicantRegNo.Size = new System.Drawing.Size(152, 22);
+            this.applicantRegNo.Size = new System.Drawing.Size(130, 22);
             this.applicantRegNo.TabIndex = 466;
             this.applicantRegNo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFifthFieldOnEnter);
@@ -6373,49 +6372,49 @@ namespace LIS
             // 
             this.label186.Location = new System.Drawing.Point(6, 51);
             this.label186.Name = "label186";
-            this.label186.Size = new System.Drawing.Size(104, 16);
+            this.label186.Size = new System.Drawing.Size(96, 16);
             this.label186.TabIndex = 467;
             this.label186.Text = "MDSDChiTiet";
             // 
             // applicantEmail
             // 
-            this.applicantEmail.Location = new System.Drawing.Point(114, 48);
+            this.applicantEmail.Location = new System.Drawing.Point(106, 48);
             this.applicantEmail.Name = "applicantEmail";
-            this.applicantEmail.Size = new System.Drawing.Size(152, 22);
+            this.applicantEmail.Size = new System.Drawing.Size(130, 22);
             this.applicantEmail.TabIndex = 468;
             this.applicantEmail.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunHandlerOnEnter);
             // 
             // label187
             // 
-            this.label187.Location = new System.Drawing.Point(276, 51);
+            this.label187.Location = new System.Drawing.Point(246, 51);
             this.label187.Name = "label187";
-            this.label187.Size = new System.Drawing.Size(104, 16);
+            this.label187.Size = new System.Drawing.Size(96, 16);
             this.label187.TabIndex = 469;
             this.label187.Text = "HanSuDung";
             // 
             // applicantBank
             // 
-            this.applicantBank.Location = new System.Drawing.Point(384, 48);
+            this.applicantBank.Location = new System.Drawing.Point(346, 48);
             this.applicantBank.Name = "applicantBank";
-            this.applicantBank.Size = new System.Drawing.Size(152, 22);
+            this.applicantBank.Size = new System.Drawing.Size(130, 22);
             this.applicantBank.TabIndex = 470;
             this.applicantBank.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySeventhFieldOnEnter);
             // 
             // label188
             // 
-            this.label188.Location = new System.Drawing.Point(546, 51);
+            this.label188.Location = new System.Drawing.Point(486, 51);
             this.label188.Name = "label188";
-            this.label188.Size = new System.Drawing.Size(104, 16);
+            this.label188.Size = new System.Drawing.Size(96, 16);
             this.label188.TabIndex = 471;
             this.label188.Text = "NguonGocTat";
             // 
             // defaultCodeInput
             // 
-            this.defaultCodeInput.Location = new System.Drawing.Point(654, 48);
+            this.defaultCodeInput.Location = new System.Drawing.Point(586, 48);
             this.defaultCodeInput.Name = "defaultCodeInput";
-            this.defaultCodeInput.Size = new System.Drawing.Size(152, 22);
+            this.defaultCodeInput.Size = new System.Drawing.Size(130, 22);
             this.defaultCodeInput.TabIndex = 472;
             this.defaultCodeInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6423,24 +6422,24 @@ namespace LIS
             // 
             this.label189.Location = new System.Drawing.Point(6, 79);
             this.label189.Name = "label189";
-            this.label189.Size = new System.Drawing.Size(104, 16);
+            this.label189.Size = new System.Drawing.Size(96, 16);
             this.label189.TabIndex = 473;
             this.label189.Text = "DienTich";
             // 
             // applicantFax
             // 
-            this.applicantFax.Location = new System.Drawing.Point(114, 76);
+            this.applicantFax.Location = new System.Drawing.Point(106, 76);
             this.applicantFax.Name = "applicantFax";
-            this.applicantFax.Size = new System.Drawing.Size(152, 22);
+            this.applicantFax.Size = new System.Drawing.Size(130, 22);
             this.applicantFax.TabIndex = 474;
             this.applicantFax.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
             // 
             // houseModeCheck
             // 
-            this.houseModeCheck.Location = new System.Drawing.Point(276, 76);
+            this.houseModeCheck.Location = new System.Drawing.Point(246, 76);
             this.houseModeCheck.Name = "houseModeCheck";
-            this.houseModeCheck.Size = new System.Drawing.Size(260, 22);
+            this.houseModeCheck.Size = new System.Drawing.Size(230, 22);
             this.houseModeCheck.TabIndex = 475;
             this.houseModeCheck.Text = "house Mode Check";
             this.houseModeCheck.UseVisualStyleBackColor = true;
@@ -6448,9 +6447,9 @@ namespace LIS
             // 
             // houseModeLabel
             // 
-            this.houseModeLabel.Location = new System.Drawing.Point(546, 79);
+            this.houseModeLabel.Location = new System.Drawing.Point(486, 79);
             this.houseModeLabel.Name = "houseModeLabel";
-            this.houseModeLabel.Size = new System.Drawing.Size(260, 16);
+            this.houseModeLabel.Size = new System.Drawing.Size(230, 16);
             this.houseModeLabel.TabIndex = 476;
             this.houseModeLabel.Text = "house Mode Label";
             // 
@@ -6458,7 +6457,7 @@ namespace LIS
             // 
             this.forestModeCheck.Location = new System.Drawing.Point(6, 104);
             this.forestModeCheck.Name = "forestModeCheck";
-            this.forestModeCheck.Size = new System.Drawing.Size(260, 22);
+            this.forestModeCheck.Size = new System.Drawing.Size(230, 22);
             this.forestModeCheck.TabIndex = 477;
             this.forestModeCheck.Text = "forest Mode Check";
             this.forestModeCheck.UseVisualStyleBackColor = true;
@@ -6466,17 +6465,17 @@ namespace LIS
             // 
             // forestModeLabel
             // 
-            this.forestModeLabel.Location = new System.Drawing.Point(276, 107);
+            this.forestModeLabel.Location = new System.Drawing.Point(246, 107);
             this.forestModeLabel.Name = "forestModeLabel";
-            this.forestModeLabel.Size = new System.Drawing.Size(260, 16);
+            this.forestModeLabel.Size = new System.Drawing.Size(230, 16);
             this.forestModeLabel.TabIndex = 478;
             this.forestModeLabel.Text = "forest Mode Label";
             // 
             // mainPurposeCheckBox3
             // 
-            this.mainPurposeCheckBox3.Location = new System.Drawing.Point(546, 104);
+            this.mainPurposeCheckBox3.Location = new System.Drawing.Point(486, 104);
             this.mainPurposeCheckBox3.Name = "mainPurposeCheckBox3";
-            this.mainPurposeCheckBox3.Size = new System.Drawing.Size(260, 22);
+            this.mainPurposeCheckBox3.Size = new System.Drawing.Size(230, 22);
             this.mainPurposeCheckBox3.TabIndex = 479;
             this.mainPurposeCheckBox3.Text = "main Purpose Check Box3";
             this.mainPurposeCheckBox3.UseVisualStyleBackColor = true;
@@ -6487,15 +6486,15 @@ namespace LIS
             // 
             this.secondaryLabel.Location = new System.Drawing.Point(6, 135);
             this.secondaryLabel.Name = "secondaryLabel";
-            this.secondaryLabel.Size = new System.Drawing.Size(260, 16);
+            this.secondaryLabel.Size = new System.Drawing.Size(230, 16);
             this.secondaryLabel.TabIndex = 480;
             this.secondaryLabel.Text = "secondary Label";
             // 
             // sharedUseCheckBox
             // 
-            this.sharedUseCheckBox.Location = new System.Drawing.Point(276, 132);
+            this.sharedUseCheckBox.Location = new System.Drawing.Point(246, 132);
             this.sharedUseCheckBox.Name = "sharedUseCheckBox";
-            this.sharedUseCheckBox.Size = new System.Drawing.Size(260, 22);
+            this.sharedUseCheckBox.Size = new System.Drawing.Size(230, 22);
             this.sharedUseCheckBox.TabIndex = 481;
             this.sharedUseCheckBox.Text = "shared Use Check Box";
             this.sharedUseCheckBox.UseVisualStyleBackColor = true;
@@ -6503,17 +6502,17 @@ namespace LIS
             // 
             // label190
             // 
-            this.label190.Location = new System.Drawing.Point(546, 135);
+            this.label190.Location = new System.Drawing.Point(486, 135);
             this.label190.Name = "label190";
-            this.label190.Size = new System.Drawing.Size(104, 16);
+            this.label190.Size = new System.Drawing.Size(96, 16);
             this.label190.TabIndex = 482;
             this.label190.Text = "MucDichSuDung";
             // 
             // classCombo
             // 
-            this.classCombo.Location = new System.Drawing.Point(654, 132);
+            this.classCombo.Location = new System.Drawing.Point(586, 132);
             this.classCombo.Name = "classCombo";
-            this.classCombo.Size = new System.Drawing.Size(152, 22);
+            this.classCombo.Size = new System.Drawing.Size(130, 22);
             this.classCombo.TabIndex = 483;
             this.classCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.classCombo.DisplayMember = "MDSuDung";
@@ -6525,49 +6524,49 @@ namespace LIS
             // 
             this.label191.Location = new System.Drawing.Point(6, 163);
             this.label191.Name = "label191";
-            this.label191.Size = new System.Drawing.Size(104, 16);
+            this.label191.Size = new System.Drawing.Size(96, 16);
             this.label191.TabIndex = 484;
             this.label191.Text = "MucDichSuDungGCN";
             // 
             // applicantBirthYear
             // 
-            this.applicantBirthYear.Location = new System.Drawing.Point(114, 160);
+            this.applicantBirthYear.Location = new System.Drawing.Point(106, 160);
             this.applicantBirthYear.Name = "applicantBirthYear";
-            this.applicantBirthYear.Size = new System.Drawing.Size(152, 22);
+            this.applicantBirthYear.Size = new System.Drawing.Size(130, 22);
             this.applicantBirthYear.TabIndex = 485;
             this.applicantBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyNinthFieldOnEnter);
             // 
             // label192
             // 
-            this.label192.Location = new System.Drawing.Point(276, 163);
+            this.label192.Location = new System.Drawing.Point(246, 163);
             this.label192.Name = "label192";
-            this.label192.Size = new System.Drawing.Size(104, 16);
+            this.label192.Size = new System.Drawing.Size(96, 16);
             this.label192.TabIndex = 486;
             this.label192.Text = "MucDichSuDungQuyHoach";
             // 
             // applicantTaxCode
             // 
-            this.applicantTaxCode.Location = new System.Drawing.Point(384, 160);
+            this.applicantTaxCode.Location = new System.Drawing.Point(346, 160);
             this.applicantTaxCode.Name = "applicantTaxCode";
-            this.applicantTaxCode.Size = new System.Drawing.Size(152, 22);
+            this.applicantTaxCode.Size = new System.Drawing.Size(130, 22);
             this.applicantTaxCode.TabIndex = 487;
             this.applicantTaxCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortiethFieldOnEnter);
             // 
             // label193
             // 
-            this.label193.Location = new System.Drawing.Point(546, 163);
+            this.label193.Location = new System.Drawing.Point(486, 163);
             this.label193.Name = "label193";
-            this.label193.Size = new System.Drawing.Size(104, 16);
+            this.label193.Size = new System.Drawing.Size(96, 16);
             this.label193.TabIndex = 488;
             this.label193.Text = "MDSDChiTiet";
             // 
             // applicantId
             // 
-            this.applicantId.Location = new System.Drawing.Point(654, 160);
+            this.applicantId.Location = new System.Drawing.Point(586, 160);
             this.applicantId.Name = "applicantId";
-            this.applicantId.Size = new System.Drawing.Size(152, 22);
+            this.applicantId.Size = new System.Drawing.Size(130, 22);
             this.applicantId.TabIndex = 489;
             this.applicantId.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunSecondHandlerOnEnter);
@@ -6576,23 +6575,23 @@ namespace LIS
             // 
             this.label194.Location = new System.Drawing.Point(6, 191);
             this.label194.Name = "label194";
-            this.label194.Size = new System.Drawing.Size(104, 16);
+            this.label194.Size = new System.Drawing.Size(96, 16);
             this.label194.TabIndex = 490;
             this.label194.Text = "HanSuDung";
             // 
             // applicantPhone
             // 
-            this.applicantPhone.Location = new System.Drawing.Point(114, 188);
+            this.applicantPhone.Location = new System.Drawing.Point(106, 188);
             this.applicantPhone.Name = "applicantPhone";
-            this.applicantPhone.Size = new System.Drawing.Size(152, 22);
+            this.applicantPhone.Size = new System.Drawing.Size(130, 22);
             this.applicantPhone.TabIndex = 491;
             this.applicantPhone.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // noteCheck
             // 
-            this.noteCheck.Location = new System.Drawing.Point(276, 188);
+            this.noteCheck.Location = new System.Drawing.Point(246, 188);
             this.noteCheck.Name = "noteCheck";
-            this.noteCheck.Size = new System.Drawing.Size(260, 22);
+            this.noteCheck.Size = new System.Drawing.Size(230, 22);
             this.noteCheck.TabIndex = 492;
             this.noteCheck.Text = "note Check";
             this.noteCheck.UseVisualStyleBackColor = true;
@@ -6600,17 +6599,17 @@ namespace LIS
             // 
             // label195
             // 
-            this.label195.Location = new System.Drawing.Point(546, 191);
+            this.label195.Location = new System.Drawing.Point(486, 191);
             this.label195.Name = "label195";
-            this.label195.Size = new System.Drawing.Size(104, 16);
+            this.label195.Size = new System.Drawing.Size(96, 16);
             this.label195.TabIndex = 493;
             this.label195.Text = "DienTich";
             // 
             // applicantAddress
             // 
-            this.applicantAddress.Location = new System.Drawing.Point(654, 188);
+            this.applicantAddress.Location = new System.Drawing.Point(586, 188);
             this.applicantAddress.Name = "applicantAddress";
-            this.applicantAddress.Size = new System.Drawing.Size(152, 22);
+            this.applicantAddress.Size = new System.Drawing.Size(130, 22);
             this.applicantAddress.TabIndex = 494;
             this.applicantAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyEighthFieldOnEnter);
@@ -6620,15 +6619,15 @@ namespace LIS
             // 
             this.label196.Location = new System.Drawing.Point(6, 219);
             this.label196.Name = "label196";
-            this.label196.Size = new System.Drawing.Size(104, 16);
+            this.label196.Size = new System.Drawing.Size(96, 16);
             this.label196.TabIndex = 495;
             this.label196.Text = "NguonGocTat";
             // 
             // originSourceCombo2
             // 
-            this.originSourceCombo2.Location = new System.Drawing.Point(114, 216);
+            this.originSourceCombo2.Location = new System.Drawing.Point(106, 216);
             this.originSourceCombo2.Name = "originSourceCombo2";
-            this.originSourceCombo2.Size = new System.Drawing.Size(152, 22);
+            this.originSourceCombo2.Size = new System.Drawing.Size(130, 22);
             this.originSourceCombo2.TabIndex = 496;
             this.originSourceCombo2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.originSourceCombo2.DisplayMember = "NguonGocTat";
@@ -6636,17 +6635,17 @@ namespace LIS
             // 
             // label197
             // 
-            this.label197.Location = new System.Drawing.Point(276, 219);
+            this.label197.Location = new System.Drawing.Point(246, 219);
             this.label197.Name = "label197";
-            this.label197.Size = new System.Drawing.Size(104, 16);
+            this.label197.Size = new System.Drawing.Size(96, 16);
             this.label197.TabIndex = 497;
             this.label197.Text = "MucDichSuDung";
             // 
             // courseCombo
             // 
-            this.courseCombo.Location = new System.Drawing.Point(384, 216);
+            this.courseCombo.Location = new System.Drawing.Point(346, 216);
             this.courseCombo.Name = "courseCombo";
-            this.courseCombo.Size = new System.Drawing.Size(152, 22);
+            this.courseCombo.Size = new System.Drawing.Size(130, 22);
             this.courseCombo.TabIndex = 498;
             this.courseCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.courseCombo.DisplayMember = "MDSuDung";
@@ -6656,17 +6655,17 @@ namespace LIS
             // 
             // label198
             // 
-            this.label198.Location = new System.Drawing.Point(546, 219);
+            this.label198.Location = new System.Drawing.Point(486, 219);
             this.label198.Name = "label198";
-            this.label198.Size = new System.Drawing.Size(104, 16);
+            this.label198.Size = new System.Drawing.Size(96, 16);
             this.label198.TabIndex = 499;
             this.label198.Text = "MucDichSuDungGCN";
             // 
             // certificatePurposeBox3
             // 
-            this.certificatePurposeBox3.Location = new System.Drawing.Point(654, 216);
+            this.certificatePurposeBox3.Location = new System.Drawing.Point(586, 216);
             this.certificatePurposeBox3.Name = "certificatePurposeBox3";
-            this.certificatePurposeBox3.Size = new System.Drawing.Size(152, 22);
+            this.certificatePurposeBox3.Size = new System.Drawing.Size(130, 22);
             this.certificatePurposeBox3.TabIndex = 500;
             this.certificatePurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
@@ -6675,41 +6674,41 @@ namespace LIS
             // 
             this.label199.Location = new System.Drawing.Point(6, 247);
             this.label199.Name = "label199";
-            this.label199.Size = new System.Drawing.Size(104, 16);
+            this.label199.Size = new System.Drawing.Size(96, 16);
             this.label199.TabIndex = 501;
             this.label199.Text = "MucDichSuDungQuyHoach";
             // 
             // parcelInput
             // 
-            this.parcelInput.Location = new System.Drawing.Point(114, 244);
+            this.parcelInput.Location = new System.Drawing.Point(106, 244);
             this.parcelInput.Name = "parcelInput";
-            this.parcelInput.Size = new System.Drawing.Size(152, 22);
+            this.parcelInput.Size = new System.Drawing.Size(130, 22);
             this.parcelInput.TabIndex = 502;
             this.parcelInput.Font = new System.Drawing.Font(".VnTime", 10F);
             this.parcelInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
             // 
             // label200
             // 
-            this.label200.Location = new System.Drawing.Point(276, 247);
+            this.label200.Location = new System.Drawing.Point(246, 247);
             this.label200.Name = "label200";
-            this.label200.Size = new System.Drawing.Size(104, 16);
+            this.label200.Size = new System.Drawing.Size(96, 16);
             this.label200.TabIndex = 503;
             this.label200.Text = "MDSDChiTiet2";
             // 
             // detailedPurposeBox3
             // 
-            this.detailedPurposeBox3.Location = new System.Drawing.Point(384, 244);
+            this.detailedPurposeBox3.Location = new System.Drawing.Point(346, 244);
             this.detailedPurposeBox3.Name = "detailedPurposeBox3";
-            this.detailedPurposeBox3.Size = new System.Drawing.Size(152, 22);
+            this.detailedPurposeBox3.Size = new System.Drawing.Size(130, 22);
             this.detailedPurposeBox3.TabIndex = 504;
             this.detailedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
             // 
             // isJointCheck
             // 
-            this.isJointCheck.Location = new System.Drawing.Point(546, 244);
+            this.isJointCheck.Location = new System.Drawing.Point(486, 244);
             this.isJointCheck.Name = "isJointCheck";
-            this.isJointCheck.Size = new System.Drawing.Size(260, 22);
+            this.isJointCheck.Size = new System.Drawing.Size(230, 22);
             this.isJointCheck.TabIndex = 505;
             this.isJointCheck.Text = "is Joint Check";
             this.isJointCheck.UseVisualStyleBackColor = true;
@@ -6719,15 +6718,15 @@ namespace LIS
             // 
             this.label201.Location = new System.Drawing.Point(6, 275);
             this.label201.Name = "label201";
-            this.label201.Size = new System.Drawing.Size(104, 16);
+            this.label201.Size = new System.Drawing.Size(96, 16);
             this.label201.TabIndex = 506;
             this.label201.Text = "DienTich";
             // 
             // areaTextBox4
             // 
-            this.areaTextBox4.Location = new System.Drawing.Point(114, 272);
+            this.areaTextBox4.Location = new System.Drawing.Point(106, 272);
             this.areaTextBox4.Name = "areaTextBox4";
-            this.areaTextBox4.Size = new System.Drawing.Size(152, 22);
+            this.areaTextBox4.Size = new System.Drawing.Size(130, 22);
             this.areaTextBox4.TabIndex = 507;
             this.areaTextBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortySecondFieldOnEnter);
@@ -6735,17 +6734,17 @@ namespace LIS
             // 
             // label202
             // 
-            this.label202.Location = new System.Drawing.Point(276, 275);
+            this.label202.Location = new System.Drawing.Point(246, 275);
             this.label202.Name = "label202";
-            this.label202.Size = new System.Drawing.Size(104, 16);
+            this.label202.Size = new System.Drawing.Size(96, 16);
             this.label202.TabIndex = 508;
             this.label202.Text = "NguonGocTat2";
             // 
             // districtSelector
             // 
-            this.districtSelector.Location = new System.Drawing.Point(384, 272);
+            this.districtSelector.Location = new System.Drawing.Point(346, 272);
             this.districtSelector.Name = "districtSelector";
-            this.districtSelector.Size = new System.Drawing.Size(152, 22);
+            this.districtSelector.Size = new System.Drawing.Size(130, 22);
             this.districtSelector.TabIndex = 509;
             this.districtSelector.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtSelector.DisplayMember = "NguonGocTat";
@@ -6754,17 +6753,17 @@ namespace LIS
             // 
             // label203
             // 
-            this.label203.Location = new System.Drawing.Point(546, 275);
+            this.label203.Location = new System.Drawing.Point(486, 275);
             this.label203.Name = "label203";
-            this.label203.Size = new System.Drawing.Size(104, 16);
+            this.label203.Size = new System.Drawing.Size(96, 16);
             this.label203.TabIndex = 510;
             this.label203.Text = "HanSuDung2";
             // 
             // thirdUsageTermTextBox
             // 
-            this.thirdUsageTermTextBox.Location = new System.Drawing.Point(654, 272);
+            this.thirdUsageTermTextBox.Location = new System.Drawing.Point(586, 272);
             this.thirdUsageTermTextBox.Name = "thirdUsageTermTextBox";
-            this.thirdUsageTermTextBox.Size = new System.Drawing.Size(152, 22);
+            this.thirdUsageTermTextBox.Size = new System.Drawing.Size(130, 22);
             this.thirdUsageTermTextBox.TabIndex = 511;
             this.thirdUsageTermTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6772,47 +6771,47 @@ namespace LIS
             // 
             this.label204.Location = new System.Drawing.Point(6, 303);
             this.label204.Name = "label204";
-            this.label204.Size = new System.Drawing.Size(104, 16);
+            this.label204.Size = new System.Drawing.Size(96, 16);
             this.label204.TabIndex = 512;
             this.label204.Text = "MSMucDichSuDung";
             // 
             // contactInput
             // 
-            this.contactInput.Location = new System.Drawing.Point(114, 300);
+            this.contactInput.Location = new System.Drawing.Point(106, 300);
             this.contactInput.Name = "contactInput";
-            this.contactInput.Size = new System.Drawing.Size(152, 22);
+            this.contactInput.Size = new System.Drawing.Size(130, 22);
             this.contactInput.TabIndex = 513;
             this.contactInput.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label205
             // 
-            this.label205.Location = new System.Drawing.Point(276, 303);
+            this.label205.Location = new System.Drawing.Point(246, 303);
             this.label205.Name = "label205";
-            this.label205.Size = new System.Drawing.Size(104, 16);
+            this.label205.Size = new System.Drawing.Size(96, 16);
             this.label205.TabIndex = 514;
             this.label205.Text = "MSMucDichSuDung";
             // 
             // msCodeBox2
             // 
-            this.msCodeBox2.Location = new System.Drawing.Point(384, 300);
+            this.msCodeBox2.Location = new System.Drawing.Point(346, 300);
             this.msCodeBox2.Name = "msCodeBox2";
-            this.msCodeBox2.Size = new System.Drawing.Size(152, 22);
+            this.msCodeBox2.Size = new System.Drawing.Size(130, 22);
             this.msCodeBox2.TabIndex = 515;
             this.msCodeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label206
             // 
-            this.label206.Location = new System.Drawing.Point(546, 303);
+            this.label206.Location = new System.Drawing.Point(486, 303);
             this.label206.Name = "label206";
-            this.label206.Size = new System.Drawing.Size(104, 16);
+            this.label206.Size = new System.Drawing.Size(96, 16);
             this.label206.TabIndex = 516;
             this.label206.Text = "MSMucDichSuDung";
             // 
             // msCodeBox3
             // 
-            this.msCodeBox3.Location = new System.Drawing.Point(654, 300);
+            this.msCodeBox3.Location = new System.Drawing.Point(586, 300);
             this.msCodeBox3.Name = "msCodeBox3";
-            this.msCodeBox3.Size = new System.Drawing.Size(152, 22);
+            this.msCodeBox3.Size = new System.Drawing.Size(130, 22);
             this.msCodeBox3.TabIndex = 517;
             this.msCodeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
@@ -6820,7 +6819,7 @@ namespace LIS
             // 
             this.submitButton.Location = new System.Drawing.Point(6, 328);
             this.submitButton.Name = "submitButton";
-            this.submitButton.Size = new System.Drawing.Size(260, 22);
+            this.submitButton.Size = new System.Drawing.Size(230, 22);
             this.submitButton.TabIndex = 518;
             this.submitButton.Text = "submit Button";
             this.submitButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
@@ -6830,17 +6829,17 @@ namespace LIS
             // 
             // applicantIdLabel
             // 
-            this.applicantIdLabel.Location = new System.Drawing.Point(276, 331);
+            this.applicantIdLabel.Location = new System.Drawing.Point(246, 331);
             this.applicantIdLabel.Name = "applicantIdLabel";
-            this.applicantIdLabel.Size = new System.Drawing.Size(260, 16);
+            this.applicantIdLabel.Size = new System.Drawing.Size(230, 16);
             this.applicantIdLabel.TabIndex = 519;
             this.applicantIdLabel.Text = "applicant Id Label";
             // 
             // villageLabel
             // 
-            this.villageLabel.Location = new System.Drawing.Point(546, 331);
+            this.villageLabel.Location = new System.Drawing.Point(486, 331);
             this.villageLabel.Name = "villageLabel";
-            this.villageLabel.Size = new System.Drawing.Size(260, 16);
+            this.villageLabel.Size = new System.Drawing.Size(230, 16);
             this.villageLabel.TabIndex = 520;
             this.villageLabel.Text = "village Label";
             // 
@@ -6848,23 +6847,23 @@ namespace LIS
             // 
             this.wardLabel.Location = new System.Drawing.Point(6, 359);
             this.wardLabel.Name = "wardLabel";
-            this.wardLabel.Size = new System.Drawing.Size(260, 16);
+            this.wardLabel.Size = new System.Drawing.Size(230, 16);
             this.wardLabel.TabIndex = 521;
             this.wardLabel.Text = "ward Label";
             // 
             // districtLabel
             // 
-            this.districtLabel.Location = new System.Drawing.Point(276, 359);
+            this.districtLabel.Location = new System.Drawing.Point(246, 359);
             this.districtLabel.Name = "districtLabel";
-            this.districtLabel.Size = new System.Drawing.Size(260, 16);
+            this.districtLabel.Size = new System.Drawing.Size(230, 16);
             this.districtLabel.TabIndex = 522;
             this.districtLabel.Text = "district Label";
             // 
             // applicantNameLabel
             // 
-            this.applicantNameLabel.Location = new System.Drawing.Point(546, 359);
+            this.applicantNameLabel.Location = new System.Drawing.Point(486, 359);
             this.applicantNameLabel.Name = "applicantNameLabel";
-            this.applicantNameLabel.Size = new System.Drawing.Size(260, 16);
+            this.applicantNameLabel.Size = new System.Drawing.Size(230, 16);
             this.applicantNameLabel.TabIndex = 523;
             this.applicantNameLabel.Text = "applicant Name Label";
             // 
@@ -6872,41 +6871,32 @@ namespace LIS
             // 
             this.areaLabel.Location = new System.Drawing.Point(6, 387);
             this.areaLabel.Name = "areaLabel";
-            this.areaLabel.Size = new System.Drawing.Size(260, 16);
+            this.areaLabel.Size = new System.Drawing.Size(230, 16);
             this.areaLabel.TabIndex = 524;
             this.areaLabel.Text = "area Label";
             // 
             // ownerLabel
             // 
-            this.ownerLabel.Location = new System.Drawing.Point(276, 387);
+            this.ownerLabel.Location = new System.Drawing.Point(246, 387);
             this.ownerLabel.Name = "ownerLabel";
-            this.ownerLabel.Size = new System.Drawing.Size(260, 16);
+            this.ownerLabel.Size = new System.Drawing.Size(230, 16);
             this.ownerLabel.TabIndex = 525;
             this.ownerLabel.Text = "owner Label";
             // 
             // landNoLabel
             // 
-            this.landNoLabel.Location = new System.Drawing.Point(546, 387);
+            this.landNoLabel.Location = new System.Drawing.Point(486, 387);
             this.landNoLabel.Name = "landNoLabel";
-            this.landNoLabel.Size = new System.Drawing.Size(260, 16);
+            this.landNoLabel.Size = new System.Drawing.Size(230, 16);
             this.landNoLabel.TabIndex = 526;
             this.landNoLabel.Text = "land No Label";
             // 
-            // searchButton
-            // 
-            this.searchButton.Location = new System.Drawing.Point(6, 8);
-            this.searchButton.Name = "searchButton";
-            this.searchButton.Size = new System.Drawing.Size(210, 22);
-            this.searchButton.TabIndex = 527;
-            this.searchButton.Text = "Tìm";
-            this.searchButton.UseVisualStyleBackColor = true;
-            // 
             // btnTypeTwo
             // 
-            this.btnTypeTwo.Location = new System.Drawing.Point(226, 8);
+            this.btnTypeTwo.Location = new System.Drawing.Point(6, 8);
             this.btnTypeTwo.Name = "btnTypeTwo";
-            this.btnTypeTwo.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeTwo.TabIndex = 528;
+            this.btnTypeTwo.Size = new System.Drawing.Size(230, 22);
+            this.btnTypeTwo.TabIndex = 527;
             this.btnTypeTwo.Text = "Đơn biến động";
             this.btnTypeTwo.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeTwo.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6916,10 +6906,10 @@ namespace LIS
             // 
             // btnTypeOne
             // 
-            this.btnTypeOne.Location = new System.Drawing.Point(446, 8);
+            this.btnTypeOne.Location = new System.Drawing.Point(246, 8);
             this.btnTypeOne.Name = "btnTypeOne";
-            this.btnTypeOne.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeOne.TabIndex = 529;
+            this.btnTypeOne.Size = new System.Drawing.Size(230, 22);
+            this.btnTypeOne.TabIndex = 528;
             this.btnTypeOne.Text = "Đơn cấp đổi";
             this.btnTypeOne.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeOne.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6929,10 +6919,10 @@ namespace LIS
             // 
             // btnTypeZero
             // 
-            this.btnTypeZero.Location = new System.Drawing.Point(666, 8);
+            this.btnTypeZero.Location = new System.Drawing.Point(486, 8);
             this.btnTypeZero.Name = "btnTypeZero";
-            this.btnTypeZero.Size = new System.Drawing.Size(210, 22);
-            this.btnTypeZero.TabIndex = 530;
+            this.btnTypeZero.Size = new System.Drawing.Size(230, 22);
+            this.btnTypeZero.TabIndex = 529;
             this.btnTypeZero.Text = "Đơn cấp mới";
             this.btnTypeZero.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnTypeZero.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6944,8 +6934,8 @@ namespace LIS
             // 
             this.xpButton7.Location = new System.Drawing.Point(6, 36);
             this.xpButton7.Name = "xpButton7";
-            this.xpButton7.Size = new System.Drawing.Size(210, 22);
-            this.xpButton7.TabIndex = 531;
+            this.xpButton7.Size = new System.Drawing.Size(230, 22);
+            this.xpButton7.TabIndex = 530;
             this.xpButton7.Text = "TB cấp đổi";
             this.xpButton7.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton7.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6955,10 +6945,10 @@ namespace LIS
             // 
             // xpButton8
             // 
-            this.xpButton8.Location = new System.Drawing.Point(226, 36);
+            this.xpButton8.Location = new System.Drawing.Point(246, 36);
             this.xpButton8.Name = "xpButton8";
-            this.xpButton8.Size = new System.Drawing.Size(210, 22);
-            this.xpButton8.TabIndex = 532;
+            this.xpButton8.Size = new System.Drawing.Size(230, 22);
+            this.xpButton8.TabIndex = 531;
             this.xpButton8.Text = "TB chuyển quyền";
             this.xpButton8.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton8.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6968,10 +6958,10 @@ namespace LIS
             // 
             // xpButton9
             // 
-            this.xpButton9.Location = new System.Drawing.Point(446, 36);
+            this.xpButton9.Location = new System.Drawing.Point(486, 36);
             this.xpButton9.Name = "xpButton9";
-            this.xpButton9.Size = new System.Drawing.Size(210, 22);
-            this.xpButton9.TabIndex = 533;
+            this.xpButton9.Size = new System.Drawing.Size(230, 22);
+            this.xpButton9.TabIndex = 532;
             this.xpButton9.Text = "TB chuyển MĐ";
             this.xpButton9.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton9.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6981,10 +6971,10 @@ namespace LIS
             // 
             // xpButton10
             // 
-            this.xpButton10.Location = new System.Drawing.Point(666, 36);
+            this.xpButton10.Location = new System.Drawing.Point(6, 64);
             this.xpButton10.Name = "xpButton10";
-            this.xpButton10.Size = new System.Drawing.Size(210, 22);
-            this.xpButton10.TabIndex = 534;
+            this.xpButton10.Size = new System.Drawing.Size(230, 22);
+            this.xpButton10.TabIndex = 533;
             this.xpButton10.Text = "Phiếu thẩm định";
             this.xpButton10.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton10.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -6994,10 +6984,10 @@ namespace LIS
             // 
             // xpButton11
             // 
-            this.xpButton11.Location = new System.Drawing.Point(6, 64);
+            this.xpButton11.Location = new System.Drawing.Point(246, 64);
             this.xpButton11.Name = "xpButton11";
-            this.xpButton11.Size = new System.Drawing.Size(210, 22);
-            this.xpButton11.TabIndex = 535;
+            this.xpButton11.Size = new System.Drawing.Size(230, 22);
+            this.xpButton11.TabIndex = 534;
             this.xpButton11.Text = "Ý kiến KDC";
             this.xpButton11.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton11.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7007,10 +6997,10 @@ namespace LIS
             // 
             // xpButton12
             // 
-            this.xpButton12.Location = new System.Drawing.Point(226, 64);
+            this.xpButton12.Location = new System.Drawing.Point(486, 64);
             this.xpButton12.Name = "xpButton12";
-            this.xpButton12.Size = new System.Drawing.Size(210, 22);
-            this.xpButton12.TabIndex = 536;
+            this.xpButton12.Size = new System.Drawing.Size(230, 22);
+            this.xpButton12.TabIndex = 535;
             this.xpButton12.Text = "Đơn chuyển MĐSD";
             this.xpButton12.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton12.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7020,10 +7010,10 @@ namespace LIS
             // 
             // xpButton13
             // 
-            this.xpButton13.Location = new System.Drawing.Point(446, 64);
+            this.xpButton13.Location = new System.Drawing.Point(6, 92);
             this.xpButton13.Name = "xpButton13";
-            this.xpButton13.Size = new System.Drawing.Size(210, 22);
-            this.xpButton13.TabIndex = 537;
+            this.xpButton13.Size = new System.Drawing.Size(230, 22);
+            this.xpButton13.TabIndex = 536;
             this.xpButton13.Text = "TB đăng ký";
             this.xpButton13.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton13.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7033,10 +7023,10 @@ namespace LIS
             // 
             // xpButton14
             // 
-            this.xpButton14.Location = new System.Drawing.Point(666, 64);
+            this.xpButton14.Location = new System.Drawing.Point(246, 92);
             this.xpButton14.Name = "xpButton14";
-            this.xpButton14.Size = new System.Drawing.Size(210, 22);
-            this.xpButton14.TabIndex = 538;
+            this.xpButton14.Size = new System.Drawing.Size(230, 22);
+            this.xpButton14.TabIndex = 537;
             this.xpButton14.Text = "Giao nhận DT (Excel)";
             this.xpButton14.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton14.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7046,10 +7036,10 @@ namespace LIS
             // 
             // xpButton15
             // 
-            this.xpButton15.Location = new System.Drawing.Point(6, 92);
+            this.xpButton15.Location = new System.Drawing.Point(486, 92);
             this.xpButton15.Name = "xpButton15";
-            this.xpButton15.Size = new System.Drawing.Size(210, 22);
-            this.xpButton15.TabIndex = 539;
+            this.xpButton15.Size = new System.Drawing.Size(230, 22);
+            this.xpButton15.TabIndex = 538;
             this.xpButton15.Text = "DT theo chủ (Excel)";
             this.xpButton15.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton15.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7059,10 +7049,10 @@ namespace LIS
             // 
             // xpButton16
             // 
-            this.xpButton16.Location = new System.Drawing.Point(226, 92);
+            this.xpButton16.Location = new System.Drawing.Point(6, 120);
             this.xpButton16.Name = "xpButton16";
-            this.xpButton16.Size = new System.Drawing.Size(210, 22);
-            this.xpButton16.TabIndex = 540;
+            this.xpButton16.Size = new System.Drawing.Size(230, 22);
+            this.xpButton16.TabIndex = 539;
             this.xpButton16.Text = "Phiếu chuyển TTĐC";
             this.xpButton16.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton16.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7072,10 +7062,10 @@ namespace LIS
             // 
             // xpButton17
             // 
-            this.xpButton17.Location = new System.Drawing.Point(446, 92);
+            this.xpButton17.Location = new System.Drawing.Point(246, 120);
             this.xpButton17.Name = "xpButton17";
-            this.xpButton17.Size = new System.Drawing.Size(210, 22);
-            this.xpButton17.TabIndex = 541;
+            this.xpButton17.Size = new System.Drawing.Size(230, 22);
+            this.xpButton17.TabIndex = 540;
             this.xpButton17.Text = "Phiếu xét duyệt (Excel)";
             this.xpButton17.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton17.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7085,10 +7075,10 @@ namespace LIS
             // 
             // xpButton18
             // 
-            this.xpButton18.Location = new System.Drawing.Point(666, 92);
+            this.xpButton18.Location = new System.Drawing.Point(486, 120);
             this.xpButton18.Name = "xpButton18";
-            this.xpButton18.Size = new System.Drawing.Size(210, 22);
-            this.xpButton18.TabIndex = 542;
+            this.xpButton18.Size = new System.Drawing.Size(230, 22);
+            this.xpButton18.TabIndex = 541;
             this.xpButton18.Text = "Biên bản xét duyệt";
             this.xpButton18.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton18.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7098,10 +7088,10 @@ namespace LIS
             // 
             // xpButton19
             // 
-            this.xpButton19.Location = new System.Drawing.Point(6, 120);
+            this.xpButton19.Location = new System.Drawing.Point(6, 148);
             this.xpButton19.Name = "xpButton19";
-            this.xpButton19.Size = new System.Drawing.Size(210, 22);
-            this.xpButton19.TabIndex = 543;
+            this.xpButton19.Size = new System.Drawing.Size(230, 22);
+            this.xpButton19.TabIndex = 542;
             this.xpButton19.Text = "Người dùng";
             this.xpButton19.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton19.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7111,10 +7101,10 @@ namespace LIS
             // 
             // xpButton20
             // 
-            this.xpButton20.Location = new System.Drawing.Point(226, 120);
+            this.xpButton20.Location = new System.Drawing.Point(246, 148);
             this.xpButton20.Name = "xpButton20";
-            this.xpButton20.Size = new System.Drawing.Size(210, 22);
-            this.xpButton20.TabIndex = 544;
+            this.xpButton20.Size = new System.Drawing.Size(230, 22);
+            this.xpButton20.TabIndex = 543;
             this.xpButton20.Text = "CQ kiểm định";
             this.xpButton20.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton20.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7124,10 +7114,10 @@ namespace LIS
             // 
             // xpButton21
             // 
-            this.xpButton21.Location = new System.Drawing.Point(446, 120);
+            this.xpButton21.Location = new System.Drawing.Point(486, 148);
             this.xpButton21.Name = "xpButton21";
-            this.xpButton21.Size = new System.Drawing.Size(210, 22);
-            this.xpButton21.TabIndex = 545;
+            this.xpButton21.Size = new System.Drawing.Size(230, 22);
+            this.xpButton21.TabIndex = 544;
             this.xpButton21.Text = "Đơn vị đo vẽ";
             this.xpButton21.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton21.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7137,10 +7127,10 @@ namespace LIS
             // 
             // xpButton25
             // 
-            this.xpButton25.Location = new System.Drawing.Point(666, 120);
+            this.xpButton25.Location = new System.Drawing.Point(6, 176);
             this.xpButton25.Name = "xpButton25";
-            this.xpButton25.Size = new System.Drawing.Size(210, 22);
-            this.xpButton25.TabIndex = 546;
+            this.xpButton25.Size = new System.Drawing.Size(230, 22);
+            this.xpButton25.TabIndex = 545;
             this.xpButton25.Text = "DS nhiều thửa";
             this.xpButton25.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton25.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7150,21 +7140,21 @@ namespace LIS
             // 
             // radioButton1
             // 
-            this.radioButton1.Location = new System.Drawing.Point(6, 148);
+            this.radioButton1.Location = new System.Drawing.Point(246, 176);
             this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Size = new System.Drawing.Size(210, 22);
-            this.radioButton1.TabIndex = 547;
-            this.radioButton1.Text = "radio Button1";
+            this.radioButton1.Size = new System.Drawing.Size(230, 22);
+            this.radioButton1.TabIndex = 546;
+            this.radioButton1.Text = "Tờ trình";
             this.radioButton1.UseVisualStyleBackColor = true;
             this.radioButton1.Click += new System.EventHandler(this.OnToTrinhChecked);
             // 
             // radioButton2
             // 
-            this.radioButton2.Location = new System.Drawing.Point(226, 148);
+            this.radioButton2.Location = new System.Drawing.Point(486, 176);
             this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Size = new System.Drawing.Size(210, 22);
-            this.radioButton2.TabIndex = 548;
-            this.radioButton2.Text = "radio Button2";
+            this.radioButton2.Size = new System.Drawing.Size(230, 22);
+            this.radioButton2.TabIndex = 547;
+            this.radioButton2.Text = "Quyết định";
             this.radioButton2.UseVisualStyleBackColor = true;
             this.radioButton2.Click += new System.EventHandler(this.OnQuyetDinhChecked);
             // 
@@ -7173,7 +7163,7 @@ namespace LIS
             this.label207.Location = new System.Drawing.Point(6, 11);
             this.label207.Name = "label207";
             this.label207.Size = new System.Drawing.Size(116, 16);
-            this.label207.TabIndex = 549;
+            this.label207.TabIndex = 548;
             this.label207.Text = "Paper Path";
             // 
             // txtPaperPath
@@ -7181,7 +7171,7 @@ namespace LIS
             this.txtPaperPath.Location = new System.Drawing.Point(126, 8);
             this.txtPaperPath.Name = "txtPaperPath";
             this.txtPaperPath.Size = new System.Drawing.Size(480, 22);
-            this.txtPaperPath.TabIndex = 550;
+            this.txtPaperPath.TabIndex = 549;
             this.txtPaperPath.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // browseButton
@@ -7189,7 +7179,7 @@ namespace LIS
             this.browseButton.Location = new System.Drawing.Point(612, 6);
             this.browseButton.Name = "browseButton";
             this.browseButton.Size = new System.Drawing.Size(150, 26);
-            this.browseButton.TabIndex = 551;
+            this.browseButton.TabIndex = 550;
             this.browseButton.Text = "Thư mục hồ sơ quét";
             this.browseButton.UseVisualStyleBackColor = true;
             this.browseButton.Click += new System.EventHandler(this.OnChooseFolderClick);
@@ -7199,7 +7189,7 @@ namespace LIS
             this.genderGroupBox.Location = new System.Drawing.Point(6, 38);
             this.genderGroupBox.Name = "genderGroupBox";
             this.genderGroupBox.Size = new System.Drawing.Size(400, 46);
-            this.genderGroupBox.TabIndex = 552;
+            this.genderGroupBox.TabIndex = 551;
             this.genderGroupBox.Text = "Lưu file theo";
             this.genderGroupBox.Controls.Add(this.maleRadioButton);
             this.genderGroupBox.Controls.Add(this.femaleRadioButton);
@@ -7209,7 +7199,7 @@ namespace LIS
             this.maleRadioButton.Location = new System.Drawing.Point(10, 18);
             this.maleRadioButton.Name = "maleRadioButton";
             this.maleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.maleRadioButton.TabIndex = 553;
+            this.maleRadioButton.TabIndex = 552;
             this.maleRadioButton.Text = "Thư mục theo thửa";
             this.maleRadioButton.UseVisualStyleBackColor = true;
             // 
@@ -7218,7 +7208,7 @@ namespace LIS
             this.femaleRadioButton.Location = new System.Drawing.Point(200, 18);
             this.femaleRadioButton.Name = "femaleRadioButton";
             this.femaleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.femaleRadioButton.TabIndex = 554;
+            this.femaleRadioButton.TabIndex = 553;
             this.femaleRadioButton.Text = "Một thư mục";
             this.femaleRadioButton.UseVisualStyleBackColor = true;
             // 
@@ -7227,7 +7217,7 @@ namespace LIS
             this.label208.Location = new System.Drawing.Point(420, 55);
             this.label208.Name = "label208";
             this.label208.Size = new System.Drawing.Size(100, 16);
-            this.label208.TabIndex = 555;
+            this.label208.TabIndex = 554;
             this.label208.Text = "Output Path01";
             // 
             // txtOutputPath01
@@ -7235,7 +7225,7 @@ namespace LIS
             this.txtOutputPath01.Location = new System.Drawing.Point(522, 52);
             this.txtOutputPath01.Name = "txtOutputPath01";
             this.txtOutputPath01.Size = new System.Drawing.Size(240, 22);
-            this.txtOutputPath01.TabIndex = 556;
+            this.txtOutputPath01.TabIndex = 555;
             this.txtOutputPath01.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOutputPath01.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSubmitButton);
             this.txtOutputPath01.Leave += new System.EventHandler(this.OnPrimaryFieldLeave);
@@ -7251,7 +7241,7 @@ namespace LIS
             this.submitButton2.Location = new System.Drawing.Point(770, 50);
             this.submitButton2.Name = "submitButton2";
             this.submitButton2.Size = new System.Drawing.Size(130, 26);
-            this.submitButton2.TabIndex = 557;
+            this.submitButton2.TabIndex = 556;
             this.submitButton2.Text = "Lưu hồ sơ quét";
             this.submitButton2.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.submitButton2.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7264,7 +7254,7 @@ namespace LIS
             this.documentGrid.Location = new System.Drawing.Point(6, 92);
             this.documentGrid.Name = "documentGrid";
             this.documentGrid.Size = new System.Drawing.Size(900, 420);
-            this.documentGrid.TabIndex = 558;
+            this.documentGrid.TabIndex = 557;
             this.documentGrid.AllowUserToAddRows = false;
             this.documentGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnPaperGridCellClick);
             // 
@@ -7272,17 +7262,17 @@ namespace LIS
             // 
             this.printButton.Location = new System.Drawing.Point(6, 8);
             this.printButton.Name = "printButton";
-            this.printButton.Size = new System.Drawing.Size(260, 22);
-            this.printButton.TabIndex = 559;
+            this.printButton.Size = new System.Drawing.Size(230, 22);
+            this.printButton.TabIndex = 558;
             this.printButton.Text = "print Button";
             this.printButton.UseVisualStyleBackColor = true;
             // 
             // xpButton5
             // 
-            this.xpButton5.Location = new System.Drawing.Point(276, 8);
+            this.xpButton5.Location = new System.Drawing.Point(246, 8);
             this.xpButton5.Name = "xpButton5";
-            this.xpButton5.Size = new System.Drawing.Size(260, 22);
-            this.xpButton5.TabIndex = 560;
+            this.xpButton5.Size = new System.Drawing.Size(230, 22);
+            this.xpButton5.TabIndex = 559;
             this.xpButton5.Text = "xp Button5";
             this.xpButton5.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton5.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7291,83 +7281,83 @@ namespace LIS
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(654, 8);
+            this.textBox1.Location = new System.Drawing.Point(586, 8);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(152, 22);
-            this.textBox1.TabIndex = 561;
+            this.textBox1.Size = new System.Drawing.Size(130, 22);
+            this.textBox1.TabIndex = 560;
             this.textBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(114, 36);
+            this.textBox2.Location = new System.Drawing.Point(106, 36);
             this.textBox2.Name = "textBox2";
-            this.textBox2.Size = new System.Drawing.Size(152, 22);
-            this.textBox2.TabIndex = 562;
+            this.textBox2.Size = new System.Drawing.Size(130, 22);
+            this.textBox2.TabIndex = 561;
             this.textBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(384, 36);
+            this.textBox3.Location = new System.Drawing.Point(346, 36);
             this.textBox3.Name = "textBox3";
-            this.textBox3.Size = new System.Drawing.Size(152, 22);
-            this.textBox3.TabIndex = 563;
+            this.textBox3.Size = new System.Drawing.Size(130, 22);
+            this.textBox3.TabIndex = 562;
             this.textBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(654, 36);
+            this.textBox4.Location = new System.Drawing.Point(586, 36);
             this.textBox4.Name = "textBox4";
-            this.textBox4.Size = new System.Drawing.Size(152, 22);
-            this.textBox4.TabIndex = 564;
+            this.textBox4.Size = new System.Drawing.Size(130, 22);
+            this.textBox4.TabIndex = 563;
             this.textBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(114, 64);
+            this.textBox5.Location = new System.Drawing.Point(106, 64);
             this.textBox5.Name = "textBox5";
-            this.textBox5.Size = new System.Drawing.Size(152, 22);
-            this.textBox5.TabIndex = 565;
+            this.textBox5.Size = new System.Drawing.Size(130, 22);
+            this.textBox5.TabIndex = 564;
             this.textBox5.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox1
             // 
-            this.checkBox1.Location = new System.Drawing.Point(276, 64);
+            this.checkBox1.Location = new System.Drawing.Point(246, 64);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(260, 22);
-            this.checkBox1.TabIndex = 566;
+            this.checkBox1.Size = new System.Drawing.Size(230, 22);
+            this.checkBox1.TabIndex = 565;
             this.checkBox1.Text = "check Box1";
             this.checkBox1.UseVisualStyleBackColor = true;
             // 
             // textBox6
             // 
-            this.textBox6.Location = new System.Drawing.Point(654, 64);
+            this.textBox6.Location = new System.Drawing.Point(586, 64);
             this.textBox6.Name = "textBox6";
-            this.textBox6.Size = new System.Drawing.Size(152, 22);
-            this.textBox6.TabIndex = 567;
+            this.textBox6.Size = new System.Drawing.Size(130, 22);
+            this.textBox6.TabIndex = 566;
             this.textBox6.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(114, 92);
+            this.textBox7.Location = new System.Drawing.Point(106, 92);
             this.textBox7.Name = "textBox7";
-            this.textBox7.Size = new System.Drawing.Size(152, 22);
-            this.textBox7.TabIndex = 568;
+            this.textBox7.Size = new System.Drawing.Size(130, 22);
+            this.textBox7.TabIndex = 567;
             this.textBox7.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(384, 92);
+            this.textBox8.Location = new System.Drawing.Point(346, 92);
             this.textBox8.Name = "textBox8";
-            this.textBox8.Size = new System.Drawing.Size(152, 22);
-            this.textBox8.TabIndex = 569;
+            this.textBox8.Size = new System.Drawing.Size(130, 22);
+            this.textBox8.TabIndex = 568;
             this.textBox8.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(654, 92);
+            this.textBox9.Location = new System.Drawing.Point(586, 92);
             this.textBox9.Name = "textBox9";
-            this.textBox9.Size = new System.Drawing.Size(152, 22);
-            this.textBox9.TabIndex = 570;
+            this.textBox9.Size = new System.Drawing.Size(130, 22);
+            this.textBox9.TabIndex = 569;
             this.textBox9.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox9.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnly01);
             // 
@@ -7375,8 +7365,8 @@ namespace LIS
             // 
             this.firstRecordButton.Location = new System.Drawing.Point(6, 120);
             this.firstRecordButton.Name = "firstRecordButton";
-            this.firstRecordButton.Size = new System.Drawing.Size(260, 22);
-            this.firstRecordButton.TabIndex = 571;
+            this.firstRecordButton.Size = new System.Drawing.Size(230, 22);
+            this.firstRecordButton.TabIndex = 570;
             this.firstRecordButton.Text = "first Record Button";
             this.firstRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.firstRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7385,10 +7375,10 @@ namespace LIS
             // 
             // previousRecordButton
             // 
-            this.previousRecordButton.Location = new System.Drawing.Point(276, 120);
+            this.previousRecordButton.Location = new System.Drawing.Point(246, 120);
             this.previousRecordButton.Name = "previousRecordButton";
-            this.previousRecordButton.Size = new System.Drawing.Size(260, 22);
-            this.previousRecordButton.TabIndex = 572;
+            this.previousRecordButton.Size = new System.Drawing.Size(230, 22);
+            this.previousRecordButton.TabIndex = 571;
             this.previousRecordButton.Text = "previous Record Button";
             this.previousRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.previousRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7397,10 +7387,10 @@ namespace LIS
             // 
             // nextRecordButton
             // 
-            this.nextRecordButton.Location = new System.Drawing.Point(546, 120);
+            this.nextRecordButton.Location = new System.Drawing.Point(486, 120);
             this.nextRecordButton.Name = "nextRecordButton";
-            this.nextRecordButton.Size = new System.Drawing.Size(260, 22);
-            this.nextRecordButton.TabIndex = 573;
+            this.nextRecordButton.Size = new System.Drawing.Size(230, 22);
+            this.nextRecordButton.TabIndex = 572;
             this.nextRecordButton.Text = "next Record Button";
             this.nextRecordButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.nextRecordButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -7409,124 +7399,124 @@ namespace LIS
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(114, 148);
+            this.textBox10.Location = new System.Drawing.Point(106, 148);
             this.textBox10.Name = "textBox10";
-            this.textBox10.Size = new System.Drawing.Size(152, 22);
-            this.textBox10.TabIndex = 574;
+            this.textBox10.Size = new System.Drawing.Size(130, 22);
+            this.textBox10.TabIndex = 573;
             this.textBox10.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(384, 148);
+            this.textBox11.Location = new System.Drawing.Point(346, 148);
             this.textBox11.Name = "textBox11";
-            this.textBox11.Size = new System.Drawing.Size(152, 22);
-            this.textBox11.TabIndex = 575;
+            this.textBox11.Size = new System.Drawing.Size(130, 22);
+            this.textBox11.TabIndex = 574;
             this.textBox11.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(654, 148);
+            this.textBox12.Location = new System.Drawing.Point(586, 148);
             this.textBox12.Name = "textBox12";
-            this.textBox12.Size = new System.Drawing.Size(152, 22);
-            this.textBox12.TabIndex = 576;
+            this.textBox12.Size = new System.Drawing.Size(130, 22);
+            this.textBox12.TabIndex = 575;
             this.textBox12.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox13
             // 
-            this.textBox13.Location = new System.Drawing.Point(114, 176);
+            this.textBox13.Location = new System.Drawing.Point(106, 176);
             this.textBox13.Name = "textBox13";
-            this.textBox13.Size = new System.Drawing.Size(152, 22);
-            this.textBox13.TabIndex = 577;
+            this.textBox13.Size = new System.Drawing.Size(130, 22);
+            this.textBox13.TabIndex = 576;
             this.textBox13.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox14
             // 
-            this.textBox14.Location = new System.Drawing.Point(384, 176);
+            this.textBox14.Location = new System.Drawing.Point(346, 176);
             this.textBox14.Name = "textBox14";
-            this.textBox14.Size = new System.Drawing.Size(152, 22);
-            this.textBox14.TabIndex = 578;
+            this.textBox14.Size = new System.Drawing.Size(130, 22);
+            this.textBox14.TabIndex = 577;
             this.textBox14.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox16
             // 
-            this.textBox16.Location = new System.Drawing.Point(654, 176);
+            this.textBox16.Location = new System.Drawing.Point(586, 176);
             this.textBox16.Name = "textBox16";
-            this.textBox16.Size = new System.Drawing.Size(152, 22);
-            this.textBox16.TabIndex = 579;
+            this.textBox16.Size = new System.Drawing.Size(130, 22);
+            this.textBox16.TabIndex = 578;
             this.textBox16.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox17
             // 
-            this.textBox17.Location = new System.Drawing.Point(114, 204);
+            this.textBox17.Location = new System.Drawing.Point(106, 204);
             this.textBox17.Name = "textBox17";
-            this.textBox17.Size = new System.Drawing.Size(152, 22);
-            this.textBox17.TabIndex = 580;
+            this.textBox17.Size = new System.Drawing.Size(130, 22);
+            this.textBox17.TabIndex = 579;
             this.textBox17.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox18
             // 
-            this.textBox18.Location = new System.Drawing.Point(384, 204);
+            this.textBox18.Location = new System.Drawing.Point(346, 204);
             this.textBox18.Name = "textBox18";
-            this.textBox18.Size = new System.Drawing.Size(152, 22);
-            this.textBox18.TabIndex = 581;
+            this.textBox18.Size = new System.Drawing.Size(130, 22);
+            this.textBox18.TabIndex = 580;
             this.textBox18.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(654, 204);
+            this.textBox19.Location = new System.Drawing.Point(586, 204);
             this.textBox19.Name = "textBox19";
-            this.textBox19.Size = new System.Drawing.Size(152, 22);
-            this.textBox19.TabIndex = 582;
+            this.textBox19.Size = new System.Drawing.Size(130, 22);
+            this.textBox19.TabIndex = 581;
             this.textBox19.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox20
             // 
-            this.textBox20.Location = new System.Drawing.Point(114, 232);
+            this.textBox20.Location = new System.Drawing.Point(106, 232);
             this.textBox20.Name = "textBox20";
-            this.textBox20.Size = new System.Drawing.Size(152, 22);
-            this.textBox20.TabIndex = 583;
+            this.textBox20.Size = new System.Drawing.Size(130, 22);
+            this.textBox20.TabIndex = 582;
             this.textBox20.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox21
             // 
-            this.textBox21.Location = new System.Drawing.Point(384, 232);
+            this.textBox21.Location = new System.Drawing.Point(346, 232);
             this.textBox21.Name = "textBox21";
-            this.textBox21.Size = new System.Drawing.Size(152, 22);
-            this.textBox21.TabIndex = 584;
+            this.textBox21.Size = new System.Drawing.Size(130, 22);
+            this.textBox21.TabIndex = 583;
             this.textBox21.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(654, 232);
+            this.textBox22.Location = new System.Drawing.Point(586, 232);
             this.textBox22.Name = "textBox22";
-            this.textBox22.Size = new System.Drawing.Size(152, 22);
-            this.textBox22.TabIndex = 585;
+            this.textBox22.Size = new System.Drawing.Size(130, 22);
+            this.textBox22.TabIndex = 584;
             this.textBox22.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox23
             // 
-            this.textBox23.Location = new System.Drawing.Point(114, 260);
+            this.textBox23.Location = new System.Drawing.Point(106, 260);
             this.textBox23.Name = "textBox23";
-            this.textBox23.Size = new System.Drawing.Size(152, 22);
-            this.textBox23.TabIndex = 586;
+            this.textBox23.Size = new System.Drawing.Size(130, 22);
+            this.textBox23.TabIndex = 585;
             this.textBox23.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox2
             // 
-            this.checkBox2.Location = new System.Drawing.Point(276, 260);
+            this.checkBox2.Location = new System.Drawing.Point(246, 260);
             this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new System.Drawing.Size(260, 22);
-            this.checkBox2.TabIndex = 587;
+            this.checkBox2.Size = new System.Drawing.Size(230, 22);
+            this.checkBox2.TabIndex = 586;
             this.checkBox2.Text = "check Box2";
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusFirstCheckBox);
             // 
             // reportButton
             // 
-            this.reportButton.Location = new System.Drawing.Point(546, 260);
+            this.reportButton.Location = new System.Drawing.Point(486, 260);
             this.reportButton.Name = "reportButton";
-            this.reportButton.Size = new System.Drawing.Size(260, 22);
-            this.reportButton.TabIndex = 588;
+            this.reportButton.Size = new System.Drawing.Size(230, 22);
+            this.reportButton.TabIndex = 587;
             this.reportButton.Text = "report Button";
             this.reportButton.UseVisualStyleBackColor = true;
             // 
@@ -7534,25 +7524,25 @@ namespace LIS
             // 
             this.firstCheckBox.Location = new System.Drawing.Point(6, 288);
             this.firstCheckBox.Name = "firstCheckBox";
-            this.firstCheckBox.Size = new System.Drawing.Size(260, 22);
-            this.firstCheckBox.TabIndex = 589;
+            this.firstCheckBox.Size = new System.Drawing.Size(230, 22);
+            this.firstCheckBox.TabIndex = 588;
             this.firstCheckBox.Text = "first Check Box";
             this.firstCheckBox.UseVisualStyleBackColor = true;
             // 
             // label209
             // 
-            this.label209.Location = new System.Drawing.Point(276, 291);
+            this.label209.Location = new System.Drawing.Point(246, 291);
             this.label209.Name = "label209";
-            this.label209.Size = new System.Drawing.Size(104, 16);
-            this.label209.TabIndex = 590;
+            this.label209.Size = new System.Drawing.Size(96, 16);
+            this.label209.TabIndex = 589;
             this.label209.Text = "unit Combo Box";
             // 
             // unitComboBox
             // 
-            this.unitComboBox.Location = new System.Drawing.Point(384, 288);
+            this.unitComboBox.Location = new System.Drawing.Point(346, 288);
             this.unitComboBox.Name = "unitComboBox";
-            this.unitComboBox.Size = new System.Drawing.Size(152, 22);
-            this.unitComboBox.TabIndex = 591;
+            this.unitComboBox.Size = new System.Drawing.Size(130, 22);
+            this.unitComboBox.TabIndex = 590;
             this.unitComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitComboBox.DisplayMember = "TenDonViDoVe";
             this.unitComboBox.ValueMember = "MSDonViDoVe";
@@ -7560,18 +7550,18 @@ namespace LIS
             // 
             // label210
             // 
-            this.label210.Location = new System.Drawing.Point(546, 291);
+            this.label210.Location = new System.Drawing.Point(486, 291);
             this.label210.Name = "label210";
-            this.label210.Size = new System.Drawing.Size(104, 16);
-            this.label210.TabIndex = 592;
+            this.label210.Size = new System.Drawing.Size(96, 16);
+            this.label210.TabIndex = 591;
             this.label210.Text = "agency Combo Box";
             // 
             // agencyComboBox
             // 
-            this.agencyComboBox.Location = new System.Drawing.Point(654, 288);
+            this.agencyComboBox.Location = new System.Drawing.Point(586, 288);
             this.agencyComboBox.Name = "agencyComboBox";
-            this.agencyComboBox.Size = new System.Drawing.Size(152, 22);
-            this.agencyComboBox.TabIndex = 593;
+            this.agencyComboBox.Size = new System.Drawing.Size(130, 22);
+            this.agencyComboBox.TabIndex = 592;
             this.agencyComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.agencyComboBox.DisplayMember = "TenCoQuanKiemDinh";
             this.agencyComboBox.ValueMember = "MSCoQuanKiemDinh";
@@ -7582,44 +7572,44 @@ namespace LIS
             // 
             this.label211.Location = new System.Drawing.Point(6, 319);
             this.label211.Name = "label211";
-            this.label211.Size = new System.Drawing.Size(104, 16);
-            this.label211.TabIndex = 594;
+            this.label211.Size = new System.Drawing.Size(96, 16);
+            this.label211.TabIndex = 593;
             this.label211.Text = "registration No Text Box";
             // 
             // registrationNoTextBox
             // 
-            this.registrationNoTextBox.Location = new System.Drawing.Point(114, 316);
+            this.registrationNoTextBox.Location = new System.Drawing.Point(106, 316);
             this.registrationNoTextBox.Name = "registrationNoTextBox";
-            this.registrationNoTextBox.Size = new System.Drawing.Size(152, 22);
-            this.registrationNoTextBox.TabIndex = 595;
+            this.registrationNoTextBox.Size = new System.Drawing.Size(130, 22);
+            this.registrationNoTextBox.TabIndex = 594;
             this.registrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateDecisionTypeCodeOnReturn);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionTypeCode);
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(384, 316);
+            this.textBox24.Location = new System.Drawing.Point(346, 316);
             this.textBox24.Name = "textBox24";
-            this.textBox24.Size = new System.Drawing.Size(152, 22);
-            this.textBox24.TabIndex = 596;
+            this.textBox24.Size = new System.Drawing.Size(130, 22);
+            this.textBox24.TabIndex = 595;
             this.textBox24.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateHandler);
             this.textBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeHandler);
             // 
             // label212
             // 
-            this.label212.Location = new System.Drawing.Point(546, 319);
+            this.label212.Location = new System.Drawing.Point(486, 319);
             this.label212.Name = "label212";
-            this.label212.Size = new System.Drawing.Size(104, 16);
-            this.label212.TabIndex = 597;
+            this.label212.Size = new System.Drawing.Size(96, 16);
+            this.label212.TabIndex = 596;
             this.label212.Text = "before Handler Text Box";
             // 
             // beforeHandlerTextBox
             // 
-            this.beforeHandlerTextBox.Location = new System.Drawing.Point(654, 316);
+            this.beforeHandlerTextBox.Location = new System.Drawing.Point(586, 316);
             this.beforeHandlerTextBox.Name = "beforeHandlerTextBox";
-            this.beforeHandlerTextBox.Size = new System.Drawing.Size(152, 22);
-            this.beforeHandlerTextBox.TabIndex = 598;
+            this.beforeHandlerTextBox.Size = new System.Drawing.Size(130, 22);
+            this.beforeHandlerTextBox.TabIndex = 597;
             this.beforeHandlerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeHandlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateReviewer);
             this.beforeHandlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeReviewer);
@@ -7628,49 +7618,49 @@ namespace LIS
             // 
             this.label213.Location = new System.Drawing.Point(6, 347);
             this.label213.Name = "label213";
-            this.label213.Size = new System.Drawing.Size(104, 16);
-            this.label213.TabIndex = 599;
+            this.label213.Size = new System.Drawing.Size(96, 16);
+            this.label213.TabIndex = 598;
             this.label213.Text = "before Reviewer Text Box";
             // 
             // beforeReviewerTextBox
             // 
-            this.beforeReviewerTextBox.Location = new System.Drawing.Point(114, 344);
+            this.beforeReviewerTextBox.Location = new System.Drawing.Point(106, 344);
             this.beforeReviewerTextBox.Name = "beforeReviewerTextBox";
-            this.beforeReviewerTextBox.Size = new System.Drawing.Size(152, 22);
-            this.beforeReviewerTextBox.TabIndex = 600;
+            this.beforeReviewerTextBox.Size = new System.Drawing.Size(130, 22);
+            this.beforeReviewerTextBox.TabIndex = 599;
             this.beforeReviewerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeReviewerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusReviewer);
             // 
             // label214
             // 
-            this.label214.Location = new System.Drawing.Point(276, 347);
+            this.label214.Location = new System.Drawing.Point(246, 347);
             this.label214.Name = "label214";
-            this.label214.Size = new System.Drawing.Size(104, 16);
-            this.label214.TabIndex = 601;
+            this.label214.Size = new System.Drawing.Size(96, 16);
+            this.label214.TabIndex = 600;
             this.label214.Text = "reviewer Text Box";
             // 
             // reviewerTextBox
             // 
-            this.reviewerTextBox.Location = new System.Drawing.Point(384, 344);
+            this.reviewerTextBox.Location = new System.Drawing.Point(346, 344);
             this.reviewerTextBox.Name = "reviewerTextBox";
-            this.reviewerTextBox.Size = new System.Drawing.Size(152, 22);
-            this.reviewerTextBox.TabIndex = 602;
+            this.reviewerTextBox.Size = new System.Drawing.Size(130, 22);
+            this.reviewerTextBox.TabIndex = 601;
             this.reviewerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label215
             // 
-            this.label215.Location = new System.Drawing.Point(546, 347);
+            this.label215.Location = new System.Drawing.Point(486, 347);
             this.label215.Name = "label215";
-            this.label215.Size = new System.Drawing.Size(104, 16);
-            this.label215.TabIndex = 603;
+            this.label215.Size = new System.Drawing.Size(96, 16);
+            this.label215.TabIndex = 602;
             this.label215.Text = "reviewer Combo Box";
             // 
             // reviewerComboBox
             // 
-            this.reviewerComboBox.Location = new System.Drawing.Point(654, 344);
+            this.reviewerComboBox.Location = new System.Drawing.Point(586, 344);
             this.reviewerComboBox.Name = "reviewerComboBox";
-            this.reviewerComboBox.Size = new System.Drawing.Size(152, 22);
-            this.reviewerComboBox.TabIndex = 604;
+            this.reviewerComboBox.Size = new System.Drawing.Size(130, 22);
+            this.reviewerComboBox.TabIndex = 603;
             this.reviewerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.reviewerComboBox.DisplayMember = "HoTen";
             this.reviewerComboBox.ValueMember = "MSNguoiDung";
@@ -7680,16 +7670,16 @@ namespace LIS
             // 
             this.label216.Location = new System.Drawing.Point(6, 375);
             this.label216.Name = "label216";
-            this.label216.Size = new System.Drawing.Size(104, 16);
-            this.label216.TabIndex = 605;
+            this.label216.Size = new System.Drawing.Size(96, 16);
+            this.label216.TabIndex = 604;
             this.label216.Text = "handler Combo Box";
             // 
             // handlerComboBox
             // 
-            this.handlerComboBox.Location = new System.Drawing.Point(114, 372);
+            this.handlerComboBox.Location = new System.Drawing.Point(106, 372);
             this.handlerComboBox.Name = "handlerComboBox";
-            this.handlerComboBox.Size = new System.Drawing.Size(152, 22);
-            this.handlerComboBox.TabIndex = 606;
+            this.handlerComboBox.Size = new System.Drawing.Size(130, 22);
+            this.handlerComboBox.TabIndex = 605;
             this.handlerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerComboBox.DisplayMember = "HoTen";
             this.handlerComboBox.ValueMember = "MSNguoiDung";
@@ -7697,35 +7687,35 @@ namespace LIS
             // 
             // label217
             // 
-            this.label217.Location = new System.Drawing.Point(276, 375);
+            this.label217.Location = new System.Drawing.Point(246, 375);
             this.label217.Name = "label217";
-            this.label217.Size = new System.Drawing.Size(104, 16);
-            this.label217.TabIndex = 607;
+            this.label217.Size = new System.Drawing.Size(96, 16);
+            this.label217.TabIndex = 606;
             this.label217.Text = "handler Text Box";
             // 
             // handlerTextBox
             // 
-            this.handlerTextBox.Location = new System.Drawing.Point(384, 372);
+            this.handlerTextBox.Location = new System.Drawing.Point(346, 372);
             this.handlerTextBox.Name = "handlerTextBox";
-            this.handlerTextBox.Size = new System.Drawing.Size(152, 22);
-            this.handlerTextBox.TabIndex = 608;
+            this.handlerTextBox.Size = new System.Drawing.Size(130, 22);
+            this.handlerTextBox.TabIndex = 607;
             this.handlerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeAgency);
             // 
             // label218
             // 
-            this.label218.Location = new System.Drawing.Point(546, 375);
+            this.label218.Location = new System.Drawing.Point(486, 375);
             this.label218.Name = "label218";
-            this.label218.Size = new System.Drawing.Size(104, 16);
-            this.label218.TabIndex = 609;
+            this.label218.Size = new System.Drawing.Size(96, 16);
+            this.label218.TabIndex = 608;
             this.label218.Text = "before Agency Text Box";
             // 
             // beforeAgencyTextBox
             // 
-            this.beforeAgencyTextBox.Location = new System.Drawing.Point(654, 372);
+            this.beforeAgencyTextBox.Location = new System.Drawing.Point(586, 372);
             this.beforeAgencyTextBox.Name = "beforeAgencyTextBox";
-            this.beforeAgencyTextBox.Size = new System.Drawing.Size(152, 22);
-            this.beforeAgencyTextBox.TabIndex = 610;
+            this.beforeAgencyTextBox.Size = new System.Drawing.Size(130, 22);
+            this.beforeAgencyTextBox.TabIndex = 609;
             this.beforeAgencyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeAgencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusUnitText);
             // 
@@ -7733,50 +7723,50 @@ namespace LIS
             // 
             this.label219.Location = new System.Drawing.Point(6, 403);
             this.label219.Name = "label219";
-            this.label219.Size = new System.Drawing.Size(104, 16);
-            this.label219.TabIndex = 611;
+            this.label219.Size = new System.Drawing.Size(96, 16);
+            this.label219.TabIndex = 610;
             this.label219.Text = "unit Text Box";
             // 
             // unitTextBox
             // 
-            this.unitTextBox.Location = new System.Drawing.Point(114, 400);
+            this.unitTextBox.Location = new System.Drawing.Point(106, 400);
             this.unitTextBox.Name = "unitTextBox";
-            this.unitTextBox.Size = new System.Drawing.Size(152, 22);
-            this.unitTextBox.TabIndex = 612;
+            this.unitTextBox.Size = new System.Drawing.Size(130, 22);
+            this.unitTextBox.TabIndex = 611;
             this.unitTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterDecisionType);
             // 
             // label220
             // 
-            this.label220.Location = new System.Drawing.Point(276, 403);
+            this.label220.Location = new System.Drawing.Point(246, 403);
             this.label220.Name = "label220";
-            this.label220.Size = new System.Drawing.Size(104, 16);
-            this.label220.TabIndex = 613;
+            this.label220.Size = new System.Drawing.Size(96, 16);
+            this.label220.TabIndex = 612;
             this.label220.Text = "after Decision Type Text Box";
             // 
             // afterDecisionTypeTextBox
             // 
-            this.afterDecisionTypeTextBox.Location = new System.Drawing.Point(384, 400);
+            this.afterDecisionTypeTextBox.Location = new System.Drawing.Point(346, 400);
             this.afterDecisionTypeTextBox.Name = "afterDecisionTypeTextBox";
-            this.afterDecisionTypeTextBox.Size = new System.Drawing.Size(152, 22);
-            this.afterDecisionTypeTextBox.TabIndex = 614;
+            this.afterDecisionTypeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.afterDecisionTypeTextBox.TabIndex = 613;
             this.afterDecisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterDecisionTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterUnit);
             // 
             // label221
             // 
-            this.label221.Location = new System.Drawing.Point(546, 403);
+            this.label221.Location = new System.Drawing.Point(486, 403);
             this.label221.Name = "label221";
-            this.label221.Size = new System.Drawing.Size(104, 16);
-            this.label221.TabIndex = 615;
+            this.label221.Size = new System.Drawing.Size(96, 16);
+            this.label221.TabIndex = 614;
             this.label221.Text = "after Unit Text Box";
             // 
             // afterUnitTextBox
             // 
-            this.afterUnitTextBox.Location = new System.Drawing.Point(654, 400);
+            this.afterUnitTextBox.Location = new System.Drawing.Point(586, 400);
             this.afterUnitTextBox.Name = "afterUnitTextBox";
-            this.afterUnitTextBox.Size = new System.Drawing.Size(152, 22);
-            this.afterUnitTextBox.TabIndex = 616;
+            this.afterUnitTextBox.Size = new System.Drawing.Size(130, 22);
+            this.afterUnitTextBox.TabIndex = 615;
             this.afterUnitTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterUnitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterRegistrationNo);
             // 
@@ -7784,96 +7774,96 @@ namespace LIS
             // 
             this.label222.Location = new System.Drawing.Point(6, 431);
             this.label222.Name = "label222";
-            this.label222.Size = new System.Drawing.Size(104, 16);
-            this.label222.TabIndex = 617;
+            this.label222.Size = new System.Drawing.Size(96, 16);
+            this.label222.TabIndex = 616;
             this.label222.Text = "after Registration No Text Box";
             // 
             // afterRegistrationNoTextBox
             // 
-            this.afterRegistrationNoTextBox.Location = new System.Drawing.Point(114, 428);
+            this.afterRegistrationNoTextBox.Location = new System.Drawing.Point(106, 428);
             this.afterRegistrationNoTextBox.Name = "afterRegistrationNoTextBox";
-            this.afterRegistrationNoTextBox.Size = new System.Drawing.Size(152, 22);
-            this.afterRegistrationNoTextBox.TabIndex = 618;
+            this.afterRegistrationNoTextBox.Size = new System.Drawing.Size(130, 22);
+            this.afterRegistrationNoTextBox.TabIndex = 617;
             this.afterRegistrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(384, 428);
+            this.textBox25.Location = new System.Drawing.Point(346, 428);
             this.textBox25.Name = "textBox25";
-            this.textBox25.Size = new System.Drawing.Size(152, 22);
-            this.textBox25.TabIndex = 619;
+            this.textBox25.Size = new System.Drawing.Size(130, 22);
+            this.textBox25.TabIndex = 618;
             this.textBox25.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox26
             // 
-            this.textBox26.Location = new System.Drawing.Point(654, 428);
+            this.textBox26.Location = new System.Drawing.Point(586, 428);
             this.textBox26.Name = "textBox26";
-            this.textBox26.Size = new System.Drawing.Size(152, 22);
-            this.textBox26.TabIndex = 620;
+            this.textBox26.Size = new System.Drawing.Size(130, 22);
+            this.textBox26.TabIndex = 619;
             this.textBox26.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox27
             // 
-            this.textBox27.Location = new System.Drawing.Point(114, 456);
+            this.textBox27.Location = new System.Drawing.Point(106, 456);
             this.textBox27.Name = "textBox27";
-            this.textBox27.Size = new System.Drawing.Size(152, 22);
-            this.textBox27.TabIndex = 621;
+            this.textBox27.Size = new System.Drawing.Size(130, 22);
+            this.textBox27.TabIndex = 620;
             this.textBox27.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(384, 456);
+            this.textBox28.Location = new System.Drawing.Point(346, 456);
             this.textBox28.Name = "textBox28";
-            this.textBox28.Size = new System.Drawing.Size(152, 22);
-            this.textBox28.TabIndex = 622;
+            this.textBox28.Size = new System.Drawing.Size(130, 22);
+            this.textBox28.TabIndex = 621;
             this.textBox28.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox29
             // 
-            this.textBox29.Location = new System.Drawing.Point(654, 456);
+            this.textBox29.Location = new System.Drawing.Point(586, 456);
             this.textBox29.Name = "textBox29";
-            this.textBox29.Size = new System.Drawing.Size(152, 22);
-            this.textBox29.TabIndex = 623;
+            this.textBox29.Size = new System.Drawing.Size(130, 22);
+            this.textBox29.TabIndex = 622;
             this.textBox29.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox30
             // 
-            this.textBox30.Location = new System.Drawing.Point(114, 484);
+            this.textBox30.Location = new System.Drawing.Point(106, 484);
             this.textBox30.Name = "textBox30";
-            this.textBox30.Size = new System.Drawing.Size(152, 22);
-            this.textBox30.TabIndex = 624;
+            this.textBox30.Size = new System.Drawing.Size(130, 22);
+            this.textBox30.TabIndex = 623;
             this.textBox30.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(384, 484);
+            this.textBox31.Location = new System.Drawing.Point(346, 484);
             this.textBox31.Name = "textBox31";
-            this.textBox31.Size = new System.Drawing.Size(152, 22);
-            this.textBox31.TabIndex = 625;
+            this.textBox31.Size = new System.Drawing.Size(130, 22);
+            this.textBox31.TabIndex = 624;
             this.textBox31.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox1
             // 
-            this.comboBox1.Location = new System.Drawing.Point(654, 484);
+            this.comboBox1.Location = new System.Drawing.Point(586, 484);
             this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(152, 22);
-            this.comboBox1.TabIndex = 626;
+            this.comboBox1.Size = new System.Drawing.Size(130, 22);
+            this.comboBox1.TabIndex = 625;
             this.comboBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label223
             // 
             this.label223.Location = new System.Drawing.Point(6, 515);
             this.label223.Name = "label223";
-            this.label223.Size = new System.Drawing.Size(104, 16);
-            this.label223.TabIndex = 627;
+            this.label223.Size = new System.Drawing.Size(96, 16);
+            this.label223.TabIndex = 626;
             this.label223.Text = "decision Type Combo Box";
             // 
             // decisionTypeComboBox
             // 
-            this.decisionTypeComboBox.Location = new System.Drawing.Point(114, 512);
+            this.decisionTypeComboBox.Location = new System.Drawing.Point(106, 512);
             this.decisionTypeComboBox.Name = "decisionTypeComboBox";
-            this.decisionTypeComboBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionTypeComboBox.TabIndex = 628;
+            this.decisionTypeComboBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionTypeComboBox.TabIndex = 627;
             this.decisionTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionTypeComboBox.DisplayMember = "TaiLieuDodac";
             this.decisionTypeComboBox.ValueMember = "MSTaiLieuDodac";
@@ -7882,59 +7872,59 @@ namespace LIS
             // 
             // label224
             // 
-            this.label224.Location = new System.Drawing.Point(276, 515);
+            this.label224.Location = new System.Drawing.Point(246, 515);
             this.label224.Name = "label224";
-            this.label224.Size = new System.Drawing.Size(104, 16);
-            this.label224.TabIndex = 629;
+            this.label224.Size = new System.Drawing.Size(96, 16);
+            this.label224.TabIndex = 628;
             this.label224.Text = "decision Type Text Box";
             // 
             // decisionTypeTextBox
             // 
-            this.decisionTypeTextBox.Location = new System.Drawing.Point(384, 512);
+            this.decisionTypeTextBox.Location = new System.Drawing.Point(346, 512);
             this.decisionTypeTextBox.Name = "decisionTypeTextBox";
-            this.decisionTypeTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionTypeTextBox.TabIndex = 630;
+            this.decisionTypeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionTypeTextBox.TabIndex = 629;
             this.decisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(654, 512);
+            this.textBox32.Location = new System.Drawing.Point(586, 512);
             this.textBox32.Name = "textBox32";
-            this.textBox32.Size = new System.Drawing.Size(152, 22);
-            this.textBox32.TabIndex = 631;
+            this.textBox32.Size = new System.Drawing.Size(130, 22);
+            this.textBox32.TabIndex = 630;
             this.textBox32.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(114, 540);
+            this.textBox33.Location = new System.Drawing.Point(106, 540);
             this.textBox33.Name = "textBox33";
-            this.textBox33.Size = new System.Drawing.Size(152, 22);
-            this.textBox33.TabIndex = 632;
+            this.textBox33.Size = new System.Drawing.Size(130, 22);
+            this.textBox33.TabIndex = 631;
             this.textBox33.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(384, 540);
+            this.textBox34.Location = new System.Drawing.Point(346, 540);
             this.textBox34.Name = "textBox34";
-            this.textBox34.Size = new System.Drawing.Size(152, 22);
-            this.textBox34.TabIndex = 633;
+            this.textBox34.Size = new System.Drawing.Size(130, 22);
+            this.textBox34.TabIndex = 632;
             this.textBox34.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox34.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusAfterUnitField);
             // 
             // label225
             // 
-            this.label225.Location = new System.Drawing.Point(546, 543);
+            this.label225.Location = new System.Drawing.Point(486, 543);
             this.label225.Name = "label225";
-            this.label225.Size = new System.Drawing.Size(104, 16);
-            this.label225.TabIndex = 634;
+            this.label225.Size = new System.Drawing.Size(96, 16);
+            this.label225.TabIndex = 633;
             this.label225.Text = "after Unit Field Text Box";
             // 
             // afterUnitFieldTextBox
             // 
-            this.afterUnitFieldTextBox.Location = new System.Drawing.Point(654, 540);
+            this.afterUnitFieldTextBox.Location = new System.Drawing.Point(586, 540);
             this.afterUnitFieldTextBox.Name = "afterUnitFieldTextBox";
-            this.afterUnitFieldTextBox.Size = new System.Drawing.Size(152, 22);
-            this.afterUnitFieldTextBox.TabIndex = 635;
+            this.afterUnitFieldTextBox.Size = new System.Drawing.Size(130, 22);
+            this.afterUnitFieldTextBox.TabIndex = 634;
             this.afterUnitFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionPhoneFieldOnReturn);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateAgency);
@@ -7943,317 +7933,317 @@ namespace LIS
             // 
             this.label226.Location = new System.Drawing.Point(6, 571);
             this.label226.Name = "label226";
-            this.label226.Size = new System.Drawing.Size(104, 16);
-            this.label226.TabIndex = 636;
+            this.label226.Size = new System.Drawing.Size(96, 16);
+            this.label226.TabIndex = 635;
             this.label226.Text = "before Agency Field Text Box";
             // 
             // beforeAgencyFieldTextBox
             // 
-            this.beforeAgencyFieldTextBox.Location = new System.Drawing.Point(114, 568);
+            this.beforeAgencyFieldTextBox.Location = new System.Drawing.Point(106, 568);
             this.beforeAgencyFieldTextBox.Name = "beforeAgencyFieldTextBox";
-            this.beforeAgencyFieldTextBox.Size = new System.Drawing.Size(152, 22);
-            this.beforeAgencyFieldTextBox.TabIndex = 637;
+            this.beforeAgencyFieldTextBox.Size = new System.Drawing.Size(130, 22);
+            this.beforeAgencyFieldTextBox.TabIndex = 636;
             this.beforeAgencyFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeAgencyFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionRemarkFieldOnReturn);
             // 
             // label227
             // 
-            this.label227.Location = new System.Drawing.Point(276, 571);
+            this.label227.Location = new System.Drawing.Point(246, 571);
             this.label227.Name = "label227";
-            this.label227.Size = new System.Drawing.Size(104, 16);
-            this.label227.TabIndex = 638;
+            this.label227.Size = new System.Drawing.Size(96, 16);
+            this.label227.TabIndex = 637;
             this.label227.Text = "after Registration Field Text Box";
             // 
             // afterRegistrationFieldTextBox
             // 
-            this.afterRegistrationFieldTextBox.Location = new System.Drawing.Point(384, 568);
+            this.afterRegistrationFieldTextBox.Location = new System.Drawing.Point(346, 568);
             this.afterRegistrationFieldTextBox.Name = "afterRegistrationFieldTextBox";
-            this.afterRegistrationFieldTextBox.Size = new System.Drawing.Size(152, 22);
-            this.afterRegistrationFieldTextBox.TabIndex = 639;
+            this.afterRegistrationFieldTextBox.Size = new System.Drawing.Size(130, 22);
+            this.afterRegistrationFieldTextBox.TabIndex = 638;
             this.afterRegistrationFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(654, 568);
+            this.textBox35.Location = new System.Drawing.Point(586, 568);
             this.textBox35.Name = "textBox35";
-            this.textBox35.Size = new System.Drawing.Size(152, 22);
-            this.textBox35.TabIndex = 640;
+            this.textBox35.Size = new System.Drawing.Size(130, 22);
+            this.textBox35.TabIndex = 639;
             this.textBox35.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox36
             // 
-            this.textBox36.Location = new System.Drawing.Point(114, 596);
+            this.textBox36.Location = new System.Drawing.Point(106, 596);
             this.textBox36.Name = "textBox36";
-            this.textBox36.Size = new System.Drawing.Size(152, 22);
-            this.textBox36.TabIndex = 641;
+            this.textBox36.Size = new System.Drawing.Size(130, 22);
+            this.textBox36.TabIndex = 640;
             this.textBox36.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(384, 596);
+            this.textBox37.Location = new System.Drawing.Point(346, 596);
             this.textBox37.Name = "textBox37";
-            this.textBox37.Size = new System.Drawing.Size(152, 22);
-            this.textBox37.TabIndex = 642;
+            this.textBox37.Size = new System.Drawing.Size(130, 22);
+            this.textBox37.TabIndex = 641;
             this.textBox37.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox38
             // 
-            this.textBox38.Location = new System.Drawing.Point(654, 596);
+            this.textBox38.Location = new System.Drawing.Point(586, 596);
             this.textBox38.Name = "textBox38";
-            this.textBox38.Size = new System.Drawing.Size(152, 22);
-            this.textBox38.TabIndex = 643;
+            this.textBox38.Size = new System.Drawing.Size(130, 22);
+            this.textBox38.TabIndex = 642;
             this.textBox38.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox39
             // 
-            this.textBox39.Location = new System.Drawing.Point(114, 624);
+            this.textBox39.Location = new System.Drawing.Point(106, 624);
             this.textBox39.Name = "textBox39";
-            this.textBox39.Size = new System.Drawing.Size(152, 22);
-            this.textBox39.TabIndex = 644;
+            this.textBox39.Size = new System.Drawing.Size(130, 22);
+            this.textBox39.TabIndex = 643;
             this.textBox39.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox40
             // 
-            this.textBox40.Location = new System.Drawing.Point(384, 624);
+            this.textBox40.Location = new System.Drawing.Point(346, 624);
             this.textBox40.Name = "textBox40";
-            this.textBox40.Size = new System.Drawing.Size(152, 22);
-            this.textBox40.TabIndex = 645;
+            this.textBox40.Size = new System.Drawing.Size(130, 22);
+            this.textBox40.TabIndex = 644;
             this.textBox40.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox41
             // 
-            this.textBox41.Location = new System.Drawing.Point(654, 624);
+            this.textBox41.Location = new System.Drawing.Point(586, 624);
             this.textBox41.Name = "textBox41";
-            this.textBox41.Size = new System.Drawing.Size(152, 22);
-            this.textBox41.TabIndex = 646;
+            this.textBox41.Size = new System.Drawing.Size(130, 22);
+            this.textBox41.TabIndex = 645;
             this.textBox41.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox42
             // 
-            this.textBox42.Location = new System.Drawing.Point(114, 652);
+            this.textBox42.Location = new System.Drawing.Point(106, 652);
             this.textBox42.Name = "textBox42";
-            this.textBox42.Size = new System.Drawing.Size(152, 22);
-            this.textBox42.TabIndex = 647;
+            this.textBox42.Size = new System.Drawing.Size(130, 22);
+            this.textBox42.TabIndex = 646;
             this.textBox42.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox43
             // 
-            this.textBox43.Location = new System.Drawing.Point(384, 652);
+            this.textBox43.Location = new System.Drawing.Point(346, 652);
             this.textBox43.Name = "textBox43";
-            this.textBox43.Size = new System.Drawing.Size(152, 22);
-            this.textBox43.TabIndex = 648;
+            this.textBox43.Size = new System.Drawing.Size(130, 22);
+            this.textBox43.TabIndex = 647;
             this.textBox43.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox44
             // 
-            this.textBox44.Location = new System.Drawing.Point(654, 652);
+            this.textBox44.Location = new System.Drawing.Point(586, 652);
             this.textBox44.Name = "textBox44";
-            this.textBox44.Size = new System.Drawing.Size(152, 22);
-            this.textBox44.TabIndex = 649;
+            this.textBox44.Size = new System.Drawing.Size(130, 22);
+            this.textBox44.TabIndex = 648;
             this.textBox44.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox45
             // 
-            this.textBox45.Location = new System.Drawing.Point(114, 680);
+            this.textBox45.Location = new System.Drawing.Point(106, 680);
             this.textBox45.Name = "textBox45";
-            this.textBox45.Size = new System.Drawing.Size(152, 22);
-            this.textBox45.TabIndex = 650;
+            this.textBox45.Size = new System.Drawing.Size(130, 22);
+            this.textBox45.TabIndex = 649;
             this.textBox45.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox46
             // 
-            this.textBox46.Location = new System.Drawing.Point(384, 680);
+            this.textBox46.Location = new System.Drawing.Point(346, 680);
             this.textBox46.Name = "textBox46";
-            this.textBox46.Size = new System.Drawing.Size(152, 22);
-            this.textBox46.TabIndex = 651;
+            this.textBox46.Size = new System.Drawing.Size(130, 22);
+            this.textBox46.TabIndex = 650;
             this.textBox46.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox47
             // 
-            this.textBox47.Location = new System.Drawing.Point(654, 680);
+            this.textBox47.Location = new System.Drawing.Point(586, 680);
             this.textBox47.Name = "textBox47";
-            this.textBox47.Size = new System.Drawing.Size(152, 22);
-            this.textBox47.TabIndex = 652;
+            this.textBox47.Size = new System.Drawing.Size(130, 22);
+            this.textBox47.TabIndex = 651;
             this.textBox47.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox3
             // 
             this.checkBox3.Location = new System.Drawing.Point(6, 708);
             this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Size = new System.Drawing.Size(260, 22);
-            this.checkBox3.TabIndex = 653;
+            this.checkBox3.Size = new System.Drawing.Size(230, 22);
+            this.checkBox3.TabIndex = 652;
             this.checkBox3.Text = "check Box3";
             this.checkBox3.UseVisualStyleBackColor = true;
             // 
             // checkBox4
             // 
-            this.checkBox4.Location = new System.Drawing.Point(276, 708);
+            this.checkBox4.Location = new System.Drawing.Point(246, 708);
             this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Size = new System.Drawing.Size(260, 22);
-            this.checkBox4.TabIndex = 654;
+            this.checkBox4.Size = new System.Drawing.Size(230, 22);
+            this.checkBox4.TabIndex = 653;
             this.checkBox4.Text = "check Box4";
             this.checkBox4.UseVisualStyleBackColor = true;
             // 
             // textBox48
             // 
-            this.textBox48.Location = new System.Drawing.Point(654, 708);
+            this.textBox48.Location = new System.Drawing.Point(586, 708);
             this.textBox48.Name = "textBox48";
-            this.textBox48.Size = new System.Drawing.Size(152, 22);
-            this.textBox48.TabIndex = 655;
+            this.textBox48.Size = new System.Drawing.Size(130, 22);
+            this.textBox48.TabIndex = 654;
             this.textBox48.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // dataGridView1
             // 
             this.dataGridView1.Location = new System.Drawing.Point(6, 736);
             this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.Size = new System.Drawing.Size(800, 150);
-            this.dataGridView1.TabIndex = 656;
+            this.dataGridView1.Size = new System.Drawing.Size(710, 150);
+            this.dataGridView1.TabIndex = 655;
             // 
             // textBox49
             // 
-            this.textBox49.Location = new System.Drawing.Point(114, 892);
+            this.textBox49.Location = new System.Drawing.Point(106, 892);
             this.textBox49.Name = "textBox49";
-            this.textBox49.Size = new System.Drawing.Size(152, 22);
-            this.textBox49.TabIndex = 657;
+            this.textBox49.Size = new System.Drawing.Size(130, 22);
+            this.textBox49.TabIndex = 656;
             this.textBox49.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox50
             // 
-            this.textBox50.Location = new System.Drawing.Point(384, 892);
+            this.textBox50.Location = new System.Drawing.Point(346, 892);
             this.textBox50.Name = "textBox50";
-            this.textBox50.Size = new System.Drawing.Size(152, 22);
-            this.textBox50.TabIndex = 658;
+            this.textBox50.Size = new System.Drawing.Size(130, 22);
+            this.textBox50.TabIndex = 657;
             this.textBox50.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox51
             // 
-            this.textBox51.Location = new System.Drawing.Point(654, 892);
+            this.textBox51.Location = new System.Drawing.Point(586, 892);
             this.textBox51.Name = "textBox51";
-            this.textBox51.Size = new System.Drawing.Size(152, 22);
-            this.textBox51.TabIndex = 659;
+            this.textBox51.Size = new System.Drawing.Size(130, 22);
+            this.textBox51.TabIndex = 658;
             this.textBox51.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox52
             // 
-            this.textBox52.Location = new System.Drawing.Point(114, 920);
+            this.textBox52.Location = new System.Drawing.Point(106, 920);
             this.textBox52.Name = "textBox52";
-            this.textBox52.Size = new System.Drawing.Size(152, 22);
-            this.textBox52.TabIndex = 660;
+            this.textBox52.Size = new System.Drawing.Size(130, 22);
+            this.textBox52.TabIndex = 659;
             this.textBox52.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox53
             // 
-            this.textBox53.Location = new System.Drawing.Point(384, 920);
+            this.textBox53.Location = new System.Drawing.Point(346, 920);
             this.textBox53.Name = "textBox53";
-            this.textBox53.Size = new System.Drawing.Size(152, 22);
-            this.textBox53.TabIndex = 661;
+            this.textBox53.Size = new System.Drawing.Size(130, 22);
+            this.textBox53.TabIndex = 660;
             this.textBox53.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox54
             // 
-            this.textBox54.Location = new System.Drawing.Point(654, 920);
+            this.textBox54.Location = new System.Drawing.Point(586, 920);
             this.textBox54.Name = "textBox54";
-            this.textBox54.Size = new System.Drawing.Size(152, 22);
-            this.textBox54.TabIndex = 662;
+            this.textBox54.Size = new System.Drawing.Size(130, 22);
+            this.textBox54.TabIndex = 661;
             this.textBox54.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox2
             // 
-            this.comboBox2.Location = new System.Drawing.Point(114, 948);
+            this.comboBox2.Location = new System.Drawing.Point(106, 948);
             this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(152, 22);
-            this.comboBox2.TabIndex = 663;
+            this.comboBox2.Size = new System.Drawing.Size(130, 22);
+            this.comboBox2.TabIndex = 662;
             this.comboBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // chkCompactLayout
             // 
-            this.chkCompactLayout.Location = new System.Drawing.Point(276, 948);
+            this.chkCompactLayout.Location = new System.Drawing.Point(246, 948);
             this.chkCompactLayout.Name = "chkCompactLayout";
-            this.chkCompactLayout.Size = new System.Drawing.Size(260, 22);
-            this.chkCompactLayout.TabIndex = 664;
+            this.chkCompactLayout.Size = new System.Drawing.Size(230, 22);
+            this.chkCompactLayout.TabIndex = 663;
             this.chkCompactLayout.Text = "Compact Layout";
             this.chkCompactLayout.UseVisualStyleBackColor = true;
             this.chkCompactLayout.CheckedChanged += new System.EventHandler(this.ToggleOwnerLayout);
             // 
             // textBox55
             // 
-            this.textBox55.Location = new System.Drawing.Point(654, 948);
+            this.textBox55.Location = new System.Drawing.Point(586, 948);
             this.textBox55.Name = "textBox55";
-            this.textBox55.Size = new System.Drawing.Size(152, 22);
-            this.textBox55.TabIndex = 665;
+            this.textBox55.Size = new System.Drawing.Size(130, 22);
+            this.textBox55.TabIndex = 664;
             this.textBox55.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox56
             // 
-            this.textBox56.Location = new System.Drawing.Point(114, 976);
+            this.textBox56.Location = new System.Drawing.Point(106, 976);
             this.textBox56.Name = "textBox56";
-            this.textBox56.Size = new System.Drawing.Size(152, 22);
-            this.textBox56.TabIndex = 666;
+            this.textBox56.Size = new System.Drawing.Size(130, 22);
+            this.textBox56.TabIndex = 665;
             this.textBox56.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox57
             // 
-            this.textBox57.Location = new System.Drawing.Point(384, 976);
+            this.textBox57.Location = new System.Drawing.Point(346, 976);
             this.textBox57.Name = "textBox57";
-            this.textBox57.Size = new System.Drawing.Size(152, 22);
-            this.textBox57.TabIndex = 667;
+            this.textBox57.Size = new System.Drawing.Size(130, 22);
+            this.textBox57.TabIndex = 666;
             this.textBox57.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox58
             // 
-            this.textBox58.Location = new System.Drawing.Point(654, 976);
+            this.textBox58.Location = new System.Drawing.Point(586, 976);
             this.textBox58.Name = "textBox58";
-            this.textBox58.Size = new System.Drawing.Size(152, 22);
-            this.textBox58.TabIndex = 668;
+            this.textBox58.Size = new System.Drawing.Size(130, 22);
+            this.textBox58.TabIndex = 667;
             this.textBox58.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox59
             // 
-            this.textBox59.Location = new System.Drawing.Point(114, 1004);
+            this.textBox59.Location = new System.Drawing.Point(106, 1004);
             this.textBox59.Name = "textBox59";
-            this.textBox59.Size = new System.Drawing.Size(152, 22);
-            this.textBox59.TabIndex = 669;
+            this.textBox59.Size = new System.Drawing.Size(130, 22);
+            this.textBox59.TabIndex = 668;
             this.textBox59.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox60
             // 
-            this.textBox60.Location = new System.Drawing.Point(384, 1004);
+            this.textBox60.Location = new System.Drawing.Point(346, 1004);
             this.textBox60.Name = "textBox60";
-            this.textBox60.Size = new System.Drawing.Size(152, 22);
-            this.textBox60.TabIndex = 670;
+            this.textBox60.Size = new System.Drawing.Size(130, 22);
+            this.textBox60.TabIndex = 669;
             this.textBox60.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox61
             // 
-            this.textBox61.Location = new System.Drawing.Point(654, 1004);
+            this.textBox61.Location = new System.Drawing.Point(586, 1004);
             this.textBox61.Name = "textBox61";
-            this.textBox61.Size = new System.Drawing.Size(152, 22);
-            this.textBox61.TabIndex = 671;
+            this.textBox61.Size = new System.Drawing.Size(130, 22);
+            this.textBox61.TabIndex = 670;
             this.textBox61.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox62
             // 
-            this.textBox62.Location = new System.Drawing.Point(114, 1032);
+            this.textBox62.Location = new System.Drawing.Point(106, 1032);
             this.textBox62.Name = "textBox62";
-            this.textBox62.Size = new System.Drawing.Size(152, 22);
-            this.textBox62.TabIndex = 672;
+            this.textBox62.Size = new System.Drawing.Size(130, 22);
+            this.textBox62.TabIndex = 671;
             this.textBox62.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox63
             // 
-            this.textBox63.Location = new System.Drawing.Point(384, 1032);
+            this.textBox63.Location = new System.Drawing.Point(346, 1032);
             this.textBox63.Name = "textBox63";
-            this.textBox63.Size = new System.Drawing.Size(152, 22);
-            this.textBox63.TabIndex = 673;
+            this.textBox63.Size = new System.Drawing.Size(130, 22);
+            this.textBox63.TabIndex = 672;
             this.textBox63.Font = new System.Drawing.Font(".VnTime", 10F);
             this.textBox63.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSecondCheckBox);
             // 
             // secondCheckBox
             // 
-            this.secondCheckBox.Location = new System.Drawing.Point(546, 1032);
+            this.secondCheckBox.Location = new System.Drawing.Point(486, 1032);
             this.secondCheckBox.Name = "secondCheckBox";
-            this.secondCheckBox.Size = new System.Drawing.Size(260, 22);
-            this.secondCheckBox.TabIndex = 674;
+            this.secondCheckBox.Size = new System.Drawing.Size(230, 22);
+            this.secondCheckBox.TabIndex = 673;
             this.secondCheckBox.Text = "second Check Box";
             this.secondCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -8261,27 +8251,27 @@ namespace LIS
             // 
             this.checkBox5.Location = new System.Drawing.Point(6, 1060);
             this.checkBox5.Name = "checkBox5";
-            this.checkBox5.Size = new System.Drawing.Size(260, 22);
-            this.checkBox5.TabIndex = 675;
+            this.checkBox5.Size = new System.Drawing.Size(230, 22);
+            this.checkBox5.TabIndex = 674;
             this.checkBox5.Text = "check Box5";
             this.checkBox5.UseVisualStyleBackColor = true;
             // 
             // checkBox6
             // 
-            this.checkBox6.Location = new System.Drawing.Point(276, 1060);
+            this.checkBox6.Location = new System.Drawing.Point(246, 1060);
             this.checkBox6.Name = "checkBox6";
-            this.checkBox6.Size = new System.Drawing.Size(260, 22);
-            this.checkBox6.TabIndex = 676;
+            this.checkBox6.Size = new System.Drawing.Size(230, 22);
+            this.checkBox6.TabIndex = 675;
             this.checkBox6.Text = "check Box6";
             this.checkBox6.UseVisualStyleBackColor = true;
             this.checkBox6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusThirdCheckBox);
             // 
             // thirdCheckBox
             // 
-            this.thirdCheckBox.Location = new System.Drawing.Point(546, 1060);
+            this.thirdCheckBox.Location = new System.Drawing.Point(486, 1060);
             this.thirdCheckBox.Name = "thirdCheckBox";
-            this.thirdCheckBox.Size = new System.Drawing.Size(260, 22);
-            this.thirdCheckBox.TabIndex = 677;
+            this.thirdCheckBox.Size = new System.Drawing.Size(230, 22);
+            this.thirdCheckBox.TabIndex = 676;
             this.thirdCheckBox.Text = "third Check Box";
             this.thirdCheckBox.UseVisualStyleBackColor = true;
             this.thirdCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeCheckBox);
@@ -8290,114 +8280,114 @@ namespace LIS
             // 
             this.label228.Location = new System.Drawing.Point(6, 1091);
             this.label228.Name = "label228";
-            this.label228.Size = new System.Drawing.Size(104, 16);
-            this.label228.TabIndex = 678;
+            this.label228.Size = new System.Drawing.Size(96, 16);
+            this.label228.TabIndex = 677;
             this.label228.Text = "before Check Box Text Box";
             // 
             // beforeCheckBoxTextBox
             // 
-            this.beforeCheckBoxTextBox.Location = new System.Drawing.Point(114, 1088);
+            this.beforeCheckBoxTextBox.Location = new System.Drawing.Point(106, 1088);
             this.beforeCheckBoxTextBox.Name = "beforeCheckBoxTextBox";
-            this.beforeCheckBoxTextBox.Size = new System.Drawing.Size(152, 22);
-            this.beforeCheckBoxTextBox.TabIndex = 679;
+            this.beforeCheckBoxTextBox.Size = new System.Drawing.Size(130, 22);
+            this.beforeCheckBoxTextBox.TabIndex = 678;
             this.beforeCheckBoxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionStatusFieldOnReturn);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateUnit);
             // 
             // noteLabel
             // 
-            this.noteLabel.Location = new System.Drawing.Point(276, 1091);
+            this.noteLabel.Location = new System.Drawing.Point(246, 1091);
             this.noteLabel.Name = "noteLabel";
-            this.noteLabel.Size = new System.Drawing.Size(104, 16);
-            this.noteLabel.TabIndex = 680;
+            this.noteLabel.Size = new System.Drawing.Size(96, 16);
+            this.noteLabel.TabIndex = 679;
             this.noteLabel.Text = "agency Text Box";
             // 
             // agencyTextBox
             // 
-            this.agencyTextBox.Location = new System.Drawing.Point(384, 1088);
+            this.agencyTextBox.Location = new System.Drawing.Point(346, 1088);
             this.agencyTextBox.Name = "agencyTextBox";
-            this.agencyTextBox.Size = new System.Drawing.Size(152, 22);
-            this.agencyTextBox.TabIndex = 681;
+            this.agencyTextBox.Size = new System.Drawing.Size(130, 22);
+            this.agencyTextBox.TabIndex = 680;
             this.agencyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox64
             // 
-            this.textBox64.Location = new System.Drawing.Point(654, 1088);
+            this.textBox64.Location = new System.Drawing.Point(586, 1088);
             this.textBox64.Name = "textBox64";
-            this.textBox64.Size = new System.Drawing.Size(152, 22);
-            this.textBox64.TabIndex = 682;
+            this.textBox64.Size = new System.Drawing.Size(130, 22);
+            this.textBox64.TabIndex = 681;
             this.textBox64.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox65
             // 
-            this.textBox65.Location = new System.Drawing.Point(114, 1116);
+            this.textBox65.Location = new System.Drawing.Point(106, 1116);
             this.textBox65.Name = "textBox65";
-            this.textBox65.Size = new System.Drawing.Size(152, 22);
-            this.textBox65.TabIndex = 683;
+            this.textBox65.Size = new System.Drawing.Size(130, 22);
+            this.textBox65.TabIndex = 682;
             this.textBox65.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox66
             // 
-            this.textBox66.Location = new System.Drawing.Point(384, 1116);
+            this.textBox66.Location = new System.Drawing.Point(346, 1116);
             this.textBox66.Name = "textBox66";
-            this.textBox66.Size = new System.Drawing.Size(152, 22);
-            this.textBox66.TabIndex = 684;
+            this.textBox66.Size = new System.Drawing.Size(130, 22);
+            this.textBox66.TabIndex = 683;
             this.textBox66.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox67
             // 
-            this.textBox67.Location = new System.Drawing.Point(654, 1116);
+            this.textBox67.Location = new System.Drawing.Point(586, 1116);
             this.textBox67.Name = "textBox67";
-            this.textBox67.Size = new System.Drawing.Size(152, 22);
-            this.textBox67.TabIndex = 685;
+            this.textBox67.Size = new System.Drawing.Size(130, 22);
+            this.textBox67.TabIndex = 684;
             this.textBox67.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox68
             // 
-            this.textBox68.Location = new System.Drawing.Point(114, 1144);
+            this.textBox68.Location = new System.Drawing.Point(106, 1144);
             this.textBox68.Name = "textBox68";
-            this.textBox68.Size = new System.Drawing.Size(152, 22);
-            this.textBox68.TabIndex = 686;
+            this.textBox68.Size = new System.Drawing.Size(130, 22);
+            this.textBox68.TabIndex = 685;
             this.textBox68.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox69
             // 
-            this.textBox69.Location = new System.Drawing.Point(384, 1144);
+            this.textBox69.Location = new System.Drawing.Point(346, 1144);
             this.textBox69.Name = "textBox69";
-            this.textBox69.Size = new System.Drawing.Size(152, 22);
-            this.textBox69.TabIndex = 687;
+            this.textBox69.Size = new System.Drawing.Size(130, 22);
+            this.textBox69.TabIndex = 686;
             this.textBox69.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox70
             // 
-            this.textBox70.Location = new System.Drawing.Point(654, 1144);
+            this.textBox70.Location = new System.Drawing.Point(586, 1144);
             this.textBox70.Name = "textBox70";
-            this.textBox70.Size = new System.Drawing.Size(152, 22);
-            this.textBox70.TabIndex = 688;
+            this.textBox70.Size = new System.Drawing.Size(130, 22);
+            this.textBox70.TabIndex = 687;
             this.textBox70.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox71
             // 
-            this.textBox71.Location = new System.Drawing.Point(114, 1172);
+            this.textBox71.Location = new System.Drawing.Point(106, 1172);
             this.textBox71.Name = "textBox71";
-            this.textBox71.Size = new System.Drawing.Size(152, 22);
-            this.textBox71.TabIndex = 689;
+            this.textBox71.Size = new System.Drawing.Size(130, 22);
+            this.textBox71.TabIndex = 688;
             this.textBox71.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox72
             // 
-            this.textBox72.Location = new System.Drawing.Point(384, 1172);
+            this.textBox72.Location = new System.Drawing.Point(346, 1172);
             this.textBox72.Name = "textBox72";
-            this.textBox72.Size = new System.Drawing.Size(152, 22);
-            this.textBox72.TabIndex = 690;
+            this.textBox72.Size = new System.Drawing.Size(130, 22);
+            this.textBox72.TabIndex = 689;
             this.textBox72.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // xpButton24
             // 
-            this.xpButton24.Location = new System.Drawing.Point(546, 1172);
+            this.xpButton24.Location = new System.Drawing.Point(486, 1172);
             this.xpButton24.Name = "xpButton24";
-            this.xpButton24.Size = new System.Drawing.Size(260, 22);
-            this.xpButton24.TabIndex = 691;
+            this.xpButton24.Size = new System.Drawing.Size(230, 22);
+            this.xpButton24.TabIndex = 690;
             this.xpButton24.Text = "xp Button24";
             this.xpButton24.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.xpButton24.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8406,99 +8396,99 @@ namespace LIS
             // 
             // comboBox3
             // 
-            this.comboBox3.Location = new System.Drawing.Point(114, 1200);
+            this.comboBox3.Location = new System.Drawing.Point(106, 1200);
             this.comboBox3.Name = "comboBox3";
-            this.comboBox3.Size = new System.Drawing.Size(152, 22);
-            this.comboBox3.TabIndex = 692;
+            this.comboBox3.Size = new System.Drawing.Size(130, 22);
+            this.comboBox3.TabIndex = 691;
             this.comboBox3.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(276, 1200);
+            this.checkBox7.Location = new System.Drawing.Point(246, 1200);
             this.checkBox7.Name = "checkBox7";
-            this.checkBox7.Size = new System.Drawing.Size(260, 22);
-            this.checkBox7.TabIndex = 693;
+            this.checkBox7.Size = new System.Drawing.Size(230, 22);
+            this.checkBox7.TabIndex = 692;
             this.checkBox7.Text = "check Box7";
             this.checkBox7.UseVisualStyleBackColor = true;
             // 
             // textBox73
             // 
-            this.textBox73.Location = new System.Drawing.Point(654, 1200);
+            this.textBox73.Location = new System.Drawing.Point(586, 1200);
             this.textBox73.Name = "textBox73";
-            this.textBox73.Size = new System.Drawing.Size(152, 22);
-            this.textBox73.TabIndex = 694;
+            this.textBox73.Size = new System.Drawing.Size(130, 22);
+            this.textBox73.TabIndex = 693;
             this.textBox73.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // comboBox4
             // 
-            this.comboBox4.Location = new System.Drawing.Point(114, 1228);
+            this.comboBox4.Location = new System.Drawing.Point(106, 1228);
             this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(152, 22);
-            this.comboBox4.TabIndex = 695;
+            this.comboBox4.Size = new System.Drawing.Size(130, 22);
+            this.comboBox4.TabIndex = 694;
             this.comboBox4.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox74
             // 
-            this.textBox74.Location = new System.Drawing.Point(384, 1228);
+            this.textBox74.Location = new System.Drawing.Point(346, 1228);
             this.textBox74.Name = "textBox74";
-            this.textBox74.Size = new System.Drawing.Size(152, 22);
-            this.textBox74.TabIndex = 696;
+            this.textBox74.Size = new System.Drawing.Size(130, 22);
+            this.textBox74.TabIndex = 695;
             this.textBox74.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox75
             // 
-            this.textBox75.Location = new System.Drawing.Point(654, 1228);
+            this.textBox75.Location = new System.Drawing.Point(586, 1228);
             this.textBox75.Name = "textBox75";
-            this.textBox75.Size = new System.Drawing.Size(152, 22);
-            this.textBox75.TabIndex = 697;
+            this.textBox75.Size = new System.Drawing.Size(130, 22);
+            this.textBox75.TabIndex = 696;
             this.textBox75.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox76
             // 
-            this.textBox76.Location = new System.Drawing.Point(114, 1256);
+            this.textBox76.Location = new System.Drawing.Point(106, 1256);
             this.textBox76.Name = "textBox76";
-            this.textBox76.Size = new System.Drawing.Size(152, 22);
-            this.textBox76.TabIndex = 698;
+            this.textBox76.Size = new System.Drawing.Size(130, 22);
+            this.textBox76.TabIndex = 697;
             this.textBox76.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox77
             // 
-            this.textBox77.Location = new System.Drawing.Point(384, 1256);
+            this.textBox77.Location = new System.Drawing.Point(346, 1256);
             this.textBox77.Name = "textBox77";
-            this.textBox77.Size = new System.Drawing.Size(152, 22);
-            this.textBox77.TabIndex = 699;
+            this.textBox77.Size = new System.Drawing.Size(130, 22);
+            this.textBox77.TabIndex = 698;
             this.textBox77.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox78
             // 
-            this.textBox78.Location = new System.Drawing.Point(654, 1256);
+            this.textBox78.Location = new System.Drawing.Point(586, 1256);
             this.textBox78.Name = "textBox78";
-            this.textBox78.Size = new System.Drawing.Size(152, 22);
-            this.textBox78.TabIndex = 700;
+            this.textBox78.Size = new System.Drawing.Size(130, 22);
+            this.textBox78.TabIndex = 699;
             this.textBox78.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox79
             // 
-            this.textBox79.Location = new System.Drawing.Point(114, 1284);
+            this.textBox79.Location = new System.Drawing.Point(106, 1284);
             this.textBox79.Name = "textBox79";
-            this.textBox79.Size = new System.Drawing.Size(152, 22);
-            this.textBox79.TabIndex = 701;
+            this.textBox79.Size = new System.Drawing.Size(130, 22);
+            this.textBox79.TabIndex = 700;
             this.textBox79.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox80
             // 
-            this.textBox80.Location = new System.Drawing.Point(384, 1284);
+            this.textBox80.Location = new System.Drawing.Point(346, 1284);
             this.textBox80.Name = "textBox80";
-            this.textBox80.Size = new System.Drawing.Size(152, 22);
-            this.textBox80.TabIndex = 702;
+            this.textBox80.Size = new System.Drawing.Size(130, 22);
+            this.textBox80.TabIndex = 701;
             this.textBox80.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // button31
             // 
-            this.button31.Location = new System.Drawing.Point(546, 1284);
+            this.button31.Location = new System.Drawing.Point(486, 1284);
             this.button31.Name = "button31";
-            this.button31.Size = new System.Drawing.Size(260, 22);
-            this.button31.TabIndex = 703;
+            this.button31.Size = new System.Drawing.Size(230, 22);
+            this.button31.TabIndex = 702;
             this.button31.Text = "button31";
             this.button31.UseVisualStyleBackColor = true;
             // 
@@ -8506,50 +8496,50 @@ namespace LIS
             // 
             this.button32.Location = new System.Drawing.Point(6, 1312);
             this.button32.Name = "button32";
-            this.button32.Size = new System.Drawing.Size(260, 22);
-            this.button32.TabIndex = 704;
+            this.button32.Size = new System.Drawing.Size(230, 22);
+            this.button32.TabIndex = 703;
             this.button32.Text = "button32";
             this.button32.UseVisualStyleBackColor = true;
             // 
             // button33
             // 
-            this.button33.Location = new System.Drawing.Point(276, 1312);
+            this.button33.Location = new System.Drawing.Point(246, 1312);
             this.button33.Name = "button33";
-            this.button33.Size = new System.Drawing.Size(260, 22);
-            this.button33.TabIndex = 705;
+            this.button33.Size = new System.Drawing.Size(230, 22);
+            this.button33.TabIndex = 704;
             this.button33.Text = "button33";
             this.button33.UseVisualStyleBackColor = true;
             // 
             // textBox81
             // 
-            this.textBox81.Location = new System.Drawing.Point(654, 1312);
+            this.textBox81.Location = new System.Drawing.Point(586, 1312);
             this.textBox81.Name = "textBox81";
-            this.textBox81.Size = new System.Drawing.Size(152, 22);
-            this.textBox81.TabIndex = 706;
+            this.textBox81.Size = new System.Drawing.Size(130, 22);
+            this.textBox81.TabIndex = 705;
             this.textBox81.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox82
             // 
-            this.textBox82.Location = new System.Drawing.Point(114, 1340);
+            this.textBox82.Location = new System.Drawing.Point(106, 1340);
             this.textBox82.Name = "textBox82";
-            this.textBox82.Size = new System.Drawing.Size(152, 22);
-            this.textBox82.TabIndex = 707;
+            this.textBox82.Size = new System.Drawing.Size(130, 22);
+            this.textBox82.TabIndex = 706;
             this.textBox82.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox83
             // 
-            this.textBox83.Location = new System.Drawing.Point(384, 1340);
+            this.textBox83.Location = new System.Drawing.Point(346, 1340);
             this.textBox83.Name = "textBox83";
-            this.textBox83.Size = new System.Drawing.Size(152, 22);
-            this.textBox83.TabIndex = 708;
+            this.textBox83.Size = new System.Drawing.Size(130, 22);
+            this.textBox83.TabIndex = 707;
             this.textBox83.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // closeButton
             // 
-            this.closeButton.Location = new System.Drawing.Point(546, 1340);
+            this.closeButton.Location = new System.Drawing.Point(486, 1340);
             this.closeButton.Name = "closeButton";
-            this.closeButton.Size = new System.Drawing.Size(260, 22);
-            this.closeButton.TabIndex = 709;
+            this.closeButton.Size = new System.Drawing.Size(230, 22);
+            this.closeButton.TabIndex = 708;
             this.closeButton.Text = "close Button";
             this.closeButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.closeButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8560,16 +8550,16 @@ namespace LIS
             // 
             this.lbl_areaReportTextBox.Location = new System.Drawing.Point(6, 1371);
             this.lbl_areaReportTextBox.Name = "lbl_areaReportTextBox";
-            this.lbl_areaReportTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_areaReportTextBox.TabIndex = 710;
+            this.lbl_areaReportTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_areaReportTextBox.TabIndex = 709;
             this.lbl_areaReportTextBox.Text = "area Report Text Box";
             // 
             // areaReportTextBox
             // 
-            this.areaReportTextBox.Location = new System.Drawing.Point(114, 1368);
+            this.areaReportTextBox.Location = new System.Drawing.Point(106, 1368);
             this.areaReportTextBox.Name = "areaReportTextBox";
-            this.areaReportTextBox.Size = new System.Drawing.Size(152, 22);
-            this.areaReportTextBox.TabIndex = 711;
+            this.areaReportTextBox.Size = new System.Drawing.Size(130, 22);
+            this.areaReportTextBox.TabIndex = 710;
             this.areaReportTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetValueFromCheckboxOnEnter);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
@@ -8577,10 +8567,10 @@ namespace LIS
             // 
             // btnCapNhat
             // 
-            this.btnCapNhat.Location = new System.Drawing.Point(276, 1368);
+            this.btnCapNhat.Location = new System.Drawing.Point(246, 1368);
             this.btnCapNhat.Name = "btnCapNhat";
-            this.btnCapNhat.Size = new System.Drawing.Size(260, 22);
-            this.btnCapNhat.TabIndex = 712;
+            this.btnCapNhat.Size = new System.Drawing.Size(230, 22);
+            this.btnCapNhat.TabIndex = 711;
             this.btnCapNhat.Text = "Cap Nhat";
             this.btnCapNhat.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnCapNhat.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
@@ -8589,109 +8579,109 @@ namespace LIS
             // 
             // lbl_cboLoaiBanDo
             // 
-            this.lbl_cboLoaiBanDo.Location = new System.Drawing.Point(546, 1371);
+            this.lbl_cboLoaiBanDo.Location = new System.Drawing.Point(486, 1371);
             this.lbl_cboLoaiBanDo.Name = "lbl_cboLoaiBanDo";
-            this.lbl_cboLoaiBanDo.Size = new System.Drawing.Size(104, 16);
-            this.lbl_cboLoaiBanDo.TabIndex = 713;
+            this.lbl_cboLoaiBanDo.Size = new System.Drawing.Size(96, 16);
+            this.lbl_cboLoaiBanDo.TabIndex = 712;
             this.lbl_cboLoaiBanDo.Text = "Loai Ban Do";
             // 
             // cboLoaiBanDo
             // 
-            this.cboLoaiBanDo.Location = new System.Drawing.Point(654, 1368);
+            this.cboLoaiBanDo.Location = new System.Drawing.Point(586, 1368);
             this.cboLoaiBanDo.Name = "cboLoaiBanDo";
-            this.cboLoaiBanDo.Size = new System.Drawing.Size(152, 22);
-            this.cboLoaiBanDo.TabIndex = 714;
+            this.cboLoaiBanDo.Size = new System.Drawing.Size(130, 22);
+            this.cboLoaiBanDo.TabIndex = 713;
             this.cboLoaiBanDo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboLoaiGD
             // 
             this.lbl_cboLoaiGD.Location = new System.Drawing.Point(6, 1399);
             this.lbl_cboLoaiGD.Name = "lbl_cboLoaiGD";
-            this.lbl_cboLoaiGD.Size = new System.Drawing.Size(104, 16);
-            this.lbl_cboLoaiGD.TabIndex = 715;
+            this.lbl_cboLoaiGD.Size = new System.Drawing.Size(96, 16);
+            this.lbl_cboLoaiGD.TabIndex = 714;
             this.lbl_cboLoaiGD.Text = "Loai GD";
             // 
             // cboLoaiGD
             // 
-            this.cboLoaiGD.Location = new System.Drawing.Point(114, 1396);
+            this.cboLoaiGD.Location = new System.Drawing.Point(106, 1396);
             this.cboLoaiGD.Name = "cboLoaiGD";
-            this.cboLoaiGD.Size = new System.Drawing.Size(152, 22);
-            this.cboLoaiGD.TabIndex = 716;
+            this.cboLoaiGD.Size = new System.Drawing.Size(130, 22);
+            this.cboLoaiGD.TabIndex = 715;
             this.cboLoaiGD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboLyDo
             // 
-            this.lbl_cboLyDo.Location = new System.Drawing.Point(276, 1399);
+            this.lbl_cboLyDo.Location = new System.Drawing.Point(246, 1399);
             this.lbl_cboLyDo.Name = "lbl_cboLyDo";
-            this.lbl_cboLyDo.Size = new System.Drawing.Size(104, 16);
-            this.lbl_cboLyDo.TabIndex = 717;
+            this.lbl_cboLyDo.Size = new System.Drawing.Size(96, 16);
+            this.lbl_cboLyDo.TabIndex = 716;
             this.lbl_cboLyDo.Text = "Ly Do";
             // 
             // cboLyDo
             // 
-            this.cboLyDo.Location = new System.Drawing.Point(384, 1396);
+            this.cboLyDo.Location = new System.Drawing.Point(346, 1396);
             this.cboLyDo.Name = "cboLyDo";
-            this.cboLyDo.Size = new System.Drawing.Size(152, 22);
-            this.cboLyDo.TabIndex = 718;
+            this.cboLyDo.Size = new System.Drawing.Size(130, 22);
+            this.cboLyDo.TabIndex = 717;
             this.cboLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLyDo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
             // 
             // lbl_cboMSGiayTo
             // 
-            this.lbl_cboMSGiayTo.Location = new System.Drawing.Point(546, 1399);
+            this.lbl_cboMSGiayTo.Location = new System.Drawing.Point(486, 1399);
             this.lbl_cboMSGiayTo.Name = "lbl_cboMSGiayTo";
-            this.lbl_cboMSGiayTo.Size = new System.Drawing.Size(104, 16);
-            this.lbl_cboMSGiayTo.TabIndex = 719;
+            this.lbl_cboMSGiayTo.Size = new System.Drawing.Size(96, 16);
+            this.lbl_cboMSGiayTo.TabIndex = 718;
             this.lbl_cboMSGiayTo.Text = "MSGiay To";
             // 
             // cboMSGiayTo
             // 
-            this.cboMSGiayTo.Location = new System.Drawing.Point(654, 1396);
+            this.cboMSGiayTo.Location = new System.Drawing.Point(586, 1396);
             this.cboMSGiayTo.Name = "cboMSGiayTo";
-            this.cboMSGiayTo.Size = new System.Drawing.Size(152, 22);
-            this.cboMSGiayTo.TabIndex = 720;
+            this.cboMSGiayTo.Size = new System.Drawing.Size(130, 22);
+            this.cboMSGiayTo.TabIndex = 719;
             this.cboMSGiayTo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboMaHuyen
             // 
             this.lbl_cboMaHuyen.Location = new System.Drawing.Point(6, 1427);
             this.lbl_cboMaHuyen.Name = "lbl_cboMaHuyen";
-            this.lbl_cboMaHuyen.Size = new System.Drawing.Size(104, 16);
-            this.lbl_cboMaHuyen.TabIndex = 721;
+            this.lbl_cboMaHuyen.Size = new System.Drawing.Size(96, 16);
+            this.lbl_cboMaHuyen.TabIndex = 720;
             this.lbl_cboMaHuyen.Text = "Ma Huyen";
             // 
             // cboMaHuyen
             // 
-            this.cboMaHuyen.Location = new System.Drawing.Point(114, 1424);
+            this.cboMaHuyen.Location = new System.Drawing.Point(106, 1424);
             this.cboMaHuyen.Name = "cboMaHuyen";
-            this.cboMaHuyen.Size = new System.Drawing.Size(152, 22);
-            this.cboMaHuyen.TabIndex = 722;
+            this.cboMaHuyen.Size = new System.Drawing.Size(130, 22);
+            this.cboMaHuyen.TabIndex = 721;
             this.cboMaHuyen.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // chkNu
             // 
-            this.chkNu.Location = new System.Drawing.Point(276, 1424);
+            this.chkNu.Location = new System.Drawing.Point(246, 1424);
             this.chkNu.Name = "chkNu";
-            this.chkNu.Size = new System.Drawing.Size(260, 22);
-            this.chkNu.TabIndex = 723;
+            this.chkNu.Size = new System.Drawing.Size(230, 22);
+            this.chkNu.TabIndex = 722;
             this.chkNu.Text = "Nu";
             this.chkNu.UseVisualStyleBackColor = true;
             this.chkNu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFirstFieldOnEnter);
             // 
             // lbl_commonAreaBox
             // 
-            this.lbl_commonAreaBox.Location = new System.Drawing.Point(546, 1427);
+            this.lbl_commonAreaBox.Location = new System.Drawing.Point(486, 1427);
             this.lbl_commonAreaBox.Name = "lbl_commonAreaBox";
-            this.lbl_commonAreaBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_commonAreaBox.TabIndex = 724;
+            this.lbl_commonAreaBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_commonAreaBox.TabIndex = 723;
             this.lbl_commonAreaBox.Text = "common Area Box";
             // 
             // commonAreaBox
             // 
-            this.commonAreaBox.Location = new System.Drawing.Point(654, 1424);
+            this.commonAreaBox.Location = new System.Drawing.Point(586, 1424);
             this.commonAreaBox.Name = "commonAreaBox";
-            this.commonAreaBox.Size = new System.Drawing.Size(152, 22);
-            this.commonAreaBox.TabIndex = 725;
+            this.commonAreaBox.Size = new System.Drawing.Size(130, 22);
+            this.commonAreaBox.TabIndex = 724;
             this.commonAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.commonAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressFirst);
             this.commonAreaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionAuthorityFieldOnReturn);
@@ -8700,49 +8690,49 @@ namespace LIS
             // 
             this.lbl_decisionAuthorityTextBox.Location = new System.Drawing.Point(6, 1455);
             this.lbl_decisionAuthorityTextBox.Name = "lbl_decisionAuthorityTextBox";
-            this.lbl_decisionAuthorityTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionAuthorityTextBox.TabIndex = 726;
+            this.lbl_decisionAuthorityTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionAuthorityTextBox.TabIndex = 725;
             this.lbl_decisionAuthorityTextBox.Text = "decision Authority Text Box";
             // 
             // decisionAuthorityTextBox
             // 
-            this.decisionAuthorityTextBox.Location = new System.Drawing.Point(114, 1452);
+            this.decisionAuthorityTextBox.Location = new System.Drawing.Point(106, 1452);
             this.decisionAuthorityTextBox.Name = "decisionAuthorityTextBox";
-            this.decisionAuthorityTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionAuthorityTextBox.TabIndex = 727;
+            this.decisionAuthorityTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionAuthorityTextBox.TabIndex = 726;
             this.decisionAuthorityTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_decisionContentTextBox
             // 
-            this.lbl_decisionContentTextBox.Location = new System.Drawing.Point(276, 1455);
+            this.lbl_decisionContentTextBox.Location = new System.Drawing.Point(246, 1455);
             this.lbl_decisionContentTextBox.Name = "lbl_decisionContentTextBox";
-            this.lbl_decisionContentTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionContentTextBox.TabIndex = 728;
+            this.lbl_decisionContentTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionContentTextBox.TabIndex = 727;
             this.lbl_decisionContentTextBox.Text = "decision Content Text Box";
             // 
             // decisionContentTextBox
             // 
-            this.decisionContentTextBox.Location = new System.Drawing.Point(384, 1452);
+            this.decisionContentTextBox.Location = new System.Drawing.Point(346, 1452);
             this.decisionContentTextBox.Name = "decisionContentTextBox";
-            this.decisionContentTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionContentTextBox.TabIndex = 729;
+            this.decisionContentTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionContentTextBox.TabIndex = 728;
             this.decisionContentTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionContentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionCountryFieldOnReturn);
             // 
             // lbl_decisionCountryTextBox
             // 
-            this.lbl_decisionCountryTextBox.Location = new System.Drawing.Point(546, 1455);
+            this.lbl_decisionCountryTextBox.Location = new System.Drawing.Point(486, 1455);
             this.lbl_decisionCountryTextBox.Name = "lbl_decisionCountryTextBox";
-            this.lbl_decisionCountryTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionCountryTextBox.TabIndex = 730;
+            this.lbl_decisionCountryTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionCountryTextBox.TabIndex = 729;
             this.lbl_decisionCountryTextBox.Text = "decision Country Text Box";
             // 
             // decisionCountryTextBox
             // 
-            this.decisionCountryTextBox.Location = new System.Drawing.Point(654, 1452);
+            this.decisionCountryTextBox.Location = new System.Drawing.Point(586, 1452);
             this.decisionCountryTextBox.Name = "decisionCountryTextBox";
-            this.decisionCountryTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionCountryTextBox.TabIndex = 731;
+            this.decisionCountryTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionCountryTextBox.TabIndex = 730;
             this.decisionCountryTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionCountryTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionDateFieldOnReturn);
             // 
@@ -8750,50 +8740,50 @@ namespace LIS
             // 
             this.lbl_decisionDateTextBox.Location = new System.Drawing.Point(6, 1483);
             this.lbl_decisionDateTextBox.Name = "lbl_decisionDateTextBox";
-            this.lbl_decisionDateTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionDateTextBox.TabIndex = 732;
+            this.lbl_decisionDateTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionDateTextBox.TabIndex = 731;
             this.lbl_decisionDateTextBox.Text = "decision Date Text Box";
             // 
             // decisionDateTextBox
             // 
-            this.decisionDateTextBox.Location = new System.Drawing.Point(114, 1480);
+            this.decisionDateTextBox.Location = new System.Drawing.Point(106, 1480);
             this.decisionDateTextBox.Name = "decisionDateTextBox";
-            this.decisionDateTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionDateTextBox.TabIndex = 733;
+            this.decisionDateTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionDateTextBox.TabIndex = 732;
             this.decisionDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionDistrictFieldOnReturn);
             // 
             // lbl_decisionDistrictTextBox
             // 
-            this.lbl_decisionDistrictTextBox.Location = new System.Drawing.Point(276, 1483);
+            this.lbl_decisionDistrictTextBox.Location = new System.Drawing.Point(246, 1483);
             this.lbl_decisionDistrictTextBox.Name = "lbl_decisionDistrictTextBox";
-            this.lbl_decisionDistrictTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionDistrictTextBox.TabIndex = 734;
+            this.lbl_decisionDistrictTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionDistrictTextBox.TabIndex = 733;
             this.lbl_decisionDistrictTextBox.Text = "decision District Text Box";
             // 
             // decisionDistrictTextBox
             // 
-            this.decisionDistrictTextBox.Location = new System.Drawing.Point(384, 1480);
+            this.decisionDistrictTextBox.Location = new System.Drawing.Point(346, 1480);
             this.decisionDistrictTextBox.Name = "decisionDistrictTextBox";
-            this.decisionDistrictTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionDistrictTextBox.TabIndex = 735;
+            this.decisionDistrictTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionDistrictTextBox.TabIndex = 734;
             this.decisionDistrictTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionDistrictTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionFaxFieldOnReturn);
             // 
             // lbl_decisionFaxTextBox
             // 
-            this.lbl_decisionFaxTextBox.Location = new System.Drawing.Point(546, 1483);
+            this.lbl_decisionFaxTextBox.Location = new System.Drawing.Point(486, 1483);
             this.lbl_decisionFaxTextBox.Name = "lbl_decisionFaxTextBox";
-            this.lbl_decisionFaxTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionFaxTextBox.TabIndex = 736;
+            this.lbl_decisionFaxTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionFaxTextBox.TabIndex = 735;
             this.lbl_decisionFaxTextBox.Text = "decision Fax Text Box";
             // 
             // decisionFaxTextBox
             // 
-            this.decisionFaxTextBox.Location = new System.Drawing.Point(654, 1480);
+            this.decisionFaxTextBox.Location = new System.Drawing.Point(586, 1480);
             this.decisionFaxTextBox.Name = "decisionFaxTextBox";
-            this.decisionFaxTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionFaxTextBox.TabIndex = 737;
+            this.decisionFaxTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionFaxTextBox.TabIndex = 736;
             this.decisionFaxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionFaxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionNoteFieldOnReturn);
             // 
@@ -8801,50 +8791,50 @@ namespace LIS
             // 
             this.lbl_decisionNoteTextBox.Location = new System.Drawing.Point(6, 1511);
             this.lbl_decisionNoteTextBox.Name = "lbl_decisionNoteTextBox";
-            this.lbl_decisionNoteTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionNoteTextBox.TabIndex = 738;
+            this.lbl_decisionNoteTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionNoteTextBox.TabIndex = 737;
             this.lbl_decisionNoteTextBox.Text = "decision Note Text Box";
             // 
             // decisionNoteTextBox
             // 
-            this.decisionNoteTextBox.Location = new System.Drawing.Point(114, 1508);
+            this.decisionNoteTextBox.Location = new System.Drawing.Point(106, 1508);
             this.decisionNoteTextBox.Name = "decisionNoteTextBox";
-            this.decisionNoteTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionNoteTextBox.TabIndex = 739;
+            this.decisionNoteTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionNoteTextBox.TabIndex = 738;
             this.decisionNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionNumberFieldOnReturn);
             // 
             // lbl_decisionNumberTextBox
             // 
-            this.lbl_decisionNumberTextBox.Location = new System.Drawing.Point(276, 1511);
+            this.lbl_decisionNumberTextBox.Location = new System.Drawing.Point(246, 1511);
             this.lbl_decisionNumberTextBox.Name = "lbl_decisionNumberTextBox";
-            this.lbl_decisionNumberTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionNumberTextBox.TabIndex = 740;
+            this.lbl_decisionNumberTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionNumberTextBox.TabIndex = 739;
             this.lbl_decisionNumberTextBox.Text = "decision Number Text Box";
             // 
             // decisionNumberTextBox
             // 
-            this.decisionNumberTextBox.Location = new System.Drawing.Point(384, 1508);
+            this.decisionNumberTextBox.Location = new System.Drawing.Point(346, 1508);
             this.decisionNumberTextBox.Name = "decisionNumberTextBox";
-            this.decisionNumberTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionNumberTextBox.TabIndex = 741;
+            this.decisionNumberTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionNumberTextBox.TabIndex = 740;
             this.decisionNumberTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionProvinceFieldOnReturn);
             // 
             // lbl_decisionProvinceTextBox
             // 
-            this.lbl_decisionProvinceTextBox.Location = new System.Drawing.Point(546, 1511);
+            this.lbl_decisionProvinceTextBox.Location = new System.Drawing.Point(486, 1511);
             this.lbl_decisionProvinceTextBox.Name = "lbl_decisionProvinceTextBox";
-            this.lbl_decisionProvinceTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionProvinceTextBox.TabIndex = 742;
+            this.lbl_decisionProvinceTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionProvinceTextBox.TabIndex = 741;
             this.lbl_decisionProvinceTextBox.Text = "decision Province Text Box";
             // 
             // decisionProvinceTextBox
             // 
-            this.decisionProvinceTextBox.Location = new System.Drawing.Point(654, 1508);
+            this.decisionProvinceTextBox.Location = new System.Drawing.Point(586, 1508);
             this.decisionProvinceTextBox.Name = "decisionProvinceTextBox";
-            this.decisionProvinceTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionProvinceTextBox.TabIndex = 743;
+            this.decisionProvinceTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionProvinceTextBox.TabIndex = 742;
             this.decisionProvinceTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionSignerFieldOnReturn);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionEmailFieldOnReturn);
@@ -8853,50 +8843,50 @@ namespace LIS
             // 
             this.lbl_decisionSignerTextBox.Location = new System.Drawing.Point(6, 1539);
             this.lbl_decisionSignerTextBox.Name = "lbl_decisionSignerTextBox";
-            this.lbl_decisionSignerTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionSignerTextBox.TabIndex = 744;
+            this.lbl_decisionSignerTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionSignerTextBox.TabIndex = 743;
             this.lbl_decisionSignerTextBox.Text = "decision Signer Text Box";
             // 
             // decisionSignerTextBox
             // 
-            this.decisionSignerTextBox.Location = new System.Drawing.Point(114, 1536);
+            this.decisionSignerTextBox.Location = new System.Drawing.Point(106, 1536);
             this.decisionSignerTextBox.Name = "decisionSignerTextBox";
-            this.decisionSignerTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionSignerTextBox.TabIndex = 745;
+            this.decisionSignerTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionSignerTextBox.TabIndex = 744;
             this.decisionSignerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionSignerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionWardFieldOnReturn);
             // 
             // lbl_decisionWardTextBox
             // 
-            this.lbl_decisionWardTextBox.Location = new System.Drawing.Point(276, 1539);
+            this.lbl_decisionWardTextBox.Location = new System.Drawing.Point(246, 1539);
             this.lbl_decisionWardTextBox.Name = "lbl_decisionWardTextBox";
-            this.lbl_decisionWardTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_decisionWardTextBox.TabIndex = 746;
+            this.lbl_decisionWardTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_decisionWardTextBox.TabIndex = 745;
             this.lbl_decisionWardTextBox.Text = "decision Ward Text Box";
             // 
             // decisionWardTextBox
             // 
-            this.decisionWardTextBox.Location = new System.Drawing.Point(384, 1536);
+            this.decisionWardTextBox.Location = new System.Drawing.Point(346, 1536);
             this.decisionWardTextBox.Name = "decisionWardTextBox";
-            this.decisionWardTextBox.Size = new System.Drawing.Size(152, 22);
-            this.decisionWardTextBox.TabIndex = 747;
+            this.decisionWardTextBox.Size = new System.Drawing.Size(130, 22);
+            this.decisionWardTextBox.TabIndex = 746;
             this.decisionWardTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionWardTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDistrictFieldOnReturn);
             // 
             // lbl_districtTextBox
             // 
-            this.lbl_districtTextBox.Location = new System.Drawing.Point(546, 1539);
+            this.lbl_districtTextBox.Location = new System.Drawing.Point(486, 1539);
             this.lbl_districtTextBox.Name = "lbl_districtTextBox";
-            this.lbl_districtTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_districtTextBox.TabIndex = 748;
+            this.lbl_districtTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_districtTextBox.TabIndex = 747;
             this.lbl_districtTextBox.Text = "district Text Box";
             // 
             // districtTextBox
             // 
-            this.districtTextBox.Location = new System.Drawing.Point(654, 1536);
+            this.districtTextBox.Location = new System.Drawing.Point(586, 1536);
             this.districtTextBox.Name = "districtTextBox";
-            this.districtTextBox.Size = new System.Drawing.Size(152, 22);
-            this.districtTextBox.TabIndex = 749;
+            this.districtTextBox.Size = new System.Drawing.Size(130, 22);
+            this.districtTextBox.TabIndex = 748;
             this.districtTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEmailFieldOnReturn);
             // 
@@ -8904,50 +8894,50 @@ namespace LIS
             // 
             this.lbl_emailTextBox.Location = new System.Drawing.Point(6, 1567);
             this.lbl_emailTextBox.Name = "lbl_emailTextBox";
-            this.lbl_emailTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_emailTextBox.TabIndex = 750;
+            this.lbl_emailTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_emailTextBox.TabIndex = 749;
             this.lbl_emailTextBox.Text = "email Text Box";
             // 
             // emailTextBox
             // 
-            this.emailTextBox.Location = new System.Drawing.Point(114, 1564);
+            this.emailTextBox.Location = new System.Drawing.Point(106, 1564);
             this.emailTextBox.Name = "emailTextBox";
-            this.emailTextBox.Size = new System.Drawing.Size(152, 22);
-            this.emailTextBox.TabIndex = 751;
+            this.emailTextBox.Size = new System.Drawing.Size(130, 22);
+            this.emailTextBox.TabIndex = 750;
             this.emailTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.emailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFaxFieldOnReturn);
             // 
             // lbl_faxTextBox
             // 
-            this.lbl_faxTextBox.Location = new System.Drawing.Point(276, 1567);
+            this.lbl_faxTextBox.Location = new System.Drawing.Point(246, 1567);
             this.lbl_faxTextBox.Name = "lbl_faxTextBox";
-            this.lbl_faxTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_faxTextBox.TabIndex = 752;
+            this.lbl_faxTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_faxTextBox.TabIndex = 751;
             this.lbl_faxTextBox.Text = "fax Text Box";
             // 
             // faxTextBox
             // 
-            this.faxTextBox.Location = new System.Drawing.Point(384, 1564);
+            this.faxTextBox.Location = new System.Drawing.Point(346, 1564);
             this.faxTextBox.Name = "faxTextBox";
-            this.faxTextBox.Size = new System.Drawing.Size(152, 22);
-            this.faxTextBox.TabIndex = 753;
+            this.faxTextBox.Size = new System.Drawing.Size(130, 22);
+            this.faxTextBox.TabIndex = 752;
             this.faxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.faxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
             // 
             // lbl_fieldBox11
             // 
-            this.lbl_fieldBox11.Location = new System.Drawing.Point(546, 1567);
+            this.lbl_fieldBox11.Location = new System.Drawing.Point(486, 1567);
             this.lbl_fieldBox11.Name = "lbl_fieldBox11";
-            this.lbl_fieldBox11.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox11.TabIndex = 754;
+            this.lbl_fieldBox11.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox11.TabIndex = 753;
             this.lbl_fieldBox11.Text = "field Box11";
             // 
             // fieldBox11
             // 
-            this.fieldBox11.Location = new System.Drawing.Point(654, 1564);
+            this.fieldBox11.Location = new System.Drawing.Point(586, 1564);
             this.fieldBox11.Name = "fieldBox11";
-            this.fieldBox11.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox11.TabIndex = 755;
+            this.fieldBox11.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox11.TabIndex = 754;
             this.fieldBox11.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox11.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
             // 
@@ -8955,50 +8945,50 @@ namespace LIS
             // 
             this.lbl_fieldBox12.Location = new System.Drawing.Point(6, 1595);
             this.lbl_fieldBox12.Name = "lbl_fieldBox12";
-            this.lbl_fieldBox12.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox12.TabIndex = 756;
+            this.lbl_fieldBox12.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox12.TabIndex = 755;
             this.lbl_fieldBox12.Text = "field Box12";
             // 
             // fieldBox12
             // 
-            this.fieldBox12.Location = new System.Drawing.Point(114, 1592);
+            this.fieldBox12.Location = new System.Drawing.Point(106, 1592);
             this.fieldBox12.Name = "fieldBox12";
-            this.fieldBox12.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox12.TabIndex = 757;
+            this.fieldBox12.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox12.TabIndex = 756;
             this.fieldBox12.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
             // 
             // lbl_fieldBox13
             // 
-            this.lbl_fieldBox13.Location = new System.Drawing.Point(276, 1595);
+            this.lbl_fieldBox13.Location = new System.Drawing.Point(246, 1595);
             this.lbl_fieldBox13.Name = "lbl_fieldBox13";
-            this.lbl_fieldBox13.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox13.TabIndex = 758;
+            this.lbl_fieldBox13.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox13.TabIndex = 757;
             this.lbl_fieldBox13.Text = "field Box13";
             // 
             // fieldBox13
             // 
-            this.fieldBox13.Location = new System.Drawing.Point(384, 1592);
+            this.fieldBox13.Location = new System.Drawing.Point(346, 1592);
             this.fieldBox13.Name = "fieldBox13";
-            this.fieldBox13.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox13.TabIndex = 759;
+            this.fieldBox13.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox13.TabIndex = 758;
             this.fieldBox13.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox13.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
             // 
             // lbl_fieldBox14
             // 
-            this.lbl_fieldBox14.Location = new System.Drawing.Point(546, 1595);
+            this.lbl_fieldBox14.Location = new System.Drawing.Point(486, 1595);
             this.lbl_fieldBox14.Name = "lbl_fieldBox14";
-            this.lbl_fieldBox14.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox14.TabIndex = 760;
+            this.lbl_fieldBox14.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox14.TabIndex = 759;
             this.lbl_fieldBox14.Text = "field Box14";
             // 
             // fieldBox14
             // 
-            this.fieldBox14.Location = new System.Drawing.Point(654, 1592);
+            this.fieldBox14.Location = new System.Drawing.Point(586, 1592);
             this.fieldBox14.Name = "fieldBox14";
-            this.fieldBox14.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox14.TabIndex = 761;
+            this.fieldBox14.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox14.TabIndex = 760;
             this.fieldBox14.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox14.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
             // 
@@ -9006,50 +8996,50 @@ namespace LIS
             // 
             this.lbl_fieldBox15.Location = new System.Drawing.Point(6, 1623);
             this.lbl_fieldBox15.Name = "lbl_fieldBox15";
-            this.lbl_fieldBox15.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox15.TabIndex = 762;
+            this.lbl_fieldBox15.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox15.TabIndex = 761;
             this.lbl_fieldBox15.Text = "field Box15";
             // 
             // fieldBox15
             // 
-            this.fieldBox15.Location = new System.Drawing.Point(114, 1620);
+            this.fieldBox15.Location = new System.Drawing.Point(106, 1620);
             this.fieldBox15.Name = "fieldBox15";
-            this.fieldBox15.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox15.TabIndex = 763;
+            this.fieldBox15.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox15.TabIndex = 762;
             this.fieldBox15.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox15.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
             // 
             // lbl_fieldBox16
             // 
-            this.lbl_fieldBox16.Location = new System.Drawing.Point(276, 1623);
+            this.lbl_fieldBox16.Location = new System.Drawing.Point(246, 1623);
             this.lbl_fieldBox16.Name = "lbl_fieldBox16";
-            this.lbl_fieldBox16.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox16.TabIndex = 764;
+            this.lbl_fieldBox16.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox16.TabIndex = 763;
             this.lbl_fieldBox16.Text = "field Box16";
             // 
             // fieldBox16
             // 
-            this.fieldBox16.Location = new System.Drawing.Point(384, 1620);
+            this.fieldBox16.Location = new System.Drawing.Point(346, 1620);
             this.fieldBox16.Name = "fieldBox16";
-            this.fieldBox16.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox16.TabIndex = 765;
+            this.fieldBox16.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox16.TabIndex = 764;
             this.fieldBox16.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox16.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
             // 
             // lbl_fieldBox17
             // 
-            this.lbl_fieldBox17.Location = new System.Drawing.Point(546, 1623);
+            this.lbl_fieldBox17.Location = new System.Drawing.Point(486, 1623);
             this.lbl_fieldBox17.Name = "lbl_fieldBox17";
-            this.lbl_fieldBox17.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox17.TabIndex = 766;
+            this.lbl_fieldBox17.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox17.TabIndex = 765;
             this.lbl_fieldBox17.Text = "field Box17";
             // 
             // fieldBox17
             // 
-            this.fieldBox17.Location = new System.Drawing.Point(654, 1620);
+            this.fieldBox17.Location = new System.Drawing.Point(586, 1620);
             this.fieldBox17.Name = "fieldBox17";
-            this.fieldBox17.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox17.TabIndex = 767;
+            this.fieldBox17.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox17.TabIndex = 766;
             this.fieldBox17.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox17.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
             // 
@@ -9057,50 +9047,50 @@ namespace LIS
             // 
             this.lbl_fieldBox18.Location = new System.Drawing.Point(6, 1651);
             this.lbl_fieldBox18.Name = "lbl_fieldBox18";
-            this.lbl_fieldBox18.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox18.TabIndex = 768;
+            this.lbl_fieldBox18.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox18.TabIndex = 767;
             this.lbl_fieldBox18.Text = "field Box18";
             // 
             // fieldBox18
             // 
-            this.fieldBox18.Location = new System.Drawing.Point(114, 1648);
+            this.fieldBox18.Location = new System.Drawing.Point(106, 1648);
             this.fieldBox18.Name = "fieldBox18";
-            this.fieldBox18.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox18.TabIndex = 769;
+            this.fieldBox18.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox18.TabIndex = 768;
             this.fieldBox18.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox18.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
             // 
             // lbl_fieldBox19
             // 
-            this.lbl_fieldBox19.Location = new System.Drawing.Point(276, 1651);
+            this.lbl_fieldBox19.Location = new System.Drawing.Point(246, 1651);
             this.lbl_fieldBox19.Name = "lbl_fieldBox19";
-            this.lbl_fieldBox19.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox19.TabIndex = 770;
+            this.lbl_fieldBox19.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox19.TabIndex = 769;
             this.lbl_fieldBox19.Text = "field Box19";
             // 
             // fieldBox19
             // 
-            this.fieldBox19.Location = new System.Drawing.Point(384, 1648);
+            this.fieldBox19.Location = new System.Drawing.Point(346, 1648);
             this.fieldBox19.Name = "fieldBox19";
-            this.fieldBox19.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox19.TabIndex = 771;
+            this.fieldBox19.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox19.TabIndex = 770;
             this.fieldBox19.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox19.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
             // 
             // lbl_fieldBox20
             // 
-            this.lbl_fieldBox20.Location = new System.Drawing.Point(546, 1651);
+            this.lbl_fieldBox20.Location = new System.Drawing.Point(486, 1651);
             this.lbl_fieldBox20.Name = "lbl_fieldBox20";
-            this.lbl_fieldBox20.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox20.TabIndex = 772;
+            this.lbl_fieldBox20.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox20.TabIndex = 771;
             this.lbl_fieldBox20.Text = "field Box20";
             // 
             // fieldBox20
             // 
-            this.fieldBox20.Location = new System.Drawing.Point(654, 1648);
+            this.fieldBox20.Location = new System.Drawing.Point(586, 1648);
             this.fieldBox20.Name = "fieldBox20";
-            this.fieldBox20.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox20.TabIndex = 773;
+            this.fieldBox20.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox20.TabIndex = 772;
             this.fieldBox20.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox20.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
             // 
@@ -9108,50 +9098,50 @@ namespace LIS
             // 
             this.lbl_fieldBox21.Location = new System.Drawing.Point(6, 1679);
             this.lbl_fieldBox21.Name = "lbl_fieldBox21";
-            this.lbl_fieldBox21.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox21.TabIndex = 774;
+            this.lbl_fieldBox21.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox21.TabIndex = 773;
             this.lbl_fieldBox21.Text = "field Box21";
             // 
             // fieldBox21
             // 
-            this.fieldBox21.Location = new System.Drawing.Point(114, 1676);
+            this.fieldBox21.Location = new System.Drawing.Point(106, 1676);
             this.fieldBox21.Name = "fieldBox21";
-            this.fieldBox21.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox21.TabIndex = 775;
+            this.fieldBox21.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox21.TabIndex = 774;
             this.fieldBox21.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox21.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
             // 
             // lbl_fieldBox22
             // 
-            this.lbl_fieldBox22.Location = new System.Drawing.Point(276, 1679);
+            this.lbl_fieldBox22.Location = new System.Drawing.Point(246, 1679);
             this.lbl_fieldBox22.Name = "lbl_fieldBox22";
-            this.lbl_fieldBox22.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox22.TabIndex = 776;
+            this.lbl_fieldBox22.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox22.TabIndex = 775;
             this.lbl_fieldBox22.Text = "field Box22";
             // 
             // fieldBox22
             // 
-            this.fieldBox22.Location = new System.Drawing.Point(384, 1676);
+            this.fieldBox22.Location = new System.Drawing.Point(346, 1676);
             this.fieldBox22.Name = "fieldBox22";
-            this.fieldBox22.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox22.TabIndex = 777;
+            this.fieldBox22.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox22.TabIndex = 776;
             this.fieldBox22.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
             // 
             // lbl_fieldBox23
             // 
-            this.lbl_fieldBox23.Location = new System.Drawing.Point(546, 1679);
+            this.lbl_fieldBox23.Location = new System.Drawing.Point(486, 1679);
             this.lbl_fieldBox23.Name = "lbl_fieldBox23";
-            this.lbl_fieldBox23.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox23.TabIndex = 778;
+            this.lbl_fieldBox23.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox23.TabIndex = 777;
             this.lbl_fieldBox23.Text = "field Box23";
             // 
             // fieldBox23
             // 
-            this.fieldBox23.Location = new System.Drawing.Point(654, 1676);
+            this.fieldBox23.Location = new System.Drawing.Point(586, 1676);
             this.fieldBox23.Name = "fieldBox23";
-            this.fieldBox23.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox23.TabIndex = 779;
+            this.fieldBox23.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox23.TabIndex = 778;
             this.fieldBox23.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox23.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
             // 
@@ -9159,50 +9149,50 @@ namespace LIS
             // 
             this.lbl_fieldBox24.Location = new System.Drawing.Point(6, 1707);
             this.lbl_fieldBox24.Name = "lbl_fieldBox24";
-            this.lbl_fieldBox24.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox24.TabIndex = 780;
+            this.lbl_fieldBox24.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox24.TabIndex = 779;
             this.lbl_fieldBox24.Text = "field Box24";
             // 
             // fieldBox24
             // 
-            this.fieldBox24.Location = new System.Drawing.Point(114, 1704);
+            this.fieldBox24.Location = new System.Drawing.Point(106, 1704);
             this.fieldBox24.Name = "fieldBox24";
-            this.fieldBox24.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox24.TabIndex = 781;
+            this.fieldBox24.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox24.TabIndex = 780;
             this.fieldBox24.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
             // 
             // lbl_fieldBox26
             // 
-            this.lbl_fieldBox26.Location = new System.Drawing.Point(276, 1707);
+            this.lbl_fieldBox26.Location = new System.Drawing.Point(246, 1707);
             this.lbl_fieldBox26.Name = "lbl_fieldBox26";
-            this.lbl_fieldBox26.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox26.TabIndex = 782;
+            this.lbl_fieldBox26.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox26.TabIndex = 781;
             this.lbl_fieldBox26.Text = "field Box26";
             // 
             // fieldBox26
             // 
-            this.fieldBox26.Location = new System.Drawing.Point(384, 1704);
+            this.fieldBox26.Location = new System.Drawing.Point(346, 1704);
             this.fieldBox26.Name = "fieldBox26";
-            this.fieldBox26.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox26.TabIndex = 783;
+            this.fieldBox26.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox26.TabIndex = 782;
             this.fieldBox26.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox26.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
             // 
             // lbl_fieldBox27
             // 
-            this.lbl_fieldBox27.Location = new System.Drawing.Point(546, 1707);
+            this.lbl_fieldBox27.Location = new System.Drawing.Point(486, 1707);
             this.lbl_fieldBox27.Name = "lbl_fieldBox27";
-            this.lbl_fieldBox27.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox27.TabIndex = 784;
+            this.lbl_fieldBox27.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox27.TabIndex = 783;
             this.lbl_fieldBox27.Text = "field Box27";
             // 
             // fieldBox27
             // 
-            this.fieldBox27.Location = new System.Drawing.Point(654, 1704);
+            this.fieldBox27.Location = new System.Drawing.Point(586, 1704);
             this.fieldBox27.Name = "fieldBox27";
-            this.fieldBox27.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox27.TabIndex = 785;
+            this.fieldBox27.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox27.TabIndex = 784;
             this.fieldBox27.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox27.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
             // 
@@ -9210,50 +9200,50 @@ namespace LIS
             // 
             this.lbl_fieldBox28.Location = new System.Drawing.Point(6, 1735);
             this.lbl_fieldBox28.Name = "lbl_fieldBox28";
-            this.lbl_fieldBox28.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox28.TabIndex = 786;
+            this.lbl_fieldBox28.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox28.TabIndex = 785;
             this.lbl_fieldBox28.Text = "field Box28";
             // 
             // fieldBox28
             // 
-            this.fieldBox28.Location = new System.Drawing.Point(114, 1732);
+            this.fieldBox28.Location = new System.Drawing.Point(106, 1732);
             this.fieldBox28.Name = "fieldBox28";
-            this.fieldBox28.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox28.TabIndex = 787;
+            this.fieldBox28.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox28.TabIndex = 786;
             this.fieldBox28.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox28.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
             // 
             // lbl_fieldBox29
             // 
-            this.lbl_fieldBox29.Location = new System.Drawing.Point(276, 1735);
+            this.lbl_fieldBox29.Location = new System.Drawing.Point(246, 1735);
             this.lbl_fieldBox29.Name = "lbl_fieldBox29";
-            this.lbl_fieldBox29.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox29.TabIndex = 788;
+            this.lbl_fieldBox29.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox29.TabIndex = 787;
             this.lbl_fieldBox29.Text = "field Box29";
             // 
             // fieldBox29
             // 
-            this.fieldBox29.Location = new System.Drawing.Point(384, 1732);
+            this.fieldBox29.Location = new System.Drawing.Point(346, 1732);
             this.fieldBox29.Name = "fieldBox29";
-            this.fieldBox29.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox29.TabIndex = 789;
+            this.fieldBox29.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox29.TabIndex = 788;
             this.fieldBox29.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox29.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
             // 
             // lbl_fieldBox30
             // 
-            this.lbl_fieldBox30.Location = new System.Drawing.Point(546, 1735);
+            this.lbl_fieldBox30.Location = new System.Drawing.Point(486, 1735);
             this.lbl_fieldBox30.Name = "lbl_fieldBox30";
-            this.lbl_fieldBox30.Size = new System.Drawing.Size(104, 16);
-            this.lbl_fieldBox30.TabIndex = 790;
+            this.lbl_fieldBox30.Size = new System.Drawing.Size(96, 16);
+            this.lbl_fieldBox30.TabIndex = 789;
             this.lbl_fieldBox30.Text = "field Box30";
             // 
             // fieldBox30
             // 
-            this.fieldBox30.Location = new System.Drawing.Point(654, 1732);
+            this.fieldBox30.Location = new System.Drawing.Point(586, 1732);
             this.fieldBox30.Name = "fieldBox30";
-            this.fieldBox30.Size = new System.Drawing.Size(152, 22);
-            this.fieldBox30.TabIndex = 791;
+            this.fieldBox30.Size = new System.Drawing.Size(130, 22);
+            this.fieldBox30.TabIndex = 790;
             this.fieldBox30.Font = new System.Drawing.Font(".VnTime", 10F);
             this.fieldBox30.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWallFieldOnReturn);
             // 
@@ -9261,40 +9251,40 @@ namespace LIS
             // 
             this.lbl_forestType.Location = new System.Drawing.Point(6, 1763);
             this.lbl_forestType.Name = "lbl_forestType";
-            this.lbl_forestType.Size = new System.Drawing.Size(104, 16);
-            this.lbl_forestType.TabIndex = 792;
+            this.lbl_forestType.Size = new System.Drawing.Size(96, 16);
+            this.lbl_forestType.TabIndex = 791;
             this.lbl_forestType.Text = "forest Type";
             // 
             // forestType
             // 
-            this.forestType.Location = new System.Drawing.Point(114, 1760);
+            this.forestType.Location = new System.Drawing.Point(106, 1760);
             this.forestType.Name = "forestType";
-            this.forestType.Size = new System.Drawing.Size(152, 22);
-            this.forestType.TabIndex = 793;
+            this.forestType.Size = new System.Drawing.Size(130, 22);
+            this.forestType.TabIndex = 792;
             this.forestType.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_houseTypeCodeTextBox
             // 
-            this.lbl_houseTypeCodeTextBox.Location = new System.Drawing.Point(276, 1763);
+            this.lbl_houseTypeCodeTextBox.Location = new System.Drawing.Point(246, 1763);
             this.lbl_houseTypeCodeTextBox.Name = "lbl_houseTypeCodeTextBox";
-            this.lbl_houseTypeCodeTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_houseTypeCodeTextBox.TabIndex = 794;
+            this.lbl_houseTypeCodeTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_houseTypeCodeTextBox.TabIndex = 793;
             this.lbl_houseTypeCodeTextBox.Text = "house Type Code Text Box";
             // 
             // houseTypeCodeTextBox
             // 
-            this.houseTypeCodeTextBox.Location = new System.Drawing.Point(384, 1760);
+            this.houseTypeCodeTextBox.Location = new System.Drawing.Point(346, 1760);
             this.houseTypeCodeTextBox.Name = "houseTypeCodeTextBox";
-            this.houseTypeCodeTextBox.Size = new System.Drawing.Size(152, 22);
-            this.houseTypeCodeTextBox.TabIndex = 795;
+            this.houseTypeCodeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.houseTypeCodeTextBox.TabIndex = 794;
             this.houseTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // importFromXmlCheckBox
             // 
-            this.importFromXmlCheckBox.Location = new System.Drawing.Point(546, 1760);
+            this.importFromXmlCheckBox.Location = new System.Drawing.Point(486, 1760);
             this.importFromXmlCheckBox.Name = "importFromXmlCheckBox";
-            this.importFromXmlCheckBox.Size = new System.Drawing.Size(260, 22);
-            this.importFromXmlCheckBox.TabIndex = 796;
+            this.importFromXmlCheckBox.Size = new System.Drawing.Size(230, 22);
+            this.importFromXmlCheckBox.TabIndex = 795;
             this.importFromXmlCheckBox.Text = "import From Xml Check Box";
             this.importFromXmlCheckBox.UseVisualStyleBackColor = true;
             // 
@@ -9302,50 +9292,50 @@ namespace LIS
             // 
             this.lbl_issueDateBox.Location = new System.Drawing.Point(6, 1791);
             this.lbl_issueDateBox.Name = "lbl_issueDateBox";
-            this.lbl_issueDateBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_issueDateBox.TabIndex = 797;
+            this.lbl_issueDateBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_issueDateBox.TabIndex = 796;
             this.lbl_issueDateBox.Text = "issue Date Box";
             // 
             // issueDateBox
             // 
-            this.issueDateBox.Location = new System.Drawing.Point(114, 1788);
+            this.issueDateBox.Location = new System.Drawing.Point(106, 1788);
             this.issueDateBox.Name = "issueDateBox";
-            this.issueDateBox.Size = new System.Drawing.Size(152, 22);
-            this.issueDateBox.TabIndex = 798;
+            this.issueDateBox.Size = new System.Drawing.Size(130, 22);
+            this.issueDateBox.TabIndex = 797;
             this.issueDateBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.issueDateBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIssueDateFieldOnReturn);
             // 
             // lbl_issueDateTextBox
             // 
-            this.lbl_issueDateTextBox.Location = new System.Drawing.Point(276, 1791);
+            this.lbl_issueDateTextBox.Location = new System.Drawing.Point(246, 1791);
             this.lbl_issueDateTextBox.Name = "lbl_issueDateTextBox";
-            this.lbl_issueDateTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_issueDateTextBox.TabIndex = 799;
+            this.lbl_issueDateTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_issueDateTextBox.TabIndex = 798;
             this.lbl_issueDateTextBox.Text = "issue Date Text Box";
             // 
             // issueDateTextBox
             // 
-            this.issueDateTextBox.Location = new System.Drawing.Point(384, 1788);
+            this.issueDateTextBox.Location = new System.Drawing.Point(346, 1788);
             this.issueDateTextBox.Name = "issueDateTextBox";
-            this.issueDateTextBox.Size = new System.Drawing.Size(152, 22);
-            this.issueDateTextBox.TabIndex = 800;
+            this.issueDateTextBox.Size = new System.Drawing.Size(130, 22);
+            this.issueDateTextBox.TabIndex = 799;
             this.issueDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.issueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyEighthFieldOnEnter);
             // 
             // lbl_mapSheetBox
             // 
-            this.lbl_mapSheetBox.Location = new System.Drawing.Point(546, 1791);
+            this.lbl_mapSheetBox.Location = new System.Drawing.Point(486, 1791);
             this.lbl_mapSheetBox.Name = "lbl_mapSheetBox";
-            this.lbl_mapSheetBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_mapSheetBox.TabIndex = 801;
+            this.lbl_mapSheetBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_mapSheetBox.TabIndex = 800;
             this.lbl_mapSheetBox.Text = "map Sheet Box";
             // 
             // mapSheetBox
             // 
-            this.mapSheetBox.Location = new System.Drawing.Point(654, 1788);
+            this.mapSheetBox.Location = new System.Drawing.Point(586, 1788);
             this.mapSheetBox.Name = "mapSheetBox";
-            this.mapSheetBox.Size = new System.Drawing.Size(152, 22);
-            this.mapSheetBox.TabIndex = 802;
+            this.mapSheetBox.Size = new System.Drawing.Size(130, 22);
+            this.mapSheetBox.TabIndex = 801;
             this.mapSheetBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNoteFieldOnReturn);
             // 
@@ -9353,140 +9343,140 @@ namespace LIS
             // 
             this.lbl_noteTextBox.Location = new System.Drawing.Point(6, 1819);
             this.lbl_noteTextBox.Name = "lbl_noteTextBox";
-            this.lbl_noteTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_noteTextBox.TabIndex = 803;
+            this.lbl_noteTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_noteTextBox.TabIndex = 802;
             this.lbl_noteTextBox.Text = "note Text Box";
             // 
             // noteTextBox
             // 
-            this.noteTextBox.Location = new System.Drawing.Point(114, 1816);
+            this.noteTextBox.Location = new System.Drawing.Point(106, 1816);
             this.noteTextBox.Name = "noteTextBox";
-            this.noteTextBox.Size = new System.Drawing.Size(152, 22);
-            this.noteTextBox.TabIndex = 804;
+            this.noteTextBox.Size = new System.Drawing.Size(130, 22);
+            this.noteTextBox.TabIndex = 803;
             this.noteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.noteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseTypeFieldOnReturn);
             // 
             // lbl_oldHouseTypeCodeTextBox
             // 
-            this.lbl_oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(276, 1819);
+            this.lbl_oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(246, 1819);
             this.lbl_oldHouseTypeCodeTextBox.Name = "lbl_oldHouseTypeCodeTextBox";
-            this.lbl_oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_oldHouseTypeCodeTextBox.TabIndex = 805;
+            this.lbl_oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_oldHouseTypeCodeTextBox.TabIndex = 804;
             this.lbl_oldHouseTypeCodeTextBox.Text = "old House Type Code Text Box";
             // 
             // oldHouseTypeCodeTextBox
             // 
-            this.oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(384, 1816);
+            this.oldHouseTypeCodeTextBox.Location = new System.Drawing.Point(346, 1816);
             this.oldHouseTypeCodeTextBox.Name = "oldHouseTypeCodeTextBox";
-            this.oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(152, 22);
-            this.oldHouseTypeCodeTextBox.TabIndex = 806;
+            this.oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.oldHouseTypeCodeTextBox.TabIndex = 805;
             this.oldHouseTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateHouseTypeCodeOnReturn);
             // 
             // lbl_oldMapSheetBox
             // 
-            this.lbl_oldMapSheetBox.Location = new System.Drawing.Point(546, 1819);
+            this.lbl_oldMapSheetBox.Location = new System.Drawing.Point(486, 1819);
             this.lbl_oldMapSheetBox.Name = "lbl_oldMapSheetBox";
-            this.lbl_oldMapSheetBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_oldMapSheetBox.TabIndex = 807;
+            this.lbl_oldMapSheetBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_oldMapSheetBox.TabIndex = 806;
             this.lbl_oldMapSheetBox.Text = "old Map Sheet Box";
             // 
             // oldMapSheetBox
             // 
-            this.oldMapSheetBox.Location = new System.Drawing.Point(654, 1816);
+            this.oldMapSheetBox.Location = new System.Drawing.Point(586, 1816);
             this.oldMapSheetBox.Name = "oldMapSheetBox";
-            this.oldMapSheetBox.Size = new System.Drawing.Size(152, 22);
-            this.oldMapSheetBox.TabIndex = 808;
+            this.oldMapSheetBox.Size = new System.Drawing.Size(130, 22);
+            this.oldMapSheetBox.TabIndex = 807;
             this.oldMapSheetBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldParcelNumberBox
             // 
             this.lbl_oldParcelNumberBox.Location = new System.Drawing.Point(6, 1847);
             this.lbl_oldParcelNumberBox.Name = "lbl_oldParcelNumberBox";
-            this.lbl_oldParcelNumberBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_oldParcelNumberBox.TabIndex = 809;
+            this.lbl_oldParcelNumberBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_oldParcelNumberBox.TabIndex = 808;
             this.lbl_oldParcelNumberBox.Text = "old Parcel Number Box";
             // 
             // oldParcelNumberBox
             // 
-            this.oldParcelNumberBox.Location = new System.Drawing.Point(114, 1844);
+            this.oldParcelNumberBox.Location = new System.Drawing.Point(106, 1844);
             this.oldParcelNumberBox.Name = "oldParcelNumberBox";
-            this.oldParcelNumberBox.Size = new System.Drawing.Size(152, 22);
-            this.oldParcelNumberBox.TabIndex = 810;
+            this.oldParcelNumberBox.Size = new System.Drawing.Size(130, 22);
+            this.oldParcelNumberBox.TabIndex = 809;
             this.oldParcelNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldRegistryDateBox
             // 
-            this.lbl_oldRegistryDateBox.Location = new System.Drawing.Point(276, 1847);
+            this.lbl_oldRegistryDateBox.Location = new System.Drawing.Point(246, 1847);
             this.lbl_oldRegistryDateBox.Name = "lbl_oldRegistryDateBox";
-            this.lbl_oldRegistryDateBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_oldRegistryDateBox.TabIndex = 811;
+            this.lbl_oldRegistryDateBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_oldRegistryDateBox.TabIndex = 810;
             this.lbl_oldRegistryDateBox.Text = "old Registry Date Box";
             // 
             // oldRegistryDateBox
             // 
-            this.oldRegistryDateBox.Location = new System.Drawing.Point(384, 1844);
+            this.oldRegistryDateBox.Location = new System.Drawing.Point(346, 1844);
             this.oldRegistryDateBox.Name = "oldRegistryDateBox";
-            this.oldRegistryDateBox.Size = new System.Drawing.Size(152, 22);
-            this.oldRegistryDateBox.TabIndex = 812;
+            this.oldRegistryDateBox.Size = new System.Drawing.Size(130, 22);
+            this.oldRegistryDateBox.TabIndex = 811;
             this.oldRegistryDateBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_oldRegistryNumberBox
             // 
-            this.lbl_oldRegistryNumberBox.Location = new System.Drawing.Point(546, 1847);
+            this.lbl_oldRegistryNumberBox.Location = new System.Drawing.Point(486, 1847);
             this.lbl_oldRegistryNumberBox.Name = "lbl_oldRegistryNumberBox";
-            this.lbl_oldRegistryNumberBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_oldRegistryNumberBox.TabIndex = 813;
+            this.lbl_oldRegistryNumberBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_oldRegistryNumberBox.TabIndex = 812;
             this.lbl_oldRegistryNumberBox.Text = "old Registry Number Box";
             // 
             // oldRegistryNumberBox
             // 
-            this.oldRegistryNumberBox.Location = new System.Drawing.Point(654, 1844);
+            this.oldRegistryNumberBox.Location = new System.Drawing.Point(586, 1844);
             this.oldRegistryNumberBox.Name = "oldRegistryNumberBox";
-            this.oldRegistryNumberBox.Size = new System.Drawing.Size(152, 22);
-            this.oldRegistryNumberBox.TabIndex = 814;
+            this.oldRegistryNumberBox.Size = new System.Drawing.Size(130, 22);
+            this.oldRegistryNumberBox.TabIndex = 813;
             this.oldRegistryNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_paperTypeCombo
             // 
             this.lbl_paperTypeCombo.Location = new System.Drawing.Point(6, 1875);
             this.lbl_paperTypeCombo.Name = "lbl_paperTypeCombo";
-            this.lbl_paperTypeCombo.Size = new System.Drawing.Size(104, 16);
-            this.lbl_paperTypeCombo.TabIndex = 815;
+            this.lbl_paperTypeCombo.Size = new System.Drawing.Size(96, 16);
+            this.lbl_paperTypeCombo.TabIndex = 814;
             this.lbl_paperTypeCombo.Text = "paper Type Combo";
             // 
             // paperTypeCombo
             // 
-            this.paperTypeCombo.Location = new System.Drawing.Point(114, 1872);
+            this.paperTypeCombo.Location = new System.Drawing.Point(106, 1872);
             this.paperTypeCombo.Name = "paperTypeCombo";
-            this.paperTypeCombo.Size = new System.Drawing.Size(152, 22);
-            this.paperTypeCombo.TabIndex = 816;
+            this.paperTypeCombo.Size = new System.Drawing.Size(130, 22);
+            this.paperTypeCombo.TabIndex = 815;
             this.paperTypeCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.paperTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextWhenHiddenAndFocusOnEnter);
             // 
             // lbl_privateAreaBox
             // 
-            this.lbl_privateAreaBox.Location = new System.Drawing.Point(276, 1875);
+            this.lbl_privateAreaBox.Location = new System.Drawing.Point(246, 1875);
             this.lbl_privateAreaBox.Name = "lbl_privateAreaBox";
-            this.lbl_privateAreaBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_privateAreaBox.TabIndex = 817;
+            this.lbl_privateAreaBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_privateAreaBox.TabIndex = 816;
             this.lbl_privateAreaBox.Text = "private Area Box";
             // 
             // privateAreaBox
             // 
-            this.privateAreaBox.Location = new System.Drawing.Point(384, 1872);
+            this.privateAreaBox.Location = new System.Drawing.Point(346, 1872);
             this.privateAreaBox.Name = "privateAreaBox";
-            this.privateAreaBox.Size = new System.Drawing.Size(152, 22);
-            this.privateAreaBox.TabIndex = 818;
+            this.privateAreaBox.Size = new System.Drawing.Size(130, 22);
+            this.privateAreaBox.TabIndex = 817;
             this.privateAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.privateAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressSecond);
             // 
             // rbtnHo
             // 
-            this.rbtnHo.Location = new System.Drawing.Point(546, 1872);
+            this.rbtnHo.Location = new System.Drawing.Point(486, 1872);
             this.rbtnHo.Name = "rbtnHo";
-            this.rbtnHo.Size = new System.Drawing.Size(260, 22);
-            this.rbtnHo.TabIndex = 819;
+            this.rbtnHo.Size = new System.Drawing.Size(230, 22);
+            this.rbtnHo.TabIndex = 818;
             this.rbtnHo.Text = "Ho";
             this.rbtnHo.UseVisualStyleBackColor = true;
             // 
@@ -9494,41 +9484,41 @@ namespace LIS
             // 
             this.rbtnSo.Location = new System.Drawing.Point(6, 1900);
             this.rbtnSo.Name = "rbtnSo";
-            this.rbtnSo.Size = new System.Drawing.Size(260, 22);
-            this.rbtnSo.TabIndex = 820;
+            this.rbtnSo.Size = new System.Drawing.Size(230, 22);
+            this.rbtnSo.TabIndex = 819;
             this.rbtnSo.Text = "So";
             this.rbtnSo.UseVisualStyleBackColor = true;
             // 
             // lbl_recordCodeBox
             // 
-            this.lbl_recordCodeBox.Location = new System.Drawing.Point(276, 1903);
+            this.lbl_recordCodeBox.Location = new System.Drawing.Point(246, 1903);
             this.lbl_recordCodeBox.Name = "lbl_recordCodeBox";
-            this.lbl_recordCodeBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_recordCodeBox.TabIndex = 821;
+            this.lbl_recordCodeBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_recordCodeBox.TabIndex = 820;
             this.lbl_recordCodeBox.Text = "record Code Box";
             // 
             // recordCodeBox
             // 
-            this.recordCodeBox.Location = new System.Drawing.Point(384, 1900);
+            this.recordCodeBox.Location = new System.Drawing.Point(346, 1900);
             this.recordCodeBox.Name = "recordCodeBox";
-            this.recordCodeBox.Size = new System.Drawing.Size(152, 22);
-            this.recordCodeBox.TabIndex = 822;
+            this.recordCodeBox.Size = new System.Drawing.Size(130, 22);
+            this.recordCodeBox.TabIndex = 821;
             this.recordCodeBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_registrationTypeComboBox
             // 
-            this.lbl_registrationTypeComboBox.Location = new System.Drawing.Point(546, 1903);
+            this.lbl_registrationTypeComboBox.Location = new System.Drawing.Point(486, 1903);
             this.lbl_registrationTypeComboBox.Name = "lbl_registrationTypeComboBox";
-            this.lbl_registrationTypeComboBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_registrationTypeComboBox.TabIndex = 823;
+            this.lbl_registrationTypeComboBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_registrationTypeComboBox.TabIndex = 822;
             this.lbl_registrationTypeComboBox.Text = "registration Type Combo Box";
             // 
             // registrationTypeComboBox
             // 
-            this.registrationTypeComboBox.Location = new System.Drawing.Point(654, 1900);
+            this.registrationTypeComboBox.Location = new System.Drawing.Point(586, 1900);
             this.registrationTypeComboBox.Name = "registrationTypeComboBox";
-            this.registrationTypeComboBox.Size = new System.Drawing.Size(152, 22);
-            this.registrationTypeComboBox.TabIndex = 824;
+            this.registrationTypeComboBox.Size = new System.Drawing.Size(130, 22);
+            this.registrationTypeComboBox.TabIndex = 823;
             this.registrationTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registrationTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionCodeText);
             // 
@@ -9536,50 +9526,50 @@ namespace LIS
             // 
             this.lbl_registryNumberBox.Location = new System.Drawing.Point(6, 1931);
             this.lbl_registryNumberBox.Name = "lbl_registryNumberBox";
-            this.lbl_registryNumberBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_registryNumberBox.TabIndex = 825;
+            this.lbl_registryNumberBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_registryNumberBox.TabIndex = 824;
             this.lbl_registryNumberBox.Text = "registry Number Box";
             // 
             // registryNumberBox
             // 
-            this.registryNumberBox.Location = new System.Drawing.Point(114, 1928);
+            this.registryNumberBox.Location = new System.Drawing.Point(106, 1928);
             this.registryNumberBox.Name = "registryNumberBox";
-            this.registryNumberBox.Size = new System.Drawing.Size(152, 22);
-            this.registryNumberBox.TabIndex = 826;
+            this.registryNumberBox.Size = new System.Drawing.Size(130, 22);
+            this.registryNumberBox.TabIndex = 825;
             this.registryNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.registryNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRemarkFieldOnReturn);
             // 
             // lbl_remarkTextBox
             // 
-            this.lbl_remarkTextBox.Location = new System.Drawing.Point(276, 1931);
+            this.lbl_remarkTextBox.Location = new System.Drawing.Point(246, 1931);
             this.lbl_remarkTextBox.Name = "lbl_remarkTextBox";
-            this.lbl_remarkTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_remarkTextBox.TabIndex = 827;
+            this.lbl_remarkTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_remarkTextBox.TabIndex = 826;
             this.lbl_remarkTextBox.Text = "remark Text Box";
             // 
             // remarkTextBox
             // 
-            this.remarkTextBox.Location = new System.Drawing.Point(384, 1928);
+            this.remarkTextBox.Location = new System.Drawing.Point(346, 1928);
             this.remarkTextBox.Name = "remarkTextBox";
-            this.remarkTextBox.Size = new System.Drawing.Size(152, 22);
-            this.remarkTextBox.TabIndex = 828;
+            this.remarkTextBox.Size = new System.Drawing.Size(130, 22);
+            this.remarkTextBox.TabIndex = 827;
             this.remarkTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.remarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSignerFieldOnReturn);
             // 
             // lbl_signerTextBox
             // 
-            this.lbl_signerTextBox.Location = new System.Drawing.Point(546, 1931);
+            this.lbl_signerTextBox.Location = new System.Drawing.Point(486, 1931);
             this.lbl_signerTextBox.Name = "lbl_signerTextBox";
-            this.lbl_signerTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_signerTextBox.TabIndex = 829;
+            this.lbl_signerTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_signerTextBox.TabIndex = 828;
             this.lbl_signerTextBox.Text = "signer Text Box";
             // 
             // signerTextBox
             // 
-            this.signerTextBox.Location = new System.Drawing.Point(654, 1928);
+            this.signerTextBox.Location = new System.Drawing.Point(586, 1928);
             this.signerTextBox.Name = "signerTextBox";
-            this.signerTextBox.Size = new System.Drawing.Size(152, 22);
-            this.signerTextBox.TabIndex = 830;
+            this.signerTextBox.Size = new System.Drawing.Size(130, 22);
+            this.signerTextBox.TabIndex = 829;
             this.signerTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.signerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusStatusFieldOnReturn);
             // 
@@ -9587,436 +9577,436 @@ namespace LIS
             // 
             this.lbl_statusTextBox.Location = new System.Drawing.Point(6, 1959);
             this.lbl_statusTextBox.Name = "lbl_statusTextBox";
-            this.lbl_statusTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_statusTextBox.TabIndex = 831;
+            this.lbl_statusTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_statusTextBox.TabIndex = 830;
             this.lbl_statusTextBox.Text = "status Text Box";
             // 
             // statusTextBox
             // 
-            this.statusTextBox.Location = new System.Drawing.Point(114, 1956);
+            this.statusTextBox.Location = new System.Drawing.Point(106, 1956);
             this.statusTextBox.Name = "statusTextBox";
-            this.statusTextBox.Size = new System.Drawing.Size(152, 22);
-            this.statusTextBox.TabIndex = 832;
+            this.statusTextBox.Size = new System.Drawing.Size(130, 22);
+            this.statusTextBox.TabIndex = 831;
             this.statusTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_structureCodeTextBox
             // 
-            this.lbl_structureCodeTextBox.Location = new System.Drawing.Point(276, 1959);
+            this.lbl_structureCodeTextBox.Location = new System.Drawing.Point(246, 1959);
             this.lbl_structureCodeTextBox.Name = "lbl_structureCodeTextBox";
-            this.lbl_structureCodeTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_structureCodeTextBox.TabIndex = 833;
+            this.lbl_structureCodeTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_structureCodeTextBox.TabIndex = 832;
             this.lbl_structureCodeTextBox.Text = "structure Code Text Box";
             // 
             // structureCodeTextBox
             // 
-            this.structureCodeTextBox.Location = new System.Drawing.Point(384, 1956);
+            this.structureCodeTextBox.Location = new System.Drawing.Point(346, 1956);
             this.structureCodeTextBox.Name = "structureCodeTextBox";
-            this.structureCodeTextBox.Size = new System.Drawing.Size(152, 22);
-            this.structureCodeTextBox.TabIndex = 834;
+            this.structureCodeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.structureCodeTextBox.TabIndex = 833;
             this.structureCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.structureCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTaxFieldOnReturn);
             // 
             // lbl_taxTextBox
             // 
-            this.lbl_taxTextBox.Location = new System.Drawing.Point(546, 1959);
+            this.lbl_taxTextBox.Location = new System.Drawing.Point(486, 1959);
             this.lbl_taxTextBox.Name = "lbl_taxTextBox";
-            this.lbl_taxTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_taxTextBox.TabIndex = 835;
+            this.lbl_taxTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_taxTextBox.TabIndex = 834;
             this.lbl_taxTextBox.Text = "tax Text Box";
             // 
             // taxTextBox
             // 
-            this.taxTextBox.Location = new System.Drawing.Point(654, 1956);
+            this.taxTextBox.Location = new System.Drawing.Point(586, 1956);
             this.taxTextBox.Name = "taxTextBox";
-            this.taxTextBox.Size = new System.Drawing.Size(152, 22);
-            this.taxTextBox.TabIndex = 836;
+            this.taxTextBox.Size = new System.Drawing.Size(130, 22);
+            this.taxTextBox.TabIndex = 835;
             this.taxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txt01NgayCapCMND
             // 
             this.lbl_txt01NgayCapCMND.Location = new System.Drawing.Point(6, 1987);
             this.lbl_txt01NgayCapCMND.Name = "lbl_txt01NgayCapCMND";
-            this.lbl_txt01NgayCapCMND.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txt01NgayCapCMND.TabIndex = 837;
+            this.lbl_txt01NgayCapCMND.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txt01NgayCapCMND.TabIndex = 836;
             this.lbl_txt01NgayCapCMND.Text = "01 Ngay Cap CMND";
             // 
             // txt01NgayCapCMND
             // 
-            this.txt01NgayCapCMND.Location = new System.Drawing.Point(114, 1984);
+            this.txt01NgayCapCMND.Location = new System.Drawing.Point(106, 1984);
             this.txt01NgayCapCMND.Name = "txt01NgayCapCMND";
-            this.txt01NgayCapCMND.Size = new System.Drawing.Size(152, 22);
-            this.txt01NgayCapCMND.TabIndex = 838;
+            this.txt01NgayCapCMND.Size = new System.Drawing.Size(130, 22);
+            this.txt01NgayCapCMND.TabIndex = 837;
             this.txt01NgayCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txt01NoiCapCMND
             // 
-            this.lbl_txt01NoiCapCMND.Location = new System.Drawing.Point(276, 1987);
+            this.lbl_txt01NoiCapCMND.Location = new System.Drawing.Point(246, 1987);
             this.lbl_txt01NoiCapCMND.Name = "lbl_txt01NoiCapCMND";
-            this.lbl_txt01NoiCapCMND.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txt01NoiCapCMND.TabIndex = 839;
+            this.lbl_txt01NoiCapCMND.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txt01NoiCapCMND.TabIndex = 838;
             this.lbl_txt01NoiCapCMND.Text = "01 Noi Cap CMND";
             // 
             // txt01NoiCapCMND
             // 
-            this.txt01NoiCapCMND.Location = new System.Drawing.Point(384, 1984);
+            this.txt01NoiCapCMND.Location = new System.Drawing.Point(346, 1984);
             this.txt01NoiCapCMND.Name = "txt01NoiCapCMND";
-            this.txt01NoiCapCMND.Size = new System.Drawing.Size(152, 22);
-            this.txt01NoiCapCMND.TabIndex = 840;
+            this.txt01NoiCapCMND.Size = new System.Drawing.Size(130, 22);
+            this.txt01NoiCapCMND.TabIndex = 839;
             this.txt01NoiCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txt01NoiCapCMND.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
             // 
             // lbl_txtCMND
             // 
-            this.lbl_txtCMND.Location = new System.Drawing.Point(546, 1987);
+            this.lbl_txtCMND.Location = new System.Drawing.Point(486, 1987);
             this.lbl_txtCMND.Name = "lbl_txtCMND";
-            this.lbl_txtCMND.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCMND.TabIndex = 841;
+            this.lbl_txtCMND.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCMND.TabIndex = 840;
             this.lbl_txtCMND.Text = "CMND";
             // 
             // txtCMND
             // 
-            this.txtCMND.Location = new System.Drawing.Point(654, 1984);
+            this.txtCMND.Location = new System.Drawing.Point(586, 1984);
             this.txtCMND.Name = "txtCMND";
-            this.txtCMND.Size = new System.Drawing.Size(152, 22);
-            this.txtCMND.TabIndex = 842;
+            this.txtCMND.Size = new System.Drawing.Size(130, 22);
+            this.txtCMND.TabIndex = 841;
             this.txtCMND.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN10A
             // 
             this.lbl_txtCN10A.Location = new System.Drawing.Point(6, 2015);
             this.lbl_txtCN10A.Name = "lbl_txtCN10A";
-            this.lbl_txtCN10A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN10A.TabIndex = 843;
+            this.lbl_txtCN10A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN10A.TabIndex = 842;
             this.lbl_txtCN10A.Text = "CN10 A";
             // 
             // txtCN10A
             // 
-            this.txtCN10A.Location = new System.Drawing.Point(114, 2012);
+            this.txtCN10A.Location = new System.Drawing.Point(106, 2012);
             this.txtCN10A.Name = "txtCN10A";
-            this.txtCN10A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN10A.TabIndex = 844;
+            this.txtCN10A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN10A.TabIndex = 843;
             this.txtCN10A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1A
             // 
-            this.lbl_txtCN1A.Location = new System.Drawing.Point(276, 2015);
+            this.lbl_txtCN1A.Location = new System.Drawing.Point(246, 2015);
             this.lbl_txtCN1A.Name = "lbl_txtCN1A";
-            this.lbl_txtCN1A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN1A.TabIndex = 845;
+            this.lbl_txtCN1A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN1A.TabIndex = 844;
             this.lbl_txtCN1A.Text = "CN1 A";
             // 
             // txtCN1A
             // 
-            this.txtCN1A.Location = new System.Drawing.Point(384, 2012);
+            this.txtCN1A.Location = new System.Drawing.Point(346, 2012);
             this.txtCN1A.Name = "txtCN1A";
-            this.txtCN1A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN1A.TabIndex = 846;
+            this.txtCN1A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN1A.TabIndex = 845;
             this.txtCN1A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1DTLienKet
             // 
-            this.lbl_txtCN1DTLienKet.Location = new System.Drawing.Point(546, 2015);
+            this.lbl_txtCN1DTLienKet.Location = new System.Drawing.Point(486, 2015);
             this.lbl_txtCN1DTLienKet.Name = "lbl_txtCN1DTLienKet";
-            this.lbl_txtCN1DTLienKet.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN1DTLienKet.TabIndex = 847;
+            this.lbl_txtCN1DTLienKet.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN1DTLienKet.TabIndex = 846;
             this.lbl_txtCN1DTLienKet.Text = "CN1 DTLien Ket";
             // 
             // txtCN1DTLienKet
             // 
-            this.txtCN1DTLienKet.Location = new System.Drawing.Point(654, 2012);
+            this.txtCN1DTLienKet.Location = new System.Drawing.Point(586, 2012);
             this.txtCN1DTLienKet.Name = "txtCN1DTLienKet";
-            this.txtCN1DTLienKet.Size = new System.Drawing.Size(152, 22);
-            this.txtCN1DTLienKet.TabIndex = 848;
+            this.txtCN1DTLienKet.Size = new System.Drawing.Size(130, 22);
+            this.txtCN1DTLienKet.TabIndex = 847;
             this.txtCN1DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1DTTich
             // 
             this.lbl_txtCN1DTTich.Location = new System.Drawing.Point(6, 2043);
             this.lbl_txtCN1DTTich.Name = "lbl_txtCN1DTTich";
-            this.lbl_txtCN1DTTich.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN1DTTich.TabIndex = 849;
+            this.lbl_txtCN1DTTich.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN1DTTich.TabIndex = 848;
             this.lbl_txtCN1DTTich.Text = "CN1 DTTich";
             // 
             // txtCN1DTTich
             // 
-            this.txtCN1DTTich.Location = new System.Drawing.Point(114, 2040);
+            this.txtCN1DTTich.Location = new System.Drawing.Point(106, 2040);
             this.txtCN1DTTich.Name = "txtCN1DTTich";
-            this.txtCN1DTTich.Size = new System.Drawing.Size(152, 22);
-            this.txtCN1DTTich.TabIndex = 850;
+            this.txtCN1DTTich.Size = new System.Drawing.Size(130, 22);
+            this.txtCN1DTTich.TabIndex = 849;
             this.txtCN1DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN1MucDichSDD
             // 
-            this.lbl_txtCN1MucDichSDD.Location = new System.Drawing.Point(276, 2043);
+            this.lbl_txtCN1MucDichSDD.Location = new System.Drawing.Point(246, 2043);
             this.lbl_txtCN1MucDichSDD.Name = "lbl_txtCN1MucDichSDD";
-            this.lbl_txtCN1MucDichSDD.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN1MucDichSDD.TabIndex = 851;
+            this.lbl_txtCN1MucDichSDD.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN1MucDichSDD.TabIndex = 850;
             this.lbl_txtCN1MucDichSDD.Text = "CN1 Muc Dich SDD";
             // 
             // txtCN1MucDichSDD
             // 
-            this.txtCN1MucDichSDD.Location = new System.Drawing.Point(384, 2040);
+            this.txtCN1MucDichSDD.Location = new System.Drawing.Point(346, 2040);
             this.txtCN1MucDichSDD.Name = "txtCN1MucDichSDD";
-            this.txtCN1MucDichSDD.Size = new System.Drawing.Size(152, 22);
-            this.txtCN1MucDichSDD.TabIndex = 852;
+            this.txtCN1MucDichSDD.Size = new System.Drawing.Size(130, 22);
+            this.txtCN1MucDichSDD.TabIndex = 851;
             this.txtCN1MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2A
             // 
-            this.lbl_txtCN2A.Location = new System.Drawing.Point(546, 2043);
+            this.lbl_txtCN2A.Location = new System.Drawing.Point(486, 2043);
             this.lbl_txtCN2A.Name = "lbl_txtCN2A";
-            this.lbl_txtCN2A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN2A.TabIndex = 853;
+            this.lbl_txtCN2A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN2A.TabIndex = 852;
             this.lbl_txtCN2A.Text = "CN2 A";
             // 
             // txtCN2A
             // 
-            this.txtCN2A.Location = new System.Drawing.Point(654, 2040);
+            this.txtCN2A.Location = new System.Drawing.Point(586, 2040);
             this.txtCN2A.Name = "txtCN2A";
-            this.txtCN2A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN2A.TabIndex = 854;
+            this.txtCN2A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN2A.TabIndex = 853;
             this.txtCN2A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2DTLienKet
             // 
             this.lbl_txtCN2DTLienKet.Location = new System.Drawing.Point(6, 2071);
             this.lbl_txtCN2DTLienKet.Name = "lbl_txtCN2DTLienKet";
-            this.lbl_txtCN2DTLienKet.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN2DTLienKet.TabIndex = 855;
+            this.lbl_txtCN2DTLienKet.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN2DTLienKet.TabIndex = 854;
             this.lbl_txtCN2DTLienKet.Text = "CN2 DTLien Ket";
             // 
             // txtCN2DTLienKet
             // 
-            this.txtCN2DTLienKet.Location = new System.Drawing.Point(114, 2068);
+            this.txtCN2DTLienKet.Location = new System.Drawing.Point(106, 2068);
             this.txtCN2DTLienKet.Name = "txtCN2DTLienKet";
-            this.txtCN2DTLienKet.Size = new System.Drawing.Size(152, 22);
-            this.txtCN2DTLienKet.TabIndex = 856;
+            this.txtCN2DTLienKet.Size = new System.Drawing.Size(130, 22);
+            this.txtCN2DTLienKet.TabIndex = 855;
             this.txtCN2DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2DTTich
             // 
-            this.lbl_txtCN2DTTich.Location = new System.Drawing.Point(276, 2071);
+            this.lbl_txtCN2DTTich.Location = new System.Drawing.Point(246, 2071);
             this.lbl_txtCN2DTTich.Name = "lbl_txtCN2DTTich";
-            this.lbl_txtCN2DTTich.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN2DTTich.TabIndex = 857;
+            this.lbl_txtCN2DTTich.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN2DTTich.TabIndex = 856;
             this.lbl_txtCN2DTTich.Text = "CN2 DTTich";
             // 
             // txtCN2DTTich
             // 
-            this.txtCN2DTTich.Location = new System.Drawing.Point(384, 2068);
+            this.txtCN2DTTich.Location = new System.Drawing.Point(346, 2068);
             this.txtCN2DTTich.Name = "txtCN2DTTich";
-            this.txtCN2DTTich.Size = new System.Drawing.Size(152, 22);
-            this.txtCN2DTTich.TabIndex = 858;
+            this.txtCN2DTTich.Size = new System.Drawing.Size(130, 22);
+            this.txtCN2DTTich.TabIndex = 857;
             this.txtCN2DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN2MucDichSDD
             // 
-            this.lbl_txtCN2MucDichSDD.Location = new System.Drawing.Point(546, 2071);
+            this.lbl_txtCN2MucDichSDD.Location = new System.Drawing.Point(486, 2071);
             this.lbl_txtCN2MucDichSDD.Name = "lbl_txtCN2MucDichSDD";
-            this.lbl_txtCN2MucDichSDD.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN2MucDichSDD.TabIndex = 859;
+            this.lbl_txtCN2MucDichSDD.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN2MucDichSDD.TabIndex = 858;
             this.lbl_txtCN2MucDichSDD.Text = "CN2 Muc Dich SDD";
             // 
             // txtCN2MucDichSDD
             // 
-            this.txtCN2MucDichSDD.Location = new System.Drawing.Point(654, 2068);
+            this.txtCN2MucDichSDD.Location = new System.Drawing.Point(586, 2068);
             this.txtCN2MucDichSDD.Name = "txtCN2MucDichSDD";
-            this.txtCN2MucDichSDD.Size = new System.Drawing.Size(152, 22);
-            this.txtCN2MucDichSDD.TabIndex = 860;
+            this.txtCN2MucDichSDD.Size = new System.Drawing.Size(130, 22);
+            this.txtCN2MucDichSDD.TabIndex = 859;
             this.txtCN2MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3A
             // 
             this.lbl_txtCN3A.Location = new System.Drawing.Point(6, 2099);
             this.lbl_txtCN3A.Name = "lbl_txtCN3A";
-            this.lbl_txtCN3A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN3A.TabIndex = 861;
+            this.lbl_txtCN3A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN3A.TabIndex = 860;
             this.lbl_txtCN3A.Text = "CN3 A";
             // 
             // txtCN3A
             // 
-            this.txtCN3A.Location = new System.Drawing.Point(114, 2096);
+            this.txtCN3A.Location = new System.Drawing.Point(106, 2096);
             this.txtCN3A.Name = "txtCN3A";
-            this.txtCN3A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN3A.TabIndex = 862;
+            this.txtCN3A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN3A.TabIndex = 861;
             this.txtCN3A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3DTLienKet
             // 
-            this.lbl_txtCN3DTLienKet.Location = new System.Drawing.Point(276, 2099);
+            this.lbl_txtCN3DTLienKet.Location = new System.Drawing.Point(246, 2099);
             this.lbl_txtCN3DTLienKet.Name = "lbl_txtCN3DTLienKet";
-            this.lbl_txtCN3DTLienKet.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN3DTLienKet.TabIndex = 863;
+            this.lbl_txtCN3DTLienKet.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN3DTLienKet.TabIndex = 862;
             this.lbl_txtCN3DTLienKet.Text = "CN3 DTLien Ket";
             // 
             // txtCN3DTLienKet
             // 
-            this.txtCN3DTLienKet.Location = new System.Drawing.Point(384, 2096);
+            this.txtCN3DTLienKet.Location = new System.Drawing.Point(346, 2096);
             this.txtCN3DTLienKet.Name = "txtCN3DTLienKet";
-            this.txtCN3DTLienKet.Size = new System.Drawing.Size(152, 22);
-            this.txtCN3DTLienKet.TabIndex = 864;
+            this.txtCN3DTLienKet.Size = new System.Drawing.Size(130, 22);
+            this.txtCN3DTLienKet.TabIndex = 863;
             this.txtCN3DTLienKet.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3DTTich
             // 
-            this.lbl_txtCN3DTTich.Location = new System.Drawing.Point(546, 2099);
+            this.lbl_txtCN3DTTich.Location = new System.Drawing.Point(486, 2099);
             this.lbl_txtCN3DTTich.Name = "lbl_txtCN3DTTich";
-            this.lbl_txtCN3DTTich.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN3DTTich.TabIndex = 865;
+            this.lbl_txtCN3DTTich.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN3DTTich.TabIndex = 864;
             this.lbl_txtCN3DTTich.Text = "CN3 DTTich";
             // 
             // txtCN3DTTich
             // 
-            this.txtCN3DTTich.Location = new System.Drawing.Point(654, 2096);
+            this.txtCN3DTTich.Location = new System.Drawing.Point(586, 2096);
             this.txtCN3DTTich.Name = "txtCN3DTTich";
-            this.txtCN3DTTich.Size = new System.Drawing.Size(152, 22);
-            this.txtCN3DTTich.TabIndex = 866;
+            this.txtCN3DTTich.Size = new System.Drawing.Size(130, 22);
+            this.txtCN3DTTich.TabIndex = 865;
             this.txtCN3DTTich.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN3MucDichSDD
             // 
             this.lbl_txtCN3MucDichSDD.Location = new System.Drawing.Point(6, 2127);
             this.lbl_txtCN3MucDichSDD.Name = "lbl_txtCN3MucDichSDD";
-            this.lbl_txtCN3MucDichSDD.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN3MucDichSDD.TabIndex = 867;
+            this.lbl_txtCN3MucDichSDD.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN3MucDichSDD.TabIndex = 866;
             this.lbl_txtCN3MucDichSDD.Text = "CN3 Muc Dich SDD";
             // 
             // txtCN3MucDichSDD
             // 
-            this.txtCN3MucDichSDD.Location = new System.Drawing.Point(114, 2124);
+            this.txtCN3MucDichSDD.Location = new System.Drawing.Point(106, 2124);
             this.txtCN3MucDichSDD.Name = "txtCN3MucDichSDD";
-            this.txtCN3MucDichSDD.Size = new System.Drawing.Size(152, 22);
-            this.txtCN3MucDichSDD.TabIndex = 868;
+            this.txtCN3MucDichSDD.Size = new System.Drawing.Size(130, 22);
+            this.txtCN3MucDichSDD.TabIndex = 867;
             this.txtCN3MucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN4A
             // 
-            this.lbl_txtCN4A.Location = new System.Drawing.Point(276, 2127);
+            this.lbl_txtCN4A.Location = new System.Drawing.Point(246, 2127);
             this.lbl_txtCN4A.Name = "lbl_txtCN4A";
-            this.lbl_txtCN4A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN4A.TabIndex = 869;
+            this.lbl_txtCN4A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN4A.TabIndex = 868;
             this.lbl_txtCN4A.Text = "CN4 A";
             // 
             // txtCN4A
             // 
-            this.txtCN4A.Location = new System.Drawing.Point(384, 2124);
+            this.txtCN4A.Location = new System.Drawing.Point(346, 2124);
             this.txtCN4A.Name = "txtCN4A";
-            this.txtCN4A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN4A.TabIndex = 870;
+            this.txtCN4A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN4A.TabIndex = 869;
             this.txtCN4A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN5A
             // 
-            this.lbl_txtCN5A.Location = new System.Drawing.Point(546, 2127);
+            this.lbl_txtCN5A.Location = new System.Drawing.Point(486, 2127);
             this.lbl_txtCN5A.Name = "lbl_txtCN5A";
-            this.lbl_txtCN5A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN5A.TabIndex = 871;
+            this.lbl_txtCN5A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN5A.TabIndex = 870;
             this.lbl_txtCN5A.Text = "CN5 A";
             // 
             // txtCN5A
             // 
-            this.txtCN5A.Location = new System.Drawing.Point(654, 2124);
+            this.txtCN5A.Location = new System.Drawing.Point(586, 2124);
             this.txtCN5A.Name = "txtCN5A";
-            this.txtCN5A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN5A.TabIndex = 872;
+            this.txtCN5A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN5A.TabIndex = 871;
             this.txtCN5A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN6A
             // 
             this.lbl_txtCN6A.Location = new System.Drawing.Point(6, 2155);
             this.lbl_txtCN6A.Name = "lbl_txtCN6A";
-            this.lbl_txtCN6A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN6A.TabIndex = 873;
+            this.lbl_txtCN6A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN6A.TabIndex = 872;
             this.lbl_txtCN6A.Text = "CN6 A";
             // 
             // txtCN6A
             // 
-            this.txtCN6A.Location = new System.Drawing.Point(114, 2152);
+            this.txtCN6A.Location = new System.Drawing.Point(106, 2152);
             this.txtCN6A.Name = "txtCN6A";
-            this.txtCN6A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN6A.TabIndex = 874;
+            this.txtCN6A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN6A.TabIndex = 873;
             this.txtCN6A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN7A
             // 
-            this.lbl_txtCN7A.Location = new System.Drawing.Point(276, 2155);
+            this.lbl_txtCN7A.Location = new System.Drawing.Point(246, 2155);
             this.lbl_txtCN7A.Name = "lbl_txtCN7A";
-            this.lbl_txtCN7A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN7A.TabIndex = 875;
+            this.lbl_txtCN7A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN7A.TabIndex = 874;
             this.lbl_txtCN7A.Text = "CN7 A";
             // 
             // txtCN7A
             // 
-            this.txtCN7A.Location = new System.Drawing.Point(384, 2152);
+            this.txtCN7A.Location = new System.Drawing.Point(346, 2152);
             this.txtCN7A.Name = "txtCN7A";
-            this.txtCN7A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN7A.TabIndex = 876;
+            this.txtCN7A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN7A.TabIndex = 875;
             this.txtCN7A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCN8A
             // 
-            this.lbl_txtCN8A.Location = new System.Drawing.Point(546, 2155);
+            this.lbl_txtCN8A.Location = new System.Drawing.Point(486, 2155);
             this.lbl_txtCN8A.Name = "lbl_txtCN8A";
-            this.lbl_txtCN8A.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCN8A.TabIndex = 877;
+            this.lbl_txtCN8A.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCN8A.TabIndex = 876;
             this.lbl_txtCN8A.Text = "CN8 A";
             // 
             // txtCN8A
             // 
-            this.txtCN8A.Location = new System.Drawing.Point(654, 2152);
+            this.txtCN8A.Location = new System.Drawing.Point(586, 2152);
             this.txtCN8A.Name = "txtCN8A";
-            this.txtCN8A.Size = new System.Drawing.Size(152, 22);
-            this.txtCN8A.TabIndex = 878;
+            this.txtCN8A.Size = new System.Drawing.Size(130, 22);
+            this.txtCN8A.TabIndex = 877;
             this.txtCN8A.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtCTDTCu
             // 
             this.lbl_txtCTDTCu.Location = new System.Drawing.Point(6, 2183);
             this.lbl_txtCTDTCu.Name = "lbl_txtCTDTCu";
-            this.lbl_txtCTDTCu.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCTDTCu.TabIndex = 879;
+            this.lbl_txtCTDTCu.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCTDTCu.TabIndex = 878;
             this.lbl_txtCTDTCu.Text = "CTDTCu";
             // 
             // txtCTDTCu
             // 
-            this.txtCTDTCu.Location = new System.Drawing.Point(114, 2180);
+            this.txtCTDTCu.Location = new System.Drawing.Point(106, 2180);
             this.txtCTDTCu.Name = "txtCTDTCu";
-            this.txtCTDTCu.Size = new System.Drawing.Size(152, 22);
-            this.txtCTDTCu.TabIndex = 880;
+            this.txtCTDTCu.Size = new System.Drawing.Size(130, 22);
+            this.txtCTDTCu.TabIndex = 879;
             this.txtCTDTCu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtCTDTCu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
             // 
             // lbl_txtCao
             // 
-            this.lbl_txtCao.Location = new System.Drawing.Point(276, 2183);
+            this.lbl_txtCao.Location = new System.Drawing.Point(246, 2183);
             this.lbl_txtCao.Name = "lbl_txtCao";
-            this.lbl_txtCao.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtCao.TabIndex = 881;
+            this.lbl_txtCao.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtCao.TabIndex = 880;
             this.lbl_txtCao.Text = "Cao";
             // 
             // txtCao
             // 
-            this.txtCao.Location = new System.Drawing.Point(384, 2180);
+            this.txtCao.Location = new System.Drawing.Point(346, 2180);
             this.txtCao.Name = "txtCao";
-            this.txtCao.Size = new System.Drawing.Size(152, 22);
-            this.txtCao.TabIndex = 882;
+            this.txtCao.Size = new System.Drawing.Size(130, 22);
+            this.txtCao.TabIndex = 881;
             this.txtCao.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtCao.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultOnEnter);
             // 
             // lbl_txtChuSuDung
             // 
-            this.lbl_txtChuSuDung.Location = new System.Drawing.Point(546, 2183);
+            this.lbl_txtChuSuDung.Location = new System.Drawing.Point(486, 2183);
             this.lbl_txtChuSuDung.Name = "lbl_txtChuSuDung";
-            this.lbl_txtChuSuDung.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtChuSuDung.TabIndex = 883;
+            this.lbl_txtChuSuDung.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtChuSuDung.TabIndex = 882;
             this.lbl_txtChuSuDung.Text = "Chu Su Dung";
             // 
             // txtChuSuDung
             // 
-            this.txtChuSuDung.Location = new System.Drawing.Point(654, 2180);
+            this.txtChuSuDung.Location = new System.Drawing.Point(586, 2180);
             this.txtChuSuDung.Name = "txtChuSuDung";
-            this.txtChuSuDung.Size = new System.Drawing.Size(152, 22);
-            this.txtChuSuDung.TabIndex = 884;
+            this.txtChuSuDung.Size = new System.Drawing.Size(130, 22);
+            this.txtChuSuDung.TabIndex = 883;
             this.txtChuSuDung.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtChuSuDung.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySixthFieldOnEnter);
             // 
@@ -10024,49 +10014,49 @@ namespace LIS
             // 
             this.lbl_txtContactInfo.Location = new System.Drawing.Point(6, 2211);
             this.lbl_txtContactInfo.Name = "lbl_txtContactInfo";
-            this.lbl_txtContactInfo.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtContactInfo.TabIndex = 885;
+            this.lbl_txtContactInfo.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtContactInfo.TabIndex = 884;
             this.lbl_txtContactInfo.Text = "Contact Info";
             // 
             // txtContactInfo
             // 
-            this.txtContactInfo.Location = new System.Drawing.Point(114, 2208);
+            this.txtContactInfo.Location = new System.Drawing.Point(106, 2208);
             this.txtContactInfo.Name = "txtContactInfo";
-            this.txtContactInfo.Size = new System.Drawing.Size(152, 22);
-            this.txtContactInfo.TabIndex = 886;
+            this.txtContactInfo.Size = new System.Drawing.Size(130, 22);
+            this.txtContactInfo.TabIndex = 885;
             this.txtContactInfo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtDTChung
             // 
-            this.lbl_txtDTChung.Location = new System.Drawing.Point(276, 2211);
+            this.lbl_txtDTChung.Location = new System.Drawing.Point(246, 2211);
             this.lbl_txtDTChung.Name = "lbl_txtDTChung";
-            this.lbl_txtDTChung.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtDTChung.TabIndex = 887;
+            this.lbl_txtDTChung.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtDTChung.TabIndex = 886;
             this.lbl_txtDTChung.Text = "DTChung";
             // 
             // txtDTChung
             // 
-            this.txtDTChung.Location = new System.Drawing.Point(384, 2208);
+            this.txtDTChung.Location = new System.Drawing.Point(346, 2208);
             this.txtDTChung.Name = "txtDTChung";
-            this.txtDTChung.Size = new System.Drawing.Size(152, 22);
-            this.txtDTChung.TabIndex = 888;
+            this.txtDTChung.Size = new System.Drawing.Size(130, 22);
+            this.txtDTChung.TabIndex = 887;
             this.txtDTChung.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTChung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressFirst);
             // 
             // lbl_txtDTRieng
             // 
-            this.lbl_txtDTRieng.Location = new System.Drawing.Point(546, 2211);
+            this.lbl_txtDTRieng.Location = new System.Drawing.Point(486, 2211);
             this.lbl_txtDTRieng.Name = "lbl_txtDTRieng";
-            this.lbl_txtDTRieng.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtDTRieng.TabIndex = 889;
+            this.lbl_txtDTRieng.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtDTRieng.TabIndex = 888;
             this.lbl_txtDTRieng.Text = "DTRieng";
             // 
             // txtDTRieng
             // 
-            this.txtDTRieng.Location = new System.Drawing.Point(654, 2208);
+            this.txtDTRieng.Location = new System.Drawing.Point(586, 2208);
             this.txtDTRieng.Name = "txtDTRieng";
-            this.txtDTRieng.Size = new System.Drawing.Size(152, 22);
-            this.txtDTRieng.TabIndex = 890;
+            this.txtDTRieng.Size = new System.Drawing.Size(130, 22);
+            this.txtDTRieng.TabIndex = 889;
             this.txtDTRieng.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDTRieng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
             this.txtDTRieng.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressSecond);
@@ -10075,50 +10065,50 @@ namespace LIS
             // 
             this.lbl_txtDiaChi.Location = new System.Drawing.Point(6, 2239);
             this.lbl_txtDiaChi.Name = "lbl_txtDiaChi";
-            this.lbl_txtDiaChi.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtDiaChi.TabIndex = 891;
+            this.lbl_txtDiaChi.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtDiaChi.TabIndex = 890;
             this.lbl_txtDiaChi.Text = "Dia Chi";
             // 
             // txtDiaChi
             // 
-            this.txtDiaChi.Location = new System.Drawing.Point(114, 2236);
+            this.txtDiaChi.Location = new System.Drawing.Point(106, 2236);
             this.txtDiaChi.Name = "txtDiaChi";
-            this.txtDiaChi.Size = new System.Drawing.Size(152, 22);
-            this.txtDiaChi.TabIndex = 892;
+            this.txtDiaChi.Size = new System.Drawing.Size(130, 22);
+            this.txtDiaChi.TabIndex = 891;
             this.txtDiaChi.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDiaChi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
             // 
             // lbl_txtDienGiai
             // 
-            this.lbl_txtDienGiai.Location = new System.Drawing.Point(276, 2239);
+            this.lbl_txtDienGiai.Location = new System.Drawing.Point(246, 2239);
             this.lbl_txtDienGiai.Name = "lbl_txtDienGiai";
-            this.lbl_txtDienGiai.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtDienGiai.TabIndex = 893;
+            this.lbl_txtDienGiai.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtDienGiai.TabIndex = 892;
             this.lbl_txtDienGiai.Text = "Dien Giai";
             // 
             // txtDienGiai
             // 
-            this.txtDienGiai.Location = new System.Drawing.Point(384, 2236);
+            this.txtDienGiai.Location = new System.Drawing.Point(346, 2236);
             this.txtDienGiai.Name = "txtDienGiai";
-            this.txtDienGiai.Size = new System.Drawing.Size(152, 22);
-            this.txtDienGiai.TabIndex = 894;
+            this.txtDienGiai.Size = new System.Drawing.Size(130, 22);
+            this.txtDienGiai.TabIndex = 893;
             this.txtDienGiai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienGiai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
             // 
             // lbl_txtDienTich
             // 
-            this.lbl_txtDienTich.Location = new System.Drawing.Point(546, 2239);
+            this.lbl_txtDienTich.Location = new System.Drawing.Point(486, 2239);
             this.lbl_txtDienTich.Name = "lbl_txtDienTich";
-            this.lbl_txtDienTich.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtDienTich.TabIndex = 895;
+            this.lbl_txtDienTich.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtDienTich.TabIndex = 894;
             this.lbl_txtDienTich.Text = "Dien Tich";
             // 
             // txtDienTich
             // 
-            this.txtDienTich.Location = new System.Drawing.Point(654, 2236);
+            this.txtDienTich.Location = new System.Drawing.Point(586, 2236);
             this.txtDienTich.Name = "txtDienTich";
-            this.txtDienTich.Size = new System.Drawing.Size(152, 22);
-            this.txtDienTich.TabIndex = 896;
+            this.txtDienTich.Size = new System.Drawing.Size(130, 22);
+            this.txtDienTich.TabIndex = 895;
             this.txtDienTich.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDienTich.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressThird);
             // 
@@ -10126,51 +10116,51 @@ namespace LIS
             // 
             this.lbl_txtKyHieu.Location = new System.Drawing.Point(6, 2267);
             this.lbl_txtKyHieu.Name = "lbl_txtKyHieu";
-            this.lbl_txtKyHieu.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtKyHieu.TabIndex = 897;
+            this.lbl_txtKyHieu.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtKyHieu.TabIndex = 896;
             this.lbl_txtKyHieu.Text = "Ky Hieu";
             // 
             // txtKyHieu
             // 
-            this.txtKyHieu.Location = new System.Drawing.Point(114, 2264);
+            this.txtKyHieu.Location = new System.Drawing.Point(106, 2264);
             this.txtKyHieu.Name = "txtKyHieu";
-            this.txtKyHieu.Size = new System.Drawing.Size(152, 22);
-            this.txtKyHieu.TabIndex = 898;
+            this.txtKyHieu.Size = new System.Drawing.Size(130, 22);
+            this.txtKyHieu.TabIndex = 897;
             this.txtKyHieu.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtKyHieu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
             // 
             // lbl_txtMaHS
             // 
-            this.lbl_txtMaHS.Location = new System.Drawing.Point(276, 2267);
+            this.lbl_txtMaHS.Location = new System.Drawing.Point(246, 2267);
             this.lbl_txtMaHS.Name = "lbl_txtMaHS";
-            this.lbl_txtMaHS.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtMaHS.TabIndex = 899;
+            this.lbl_txtMaHS.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtMaHS.TabIndex = 898;
             this.lbl_txtMaHS.Text = "Ma HS";
             // 
             // txtMaHS
             // 
-            this.txtMaHS.Location = new System.Drawing.Point(384, 2264);
+            this.txtMaHS.Location = new System.Drawing.Point(346, 2264);
             this.txtMaHS.Name = "txtMaHS";
-            this.txtMaHS.Size = new System.Drawing.Size(152, 22);
-            this.txtMaHS.TabIndex = 900;
+            this.txtMaHS.Size = new System.Drawing.Size(130, 22);
+            this.txtMaHS.TabIndex = 899;
             this.txtMaHS.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaHS.Leave += new System.EventHandler(this.FillDefaultOnLeave);
             this.txtMaHS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter41);
             // 
             // lbl_txtMaKetCau
             // 
-            this.lbl_txtMaKetCau.Location = new System.Drawing.Point(546, 2267);
+            this.lbl_txtMaKetCau.Location = new System.Drawing.Point(486, 2267);
             this.lbl_txtMaKetCau.Name = "lbl_txtMaKetCau";
-            this.lbl_txtMaKetCau.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtMaKetCau.TabIndex = 901;
+            this.lbl_txtMaKetCau.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtMaKetCau.TabIndex = 900;
             this.lbl_txtMaKetCau.Text = "Ma Ket Cau";
             // 
             // txtMaKetCau
             // 
-            this.txtMaKetCau.Location = new System.Drawing.Point(654, 2264);
+            this.txtMaKetCau.Location = new System.Drawing.Point(586, 2264);
             this.txtMaKetCau.Name = "txtMaKetCau";
-            this.txtMaKetCau.Size = new System.Drawing.Size(152, 22);
-            this.txtMaKetCau.TabIndex = 902;
+            this.txtMaKetCau.Size = new System.Drawing.Size(130, 22);
+            this.txtMaKetCau.TabIndex = 901;
             this.txtMaKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter36);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeOnEnter);
@@ -10179,98 +10169,98 @@ namespace LIS
             // 
             this.lbl_txtMaLoaiNha.Location = new System.Drawing.Point(6, 2295);
             this.lbl_txtMaLoaiNha.Name = "lbl_txtMaLoaiNha";
-            this.lbl_txtMaLoaiNha.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtMaLoaiNha.TabIndex = 903;
+            this.lbl_txtMaLoaiNha.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtMaLoaiNha.TabIndex = 902;
             this.lbl_txtMaLoaiNha.Text = "Ma Loai Nha";
             // 
             // txtMaLoaiNha
             // 
-            this.txtMaLoaiNha.Location = new System.Drawing.Point(114, 2292);
+            this.txtMaLoaiNha.Location = new System.Drawing.Point(106, 2292);
             this.txtMaLoaiNha.Name = "txtMaLoaiNha";
-            this.txtMaLoaiNha.Size = new System.Drawing.Size(152, 22);
-            this.txtMaLoaiNha.TabIndex = 904;
+            this.txtMaLoaiNha.Size = new System.Drawing.Size(130, 22);
+            this.txtMaLoaiNha.TabIndex = 903;
             this.txtMaLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaLoaiNha.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRoomTypeOnEnter);
             // 
             // lbl_txtMucDichSDD
             // 
-            this.lbl_txtMucDichSDD.Location = new System.Drawing.Point(276, 2295);
+            this.lbl_txtMucDichSDD.Location = new System.Drawing.Point(246, 2295);
             this.lbl_txtMucDichSDD.Name = "lbl_txtMucDichSDD";
-            this.lbl_txtMucDichSDD.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtMucDichSDD.TabIndex = 905;
+            this.lbl_txtMucDichSDD.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtMucDichSDD.TabIndex = 904;
             this.lbl_txtMucDichSDD.Text = "Muc Dich SDD";
             // 
             // txtMucDichSDD
             // 
-            this.txtMucDichSDD.Location = new System.Drawing.Point(384, 2292);
+            this.txtMucDichSDD.Location = new System.Drawing.Point(346, 2292);
             this.txtMucDichSDD.Name = "txtMucDichSDD";
-            this.txtMucDichSDD.Size = new System.Drawing.Size(152, 22);
-            this.txtMucDichSDD.TabIndex = 906;
+            this.txtMucDichSDD.Size = new System.Drawing.Size(130, 22);
+            this.txtMucDichSDD.TabIndex = 905;
             this.txtMucDichSDD.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMucDichSDD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillNameOnEnter);
             // 
             // lbl_txtNguoiKy
             // 
-            this.lbl_txtNguoiKy.Location = new System.Drawing.Point(546, 2295);
+            this.lbl_txtNguoiKy.Location = new System.Drawing.Point(486, 2295);
             this.lbl_txtNguoiKy.Name = "lbl_txtNguoiKy";
-            this.lbl_txtNguoiKy.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtNguoiKy.TabIndex = 907;
+            this.lbl_txtNguoiKy.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtNguoiKy.TabIndex = 906;
             this.lbl_txtNguoiKy.Text = "Nguoi Ky";
             // 
             // txtNguoiKy
             // 
-            this.txtNguoiKy.Location = new System.Drawing.Point(654, 2292);
+            this.txtNguoiKy.Location = new System.Drawing.Point(586, 2292);
             this.txtNguoiKy.Name = "txtNguoiKy";
-            this.txtNguoiKy.Size = new System.Drawing.Size(152, 22);
-            this.txtNguoiKy.TabIndex = 908;
+            this.txtNguoiKy.Size = new System.Drawing.Size(130, 22);
+            this.txtNguoiKy.TabIndex = 907;
             this.txtNguoiKy.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNha
             // 
             this.lbl_txtNha.Location = new System.Drawing.Point(6, 2323);
             this.lbl_txtNha.Name = "lbl_txtNha";
-            this.lbl_txtNha.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtNha.TabIndex = 909;
+            this.lbl_txtNha.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtNha.TabIndex = 908;
             this.lbl_txtNha.Text = "Nha";
             // 
             // txtNha
             // 
-            this.txtNha.Location = new System.Drawing.Point(114, 2320);
+            this.txtNha.Location = new System.Drawing.Point(106, 2320);
             this.txtNha.Name = "txtNha";
-            this.txtNha.Size = new System.Drawing.Size(152, 22);
-            this.txtNha.TabIndex = 910;
+            this.txtNha.Size = new System.Drawing.Size(130, 22);
+            this.txtNha.TabIndex = 909;
             this.txtNha.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNhaKhac
             // 
-            this.lbl_txtNhaKhac.Location = new System.Drawing.Point(276, 2323);
+            this.lbl_txtNhaKhac.Location = new System.Drawing.Point(246, 2323);
             this.lbl_txtNhaKhac.Name = "lbl_txtNhaKhac";
-            this.lbl_txtNhaKhac.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtNhaKhac.TabIndex = 911;
+            this.lbl_txtNhaKhac.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtNhaKhac.TabIndex = 910;
             this.lbl_txtNhaKhac.Text = "Nha Khac";
             // 
             // txtNhaKhac
             // 
-            this.txtNhaKhac.Location = new System.Drawing.Point(384, 2320);
+            this.txtNhaKhac.Location = new System.Drawing.Point(346, 2320);
             this.txtNhaKhac.Name = "txtNhaKhac";
-            this.txtNhaKhac.Size = new System.Drawing.Size(152, 22);
-            this.txtNhaKhac.TabIndex = 912;
+            this.txtNhaKhac.Size = new System.Drawing.Size(130, 22);
+            this.txtNhaKhac.TabIndex = 911;
             this.txtNhaKhac.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtNoiCapGCN
             // 
-            this.lbl_txtNoiCapGCN.Location = new System.Drawing.Point(546, 2323);
+            this.lbl_txtNoiCapGCN.Location = new System.Drawing.Point(486, 2323);
             this.lbl_txtNoiCapGCN.Name = "lbl_txtNoiCapGCN";
-            this.lbl_txtNoiCapGCN.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtNoiCapGCN.TabIndex = 913;
+            this.lbl_txtNoiCapGCN.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtNoiCapGCN.TabIndex = 912;
             this.lbl_txtNoiCapGCN.Text = "Noi Cap GCN";
             // 
             // txtNoiCapGCN
             // 
-            this.txtNoiCapGCN.Location = new System.Drawing.Point(654, 2320);
+            this.txtNoiCapGCN.Location = new System.Drawing.Point(586, 2320);
             this.txtNoiCapGCN.Name = "txtNoiCapGCN";
-            this.txtNoiCapGCN.Size = new System.Drawing.Size(152, 22);
-            this.txtNoiCapGCN.TabIndex = 914;
+            this.txtNoiCapGCN.Size = new System.Drawing.Size(130, 22);
+            this.txtNoiCapGCN.TabIndex = 913;
             this.txtNoiCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtNoiCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFourthFieldOnEnter);
             // 
@@ -10278,50 +10268,50 @@ namespace LIS
             // 
             this.lbl_txtOwnerAddress.Location = new System.Drawing.Point(6, 2351);
             this.lbl_txtOwnerAddress.Name = "lbl_txtOwnerAddress";
-            this.lbl_txtOwnerAddress.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtOwnerAddress.TabIndex = 915;
+            this.lbl_txtOwnerAddress.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtOwnerAddress.TabIndex = 914;
             this.lbl_txtOwnerAddress.Text = "Owner Address";
             // 
             // txtOwnerAddress
             // 
-            this.txtOwnerAddress.Location = new System.Drawing.Point(114, 2348);
+            this.txtOwnerAddress.Location = new System.Drawing.Point(106, 2348);
             this.txtOwnerAddress.Name = "txtOwnerAddress";
-            this.txtOwnerAddress.Size = new System.Drawing.Size(152, 22);
-            this.txtOwnerAddress.TabIndex = 916;
+            this.txtOwnerAddress.Size = new System.Drawing.Size(130, 22);
+            this.txtOwnerAddress.TabIndex = 915;
             this.txtOwnerAddress.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFirstFieldOnEnter);
             // 
             // lbl_txtOwnerIdNumber
             // 
-            this.lbl_txtOwnerIdNumber.Location = new System.Drawing.Point(276, 2351);
+            this.lbl_txtOwnerIdNumber.Location = new System.Drawing.Point(246, 2351);
             this.lbl_txtOwnerIdNumber.Name = "lbl_txtOwnerIdNumber";
-            this.lbl_txtOwnerIdNumber.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtOwnerIdNumber.TabIndex = 917;
+            this.lbl_txtOwnerIdNumber.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtOwnerIdNumber.TabIndex = 916;
             this.lbl_txtOwnerIdNumber.Text = "Owner Id Number";
             // 
             // txtOwnerIdNumber
             // 
-            this.txtOwnerIdNumber.Location = new System.Drawing.Point(384, 2348);
+            this.txtOwnerIdNumber.Location = new System.Drawing.Point(346, 2348);
             this.txtOwnerIdNumber.Name = "txtOwnerIdNumber";
-            this.txtOwnerIdNumber.Size = new System.Drawing.Size(152, 22);
-            this.txtOwnerIdNumber.TabIndex = 918;
+            this.txtOwnerIdNumber.Size = new System.Drawing.Size(130, 22);
+            this.txtOwnerIdNumber.TabIndex = 917;
             this.txtOwnerIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySecondFieldOnEnter);
             // 
             // lbl_txtOwnerIssueDate
             // 
-            this.lbl_txtOwnerIssueDate.Location = new System.Drawing.Point(546, 2351);
+            this.lbl_txtOwnerIssueDate.Location = new System.Drawing.Point(486, 2351);
             this.lbl_txtOwnerIssueDate.Name = "lbl_txtOwnerIssueDate";
-            this.lbl_txtOwnerIssueDate.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtOwnerIssueDate.TabIndex = 919;
+            this.lbl_txtOwnerIssueDate.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtOwnerIssueDate.TabIndex = 918;
             this.lbl_txtOwnerIssueDate.Text = "Owner Issue Date";
             // 
             // txtOwnerIssueDate
             // 
-            this.txtOwnerIssueDate.Location = new System.Drawing.Point(654, 2348);
+            this.txtOwnerIssueDate.Location = new System.Drawing.Point(586, 2348);
             this.txtOwnerIssueDate.Name = "txtOwnerIssueDate";
-            this.txtOwnerIssueDate.Size = new System.Drawing.Size(152, 22);
-            this.txtOwnerIssueDate.TabIndex = 920;
+            this.txtOwnerIssueDate.Size = new System.Drawing.Size(130, 22);
+            this.txtOwnerIssueDate.TabIndex = 919;
             this.txtOwnerIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyThirdFieldOnEnter);
             // 
@@ -10329,33 +10319,33 @@ namespace LIS
             // 
             this.lbl_txtOwnerIssuePlace.Location = new System.Drawing.Point(6, 2379);
             this.lbl_txtOwnerIssuePlace.Name = "lbl_txtOwnerIssuePlace";
-            this.lbl_txtOwnerIssuePlace.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtOwnerIssuePlace.TabIndex = 921;
+            this.lbl_txtOwnerIssuePlace.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtOwnerIssuePlace.TabIndex = 920;
             this.lbl_txtOwnerIssuePlace.Text = "Owner Issue Place";
             // 
             // txtOwnerIssuePlace
             // 
-            this.txtOwnerIssuePlace.Location = new System.Drawing.Point(114, 2376);
+            this.txtOwnerIssuePlace.Location = new System.Drawing.Point(106, 2376);
             this.txtOwnerIssuePlace.Name = "txtOwnerIssuePlace";
-            this.txtOwnerIssuePlace.Size = new System.Drawing.Size(152, 22);
-            this.txtOwnerIssuePlace.TabIndex = 922;
+            this.txtOwnerIssuePlace.Size = new System.Drawing.Size(130, 22);
+            this.txtOwnerIssuePlace.TabIndex = 921;
             this.txtOwnerIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtOwnerIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyNinthFieldOnEnter);
             // 
             // lbl_txtPlaceCode
             // 
-            this.lbl_txtPlaceCode.Location = new System.Drawing.Point(276, 2379);
+            this.lbl_txtPlaceCode.Location = new System.Drawing.Point(246, 2379);
             this.lbl_txtPlaceCode.Name = "lbl_txtPlaceCode";
-            this.lbl_txtPlaceCode.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtPlaceCode.TabIndex = 923;
+            this.lbl_txtPlaceCode.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtPlaceCode.TabIndex = 922;
             this.lbl_txtPlaceCode.Text = "Place Code";
             // 
             // txtPlaceCode
             // 
-            this.txtPlaceCode.Location = new System.Drawing.Point(384, 2376);
+            this.txtPlaceCode.Location = new System.Drawing.Point(346, 2376);
             this.txtPlaceCode.Name = "txtPlaceCode";
-            this.txtPlaceCode.Size = new System.Drawing.Size(152, 22);
-            this.txtPlaceCode.TabIndex = 924;
+            this.txtPlaceCode.Size = new System.Drawing.Size(130, 22);
+            this.txtPlaceCode.TabIndex = 923;
             this.txtPlaceCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndApplyPlaceCodeOnEnter);
             this.txtPlaceCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FocusAndApplyPlaceCodeOnEnterKeyPress);
@@ -10363,18 +10353,18 @@ namespace LIS
             // 
             // lbl_txtPlaceDetail
             // 
-            this.lbl_txtPlaceDetail.Location = new System.Drawing.Point(546, 2379);
+            this.lbl_txtPlaceDetail.Location = new System.Drawing.Point(486, 2379);
             this.lbl_txtPlaceDetail.Name = "lbl_txtPlaceDetail";
-            this.lbl_txtPlaceDetail.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtPlaceDetail.TabIndex = 925;
+            this.lbl_txtPlaceDetail.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtPlaceDetail.TabIndex = 924;
             this.lbl_txtPlaceDetail.Text = "Place Detail";
             // 
             // txtPlaceDetail
             // 
-            this.txtPlaceDetail.Location = new System.Drawing.Point(654, 2376);
+            this.txtPlaceDetail.Location = new System.Drawing.Point(586, 2376);
             this.txtPlaceDetail.Name = "txtPlaceDetail";
-            this.txtPlaceDetail.Size = new System.Drawing.Size(152, 22);
-            this.txtPlaceDetail.TabIndex = 926;
+            this.txtPlaceDetail.Size = new System.Drawing.Size(130, 22);
+            this.txtPlaceDetail.TabIndex = 925;
             this.txtPlaceDetail.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
             // 
@@ -10382,49 +10372,49 @@ namespace LIS
             // 
             this.lbl_txtSDT.Location = new System.Drawing.Point(6, 2407);
             this.lbl_txtSDT.Name = "lbl_txtSDT";
-            this.lbl_txtSDT.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtSDT.TabIndex = 927;
+            this.lbl_txtSDT.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtSDT.TabIndex = 926;
             this.lbl_txtSDT.Text = "SDT";
             // 
             // txtSDT
             // 
-            this.txtSDT.Location = new System.Drawing.Point(114, 2404);
+            this.txtSDT.Location = new System.Drawing.Point(106, 2404);
             this.txtSDT.Name = "txtSDT";
-            this.txtSDT.Size = new System.Drawing.Size(152, 22);
-            this.txtSDT.TabIndex = 928;
+            this.txtSDT.Size = new System.Drawing.Size(130, 22);
+            this.txtSDT.TabIndex = 927;
             this.txtSDT.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtSoVaoSoGCN
             // 
-            this.lbl_txtSoVaoSoGCN.Location = new System.Drawing.Point(276, 2407);
+            this.lbl_txtSoVaoSoGCN.Location = new System.Drawing.Point(246, 2407);
             this.lbl_txtSoVaoSoGCN.Name = "lbl_txtSoVaoSoGCN";
-            this.lbl_txtSoVaoSoGCN.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtSoVaoSoGCN.TabIndex = 929;
+            this.lbl_txtSoVaoSoGCN.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtSoVaoSoGCN.TabIndex = 928;
             this.lbl_txtSoVaoSoGCN.Text = "So Vao So GCN";
             // 
             // txtSoVaoSoGCN
             // 
-            this.txtSoVaoSoGCN.Location = new System.Drawing.Point(384, 2404);
+            this.txtSoVaoSoGCN.Location = new System.Drawing.Point(346, 2404);
             this.txtSoVaoSoGCN.Name = "txtSoVaoSoGCN";
-            this.txtSoVaoSoGCN.Size = new System.Drawing.Size(152, 22);
-            this.txtSoVaoSoGCN.TabIndex = 930;
+            this.txtSoVaoSoGCN.Size = new System.Drawing.Size(130, 22);
+            this.txtSoVaoSoGCN.TabIndex = 929;
             this.txtSoVaoSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtSoVaoSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
             // 
             // lbl_txtThuaDat
             // 
-            this.lbl_txtThuaDat.Location = new System.Drawing.Point(546, 2407);
+            this.lbl_txtThuaDat.Location = new System.Drawing.Point(486, 2407);
             this.lbl_txtThuaDat.Name = "lbl_txtThuaDat";
-            this.lbl_txtThuaDat.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtThuaDat.TabIndex = 931;
+            this.lbl_txtThuaDat.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtThuaDat.TabIndex = 930;
             this.lbl_txtThuaDat.Text = "Thua Dat";
             // 
             // txtThuaDat
             // 
-            this.txtThuaDat.Location = new System.Drawing.Point(654, 2404);
+            this.txtThuaDat.Location = new System.Drawing.Point(586, 2404);
             this.txtThuaDat.Name = "txtThuaDat";
-            this.txtThuaDat.Size = new System.Drawing.Size(152, 22);
-            this.txtThuaDat.TabIndex = 932;
+            this.txtThuaDat.Size = new System.Drawing.Size(130, 22);
+            this.txtThuaDat.TabIndex = 931;
             this.txtThuaDat.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtThuaDat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookupCodeOnEnter);
             this.txtThuaDat.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookupCodeOnKeyPress);
@@ -10433,49 +10423,49 @@ namespace LIS
             // 
             this.lbl_txtThuaDatCu.Location = new System.Drawing.Point(6, 2435);
             this.lbl_txtThuaDatCu.Name = "lbl_txtThuaDatCu";
-            this.lbl_txtThuaDatCu.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtThuaDatCu.TabIndex = 933;
+            this.lbl_txtThuaDatCu.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtThuaDatCu.TabIndex = 932;
             this.lbl_txtThuaDatCu.Text = "Thua Dat Cu";
             // 
             // txtThuaDatCu
             // 
-            this.txtThuaDatCu.Location = new System.Drawing.Point(114, 2432);
+            this.txtThuaDatCu.Location = new System.Drawing.Point(106, 2432);
             this.txtThuaDatCu.Name = "txtThuaDatCu";
-            this.txtThuaDatCu.Size = new System.Drawing.Size(152, 22);
-            this.txtThuaDatCu.TabIndex = 934;
+            this.txtThuaDatCu.Size = new System.Drawing.Size(130, 22);
+            this.txtThuaDatCu.TabIndex = 933;
             this.txtThuaDatCu.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_txtVaoSo
             // 
-            this.lbl_txtVaoSo.Location = new System.Drawing.Point(276, 2435);
+            this.lbl_txtVaoSo.Location = new System.Drawing.Point(246, 2435);
             this.lbl_txtVaoSo.Name = "lbl_txtVaoSo";
-            this.lbl_txtVaoSo.Size = new System.Drawing.Size(104, 16);
-            this.lbl_txtVaoSo.TabIndex = 935;
+            this.lbl_txtVaoSo.Size = new System.Drawing.Size(96, 16);
+            this.lbl_txtVaoSo.TabIndex = 934;
             this.lbl_txtVaoSo.Text = "Vao So";
             // 
             // txtVaoSo
             // 
-            this.txtVaoSo.Location = new System.Drawing.Point(384, 2432);
+            this.txtVaoSo.Location = new System.Drawing.Point(346, 2432);
             this.txtVaoSo.Name = "txtVaoSo";
-            this.txtVaoSo.Size = new System.Drawing.Size(152, 22);
-            this.txtVaoSo.TabIndex = 936;
+            this.txtVaoSo.Size = new System.Drawing.Size(130, 22);
+            this.txtVaoSo.TabIndex = 935;
             this.txtVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySecondFieldOnEnter);
             // 
             // lbl_usagePurposeBox
             // 
-            this.lbl_usagePurposeBox.Location = new System.Drawing.Point(546, 2435);
+            this.lbl_usagePurposeBox.Location = new System.Drawing.Point(486, 2435);
             this.lbl_usagePurposeBox.Name = "lbl_usagePurposeBox";
-            this.lbl_usagePurposeBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_usagePurposeBox.TabIndex = 937;
+            this.lbl_usagePurposeBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_usagePurposeBox.TabIndex = 936;
             this.lbl_usagePurposeBox.Text = "usage Purpose Box";
             // 
             // usagePurposeBox
             // 
-            this.usagePurposeBox.Location = new System.Drawing.Point(654, 2432);
+            this.usagePurposeBox.Location = new System.Drawing.Point(586, 2432);
             this.usagePurposeBox.Name = "usagePurposeBox";
-            this.usagePurposeBox.Size = new System.Drawing.Size(152, 22);
-            this.usagePurposeBox.TabIndex = 938;
+            this.usagePurposeBox.Size = new System.Drawing.Size(130, 22);
+            this.usagePurposeBox.TabIndex = 937;
             this.usagePurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.usagePurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyThirdFieldOnEnter);
             // 
@@ -10483,66 +10473,66 @@ namespace LIS
             // 
             this.lbl_usageTermBox.Location = new System.Drawing.Point(6, 2463);
             this.lbl_usageTermBox.Name = "lbl_usageTermBox";
-            this.lbl_usageTermBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_usageTermBox.TabIndex = 939;
+            this.lbl_usageTermBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_usageTermBox.TabIndex = 938;
             this.lbl_usageTermBox.Text = "usage Term Box";
             // 
             // usageTermBox
             // 
-            this.usageTermBox.Location = new System.Drawing.Point(114, 2460);
+            this.usageTermBox.Location = new System.Drawing.Point(106, 2460);
             this.usageTermBox.Name = "usageTermBox";
-            this.usageTermBox.Size = new System.Drawing.Size(152, 22);
-            this.usageTermBox.TabIndex = 940;
+            this.usageTermBox.Size = new System.Drawing.Size(130, 22);
+            this.usageTermBox.TabIndex = 939;
             this.usageTermBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.usageTermBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusValuationFieldOnReturn);
             // 
             // lbl_valuationTextBox
             // 
-            this.lbl_valuationTextBox.Location = new System.Drawing.Point(276, 2463);
+            this.lbl_valuationTextBox.Location = new System.Drawing.Point(246, 2463);
             this.lbl_valuationTextBox.Name = "lbl_valuationTextBox";
-            this.lbl_valuationTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_valuationTextBox.TabIndex = 941;
+            this.lbl_valuationTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_valuationTextBox.TabIndex = 940;
             this.lbl_valuationTextBox.Text = "valuation Text Box";
             // 
             // valuationTextBox
             // 
-            this.valuationTextBox.Location = new System.Drawing.Point(384, 2460);
+            this.valuationTextBox.Location = new System.Drawing.Point(346, 2460);
             this.valuationTextBox.Name = "valuationTextBox";
-            this.valuationTextBox.Size = new System.Drawing.Size(152, 22);
-            this.valuationTextBox.TabIndex = 942;
+            this.valuationTextBox.Size = new System.Drawing.Size(130, 22);
+            this.valuationTextBox.TabIndex = 941;
             this.valuationTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.valuationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWardFieldOnReturn);
             // 
             // lbl_wardTextBox
             // 
-            this.lbl_wardTextBox.Location = new System.Drawing.Point(546, 2463);
+            this.lbl_wardTextBox.Location = new System.Drawing.Point(486, 2463);
             this.lbl_wardTextBox.Name = "lbl_wardTextBox";
-            this.lbl_wardTextBox.Size = new System.Drawing.Size(104, 16);
-            this.lbl_wardTextBox.TabIndex = 943;
+            this.lbl_wardTextBox.Size = new System.Drawing.Size(96, 16);
+            this.lbl_wardTextBox.TabIndex = 942;
             this.lbl_wardTextBox.Text = "ward Text Box";
             // 
             // wardTextBox
             // 
-            this.wardTextBox.Location = new System.Drawing.Point(654, 2460);
+            this.wardTextBox.Location = new System.Drawing.Point(586, 2460);
             this.wardTextBox.Name = "wardTextBox";
-            this.wardTextBox.Size = new System.Drawing.Size(152, 22);
-            this.wardTextBox.TabIndex = 944;
+            this.wardTextBox.Size = new System.Drawing.Size(130, 22);
+            this.wardTextBox.TabIndex = 943;
             this.wardTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // lbl_cboQĐ_MSLoai
             // 
             this.lbl_cboQĐ_MSLoai.Location = new System.Drawing.Point(6, 2491);
             this.lbl_cboQĐ_MSLoai.Name = "lbl_cboQĐ_MSLoai";
-            this.lbl_cboQĐ_MSLoai.Size = new System.Drawing.Size(104, 16);
-            this.lbl_cboQĐ_MSLoai.TabIndex = 945;
+            this.lbl_cboQĐ_MSLoai.Size = new System.Drawing.Size(96, 16);
+            this.lbl_cboQĐ_MSLoai.TabIndex = 944;
             this.lbl_cboQĐ_MSLoai.Text = "QĐ MSLoai";
             // 
             // cboQĐ_MSLoai
             // 
-            this.cboQĐ_MSLoai.Location = new System.Drawing.Point(114, 2488);
+            this.cboQĐ_MSLoai.Location = new System.Drawing.Point(106, 2488);
             this.cboQĐ_MSLoai.Name = "cboQĐ_MSLoai";
-            this.cboQĐ_MSLoai.Size = new System.Drawing.Size(152, 22);
-            this.cboQĐ_MSLoai.TabIndex = 946;
+            this.cboQĐ_MSLoai.Size = new System.Drawing.Size(130, 22);
+            this.cboQĐ_MSLoai.TabIndex = 945;
             this.cboQĐ_MSLoai.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboQĐ_MSLoai.DisplayMember = "TenLoaiQuyetDinh";
             this.cboQĐ_MSLoai.ValueMember = "MSLoaiQuyetDinh";
