@@ -2749,6 +2749,7 @@ namespace LIS
             this.btnConfirm.Size = new System.Drawing.Size(100, 26);
             this.btnConfirm.TabIndex = 65;
             this.btnConfirm.Text = "Xác nhận";
+            this.btnConfirm.Enabled = false;
             this.btnConfirm.AdjustImageLocation = new System.Drawing.Point(0, 0);
             this.btnConfirm.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.btnConfirm.BtnStyle = LIS.Components.emunType.XPStyle.Default;
