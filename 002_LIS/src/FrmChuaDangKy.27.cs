@@ -445,7 +445,7 @@ namespace LIS
             // Both values go through ToNumericLiteral before being concatenated, so only a number
             // can reach the SQL text. Empty or non-numeric map sheet or parcel text throws a
             // FormatException here.
-            birthYear += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + ToNumericLiteral(mapSheetBox.Text) + " and SoThuTuThua = " + ToNumericLiteral(contactNoteTextBox.Text);
+            birthYear += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + ToRoundTripNumericLiteral(mapSheetBox.Text) + " and SoThuTuThua = " + ToRoundTripNumericLiteral(contactNoteTextBox.Text);
             // Rows sort by Num and then by LichSu, so history entries follow the current paper
             // with the same number.
             birthYear += "  order by Num, LichSu ";
@@ -559,7 +559,7 @@ namespace LIS
             }
         }
 
-        private static string ToNumericLiteral(string text)
+        private static string ToRoundTripNumericLiteral(string text)
         {
             // Parsing uses the invariant culture, so "12.5" is read with a dot on any machine. "R"
             // writes back a round-trippable form, for example " 7 " becomes "7".

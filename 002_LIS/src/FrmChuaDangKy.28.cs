@@ -95,7 +95,7 @@ namespace LIS
                                 birthYear = "Insert into HoSoQuet(MSXa, SoHieuToBanDo,SoThuTuThua,SoHieuToBanDoCu, SoThuTuThuaCu, LoaiGiay";
                                 birthYear += ", SoGiayChungNhan, NgayCap,SoVaoSo,  SoVaoSoCu, NgayVaoSoCu, MSChuSD, HoTen, SoCMND) ";
                                 birthYear = birthYear + " values('" + GlobalDefining.strMaXa + "'";
-                                birthYear = birthYear + ", " + SqlNumber(mapSheetBox.Text) + ", " + SqlNumber(contactNoteTextBox.Text);
+                                birthYear = birthYear + ", " + SqlIntegerOrEmpty(mapSheetBox.Text) + ", " + SqlIntegerOrEmpty(contactNoteTextBox.Text);
 
                                 
                                 if (notesTextBox.Text.Trim() != "")
@@ -335,7 +335,7 @@ namespace LIS
                                 // as false.
                                 bool bValue1 = bool.TryParse(paperGrid.Rows[i].Cells[5].Value.ToString(), out bLichSu);
                                 birthYear = birthYear + ", LichSu = " + bLichSu;
-                                birthYear = birthYear + " Where MSPaper = " + SqlNumber(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
+                                birthYear = birthYear + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
 
                                 bool bRes = processData.DoSQL(birthYear);
                                 iNumPaper ++;
@@ -404,7 +404,7 @@ namespace LIS
                                 // The file is removed before the record. If the SQL then fails,
                                 // the record points to a file that is gone.
                                 birthYear = "Delete from Paper ";
-                                birthYear = birthYear + " Where MSPaper = " + SqlNumber(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
+                                birthYear = birthYear + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
 
                                 bool bRes = processData.DoSQL(birthYear);
                                 LoadPaperGrid();
@@ -567,7 +567,7 @@ namespace LIS
                     {
                         // A non-numeric sequence cell turns into empty SQL ("Num = "), and that
                         // statement fails.
-                        birthYear = birthYear + " Num = " + SqlNumber(rowPaper.Cells[1].Value.ToString());
+                        birthYear = birthYear + " Num = " + SqlIntegerOrEmpty(rowPaper.Cells[1].Value.ToString());
                     }
                     else
                      {
@@ -611,7 +611,7 @@ namespace LIS
                         birthYear += ", LichSu = false ";
                     }
                     
-                    birthYear = birthYear + " Where MSPaper = " + SqlNumber(rowPaper.Cells[9].Value.ToString());
+                    birthYear = birthYear + " Where MSPaper = " + SqlIntegerOrEmpty(rowPaper.Cells[9].Value.ToString());
 
                     bool bRes = processData.DoSQL(birthYear);
                     
@@ -651,8 +651,8 @@ namespace LIS
         private string FindRecordId(string strSoHieuToBanDo, string strSoThuTuThua)
         {
             string strRes = "";
-            birthYear = "SELECT MSHoSoQuet from HoSoQuet Where SoHieuToBanDo = " + SqlNumber(strSoHieuToBanDo);
-            birthYear += " and SoThuTuThua = " + SqlNumber(strSoThuTuThua);
+            birthYear = "SELECT MSHoSoQuet from HoSoQuet Where SoHieuToBanDo = " + SqlIntegerOrEmpty(strSoHieuToBanDo);
+            birthYear += " and SoThuTuThua = " + SqlIntegerOrEmpty(strSoThuTuThua);
             processData.ConnectDB(birthYear);
             if (processData.oDataSet.Tables.Count > 0)
             {
@@ -682,7 +682,7 @@ namespace LIS
         /// Gives the value as a plain integer literal, or "" when it does not parse. Callers pass
         /// "" straight into SQL, so bad input gives invalid SQL and not a silently wrong number.
         /// </summary>
-        private static string SqlNumber(string value)
+        private static string SqlIntegerOrEmpty(string value)
         {
             long number;
             return long.TryParse(value, out number) ? number.ToString() : "";

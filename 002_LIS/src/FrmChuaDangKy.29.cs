@@ -3,9 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using LIS.DB;
 using LIS.Components;
-using LIS.GUIVideoProcessing;
 
 namespace LIS
 {

@@ -1,0 +1,299 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using LIS.Components;
+using Data;
+
+namespace LIS
+{
+    /// <summary>
+    /// Chưa đăng ký: constructor, loading of the lookups and of the list of owners not yet
+    /// registered (DN = 0), and the owner buttons. Counterpart of frmDangKy_Import.cs.
+    /// </summary>
+    public partial class FrmChuaDangKy : System.Windows.Forms.Form
+    {
+        string ownerCode = null, mapNumber = null, parcelNumber = null, adminUnit = null;
+        bool isUpdated = false;
+        string separator = " m²";
+        bool bHienXong = true;
+        System.ComponentModel.IContainer components = null;
+
+        /// <summary>The pieces read the connection holder under this name too.</summary>
+        private ProcessData DatabaseHelper { get { return processData; } }
+
+        /// <summary>The combo handlers test under this name the flag that FillParcelDetails sets.</summary>
+        private bool boCheckCbo { get { return bHienXong; } }
+
+        private static string locDau(string str)
+        {
+            return FrmDangKy.locDau(str);
+        }
+
+        public FrmChuaDangKy()
+        {
+            InitializeComponent();
+            CenterToScreen();
+
+            missing = System.Reflection.Missing.Value;
+            optionalArg = System.Reflection.Missing.Value;
+            saveOption = false;
+            processData = new ProcessData();
+            textFormatter = new FontConverter();
+            resultTextBox.Text = GlobalDefining.strPaperPath;
+            if (GlobalDefining.strSubFolder != "" && GlobalDefining.strSubFolder != "0")
+            {
+                activeRadioButton.Checked = true;
+                inactiveRadioButton.Checked = false;
+            }
+            else
+            {
+                activeRadioButton.Checked = false;
+                inactiveRadioButton.Checked = true;
+            }
+        }
+
+        /// <summary>Runs a query whose "?" take the values in order and returns its rows.</summary>
+        DataTable QueryTable(string sql, params object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, processData.oConnect);
+            foreach (object value in values)
+                cmd.Parameters.AddWithValue("?", value);
+            DataSet ds = new DataSet();
+            new OleDbDataAdapter(cmd).Fill(ds);
+            return ds.Tables[0];
+        }
+
+        void BindLookupList(ListControl list, string sql, params object[] values)
+        {
+            list.DataSource = QueryTable(sql, values);
+        }
+
+        void LoadLookups(object sender, EventArgs e)
+        {
+            // The combo handlers stay quiet while the lists are bound.
+            bHienXong = false;
+            TabState = GetTabState();
+
+            foreach (string s in new string[] { "CMND", "CCCD", "CMQ§", "GKS", "Hé chiÕu" })
+            {
+                reportLayoutComboBox.Items.Add(s);
+                reportFormatComboBox.Items.Add(s);
+            }
+            foreach (string s in new string[] { "", "Q§TL", "GPKD", "GP§T" })
+                DepartmentComboBox.Items.Add(s);
+            foreach (string s in new string[] { "CH", "CS", "CT" })
+                reportStyleComboBox.Items.Add(s);
+
+            BindLookupList(TypeComboBox, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");
+            BindLookupList(CodeComboBox, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");
+
+            BindLookupList(prescriptionTypeComboBox, "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ");
+            BindLookupList(prescriptionFlagComboBox, "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ");
+
+            BindLookupList(bloodTypeComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
+            BindLookupList(prescriptionRouteComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
+            BindLookupList(contactTypeComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ? "
+                + " and Ten_DD <> 'X©m canh' and Ten_DD <> 'x©m canh' and Ten_DD <> 'X©m Canh'  order by Ten_DD ");
+
+            BindLookupList(ethnicComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(FirstLookupComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(SecondLookupComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+
+            BindLookupList(genderComboBox, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
+            BindLookupList(origin2ComboBox, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
+            BindLookupList(doctorLookupCombo, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
+
+            BindLookupList(miscComboBox, "Select LoaiDon, TenLoaiDon  From LoaiDon order by LoaiDon ");
+            BindLookupList(miscStatusComboBox, "Select MSLoaiGCN, LoaiGCN  From LoaiGiayCN order by ThuTu ");
+            BindLookupList(exportCaptionComboBox, "Select MSLoaiBienDong, TenLoaiBienDong  From LoaiBienDong order by ThuTu ");
+            BindLookupList(exportEncodingComboBox, "Select MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu From LoaiHinhThucSoHuu order by ThuTu ");
+
+            BindLookupList(houseTypeCombo, "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ");
+            BindLookupList(oldHouseTypeCombo, "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ");
+            BindLookupList(miscFooterComboBox, "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ");
+            BindLookupList(oldStructureCombo, "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ");
+
+            BindLookupList(exportFormatComboBox, "Select MSLoaiQuyetDinh, TenLoaiQuyetDinh  From LoaiQuyetDinh order by MSLoaiQuyetDinh ");
+            BindLookupList(sortComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
+            BindLookupList(filterComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
+            BindLookupList(dateModeComboBox, "Select MSTaiLieuDodac, TaiLieuDodac  From TaiLieuDoDac order by MSTaiLieuDoDac ");
+            BindLookupList(reportTypeComboBox, "Select MSDonViDoVe, TenDonViDoVe  From DonViDoVe order by MSDonViDoVe ");
+            BindLookupList(exportTypeComboBox, "Select MSCoQuanKiemDinh, TenCoQuanKiemDinh  From CoQuanKiemDinh order by MSCoQuanKiemDinh ");
+            BindLookupList(summaryTypeComboBox, "Select MSTrangThaiRung, TenTrangThaiRung  From TrangThaiRung order by MSTrangThaiRung ");
+
+            try
+            {
+                processData.oConnect.Open();
+                LandRecordQueries clsUtilityKetNoiData = new LandRecordQueries();
+                GlobalDefining.strMaTinh = clsUtilityKetNoiData.GetProvinceCode(processData.oConnect);
+                address = " " + clsUtilityKetNoiData.GetFullAddressWithTitles(processData.oConnect);
+                provinceName = clsUtilityKetNoiData.GetFormattedAddress(processData.oConnect);
+                communeFullName = clsUtilityKetNoiData.GetAdminUnitTitle(processData.oConnect);
+                communeName = clsUtilityKetNoiData.GetAdminUnitTitleShort(processData.oConnect);
+                commune = clsUtilityKetNoiData.GetCommuneName(processData.oConnect);
+                remarks = commune;
+                adminUnit = clsUtilityKetNoiData.GetAdminUnitPrefix(processData.oConnect);
+                districtFullName = clsUtilityKetNoiData.GetDistrictTitle(processData.oConnect);
+                districtName = clsUtilityKetNoiData.GetDistrictName(processData.oConnect);
+                statusText = clsUtilityKetNoiData.GetProvinceCode(processData.oConnect);
+                titleLabel.Text = "Chưa đăng ký - " + textFormatter.ConvertToUnicode(address);
+                processData.oConnect.Close();
+            }
+            catch { }
+            try
+            {
+                query = "Select '0' as DD_ID, '- TÊt c¶ th«n(Êp, khu phè) -' as Ten_DD  from Dia_Danh";
+                query = query + " union Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ";
+                sexComboBox.DataSource = QueryTable(query, GlobalDefining.strMaXa);
+            }
+            catch { }
+
+            dataSet = new DsDangKy();
+            patientTable = dataSet.Tables.Add("DangKy");
+            bHienXong = true;
+            LoadData("", "", "");
+        }
+
+        /// <summary>
+        /// Fills the owner list with the commune's owners not yet registered (DN = 0). strSearch is
+        /// added to the owner condition, strSearch1 to a condition on their parcels; strSelect is
+        /// the owner code to select (the first owner when empty).
+        /// </summary>
+        void LoadData(string strSearch, string strSearch1, string strSelect)
+        {
+            if (strSearch1 == "")
+            {
+                query = "Select Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD Where DN = 0  and Ma_Xa = ? ";
+                if (strSearch != "")
+                    query = query + strSearch;
+                query = query + " order by Ho_CSD, Ten_CSD ";
+            }
+            else
+            {
+                query = "Select a.Ma_CSD, Ho_CSD , Ten_CSD  From CHUSD a, ThuaDat b Where DN = 0  and a.Ma_Xa = ? ";
+                query = query + " and a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa ";
+                query = query + strSearch1;
+                query = query + " group by a.Ma_CSD, Ho_CSD , Ten_CSD order by Ho_CSD, Ten_CSD ";
+            }
+            DataTable owners = QueryTable(query, GlobalDefining.strMaXa);
+            patientListView.Items.Clear();
+            ListViewLoader clsUtilityKetNoiData = new ListViewLoader();
+            clsUtilityKetNoiData.FillListView(patientListView, owners);
+            if (patientListView.Items.Count > 0)
+            {
+                if (strSelect == string.Empty)
+                {
+                    patientListView.Items[0].Selected = true;
+                    ownerCode = patientListView.Items[0].Text;
+                }
+                else
+                {
+                    clsUtilityKetNoiData.SelectItemByText(patientListView, strSelect);
+                    ownerCode = strSelect;
+                }
+                LoadCitizenData(ownerCode);
+            }
+        }
+
+        private void OnOwnerSelected(object sender, EventArgs e)
+        {
+            if (patientListView.SelectedItems.Count > 0)
+            {
+                ownerCode = patientListView.SelectedItems[0].Text;
+                LoadCitizenData(ownerCode);
+            }
+        }
+
+        /// <summary>Clears the owner fields and proposes the next owner code; Thêm then saves it.</summary>
+        private void OnNewOwnerClick(object sender, EventArgs e)
+        {
+            ResetFormFields();
+            LandRecordQueries fnt = new LandRecordQueries();
+            long TongSoCSDuong = 0;
+            long.TryParse(fnt.GetMaxOwnerCode(processData.oConnect), out TongSoCSDuong);
+            TongSoCSDuong++;
+            emergencyPhoneTextBox.Text = TongSoCSDuong.ToString();
+            contactListView.Items.Clear();
+            surnameBox.Focus();
+
+            xpButtonCancel.Enabled = true;
+            xpButtonOk.Enabled = false;
+            xpButtonFind.Enabled = false;
+        }
+
+        /// <summary>Adds the owner typed in (person tab or organisation tab) with the proposed code.</summary>
+        private void OnAddOwnerClick(object sender, EventArgs e)
+        {
+            TabState = GetTabState();
+            if (TabState == 1 ? surnameBox.Text.Trim() == "" && givenNameBox.Text.Trim() == "" : reportSubjectTextBox.Text.Trim() == "")
+            {
+                MessageBox.Show(TabState == 1 ? "Vui long nhap ho va ten chu su dung." : "Vui long nhap ten to chuc.", GlobalDefining.messCaption);
+                return;
+            }
+            string strMaCSD = emergencyPhoneTextBox.Text.Trim();
+            bool kq = processData.DoSQL(TabState == 1 ? BuildInsertSql(true) : BuildInsertQuery(true));
+            if (kq)
+            {
+                MessageBox.Show(TabState == 1 ? "Da them Chu su dung moi nay!" : "Da them To chuc moi nay!", GlobalDefining.messCaption);
+                LoadData("", "", strMaCSD);
+            }
+            else
+            {
+                MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai !", GlobalDefining.messCaption);
+            }
+        }
+
+        /// <summary>
+        /// Saves the selected owner. With the registered box (DN) ticked the owner and the parcels
+        /// move to Đăng ký and leave this list.
+        /// </summary>
+        private void OnUpdateOwnerClick(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(ownerCode))
+            {
+                MessageBox.Show("Ban vui long chon Chu su dung can cap nhat ?", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            TabState = GetTabState();
+            bool bDangKy = TabState == 1 ? fastingCheckBox.Checked : prescriptionSignCheckBox.Checked;
+            bool kq = processData.DoSQL(TabState == 1 ? BuildUpdateQuery() : BuildUpdateBusinessQuery());
+            if (!kq)
+            {
+                MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                return;
+            }
+            if (bDangKy)
+            {
+                ExecuteWithParameters("Update DangKy set DangKy = True Where MSChu = ? and MSXa = ?", ownerCode, GlobalDefining.strMaXa);
+                ExecuteWithParameters("Update ThuaDat set DaDangKy = True Where Ma_CSD = ? and Ma_Xa = ?", ownerCode, GlobalDefining.strMaXa);
+                MessageBox.Show("Da cap nhat thong tin Chu su dung nay va chuyen sang Dang ky!", GlobalDefining.messCaption);
+                LoadData("", "", "");
+            }
+            else
+            {
+                MessageBox.Show("Da cap nhat thong tin Chu su dung nay!", GlobalDefining.messCaption);
+                LoadData("", "", ownerCode);
+            }
+        }
+
+        private void OnDeleteOwnerClick(object sender, EventArgs e)
+        {
+            // "-1" is the bin that receives the parcels of deleted owners.
+            if (string.IsNullOrEmpty(ownerCode) || ownerCode == "-1")
+                return;
+            if (MessageBox.Show("Bạn muốn xoá chủ sử dụng này không? Nếu bạn xoá thì tất cả các thửa đất của chủ sử dụng này sẽ sang thùng rác. ", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Error) != DialogResult.Yes)
+                return;
+            bool b = ExecuteWithParameters("Update THUADAT  Set Ma_CSD = '-1'  Where Ma_Xa = ? and Ma_CSD = ?", GlobalDefining.strMaXa, ownerCode);
+            if (b && ExecuteWithParameters("Delete from CHUSD Where Ma_CSD = ? and Ma_Xa = ?", ownerCode, GlobalDefining.strMaXa))
+            {
+                MessageBox.Show("Đã xoá chủ sử dụng này!", GlobalDefining.messCaption);
+                LoadData("", "", "");
+            }
+            else
+            {
+                MessageBox.Show("Chưa xoá được, vui lòng làm lại !", GlobalDefining.messCaption);
+            }
+        }
+    }
+}
