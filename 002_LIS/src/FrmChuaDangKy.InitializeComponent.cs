@@ -47,152 +47,152 @@ namespace LIS
             this.prescriptionTab = new System.Windows.Forms.TabPage();
             this.emergencyPhoneTextBox = new System.Windows.Forms.TextBox();
             this.codeLabel = new System.Windows.Forms.Label();
-            this.agreeCheckBox = new System.Windows.Forms.CheckBox();
-            this.urgentCheckBox = new System.Windows.Forms.CheckBox();
-            this.fastingCheckBox = new System.Windows.Forms.CheckBox();
-            this.weightTextBox = new System.Windows.Forms.TextBox();
-            this.nameLabel = new System.Windows.Forms.Label();
-            this.bloodTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.phoneLabel = new System.Windows.Forms.Label();
-            this.heightTextBox = new System.Windows.Forms.TextBox();
-            this.addressLabel = new System.Windows.Forms.Label();
-            this.commentTextBox = new System.Windows.Forms.TextBox();
-            this.ageLabel = new System.Windows.Forms.Label();
-            this.zipTextBox = new System.Windows.Forms.TextBox();
-            this.emailLabel = new System.Windows.Forms.Label();
-            this.cityTextBox = new System.Windows.Forms.TextBox();
-            this.faxLabel = new System.Windows.Forms.Label();
-            this.districtTextBox = new System.Windows.Forms.TextBox();
-            this.dateLabel = new System.Windows.Forms.Label();
-            this.CodeTextBox = new System.Windows.Forms.TextBox();
-            this.weightLabel = new System.Windows.Forms.Label();
-            this.TypeComboBox = new System.Windows.Forms.ComboBox();
-            this.commentLabel = new System.Windows.Forms.Label();
-            this.TypeValueTextBox = new System.Windows.Forms.TextBox();
-            this.cityLabel = new System.Windows.Forms.Label();
-            this.jobTitleTextBox = new System.Windows.Forms.TextBox();
-            this.wardLabel = new System.Windows.Forms.Label();
-            this.emergencyTextBox = new System.Windows.Forms.TextBox();
-            this.provinceLabel = new System.Windows.Forms.Label();
-            this.relativeTextBox = new System.Windows.Forms.TextBox();
-            this.occupationLabel = new System.Windows.Forms.Label();
-            this.relativeNameTextBox = new System.Windows.Forms.TextBox();
-            this.jobTitleLabel = new System.Windows.Forms.Label();
-            this.givenNameBox = new System.Windows.Forms.TextBox();
-            this.emergencyLabel = new System.Windows.Forms.Label();
-            this.ItemTextBox = new System.Windows.Forms.TextBox();
-            this.emergencyPhoneLabel = new System.Windows.Forms.Label();
-            this.insuranceTextBox = new System.Windows.Forms.TextBox();
-            this.relativeLabel = new System.Windows.Forms.Label();
-            this.insuranceNoTextBox = new System.Windows.Forms.TextBox();
-            this.relativeAddressLabel = new System.Windows.Forms.Label();
-            this.householdCheck = new System.Windows.Forms.CheckBox();
-            this.maleCheck = new System.Windows.Forms.CheckBox();
             this.surnameBox = new System.Windows.Forms.TextBox();
-            this.insuranceLabel = new System.Windows.Forms.Label();
-            this.cardCheckBox = new System.Windows.Forms.CheckBox();
-            this.miscFlagTextBox = new System.Windows.Forms.TextBox();
-            this.insuranceNoLabel = new System.Windows.Forms.Label();
+            this.nameLabel = new System.Windows.Forms.Label();
+            this.givenNameBox = new System.Windows.Forms.TextBox();
+            this.phoneLabel = new System.Windows.Forms.Label();
+            this.TypeComboBox = new System.Windows.Forms.ComboBox();
+            this.addressLabel = new System.Windows.Forms.Label();
+            this.TypeValueTextBox = new System.Windows.Forms.TextBox();
+            this.ageLabel = new System.Windows.Forms.Label();
+            this.reportLayoutComboBox = new System.Windows.Forms.ComboBox();
+            this.emailLabel = new System.Windows.Forms.Label();
+            this.CodeTextBox = new System.Windows.Forms.TextBox();
+            this.faxLabel = new System.Windows.Forms.Label();
+            this.zipTextBox = new System.Windows.Forms.TextBox();
+            this.dateLabel = new System.Windows.Forms.Label();
+            this.insuranceNoTextBox = new System.Windows.Forms.TextBox();
+            this.weightLabel = new System.Windows.Forms.Label();
+            this.emergencyTextBox = new System.Windows.Forms.TextBox();
+            this.commentLabel = new System.Windows.Forms.Label();
             this.miscOtherTextBox = new System.Windows.Forms.TextBox();
-            this.expiryLabel = new System.Windows.Forms.Label();
-            this.miscResultTextBox = new System.Windows.Forms.TextBox();
-            this.issuedLabel = new System.Windows.Forms.Label();
+            this.cityLabel = new System.Windows.Forms.Label();
+            this.maleCheck = new System.Windows.Forms.CheckBox();
+            this.prescriptionTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.wardLabel = new System.Windows.Forms.Label();
+            this.commentTextBox = new System.Windows.Forms.TextBox();
+            this.provinceLabel = new System.Windows.Forms.Label();
+            this.cityTextBox = new System.Windows.Forms.TextBox();
+            this.occupationLabel = new System.Windows.Forms.Label();
+            this.reportRecipientTextBox = new System.Windows.Forms.TextBox();
+            this.jobTitleLabel = new System.Windows.Forms.Label();
+            this.districtTextBox = new System.Windows.Forms.TextBox();
+            this.emergencyLabel = new System.Windows.Forms.Label();
+            this.bloodTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.emergencyPhoneLabel = new System.Windows.Forms.Label();
+            this.heightTextBox = new System.Windows.Forms.TextBox();
+            this.relativeLabel = new System.Windows.Forms.Label();
+            this.relativeTextBox = new System.Windows.Forms.TextBox();
+            this.relativeAddressLabel = new System.Windows.Forms.Label();
+            this.relativeNameTextBox = new System.Windows.Forms.TextBox();
+            this.insuranceLabel = new System.Windows.Forms.Label();
             this.refundStatusTextBox = new System.Windows.Forms.TextBox();
+            this.insuranceNoLabel = new System.Windows.Forms.Label();
+            this.householdCheck = new System.Windows.Forms.CheckBox();
+            this.insuranceTextBox = new System.Windows.Forms.TextBox();
+            this.expiryLabel = new System.Windows.Forms.Label();
+            this.jobTitleTextBox = new System.Windows.Forms.TextBox();
+            this.issuedLabel = new System.Windows.Forms.Label();
+            this.miscFlagTextBox = new System.Windows.Forms.TextBox();
             this.placeLabel = new System.Windows.Forms.Label();
             this.reportFormatComboBox = new System.Windows.Forms.ComboBox();
             this.placeTitleLabel = new System.Windows.Forms.Label();
-            this.reportLayoutComboBox = new System.Windows.Forms.ComboBox();
+            this.ItemTextBox = new System.Windows.Forms.TextBox();
             this.cardLabel = new System.Windows.Forms.Label();
-            this.reportSubtitleTextBox = new System.Windows.Forms.TextBox();
-            this.cardNoLabel = new System.Windows.Forms.Label();
             this.reportCommentTextBox = new System.Windows.Forms.TextBox();
+            this.cardNoLabel = new System.Windows.Forms.Label();
+            this.reportSubtitleTextBox = new System.Windows.Forms.TextBox();
             this.contactLabel = new System.Windows.Forms.Label();
-            this.reportRecipientTextBox = new System.Windows.Forms.TextBox();
+            this.weightTextBox = new System.Windows.Forms.TextBox();
             this.contactEmailLabel = new System.Windows.Forms.Label();
-            this.prescriptionFlagComboBox = new System.Windows.Forms.ComboBox();
+            this.miscResultTextBox = new System.Windows.Forms.TextBox();
             this.contactPhoneLabel = new System.Windows.Forms.Label();
-            this.prescriptionTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.prescriptionFlagComboBox = new System.Windows.Forms.ComboBox();
             this.contactFaxLabel = new System.Windows.Forms.Label();
+            this.cardCheckBox = new System.Windows.Forms.CheckBox();
+            this.urgentCheckBox = new System.Windows.Forms.CheckBox();
+            this.agreeCheckBox = new System.Windows.Forms.CheckBox();
+            this.fastingCheckBox = new System.Windows.Forms.CheckBox();
             this.reportSubjectTextBox = new System.Windows.Forms.TextBox();
             this.contactNoteLabel = new System.Windows.Forms.Label();
-            this.DepartmentComboBox = new System.Windows.Forms.ComboBox();
+            this.CodeComboBox = new System.Windows.Forms.ComboBox();
             this.referralLabel = new System.Windows.Forms.Label();
-            this.prescriptionTextBox = new System.Windows.Forms.TextBox();
+            this.CodeValueTextBox = new System.Windows.Forms.TextBox();
             this.referralDateLabel = new System.Windows.Forms.Label();
-            this.NextTextBox = new System.Windows.Forms.TextBox();
+            this.DepartmentComboBox = new System.Windows.Forms.ComboBox();
             this.referralNoLabel = new System.Windows.Forms.Label();
-            this.prescriptionDoseTextBox = new System.Windows.Forms.TextBox();
+            this.NextTextBox = new System.Windows.Forms.TextBox();
             this.referralDoctorLabel = new System.Windows.Forms.Label();
-            this.prescriptionSignCheckBox = new System.Windows.Forms.CheckBox();
-            this.prescriptionSignTextBox = new System.Windows.Forms.TextBox();
+            this.prescriptionDoseTextBox = new System.Windows.Forms.TextBox();
             this.referralSpecLabel = new System.Windows.Forms.Label();
-            this.prescriptionCountTextBox = new System.Windows.Forms.TextBox();
+            this.prescriptionTextBox = new System.Windows.Forms.TextBox();
             this.diagnosisLabel = new System.Windows.Forms.Label();
             this.prescriptionRouteComboBox = new System.Windows.Forms.ComboBox();
             this.diagnosisCodeLabel = new System.Windows.Forms.Label();
             this.prescriptionRemarkTextBox = new System.Windows.Forms.TextBox();
             this.diagnosisNameLabel = new System.Windows.Forms.Label();
-            this.prescriptionRouteTextBox = new System.Windows.Forms.TextBox();
+            this.prescriptionCountTextBox = new System.Windows.Forms.TextBox();
             this.icdLabel = new System.Windows.Forms.Label();
-            this.CodeComboBox = new System.Windows.Forms.ComboBox();
+            this.prescriptionRouteTextBox = new System.Windows.Forms.TextBox();
             this.icdNameLabel = new System.Windows.Forms.Label();
-            this.CodeValueTextBox = new System.Windows.Forms.TextBox();
+            this.prescriptionSignTextBox = new System.Windows.Forms.TextBox();
             this.treatmentLabel = new System.Windows.Forms.Label();
+            this.prescriptionSignCheckBox = new System.Windows.Forms.CheckBox();
+            this.mapSheetBox = new System.Windows.Forms.TextBox();
+            this.dosageLabel = new System.Windows.Forms.Label();
+            this.contactNoteTextBox = new System.Windows.Forms.TextBox();
+            this.frequencyLabel = new System.Windows.Forms.Label();
+            this.areaBox = new System.Windows.Forms.TextBox();
+            this.durationLabel = new System.Windows.Forms.Label();
+            this.miscComboBox = new System.Windows.Forms.ComboBox();
+            this.paidLabel = new System.Windows.Forms.Label();
             this.exportOverwriteCheckBox = new System.Windows.Forms.CheckBox();
             this.contactTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.dosageLabel = new System.Windows.Forms.Label();
-            this.contactTextBox = new System.Windows.Forms.TextBox();
-            this.frequencyLabel = new System.Windows.Forms.Label();
-            this.mapSheetBox = new System.Windows.Forms.TextBox();
-            this.durationLabel = new System.Windows.Forms.Label();
-            this.areaBox = new System.Windows.Forms.TextBox();
-            this.paidLabel = new System.Windows.Forms.Label();
-            this.contactNoteTextBox = new System.Windows.Forms.TextBox();
             this.balanceLabel = new System.Windows.Forms.Label();
-            this.referralTextBox = new System.Windows.Forms.TextBox();
+            this.contactTextBox = new System.Windows.Forms.TextBox();
             this.discountLabel = new System.Windows.Forms.Label();
+            this.referralTextBox = new System.Windows.Forms.TextBox();
+            this.priceLabel = new System.Windows.Forms.Label();
             this.chronicCheckBox = new System.Windows.Forms.CheckBox();
             this.symptomTextBox = new System.Windows.Forms.TextBox();
-            this.priceLabel = new System.Windows.Forms.Label();
-            this.onsetTextBox = new System.Windows.Forms.TextBox();
             this.quantityLabel = new System.Windows.Forms.Label();
-            this.durationTextBox = new System.Windows.Forms.TextBox();
+            this.onsetTextBox = new System.Windows.Forms.TextBox();
             this.notesLabel = new System.Windows.Forms.Label();
-            this.remarkBox = new System.Windows.Forms.TextBox();
+            this.durationTextBox = new System.Windows.Forms.TextBox();
             this.signatureLabel = new System.Windows.Forms.Label();
-            this.RemarkTextBox = new System.Windows.Forms.TextBox();
+            this.remarkBox = new System.Windows.Forms.TextBox();
             this.dateTitleLabel = new System.Windows.Forms.Label();
-            this.medicineTextBox = new System.Windows.Forms.TextBox();
+            this.RemarkTextBox = new System.Windows.Forms.TextBox();
             this.timeLabel = new System.Windows.Forms.Label();
-            this.dosageTextBox = new System.Windows.Forms.TextBox();
+            this.medicineTextBox = new System.Windows.Forms.TextBox();
             this.stampLabel = new System.Windows.Forms.Label();
-            this.frequencyTextBox = new System.Windows.Forms.TextBox();
+            this.dosageTextBox = new System.Windows.Forms.TextBox();
             this.footerLabel = new System.Windows.Forms.Label();
-            this.routeTextBox = new System.Windows.Forms.TextBox();
+            this.frequencyTextBox = new System.Windows.Forms.TextBox();
             this.pageLabel = new System.Windows.Forms.Label();
-            this.instructionTextBox = new System.Windows.Forms.TextBox();
+            this.routeTextBox = new System.Windows.Forms.TextBox();
             this.pageCountLabel = new System.Windows.Forms.Label();
-            this.quantityTextBox = new System.Windows.Forms.TextBox();
+            this.instructionTextBox = new System.Windows.Forms.TextBox();
             this.totalPagesLabel = new System.Windows.Forms.Label();
-            this.unitTextBox = new System.Windows.Forms.TextBox();
+            this.quantityTextBox = new System.Windows.Forms.TextBox();
             this.currentPageLabel = new System.Windows.Forms.Label();
-            this.priceTextBox = new System.Windows.Forms.TextBox();
+            this.unitTextBox = new System.Windows.Forms.TextBox();
             this.sortLabel = new System.Windows.Forms.Label();
-            this.discountTextBox = new System.Windows.Forms.TextBox();
+            this.priceTextBox = new System.Windows.Forms.TextBox();
             this.filterLabel = new System.Windows.Forms.Label();
-            this.totalTextBox = new System.Windows.Forms.TextBox();
+            this.discountTextBox = new System.Windows.Forms.TextBox();
             this.searchLabel = new System.Windows.Forms.Label();
-            this.paidTextBox = new System.Windows.Forms.TextBox();
+            this.totalTextBox = new System.Windows.Forms.TextBox();
             this.searchHintLabel = new System.Windows.Forms.Label();
-            this.balanceTextBox = new System.Windows.Forms.TextBox();
+            this.paidTextBox = new System.Windows.Forms.TextBox();
             this.dateModeLabel = new System.Windows.Forms.Label();
-            this.noteTextBox = new System.Windows.Forms.TextBox();
+            this.balanceTextBox = new System.Windows.Forms.TextBox();
             this.reportTypeLabel = new System.Windows.Forms.Label();
-            this.notesTextBox = new System.Windows.Forms.TextBox();
+            this.noteTextBox = new System.Windows.Forms.TextBox();
             this.reportAuthorLabel = new System.Windows.Forms.Label();
-            this.printCheckBox = new System.Windows.Forms.CheckBox();
-            this.miscComboBox = new System.Windows.Forms.ComboBox();
+            this.notesTextBox = new System.Windows.Forms.TextBox();
             this.reportNoteLabel = new System.Windows.Forms.Label();
+            this.printCheckBox = new System.Windows.Forms.CheckBox();
             this.miscTextBox = new System.Windows.Forms.TextBox();
             this.reportDateLabel = new System.Windows.Forms.Label();
             this.miscExtraTextBox = new System.Windows.Forms.TextBox();
@@ -724,61 +724,61 @@ namespace LIS
             // 
             // historyTab
             // 
-            this.historyTab.Controls.Add(this.exportOverwriteCheckBox);
             this.historyTab.Controls.Add(this.dosageLabel);
-            this.historyTab.Controls.Add(this.contactTypeComboBox);
-            this.historyTab.Controls.Add(this.frequencyLabel);
-            this.historyTab.Controls.Add(this.contactTextBox);
-            this.historyTab.Controls.Add(this.durationLabel);
             this.historyTab.Controls.Add(this.mapSheetBox);
-            this.historyTab.Controls.Add(this.paidLabel);
-            this.historyTab.Controls.Add(this.areaBox);
-            this.historyTab.Controls.Add(this.balanceLabel);
+            this.historyTab.Controls.Add(this.frequencyLabel);
             this.historyTab.Controls.Add(this.contactNoteTextBox);
+            this.historyTab.Controls.Add(this.durationLabel);
+            this.historyTab.Controls.Add(this.areaBox);
+            this.historyTab.Controls.Add(this.paidLabel);
+            this.historyTab.Controls.Add(this.miscComboBox);
+            this.historyTab.Controls.Add(this.exportOverwriteCheckBox);
+            this.historyTab.Controls.Add(this.balanceLabel);
+            this.historyTab.Controls.Add(this.contactTypeComboBox);
             this.historyTab.Controls.Add(this.discountLabel);
+            this.historyTab.Controls.Add(this.contactTextBox);
+            this.historyTab.Controls.Add(this.priceLabel);
             this.historyTab.Controls.Add(this.referralTextBox);
             this.historyTab.Controls.Add(this.chronicCheckBox);
-            this.historyTab.Controls.Add(this.priceLabel);
-            this.historyTab.Controls.Add(this.symptomTextBox);
             this.historyTab.Controls.Add(this.quantityLabel);
-            this.historyTab.Controls.Add(this.onsetTextBox);
+            this.historyTab.Controls.Add(this.symptomTextBox);
             this.historyTab.Controls.Add(this.notesLabel);
-            this.historyTab.Controls.Add(this.durationTextBox);
+            this.historyTab.Controls.Add(this.onsetTextBox);
             this.historyTab.Controls.Add(this.signatureLabel);
-            this.historyTab.Controls.Add(this.remarkBox);
+            this.historyTab.Controls.Add(this.durationTextBox);
             this.historyTab.Controls.Add(this.dateTitleLabel);
-            this.historyTab.Controls.Add(this.RemarkTextBox);
+            this.historyTab.Controls.Add(this.remarkBox);
             this.historyTab.Controls.Add(this.timeLabel);
-            this.historyTab.Controls.Add(this.medicineTextBox);
+            this.historyTab.Controls.Add(this.RemarkTextBox);
             this.historyTab.Controls.Add(this.stampLabel);
-            this.historyTab.Controls.Add(this.dosageTextBox);
+            this.historyTab.Controls.Add(this.medicineTextBox);
             this.historyTab.Controls.Add(this.footerLabel);
-            this.historyTab.Controls.Add(this.frequencyTextBox);
+            this.historyTab.Controls.Add(this.dosageTextBox);
             this.historyTab.Controls.Add(this.pageLabel);
-            this.historyTab.Controls.Add(this.routeTextBox);
+            this.historyTab.Controls.Add(this.frequencyTextBox);
             this.historyTab.Controls.Add(this.pageCountLabel);
-            this.historyTab.Controls.Add(this.instructionTextBox);
+            this.historyTab.Controls.Add(this.routeTextBox);
             this.historyTab.Controls.Add(this.totalPagesLabel);
-            this.historyTab.Controls.Add(this.quantityTextBox);
+            this.historyTab.Controls.Add(this.instructionTextBox);
             this.historyTab.Controls.Add(this.currentPageLabel);
-            this.historyTab.Controls.Add(this.unitTextBox);
+            this.historyTab.Controls.Add(this.quantityTextBox);
             this.historyTab.Controls.Add(this.sortLabel);
-            this.historyTab.Controls.Add(this.priceTextBox);
+            this.historyTab.Controls.Add(this.unitTextBox);
             this.historyTab.Controls.Add(this.filterLabel);
-            this.historyTab.Controls.Add(this.discountTextBox);
+            this.historyTab.Controls.Add(this.priceTextBox);
             this.historyTab.Controls.Add(this.searchLabel);
-            this.historyTab.Controls.Add(this.totalTextBox);
+            this.historyTab.Controls.Add(this.discountTextBox);
             this.historyTab.Controls.Add(this.searchHintLabel);
-            this.historyTab.Controls.Add(this.paidTextBox);
+            this.historyTab.Controls.Add(this.totalTextBox);
             this.historyTab.Controls.Add(this.dateModeLabel);
-            this.historyTab.Controls.Add(this.balanceTextBox);
+            this.historyTab.Controls.Add(this.paidTextBox);
             this.historyTab.Controls.Add(this.reportTypeLabel);
-            this.historyTab.Controls.Add(this.noteTextBox);
+            this.historyTab.Controls.Add(this.balanceTextBox);
             this.historyTab.Controls.Add(this.reportAuthorLabel);
+            this.historyTab.Controls.Add(this.noteTextBox);
+            this.historyTab.Controls.Add(this.reportNoteLabel);
             this.historyTab.Controls.Add(this.notesTextBox);
             this.historyTab.Controls.Add(this.printCheckBox);
-            this.historyTab.Controls.Add(this.reportNoteLabel);
-            this.historyTab.Controls.Add(this.miscComboBox);
             this.historyTab.Controls.Add(this.reportDateLabel);
             this.historyTab.Controls.Add(this.miscTextBox);
             this.historyTab.Controls.Add(this.reportSignLabel);
@@ -1001,72 +1001,72 @@ namespace LIS
             // 
             this.visitTab.Controls.Add(this.codeLabel);
             this.visitTab.Controls.Add(this.emergencyPhoneTextBox);
-            this.visitTab.Controls.Add(this.agreeCheckBox);
-            this.visitTab.Controls.Add(this.urgentCheckBox);
-            this.visitTab.Controls.Add(this.fastingCheckBox);
             this.visitTab.Controls.Add(this.nameLabel);
-            this.visitTab.Controls.Add(this.weightTextBox);
-            this.visitTab.Controls.Add(this.phoneLabel);
-            this.visitTab.Controls.Add(this.bloodTypeComboBox);
-            this.visitTab.Controls.Add(this.addressLabel);
-            this.visitTab.Controls.Add(this.heightTextBox);
-            this.visitTab.Controls.Add(this.ageLabel);
-            this.visitTab.Controls.Add(this.commentTextBox);
-            this.visitTab.Controls.Add(this.emailLabel);
-            this.visitTab.Controls.Add(this.zipTextBox);
-            this.visitTab.Controls.Add(this.faxLabel);
-            this.visitTab.Controls.Add(this.cityTextBox);
-            this.visitTab.Controls.Add(this.dateLabel);
-            this.visitTab.Controls.Add(this.districtTextBox);
-            this.visitTab.Controls.Add(this.weightLabel);
-            this.visitTab.Controls.Add(this.CodeTextBox);
-            this.visitTab.Controls.Add(this.commentLabel);
-            this.visitTab.Controls.Add(this.TypeComboBox);
-            this.visitTab.Controls.Add(this.cityLabel);
-            this.visitTab.Controls.Add(this.TypeValueTextBox);
-            this.visitTab.Controls.Add(this.wardLabel);
-            this.visitTab.Controls.Add(this.jobTitleTextBox);
-            this.visitTab.Controls.Add(this.provinceLabel);
-            this.visitTab.Controls.Add(this.emergencyTextBox);
-            this.visitTab.Controls.Add(this.occupationLabel);
-            this.visitTab.Controls.Add(this.relativeTextBox);
-            this.visitTab.Controls.Add(this.jobTitleLabel);
-            this.visitTab.Controls.Add(this.relativeNameTextBox);
-            this.visitTab.Controls.Add(this.emergencyLabel);
-            this.visitTab.Controls.Add(this.givenNameBox);
-            this.visitTab.Controls.Add(this.emergencyPhoneLabel);
-            this.visitTab.Controls.Add(this.ItemTextBox);
-            this.visitTab.Controls.Add(this.relativeLabel);
-            this.visitTab.Controls.Add(this.insuranceTextBox);
-            this.visitTab.Controls.Add(this.relativeAddressLabel);
-            this.visitTab.Controls.Add(this.insuranceNoTextBox);
-            this.visitTab.Controls.Add(this.householdCheck);
-            this.visitTab.Controls.Add(this.maleCheck);
-            this.visitTab.Controls.Add(this.insuranceLabel);
             this.visitTab.Controls.Add(this.surnameBox);
-            this.visitTab.Controls.Add(this.cardCheckBox);
-            this.visitTab.Controls.Add(this.insuranceNoLabel);
-            this.visitTab.Controls.Add(this.miscFlagTextBox);
-            this.visitTab.Controls.Add(this.expiryLabel);
+            this.visitTab.Controls.Add(this.phoneLabel);
+            this.visitTab.Controls.Add(this.givenNameBox);
+            this.visitTab.Controls.Add(this.addressLabel);
+            this.visitTab.Controls.Add(this.TypeComboBox);
+            this.visitTab.Controls.Add(this.ageLabel);
+            this.visitTab.Controls.Add(this.TypeValueTextBox);
+            this.visitTab.Controls.Add(this.emailLabel);
+            this.visitTab.Controls.Add(this.reportLayoutComboBox);
+            this.visitTab.Controls.Add(this.faxLabel);
+            this.visitTab.Controls.Add(this.CodeTextBox);
+            this.visitTab.Controls.Add(this.dateLabel);
+            this.visitTab.Controls.Add(this.zipTextBox);
+            this.visitTab.Controls.Add(this.weightLabel);
+            this.visitTab.Controls.Add(this.insuranceNoTextBox);
+            this.visitTab.Controls.Add(this.commentLabel);
+            this.visitTab.Controls.Add(this.emergencyTextBox);
+            this.visitTab.Controls.Add(this.cityLabel);
             this.visitTab.Controls.Add(this.miscOtherTextBox);
-            this.visitTab.Controls.Add(this.issuedLabel);
-            this.visitTab.Controls.Add(this.miscResultTextBox);
-            this.visitTab.Controls.Add(this.placeLabel);
+            this.visitTab.Controls.Add(this.maleCheck);
+            this.visitTab.Controls.Add(this.wardLabel);
+            this.visitTab.Controls.Add(this.prescriptionTypeComboBox);
+            this.visitTab.Controls.Add(this.provinceLabel);
+            this.visitTab.Controls.Add(this.commentTextBox);
+            this.visitTab.Controls.Add(this.occupationLabel);
+            this.visitTab.Controls.Add(this.cityTextBox);
+            this.visitTab.Controls.Add(this.jobTitleLabel);
+            this.visitTab.Controls.Add(this.reportRecipientTextBox);
+            this.visitTab.Controls.Add(this.emergencyLabel);
+            this.visitTab.Controls.Add(this.districtTextBox);
+            this.visitTab.Controls.Add(this.emergencyPhoneLabel);
+            this.visitTab.Controls.Add(this.bloodTypeComboBox);
+            this.visitTab.Controls.Add(this.relativeLabel);
+            this.visitTab.Controls.Add(this.heightTextBox);
+            this.visitTab.Controls.Add(this.relativeAddressLabel);
+            this.visitTab.Controls.Add(this.relativeTextBox);
+            this.visitTab.Controls.Add(this.insuranceLabel);
+            this.visitTab.Controls.Add(this.relativeNameTextBox);
+            this.visitTab.Controls.Add(this.insuranceNoLabel);
             this.visitTab.Controls.Add(this.refundStatusTextBox);
+            this.visitTab.Controls.Add(this.householdCheck);
+            this.visitTab.Controls.Add(this.expiryLabel);
+            this.visitTab.Controls.Add(this.insuranceTextBox);
+            this.visitTab.Controls.Add(this.issuedLabel);
+            this.visitTab.Controls.Add(this.jobTitleTextBox);
+            this.visitTab.Controls.Add(this.placeLabel);
+            this.visitTab.Controls.Add(this.miscFlagTextBox);
             this.visitTab.Controls.Add(this.placeTitleLabel);
             this.visitTab.Controls.Add(this.reportFormatComboBox);
             this.visitTab.Controls.Add(this.cardLabel);
-            this.visitTab.Controls.Add(this.reportLayoutComboBox);
+            this.visitTab.Controls.Add(this.ItemTextBox);
             this.visitTab.Controls.Add(this.cardNoLabel);
-            this.visitTab.Controls.Add(this.reportSubtitleTextBox);
-            this.visitTab.Controls.Add(this.contactLabel);
             this.visitTab.Controls.Add(this.reportCommentTextBox);
+            this.visitTab.Controls.Add(this.contactLabel);
+            this.visitTab.Controls.Add(this.reportSubtitleTextBox);
             this.visitTab.Controls.Add(this.contactEmailLabel);
-            this.visitTab.Controls.Add(this.reportRecipientTextBox);
+            this.visitTab.Controls.Add(this.weightTextBox);
             this.visitTab.Controls.Add(this.contactPhoneLabel);
-            this.visitTab.Controls.Add(this.prescriptionFlagComboBox);
+            this.visitTab.Controls.Add(this.miscResultTextBox);
             this.visitTab.Controls.Add(this.contactFaxLabel);
-            this.visitTab.Controls.Add(this.prescriptionTypeComboBox);
+            this.visitTab.Controls.Add(this.prescriptionFlagComboBox);
+            this.visitTab.Controls.Add(this.cardCheckBox);
+            this.visitTab.Controls.Add(this.urgentCheckBox);
+            this.visitTab.Controls.Add(this.agreeCheckBox);
+            this.visitTab.Controls.Add(this.fastingCheckBox);
             this.visitTab.Text = "Cá nhân";
             this.visitTab.AutoScroll = true;
             this.visitTab.Name = "visitTab";
@@ -1078,28 +1078,28 @@ namespace LIS
             this.prescriptionTab.Controls.Add(this.contactNoteLabel);
             this.prescriptionTab.Controls.Add(this.reportSubjectTextBox);
             this.prescriptionTab.Controls.Add(this.referralLabel);
-            this.prescriptionTab.Controls.Add(this.DepartmentComboBox);
+            this.prescriptionTab.Controls.Add(this.CodeComboBox);
             this.prescriptionTab.Controls.Add(this.referralDateLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionTextBox);
+            this.prescriptionTab.Controls.Add(this.CodeValueTextBox);
             this.prescriptionTab.Controls.Add(this.referralNoLabel);
-            this.prescriptionTab.Controls.Add(this.NextTextBox);
+            this.prescriptionTab.Controls.Add(this.DepartmentComboBox);
             this.prescriptionTab.Controls.Add(this.referralDoctorLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionDoseTextBox);
-            this.prescriptionTab.Controls.Add(this.prescriptionSignCheckBox);
+            this.prescriptionTab.Controls.Add(this.NextTextBox);
             this.prescriptionTab.Controls.Add(this.referralSpecLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionSignTextBox);
+            this.prescriptionTab.Controls.Add(this.prescriptionDoseTextBox);
             this.prescriptionTab.Controls.Add(this.diagnosisLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionCountTextBox);
+            this.prescriptionTab.Controls.Add(this.prescriptionTextBox);
             this.prescriptionTab.Controls.Add(this.diagnosisCodeLabel);
             this.prescriptionTab.Controls.Add(this.prescriptionRouteComboBox);
             this.prescriptionTab.Controls.Add(this.diagnosisNameLabel);
             this.prescriptionTab.Controls.Add(this.prescriptionRemarkTextBox);
             this.prescriptionTab.Controls.Add(this.icdLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionRouteTextBox);
+            this.prescriptionTab.Controls.Add(this.prescriptionCountTextBox);
             this.prescriptionTab.Controls.Add(this.icdNameLabel);
-            this.prescriptionTab.Controls.Add(this.CodeComboBox);
+            this.prescriptionTab.Controls.Add(this.prescriptionRouteTextBox);
             this.prescriptionTab.Controls.Add(this.treatmentLabel);
-            this.prescriptionTab.Controls.Add(this.CodeValueTextBox);
+            this.prescriptionTab.Controls.Add(this.prescriptionSignTextBox);
+            this.prescriptionTab.Controls.Add(this.prescriptionSignCheckBox);
             this.prescriptionTab.Text = "Tổ chức";
             this.prescriptionTab.AutoScroll = true;
             this.prescriptionTab.Name = "prescriptionTab";
@@ -1121,327 +1121,341 @@ namespace LIS
             this.codeLabel.Name = "codeLabel";
             this.codeLabel.TabIndex = 0;
             // 
-            // agreeCheckBox
+            // surnameBox
             // 
-            this.agreeCheckBox.Location = new System.Drawing.Point(318, 8);
-            this.agreeCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.agreeCheckBox.Text = "GioiTinhDongSuDung";
-            this.agreeCheckBox.Name = "agreeCheckBox";
-            this.agreeCheckBox.TabIndex = 2;
-            // 
-            // urgentCheckBox
-            // 
-            this.urgentCheckBox.Location = new System.Drawing.Point(628, 8);
-            this.urgentCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.urgentCheckBox.Text = "DongChuSuDung";
-            this.urgentCheckBox.Name = "urgentCheckBox";
-            this.urgentCheckBox.TabIndex = 3;
-            this.urgentCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDistrictEnterKey);
-            // 
-            // fastingCheckBox
-            // 
-            this.fastingCheckBox.Location = new System.Drawing.Point(8, 32);
-            this.fastingCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.fastingCheckBox.Text = "DN";
-            this.fastingCheckBox.Name = "fastingCheckBox";
-            this.fastingCheckBox.TabIndex = 4;
-            this.fastingCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressTwoEnterKey);
-            this.fastingCheckBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCommuneCodeKeyPress);
-            // 
-            // weightTextBox
-            // 
-            this.weightTextBox.Location = new System.Drawing.Point(438, 32);
-            this.weightTextBox.Size = new System.Drawing.Size(182, 20);
-            this.weightTextBox.Name = "weightTextBox";
-            this.weightTextBox.TabIndex = 6;
-            this.weightTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneEnterKey);
+            this.surnameBox.Location = new System.Drawing.Point(438, 8);
+            this.surnameBox.Size = new System.Drawing.Size(182, 20);
+            this.surnameBox.Name = "surnameBox";
+            this.surnameBox.TabIndex = 3;
+            this.surnameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFirstNameEnterKey);
             // 
             // nameLabel
             // 
-            this.nameLabel.Location = new System.Drawing.Point(318, 35);
+            this.nameLabel.Location = new System.Drawing.Point(318, 11);
             this.nameLabel.Size = new System.Drawing.Size(118, 16);
-            this.nameLabel.Text = "DiaChiVC";
+            this.nameLabel.Text = "Ho_CSD";
             this.nameLabel.Name = "nameLabel";
-            this.nameLabel.TabIndex = 5;
+            this.nameLabel.TabIndex = 2;
             // 
-            // bloodTypeComboBox
+            // givenNameBox
             // 
-            this.bloodTypeComboBox.Location = new System.Drawing.Point(748, 32);
-            this.bloodTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.bloodTypeComboBox.DisplayMember = "Ten_DD";
-            this.bloodTypeComboBox.ValueMember = "DD_ID";
-            this.bloodTypeComboBox.Name = "bloodTypeComboBox";
-            this.bloodTypeComboBox.TabIndex = 8;
-            this.bloodTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandUseSelectionChanged);
-            this.bloodTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnHamletEnterKey);
+            this.givenNameBox.Location = new System.Drawing.Point(748, 8);
+            this.givenNameBox.Size = new System.Drawing.Size(182, 20);
+            this.givenNameBox.Name = "givenNameBox";
+            this.givenNameBox.TabIndex = 5;
+            this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey06);
             // 
             // phoneLabel
             // 
-            this.phoneLabel.Location = new System.Drawing.Point(628, 35);
+            this.phoneLabel.Location = new System.Drawing.Point(628, 11);
             this.phoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.phoneLabel.Text = "Dia_danho";
+            this.phoneLabel.Text = "Ten_CSD";
             this.phoneLabel.Name = "phoneLabel";
-            this.phoneLabel.TabIndex = 7;
-            // 
-            // heightTextBox
-            // 
-            this.heightTextBox.Location = new System.Drawing.Point(128, 56);
-            this.heightTextBox.Size = new System.Drawing.Size(182, 20);
-            this.heightTextBox.Name = "heightTextBox";
-            this.heightTextBox.TabIndex = 10;
-            this.heightTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneCodeEnterKey);
-            // 
-            // addressLabel
-            // 
-            this.addressLabel.Location = new System.Drawing.Point(8, 59);
-            this.addressLabel.Size = new System.Drawing.Size(118, 16);
-            this.addressLabel.Text = "Ma Dia_danho";
-            this.addressLabel.Name = "addressLabel";
-            this.addressLabel.TabIndex = 9;
-            // 
-            // commentTextBox
-            // 
-            this.commentTextBox.Location = new System.Drawing.Point(438, 56);
-            this.commentTextBox.Size = new System.Drawing.Size(182, 20);
-            this.commentTextBox.Name = "commentTextBox";
-            this.commentTextBox.TabIndex = 12;
-            this.commentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssueDateOneEnterKey);
-            // 
-            // ageLabel
-            // 
-            this.ageLabel.Location = new System.Drawing.Point(318, 59);
-            this.ageLabel.Size = new System.Drawing.Size(118, 16);
-            this.ageLabel.Text = "QuocTich";
-            this.ageLabel.Name = "ageLabel";
-            this.ageLabel.TabIndex = 11;
-            // 
-            // zipTextBox
-            // 
-            this.zipTextBox.Location = new System.Drawing.Point(748, 56);
-            this.zipTextBox.Size = new System.Drawing.Size(182, 20);
-            this.zipTextBox.Name = "zipTextBox";
-            this.zipTextBox.TabIndex = 14;
-            this.zipTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandCodeEnterKey);
-            // 
-            // emailLabel
-            // 
-            this.emailLabel.Location = new System.Drawing.Point(628, 59);
-            this.emailLabel.Size = new System.Drawing.Size(118, 16);
-            this.emailLabel.Text = "NGAY_CAP";
-            this.emailLabel.Name = "emailLabel";
-            this.emailLabel.TabIndex = 13;
-            // 
-            // cityTextBox
-            // 
-            this.cityTextBox.Location = new System.Drawing.Point(128, 80);
-            this.cityTextBox.Size = new System.Drawing.Size(182, 20);
-            this.cityTextBox.Name = "cityTextBox";
-            this.cityTextBox.TabIndex = 16;
-            this.cityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOldLandAreaEnterKey);
-            // 
-            // faxLabel
-            // 
-            this.faxLabel.Location = new System.Drawing.Point(8, 83);
-            this.faxLabel.Size = new System.Drawing.Size(118, 16);
-            this.faxLabel.Text = "NgheNghiep";
-            this.faxLabel.Name = "faxLabel";
-            this.faxLabel.TabIndex = 15;
-            // 
-            // districtTextBox
-            // 
-            this.districtTextBox.Location = new System.Drawing.Point(438, 80);
-            this.districtTextBox.Size = new System.Drawing.Size(182, 20);
-            this.districtTextBox.Name = "districtTextBox";
-            this.districtTextBox.TabIndex = 18;
-            this.districtTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardNumberOneEnterKey);
-            // 
-            // dateLabel
-            // 
-            this.dateLabel.Location = new System.Drawing.Point(318, 83);
-            this.dateLabel.Size = new System.Drawing.Size(118, 16);
-            this.dateLabel.Text = "NgayCapHK";
-            this.dateLabel.Name = "dateLabel";
-            this.dateLabel.TabIndex = 17;
-            // 
-            // CodeTextBox
-            // 
-            this.CodeTextBox.Location = new System.Drawing.Point(748, 80);
-            this.CodeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.CodeTextBox.Name = "CodeTextBox";
-            this.CodeTextBox.TabIndex = 20;
-            this.CodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey06);
-            // 
-            // weightLabel
-            // 
-            this.weightLabel.Location = new System.Drawing.Point(628, 83);
-            this.weightLabel.Size = new System.Drawing.Size(118, 16);
-            this.weightLabel.Text = "SO_CMND";
-            this.weightLabel.Name = "weightLabel";
-            this.weightLabel.TabIndex = 19;
-            this.weightLabel.Click += new System.EventHandler(this.OnCodeTextBoxEnter);
+            this.phoneLabel.TabIndex = 4;
             // 
             // TypeComboBox
             // 
-            this.TypeComboBox.Location = new System.Drawing.Point(128, 104);
+            this.TypeComboBox.Location = new System.Drawing.Point(128, 32);
             this.TypeComboBox.Size = new System.Drawing.Size(182, 20);
             this.TypeComboBox.DisplayMember = "TEN_DTSD";
             this.TypeComboBox.ValueMember = "Ma_DTSD";
             this.TypeComboBox.Name = "TypeComboBox";
-            this.TypeComboBox.TabIndex = 22;
+            this.TypeComboBox.TabIndex = 7;
             this.TypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnTypeSelectionChanged);
-            this.TypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearTwoEnterKey);
+            this.TypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardPlaceOneEnterKey);
             // 
-            // commentLabel
+            // addressLabel
             // 
-            this.commentLabel.Location = new System.Drawing.Point(8, 107);
-            this.commentLabel.Size = new System.Drawing.Size(118, 16);
-            this.commentLabel.Text = "MA_DTSD";
-            this.commentLabel.Name = "commentLabel";
-            this.commentLabel.TabIndex = 21;
+            this.addressLabel.Location = new System.Drawing.Point(8, 35);
+            this.addressLabel.Size = new System.Drawing.Size(118, 16);
+            this.addressLabel.Text = "MA_DTSD";
+            this.addressLabel.Name = "addressLabel";
+            this.addressLabel.TabIndex = 6;
             // 
             // TypeValueTextBox
             // 
-            this.TypeValueTextBox.Location = new System.Drawing.Point(438, 104);
+            this.TypeValueTextBox.Location = new System.Drawing.Point(438, 32);
             this.TypeValueTextBox.Size = new System.Drawing.Size(182, 20);
             this.TypeValueTextBox.Name = "TypeValueTextBox";
-            this.TypeValueTextBox.TabIndex = 24;
+            this.TypeValueTextBox.TabIndex = 9;
             this.TypeValueTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextToSelectedValueOnEnter);
             // 
-            // cityLabel
+            // ageLabel
             // 
-            this.cityLabel.Location = new System.Drawing.Point(318, 107);
-            this.cityLabel.Size = new System.Drawing.Size(118, 16);
-            this.cityLabel.Text = "Ma_DTSD";
-            this.cityLabel.Name = "cityLabel";
-            this.cityLabel.TabIndex = 23;
+            this.ageLabel.Location = new System.Drawing.Point(318, 35);
+            this.ageLabel.Size = new System.Drawing.Size(118, 16);
+            this.ageLabel.Text = "Ma_DTSD";
+            this.ageLabel.Name = "ageLabel";
+            this.ageLabel.TabIndex = 8;
             // 
-            // jobTitleTextBox
+            // reportLayoutComboBox
             // 
-            this.jobTitleTextBox.Location = new System.Drawing.Point(748, 104);
-            this.jobTitleTextBox.Size = new System.Drawing.Size(182, 20);
-            this.jobTitleTextBox.Name = "jobTitleTextBox";
-            this.jobTitleTextBox.TabIndex = 26;
-            this.jobTitleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondNameEnterKey);
+            this.reportLayoutComboBox.Location = new System.Drawing.Point(748, 32);
+            this.reportLayoutComboBox.Size = new System.Drawing.Size(182, 20);
+            this.reportLayoutComboBox.Name = "reportLayoutComboBox";
+            this.reportLayoutComboBox.TabIndex = 11;
+            this.reportLayoutComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardNumberOneEnterKey);
             // 
-            // wardLabel
+            // emailLabel
             // 
-            this.wardLabel.Location = new System.Drawing.Point(628, 107);
-            this.wardLabel.Size = new System.Drawing.Size(118, 16);
-            this.wardLabel.Text = "NamSinhVC";
-            this.wardLabel.Name = "wardLabel";
-            this.wardLabel.TabIndex = 25;
+            this.emailLabel.Location = new System.Drawing.Point(628, 35);
+            this.emailLabel.Size = new System.Drawing.Size(118, 16);
+            this.emailLabel.Text = "LoaiGiayTo1";
+            this.emailLabel.Name = "emailLabel";
+            this.emailLabel.TabIndex = 10;
             // 
-            // emergencyTextBox
+            // CodeTextBox
             // 
-            this.emergencyTextBox.Location = new System.Drawing.Point(128, 128);
-            this.emergencyTextBox.Size = new System.Drawing.Size(182, 20);
-            this.emergencyTextBox.Name = "emergencyTextBox";
-            this.emergencyTextBox.TabIndex = 28;
-            this.emergencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressNoteEnterKey);
+            this.CodeTextBox.Location = new System.Drawing.Point(128, 56);
+            this.CodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.CodeTextBox.Name = "CodeTextBox";
+            this.CodeTextBox.TabIndex = 13;
+            this.CodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssueDateOneEnterKey);
             // 
-            // provinceLabel
+            // faxLabel
             // 
-            this.provinceLabel.Location = new System.Drawing.Point(8, 131);
-            this.provinceLabel.Size = new System.Drawing.Size(118, 16);
-            this.provinceLabel.Text = "NAM_SINH";
-            this.provinceLabel.Name = "provinceLabel";
-            this.provinceLabel.TabIndex = 27;
+            this.faxLabel.Location = new System.Drawing.Point(8, 59);
+            this.faxLabel.Size = new System.Drawing.Size(118, 16);
+            this.faxLabel.Text = "SO_CMND";
+            this.faxLabel.Name = "faxLabel";
+            this.faxLabel.TabIndex = 12;
+            this.faxLabel.Click += new System.EventHandler(this.OnCodeTextBoxEnter);
             // 
-            // relativeTextBox
+            // zipTextBox
             // 
-            this.relativeTextBox.Location = new System.Drawing.Point(438, 128);
-            this.relativeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.relativeTextBox.Name = "relativeTextBox";
-            this.relativeTextBox.TabIndex = 30;
-            this.relativeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressOneEnterKey);
+            this.zipTextBox.Location = new System.Drawing.Point(438, 56);
+            this.zipTextBox.Size = new System.Drawing.Size(182, 20);
+            this.zipTextBox.Name = "zipTextBox";
+            this.zipTextBox.TabIndex = 15;
+            this.zipTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssuePlaceOneEnterKey);
             // 
-            // occupationLabel
+            // dateLabel
             // 
-            this.occupationLabel.Location = new System.Drawing.Point(318, 131);
-            this.occupationLabel.Size = new System.Drawing.Size(118, 16);
-            this.occupationLabel.Text = "DIA_CHI";
-            this.occupationLabel.Name = "occupationLabel";
-            this.occupationLabel.TabIndex = 29;
-            // 
-            // relativeNameTextBox
-            // 
-            this.relativeNameTextBox.Location = new System.Drawing.Point(748, 128);
-            this.relativeNameTextBox.Size = new System.Drawing.Size(182, 20);
-            this.relativeNameTextBox.Name = "relativeNameTextBox";
-            this.relativeNameTextBox.TabIndex = 32;
-            this.relativeNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFirstNameEnterKey);
-            // 
-            // jobTitleLabel
-            // 
-            this.jobTitleLabel.Location = new System.Drawing.Point(628, 131);
-            this.jobTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.jobTitleLabel.Text = "SoNha";
-            this.jobTitleLabel.Name = "jobTitleLabel";
-            this.jobTitleLabel.TabIndex = 31;
-            // 
-            // givenNameBox
-            // 
-            this.givenNameBox.Location = new System.Drawing.Point(128, 152);
-            this.givenNameBox.Size = new System.Drawing.Size(182, 20);
-            this.givenNameBox.Name = "givenNameBox";
-            this.givenNameBox.TabIndex = 34;
-            this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey02);
-            // 
-            // emergencyLabel
-            // 
-            this.emergencyLabel.Location = new System.Drawing.Point(8, 155);
-            this.emergencyLabel.Size = new System.Drawing.Size(118, 16);
-            this.emergencyLabel.Text = "Ten_CSD";
-            this.emergencyLabel.Name = "emergencyLabel";
-            this.emergencyLabel.TabIndex = 33;
-            // 
-            // ItemTextBox
-            // 
-            this.ItemTextBox.Location = new System.Drawing.Point(438, 152);
-            this.ItemTextBox.Size = new System.Drawing.Size(182, 20);
-            this.ItemTextBox.Name = "ItemTextBox";
-            this.ItemTextBox.TabIndex = 36;
-            this.ItemTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondOwnerNameEnterKey);
-            // 
-            // emergencyPhoneLabel
-            // 
-            this.emergencyPhoneLabel.Location = new System.Drawing.Point(318, 155);
-            this.emergencyPhoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.emergencyPhoneLabel.Text = "CMNDVC";
-            this.emergencyPhoneLabel.Name = "emergencyPhoneLabel";
-            this.emergencyPhoneLabel.TabIndex = 35;
-            this.emergencyPhoneLabel.Click += new System.EventHandler(this.OnItemTextBoxEnter);
-            // 
-            // insuranceTextBox
-            // 
-            this.insuranceTextBox.Location = new System.Drawing.Point(748, 152);
-            this.insuranceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.insuranceTextBox.Name = "insuranceTextBox";
-            this.insuranceTextBox.TabIndex = 38;
-            this.insuranceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssuePlaceOneEnterKey);
-            // 
-            // relativeLabel
-            // 
-            this.relativeLabel.Location = new System.Drawing.Point(628, 155);
-            this.relativeLabel.Size = new System.Drawing.Size(118, 16);
-            this.relativeLabel.Text = "HoTen2";
-            this.relativeLabel.Name = "relativeLabel";
-            this.relativeLabel.TabIndex = 37;
+            this.dateLabel.Location = new System.Drawing.Point(318, 59);
+            this.dateLabel.Size = new System.Drawing.Size(118, 16);
+            this.dateLabel.Text = "NGAY_CAP";
+            this.dateLabel.Name = "dateLabel";
+            this.dateLabel.TabIndex = 14;
             // 
             // insuranceNoTextBox
             // 
-            this.insuranceNoTextBox.Location = new System.Drawing.Point(128, 176);
+            this.insuranceNoTextBox.Location = new System.Drawing.Point(748, 56);
             this.insuranceNoTextBox.Size = new System.Drawing.Size(182, 20);
             this.insuranceNoTextBox.Name = "insuranceNoTextBox";
-            this.insuranceNoTextBox.TabIndex = 40;
+            this.insuranceNoTextBox.TabIndex = 17;
+            this.insuranceNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondNameEnterKey);
+            // 
+            // weightLabel
+            // 
+            this.weightLabel.Location = new System.Drawing.Point(628, 59);
+            this.weightLabel.Size = new System.Drawing.Size(118, 16);
+            this.weightLabel.Text = "CAP_TAI";
+            this.weightLabel.Name = "weightLabel";
+            this.weightLabel.TabIndex = 16;
+            // 
+            // emergencyTextBox
+            // 
+            this.emergencyTextBox.Location = new System.Drawing.Point(128, 80);
+            this.emergencyTextBox.Size = new System.Drawing.Size(182, 20);
+            this.emergencyTextBox.Name = "emergencyTextBox";
+            this.emergencyTextBox.TabIndex = 19;
+            this.emergencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearOneEnterKey);
+            // 
+            // commentLabel
+            // 
+            this.commentLabel.Location = new System.Drawing.Point(8, 83);
+            this.commentLabel.Size = new System.Drawing.Size(118, 16);
+            this.commentLabel.Text = "NAM_SINH";
+            this.commentLabel.Name = "commentLabel";
+            this.commentLabel.TabIndex = 18;
+            // 
+            // miscOtherTextBox
+            // 
+            this.miscOtherTextBox.Location = new System.Drawing.Point(438, 80);
+            this.miscOtherTextBox.Size = new System.Drawing.Size(182, 20);
+            this.miscOtherTextBox.Name = "miscOtherTextBox";
+            this.miscOtherTextBox.TabIndex = 21;
+            this.miscOtherTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDistrictEnterKey);
+            // 
+            // cityLabel
+            // 
+            this.cityLabel.Location = new System.Drawing.Point(318, 83);
+            this.cityLabel.Size = new System.Drawing.Size(118, 16);
+            this.cityLabel.Text = "NamMat";
+            this.cityLabel.Name = "cityLabel";
+            this.cityLabel.TabIndex = 20;
+            // 
+            // maleCheck
+            // 
+            this.maleCheck.Location = new System.Drawing.Point(628, 80);
+            this.maleCheck.Size = new System.Drawing.Size(302, 20);
+            this.maleCheck.Text = "Gioi_Tinh";
+            this.maleCheck.Name = "maleCheck";
+            this.maleCheck.TabIndex = 22;
+            this.maleCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSpouseNameOneEnterKey);
+            // 
+            // prescriptionTypeComboBox
+            // 
+            this.prescriptionTypeComboBox.Location = new System.Drawing.Point(128, 104);
+            this.prescriptionTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.prescriptionTypeComboBox.DisplayMember = "TenDanToc";
+            this.prescriptionTypeComboBox.ValueMember = "MSDanToc";
+            this.prescriptionTypeComboBox.Name = "prescriptionTypeComboBox";
+            this.prescriptionTypeComboBox.TabIndex = 24;
+            this.prescriptionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneCodeEnterKey);
+            // 
+            // wardLabel
+            // 
+            this.wardLabel.Location = new System.Drawing.Point(8, 107);
+            this.wardLabel.Size = new System.Drawing.Size(118, 16);
+            this.wardLabel.Text = "MSDanToc1";
+            this.wardLabel.Name = "wardLabel";
+            this.wardLabel.TabIndex = 23;
+            // 
+            // commentTextBox
+            // 
+            this.commentTextBox.Location = new System.Drawing.Point(438, 104);
+            this.commentTextBox.Size = new System.Drawing.Size(182, 20);
+            this.commentTextBox.Name = "commentTextBox";
+            this.commentTextBox.TabIndex = 26;
+            this.commentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandCodeEnterKey);
+            // 
+            // provinceLabel
+            // 
+            this.provinceLabel.Location = new System.Drawing.Point(318, 107);
+            this.provinceLabel.Size = new System.Drawing.Size(118, 16);
+            this.provinceLabel.Text = "QuocTich";
+            this.provinceLabel.Name = "provinceLabel";
+            this.provinceLabel.TabIndex = 25;
+            // 
+            // cityTextBox
+            // 
+            this.cityTextBox.Location = new System.Drawing.Point(748, 104);
+            this.cityTextBox.Size = new System.Drawing.Size(182, 20);
+            this.cityTextBox.Name = "cityTextBox";
+            this.cityTextBox.TabIndex = 28;
+            this.cityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandAreaEnterKey);
+            // 
+            // occupationLabel
+            // 
+            this.occupationLabel.Location = new System.Drawing.Point(628, 107);
+            this.occupationLabel.Size = new System.Drawing.Size(118, 16);
+            this.occupationLabel.Text = "NgheNghiep";
+            this.occupationLabel.Name = "occupationLabel";
+            this.occupationLabel.TabIndex = 27;
+            // 
+            // reportRecipientTextBox
+            // 
+            this.reportRecipientTextBox.Location = new System.Drawing.Point(128, 128);
+            this.reportRecipientTextBox.Size = new System.Drawing.Size(182, 20);
+            this.reportRecipientTextBox.Name = "reportRecipientTextBox";
+            this.reportRecipientTextBox.TabIndex = 30;
+            this.reportRecipientTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOldLandAreaEnterKey);
+            // 
+            // jobTitleLabel
+            // 
+            this.jobTitleLabel.Location = new System.Drawing.Point(8, 131);
+            this.jobTitleLabel.Size = new System.Drawing.Size(118, 16);
+            this.jobTitleLabel.Text = "SO_HOKHAU";
+            this.jobTitleLabel.Name = "jobTitleLabel";
+            this.jobTitleLabel.TabIndex = 29;
+            // 
+            // districtTextBox
+            // 
+            this.districtTextBox.Location = new System.Drawing.Point(438, 128);
+            this.districtTextBox.Size = new System.Drawing.Size(182, 20);
+            this.districtTextBox.Name = "districtTextBox";
+            this.districtTextBox.TabIndex = 32;
+            this.districtTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneEnterKey);
+            // 
+            // emergencyLabel
+            // 
+            this.emergencyLabel.Location = new System.Drawing.Point(318, 131);
+            this.emergencyLabel.Size = new System.Drawing.Size(118, 16);
+            this.emergencyLabel.Text = "NgayCapHK";
+            this.emergencyLabel.Name = "emergencyLabel";
+            this.emergencyLabel.TabIndex = 31;
+            // 
+            // bloodTypeComboBox
+            // 
+            this.bloodTypeComboBox.Location = new System.Drawing.Point(748, 128);
+            this.bloodTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.bloodTypeComboBox.DisplayMember = "Ten_DD";
+            this.bloodTypeComboBox.ValueMember = "DD_ID";
+            this.bloodTypeComboBox.Name = "bloodTypeComboBox";
+            this.bloodTypeComboBox.TabIndex = 34;
+            this.bloodTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandUseSelectionChanged);
+            this.bloodTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnHamletEnterKey);
+            // 
+            // emergencyPhoneLabel
+            // 
+            this.emergencyPhoneLabel.Location = new System.Drawing.Point(628, 131);
+            this.emergencyPhoneLabel.Size = new System.Drawing.Size(118, 16);
+            this.emergencyPhoneLabel.Text = "Dia_danho";
+            this.emergencyPhoneLabel.Name = "emergencyPhoneLabel";
+            this.emergencyPhoneLabel.TabIndex = 33;
+            // 
+            // heightTextBox
+            // 
+            this.heightTextBox.Location = new System.Drawing.Point(128, 152);
+            this.heightTextBox.Size = new System.Drawing.Size(182, 20);
+            this.heightTextBox.Name = "heightTextBox";
+            this.heightTextBox.TabIndex = 36;
+            this.heightTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressNoteEnterKey);
+            // 
+            // relativeLabel
+            // 
+            this.relativeLabel.Location = new System.Drawing.Point(8, 155);
+            this.relativeLabel.Size = new System.Drawing.Size(118, 16);
+            this.relativeLabel.Text = "Ma Dia_danho";
+            this.relativeLabel.Name = "relativeLabel";
+            this.relativeLabel.TabIndex = 35;
+            // 
+            // relativeTextBox
+            // 
+            this.relativeTextBox.Location = new System.Drawing.Point(438, 152);
+            this.relativeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.relativeTextBox.Name = "relativeTextBox";
+            this.relativeTextBox.TabIndex = 38;
+            this.relativeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressOneEnterKey);
             // 
             // relativeAddressLabel
             // 
-            this.relativeAddressLabel.Location = new System.Drawing.Point(8, 179);
+            this.relativeAddressLabel.Location = new System.Drawing.Point(318, 155);
             this.relativeAddressLabel.Size = new System.Drawing.Size(118, 16);
-            this.relativeAddressLabel.Text = "CAP_TAI";
+            this.relativeAddressLabel.Text = "DIA_CHI";
             this.relativeAddressLabel.Name = "relativeAddressLabel";
-            this.relativeAddressLabel.TabIndex = 39;
+            this.relativeAddressLabel.TabIndex = 37;
+            // 
+            // relativeNameTextBox
+            // 
+            this.relativeNameTextBox.Location = new System.Drawing.Point(748, 152);
+            this.relativeNameTextBox.Size = new System.Drawing.Size(182, 20);
+            this.relativeNameTextBox.Name = "relativeNameTextBox";
+            this.relativeNameTextBox.TabIndex = 40;
+            // 
+            // insuranceLabel
+            // 
+            this.insuranceLabel.Location = new System.Drawing.Point(628, 155);
+            this.insuranceLabel.Size = new System.Drawing.Size(118, 16);
+            this.insuranceLabel.Text = "SoNha";
+            this.insuranceLabel.Name = "insuranceLabel";
+            this.insuranceLabel.TabIndex = 39;
+            // 
+            // refundStatusTextBox
+            // 
+            this.refundStatusTextBox.Location = new System.Drawing.Point(128, 176);
+            this.refundStatusTextBox.Size = new System.Drawing.Size(182, 20);
+            this.refundStatusTextBox.Name = "refundStatusTextBox";
+            this.refundStatusTextBox.TabIndex = 42;
+            // 
+            // insuranceNoLabel
+            // 
+            this.insuranceNoLabel.Location = new System.Drawing.Point(8, 179);
+            this.insuranceNoLabel.Size = new System.Drawing.Size(118, 16);
+            this.insuranceNoLabel.Text = "DienThoai";
+            this.insuranceNoLabel.Name = "insuranceNoLabel";
+            this.insuranceNoLabel.TabIndex = 41;
             // 
             // householdCheck
             // 
@@ -1449,218 +1463,203 @@ namespace LIS
             this.householdCheck.Size = new System.Drawing.Size(302, 20);
             this.householdCheck.Text = "CHUHO";
             this.householdCheck.Name = "householdCheck";
-            this.householdCheck.TabIndex = 41;
+            this.householdCheck.TabIndex = 43;
+            this.householdCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondOwnerNameEnterKey);
             // 
-            // maleCheck
+            // insuranceTextBox
             // 
-            this.maleCheck.Location = new System.Drawing.Point(628, 176);
-            this.maleCheck.Size = new System.Drawing.Size(302, 20);
-            this.maleCheck.Text = "Gioi_Tinh";
-            this.maleCheck.Name = "maleCheck";
-            this.maleCheck.TabIndex = 42;
-            // 
-            // surnameBox
-            // 
-            this.surnameBox.Location = new System.Drawing.Point(128, 200);
-            this.surnameBox.Size = new System.Drawing.Size(182, 20);
-            this.surnameBox.Name = "surnameBox";
-            this.surnameBox.TabIndex = 44;
-            this.surnameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey01);
-            // 
-            // insuranceLabel
-            // 
-            this.insuranceLabel.Location = new System.Drawing.Point(8, 203);
-            this.insuranceLabel.Size = new System.Drawing.Size(118, 16);
-            this.insuranceLabel.Text = "Ho_CSD";
-            this.insuranceLabel.Name = "insuranceLabel";
-            this.insuranceLabel.TabIndex = 43;
-            // 
-            // cardCheckBox
-            // 
-            this.cardCheckBox.Location = new System.Drawing.Point(318, 200);
-            this.cardCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.cardCheckBox.Text = "VoChong";
-            this.cardCheckBox.Name = "cardCheckBox";
-            this.cardCheckBox.TabIndex = 45;
-            this.cardCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardTwoEnterKey);
-            // 
-            // miscFlagTextBox
-            // 
-            this.miscFlagTextBox.Location = new System.Drawing.Point(748, 200);
-            this.miscFlagTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscFlagTextBox.Name = "miscFlagTextBox";
-            this.miscFlagTextBox.TabIndex = 47;
-            this.miscFlagTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearOneEnterKey);
-            // 
-            // insuranceNoLabel
-            // 
-            this.insuranceNoLabel.Location = new System.Drawing.Point(628, 203);
-            this.insuranceNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.insuranceNoLabel.Text = "NamMatVC";
-            this.insuranceNoLabel.Name = "insuranceNoLabel";
-            this.insuranceNoLabel.TabIndex = 46;
-            // 
-            // miscOtherTextBox
-            // 
-            this.miscOtherTextBox.Location = new System.Drawing.Point(128, 224);
-            this.miscOtherTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscOtherTextBox.Name = "miscOtherTextBox";
-            this.miscOtherTextBox.TabIndex = 49;
-            this.miscOtherTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey07);
+            this.insuranceTextBox.Location = new System.Drawing.Point(748, 176);
+            this.insuranceTextBox.Size = new System.Drawing.Size(182, 20);
+            this.insuranceTextBox.Name = "insuranceTextBox";
+            this.insuranceTextBox.TabIndex = 45;
+            this.insuranceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearTwoEnterKey);
             // 
             // expiryLabel
             // 
-            this.expiryLabel.Location = new System.Drawing.Point(8, 227);
+            this.expiryLabel.Location = new System.Drawing.Point(628, 179);
             this.expiryLabel.Size = new System.Drawing.Size(118, 16);
-            this.expiryLabel.Text = "NamMat";
+            this.expiryLabel.Text = "HoTen2";
             this.expiryLabel.Name = "expiryLabel";
-            this.expiryLabel.TabIndex = 48;
+            this.expiryLabel.TabIndex = 44;
             // 
-            // miscResultTextBox
+            // jobTitleTextBox
             // 
-            this.miscResultTextBox.Location = new System.Drawing.Point(438, 224);
-            this.miscResultTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscResultTextBox.Name = "miscResultTextBox";
-            this.miscResultTextBox.TabIndex = 51;
+            this.jobTitleTextBox.Location = new System.Drawing.Point(128, 200);
+            this.jobTitleTextBox.Size = new System.Drawing.Size(182, 20);
+            this.jobTitleTextBox.Name = "jobTitleTextBox";
+            this.jobTitleTextBox.TabIndex = 47;
+            this.jobTitleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardTwoEnterKey);
             // 
             // issuedLabel
             // 
-            this.issuedLabel.Location = new System.Drawing.Point(318, 227);
+            this.issuedLabel.Location = new System.Drawing.Point(8, 203);
             this.issuedLabel.Size = new System.Drawing.Size(118, 16);
-            this.issuedLabel.Text = "QuocTichVC";
+            this.issuedLabel.Text = "NamSinhVC";
             this.issuedLabel.Name = "issuedLabel";
-            this.issuedLabel.TabIndex = 50;
+            this.issuedLabel.TabIndex = 46;
             // 
-            // refundStatusTextBox
+            // miscFlagTextBox
             // 
-            this.refundStatusTextBox.Location = new System.Drawing.Point(748, 224);
-            this.refundStatusTextBox.Size = new System.Drawing.Size(182, 20);
-            this.refundStatusTextBox.Name = "refundStatusTextBox";
-            this.refundStatusTextBox.TabIndex = 53;
+            this.miscFlagTextBox.Location = new System.Drawing.Point(438, 200);
+            this.miscFlagTextBox.Size = new System.Drawing.Size(182, 20);
+            this.miscFlagTextBox.Name = "miscFlagTextBox";
+            this.miscFlagTextBox.TabIndex = 49;
             // 
             // placeLabel
             // 
-            this.placeLabel.Location = new System.Drawing.Point(628, 227);
+            this.placeLabel.Location = new System.Drawing.Point(318, 203);
             this.placeLabel.Size = new System.Drawing.Size(118, 16);
-            this.placeLabel.Text = "DienThoai";
+            this.placeLabel.Text = "NamMatVC";
             this.placeLabel.Name = "placeLabel";
-            this.placeLabel.TabIndex = 52;
+            this.placeLabel.TabIndex = 48;
             // 
             // reportFormatComboBox
             // 
-            this.reportFormatComboBox.Location = new System.Drawing.Point(128, 248);
+            this.reportFormatComboBox.Location = new System.Drawing.Point(748, 200);
             this.reportFormatComboBox.Size = new System.Drawing.Size(182, 20);
             this.reportFormatComboBox.Name = "reportFormatComboBox";
-            this.reportFormatComboBox.TabIndex = 55;
-            this.reportFormatComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardPlaceOneEnterKey);
+            this.reportFormatComboBox.TabIndex = 51;
+            this.reportFormatComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey02);
             // 
             // placeTitleLabel
             // 
-            this.placeTitleLabel.Location = new System.Drawing.Point(8, 251);
+            this.placeTitleLabel.Location = new System.Drawing.Point(628, 203);
             this.placeTitleLabel.Size = new System.Drawing.Size(118, 16);
             this.placeTitleLabel.Text = "LoaiGiayTo2";
             this.placeTitleLabel.Name = "placeTitleLabel";
-            this.placeTitleLabel.TabIndex = 54;
+            this.placeTitleLabel.TabIndex = 50;
             // 
-            // reportLayoutComboBox
+            // ItemTextBox
             // 
-            this.reportLayoutComboBox.Location = new System.Drawing.Point(438, 248);
-            this.reportLayoutComboBox.Size = new System.Drawing.Size(182, 20);
-            this.reportLayoutComboBox.Name = "reportLayoutComboBox";
-            this.reportLayoutComboBox.TabIndex = 57;
-            this.reportLayoutComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey04);
+            this.ItemTextBox.Location = new System.Drawing.Point(128, 224);
+            this.ItemTextBox.Size = new System.Drawing.Size(182, 20);
+            this.ItemTextBox.Name = "ItemTextBox";
+            this.ItemTextBox.TabIndex = 53;
+            this.ItemTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey03);
             // 
             // cardLabel
             // 
-            this.cardLabel.Location = new System.Drawing.Point(318, 251);
+            this.cardLabel.Location = new System.Drawing.Point(8, 227);
             this.cardLabel.Size = new System.Drawing.Size(118, 16);
-            this.cardLabel.Text = "LoaiGiayTo1";
+            this.cardLabel.Text = "CMNDVC";
             this.cardLabel.Name = "cardLabel";
-            this.cardLabel.TabIndex = 56;
-            // 
-            // reportSubtitleTextBox
-            // 
-            this.reportSubtitleTextBox.Location = new System.Drawing.Point(748, 248);
-            this.reportSubtitleTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportSubtitleTextBox.Name = "reportSubtitleTextBox";
-            this.reportSubtitleTextBox.TabIndex = 59;
-            this.reportSubtitleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey03);
-            // 
-            // cardNoLabel
-            // 
-            this.cardNoLabel.Location = new System.Drawing.Point(628, 251);
-            this.cardNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.cardNoLabel.Text = "CapTaiVC";
-            this.cardNoLabel.Name = "cardNoLabel";
-            this.cardNoLabel.TabIndex = 58;
+            this.cardLabel.TabIndex = 52;
+            this.cardLabel.Click += new System.EventHandler(this.OnItemTextBoxEnter);
             // 
             // reportCommentTextBox
             // 
-            this.reportCommentTextBox.Location = new System.Drawing.Point(128, 272);
+            this.reportCommentTextBox.Location = new System.Drawing.Point(438, 224);
             this.reportCommentTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportCommentTextBox.Name = "reportCommentTextBox";
-            this.reportCommentTextBox.TabIndex = 61;
-            this.reportCommentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandAreaEnterKey);
+            this.reportCommentTextBox.TabIndex = 55;
+            this.reportCommentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey04);
+            // 
+            // cardNoLabel
+            // 
+            this.cardNoLabel.Location = new System.Drawing.Point(318, 227);
+            this.cardNoLabel.Size = new System.Drawing.Size(118, 16);
+            this.cardNoLabel.Text = "NgayCapVC";
+            this.cardNoLabel.Name = "cardNoLabel";
+            this.cardNoLabel.TabIndex = 54;
+            // 
+            // reportSubtitleTextBox
+            // 
+            this.reportSubtitleTextBox.Location = new System.Drawing.Point(748, 224);
+            this.reportSubtitleTextBox.Size = new System.Drawing.Size(182, 20);
+            this.reportSubtitleTextBox.Name = "reportSubtitleTextBox";
+            this.reportSubtitleTextBox.TabIndex = 57;
+            this.reportSubtitleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressTwoEnterKey);
+            this.reportSubtitleTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCommuneCodeKeyPress);
             // 
             // contactLabel
             // 
-            this.contactLabel.Location = new System.Drawing.Point(8, 275);
+            this.contactLabel.Location = new System.Drawing.Point(628, 227);
             this.contactLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactLabel.Text = "NgayCapVC";
+            this.contactLabel.Text = "CapTaiVC";
             this.contactLabel.Name = "contactLabel";
-            this.contactLabel.TabIndex = 60;
+            this.contactLabel.TabIndex = 56;
             // 
-            // reportRecipientTextBox
+            // weightTextBox
             // 
-            this.reportRecipientTextBox.Location = new System.Drawing.Point(438, 272);
-            this.reportRecipientTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportRecipientTextBox.Name = "reportRecipientTextBox";
-            this.reportRecipientTextBox.TabIndex = 63;
-            this.reportRecipientTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey05);
+            this.weightTextBox.Location = new System.Drawing.Point(128, 248);
+            this.weightTextBox.Size = new System.Drawing.Size(182, 20);
+            this.weightTextBox.Name = "weightTextBox";
+            this.weightTextBox.TabIndex = 59;
+            this.weightTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey07);
             // 
             // contactEmailLabel
             // 
-            this.contactEmailLabel.Location = new System.Drawing.Point(318, 275);
+            this.contactEmailLabel.Location = new System.Drawing.Point(8, 251);
             this.contactEmailLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactEmailLabel.Text = "SO_HOKHAU";
+            this.contactEmailLabel.Text = "DiaChiVC";
             this.contactEmailLabel.Name = "contactEmailLabel";
-            this.contactEmailLabel.TabIndex = 62;
+            this.contactEmailLabel.TabIndex = 58;
+            // 
+            // miscResultTextBox
+            // 
+            this.miscResultTextBox.Location = new System.Drawing.Point(438, 248);
+            this.miscResultTextBox.Size = new System.Drawing.Size(182, 20);
+            this.miscResultTextBox.Name = "miscResultTextBox";
+            this.miscResultTextBox.TabIndex = 61;
+            this.miscResultTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey05);
+            // 
+            // contactPhoneLabel
+            // 
+            this.contactPhoneLabel.Location = new System.Drawing.Point(318, 251);
+            this.contactPhoneLabel.Size = new System.Drawing.Size(118, 16);
+            this.contactPhoneLabel.Text = "QuocTichVC";
+            this.contactPhoneLabel.Name = "contactPhoneLabel";
+            this.contactPhoneLabel.TabIndex = 60;
             // 
             // prescriptionFlagComboBox
             // 
-            this.prescriptionFlagComboBox.Location = new System.Drawing.Point(748, 272);
+            this.prescriptionFlagComboBox.Location = new System.Drawing.Point(748, 248);
             this.prescriptionFlagComboBox.Size = new System.Drawing.Size(182, 20);
             this.prescriptionFlagComboBox.DisplayMember = "TenDanToc";
             this.prescriptionFlagComboBox.ValueMember = "MSDanToc";
             this.prescriptionFlagComboBox.Name = "prescriptionFlagComboBox";
-            this.prescriptionFlagComboBox.TabIndex = 65;
-            this.prescriptionFlagComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSpouseNameOneEnterKey);
-            // 
-            // contactPhoneLabel
-            // 
-            this.contactPhoneLabel.Location = new System.Drawing.Point(628, 275);
-            this.contactPhoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactPhoneLabel.Text = "MSDanToc2";
-            this.contactPhoneLabel.Name = "contactPhoneLabel";
-            this.contactPhoneLabel.TabIndex = 64;
-            // 
-            // prescriptionTypeComboBox
-            // 
-            this.prescriptionTypeComboBox.Location = new System.Drawing.Point(128, 296);
-            this.prescriptionTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionTypeComboBox.DisplayMember = "TenDanToc";
-            this.prescriptionTypeComboBox.ValueMember = "MSDanToc";
-            this.prescriptionTypeComboBox.Name = "prescriptionTypeComboBox";
-            this.prescriptionTypeComboBox.TabIndex = 67;
-            this.prescriptionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey11);
+            this.prescriptionFlagComboBox.TabIndex = 63;
+            this.prescriptionFlagComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey01);
             // 
             // contactFaxLabel
             // 
-            this.contactFaxLabel.Location = new System.Drawing.Point(8, 299);
+            this.contactFaxLabel.Location = new System.Drawing.Point(628, 251);
             this.contactFaxLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactFaxLabel.Text = "MSDanToc1";
+            this.contactFaxLabel.Text = "MSDanToc2";
             this.contactFaxLabel.Name = "contactFaxLabel";
-            this.contactFaxLabel.TabIndex = 66;
+            this.contactFaxLabel.TabIndex = 62;
+            // 
+            // cardCheckBox
+            // 
+            this.cardCheckBox.Location = new System.Drawing.Point(8, 272);
+            this.cardCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.cardCheckBox.Text = "VoChong";
+            this.cardCheckBox.Name = "cardCheckBox";
+            this.cardCheckBox.TabIndex = 64;
+            // 
+            // urgentCheckBox
+            // 
+            this.urgentCheckBox.Location = new System.Drawing.Point(318, 272);
+            this.urgentCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.urgentCheckBox.Text = "DongChuSuDung";
+            this.urgentCheckBox.Name = "urgentCheckBox";
+            this.urgentCheckBox.TabIndex = 65;
+            // 
+            // agreeCheckBox
+            // 
+            this.agreeCheckBox.Location = new System.Drawing.Point(628, 272);
+            this.agreeCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.agreeCheckBox.Text = "GioiTinhDongSuDung";
+            this.agreeCheckBox.Name = "agreeCheckBox";
+            this.agreeCheckBox.TabIndex = 66;
+            // 
+            // fastingCheckBox
+            // 
+            this.fastingCheckBox.Location = new System.Drawing.Point(8, 296);
+            this.fastingCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.fastingCheckBox.Text = "DN";
+            this.fastingCheckBox.Name = "fastingCheckBox";
+            this.fastingCheckBox.TabIndex = 67;
             // 
             // reportSubjectTextBox
             // 
@@ -1668,7 +1667,6 @@ namespace LIS
             this.reportSubjectTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportSubjectTextBox.Name = "reportSubjectTextBox";
             this.reportSubjectTextBox.TabIndex = 1;
-            this.reportSubjectTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey10);
             // 
             // contactNoteLabel
             // 
@@ -1678,646 +1676,648 @@ namespace LIS
             this.contactNoteLabel.Name = "contactNoteLabel";
             this.contactNoteLabel.TabIndex = 0;
             // 
-            // DepartmentComboBox
+            // CodeComboBox
             // 
-            this.DepartmentComboBox.Location = new System.Drawing.Point(438, 8);
-            this.DepartmentComboBox.Size = new System.Drawing.Size(182, 20);
-            this.DepartmentComboBox.Name = "DepartmentComboBox";
-            this.DepartmentComboBox.TabIndex = 3;
-            this.DepartmentComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey14);
+            this.CodeComboBox.Location = new System.Drawing.Point(438, 8);
+            this.CodeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.CodeComboBox.DisplayMember = "TEN_DTSD";
+            this.CodeComboBox.ValueMember = "Ma_DTSD";
+            this.CodeComboBox.Name = "CodeComboBox";
+            this.CodeComboBox.TabIndex = 3;
+            this.CodeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnCodeSelectionChanged);
+            this.CodeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey11);
             // 
             // referralLabel
             // 
             this.referralLabel.Location = new System.Drawing.Point(318, 11);
             this.referralLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralLabel.Text = "LoaiGiayTo1";
+            this.referralLabel.Text = "MA_DTSD";
             this.referralLabel.Name = "referralLabel";
             this.referralLabel.TabIndex = 2;
             // 
-            // prescriptionTextBox
+            // CodeValueTextBox
             // 
-            this.prescriptionTextBox.Location = new System.Drawing.Point(748, 8);
-            this.prescriptionTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionTextBox.Name = "prescriptionTextBox";
-            this.prescriptionTextBox.TabIndex = 5;
-            this.prescriptionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey12);
+            this.CodeValueTextBox.Location = new System.Drawing.Point(748, 8);
+            this.CodeValueTextBox.Size = new System.Drawing.Size(182, 20);
+            this.CodeValueTextBox.Name = "CodeValueTextBox";
+            this.CodeValueTextBox.TabIndex = 5;
+            this.CodeValueTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey10);
             // 
             // referralDateLabel
             // 
             this.referralDateLabel.Location = new System.Drawing.Point(628, 11);
             this.referralDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralDateLabel.Text = "CAP_TAI";
+            this.referralDateLabel.Text = "MA_DTSD";
             this.referralDateLabel.Name = "referralDateLabel";
             this.referralDateLabel.TabIndex = 4;
             // 
-            // NextTextBox
+            // DepartmentComboBox
             // 
-            this.NextTextBox.Location = new System.Drawing.Point(128, 32);
-            this.NextTextBox.Size = new System.Drawing.Size(182, 20);
-            this.NextTextBox.Name = "NextTextBox";
-            this.NextTextBox.TabIndex = 7;
-            this.NextTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey13);
+            this.DepartmentComboBox.Location = new System.Drawing.Point(128, 32);
+            this.DepartmentComboBox.Size = new System.Drawing.Size(182, 20);
+            this.DepartmentComboBox.Name = "DepartmentComboBox";
+            this.DepartmentComboBox.TabIndex = 7;
+            this.DepartmentComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey12);
             // 
             // referralNoLabel
             // 
             this.referralNoLabel.Location = new System.Drawing.Point(8, 35);
             this.referralNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralNoLabel.Text = "So_QDTL";
+            this.referralNoLabel.Text = "LoaiGiayTo1";
             this.referralNoLabel.Name = "referralNoLabel";
             this.referralNoLabel.TabIndex = 6;
-            this.referralNoLabel.Click += new System.EventHandler(this.OnNextTextBoxEnter);
             // 
-            // prescriptionDoseTextBox
+            // NextTextBox
             // 
-            this.prescriptionDoseTextBox.Location = new System.Drawing.Point(438, 32);
-            this.prescriptionDoseTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionDoseTextBox.Name = "prescriptionDoseTextBox";
-            this.prescriptionDoseTextBox.TabIndex = 9;
-            this.prescriptionDoseTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey09);
+            this.NextTextBox.Location = new System.Drawing.Point(438, 32);
+            this.NextTextBox.Size = new System.Drawing.Size(182, 20);
+            this.NextTextBox.Name = "NextTextBox";
+            this.NextTextBox.TabIndex = 9;
+            this.NextTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey13);
             // 
             // referralDoctorLabel
             // 
             this.referralDoctorLabel.Location = new System.Drawing.Point(318, 35);
             this.referralDoctorLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralDoctorLabel.Text = "NGAY_CAP";
+            this.referralDoctorLabel.Text = "So_QDTL";
             this.referralDoctorLabel.Name = "referralDoctorLabel";
             this.referralDoctorLabel.TabIndex = 8;
+            this.referralDoctorLabel.Click += new System.EventHandler(this.OnNextTextBoxEnter);
             // 
-            // prescriptionSignCheckBox
+            // prescriptionDoseTextBox
             // 
-            this.prescriptionSignCheckBox.Location = new System.Drawing.Point(628, 32);
-            this.prescriptionSignCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.prescriptionSignCheckBox.Text = "DN";
-            this.prescriptionSignCheckBox.Name = "prescriptionSignCheckBox";
-            this.prescriptionSignCheckBox.TabIndex = 10;
-            this.prescriptionSignCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey17);
-            // 
-            // prescriptionSignTextBox
-            // 
-            this.prescriptionSignTextBox.Location = new System.Drawing.Point(128, 56);
-            this.prescriptionSignTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionSignTextBox.Name = "prescriptionSignTextBox";
-            this.prescriptionSignTextBox.TabIndex = 12;
-            this.prescriptionSignTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey18);
+            this.prescriptionDoseTextBox.Location = new System.Drawing.Point(748, 32);
+            this.prescriptionDoseTextBox.Size = new System.Drawing.Size(182, 20);
+            this.prescriptionDoseTextBox.Name = "prescriptionDoseTextBox";
+            this.prescriptionDoseTextBox.TabIndex = 11;
+            this.prescriptionDoseTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey14);
             // 
             // referralSpecLabel
             // 
-            this.referralSpecLabel.Location = new System.Drawing.Point(8, 59);
+            this.referralSpecLabel.Location = new System.Drawing.Point(628, 35);
             this.referralSpecLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralSpecLabel.Text = "DienThoai";
+            this.referralSpecLabel.Text = "NGAY_CAP";
             this.referralSpecLabel.Name = "referralSpecLabel";
-            this.referralSpecLabel.TabIndex = 11;
+            this.referralSpecLabel.TabIndex = 10;
             // 
-            // prescriptionCountTextBox
+            // prescriptionTextBox
             // 
-            this.prescriptionCountTextBox.Location = new System.Drawing.Point(438, 56);
-            this.prescriptionCountTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionCountTextBox.Name = "prescriptionCountTextBox";
-            this.prescriptionCountTextBox.TabIndex = 14;
-            this.prescriptionCountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey16);
+            this.prescriptionTextBox.Location = new System.Drawing.Point(128, 56);
+            this.prescriptionTextBox.Size = new System.Drawing.Size(182, 20);
+            this.prescriptionTextBox.Name = "prescriptionTextBox";
+            this.prescriptionTextBox.TabIndex = 13;
+            this.prescriptionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey18);
             // 
             // diagnosisLabel
             // 
-            this.diagnosisLabel.Location = new System.Drawing.Point(318, 59);
+            this.diagnosisLabel.Location = new System.Drawing.Point(8, 59);
             this.diagnosisLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisLabel.Text = "DIA_CHI";
+            this.diagnosisLabel.Text = "CAP_TAI";
             this.diagnosisLabel.Name = "diagnosisLabel";
-            this.diagnosisLabel.TabIndex = 13;
+            this.diagnosisLabel.TabIndex = 12;
             // 
             // prescriptionRouteComboBox
             // 
-            this.prescriptionRouteComboBox.Location = new System.Drawing.Point(748, 56);
+            this.prescriptionRouteComboBox.Location = new System.Drawing.Point(438, 56);
             this.prescriptionRouteComboBox.Size = new System.Drawing.Size(182, 20);
             this.prescriptionRouteComboBox.DisplayMember = "Ten_DD";
             this.prescriptionRouteComboBox.ValueMember = "DD_ID";
             this.prescriptionRouteComboBox.Name = "prescriptionRouteComboBox";
-            this.prescriptionRouteComboBox.TabIndex = 16;
+            this.prescriptionRouteComboBox.TabIndex = 15;
             this.prescriptionRouteComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnSourceSelected);
-            this.prescriptionRouteComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey15);
+            this.prescriptionRouteComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey16);
             // 
             // diagnosisCodeLabel
             // 
-            this.diagnosisCodeLabel.Location = new System.Drawing.Point(628, 59);
+            this.diagnosisCodeLabel.Location = new System.Drawing.Point(318, 59);
             this.diagnosisCodeLabel.Size = new System.Drawing.Size(118, 16);
             this.diagnosisCodeLabel.Text = "Dia_danho";
             this.diagnosisCodeLabel.Name = "diagnosisCodeLabel";
-            this.diagnosisCodeLabel.TabIndex = 15;
+            this.diagnosisCodeLabel.TabIndex = 14;
             // 
             // prescriptionRemarkTextBox
             // 
-            this.prescriptionRemarkTextBox.Location = new System.Drawing.Point(128, 80);
+            this.prescriptionRemarkTextBox.Location = new System.Drawing.Point(748, 56);
             this.prescriptionRemarkTextBox.Size = new System.Drawing.Size(182, 20);
             this.prescriptionRemarkTextBox.Name = "prescriptionRemarkTextBox";
-            this.prescriptionRemarkTextBox.TabIndex = 18;
+            this.prescriptionRemarkTextBox.TabIndex = 17;
             this.prescriptionRemarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AssignSelectedValueThenFocus);
             // 
             // diagnosisNameLabel
             // 
-            this.diagnosisNameLabel.Location = new System.Drawing.Point(8, 83);
+            this.diagnosisNameLabel.Location = new System.Drawing.Point(628, 59);
             this.diagnosisNameLabel.Size = new System.Drawing.Size(118, 16);
             this.diagnosisNameLabel.Text = "Ma Dia_danho";
             this.diagnosisNameLabel.Name = "diagnosisNameLabel";
-            this.diagnosisNameLabel.TabIndex = 17;
+            this.diagnosisNameLabel.TabIndex = 16;
+            // 
+            // prescriptionCountTextBox
+            // 
+            this.prescriptionCountTextBox.Location = new System.Drawing.Point(128, 80);
+            this.prescriptionCountTextBox.Size = new System.Drawing.Size(182, 20);
+            this.prescriptionCountTextBox.Name = "prescriptionCountTextBox";
+            this.prescriptionCountTextBox.TabIndex = 19;
+            this.prescriptionCountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey15);
+            // 
+            // icdLabel
+            // 
+            this.icdLabel.Location = new System.Drawing.Point(8, 83);
+            this.icdLabel.Size = new System.Drawing.Size(118, 16);
+            this.icdLabel.Text = "DIA_CHI";
+            this.icdLabel.Name = "icdLabel";
+            this.icdLabel.TabIndex = 18;
             // 
             // prescriptionRouteTextBox
             // 
             this.prescriptionRouteTextBox.Location = new System.Drawing.Point(438, 80);
             this.prescriptionRouteTextBox.Size = new System.Drawing.Size(182, 20);
             this.prescriptionRouteTextBox.Name = "prescriptionRouteTextBox";
-            this.prescriptionRouteTextBox.TabIndex = 20;
-            // 
-            // icdLabel
-            // 
-            this.icdLabel.Location = new System.Drawing.Point(318, 83);
-            this.icdLabel.Size = new System.Drawing.Size(118, 16);
-            this.icdLabel.Text = "SoNha";
-            this.icdLabel.Name = "icdLabel";
-            this.icdLabel.TabIndex = 19;
-            // 
-            // CodeComboBox
-            // 
-            this.CodeComboBox.Location = new System.Drawing.Point(748, 80);
-            this.CodeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.CodeComboBox.DisplayMember = "TEN_DTSD";
-            this.CodeComboBox.ValueMember = "Ma_DTSD";
-            this.CodeComboBox.Name = "CodeComboBox";
-            this.CodeComboBox.TabIndex = 22;
-            this.CodeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnCodeSelectionChanged);
+            this.prescriptionRouteTextBox.TabIndex = 21;
+            this.prescriptionRouteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey17);
             // 
             // icdNameLabel
             // 
-            this.icdNameLabel.Location = new System.Drawing.Point(628, 83);
+            this.icdNameLabel.Location = new System.Drawing.Point(318, 83);
             this.icdNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.icdNameLabel.Text = "MA_DTSD";
+            this.icdNameLabel.Text = "SoNha";
             this.icdNameLabel.Name = "icdNameLabel";
-            this.icdNameLabel.TabIndex = 21;
+            this.icdNameLabel.TabIndex = 20;
             // 
-            // CodeValueTextBox
+            // prescriptionSignTextBox
             // 
-            this.CodeValueTextBox.Location = new System.Drawing.Point(128, 104);
-            this.CodeValueTextBox.Size = new System.Drawing.Size(182, 20);
-            this.CodeValueTextBox.Name = "CodeValueTextBox";
-            this.CodeValueTextBox.TabIndex = 24;
+            this.prescriptionSignTextBox.Location = new System.Drawing.Point(748, 80);
+            this.prescriptionSignTextBox.Size = new System.Drawing.Size(182, 20);
+            this.prescriptionSignTextBox.Name = "prescriptionSignTextBox";
+            this.prescriptionSignTextBox.TabIndex = 23;
+            this.prescriptionSignTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey09);
             // 
             // treatmentLabel
             // 
-            this.treatmentLabel.Location = new System.Drawing.Point(8, 107);
+            this.treatmentLabel.Location = new System.Drawing.Point(628, 83);
             this.treatmentLabel.Size = new System.Drawing.Size(118, 16);
-            this.treatmentLabel.Text = "MA_DTSD";
+            this.treatmentLabel.Text = "DienThoai";
             this.treatmentLabel.Name = "treatmentLabel";
-            this.treatmentLabel.TabIndex = 23;
+            this.treatmentLabel.TabIndex = 22;
+            // 
+            // prescriptionSignCheckBox
+            // 
+            this.prescriptionSignCheckBox.Location = new System.Drawing.Point(8, 104);
+            this.prescriptionSignCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.prescriptionSignCheckBox.Text = "DN";
+            this.prescriptionSignCheckBox.Name = "prescriptionSignCheckBox";
+            this.prescriptionSignCheckBox.TabIndex = 24;
+            // 
+            // mapSheetBox
+            // 
+            this.mapSheetBox.Location = new System.Drawing.Point(133, 8);
+            this.mapSheetBox.Size = new System.Drawing.Size(182, 20);
+            this.mapSheetBox.Name = "mapSheetBox";
+            this.mapSheetBox.TabIndex = 1;
+            this.mapSheetBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleNumericKeyPress);
+            this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey27);
+            // 
+            // dosageLabel
+            // 
+            this.dosageLabel.Location = new System.Drawing.Point(8, 11);
+            this.dosageLabel.Size = new System.Drawing.Size(123, 16);
+            this.dosageLabel.Text = "SH_BD";
+            this.dosageLabel.Name = "dosageLabel";
+            this.dosageLabel.TabIndex = 0;
+            // 
+            // contactNoteTextBox
+            // 
+            this.contactNoteTextBox.Location = new System.Drawing.Point(448, 8);
+            this.contactNoteTextBox.Size = new System.Drawing.Size(182, 20);
+            this.contactNoteTextBox.Name = "contactNoteTextBox";
+            this.contactNoteTextBox.TabIndex = 3;
+            this.contactNoteTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToEnterHandler);
+            // 
+            // frequencyLabel
+            // 
+            this.frequencyLabel.Location = new System.Drawing.Point(323, 11);
+            this.frequencyLabel.Size = new System.Drawing.Size(123, 16);
+            this.frequencyLabel.Text = "SoThuTuThua";
+            this.frequencyLabel.Name = "frequencyLabel";
+            this.frequencyLabel.TabIndex = 2;
+            // 
+            // areaBox
+            // 
+            this.areaBox.Location = new System.Drawing.Point(763, 8);
+            this.areaBox.Size = new System.Drawing.Size(182, 20);
+            this.areaBox.Name = "areaBox";
+            this.areaBox.TabIndex = 5;
+            this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
+            this.areaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
+            // 
+            // durationLabel
+            // 
+            this.durationLabel.Location = new System.Drawing.Point(638, 11);
+            this.durationLabel.Size = new System.Drawing.Size(123, 16);
+            this.durationLabel.Text = "Dien_Tich";
+            this.durationLabel.Name = "durationLabel";
+            this.durationLabel.TabIndex = 4;
+            // 
+            // miscComboBox
+            // 
+            this.miscComboBox.Location = new System.Drawing.Point(133, 32);
+            this.miscComboBox.Size = new System.Drawing.Size(182, 20);
+            this.miscComboBox.DisplayMember = "TenLoaiDon";
+            this.miscComboBox.ValueMember = "LoaiDon";
+            this.miscComboBox.Name = "miscComboBox";
+            this.miscComboBox.TabIndex = 7;
+            this.miscComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegistrationTypeChanged);
+            // 
+            // paidLabel
+            // 
+            this.paidLabel.Location = new System.Drawing.Point(8, 35);
+            this.paidLabel.Size = new System.Drawing.Size(123, 16);
+            this.paidLabel.Text = "LoaiDon";
+            this.paidLabel.Name = "paidLabel";
+            this.paidLabel.TabIndex = 6;
             // 
             // exportOverwriteCheckBox
             // 
-            this.exportOverwriteCheckBox.Location = new System.Drawing.Point(8, 8);
+            this.exportOverwriteCheckBox.Location = new System.Drawing.Point(323, 32);
             this.exportOverwriteCheckBox.Size = new System.Drawing.Size(307, 20);
             this.exportOverwriteCheckBox.Text = "Tu dien nguon goc";
             this.exportOverwriteCheckBox.Name = "exportOverwriteCheckBox";
-            this.exportOverwriteCheckBox.TabIndex = 0;
+            this.exportOverwriteCheckBox.TabIndex = 8;
             // 
             // contactTypeComboBox
             // 
-            this.contactTypeComboBox.Location = new System.Drawing.Point(448, 8);
+            this.contactTypeComboBox.Location = new System.Drawing.Point(763, 32);
             this.contactTypeComboBox.Size = new System.Drawing.Size(182, 20);
             this.contactTypeComboBox.DisplayMember = "Ten_DD";
             this.contactTypeComboBox.ValueMember = "DD_ID";
             this.contactTypeComboBox.Name = "contactTypeComboBox";
-            this.contactTypeComboBox.TabIndex = 2;
+            this.contactTypeComboBox.TabIndex = 10;
             this.contactTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnComboSelectionChanged);
             this.contactTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey29);
-            // 
-            // dosageLabel
-            // 
-            this.dosageLabel.Location = new System.Drawing.Point(323, 11);
-            this.dosageLabel.Size = new System.Drawing.Size(123, 16);
-            this.dosageLabel.Text = "Dia_Danh";
-            this.dosageLabel.Name = "dosageLabel";
-            this.dosageLabel.TabIndex = 1;
-            // 
-            // contactTextBox
-            // 
-            this.contactTextBox.Location = new System.Drawing.Point(763, 8);
-            this.contactTextBox.Size = new System.Drawing.Size(182, 20);
-            this.contactTextBox.Name = "contactTextBox";
-            this.contactTextBox.TabIndex = 4;
-            // 
-            // frequencyLabel
-            // 
-            this.frequencyLabel.Location = new System.Drawing.Point(638, 11);
-            this.frequencyLabel.Size = new System.Drawing.Size(123, 16);
-            this.frequencyLabel.Text = "Ma Dia_Danh";
-            this.frequencyLabel.Name = "frequencyLabel";
-            this.frequencyLabel.TabIndex = 3;
-            // 
-            // mapSheetBox
-            // 
-            this.mapSheetBox.Location = new System.Drawing.Point(133, 32);
-            this.mapSheetBox.Size = new System.Drawing.Size(182, 20);
-            this.mapSheetBox.Name = "mapSheetBox";
-            this.mapSheetBox.TabIndex = 6;
-            this.mapSheetBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleNumericKeyPress);
-            // 
-            // durationLabel
-            // 
-            this.durationLabel.Location = new System.Drawing.Point(8, 35);
-            this.durationLabel.Size = new System.Drawing.Size(123, 16);
-            this.durationLabel.Text = "SH_BD";
-            this.durationLabel.Name = "durationLabel";
-            this.durationLabel.TabIndex = 5;
-            // 
-            // areaBox
-            // 
-            this.areaBox.Location = new System.Drawing.Point(448, 32);
-            this.areaBox.Size = new System.Drawing.Size(182, 20);
-            this.areaBox.Name = "areaBox";
-            this.areaBox.TabIndex = 8;
-            this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToEnterHandler);
-            this.areaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey27);
-            // 
-            // paidLabel
-            // 
-            this.paidLabel.Location = new System.Drawing.Point(323, 35);
-            this.paidLabel.Size = new System.Drawing.Size(123, 16);
-            this.paidLabel.Text = "Dien_Tich";
-            this.paidLabel.Name = "paidLabel";
-            this.paidLabel.TabIndex = 7;
-            // 
-            // contactNoteTextBox
-            // 
-            this.contactNoteTextBox.Location = new System.Drawing.Point(763, 32);
-            this.contactNoteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.contactNoteTextBox.Name = "contactNoteTextBox";
-            this.contactNoteTextBox.TabIndex = 10;
-            this.contactNoteTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
-            this.contactNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey28);
             // 
             // balanceLabel
             // 
             this.balanceLabel.Location = new System.Drawing.Point(638, 35);
             this.balanceLabel.Size = new System.Drawing.Size(123, 16);
-            this.balanceLabel.Text = "SoThuTuThua";
+            this.balanceLabel.Text = "Dia_Danh";
             this.balanceLabel.Name = "balanceLabel";
             this.balanceLabel.TabIndex = 9;
             // 
-            // referralTextBox
+            // contactTextBox
             // 
-            this.referralTextBox.Location = new System.Drawing.Point(133, 56);
-            this.referralTextBox.Size = new System.Drawing.Size(182, 20);
-            this.referralTextBox.Name = "referralTextBox";
-            this.referralTextBox.TabIndex = 12;
-            this.referralTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
+            this.contactTextBox.Location = new System.Drawing.Point(133, 56);
+            this.contactTextBox.Size = new System.Drawing.Size(182, 20);
+            this.contactTextBox.Name = "contactTextBox";
+            this.contactTextBox.TabIndex = 12;
+            this.contactTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey28);
             // 
             // discountLabel
             // 
             this.discountLabel.Location = new System.Drawing.Point(8, 59);
             this.discountLabel.Size = new System.Drawing.Size(123, 16);
-            this.discountLabel.Text = "ThuaSo";
+            this.discountLabel.Text = "Ma Dia_Danh";
             this.discountLabel.Name = "discountLabel";
             this.discountLabel.TabIndex = 11;
             // 
+            // referralTextBox
+            // 
+            this.referralTextBox.Location = new System.Drawing.Point(448, 56);
+            this.referralTextBox.Size = new System.Drawing.Size(182, 20);
+            this.referralTextBox.Name = "referralTextBox";
+            this.referralTextBox.TabIndex = 14;
+            this.referralTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
+            // 
+            // priceLabel
+            // 
+            this.priceLabel.Location = new System.Drawing.Point(323, 59);
+            this.priceLabel.Size = new System.Drawing.Size(123, 16);
+            this.priceLabel.Text = "ThuaSo";
+            this.priceLabel.Name = "priceLabel";
+            this.priceLabel.TabIndex = 13;
+            // 
             // chronicCheckBox
             // 
-            this.chronicCheckBox.Location = new System.Drawing.Point(323, 56);
+            this.chronicCheckBox.Location = new System.Drawing.Point(638, 56);
             this.chronicCheckBox.Size = new System.Drawing.Size(307, 20);
             this.chronicCheckBox.Text = "DuDieuKienCapGiay";
             this.chronicCheckBox.Name = "chronicCheckBox";
-            this.chronicCheckBox.TabIndex = 13;
+            this.chronicCheckBox.TabIndex = 15;
             this.chronicCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
             // 
             // symptomTextBox
             // 
-            this.symptomTextBox.Location = new System.Drawing.Point(763, 56);
+            this.symptomTextBox.Location = new System.Drawing.Point(133, 80);
             this.symptomTextBox.Size = new System.Drawing.Size(182, 20);
             this.symptomTextBox.Name = "symptomTextBox";
-            this.symptomTextBox.TabIndex = 15;
+            this.symptomTextBox.TabIndex = 17;
             this.symptomTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatAmountOnEnterThenFocus);
-            // 
-            // priceLabel
-            // 
-            this.priceLabel.Location = new System.Drawing.Point(638, 59);
-            this.priceLabel.Size = new System.Drawing.Size(123, 16);
-            this.priceLabel.Text = "SoGCN";
-            this.priceLabel.Name = "priceLabel";
-            this.priceLabel.TabIndex = 14;
-            // 
-            // onsetTextBox
-            // 
-            this.onsetTextBox.Location = new System.Drawing.Point(133, 80);
-            this.onsetTextBox.Size = new System.Drawing.Size(182, 20);
-            this.onsetTextBox.Name = "onsetTextBox";
-            this.onsetTextBox.TabIndex = 17;
-            this.onsetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultTextOnEnter);
             // 
             // quantityLabel
             // 
             this.quantityLabel.Location = new System.Drawing.Point(8, 83);
             this.quantityLabel.Size = new System.Drawing.Size(123, 16);
-            this.quantityLabel.Text = "NgayCapGCN";
+            this.quantityLabel.Text = "SoGCN";
             this.quantityLabel.Name = "quantityLabel";
             this.quantityLabel.TabIndex = 16;
             // 
-            // durationTextBox
+            // onsetTextBox
             // 
-            this.durationTextBox.Location = new System.Drawing.Point(448, 80);
-            this.durationTextBox.Size = new System.Drawing.Size(182, 20);
-            this.durationTextBox.Name = "durationTextBox";
-            this.durationTextBox.TabIndex = 19;
-            this.durationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
+            this.onsetTextBox.Location = new System.Drawing.Point(448, 80);
+            this.onsetTextBox.Size = new System.Drawing.Size(182, 20);
+            this.onsetTextBox.Name = "onsetTextBox";
+            this.onsetTextBox.TabIndex = 19;
+            this.onsetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultTextOnEnter);
             // 
             // notesLabel
             // 
             this.notesLabel.Location = new System.Drawing.Point(323, 83);
             this.notesLabel.Size = new System.Drawing.Size(123, 16);
-            this.notesLabel.Text = "SoHoSoGoc";
+            this.notesLabel.Text = "NgayCapGCN";
             this.notesLabel.Name = "notesLabel";
             this.notesLabel.TabIndex = 18;
             // 
-            // remarkBox
+            // durationTextBox
             // 
-            this.remarkBox.Location = new System.Drawing.Point(763, 80);
-            this.remarkBox.Size = new System.Drawing.Size(182, 20);
-            this.remarkBox.Name = "remarkBox";
-            this.remarkBox.TabIndex = 21;
-            this.remarkBox.Leave += new System.EventHandler(this.FormatAmountOnLeave);
-            this.remarkBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
+            this.durationTextBox.Location = new System.Drawing.Point(763, 80);
+            this.durationTextBox.Size = new System.Drawing.Size(182, 20);
+            this.durationTextBox.Name = "durationTextBox";
+            this.durationTextBox.TabIndex = 21;
+            this.durationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
             // 
             // signatureLabel
             // 
             this.signatureLabel.Location = new System.Drawing.Point(638, 83);
             this.signatureLabel.Size = new System.Drawing.Size(123, 16);
-            this.signatureLabel.Text = "MaVach";
+            this.signatureLabel.Text = "SoHoSoGoc";
             this.signatureLabel.Name = "signatureLabel";
             this.signatureLabel.TabIndex = 20;
             // 
-            // RemarkTextBox
+            // remarkBox
             // 
-            this.RemarkTextBox.Location = new System.Drawing.Point(133, 104);
-            this.RemarkTextBox.Size = new System.Drawing.Size(182, 20);
-            this.RemarkTextBox.Name = "RemarkTextBox";
-            this.RemarkTextBox.TabIndex = 23;
-            this.RemarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
+            this.remarkBox.Location = new System.Drawing.Point(133, 104);
+            this.remarkBox.Size = new System.Drawing.Size(182, 20);
+            this.remarkBox.Name = "remarkBox";
+            this.remarkBox.TabIndex = 23;
+            this.remarkBox.Leave += new System.EventHandler(this.FormatAmountOnLeave);
+            this.remarkBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
             // 
             // dateTitleLabel
             // 
             this.dateTitleLabel.Location = new System.Drawing.Point(8, 107);
             this.dateTitleLabel.Size = new System.Drawing.Size(123, 16);
-            this.dateTitleLabel.Text = "SoPhatHanh";
+            this.dateTitleLabel.Text = "MaVach";
             this.dateTitleLabel.Name = "dateTitleLabel";
             this.dateTitleLabel.TabIndex = 22;
-            this.dateTitleLabel.Click += new System.EventHandler(this.OnRemarkTextBoxEnter);
             // 
-            // medicineTextBox
+            // RemarkTextBox
             // 
-            this.medicineTextBox.Location = new System.Drawing.Point(448, 104);
-            this.medicineTextBox.Size = new System.Drawing.Size(182, 20);
-            this.medicineTextBox.Name = "medicineTextBox";
-            this.medicineTextBox.TabIndex = 25;
+            this.RemarkTextBox.Location = new System.Drawing.Point(448, 104);
+            this.RemarkTextBox.Size = new System.Drawing.Size(182, 20);
+            this.RemarkTextBox.Name = "RemarkTextBox";
+            this.RemarkTextBox.TabIndex = 25;
+            this.RemarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
             // 
             // timeLabel
             // 
             this.timeLabel.Location = new System.Drawing.Point(323, 107);
             this.timeLabel.Size = new System.Drawing.Size(123, 16);
-            this.timeLabel.Text = "QuaTrinhThayDoi";
+            this.timeLabel.Text = "SoPhatHanh";
             this.timeLabel.Name = "timeLabel";
             this.timeLabel.TabIndex = 24;
+            this.timeLabel.Click += new System.EventHandler(this.OnRemarkTextBoxEnter);
             // 
-            // dosageTextBox
+            // medicineTextBox
             // 
-            this.dosageTextBox.Location = new System.Drawing.Point(763, 104);
-            this.dosageTextBox.Size = new System.Drawing.Size(182, 20);
-            this.dosageTextBox.Name = "dosageTextBox";
-            this.dosageTextBox.TabIndex = 27;
+            this.medicineTextBox.Location = new System.Drawing.Point(763, 104);
+            this.medicineTextBox.Size = new System.Drawing.Size(182, 20);
+            this.medicineTextBox.Name = "medicineTextBox";
+            this.medicineTextBox.TabIndex = 27;
             // 
             // stampLabel
             // 
             this.stampLabel.Location = new System.Drawing.Point(638, 107);
             this.stampLabel.Size = new System.Drawing.Size(123, 16);
-            this.stampLabel.Text = "GiayToKemTheo";
+            this.stampLabel.Text = "QuaTrinhThayDoi";
             this.stampLabel.Name = "stampLabel";
             this.stampLabel.TabIndex = 26;
             // 
-            // frequencyTextBox
+            // dosageTextBox
             // 
-            this.frequencyTextBox.Location = new System.Drawing.Point(133, 128);
-            this.frequencyTextBox.Size = new System.Drawing.Size(182, 20);
-            this.frequencyTextBox.Name = "frequencyTextBox";
-            this.frequencyTextBox.TabIndex = 29;
-            this.frequencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
+            this.dosageTextBox.Location = new System.Drawing.Point(133, 128);
+            this.dosageTextBox.Size = new System.Drawing.Size(182, 20);
+            this.dosageTextBox.Name = "dosageTextBox";
+            this.dosageTextBox.TabIndex = 29;
             // 
             // footerLabel
             // 
             this.footerLabel.Location = new System.Drawing.Point(8, 131);
             this.footerLabel.Size = new System.Drawing.Size(123, 16);
-            this.footerLabel.Text = "GhiChu";
+            this.footerLabel.Text = "GiayToKemTheo";
             this.footerLabel.Name = "footerLabel";
             this.footerLabel.TabIndex = 28;
             // 
-            // routeTextBox
+            // frequencyTextBox
             // 
-            this.routeTextBox.Location = new System.Drawing.Point(448, 128);
-            this.routeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.routeTextBox.Name = "routeTextBox";
-            this.routeTextBox.TabIndex = 31;
-            this.routeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
+            this.frequencyTextBox.Location = new System.Drawing.Point(448, 128);
+            this.frequencyTextBox.Size = new System.Drawing.Size(182, 20);
+            this.frequencyTextBox.Name = "frequencyTextBox";
+            this.frequencyTextBox.TabIndex = 31;
+            this.frequencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
             // 
             // pageLabel
             // 
             this.pageLabel.Location = new System.Drawing.Point(323, 131);
             this.pageLabel.Size = new System.Drawing.Size(123, 16);
-            this.pageLabel.Text = "CoQuanCapCu";
+            this.pageLabel.Text = "GhiChu";
             this.pageLabel.Name = "pageLabel";
             this.pageLabel.TabIndex = 30;
             // 
-            // instructionTextBox
+            // routeTextBox
             // 
-            this.instructionTextBox.Location = new System.Drawing.Point(763, 128);
-            this.instructionTextBox.Size = new System.Drawing.Size(182, 20);
-            this.instructionTextBox.Name = "instructionTextBox";
-            this.instructionTextBox.TabIndex = 33;
-            this.instructionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
+            this.routeTextBox.Location = new System.Drawing.Point(763, 128);
+            this.routeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.routeTextBox.Name = "routeTextBox";
+            this.routeTextBox.TabIndex = 33;
+            this.routeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
             // 
             // pageCountLabel
             // 
             this.pageCountLabel.Location = new System.Drawing.Point(638, 131);
             this.pageCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.pageCountLabel.Text = "NgayCapCu";
+            this.pageCountLabel.Text = "CoQuanCapCu";
             this.pageCountLabel.Name = "pageCountLabel";
             this.pageCountLabel.TabIndex = 32;
             // 
-            // quantityTextBox
+            // instructionTextBox
             // 
-            this.quantityTextBox.Location = new System.Drawing.Point(133, 152);
-            this.quantityTextBox.Size = new System.Drawing.Size(182, 20);
-            this.quantityTextBox.Name = "quantityTextBox";
-            this.quantityTextBox.TabIndex = 35;
-            this.quantityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
+            this.instructionTextBox.Location = new System.Drawing.Point(133, 152);
+            this.instructionTextBox.Size = new System.Drawing.Size(182, 20);
+            this.instructionTextBox.Name = "instructionTextBox";
+            this.instructionTextBox.TabIndex = 35;
+            this.instructionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
             // 
             // totalPagesLabel
             // 
             this.totalPagesLabel.Location = new System.Drawing.Point(8, 155);
             this.totalPagesLabel.Size = new System.Drawing.Size(123, 16);
-            this.totalPagesLabel.Text = "HanSuDungCu";
+            this.totalPagesLabel.Text = "NgayCapCu";
             this.totalPagesLabel.Name = "totalPagesLabel";
             this.totalPagesLabel.TabIndex = 34;
             // 
-            // unitTextBox
+            // quantityTextBox
             // 
-            this.unitTextBox.Location = new System.Drawing.Point(448, 152);
-            this.unitTextBox.Size = new System.Drawing.Size(182, 20);
-            this.unitTextBox.Name = "unitTextBox";
-            this.unitTextBox.TabIndex = 37;
-            this.unitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
+            this.quantityTextBox.Location = new System.Drawing.Point(448, 152);
+            this.quantityTextBox.Size = new System.Drawing.Size(182, 20);
+            this.quantityTextBox.Name = "quantityTextBox";
+            this.quantityTextBox.TabIndex = 37;
+            this.quantityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
             // 
             // currentPageLabel
             // 
             this.currentPageLabel.Location = new System.Drawing.Point(323, 155);
             this.currentPageLabel.Size = new System.Drawing.Size(123, 16);
-            this.currentPageLabel.Text = "MDSDCu";
+            this.currentPageLabel.Text = "HanSuDungCu";
             this.currentPageLabel.Name = "currentPageLabel";
             this.currentPageLabel.TabIndex = 36;
             // 
-            // priceTextBox
+            // unitTextBox
             // 
-            this.priceTextBox.Location = new System.Drawing.Point(763, 152);
-            this.priceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.priceTextBox.Name = "priceTextBox";
-            this.priceTextBox.TabIndex = 39;
-            this.priceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
-            this.priceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
+            this.unitTextBox.Location = new System.Drawing.Point(763, 152);
+            this.unitTextBox.Size = new System.Drawing.Size(182, 20);
+            this.unitTextBox.Name = "unitTextBox";
+            this.unitTextBox.TabIndex = 39;
+            this.unitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
             // 
             // sortLabel
             // 
             this.sortLabel.Location = new System.Drawing.Point(638, 155);
             this.sortLabel.Size = new System.Drawing.Size(123, 16);
-            this.sortLabel.Text = "DienTichThoCu";
+            this.sortLabel.Text = "MDSDCu";
             this.sortLabel.Name = "sortLabel";
             this.sortLabel.TabIndex = 38;
             // 
-            // discountTextBox
+            // priceTextBox
             // 
-            this.discountTextBox.Location = new System.Drawing.Point(133, 176);
-            this.discountTextBox.Size = new System.Drawing.Size(182, 20);
-            this.discountTextBox.Name = "discountTextBox";
-            this.discountTextBox.TabIndex = 41;
-            this.discountTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
-            this.discountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
+            this.priceTextBox.Location = new System.Drawing.Point(133, 176);
+            this.priceTextBox.Size = new System.Drawing.Size(182, 20);
+            this.priceTextBox.Name = "priceTextBox";
+            this.priceTextBox.TabIndex = 41;
+            this.priceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
+            this.priceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
             // 
             // filterLabel
             // 
             this.filterLabel.Location = new System.Drawing.Point(8, 179);
             this.filterLabel.Size = new System.Drawing.Size(123, 16);
-            this.filterLabel.Text = "DienTichCu";
+            this.filterLabel.Text = "DienTichThoCu";
             this.filterLabel.Name = "filterLabel";
             this.filterLabel.TabIndex = 40;
             // 
-            // totalTextBox
+            // discountTextBox
             // 
-            this.totalTextBox.Location = new System.Drawing.Point(448, 176);
-            this.totalTextBox.Size = new System.Drawing.Size(182, 20);
-            this.totalTextBox.Name = "totalTextBox";
-            this.totalTextBox.TabIndex = 43;
-            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
+            this.discountTextBox.Location = new System.Drawing.Point(448, 176);
+            this.discountTextBox.Size = new System.Drawing.Size(182, 20);
+            this.discountTextBox.Name = "discountTextBox";
+            this.discountTextBox.TabIndex = 43;
+            this.discountTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
+            this.discountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
             // 
             // searchLabel
             // 
             this.searchLabel.Location = new System.Drawing.Point(323, 179);
             this.searchLabel.Size = new System.Drawing.Size(123, 16);
-            this.searchLabel.Text = "SoVaoSoGCNCu";
+            this.searchLabel.Text = "DienTichCu";
             this.searchLabel.Name = "searchLabel";
             this.searchLabel.TabIndex = 42;
             // 
-            // paidTextBox
+            // totalTextBox
             // 
-            this.paidTextBox.Location = new System.Drawing.Point(763, 176);
-            this.paidTextBox.Size = new System.Drawing.Size(182, 20);
-            this.paidTextBox.Name = "paidTextBox";
-            this.paidTextBox.TabIndex = 45;
-            this.paidTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
+            this.totalTextBox.Location = new System.Drawing.Point(763, 176);
+            this.totalTextBox.Size = new System.Drawing.Size(182, 20);
+            this.totalTextBox.Name = "totalTextBox";
+            this.totalTextBox.TabIndex = 45;
+            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
             // 
             // searchHintLabel
             // 
             this.searchHintLabel.Location = new System.Drawing.Point(638, 179);
             this.searchHintLabel.Size = new System.Drawing.Size(123, 16);
-            this.searchHintLabel.Text = "SoPhatHanhCu";
+            this.searchHintLabel.Text = "SoVaoSoGCNCu";
             this.searchHintLabel.Name = "searchHintLabel";
             this.searchHintLabel.TabIndex = 44;
             // 
-            // balanceTextBox
+            // paidTextBox
             // 
-            this.balanceTextBox.Location = new System.Drawing.Point(133, 200);
-            this.balanceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.balanceTextBox.Name = "balanceTextBox";
-            this.balanceTextBox.TabIndex = 47;
-            this.balanceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
-            this.balanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
+            this.paidTextBox.Location = new System.Drawing.Point(133, 200);
+            this.paidTextBox.Size = new System.Drawing.Size(182, 20);
+            this.paidTextBox.Name = "paidTextBox";
+            this.paidTextBox.TabIndex = 47;
+            this.paidTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
             // 
             // dateModeLabel
             // 
             this.dateModeLabel.Location = new System.Drawing.Point(8, 203);
             this.dateModeLabel.Size = new System.Drawing.Size(123, 16);
-            this.dateModeLabel.Text = "ThuaCu";
+            this.dateModeLabel.Text = "SoPhatHanhCu";
             this.dateModeLabel.Name = "dateModeLabel";
             this.dateModeLabel.TabIndex = 46;
             // 
-            // noteTextBox
+            // balanceTextBox
             // 
-            this.noteTextBox.Location = new System.Drawing.Point(448, 200);
-            this.noteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.noteTextBox.Name = "noteTextBox";
-            this.noteTextBox.TabIndex = 49;
+            this.balanceTextBox.Location = new System.Drawing.Point(448, 200);
+            this.balanceTextBox.Size = new System.Drawing.Size(182, 20);
+            this.balanceTextBox.Name = "balanceTextBox";
+            this.balanceTextBox.TabIndex = 49;
+            this.balanceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
+            this.balanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
             // 
             // reportTypeLabel
             // 
             this.reportTypeLabel.Location = new System.Drawing.Point(323, 203);
             this.reportTypeLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportTypeLabel.Text = "NguoiSDCu";
+            this.reportTypeLabel.Text = "ThuaCu";
             this.reportTypeLabel.Name = "reportTypeLabel";
             this.reportTypeLabel.TabIndex = 48;
             // 
-            // notesTextBox
+            // noteTextBox
             // 
-            this.notesTextBox.Location = new System.Drawing.Point(763, 200);
-            this.notesTextBox.Size = new System.Drawing.Size(182, 20);
-            this.notesTextBox.Name = "notesTextBox";
-            this.notesTextBox.TabIndex = 51;
-            this.notesTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
-            this.notesTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
+            this.noteTextBox.Location = new System.Drawing.Point(763, 200);
+            this.noteTextBox.Size = new System.Drawing.Size(182, 20);
+            this.noteTextBox.Name = "noteTextBox";
+            this.noteTextBox.TabIndex = 51;
             // 
             // reportAuthorLabel
             // 
             this.reportAuthorLabel.Location = new System.Drawing.Point(638, 203);
             this.reportAuthorLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportAuthorLabel.Text = "ToCu";
+            this.reportAuthorLabel.Text = "NguoiSDCu";
             this.reportAuthorLabel.Name = "reportAuthorLabel";
             this.reportAuthorLabel.TabIndex = 50;
             // 
-            // printCheckBox
+            // notesTextBox
             // 
-            this.printCheckBox.Location = new System.Drawing.Point(8, 224);
-            this.printCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.printCheckBox.Text = "In";
-            this.printCheckBox.Name = "printCheckBox";
-            this.printCheckBox.TabIndex = 52;
-            this.printCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
-            // 
-            // miscComboBox
-            // 
-            this.miscComboBox.Location = new System.Drawing.Point(448, 224);
-            this.miscComboBox.Size = new System.Drawing.Size(182, 20);
-            this.miscComboBox.DisplayMember = "TenLoaiDon";
-            this.miscComboBox.ValueMember = "LoaiDon";
-            this.miscComboBox.Name = "miscComboBox";
-            this.miscComboBox.TabIndex = 54;
-            this.miscComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegistrationTypeChanged);
-            this.miscComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
+            this.notesTextBox.Location = new System.Drawing.Point(133, 224);
+            this.notesTextBox.Size = new System.Drawing.Size(182, 20);
+            this.notesTextBox.Name = "notesTextBox";
+            this.notesTextBox.TabIndex = 53;
+            this.notesTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
+            this.notesTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
             // 
             // reportNoteLabel
             // 
-            this.reportNoteLabel.Location = new System.Drawing.Point(323, 227);
+            this.reportNoteLabel.Location = new System.Drawing.Point(8, 227);
             this.reportNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportNoteLabel.Text = "LoaiDon";
+            this.reportNoteLabel.Text = "ToCu";
             this.reportNoteLabel.Name = "reportNoteLabel";
-            this.reportNoteLabel.TabIndex = 53;
+            this.reportNoteLabel.TabIndex = 52;
+            // 
+            // printCheckBox
+            // 
+            this.printCheckBox.Location = new System.Drawing.Point(323, 224);
+            this.printCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.printCheckBox.Text = "In";
+            this.printCheckBox.Name = "printCheckBox";
+            this.printCheckBox.TabIndex = 54;
+            this.printCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
             // 
             // miscTextBox
             // 
@@ -5013,8 +5013,7 @@ namespace LIS
             // 
             // FrmChuaDangKy
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1260, 800);
             this.Controls.Add(this.mainTabs);
             this.Controls.Add(this.searchPanel);

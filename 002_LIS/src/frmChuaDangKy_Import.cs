@@ -39,6 +39,7 @@ namespace LIS
             optionalArg = System.Reflection.Missing.Value;
             saveOption = false;
             processData = new ProcessData();
+            processData.oConnect = new OleDbConnection(GlobalDefining.sConn);
             textFormatter = new FontConverter();
             resultTextBox.Text = GlobalDefining.strPaperPath;
             if (GlobalDefining.strSubFolder != "" && GlobalDefining.strSubFolder != "0")
@@ -56,12 +57,7 @@ namespace LIS
         /// <summary>Runs a query whose "?" take the values in order and returns its rows.</summary>
         DataTable QueryTable(string sql, params object[] values)
         {
-            OleDbCommand cmd = new OleDbCommand(sql, processData.oConnect);
-            foreach (object value in values)
-                cmd.Parameters.AddWithValue("?", value);
-            DataSet ds = new DataSet();
-            new OleDbDataAdapter(cmd).Fill(ds);
-            return ds.Tables[0];
+            return ParameterQuery.Fill(sql, values).Tables[0];
         }
 
         void BindLookupList(ListControl list, string sql, params object[] values)
