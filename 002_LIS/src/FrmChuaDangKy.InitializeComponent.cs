@@ -3135,6 +3135,7 @@ namespace LIS
             this.areaLabel.Text = "Diện tích MĐSD 1";
             this.areaLabel.Location = new System.Drawing.Point(8, 660);
             this.areaLabel.Size = new System.Drawing.Size(118, 16);
+            this.areaLabel.Visible = false;
             this.areaLabel.Name = "areaLabel";
             this.areaLabel.TabIndex = 154;
             // 
@@ -3142,6 +3143,7 @@ namespace LIS
             // 
             this.PaidTextBox.Location = new System.Drawing.Point(133, 656);
             this.PaidTextBox.Size = new System.Drawing.Size(180, 20);
+            this.PaidTextBox.Visible = false;
             this.PaidTextBox.Name = "PaidTextBox";
             this.PaidTextBox.TabIndex = 155;
             this.PaidTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
@@ -3198,6 +3200,7 @@ namespace LIS
             this.DeductionGroupBox.Location = new System.Drawing.Point(8, 684);
             this.DeductionGroupBox.Size = new System.Drawing.Size(945, 232);
             this.DeductionGroupBox.Text = "Mục đích sử dụng 2";
+            this.DeductionGroupBox.Visible = false;
             this.DeductionGroupBox.Name = "DeductionGroupBox";
             this.DeductionGroupBox.TabIndex = 157;
             // 
@@ -3356,6 +3359,7 @@ namespace LIS
             // 
             this.SecondLookupComboBox.Location = new System.Drawing.Point(128, 118);
             this.SecondLookupComboBox.Size = new System.Drawing.Size(182, 20);
+            this.SecondLookupComboBox.Visible = false;
             this.SecondLookupComboBox.DisplayMember = "MDSuDung";
             this.SecondLookupComboBox.ValueMember = "MDSuDung";
             this.SecondLookupComboBox.Name = "SecondLookupComboBox";
@@ -3368,6 +3372,7 @@ namespace LIS
             this.captionOne.Location = new System.Drawing.Point(8, 121);
             this.captionOne.Size = new System.Drawing.Size(118, 16);
             this.captionOne.Text = "MĐSD 3";
+            this.captionOne.Visible = false;
             this.captionOne.Name = "captionOne";
             this.captionOne.TabIndex = 18;
             // 
@@ -3375,6 +3380,7 @@ namespace LIS
             // 
             this.DiscountTextBox.Location = new System.Drawing.Point(438, 118);
             this.DiscountTextBox.Size = new System.Drawing.Size(182, 20);
+            this.DiscountTextBox.Visible = false;
             this.DiscountTextBox.Name = "DiscountTextBox";
             this.DiscountTextBox.TabIndex = 21;
             this.DiscountTextBox.Leave += new System.EventHandler(this.OnThirdAreaChanged);
@@ -3386,6 +3392,7 @@ namespace LIS
             this.captionTwo.Location = new System.Drawing.Point(318, 121);
             this.captionTwo.Size = new System.Drawing.Size(118, 16);
             this.captionTwo.Text = "Diện tích";
+            this.captionTwo.Visible = false;
             this.captionTwo.Name = "captionTwo";
             this.captionTwo.TabIndex = 20;
             // 
@@ -3393,6 +3400,7 @@ namespace LIS
             // 
             this.SecondResultTextBox.Location = new System.Drawing.Point(748, 118);
             this.SecondResultTextBox.Size = new System.Drawing.Size(182, 20);
+            this.SecondResultTextBox.Visible = false;
             this.SecondResultTextBox.Name = "SecondResultTextBox";
             this.SecondResultTextBox.TabIndex = 23;
             this.SecondResultTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
@@ -3402,6 +3410,7 @@ namespace LIS
             this.captionThree.Location = new System.Drawing.Point(628, 121);
             this.captionThree.Size = new System.Drawing.Size(118, 16);
             this.captionThree.Text = "MĐ trên GCN";
+            this.captionThree.Visible = false;
             this.captionThree.Name = "captionThree";
             this.captionThree.TabIndex = 22;
             // 
@@ -3409,6 +3418,7 @@ namespace LIS
             // 
             this.doctorLookupPhoneTextBox.Location = new System.Drawing.Point(128, 142);
             this.doctorLookupPhoneTextBox.Size = new System.Drawing.Size(182, 20);
+            this.doctorLookupPhoneTextBox.Visible = false;
             this.doctorLookupPhoneTextBox.Name = "doctorLookupPhoneTextBox";
             this.doctorLookupPhoneTextBox.TabIndex = 25;
             this.doctorLookupPhoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
@@ -3418,6 +3428,7 @@ namespace LIS
             this.captionFour.Location = new System.Drawing.Point(8, 145);
             this.captionFour.Size = new System.Drawing.Size(118, 16);
             this.captionFour.Text = "MĐ quy hoạch";
+            this.captionFour.Visible = false;
             this.captionFour.Name = "captionFour";
             this.captionFour.TabIndex = 24;
             // 
@@ -3425,6 +3436,7 @@ namespace LIS
             // 
             this.detailedPurpose3TextBox.Location = new System.Drawing.Point(438, 142);
             this.detailedPurpose3TextBox.Size = new System.Drawing.Size(182, 20);
+            this.detailedPurpose3TextBox.Visible = false;
             this.detailedPurpose3TextBox.Name = "detailedPurpose3TextBox";
             this.detailedPurpose3TextBox.TabIndex = 27;
             this.detailedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter03);
@@ -3434,6 +3446,7 @@ namespace LIS
             this.captionFive.Location = new System.Drawing.Point(318, 145);
             this.captionFive.Size = new System.Drawing.Size(118, 16);
             this.captionFive.Text = "MĐ chi tiết";
+            this.captionFive.Visible = false;
             this.captionFive.Name = "captionFive";
             this.captionFive.TabIndex = 26;
             // 
@@ -3441,6 +3454,7 @@ namespace LIS
             // 
             this.doctorLookupCodeTextBox.Location = new System.Drawing.Point(748, 142);
             this.doctorLookupCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.doctorLookupCodeTextBox.Visible = false;
             this.doctorLookupCodeTextBox.Name = "doctorLookupCodeTextBox";
             this.doctorLookupCodeTextBox.TabIndex = 29;
             this.doctorLookupCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey45);
@@ -3450,6 +3464,7 @@ namespace LIS
             this.doctorLookupNameLabel.Location = new System.Drawing.Point(628, 145);
             this.doctorLookupNameLabel.Size = new System.Drawing.Size(118, 16);
             this.doctorLookupNameLabel.Text = "Hạn sử dụng";
+            this.doctorLookupNameLabel.Visible = false;
             this.doctorLookupNameLabel.Name = "doctorLookupNameLabel";
             this.doctorLookupNameLabel.TabIndex = 28;
             // 
@@ -3457,6 +3472,7 @@ namespace LIS
             // 
             this.doctorLookupCombo.Location = new System.Drawing.Point(128, 166);
             this.doctorLookupCombo.Size = new System.Drawing.Size(182, 20);
+            this.doctorLookupCombo.Visible = false;
             this.doctorLookupCombo.DisplayMember = "NguonGocTat";
             this.doctorLookupCombo.ValueMember = "NguonGocTat";
             this.doctorLookupCombo.Name = "doctorLookupCombo";
@@ -3467,6 +3483,7 @@ namespace LIS
             this.doctorLookupActiveCheckBox.Location = new System.Drawing.Point(8, 169);
             this.doctorLookupActiveCheckBox.Size = new System.Drawing.Size(118, 16);
             this.doctorLookupActiveCheckBox.Text = "Nguồn gốc";
+            this.doctorLookupActiveCheckBox.Visible = false;
             this.doctorLookupActiveCheckBox.Name = "doctorLookupActiveCheckBox";
             this.doctorLookupActiveCheckBox.TabIndex = 30;
             // 
@@ -3474,6 +3491,7 @@ namespace LIS
             // 
             this.gcnSharedCheck.Location = new System.Drawing.Point(438, 166);
             this.gcnSharedCheck.Size = new System.Drawing.Size(20, 20);
+            this.gcnSharedCheck.Visible = false;
             this.gcnSharedCheck.Name = "gcnSharedCheck";
             this.gcnSharedCheck.TabIndex = 33;
             this.gcnSharedCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
@@ -3483,6 +3501,7 @@ namespace LIS
             this.mainPurposeLabel.Location = new System.Drawing.Point(318, 169);
             this.mainPurposeLabel.Size = new System.Drawing.Size(120, 16);
             this.mainPurposeLabel.Text = "Mục đích chính";
+            this.mainPurposeLabel.Visible = false;
             this.mainPurposeLabel.Name = "mainPurposeLabel";
             this.mainPurposeLabel.TabIndex = 32;
             // 
@@ -3490,6 +3509,7 @@ namespace LIS
             // 
             this.doctorLookupFlagCheckBox.Location = new System.Drawing.Point(748, 166);
             this.doctorLookupFlagCheckBox.Size = new System.Drawing.Size(20, 20);
+            this.doctorLookupFlagCheckBox.Visible = false;
             this.doctorLookupFlagCheckBox.Name = "doctorLookupFlagCheckBox";
             this.doctorLookupFlagCheckBox.TabIndex = 35;
             // 
@@ -3498,6 +3518,7 @@ namespace LIS
             this.doctorLookupFlagLabel.Location = new System.Drawing.Point(628, 169);
             this.doctorLookupFlagLabel.Size = new System.Drawing.Size(120, 16);
             this.doctorLookupFlagLabel.Text = "Sử dụng chung";
+            this.doctorLookupFlagLabel.Visible = false;
             this.doctorLookupFlagLabel.Name = "doctorLookupFlagLabel";
             this.doctorLookupFlagLabel.TabIndex = 34;
             // 
@@ -3506,6 +3527,7 @@ namespace LIS
             this.actionButton.Location = new System.Drawing.Point(8, 194);
             this.actionButton.Size = new System.Drawing.Size(180, 26);
             this.actionButton.Text = "Lưu mục đích sử dụng";
+            this.actionButton.Visible = false;
             this.actionButton.Name = "actionButton";
             this.actionButton.TabIndex = 36;
             this.actionButton.Click += new System.EventHandler(this.SaveLandUseClick);

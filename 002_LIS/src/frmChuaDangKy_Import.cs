@@ -90,7 +90,7 @@ namespace LIS
             BindLookupList(bloodTypeComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
             BindLookupList(prescriptionRouteComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
             BindLookupList(contactTypeComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ? "
-                + " and Ten_DD <> 'X©m canh' and Ten_DD <> 'x©m canh' and Ten_DD <> 'X©m Canh'  order by Ten_DD ");
+                + " and Ten_DD <> 'X©m canh' and Ten_DD <> 'x©m canh' and Ten_DD <> 'X©m Canh'  order by Ten_DD ", GlobalDefining.strMaXa);
 
             BindLookupList(ethnicComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
             BindLookupList(FirstLookupComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
@@ -134,9 +134,12 @@ namespace LIS
                 districtName = clsUtilityKetNoiData.GetDistrictName(processData.oConnect);
                 statusText = clsUtilityKetNoiData.GetProvinceCode(processData.oConnect);
                 titleLabel.Text = "Chưa đăng ký - " + textFormatter.ConvertToUnicode(address);
-                processData.oConnect.Close();
             }
             catch { }
+            finally
+            {
+                processData.oConnect.Close();
+            }
             try
             {
                 query = "Select '0' as DD_ID, '- TÊt c¶ th«n(Êp, khu phè) -' as Ten_DD  from Dia_Danh";
@@ -205,6 +208,9 @@ namespace LIS
         private void OnNewOwnerClick(object sender, EventArgs e)
         {
             ResetFormFields();
+            // On this screen a new owner starts unregistered; ticking DN registers him on saving.
+            fastingCheckBox.Checked = false;
+            prescriptionSignCheckBox.Checked = false;
             LandRecordQueries fnt = new LandRecordQueries();
             long TongSoCSDuong = 0;
             long.TryParse(fnt.GetMaxOwnerCode(processData.oConnect), out TongSoCSDuong);

@@ -22,26 +22,78 @@ namespace LIS.Tests
             this.db = TestDatabase.Create();
         }
 
+        /// <summary>The picked commune 12345 in its district and province, as the catalog screens enter them.</summary>
+        private static void SeedCommune(string province = "22")
+        {
+            TestDatabase.Exec("INSERT INTO Tinh (Ma_Tinh, Ten_Tinh) VALUES (?, ?)", province, "Quang Ninh");
+            TestDatabase.Exec("INSERT INTO Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) VALUES (?, ?, ?)", "201", province, "Hoanh Bo");
+            TestDatabase.Exec("INSERT INTO Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) VALUES (?, ?, ?, ?)", "12345", "201", "Hong Phong", 1);
+        }
+
+        /// <summary>
+        /// The files a job wrote under StartupPath + "\\" + relative, the path as the code joins it
+        /// (a folder tree where '\\' separates folders, else one name holding the '\\').
+        /// </summary>
+        private static string[] Written(string relative)
+        {
+            string joined = Application.StartupPath + "\\" + relative;
+            string mapped = joined.Replace('\\', Path.DirectorySeparatorChar);
+            if (Directory.Exists(mapped)) return Directory.GetFiles(mapped, "*", SearchOption.AllDirectories);
+            string parent = Path.GetDirectoryName(Application.StartupPath);
+            return Directory.GetFileSystemEntries(parent).Where(f => f.StartsWith(joined + "\\") && File.Exists(f)).ToArray();
+        }
+
         public void Dispose()
         {
-            if (this.form != null) this.form.Dispose();
             foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
+            if (this.form != null) this.form.Dispose();
             File.Delete(this.db);
+            // The jobs write beside the program (Application.StartupPath), as installed.
+            string parent = Path.GetDirectoryName(Application.StartupPath);
+            foreach (string dir in new[] { "12345", "HoSoQuet", "Template" })
+            {
+                string mapped = Path.Combine(Application.StartupPath, dir);
+                if (Directory.Exists(mapped)) Directory.Delete(mapped, true);
+                foreach (string entry in Directory.GetFileSystemEntries(parent).Where(f => f.StartsWith(Application.StartupPath + "\\" + dir)))
+                {
+                    if (File.Exists(entry)) File.Delete(entry); else Directory.Delete(entry, true);
+                }
+            }
         }
 
         /// <summary>An owner not yet registered (DN = 0) with one parcel, map sheet 3 parcel 45.</summary>
         private static void SeedOwnerAndParcel()
         {
+            SeedCommune();
             TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", "12345", "7", "Tran", "Binh", "1", false);
             TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon) VALUES (?, ?, ?, ?, ?, ?, ?)", "12345", "7", 3, 45, 200.0, "ONT", 0);
         }
 
-        /// <summary>Opens the screen as the F1 menu does: constructed, then loaded.</summary>
-        private FrmChuaDangKy Open()
+        /// <summary>Opens the screen as the F1 menu does: constructed, then loaded (or shown).</summary>
+        private FrmChuaDangKy Open(bool show = false)
         {
             this.form = new FrmChuaDangKy();
-            typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { EventArgs.Empty });
+            if (show)
+            {
+                this.form.Show();
+                Application.DoEvents();
+            }
+            else
+            {
+                typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { EventArgs.Empty });
+            }
             return this.form;
+        }
+
+        /// <summary>The shipped templates, where the program reads them (StartupPath\Template).</summary>
+        private static void InstallTemplates()
+        {
+            string dir = Path.Combine(Application.StartupPath, "Template");
+            Directory.CreateDirectory(dir);
+            foreach (string dot in Directory.GetFiles(Path.Combine(TestDatabase.BuildFolder, "Template"), "*.dot"))
+            {
+                File.Copy(dot, Path.Combine(dir, Path.GetFileName(dot)), true);
+            }
         }
 
         private string Text(string name)
@@ -57,6 +109,7 @@ namespace LIS.Tests
         [Fact]
         public void NewOwner_IsSavedAsUnregisteredAndListed()
         {
+            SeedCommune();
             Open();
             Ui.Click(this.form, "xpButtonApply");
             string code = Text("emergencyPhoneTextBox");
@@ -73,6 +126,7 @@ namespace LIS.Tests
         [Fact]
         public void NewParcel_IsSavedForTheSelectedOwner()
         {
+            SeedCommune();
             TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", "12345", "7", "Tran", "Binh", "1", false);
             Open();
             Ui.Click(this.form, "xpButtonSend");
@@ -117,26 +171,31 @@ namespace LIS.Tests
         public void RegistrationNotice_WritesTheWordDocument()
         {
             SeedOwnerAndParcel();
+            InstallTemplates();
             Open();
-            string folder = Path.Combine(Application.StartupPath, "12345", "ThongBaoDangKy");
             try { Ui.Click(this.form, "xpButtonRefundApprove"); }
             catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }   // no program opens .doc here
 
-            Assert.NotEmpty(Directory.GetFiles(folder, "*-TBCapGiay.doc"));
+            Assert.Single(Written("12345\\ThongBaoDangKy"), f => f.EndsWith("-TBCapGiay.doc"));
         }
 
         [Theory]
-        [InlineData("xpButtonExportAll", "GiaoNhanDienTich")]
-        [InlineData("xpButtonExportStart", "TKDienTichTheoChu")]
-        public void ExcelExport_WritesTheWorkbook(string button, string folder)
+        [InlineData("xpButtonExportAll", "GiaoNhanDienTich", "")]
+        [InlineData("xpButtonExportAll", "GiaoNhanDienTich", "89")]
+        [InlineData("xpButtonExportStart", "TKDienTichTheoChu", "")]
+        [InlineData("xpButtonExportStop", "PhieuXetDuyet", "")]
+        public void ExcelExport_WritesTheWorkbook(string button, string folder, string province)
         {
             SeedOwnerAndParcel();
+            if (province != "")
+            {
+                // Province 89 gets the land confirmation sheet (FrmChuaDangKy.19) instead of the handover one.
+                TestDatabase.Exec("UPDATE Huyen SET Ma_Tinh = ?", province);
+            }
             Open();
-            string dir = Path.Combine(Application.StartupPath, "12345", folder);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Ui.Click(this.form, button);
 
-            string file = Directory.GetFiles(dir, "*.xls", SearchOption.AllDirectories).Single();
+            string file = Written("12345\\" + folder).Single(f => f.EndsWith(".xls"));
             Assert.Contains("<Workbook", File.ReadAllText(file));
         }
 
@@ -146,7 +205,7 @@ namespace LIS.Tests
             SeedOwnerAndParcel();
             TestDatabase.Exec("INSERT INTO HoSoQuet (MSHoSoQuet, SoHieuToBanDo, SoThuTuThua) VALUES (?, ?, ?)", 1, 3, 45);
             TestDatabase.Exec("INSERT INTO Paper (MSPaper, MSHoSoQuet, Num, FileName, FilePath, LoaiGiayTo, LichSu) VALUES (?, ?, ?, ?, ?, ?, ?)", 1, 1, 1, "a.pdf", "\\12345\\a.pdf", "DON", false);
-            Open();
+            Open(true);
             DataGridView grid = Ui.Find<DataGridView>(this.form, "paperGrid");
             Assert.Equal("a.pdf", grid.Rows[0].Cells[2].Value.ToString());
             grid.Rows[0].Cells[4].Value = "GCN";
