@@ -2325,6 +2325,7 @@ namespace LIS
             this.miscTextBox.Size = new System.Drawing.Size(182, 20);
             this.miscTextBox.Name = "miscTextBox";
             this.miscTextBox.TabIndex = 56;
+            this.miscTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey44);
             // 
             // reportDateLabel
             // 

@@ -199,6 +199,18 @@ namespace LIS.Tests
             Assert.Contains("<Workbook", File.ReadAllText(file));
         }
 
+        [Theory]
+        [InlineData("xpButtonRefundOne", "frmDonViDoVe")]
+        [InlineData("xpButtonRefundAll", "frmDonViKiemDinh")]
+        public void UnitButtons_OpenTheirCatalogs(string button, string catalog)
+        {
+            SeedCommune();
+            Open();
+            Ui.Click(this.form, button);
+
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == catalog);
+        }
+
         [Fact]
         public void ScannedPapers_GridEditsAreSaved()
         {
