@@ -14,27 +14,29 @@ namespace LIS.Tests
     /// </summary>
     public class FrmChuaDangKyTests : IDisposable
     {
+        // A commune code of its own: the jobs write under StartupPath\<commune>, which other test runs share.
+        private readonly string maXa = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly string db;
         private FrmChuaDangKy form;
 
         public FrmChuaDangKyTests()
         {
-            this.db = TestDatabase.Create();
+            this.db = TestDatabase.Create(this.maXa);
         }
 
-        /// <summary>The picked commune 12345 in its district and province, as the catalog screens enter them.</summary>
-        private static void SeedCommune(string province = "22")
+        /// <summary>The picked commune in its district and province, as the catalog screens enter them.</summary>
+        private void SeedCommune(string province = "22")
         {
             TestDatabase.Exec("INSERT INTO Tinh (Ma_Tinh, Ten_Tinh) VALUES (?, ?)", province, "Quang Ninh");
             TestDatabase.Exec("INSERT INTO Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) VALUES (?, ?, ?)", "201", province, "Hoanh Bo");
-            TestDatabase.Exec("INSERT INTO Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) VALUES (?, ?, ?, ?)", "12345", "201", "Hong Phong", 1);
+            TestDatabase.Exec("INSERT INTO Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) VALUES (?, ?, ?, ?)", this.maXa, "201", "Hong Phong", 1);
         }
 
         /// <summary>
         /// The files a job wrote under StartupPath + "\\" + relative, the path as the code joins it
         /// (a folder tree where '\\' separates folders, else one name holding the '\\').
         /// </summary>
-        private static string[] Written(string relative)
+        private string[] Written(string relative)
         {
             string joined = Application.StartupPath + "\\" + relative;
             string mapped = joined.Replace('\\', Path.DirectorySeparatorChar);
@@ -50,7 +52,7 @@ namespace LIS.Tests
             File.Delete(this.db);
             // The jobs write beside the program (Application.StartupPath), as installed.
             string parent = Path.GetDirectoryName(Application.StartupPath);
-            foreach (string dir in new[] { "12345", "HoSoQuet", "Template" })
+            foreach (string dir in new[] { this.maXa, "HoSoQuet\\" + this.maXa })
             {
                 string mapped = Path.Combine(Application.StartupPath, dir);
                 if (Directory.Exists(mapped)) Directory.Delete(mapped, true);
@@ -62,11 +64,11 @@ namespace LIS.Tests
         }
 
         /// <summary>An owner not yet registered (DN = 0) with one parcel, map sheet 3 parcel 45.</summary>
-        private static void SeedOwnerAndParcel()
+        private void SeedOwnerAndParcel()
         {
             SeedCommune();
-            TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", "12345", "7", "Tran", "Binh", "1", false);
-            TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon) VALUES (?, ?, ?, ?, ?, ?, ?)", "12345", "7", 3, 45, 200.0, "ONT", 0);
+            TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", "Tran", "Binh", "1", false);
+            TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon) VALUES (?, ?, ?, ?, ?, ?, ?)", this.maXa, "7", 3, 45, 200.0, "ONT", 0);
         }
 
         /// <summary>Opens the screen as the F1 menu does: constructed, then loaded (or shown).</summary>
@@ -117,7 +119,7 @@ namespace LIS.Tests
             Type("givenNameBox", "Hoa");
             Ui.Click(this.form, "xpButtonCancel");
 
-            var row = TestDatabase.Query("SELECT Ho_CSD, Ten_CSD, DN FROM CHUSD WHERE Ma_CSD = ? AND Ma_Xa = ?", code, "12345").Rows.Cast<System.Data.DataRow>().Single();
+            var row = TestDatabase.Query("SELECT Ho_CSD, Ten_CSD, DN FROM CHUSD WHERE Ma_CSD = ? AND Ma_Xa = ?", code, this.maXa).Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal("Hoa", row["Ten_CSD"].ToString());
             Assert.False(Convert.ToBoolean(row["DN"]));
             Assert.Contains(Ui.Find<ListView>(this.form, "patientListView").Items.Cast<ListViewItem>(), i => i.Text == code);
@@ -127,7 +129,7 @@ namespace LIS.Tests
         public void NewParcel_IsSavedForTheSelectedOwner()
         {
             SeedCommune();
-            TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", "12345", "7", "Tran", "Binh", "1", false);
+            TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", "Tran", "Binh", "1", false);
             Open();
             Ui.Click(this.form, "xpButtonSend");
             Type("mapSheetBox", "3");
@@ -136,7 +138,7 @@ namespace LIS.Tests
             Type("exportDelimiterTextBox", "ONT");
             Ui.Click(this.form, "xpButtonNew");
 
-            var rows = TestDatabase.Query("SELECT Ma_CSD, Dien_Tich FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ? AND Ma_Xa = ?", 3, 46, "12345");
+            var rows = TestDatabase.Query("SELECT Ma_CSD, Dien_Tich FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ? AND Ma_Xa = ?", 3, 46, this.maXa);
             Assert.Equal("7", rows.Rows[0]["Ma_CSD"].ToString());
             Assert.Equal(150.5, Convert.ToDouble(rows.Rows[0]["Dien_Tich"]));
         }
@@ -176,7 +178,7 @@ namespace LIS.Tests
             try { Ui.Click(this.form, "xpButtonRefundApprove"); }
             catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }   // no program opens .doc here
 
-            Assert.Single(Written("12345\\ThongBaoDangKy"), f => f.EndsWith("-TBCapGiay.doc"));
+            Assert.Single(Written(this.maXa + "\\ThongBaoDangKy"), f => f.EndsWith("-TBCapGiay.doc"));
         }
 
         [Theory]
@@ -195,7 +197,7 @@ namespace LIS.Tests
             Open();
             Ui.Click(this.form, button);
 
-            string file = Written("12345\\" + folder).Single(f => f.EndsWith(".xls"));
+            string file = Written(this.maXa + "\\" + folder).Single(f => f.EndsWith(".xls"));
             Assert.Contains("<Workbook", File.ReadAllText(file));
         }
 
@@ -216,7 +218,7 @@ namespace LIS.Tests
         {
             SeedOwnerAndParcel();
             TestDatabase.Exec("INSERT INTO HoSoQuet (MSHoSoQuet, SoHieuToBanDo, SoThuTuThua) VALUES (?, ?, ?)", 1, 3, 45);
-            TestDatabase.Exec("INSERT INTO Paper (MSPaper, MSHoSoQuet, Num, FileName, FilePath, LoaiGiayTo, LichSu) VALUES (?, ?, ?, ?, ?, ?, ?)", 1, 1, 1, "a.pdf", "\\12345\\a.pdf", "DON", false);
+            TestDatabase.Exec("INSERT INTO Paper (MSPaper, MSHoSoQuet, Num, FileName, FilePath, LoaiGiayTo, LichSu) VALUES (?, ?, ?, ?, ?, ?, ?)", 1, 1, 1, "a.pdf", "\\a.pdf", "DON", false);
             Open(true);
             DataGridView grid = Ui.Find<DataGridView>(this.form, "paperGrid");
             Assert.Equal("a.pdf", grid.Rows[0].Cells[2].Value.ToString());
