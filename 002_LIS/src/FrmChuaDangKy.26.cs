@@ -69,13 +69,13 @@ namespace LIS
             wordApp = new Microsoft.Office.Interop.Word.Application();
             wordDocument = new Microsoft.Office.Interop.Word.Document();
             wordApp.Visible = false;
-            wordDocument = wordApp.Documents.Add(missing,missing,missing,missing);
+            wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
     
             object strFileName = System.Windows.Forms.Application.StartupPath + "\\Template\\PhuLuc15.dot";
             // The template is opened as a new document based on the .dot file, so the template
             // itself is never changed. The blank document added just before stays open in this
             // Word instance until Quit.
-            wordDocument = wordApp.Documents.Add(strFileName,missing,missing,missing);
+            wordDocument = wordApp.Documents.Add(ref strFileName, ref missing, ref missing, ref missing);
 
             string sDT;
             Microsoft.Office.Interop.Word.Field myMergeField;
@@ -250,9 +250,9 @@ namespace LIS
             wordApp = new Microsoft.Office.Interop.Word.Application();
             wordDocument = new Microsoft.Office.Interop.Word.Document();
             wordApp.Visible = false;
-            wordDocument = wordApp.Documents.Add(missing,missing,missing,missing);
+            wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
             object strFileName = System.Windows.Forms.Application.StartupPath + "\\Template\\TBCapDoi5c.dot";
-            wordDocument = wordApp.Documents.Add(strFileName,missing,missing,missing);
+            wordDocument = wordApp.Documents.Add(ref strFileName, ref missing, ref missing, ref missing);
 
             int i = 0;
             string sDT;
@@ -412,9 +412,9 @@ namespace LIS
             wordApp = new Microsoft.Office.Interop.Word.Application();
             wordDocument = new Microsoft.Office.Interop.Word.Document();
             wordApp.Visible = false;
-            wordDocument = wordApp.Documents.Add(missing,missing,missing,missing);
+            wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
             object strFileName = System.Windows.Forms.Application.StartupPath + "\\Template\\TBChuyenMD5b.dot";
-            wordDocument = wordApp.Documents.Add(strFileName,missing,missing,missing);
+            wordDocument = wordApp.Documents.Add(ref strFileName, ref missing, ref missing, ref missing);
         
             int i = 0;
             string sDT;
