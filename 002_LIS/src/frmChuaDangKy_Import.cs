@@ -62,7 +62,19 @@ namespace LIS
 
         void BindLookupList(ListControl list, string sql, params object[] values)
         {
-            list.DataSource = QueryTable(sql, values);
+            DataTable table = QueryTable(sql, values);
+            // The form selects by code as text (SelectedValue = reader[...].ToString()). Mono's
+            // binding does not turn a text key into the number type of the code column as .NET
+            // does, so the codes are held as text (as FrmDangKy does).
+            if (table.Columns[0].DataType != typeof(string))
+            {
+                DataTable text = table.Clone();
+                text.Columns[0].DataType = typeof(string);
+                foreach (DataRow row in table.Rows)
+                    text.ImportRow(row);
+                table = text;
+            }
+            list.DataSource = table;
         }
 
         void LoadLookups(object sender, EventArgs e)
