@@ -157,6 +157,17 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void DeleteOwner_MovesTheParcelsToTheBin()
+        {
+            SeedOwnerAndParcel();
+            Open();
+            Ui.Click(this.form, "xpButtonFind");
+
+            Assert.True(TestDatabase.Query("SELECT Ma_CSD FROM CHUSD WHERE Ma_CSD = ?", "7").Rows.Count == 0, string.Join(" | ", Ui.Messages));
+            Assert.Equal("-1", TestDatabase.Query("SELECT Ma_CSD FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ?", 3, 45).Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void PrintApplication_OpensTheReportForTheCommune()
         {
             SeedOwnerAndParcel();
