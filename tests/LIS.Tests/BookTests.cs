@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using LIS.Components;
+using LIS.ExcelComponents;
+using Xunit;
+
+namespace LIS.Tests
+{
+    // The book and statistics screens of the "Sổ sách" menu, each run through its own button over
+    // a fresh database holding one commune's owners and parcels; the test reads the workbook the
+    // job writes (Excel XML text). They need the Jet (OleDb) stand-in.
+    [Collection("GlobalDefining")]
+    public class BookTests : IDisposable
+    {
+        private readonly string database;
+
+        public BookTests()
+        {
+            database = TestDatabase.Create("B" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            clXu_ly_bang.Ket_noi = null;   // the export tables open their shared connection on sConn
+            GlobalDefining.strMaTinh = "80";
+            GlobalDefining.TenXa = "Xã Mỹ An";
+            GlobalDefining.TenHuyen = "Huyện Tân Thạnh";
+            GlobalDefining.TenTinh = "Tỉnh Long An";
+            TestDatabase.Exec("Insert into DTSD (Ma_DTSD, TEN_DTSD, VietTat) Values ('1', 'Hộ gia đình, cá nhân', 'GDC')");
+            TestDatabase.Exec("Insert into DTSD (Ma_DTSD, TEN_DTSD, VietTat) Values ('2', 'UBND cấp xã', 'UBS')");
+            Owner("C1", "1", "NguyÔn V¨n", "An", true, "Êp 1");
+            Owner("C2", "1", "TrÇn ThÞ", "B×nh", false, "Êp 2");
+            Owner("C3", "2", "UBND", "x· Mü An", true, "Êp 1");
+            TestDatabase.Exec("Update ChuSD Set TENTC = 'UBND x· Mü An' Where Ma_CSD = 'C3'");
+            Parcel("C1", 3, 10, 250.5, "ONT", "1");
+            Parcel("C1", 3, 11, 120, "CLN", "2");
+            Parcel("C2", 3, 12, 300, "LUC", "3");
+            Parcel("C3", 4, 1, 1000, "TSC", "4");
+        }
+
+        public void Dispose()
+        {
+            if (clXu_ly_bang.Ket_noi != null) clXu_ly_bang.Ket_noi.Dispose();
+            clXu_ly_bang.Ket_noi = null;
+            File.Delete(database);
+            string folder = Path.Combine(Application.StartupPath, GlobalDefining.strMaXa);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            foreach (string file in Directory.GetFiles(Application.StartupPath, GlobalDefining.strMaXa + "*"))
+                File.Delete(file);   // written beside it where "\\" is not a folder separator
+        }
+
+        private static void Owner(string maCSD, string maDTSD, string ho, string ten, bool nam, string diaDanh)
+        {
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, Ma_DTSD, HO_CSD, TEN_CSD, GIOI_TINH, DN, CHUHO, VoChong, DongChuSuDung, GioiTinhDongSuDung, Dia_DanhO, DIA_CHI) " +
+                "Values (?, ?, ?, ?, ?, ?, -1, 0, 0, 0, 0, ?, ?)", GlobalDefining.strMaXa, maCSD, maDTSD, ho, ten, nam ? -1 : 0, diaDanh, diaDanh);
+        }
+
+        private static void Parcel(string maCSD, int to, int thua, double dienTich, string mdsd, string soGCN)
+        {
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, SH_BD, Ma_Thua, Ma_CSD, Dien_Tich, DienTichPhapLy, Ma_MDSD, MucDichChinh, DuDieuKienCapGiay, SoGCN, SoPhatHanhGCN, NgayCapGCN, Dia_Danh, NguonGocTat, LoaiDon) " +
+                "Values (?, ?, ?, ?, ?, ?, ?, ?, -1, ?, ?, '01/02/2020', 'Êp 1', 'CN', 0)",
+                GlobalDefining.strMaXa, to, thua, maCSD, dienTich, dienTich, mdsd, mdsd, soGCN, "CS0000" + soGCN);
+        }
+
+        // The workbook the job wrote: StartupPath\<MaXa>\<MaXa><name>.xls.
+        private static string Output(string name)
+        {
+            return File.ReadAllText(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + name);
+        }
+
+        private static T Run<T>(string button) where T : Form, new()
+        {
+            T form = new T();
+            Ui.Click(form, button);
+            return form;
+        }
+
+        // frmSoMucKe: one page for each map sheet, the parcels of the sheet with their owner,
+        // owner type and area; the official book is written, not the temporary one.
+        [Fact]
+        public void InventoryBookListsEachSheetOnItsOwnPage()
+        {
+            Run<frmSoMucKe>("btnTaoSoMucKe");
+
+            string book = Output("SoMucKe.xls");
+            Assert.Matches("Trang số: 1.*?Nguyễn Văn An.*?GDC.*?250.5.*?120.*?Trần Thị Bình.*?300.*?Trang số: 2.*?UBND xã Mỹ An.*?UBS.*?1000", Regex.Replace(book, "\\s+", " "));
+            Assert.Equal(2, TestDatabase.Query("Select Distinct TrangMucKe From SoMucKe").Rows.Count);
+            Assert.False(File.Exists(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "SoMucKeTam.xls"));
+        }
+
+        // frmSoMucKeTam: the same book, under the temporary book's name.
+        [Fact]
+        public void TemporaryInventoryBookIsWrittenUnderItsOwnName()
+        {
+            Run<frmSoMucKeTam>("btnTaoSoMucKe");
+
+            Assert.Contains("Trần Thị Bình", Output("SoMucKeTam.xls"));
+        }
+    }
+}
