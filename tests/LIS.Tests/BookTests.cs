@@ -94,5 +94,18 @@ namespace LIS.Tests
 
             Assert.Contains("Trần Thị Bình", Output("SoMucKeTam.xls"));
         }
+
+        // frmSoGiayChungNhan: the issued certificates get register pages in number order and
+        // the register lists them: households on the volume's sheet, organisations apart.
+        [Fact]
+        public void CertificateRegisterListsTheIssuedCertificates()
+        {
+            Run<frmSoGiayChungNhan>("btnTaoSoGCN");
+
+            string book = Regex.Replace(Output("SoGCN.xls"), "\\s+", " ");
+            Assert.Matches("Nguyễn Văn An.*?Trần Thị Bình", book);
+            Assert.Contains("UBND xã Mỹ An", book);
+            Assert.Equal(1, TestDatabase.Query("Select Distinct TrangSoGCN From ThuaDat Where TrangSoGCN > 0").Rows.Count);
+        }
     }
 }
