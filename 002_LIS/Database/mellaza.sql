@@ -1269,3 +1269,23 @@ FROM DaDangKy;
 
 CREATE VIEW QueryTrangDSNopDon AS
 SELECT DISTINCT Trang, Ma_Xa, DiaDanh, DTSuDung, LoaiDon FROM DaDangKy;
+
+-- Map-sheet statistics (form 13A and appendices 07, 12, 16: ExportExcel.Bieu1213A16, Phuluc07,
+-- PhuLuc16): per sheet its parcels (SoTo) and area; its land users, in the same row order; its
+-- parcels and area per land-use purpose; its parcels and area by commune.
+CREATE VIEW Query13B AS
+SELECT SH_BD, Count(Ma_Thua) AS SoTo, NULL AS PhienHieu, Sum(Dien_Tich) AS DienTich, Ma_Xa
+FROM ThuaDat GROUP BY Ma_Xa, SH_BD ORDER BY Ma_Xa, SH_BD;
+
+CREATE VIEW Query13BTongChuSuDung AS
+SELECT SH_BD, Count(DISTINCT Ma_CSD) AS TongChuSuDung, Ma_Xa
+FROM ThuaDat GROUP BY Ma_Xa, SH_BD ORDER BY Ma_Xa, SH_BD;
+
+CREATE VIEW QueryTongDienTichToThuaTheoMDSD AS
+SELECT b.SH_BD, b.Ma_MDSD, (SELECT Max(c.Ten_LD) FROM LoaiDat AS c WHERE c.MDSuDung = b.Ma_MDSD) AS Ten_LD,
+       Count(b.Ma_Thua) AS TongThua, Sum(b.Dien_Tich) AS TongDienTich, b.Ma_Xa
+FROM ThuaDat AS b GROUP BY b.Ma_Xa, b.SH_BD, b.Ma_MDSD;
+
+CREATE VIEW QueryTongThuaVaDienTichTo AS
+SELECT SH_BD, Ma_Xa, Count(Ma_Thua) AS TongThua, Sum(Dien_Tich) AS TongDienTich
+FROM ThuaDat GROUP BY Ma_Xa, SH_BD;

@@ -107,5 +107,20 @@ namespace LIS.Tests
             Assert.Contains("UBND xã Mỹ An", book);
             Assert.Equal(1, TestDatabase.Query("Select Distinct TrangSoGCN From ThuaDat Where TrangSoGCN > 0").Rows.Count);
         }
+
+        // frmCacBieuVaPhuLucKhac: appendix 16 lists each map sheet with its parcels, users and
+        // area (sheet 3: 3 parcels, 2 users, 670.5 m2; sheet 4: 1 parcel, 1000 m2).
+        [Fact]
+        public void StatisticsWriteTheMapSheetTotals()
+        {
+            frmCacBieuVaPhuLucKhac form = new frmCacBieuVaPhuLucKhac();
+            Ui.Find<CheckBox>(form, "chkBieu1213A16").Checked = false;
+            Ui.Find<CheckBox>(form, "chkPhuLuc16").Checked = true;
+            Ui.Click(form, "btnTaoBieu");
+
+            string book = Regex.Replace(Output("PhuLuc16.xls"), "\\s+", " ");
+            Assert.Matches(">3</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>3</Data></Cell> <Cell [^>]*><Data ss:Type='String'>2</Data>.*?>670.5<", book);
+            Assert.Matches(">4</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data></Cell> <Cell [^>]*><Data ss:Type='String'>1</Data>.*?>1000<", book);
+        }
     }
 }
