@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LIS.Components;
@@ -121,6 +122,42 @@ namespace LIS.Tests
             string book = Regex.Replace(Output("PhuLuc16.xls"), "\\s+", " ");
             Assert.Matches(">3</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>3</Data></Cell> <Cell [^>]*><Data ss:Type='String'>2</Data>.*?>670.5<", book);
             Assert.Matches(">4</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data></Cell> <Cell [^>]*><Data ss:Type='String'>1</Data>.*?>1000<", book);
+        }
+
+        // frmThongTinChungMucKeDiaChinh: one book page per registered land user, by hamlet; the
+        // index lists them with their parcels and area, and the commune's totals.
+        [Fact]
+        public void CadastralBookGeneralDataGivesEachUserAPage()
+        {
+            Run<frmThongTinChungMucKeDiaChinh>("btnTaoThongTinChung");
+
+            Assert.Equal("1,1,3,2", string.Join(",", new[] { 10, 11, 12, 1 }.Select(t => TestDatabase.Query("Select SoTrang From ThuaDat Where Ma_Thua = ?", t).Rows[0][0].ToString())));
+            string index = Regex.Replace(Output("MucLucSoDiaChinh.xls"), "<[^>]*>", "|");
+            Assert.Matches("Nguyễn Văn An\\|+ấp 1\\|+2\\|+370.5\\|+1\\|", index);
+            Assert.Matches("Cộng: 3 người sử dụng đất\\|+4\\|+1670.5\\|", index);
+        }
+
+        // frmSoDiaChinh: each user's page: the user, the parcels and their total.
+        [Fact]
+        public void CadastralBookWritesEachUsersPageWithItsTotal()
+        {
+            Run<frmThongTinChungMucKeDiaChinh>("btnTaoThongTinChung");
+            Run<frmSoDiaChinh>("btnTaoSoDiaChinh");
+
+            string book = Regex.Replace(Output("SoDiaChinh.xls"), "<[^>]*>", "|");
+            Assert.Matches("(?s)Trang số: 1.*?Ông: Nguyễn Văn An.*?\\|10\\|+3\\|+250.5\\|.*?\\|11\\|+3\\|+120\\|.*?Cộng\\|+2 thửa\\|+370.5\\|.*?Trang số: 2.*?UBND xã Mỹ An.*?Trang số: 3.*?Bà: Trần Thị Bình", book);
+        }
+
+        // frmSoDiaChinhTheoThonAp: the same pages, one worksheet per hamlet.
+        [Fact]
+        public void CadastralBookByHamletPutsEachHamletOnItsSheet()
+        {
+            Run<frmThongTinChungMucKeDiaChinh>("btnTaoThongTinChung");
+            Run<frmSoDiaChinhTheoThonAp>("btnTaoSoDiaChinh");
+
+            string book = Output("SoDiaChinhThonAp.xls");
+            Assert.Matches("(?s)<Worksheet ss:Name='ấp 1'>(?:(?!</Worksheet>).)*Nguyễn Văn An(?:(?!</Worksheet>).)*UBND xã Mỹ An(?:(?!</Worksheet>).)*</Worksheet>", book);
+            Assert.Matches("(?s)<Worksheet ss:Name='ấp 2'>(?:(?!</Worksheet>).)*Trần Thị Bình", book);
         }
     }
 }
