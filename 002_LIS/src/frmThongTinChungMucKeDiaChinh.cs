@@ -45,7 +45,6 @@ namespace LIS
         private void frmThongTinChungMucKeDiaChinh_Load(object sender, EventArgs e)
         {
             lblTieuDe.Text = "Thông tin chung sổ địa chính: " + GlobalDefining.TenXa + ", " + GlobalDefining.TenHuyen + ", " + GlobalDefining.TenTinh;
-            txtNgayVaoSo.Text = DateTime.Today.ToString("dd/MM/yyyy");
         }
 
         private string getTenFile()

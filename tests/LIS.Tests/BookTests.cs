@@ -137,6 +137,24 @@ namespace LIS.Tests
             Assert.Matches("Cộng: 3 người sử dụng đất\\|+4\\|+1670.5\\|", index);
         }
 
+        // A user who comes later gets the page after the last; the pages given stay, unless
+        // the pages are numbered again.
+        [Fact]
+        public void CadastralBookPagesStayUnlessNumberedAgain()
+        {
+            Run<frmThongTinChungMucKeDiaChinh>("btnTaoThongTinChung");
+            Owner("C0", "1", "Lª V¨n", "C\u00adêng", true, "Êp 1");
+            Parcel("C0", 5, 7, 80, "LUC", "5");
+
+            Run<frmThongTinChungMucKeDiaChinh>("btnTaoThongTinChung");
+            Assert.Equal("4", TestDatabase.Query("Select SoTrang From ThuaDat Where Ma_CSD = 'C0'").Rows[0][0].ToString());
+
+            frmThongTinChungMucKeDiaChinh form = new frmThongTinChungMucKeDiaChinh();
+            Ui.Find<CheckBox>(form, "chkDanhLaiSoTrang").Checked = true;
+            Ui.Click(form, "btnTaoThongTinChung");
+            Assert.Equal("1", TestDatabase.Query("Select SoTrang From ThuaDat Where Ma_CSD = 'C0'").Rows[0][0].ToString());
+        }
+
         // frmSoDiaChinh: each user's page: the user, the parcels and their total.
         [Fact]
         public void CadastralBookWritesEachUsersPageWithItsTotal()
