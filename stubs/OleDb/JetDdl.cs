@@ -40,7 +40,7 @@ namespace System.Data.OleDb
             // SQLite numbers an AutoIncrement column only when it is the one-column primary key.
             bool counterIsKey = pk == null || (counters.Count == 1 && string.Equals(pk, counters[0], StringComparison.OrdinalIgnoreCase));
             for (int i = 0; i < defs.Count; i++)
-                if (!counterIsKey) defs[i] = defs[i].Replace(Counter, "INTEGER");
+                if (!counterIsKey) defs[i] = defs[i].Replace(Counter, "INT");
             if (pk != null && !(counterIsKey && counters.Count == 1))
                 defs.Add("PRIMARY KEY (" + string.Join(", ", pk.Split(',').Select(JetSql.Quote)) + ")");
             Run(conn, "CREATE TABLE " + table + " (" + string.Join(", ", defs) + ")");
@@ -70,7 +70,7 @@ namespace System.Data.OleDb
                 if (counter)
                 {
                     var cols = Columns(conn, table);
-                    if (cols.Any(c => c.Pk > 0)) def = def.Replace(Counter, "INTEGER");
+                    if (cols.Any(c => c.Pk > 0)) def = def.Replace(Counter, "INT");
                     else
                     {
                         // Jet numbers the rows a new AutoIncrement column finds; so does the rebuild.
@@ -143,7 +143,7 @@ namespace System.Data.OleDb
                     return Counter;
                 case "NUMBER": return "DOUBLE";
                 case "BYTE": return "TINYINT";
-                case "INT": case "INTEGER": case "LONG": return "INTEGER";
+                case "INT": case "INTEGER": case "LONG": return "INT";   // Jet Long: Int32
                 case "DATE": case "TIME": return "DATETIME";
                 default: return word + size;
             }
@@ -214,7 +214,7 @@ namespace System.Data.OleDb
                 int i = 0;
                 bool counter;
                 string type = MapType(toks, ref i, out counter);
-                if (counter && pk != null) type = "INTEGER";
+                if (counter && pk != null) type = "INT";
                 defs.Add(JetSql.Quote(c.Name) + " " + type + (c.NotNull && !counter ? " NOT NULL" : "") + (c.Default != null ? " DEFAULT " + c.Default : ""));
                 if (c.Pk > 0 || !counter) old.Add(JetSql.Quote(c.Name));
             }

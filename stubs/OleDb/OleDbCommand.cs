@@ -58,6 +58,7 @@ namespace System.Data.OleDb
                 using (var cmd = Build("ExecuteNonQuery")) return cmd.ExecuteNonQuery();
             }
             catch (SQLiteException e) { throw new OleDbException(e); }
+            catch (ArgumentException e) { throw new OleDbException("Syntax error in statement.", e); }
         }
 
         public override object ExecuteScalar()
@@ -189,8 +190,19 @@ namespace System.Data.OleDb
         public override string GetName(int ordinal) { return inner.GetName(ordinal); }
         public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
         public override string GetString(int ordinal) { return inner.GetString(ordinal); }
-        public override object GetValue(int ordinal) { return inner.GetValue(ordinal); }
-        public override int GetValues(object[] values) { return inner.GetValues(values); }
+        /// <summary>A date column holding text that is no date reads as Null (Jet would not have stored it).</summary>
+        public override object GetValue(int ordinal)
+        {
+            try { return inner.GetValue(ordinal); }
+            catch (FormatException) { return DBNull.Value; }
+        }
+
+        public override int GetValues(object[] values)
+        {
+            int n = Math.Min(values.Length, FieldCount);
+            for (int i = 0; i < n; i++) values[i] = GetValue(i);
+            return n;
+        }
         public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
     }
 }

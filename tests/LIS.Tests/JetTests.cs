@@ -186,6 +186,11 @@ namespace LIS.Tests
             pd.oConnect.Close();
             Assert.Equal(9, Convert.ToInt32(Value(pd, "SELECT DonDangKy FROM DangKy WHERE MSDangKy = 2")));
 
+            // Dates go in as 'mm/dd/yyyy' text and come back as dates.
+            Assert.True(pd.DoSQL("CREATE TABLE GiayCN (Ma int, NgayCap DateTime)"));
+            Assert.True(pd.DoSQL("INSERT INTO GiayCN VALUES (1, '12/05/1999')"));
+            Assert.Equal(new DateTime(1999, 12, 5), Value(pd, "SELECT NgayCap FROM GiayCN"));
+
             Assert.True(pd.DoSQL("DELETE * FROM DangKy"));
             Assert.Equal(0L, Convert.ToInt64(Value(pd, "SELECT count(*) FROM DangKy")));
         }
