@@ -89,7 +89,9 @@ namespace System.Data.OleDb
                 {
                     Inner = new SQLiteConnection(new SQLiteConnectionStringBuilder
                     {
-                        DataSource = path, FailIfMissing = true, DateTimeFormat = SQLiteDateFormats.InvariantCulture
+                        DataSource = path, FailIfMissing = true, DateTimeFormat = SQLiteDateFormats.InvariantCulture,
+                        // Jet lets one connection write while another reads; SQLite does so in WAL mode.
+                        JournalMode = SQLiteJournalModeEnum.Wal
                     }.ConnectionString);
                     Inner.Open();
                     AttachLinkedTables();

@@ -183,7 +183,15 @@ namespace LIS.Tests
             cmd.Parameters.AddWithValue("@MS", 2);
             pd.oConnect.Open();
             Assert.Equal(1, cmd.ExecuteNonQuery());
+            // The forms update rows through DoSQL while a reader on another connection is open.
+            cmd.CommandText = "SELECT Ma FROM DangKy";
+            cmd.Parameters.Clear();
+            var reader = cmd.ExecuteReader();
+            while (reader.Read())
+                Assert.True(pd.DoSQL("UPDATE DangKy SET Ma = Ma & 'x' WHERE Ma = '" + reader["Ma"] + "'"));
+            reader.Close();
             pd.oConnect.Close();
+            Assert.Equal("ax", Value(pd, "SELECT Ma FROM DangKy WHERE MSDangKy = 1"));
             Assert.Equal(9, Convert.ToInt32(Value(pd, "SELECT DonDangKy FROM DangKy WHERE MSDangKy = 2")));
 
             // Dates go in as 'mm/dd/yyyy' text and come back as dates.
