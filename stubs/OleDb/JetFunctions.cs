@@ -14,7 +14,12 @@ namespace System.Data.OleDb
         readonly Func<object[], object> body;
         readonly Func<string, string, int> compare;
         JetFunction(Func<object[], object> body, Func<string, string, int> compare) { this.body = body; this.compare = compare; }
-        public override object Invoke(object[] args) { return body(args); }
+        /// <summary>An exception returned (not thrown) is how System.Data.SQLite reports a function's error to SQLite.</summary>
+        public override object Invoke(object[] args)
+        {
+            try { return body(args); }
+            catch (Exception e) { return e; }
+        }
         public override int Compare(string param1, string param2) { return compare(param1, param2); }
 
         static bool Null(object o) { return o == null || o is DBNull; }

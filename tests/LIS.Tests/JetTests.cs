@@ -169,6 +169,7 @@ namespace LIS.Tests
             Assert.True(pd.DoSQL("ALTER TABLE DangKy add DonDangKy int null"));
             Assert.True(pd.DoSQL("ALTER TABLE DangKy ALTER COLUMN Ma Memo null"));
             Assert.False(pd.DoSQL("ALTER TABLE DangKy ALTER COLUMN KhongCo Text(5) null"));
+            Assert.False(pd.DoSQL("UPDATE DangKy SET DonDangKy = CInt('abc')"));
             Assert.True(pd.DoSQL("Insert into DangKy(Ma) values ('b')"));
             pd.ConnectDB("SELECT MSDangKy, Ma FROM DangKy ORDER BY MSDangKy");
             Assert.Equal(2, pd.oDataSet.Tables[0].Rows.Count);
