@@ -227,7 +227,7 @@ namespace System.Data.OleDb
                         {
                             object v = row[i];
                             if (v is string && (string)v == "") v = DBNull.Value;
-                            if (types[i] == "TEXT" && !(v is DBNull)) v = Convert.ToString(v);
+                            if (types[i] == "TEXT" && !(v is DBNull)) v = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
                             cmd.Parameters[i].Value = v;
                         }
                         cmd.ExecuteNonQuery();
