@@ -15,31 +15,7 @@ namespace LIS
 		private string sqlText;
 		private DataTable resultTable;
 		private Data.FontConverter areaFormatter;
-		private System.Windows.Forms.GroupBox parcelGridGroup;
-		private System.Windows.Forms.DataGridView parcelGrid;
-		private System.Windows.Forms.GroupBox ownerGroupBox;
-		private System.Windows.Forms.ListView ownerList;
-		private System.Windows.Forms.ColumnHeader ownerColumn;
-		private System.Windows.Forms.GroupBox summaryGroupBox;
-		private System.Windows.Forms.TextBox areaBox;
-		private System.Windows.Forms.TextBox parcelCountBox;
-		private System.Windows.Forms.TextBox ownerCodeBox;
-		private System.Windows.Forms.Label ownerLabel;
-		private System.Windows.Forms.Label areaLabel;
-		private System.Windows.Forms.Label parcelCountLabel;
-		private System.Windows.Forms.GroupBox detailGroupBox;
-		private System.Windows.Forms.GroupBox summaryGroup;
-		private System.Windows.Forms.Label summaryLabel;
-		private System.Windows.Forms.Label communeLabel;
-		private System.Windows.Forms.Label landUseLabel;
-		private System.Windows.Forms.Panel buttonPanel;
-		private LIS.Components.MyXPButton cancelButton;
-		private LIS.Components.MyXPButton refreshButton;
-		private LIS.Components.MyXPButton excelButton;
-		private System.Windows.Forms.ProgressBar progressBar;
-		private LIS.Components.MyXPButton closeButton;
 		private string selectedOwner=string.Empty;
-		private System.ComponentModel.IContainer components = null;
 		
 		public frmThongTinToBanDoVaThuaDat()
 		{
@@ -278,6 +254,41 @@ namespace LIS
 				ownerCodeBox.Text=this.selectedOwner;
 				LoadParcels();
 			}
+		}
+		/// <summary>
+		/// Writes the statistics workbook "&lt;MaXa&gt;THToThua.xls" (area and number of parcels by map
+		/// sheet and land-use purpose) into the commune folder, which OpenStatisticsResult opens.
+		/// </summary>
+		private void CloseForm()
+		{
+			string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
+			if (!System.IO.Directory.Exists(folder))
+				System.IO.Directory.CreateDirectory(folder);
+			OleDbCommand cmd = new OleDbCommand("Select SH_BD, Ma_MDSD, Count(Ma_Thua) As SoThua, Sum(Dien_Tich) As DienTich From ThuaDat Where Ma_Xa = ? Group by SH_BD, Ma_MDSD Order by SH_BD, Ma_MDSD", database.oConnect);
+			cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
+			DataTable table = new DataTable();
+			new OleDbDataAdapter(cmd).Fill(table);
+			progressBar.Maximum = table.Rows.Count + 1;
+			progressBar.Value = 0;
+			System.IO.StreamWriter w = new System.IO.StreamWriter(folder + "\\" + GlobalDefining.strMaXa + "THToThua.xls");
+			w.WriteLine("<?xml version='1.0'?>");
+			w.WriteLine("<?mso-application progid='Excel.Sheet'?>");
+			w.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'>");
+			w.WriteLine("<Worksheet ss:Name='THToThua'><Table>");
+			w.WriteLine("<Row><Cell><Data ss:Type='String'>Thống kê diện tích, số thửa theo tờ bản đồ và mục đích sử dụng - " + System.Security.SecurityElement.Escape(areaFormatter.ConvertToUnicode(communeName)) + "</Data></Cell></Row>");
+			w.WriteLine("<Row><Cell><Data ss:Type='String'>Tờ bản đồ</Data></Cell><Cell><Data ss:Type='String'>Mục đích sử dụng</Data></Cell><Cell><Data ss:Type='String'>Số thửa</Data></Cell><Cell><Data ss:Type='String'>Diện tích (m2)</Data></Cell></Row>");
+			foreach (DataRow row in table.Rows)
+			{
+				double dt = 0;
+				double.TryParse(row["DienTich"].ToString(), out dt);
+				w.WriteLine("<Row><Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SH_BD"].ToString()) + "</Data></Cell><Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Ma_MDSD"].ToString())
+					+ "</Data></Cell><Cell><Data ss:Type='Number'>" + row["SoThua"] + "</Data></Cell><Cell><Data ss:Type='Number'>" + Math.Round(dt, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell></Row>");
+				progressBar.PerformStep();
+			}
+			w.WriteLine("</Table></Worksheet></Workbook>");
+			w.Close();
+			progressBar.Value = 0;
+			MessageBox.Show("Đã tạo xong thông tin thống kê theo tờ bản đồ !", GlobalDefining.messCaption);
 		}
 		private void ClearSelection()
 		{	ownerCodeBox.Text="";
