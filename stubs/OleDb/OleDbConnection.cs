@@ -89,7 +89,9 @@ namespace System.Data.OleDb
                 {
                     Inner = new SQLiteConnection(new SQLiteConnectionStringBuilder
                     {
-                        DataSource = path, FailIfMissing = true, DateTimeFormat = SQLiteDateFormats.InvariantCulture
+                        DataSource = path, FailIfMissing = true, DateTimeFormat = SQLiteDateFormats.InvariantCulture,
+                        // Jet lets one connection write while another reads; SQLite does so in WAL mode.
+                        JournalMode = SQLiteJournalModeEnum.Wal
                     }.ConnectionString);
                     Inner.Open();
                     AttachLinkedTables();
@@ -225,7 +227,7 @@ namespace System.Data.OleDb
                         {
                             object v = row[i];
                             if (v is string && (string)v == "") v = DBNull.Value;
-                            if (types[i] == "TEXT" && !(v is DBNull)) v = Convert.ToString(v);
+                            if (types[i] == "TEXT" && !(v is DBNull)) v = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
                             cmd.Parameters[i].Value = v;
                         }
                         cmd.ExecuteNonQuery();

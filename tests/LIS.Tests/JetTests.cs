@@ -169,6 +169,7 @@ namespace LIS.Tests
             Assert.True(pd.DoSQL("ALTER TABLE DangKy add DonDangKy int null"));
             Assert.True(pd.DoSQL("ALTER TABLE DangKy ALTER COLUMN Ma Memo null"));
             Assert.False(pd.DoSQL("ALTER TABLE DangKy ALTER COLUMN KhongCo Text(5) null"));
+            Assert.False(pd.DoSQL("UPDATE DangKy SET DonDangKy = CInt('abc')"));
             Assert.True(pd.DoSQL("Insert into DangKy(Ma) values ('b')"));
             pd.ConnectDB("SELECT MSDangKy, Ma FROM DangKy ORDER BY MSDangKy");
             Assert.Equal(2, pd.oDataSet.Tables[0].Rows.Count);
@@ -183,8 +184,21 @@ namespace LIS.Tests
             cmd.Parameters.AddWithValue("@MS", 2);
             pd.oConnect.Open();
             Assert.Equal(1, cmd.ExecuteNonQuery());
+            // The forms update rows through DoSQL while a reader on another connection is open.
+            cmd.CommandText = "SELECT Ma FROM DangKy";
+            cmd.Parameters.Clear();
+            var reader = cmd.ExecuteReader();
+            while (reader.Read())
+                Assert.True(pd.DoSQL("UPDATE DangKy SET Ma = Ma & 'x' WHERE Ma = '" + reader["Ma"] + "'"));
+            reader.Close();
             pd.oConnect.Close();
+            Assert.Equal("ax", Value(pd, "SELECT Ma FROM DangKy WHERE MSDangKy = 1"));
             Assert.Equal(9, Convert.ToInt32(Value(pd, "SELECT DonDangKy FROM DangKy WHERE MSDangKy = 2")));
+
+            // Dates go in as 'mm/dd/yyyy' text and come back as dates.
+            Assert.True(pd.DoSQL("CREATE TABLE GiayCN (Ma int, NgayCap DateTime)"));
+            Assert.True(pd.DoSQL("INSERT INTO GiayCN VALUES (1, '12/05/1999')"));
+            Assert.Equal(new DateTime(1999, 12, 5), Value(pd, "SELECT NgayCap FROM GiayCN"));
 
             Assert.True(pd.DoSQL("DELETE * FROM DangKy"));
             Assert.Equal(0L, Convert.ToInt64(Value(pd, "SELECT count(*) FROM DangKy")));
