@@ -99,7 +99,6 @@ namespace LIS.Tests
 
         internal static void Call(Form form, string method)
         {
-            Ui.AnswerMessageBoxes();
             if (picker == null)
             {
                 picker = new Timer { Interval = 50 };
@@ -110,7 +109,8 @@ namespace LIS.Tests
                 };
                 picker.Start();
             }
-            form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(form, null);
+            MethodInfo m = form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
+            Ui.Answering(delegate { m.Invoke(form, null); });
         }
 
         internal static void Set(object form, string field, object value)
@@ -118,11 +118,33 @@ namespace LIS.Tests
             form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(form, value);
         }
 
-        /// <summary>A database of another program: a copy of the empty MELLAZA file with the given tables.</summary>
-        internal static string Database(params string[] statements)
+        /// <summary>
+        /// The program's database with the commune 00001 picked and entered (province, district,
+        /// commune), as a user has it before importing.
+        /// </summary>
+        internal static void NewDatabase()
+        {
+            TestDatabase.Create(Xa);
+            CatalogScreen.SeedCommune();
+        }
+
+        internal const string Xa = "00001";
+
+        /// <summary>
+        /// A database of another program with the given statements run in it: a copy of the empty
+        /// MELLAZA database, or else a new empty file.
+        /// </summary>
+        internal static string Database(bool mellaza, params string[] statements)
         {
             string sConn = GlobalDefining.sConn;
-            string file = TestDatabase.Create();
+            string file = TestDatabase.Create(Xa);
+            if (!mellaza)
+            {
+                File.Delete(file);
+                file = Path.ChangeExtension(file, ".gds.mdb");
+                File.WriteAllBytes(file, new byte[0]);
+                GlobalDefining.sConn = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file + "; ";
+            }
             foreach (string sql in statements)
                 TestDatabase.Exec(sql);
             GlobalDefining.sConn = sConn;
@@ -147,7 +169,7 @@ namespace LIS.Tests
         [Fact]
         public void LayThongTinTuExcel_AddsTheParcelsAndOwnersOfTheSheet()
         {
-            TestDatabase.Create();
+            ImportScreen.NewDatabase();
             string xlsx = Workbook.Mellaza(
                 new object[] { 1, 5, 10, 250, "Nguyen Van An" },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
@@ -164,7 +186,7 @@ namespace LIS.Tests
         [Fact]
         public void CapNhatThongTinTuExcel_UpdatesTheListedParcels()
         {
-            TestDatabase.Create();
+            ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 5, 10, 200);
             ImportScreen.Owner("2", 5, 11, 200);
             string xlsx = Workbook.Mellaza(
@@ -184,7 +206,7 @@ namespace LIS.Tests
         [Fact]
         public void CapNhatThongTinTuExcel2_WritesCertificateNumbersOfTheListedParcels()
         {
-            TestDatabase.Create();
+            ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 5, 10, 200);
             ImportScreen.Owner("2", 5, 11, 200);
             string xlsx = Workbook.Write(
@@ -204,7 +226,7 @@ namespace LIS.Tests
         [Fact]
         public void CapNhatTuSoMucKe_WritesAreaAndUseOfEachParcelOfTheBook()
         {
-            TestDatabase.Create();
+            ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 3, 10, 1);
             ImportScreen.Owner("2", 3, 11, 1);
             ImportScreen.Owner("3", 3, 12, 1);
@@ -228,7 +250,7 @@ namespace LIS.Tests
         public void LayThongTinTuPhanMemKhac_MovesTheRecordsOfTheTienGiangDatabase()
         {
             string hoSo = "To_Anh Text(10), Thua_Anh Text(10), To_BD_CT Text(10), so_Thua_CT Text(10), LOAIQL Text(10), HO Text(50), ten Text(50), nam_Sinh Text(10), gioiTinh Text(10), DiaChi Text(100), Ho_VC Text(50), Ten_VC Text(50), nam_Sinh_VC Text(10), DIACHI_VC Text(100), LOAIHOSO Text(10), hoGiaDinh Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), CMND_VC Text(20), CMND_NGAYCAP_VC Text(20), CMND_NOICAP_VC Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DONG_SOHUU Text(10), XU_DONG Text(50), DIEN_TICH Text(20), DIEN_TICH_NHA Text(20), DIEN_TICH_LG Text(20), LRD Text(10), NGUONGOC_SD Text(10), Giay_CN Text(20), VaoSo Text(20), NgayKy_CN Text(20), GHI_CHU Text(100), GCN_GHI_CHU Text(100), LyDo Text(100)";
-            string gds = ImportScreen.Database(
+            string gds = ImportScreen.Database(false,
                 "CREATE TABLE HOSO (" + hoSo + ")",
                 "CREATE TABLE Old_HoSo (To_Anh Text(10), Thua_Anh Text(10), old_Ho Text(50), old_Ten Text(50), Old_DiaChi Text(100), Old_LRD Text(10), Old_To_BD_CT Text(10), Old_So_Thua_CT Text(10), Old_Dien_Tich Text(20), OLD_DIEN_TICH_NHA Text(20), Old_Giay_CN Text(20), Old_VaoSo Text(20), Old_NgayKy_CN Text(20))",
                 "CREATE TABLE W_Don (To_Anh Text(10), Thua_Anh Text(10), NG_SD Text(10), TH_SD Text(10), Old_LRD Text(10), Old_To_BD_CT Text(10), Old_So_Thua_CT Text(10), Old_Dien_Tich Text(20), OLD_DIEN_TICH_NHA Text(20), Old_Giay_CN Text(20), Old_VaoSo Text(20), Old_NgayKy_CN Text(20))",
@@ -236,7 +258,7 @@ namespace LIS.Tests
                 "CREATE TABLE DONGSOHUU (To_Anh Text(10), Thua_Anh Text(10), HO Text(50), TEN Text(50), GIOITINH Text(10), NAM_SINH Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DIACHI Text(100), NG_NGHIEP Text(50))",
                 "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '1', '7', '21', 'Nguyen Van', 'An', '1960', '250')",
                 "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '2', '7', '22', 'Tran Thi', 'Binh', '1965', '300')");
-            TestDatabase.Create();
+            ImportScreen.NewDatabase();
             frmLayThongTinTuPhanMemKhac form = new frmLayThongTinTuPhanMemKhac();
             ImportScreen.Set(form, "pFile_Path", "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + gds + "; ");
             Ui.Click(form, "btnChuyenThongTin");
@@ -248,13 +270,13 @@ namespace LIS.Tests
         [Fact]
         public void LayThongTinTuBanDo_AddsTheParcelsOfTheVietMapSheet()
         {
-            string map = ImportScreen.Database(
+            string map = ImportScreen.Database(false,
                 "CREATE TABLE Thuadat (ToBD Text(10), TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
                 "INSERT INTO Thuadat VALUES ('3', 10, 'Nguyen Van An', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)",
                 "INSERT INTO Thuadat VALUES ('3', 11, 'Tran Thi Binh', 'Thon 2', 300, 'LUC', 'Xu Dong', 0)");
             string dc3 = Path.Combine(Path.GetDirectoryName(map), "DC3-" + Guid.NewGuid().ToString("N") + ".mdb");
             File.Move(map, dc3);
-            TestDatabase.Create();
+            ImportScreen.NewDatabase();
             frmCapNhatTuVietMap form = new frmCapNhatTuVietMap();
             ListViewItem sheet = new ListViewItem(new[] { "3", Path.GetFileName(dc3), dc3 });
             Ui.Find<ListView>(form, "lvwFile").Items.Add(sheet);
@@ -268,15 +290,17 @@ namespace LIS.Tests
         [Fact]
         public void TongHopTuNhieuMay_AddsTheParcelsOfTheOtherComputer()
         {
-            string other = ImportScreen.Database(
-                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('12345', '1', 'Nguyen Van', 'An', '1', False, True, True)",
-                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('12345', '2', 'Tran Thi', 'Binh', '1', False, True, False)",
-                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('12345', '1', 4, 1, 250)",
-                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('12345', '2', 4, 2, 300)");
-            TestDatabase.Create();
+            string other = ImportScreen.Database(true,
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('00001', '1', 'Nguyen Van', 'An', '1', False, True, True)",
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('00001', '2', 'Tran Thi', 'Binh', '1', False, True, False)",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('00001', '1', 4, 1, 250)",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('00001', '2', 4, 2, 300)");
+            ImportScreen.NewDatabase();
             frmCapNhatThongTinTuMellaza form = new frmCapNhatThongTinTuMellaza();
-            System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + other + " ;Persist Security Info=False");
-            connection.Open();
+            // The connection its Open button makes (the Jet stand-in's OleDbConnection, inside LIS).
+            Type oleDb = form.GetType().GetField("oConnect2", BindingFlags.NonPublic | BindingFlags.Instance).FieldType;
+            object connection = Activator.CreateInstance(oleDb, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + other + " ;Persist Security Info=False");
+            oleDb.GetMethod("Open").Invoke(connection, null);
             ImportScreen.Set(form, "oConnect2", connection);
             Ui.Find<TextBox>(form, "txtPath").Text = other;
             Ui.Click(form, "btnTongHopThongTin");
@@ -287,13 +311,13 @@ namespace LIS.Tests
         [Fact]
         public void LayThongTinTuLandData_AddsTheParcelsThatTheCommuneLacks()
         {
-            string landData = ImportScreen.Database(
-                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values ('9', '1', 'Nguyen Van', 'An', '1')",
-                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values ('9', '2', 'Tran Thi', 'Binh', '1')",
-                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('9', '1', 6, 1, 250, 'ONT')",
-                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('9', '2', 6, 2, 300, 'LUC')",
-                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('9', '2', 6, 3, 100, 'LUC')");
-            TestDatabase.Create();
+            string landData = ImportScreen.Database(true,
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values ('00001', '1', 'Nguyen Van', 'An', '1')",
+                "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD) Values ('00001', '2', 'Tran Thi', 'Binh', '1')",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('00001', '1', 6, 1, 250, 'ONT')",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('00001', '2', 6, 2, 300, 'LUC')",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) Values ('00001', '2', 6, 3, 100, 'LUC')");
+            ImportScreen.NewDatabase();
             ImportScreen.Owner("7", 6, 3, 100);
             frmLayThongTinTuLandData form = new frmLayThongTinTuLandData();
             ImportScreen.Load(form, "txtFileName", landData, "OpenLandData");
