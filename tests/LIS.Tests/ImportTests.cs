@@ -326,5 +326,26 @@ namespace LIS.Tests
             Assert.Equal(new[] { "6/1", "6/2", "6/3" }, ImportScreen.Parcels());
             Assert.Equal(new[] { "An", "Binh", "Cu" }, TestDatabase.Query("Select TEN_CSD From CHUSD Order by TEN_CSD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
         }
+
+        [Fact]
+        public void LayNghiaVuTaiChinhTuExcel_AddsTheObligationsOfTheSheetAndListsThem()
+        {
+            ImportScreen.NewDatabase();
+            string xlsx = Workbook.Write(
+                new object[] { "STT", "To", "Thua", "Loai", "TongSoTien", "MienGiam", "No", "NgayBatDau", "HoanThanh", "SoQDNo", "NgayQDNo", "CoQuanNo", "CheDoMienGiam", "SoQDMienGiam", "NgayQDMienGiam", "CoQuanMienGiam", "CheDoNo" },
+                new object[] { 1, 5, 10, 1, 1000000, null, null, null, 1 },
+                new object[] { 2, 5, 11, 1, 2000000, null, null, null, 1 },
+                new object[] { 3, 5, null, 1, 3000000, null, null, null, 1 });
+            frmLayNghiaVuTaichinhTuExcel form = new frmLayNghiaVuTaichinhTuExcel();
+            ImportScreen.Load(form, "txtFileName", xlsx, "Import");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataTable t = TestDatabase.Query("Select SoHieuToBanDo, SoThuTuThua, TongSoTien From NghiaVuTaiChinh Where MSXa = ? Order by SoThuTuThua", ImportScreen.Xa);
+            Assert.Equal(new[] { "5/10 1000000", "5/11 2000000" }, t.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + " " + Convert.ToDouble(r[2])).ToArray());
+            frmQuanLyNghiaVuTaiChinh list = new frmQuanLyNghiaVuTaiChinh();
+            list.Show();
+            Assert.Equal(2, Ui.Find<DataGridView>(list, "dgvDanhSach").Rows.Count);
+            list.Close();
+        }
     }
 }
