@@ -31,7 +31,7 @@ namespace LIS
         {
             if (this.Owner == null)
                 return;
-            FieldInfo field = this.Owner.GetType().GetField("SelectedTable", BindingFlags.Public | BindingFlags.Static);
+            FieldInfo field = this.Owner.GetType().GetField("SelectedTable", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
             if (field != null)
                 field.SetValue(null, table);
         }

@@ -271,9 +271,9 @@ namespace LIS.Tests
         public void LayThongTinTuBanDo_AddsTheParcelsOfTheVietMapSheet()
         {
             string map = ImportScreen.Database(false,
-                "CREATE TABLE Thuadat (ToBD Text(10), TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
-                "INSERT INTO Thuadat VALUES ('3', 10, 'Nguyen Van An', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)",
-                "INSERT INTO Thuadat VALUES ('3', 11, 'Tran Thi Binh', 'Thon 2', 300, 'LUC', 'Xu Dong', 0)");
+                "CREATE TABLE Thuadat (ToBD Integer, TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
+                "INSERT INTO Thuadat VALUES (3, 10, 'Nguyen Van An', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)",
+                "INSERT INTO Thuadat VALUES (3, 11, 'Tran Thi Binh', 'Thon 2', 300, 'LUC', 'Xu Dong', 0)");
             string dc3 = Path.Combine(Path.GetDirectoryName(map), "DC3-" + Guid.NewGuid().ToString("N") + ".mdb");
             File.Move(map, dc3);
             ImportScreen.NewDatabase();
