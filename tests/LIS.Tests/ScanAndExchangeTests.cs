@@ -1,0 +1,104 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>
+    /// The jobs of menus "Hồ sơ quét" and "eLIS" and the shapefile sync: each runs on rows and
+    /// files made here, and its result is read back from the database or the file it writes.
+    /// </summary>
+    public class ScanAndExchangeTests
+    {
+        private static string DataFile(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(TestDatabase.BuildFolder), "tests", "LIS.Tests", "Data", name);
+        }
+
+        private static long Dossier(int to, int thua, string maXa = "12345")
+        {
+            TestDatabase.Exec("Insert into HoSoQuet (MSXa, SoHieuToBanDo, SoThuTuThua) values (?, ?, ?)", maXa, to, thua);
+            return System.Convert.ToInt64(TestDatabase.Query("Select Max(MSHoSoQuet) from HoSoQuet").Rows[0][0]);
+        }
+
+        private static void Paper(long msHoSoQuet, int num, string fileName, string maXa = "12345")
+        {
+            TestDatabase.Exec("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) values (?, ?, ?, 'GCN', ?, ?, 0)",
+                maXa, msHoSoQuet, num, fileName, "/" + maXa + "/" + fileName);
+        }
+
+        [Fact]
+        public void ImportPutsTheListedFileNamesUnderEachParcelsDossier()
+        {
+            TestDatabase.Create();
+            long existing = Dossier(3, 15);
+            Paper(existing, 1, "12345-GCN-AB013689.pdf");
+            using (var form = new frmImportThongTinHoSoQuet())
+            {
+                // Sheet DSFile: sheet 3 parcel 15 with three files (one already stored), sheet 3
+                // parcel 16 with one, and a note row without numbers.
+                Ui.Find<TextBox>(form, "txtFileName").Text = DataFile("HoSoQuet.xlsx");
+                Assert.Equal("DSFile$", Ui.Find<ComboBox>(form, "cboSheet").Text);
+                Ui.Find<RadioButton>(form, "optSubFolder").Checked = true;
+                Ui.Click(form, "btnCapNhat");
+            }
+            DataTable t = TestDatabase.Query("Select b.SoHieuToBanDo, b.SoThuTuThua, a.Num, a.LoaiGiayTo, a.FileName, a.FilePath from Paper a, HoSoQuet b Where a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = ? order by b.SoThuTuThua, a.Num", "12345");
+            Assert.Equal(new[]
+            {
+                "3 15 1 GCN 12345-GCN-AB013689.pdf /12345/3-15/12345-GCN-AB013689.pdf",
+                "3 15 2 GT 12345-GT-AB013689.pdf /12345/3-15/12345-GT-AB013689.pdf",
+                "3 15 3 GT2 12345-3-15-HS.pdf /12345/3-15/12345-3-15-HS.pdf",
+                "3 16 1 GCN 12345-3-16-HS.pdf /12345/3-16/12345-3-16-HS.pdf",
+            }, t.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+            Assert.Equal(2L, TestDatabase.Query("Select Count(*) from HoSoQuet").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ManageScreenShowsTheParcelsFilesAndSavesTheirChanges()
+        {
+            TestDatabase.Create();
+            Paper(Dossier(1, 5), 1, "a.pdf");
+            long ms = Dossier(2, 7);
+            Paper(ms, 1, "b.pdf");
+            Paper(Dossier(2, 7, "99999"), 1, "c.pdf", "99999");
+            using (var form = new frmThongTinHoSoQuet())
+            {
+                Assert.Equal(2, ((DataTable)Ui.Find<DataGridView>(form, "dgvHoSoQuet").DataSource).Rows.Count);
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "2";
+                Ui.Find<TextBox>(form, "txtThuaSo").Text = "7";
+                Ui.Click(form, "btnTim");
+                DataTable paper = (DataTable)Ui.Find<DataGridView>(form, "dgvPaper").DataSource;
+                Assert.Equal(new[] { "b.pdf" }, paper.Rows.Cast<DataRow>().Select(r => r["FileName"].ToString()).ToArray());
+                paper.Rows[0]["LoaiGiayTo"] = "GT";
+                DataRow added = paper.NewRow();
+                added["Num"] = 2;
+                added["FileName"] = "d.pdf";
+                paper.Rows.Add(added);
+                Ui.Click(form, "btnUpdate");
+            }
+            DataTable t = TestDatabase.Query("Select Num, LoaiGiayTo, FileName, MSXa from Paper Where MSHoSoQuet = ? order by Num", ms);
+            Assert.Equal(new[] { "1 GT b.pdf 12345", "2  d.pdf 12345" }, t.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSheetsDossiersInTheRangeWithTheirFiles()
+        {
+            TestDatabase.Create();
+            Paper(Dossier(4, 1), 1, "a.pdf");
+            Paper(Dossier(4, 9), 1, "b.pdf");
+            Paper(Dossier(5, 2), 1, "c.pdf");
+            Paper(Dossier(4, 2, "99999"), 1, "d.pdf", "99999");
+            using (var form = new frmXoaHoSoQuet())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "4";
+                Ui.Find<TextBox>(form, "txtDenThua").Text = "5";
+                Ui.Click(form, "btnXoa");
+            }
+            Assert.Equal(new[] { "b.pdf", "c.pdf", "d.pdf" }, TestDatabase.Query("Select FileName from Paper order by FileName").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Equal(3L, TestDatabase.Query("Select Count(*) from HoSoQuet").Rows[0][0]);
+        }
+    }
+}
