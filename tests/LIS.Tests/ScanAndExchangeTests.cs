@@ -100,5 +100,32 @@ namespace LIS.Tests
             Assert.Equal(new[] { "b.pdf", "c.pdf", "d.pdf" }, TestDatabase.Query("Select FileName from Paper order by FileName").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
             Assert.Equal(3L, TestDatabase.Query("Select Count(*) from HoSoQuet").Rows[0][0]);
         }
+        [Fact]
+        public void ShapefileSyncUpdatesParcelsFromTheTableAndWritesOwnersIntoIt()
+        {
+            TestDatabase.Create();
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, Ten_CSD) values ('12345', '1', 'Nguyễn Văn', 'An')");
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh) values ('12345', '1', 3, 15, 250.5, 'ONT', 'Ấp 1')");
+            string shp = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".shp");
+            var factory = new NetTopologySuite.Geometries.GeometryFactory();
+            NetTopologySuite.Features.Feature Parcel(int to, int thua, double dienTich, string lrd)
+            {
+                var square = factory.CreatePolygon(new[] { new NetTopologySuite.Geometries.Coordinate(0, 0), new NetTopologySuite.Geometries.Coordinate(0, 1),
+                    new NetTopologySuite.Geometries.Coordinate(1, 1), new NetTopologySuite.Geometries.Coordinate(0, 0) });
+                return new NetTopologySuite.Features.Feature(square, new NetTopologySuite.Features.AttributesTable { { "ToBD", to }, { "TCT", thua }, { "DienTich", dienTich }, { "LRD", lrd } });
+            }
+            NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(new[] { Parcel(3, 15, 300, "CLN"), Parcel(3, 99, 10, "LUC") }, shp);
+            using (var form = new frmDongBoSHP())
+            {
+                Ui.Find<TextBox>(form, "txtFileName").Text = shp;
+                Assert.Equal("TCT", Ui.Find<ComboBox>(form, "cboThua").Text);
+                Ui.Click(form, "btnSHPToMellaza");
+                Ui.Click(form, "btnMellazaToSHP");
+            }
+            Assert.Equal("300 CLN", string.Join(" ", TestDatabase.Query("Select Dien_Tich, Ma_MDSD from ThuaDat").Rows[0].ItemArray));
+            var records = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp);
+            Assert.Equal(new[] { "15 Nguyễn Văn An Ấp 1", "99  " }, records.Select(f => f.Attributes["TCT"] + " " + f.Attributes["TenChu"] + " " + f.Attributes["XuDong"]).ToArray());
+            Assert.Equal(2, records.Count(f => f.Geometry.Area > 0));
+        }
     }
 }
