@@ -328,7 +328,7 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                frmLayThongTinELis frm = new frmLayThongTinELis();
+                frmCapNhatTuXML frm = new frmCapNhatTuXML();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -341,7 +341,7 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                frmELis frm = new frmELis();
+                frmGMLXML frm = new frmGMLXML();
                 frm.MdiParent = this;
                 frm.Show();
             }
