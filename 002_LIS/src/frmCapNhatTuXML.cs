@@ -683,6 +683,7 @@ namespace LIS
                 str += "  )";
 
                 string chuSD = str;
+                prd.DoSQL(chuSD);
                 str = "Update ChuSD set ";
 
                 if (strSoNha != "")

@@ -127,5 +127,69 @@ namespace LIS.Tests
             Assert.Equal(new[] { "15 Nguyễn Văn An Ấp 1", "99  " }, records.Select(f => f.Attributes["TCT"] + " " + f.Attributes["TenChu"] + " " + f.Attributes["XuDong"]).ToArray());
             Assert.Equal(2, records.Count(f => f.Geometry.Area > 0));
         }
+        private static void Commune()
+        {
+            TestDatabase.Exec("Insert into Tinh (Ma_Tinh, TEN_TINH) values ('27', 'Bắc Ninh')");
+            TestDatabase.Exec("Insert into Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) values ('270', '27', 'Tiên Du')");
+            TestDatabase.Exec("Insert into Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) values ('12345', '270', 'Lạc Vệ', 1)");
+            TestDatabase.Exec("Insert into DTSD (Ma_DTSD, VietTat) values ('1', 'GDC')");
+        }
+
+        private static void OwnerAndParcel()
+        {
+            Commune();
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, Ten_CSD, Ma_DTSD) values ('12345', '1', 'Nguyễn Văn', 'An', '1')");
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh) values ('12345', '1', 3, 15, 250.5, 'ONT', 'Ấp 1')");
+        }
+
+        /// <summary>The exchange files of the commune that frmGMLXML wrote ('\\' may be no separator here).</summary>
+        private static string[] ExchangeFiles()
+        {
+            return Directory.GetFiles(Application.StartupPath, "*.xml", SearchOption.AllDirectories)
+                .Concat(Directory.GetFiles(Path.GetDirectoryName(Application.StartupPath), "*.xml")).Where(path => path.Contains("12345XML")).ToArray();
+        }
+
+        [Fact]
+        public void ELisExportWritesTheSheetsParcelsToTheExchangeFile()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            foreach (string old in ExchangeFiles()) File.Delete(old);
+            using (var form = new frmGMLXML())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "3";
+                Ui.Click(form, "btnToXML");
+            }
+            string xml = string.Concat(ExchangeFiles().Select(File.ReadAllText));
+            Assert.Contains("<soThuTuThua>15</soThuTuThua>", xml);
+            Assert.Contains("Nguyễn Văn An", xml);
+        }
+
+        [Fact]
+        public void ELisImportReadsTheExchangeFileIntoAnEmptyDatabase()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            foreach (string old in ExchangeFiles()) File.Delete(old);
+            using (var form = new frmGMLXML())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "3";
+                Ui.Click(form, "btnToXML");
+            }
+            // Chosen through the file dialog: a copy under a plain name.
+            string file = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(ExchangeFiles().Single(), file);
+            TestDatabase.Create();
+            Commune();
+            using (var form = new frmCapNhatTuXML())
+            {
+                // As the file dialog leaves it: the chosen files, listed and ticked.
+                typeof(frmCapNhatTuXML).GetField("files", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new[] { file });
+                Ui.Find<ListView>(form, "lvwFile").Items.Add(new ListViewItem(new[] { "1", Path.GetFileName(file), file }) { Checked = true });
+                Ui.Click(form, "btngXML2Mellaza");
+            }
+            Assert.Equal("3 15 250.5 ONT", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
+            Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
+        }
     }
 }
