@@ -309,11 +309,11 @@ namespace LIS
                             {
                                 // The folder name is split at its first hyphen: "12-345" gives
                                 // sheet "12" and parcel "345", and "12-3-4" gives "12" and "3-4".
-                                iTemp = dirs[j].ToString().IndexOf('-');
+                                iTemp = dirs[j].Name.IndexOf('-');
                                 if (iTemp != -1)
                                 {
-                                    strTo = dirs[j].ToString().Substring(0, iTemp);
-                                    strThua = dirs[j].ToString().Substring(iTemp + 1);
+                                    strTo = dirs[j].Name.Substring(0, iTemp);
+                                    strThua = dirs[j].Name.Substring(iTemp + 1);
                                     strSql = @"Select SH_BD, Ma_Thua, ToCu, ThuaCu, SoPhatHanhGCN, SoPhatHanhCu   From ThuaDat ";
                                     if (chkToThuaMoi.Checked == true)
                                     {
@@ -330,7 +330,7 @@ namespace LIS
                             }
                             else
                             {
-                                strSoPhatHanh = dirs[j].ToString();
+                                strSoPhatHanh = dirs[j].Name;
                                 strSql = @"Select SH_BD, Ma_Thua, ToCu, ThuaCu, SoPhatHanhGCN, SoPhatHanhCu   From ThuaDat ";
                                 strSql = strSql + @" Where  SoPhatHanhGCN = '" + SqlText(strSoPhatHanh) + "' ";
                             }
@@ -408,7 +408,7 @@ namespace LIS
                             }
                             // Only PDFs directly inside the subfolder are listed; deeper folders
                             // are ignored.
-                            string[] files = System.IO.Directory.GetFiles(txtPath.Text + @"\" + dirs[j].ToString(), "*.pdf", System.IO.SearchOption.TopDirectoryOnly);
+                            string[] files = System.IO.Directory.GetFiles(txtPath.Text + @"\" + dirs[j].Name, "*.pdf", System.IO.SearchOption.TopDirectoryOnly);
                             excelDoc.WriteLine(" <Row ss:Height='16.75'> ");
                             excelDoc.WriteLine(@" <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + i + "</Data></Cell>");
                             excelDoc.WriteLine(" <Cell ss:StyleID='s23'></Cell>"); // Ho ten ngươi su dung
@@ -418,7 +418,7 @@ namespace LIS
                             // end, so indices 0..5 are used and any further files are dropped.
                             for (int k = 0; k < files.Length; k++)
                             {
-                                iTemp = files[k].LastIndexOf('\\');
+                                iTemp = files[k].LastIndexOf(Path.DirectorySeparatorChar);
                                 iTemp++;
                                 namefile = files[k].Substring(iTemp);
                                 excelDoc.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + namefile + "</Data></Cell>");
@@ -648,7 +648,7 @@ namespace LIS
                     string strTenfile;
                     string strTo = "0";
                     string strThua = "0";
-                    int iP = files[r].LastIndexOf('\\');
+                    int iP = files[r].LastIndexOf(Path.DirectorySeparatorChar);
                     iP++;
                     strTenfile = files[r].Substring(iP);
                     // The split runs over the full path, so a hyphen in any folder name shifts the
@@ -975,7 +975,7 @@ namespace LIS
                     string strTenfile;
                     string strTo = "0";
                     string strThua = "0";
-                    int iP = files[r].LastIndexOf('\\');
+                    int iP = files[r].LastIndexOf(Path.DirectorySeparatorChar);
                     iP++;
                     strTenfile = files[r].Substring(iP);
                     sF = files[r].Split(new Char[] { '-' });
@@ -1298,14 +1298,14 @@ namespace LIS
             {
                 for (int j = 0; j < dirs.Length; j++)
                 {
-                    iTemp = dirs[j].ToString().IndexOf('-');
+                    iTemp = dirs[j].Name.IndexOf('-');
                     if (iTemp != -1)
                     {
-                        string[] files = System.IO.Directory.GetFiles(txtPath.Text + @"\" + dirs[j].ToString(), "*.pdf", System.IO.SearchOption.TopDirectoryOnly);
+                        string[] files = System.IO.Directory.GetFiles(txtPath.Text + @"\" + dirs[j].Name, "*.pdf", System.IO.SearchOption.TopDirectoryOnly);
                         for (int k = 0; k < files.Length; k++)
                         {                            
                             string newpath = files[k];
-                            iTemp = files[k].LastIndexOf('\\');
+                            iTemp = files[k].LastIndexOf(Path.DirectorySeparatorChar);
                             string newdir = files[k].Substring(0, iTemp);
                             iTemp++;
                             string namefile = files[k].Substring(iTemp);

@@ -191,5 +191,45 @@ namespace LIS.Tests
             Assert.Equal("3 15 250.5 ONT", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
             Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
         }
+        [Fact]
+        public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            TestDatabase.Exec("Update ThuaDat set SoPhatHanhGCN = 'AB013689'");
+            Directory.CreateDirectory(Application.StartupPath + "\\12345");
+            string file = Application.StartupPath + "\\12345\\DatTenFileQuet.xls";
+            File.Delete(file);
+            using (var form = new frmExportThongTinHoSoQuet())
+            {
+                Ui.Click(form, "btnTenFileHoSoQuet");
+            }
+            string xml = File.ReadAllText(file);
+            Assert.Contains(">12345-GCN-AB013689.pdf<", xml);
+            Assert.Contains(">12345-GT-AB013689.pdf<", xml);
+        }
+
+        [Fact]
+        public void FileListNamesTheScannedFilesOfEachParcelFolder()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            string folder = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "3-15"));
+            File.WriteAllText(Path.Combine(folder, "3-15", "12345-GCN-AB013689.pdf"), "");
+            string file = Application.StartupPath + "\\12345\\DSFileHoSoQuet.xls";
+            File.Delete(file);
+            using (var form = new frmReadFileNameHoSoQuet())
+            {
+                Ui.Find<TextBox>(form, "txtPath").Text = folder;
+                Ui.Find<RadioButton>(form, "optSubFolder").Checked = true;
+                Ui.Find<CheckBox>(form, "chkToThuaMoi").Checked = true;
+                Ui.Click(form, "btnDanhSachExcel");
+            }
+            string xml = File.ReadAllText(file);
+            Assert.Contains("<Data ss:Type='String'>3</Data></Cell>", xml);
+            Assert.Contains("<Data ss:Type='String'>15</Data></Cell>", xml);
+            Assert.Contains("<Data ss:Type='String'>12345-GCN-AB013689.pdf</Data>", xml);
+        }
     }
 }
