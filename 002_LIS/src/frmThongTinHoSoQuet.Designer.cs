@@ -121,6 +121,7 @@ namespace LIS
             this.dgvHoSoQuet.Size = new System.Drawing.Size(862, 208);
             this.dgvHoSoQuet.TabIndex = 0;
             this.dgvHoSoQuet.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvHoSoQuet_CellClick);
+            this.dgvHoSoQuet.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvHoSoQuet_DataBindingComplete);
             // 
             // groupBox2
             // 
@@ -144,6 +145,7 @@ namespace LIS
             this.dgvPaper.Name = "dgvPaper";
             this.dgvPaper.Size = new System.Drawing.Size(862, 188);
             this.dgvPaper.TabIndex = 0;
+            this.dgvPaper.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPaper_DataBindingComplete);
             // 
             // btnMoFile
             // 

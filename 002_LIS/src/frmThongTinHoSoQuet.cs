@@ -47,9 +47,7 @@ namespace LIS
             sql += " order by SoHieuToBanDo, SoThuTuThua ";
             tbHoSoQuet = ParameterQuery.Fill(sql, values.ToArray()).Tables[0];
             dgvHoSoQuet.DataSource = tbHoSoQuet;
-            ParameterQuery.SetColumns(dgvHoSoQuet, "MSHoSoQuet|Mã số|60", "SoHieuToBanDo|Tờ|45", "SoThuTuThua|Thửa|50", "HoTen|Họ và tên|180",
-                "SoGiayChungNhan|Số GCN|100", "SoVaoSo|Số vào sổ|80", "NgayCap|Ngày cấp|80");
-            dgvHoSoQuet.Columns["MSHoSoQuet"].Visible = false;
+            dgvHoSoQuet_DataBindingComplete(dgvHoSoQuet, null);
             lbSoHoSo.Text = "Có " + tbHoSoQuet.Rows.Count + " hồ sơ quét";
             LoadPaper(tbHoSoQuet.Rows.Count > 0 ? tbHoSoQuet.Rows[0]["MSHoSoQuet"].ToString() : "");
         }
@@ -60,6 +58,24 @@ namespace LIS
             tbPaper = ParameterQuery.Fill("Select MSPaper, Num, LoaiGiayTo, FileName, FilePath, GhiChu, LichSu from Paper Where MSHoSoQuet = ? order by Num, LichSu ",
                 msHoSoQuet == "" ? (object)0 : long.Parse(msHoSoQuet)).Tables[0];
             dgvPaper.DataSource = tbPaper;
+            dgvPaper_DataBindingComplete(dgvPaper, null);
+        }
+
+        /// <summary>
+        /// Titles the columns each time the grid binds its table (Mono binds again when the form
+        /// shows).
+        /// </summary>
+        private void dgvHoSoQuet_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvHoSoQuet.Columns["MSHoSoQuet"] == null) return;
+            ParameterQuery.SetColumns(dgvHoSoQuet, "MSHoSoQuet|Mã số|60", "SoHieuToBanDo|Tờ|45", "SoThuTuThua|Thửa|50", "HoTen|Họ và tên|180",
+                "SoGiayChungNhan|Số GCN|100", "SoVaoSo|Số vào sổ|80", "NgayCap|Ngày cấp|80");
+            dgvHoSoQuet.Columns["MSHoSoQuet"].Visible = false;
+        }
+
+        private void dgvPaper_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvPaper.Columns["MSPaper"] == null) return;
             ParameterQuery.SetColumns(dgvPaper, "MSPaper|Mã số|60", "Num|STT|40", "LoaiGiayTo|Loại giấy tờ|80", "FileName|Tên file|200",
                 "FilePath|Đường dẫn|250", "GhiChu|Ghi chú|120", "LichSu|Lịch sử|50");
             dgvPaper.Columns["MSPaper"].Visible = false;
