@@ -31,8 +31,11 @@ namespace LIS.Tests
             TestDatabase.Exec("Insert into DTSD (Ma_DTSD, VietTat) values (?, ?)", "1", "GDC");
             TestDatabase.Exec("Insert into LoaiDat (MDSuDung) values (?)", "ONT");
             TestDatabase.Exec("Insert into LoaiDat (MDSuDung) values (?)", "LUC");
-            TestDatabase.Exec("Insert into CHUSD (Ma_CSD, Ma_Xa, Ho_CSD, Ten_CSD, Ma_DTSD, Nam_Sinh, Dia_DanhO, Dia_Chi) values (?, ?, ?, ?, ?, ?, ?, ?)",
-                "T1", MaXa, "Nguyen", "An", "1", "1970", "Thon 1", "Thon 1");
+            // Registration (DN) is the owner's: parcel 5/13 belongs to a second, unregistered owner.
+            TestDatabase.Exec("Insert into CHUSD (Ma_CSD, Ma_Xa, Ho_CSD, Ten_CSD, Ma_DTSD, Nam_Sinh, Dia_DanhO, Dia_Chi, DN) values (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                "T1", MaXa, "Nguyen", "An", "1", "1970", "Thon 1", "Thon 1", true);
+            TestDatabase.Exec("Insert into CHUSD (Ma_CSD, Ma_Xa, Ho_CSD, Ten_CSD, Ma_DTSD, Nam_Sinh, Dia_DanhO, Dia_Chi, DN) values (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                "T2", MaXa, "Tran", "Binh", "1", "1972", "Thon 1", "Thon 1", false);
             Parcel(12, 250.5, "ONT", true, true);
             Parcel(13, 100, "LUC", false, false);
             Parcel(14, 300, "ONT", true, false);
@@ -47,8 +50,8 @@ namespace LIS.Tests
 
         static void Parcel(int thua, double dienTich, string mdsd, bool dn, bool duDieuKien)
         {
-            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DN, DuDieuKienCapGiay, Dia_Danh, LoaiDon) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                MaXa, "T1", 5, thua, dienTich, mdsd, dn, duDieuKien, "Thon 1", 0);
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DuDieuKienCapGiay, Dia_Danh, LoaiDon) values (?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                MaXa, dn ? "T1" : "T2", 5, thua, dienTich, mdsd, duDieuKien, "Thon 1", 0);
         }
 
         static object Scalar(string sql, params object[] values)
