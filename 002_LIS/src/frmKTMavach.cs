@@ -117,7 +117,7 @@ namespace LIS
                 dgvThuaDat.Columns["Ma_Xa"].HeaderText = "Mã xã";
                 // The commune column stays bound but is shown with width zero, since every row
                 // comes from the same commune.
-                dgvThuaDat.Columns["Ma_Xa"].Width = 0;
+                dgvThuaDat.Columns["Ma_Xa"].Width = 5; // .NET sets a width under MinimumWidth (5) to 5; Mono throws
 
                 DataTable tableTemp = DatabaseHelper.oDataSet.Tables[0];
 

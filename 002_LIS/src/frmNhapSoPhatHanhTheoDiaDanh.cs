@@ -200,8 +200,8 @@ namespace LIS
                 // DataSource, so the column settings below must be reapplied every time.
                 sqlCommand.oDataSet.Tables[0].TableName = "BD";
                 dgvThuaDat.DataSource = sqlCommand.oDataSet.Tables["BD"]; ;
-                dgvThuaDat.Columns["Ho_CSD"].HeaderText = "Họ, tên đệm";
-                dgvThuaDat.Columns["Ho_CSD"].Width  = 99;
+                dgvThuaDat.Columns["HO_CSD"].HeaderText = "Họ, tên đệm";
+                dgvThuaDat.Columns["HO_CSD"].Width  = 99;
                 dgvThuaDat.Columns["Ten_CSD"].HeaderText = "Tên";
                 dgvThuaDat.Columns["Ten_CSD"].Width = 60;
                 dgvThuaDat.Columns["SH_BD"].HeaderText = "Tờ";
@@ -235,7 +235,7 @@ namespace LIS
                 dgvThuaDat.Columns["Ma_CSD"].HeaderText = "";
                 // Ma_CSD is hidden at width 0 but must stay in the query. It is cell 14, the key
                 // of the ChuSD update.
-                dgvThuaDat.Columns["Ma_CSD"].Width = 0;
+                dgvThuaDat.Columns["Ma_CSD"].Width = 5; // .NET sets a width under MinimumWidth (5) to 5; Mono throws
                 dgvThuaDat.Columns["Ma_CSD"].ReadOnly = true; 
             }
         }
@@ -260,8 +260,8 @@ namespace LIS
                 lblDiaDanh.Text = "  Có " + sqlCommand.oDataSet.Tables[0].Rows.Count.ToString() + " thửa ";
                 sqlCommand.oDataSet.Tables[0].TableName = "BD";
                 dgvThuaDat.DataSource = sqlCommand.oDataSet.Tables["BD"];
-                dgvThuaDat.Columns["Ho_CSD"].HeaderText = "Họ, tên đệm";
-                dgvThuaDat.Columns["Ho_CSD"].Width = 99;
+                dgvThuaDat.Columns["HO_CSD"].HeaderText = "Họ, tên đệm";
+                dgvThuaDat.Columns["HO_CSD"].Width = 99;
                 dgvThuaDat.Columns["Ten_CSD"].HeaderText = "Tên";
                 dgvThuaDat.Columns["Ten_CSD"].Width = 60;
                 dgvThuaDat.Columns["SH_BD"].HeaderText = "Tờ";
@@ -291,7 +291,7 @@ namespace LIS
                 dgvThuaDat.Columns["HanSuDung"].HeaderText = "Hạn sử dụng ";
                 dgvThuaDat.Columns["HanSuDung"].Width = 70;
                 dgvThuaDat.Columns["Ma_CSD"].HeaderText = "";
-                dgvThuaDat.Columns["Ma_CSD"].Width = 0;
+                dgvThuaDat.Columns["Ma_CSD"].Width = 5;
                 dgvThuaDat.Columns["Ma_CSD"].ReadOnly = true;
             }
         }

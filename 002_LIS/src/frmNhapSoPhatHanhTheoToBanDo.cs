@@ -191,11 +191,11 @@ namespace LIS
                 dgvThuaDat.Columns["HanSuDung"].Width = 70;
 
                 dgvThuaDat.Columns["SH_BD"].HeaderText = "";
-                dgvThuaDat.Columns["SH_BD"].Width = 0;
+                dgvThuaDat.Columns["SH_BD"].Width = 5; // .NET sets a width under MinimumWidth (5) to 5; Mono throws
                 dgvThuaDat.Columns["SH_BD"].ReadOnly = true;
 
                 dgvThuaDat.Columns["Ma_Xa"].HeaderText = "";
-                dgvThuaDat.Columns["Ma_Xa"].Width = 0;
+                dgvThuaDat.Columns["Ma_Xa"].Width = 5;
                 dgvThuaDat.Columns["Ma_Xa"].ReadOnly = true;
 
             }

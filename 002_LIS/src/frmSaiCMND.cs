@@ -99,12 +99,12 @@ namespace LIS
                 dgvThuaDat.Columns["HO_CSD"].Width = 95;
                 dgvThuaDat.Columns["Ten_CSD"].HeaderText = "Tên";
                 dgvThuaDat.Columns["Ten_CSD"].Width = 58;
-                dgvThuaDat.Columns["SO_CMND"].HeaderText = "Số CMND";
-                dgvThuaDat.Columns["SO_CMND"].Width = 80;
-                dgvThuaDat.Columns["NGAY_CAP"].HeaderText = "Ngày cấp";
-                dgvThuaDat.Columns["NGAY_CAP"].Width = 80;
-                dgvThuaDat.Columns["CAP_TAI"].HeaderText = "Nơi cấp";
-                dgvThuaDat.Columns["CAP_TAI"].Width = 106;
+                dgvThuaDat.Columns["So_CMND"].HeaderText = "Số CMND";
+                dgvThuaDat.Columns["So_CMND"].Width = 80;
+                dgvThuaDat.Columns["Ngay_Cap"].HeaderText = "Ngày cấp";
+                dgvThuaDat.Columns["Ngay_Cap"].Width = 80;
+                dgvThuaDat.Columns["Cap_Tai"].HeaderText = "Nơi cấp";
+                dgvThuaDat.Columns["Cap_Tai"].Width = 106;
                 
                 dgvThuaDat.Columns["HoTenVoChong"].HeaderText = "Họ tên VC";
                 dgvThuaDat.Columns["HoTenVoChong"].Width = 118;
@@ -116,9 +116,9 @@ namespace LIS
                 dgvThuaDat.Columns["CapTaiVC"].Width = 99;
                 
                 dgvThuaDat.Columns["Ma_Xa"].HeaderText = "Mã xã";
-                dgvThuaDat.Columns["Ma_Xa"].Width = 0;
+                dgvThuaDat.Columns["Ma_Xa"].Width = 5; // .NET sets a width under MinimumWidth (5) to 5; Mono throws
                 dgvThuaDat.Columns["Ma_CSD"].HeaderText = "Mã CSD";
-                dgvThuaDat.Columns["Ma_CSD"].Width = 0;
+                dgvThuaDat.Columns["Ma_CSD"].Width = 5;
                 DataTable tablesaiCMND = DatabaseHelper.oDataSet.Tables[0];
                 // The count text is built in two parts: the count first, then a suffix that names
                 // the check the current option performs.

@@ -96,8 +96,9 @@ namespace LIS.Tests
                         // Mono draws the text itself and keeps it in a private field.
                         FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                        DialogResult[] answers = box.Controls.OfType<Button>().Select(b => b.DialogResult).ToArray();
-                        box.DialogResult = answers.Contains(DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                        // Mono's Yes button sets the result in its click handler, not as its DialogResult.
+                        bool asks = box.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                        box.DialogResult = asks ? DialogResult.Yes : DialogResult.OK;
                     }
                 }
             };
