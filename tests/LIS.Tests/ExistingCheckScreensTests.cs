@@ -232,6 +232,7 @@ namespace LIS.Tests
             Parcel(3, "1", 1, 3);
             Parcel(4, "1", 2, 1);
             TestDatabase.Exec("Update ThuaDat set DuDieuKienCapGiay = ? Where ThuaDatID <> 2", true);
+            TestDatabase.Exec("Update ThuaDat set SoPhatHanhGCN = 'BA000001' Where ThuaDatID = 4");
             TestDatabase.Exec("Insert into DangKy (MSChu, MSXa, SoHieuToBanDo, SoThuTuThua) values (?, ?, ?, ?)", "1", "12345", 1, 3);
             using (var form = new frmNhapSoPhatHanhTheoToBanDo())
             {
@@ -244,9 +245,15 @@ namespace LIS.Tests
                 Grid(form).Rows[1]["MaVach"] = "1234518000006";
                 Ui.Click(form, "btnUpdate");
             }
-            Assert.Equal(new[] { "BA000005", "", "BA000006", "" }, Values("Select SoPhatHanhGCN from ThuaDat order by ThuaDatID"));
+            Assert.Equal(new[] { "BA000005", "", "BA000006", "BA000001" }, Values("Select SoPhatHanhGCN from ThuaDat order by ThuaDatID"));
             Assert.Equal(new[] { "1234518000006" }, Values("Select MaVach from ThuaDat Where ThuaDatID = 3"));
             Assert.Equal(new[] { "BA000006" }, Values("Select SoPhatHanh from DangKy"));
+            using (var form = new frmNhapSoPhatHanhTheoToBanDo())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "1";
+                Ui.Click(form, "btnXoa");
+            }
+            Assert.Equal(new[] { "", "", "", "BA000001" }, Values("Select SoPhatHanhGCN from ThuaDat order by ThuaDatID"));
         }
 
         [Fact]
@@ -266,12 +273,16 @@ namespace LIS.Tests
             {
                 ListView places = Ui.Find<ListView>(form, "lvwDiaDanh");
                 Assert.Equal("Ấp Hai", places.Items[0].SubItems[1].Text);
-                System.IntPtr handle = places.Handle;
-                places.Items[0].Selected = false;
-                places.Items[0].Selected = true;
+                // Shown as FrmMain shows it, the first place's parcels are loaded.
+                form.Show();
                 Assert.Equal(new[] { "3" }, Column(form, "Ma_Thua"));
                 Grid(form).Rows[0]["SoPhatHanhGCN"] = "BA000007";
                 Ui.Click(form, "btnUpdate");
+                // The search finds a parcel by sheet and number whatever its place.
+                Ui.Find<TextBox>(form, "txtTToBD").Text = "1";
+                Ui.Find<TextBox>(form, "txtTThuaSo").Text = "2";
+                Ui.Click(form, "btnTimKiem");
+                Assert.Equal(new[] { "2" }, Column(form, "Ma_Thua"));
             }
             Assert.Equal(new[] { "", "", "BA000007" }, Values("Select SoPhatHanhGCN from ThuaDat order by ThuaDatID"));
             Assert.Equal(new[] { "BA000007" }, Values("Select SoPhatHanh from DangKy"));
