@@ -6,7 +6,7 @@ using Data;
 namespace LIS
 {
     /// <summary>
-    /// Danh mục tỉnh, thành phố (bảng Tinh: Ma_Tinh, Ten_Tinh): thêm mới, sửa tên và xoá, theo cách
+    /// Danh mục tỉnh, thành phố (bảng Tinh: Ma_Tinh, Ten_Tinh, DauSoCMND, DauSoCCCD): thêm mới, sửa tên và xoá, theo cách
     /// của frmHuyen.
     /// </summary>
     public class frmTinhThanh : Form
@@ -23,6 +23,12 @@ namespace LIS
         TextBox txtMaTinh;
         Label label3;
         TextBox txtTenTinh;
+        TextBox txtDauSoCMND;
+        TextBox txtDauSoCCCD;
+        Label lblDauSoCMND;
+        Label lblDauSoCCCD;
+        ColumnHeader columnHeader3;
+        ColumnHeader columnHeader4;
         Label label72;
         MyXPButton btnAdd;
         MyXPButton cmdXoa;
@@ -38,6 +44,8 @@ namespace LIS
             Them_Moi = false;
             txtTenTinh.Text = "";
             txtMaTinh.Text = "";
+            txtDauSoCMND.Text = "";
+            txtDauSoCCCD.Text = "";
         }
 
         private void btnLuu_Click(object sender, EventArgs e)
@@ -45,7 +53,7 @@ namespace LIS
             if (Them_Moi == true)
             {
                 // Edit mode renames the province last picked in the list.
-                ParameterQuery.Execute("Update Tinh set Ten_Tinh = ? Where Ma_Tinh = ?", txtTenTinh.Text, Convert.ToString(sMa_Tinh));
+                ParameterQuery.Execute("Update Tinh set Ten_Tinh = ?, DauSoCMND = ?, DauSoCCCD = ? Where Ma_Tinh = ?", txtTenTinh.Text, txtDauSoCMND.Text, txtDauSoCCCD.Text, Convert.ToString(sMa_Tinh));
                 MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
             }
             else  // Them moi
@@ -54,7 +62,7 @@ namespace LIS
                 {
                     try
                     {
-                        ParameterQuery.Execute("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", txtMaTinh.Text, txtTenTinh.Text);
+                        ParameterQuery.Execute("Insert into Tinh(Ma_Tinh, Ten_Tinh, DauSoCMND, DauSoCCCD) values (?, ?, ?, ?)", txtMaTinh.Text, txtTenTinh.Text, txtDauSoCMND.Text, txtDauSoCCCD.Text);
                         MessageBox.Show("Đã thêm tỉnh (thành phố) mới này !", GlobalDefining.messCaption);
                     }
                     catch (OleDbException)
@@ -74,7 +82,7 @@ namespace LIS
         {
             lvwTinh.Items.Clear();
             ListViewLoader pro = new ListViewLoader();
-            pro.FillListView(lvwTinh, ParameterQuery.Fill("Select Ma_Tinh, Ten_Tinh From Tinh order by Ma_Tinh").Tables[0]);
+            pro.FillListView(lvwTinh, ParameterQuery.Fill("Select Ma_Tinh, Ten_Tinh, DauSoCMND, DauSoCCCD From Tinh order by Ma_Tinh").Tables[0]);
         }
         private void cmdXoa_Click(object sender, EventArgs e)
         {
@@ -100,6 +108,8 @@ namespace LIS
                 sMa_Tinh = lvwTinh.Items[lvwTinh.SelectedIndices[0]].Text;
                 txtMaTinh.Text = sMa_Tinh;
                 txtTenTinh.Text = lvwTinh.Items[lvwTinh.SelectedIndices[0]].SubItems[1].Text;
+                txtDauSoCMND.Text = lvwTinh.Items[lvwTinh.SelectedIndices[0]].SubItems[2].Text;
+                txtDauSoCCCD.Text = lvwTinh.Items[lvwTinh.SelectedIndices[0]].SubItems[3].Text;
                 Them_Moi = true;
             }
         }
@@ -123,6 +133,12 @@ namespace LIS
             this.lvwTinh = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            this.txtDauSoCMND = new System.Windows.Forms.TextBox();
+            this.txtDauSoCCCD = new System.Windows.Forms.TextBox();
+            this.lblDauSoCMND = new System.Windows.Forms.Label();
+            this.lblDauSoCCCD = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.lblTieuDe = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -140,7 +156,9 @@ namespace LIS
             // 
             this.lvwTinh.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader1,
-            this.columnHeader2});
+            this.columnHeader2,
+            this.columnHeader3,
+            this.columnHeader4});
             this.lvwTinh.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lvwTinh.FullRowSelect = true;
             this.lvwTinh.GridLines = true;
@@ -164,6 +182,16 @@ namespace LIS
             // 
             this.columnHeader2.Text = "";
             this.columnHeader2.Width = 120;
+            // 
+            // columnHeader3
+            // 
+            this.columnHeader3.Text = "";
+            this.columnHeader3.Width = 30;
+            // 
+            // columnHeader4
+            // 
+            this.columnHeader4.Text = "";
+            this.columnHeader4.Width = 40;
             // 
             // panel3
             // 
@@ -193,6 +221,10 @@ namespace LIS
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.txtTenTinh);
             this.groupBox1.Controls.Add(this.label72);
+            this.groupBox1.Controls.Add(this.txtDauSoCMND);
+            this.groupBox1.Controls.Add(this.lblDauSoCMND);
+            this.groupBox1.Controls.Add(this.txtDauSoCCCD);
+            this.groupBox1.Controls.Add(this.lblDauSoCCCD);
             this.groupBox1.Location = new System.Drawing.Point(185, 50);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(363, 307);
@@ -272,6 +304,36 @@ namespace LIS
             this.label72.Size = new System.Drawing.Size(225, 23);
             this.label72.TabIndex = 503;
             this.label72.Text = "Tên tỉnh (thành phố)";
+            // 
+            // txtDauSoCMND
+            // 
+            this.txtDauSoCMND.Location = new System.Drawing.Point(254, 128);
+            this.txtDauSoCMND.Name = "txtDauSoCMND";
+            this.txtDauSoCMND.Size = new System.Drawing.Size(100, 22);
+            this.txtDauSoCMND.TabIndex = 5;
+            // 
+            // lblDauSoCMND
+            // 
+            this.lblDauSoCMND.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDauSoCMND.Location = new System.Drawing.Point(4, 130);
+            this.lblDauSoCMND.Name = "lblDauSoCMND";
+            this.lblDauSoCMND.Size = new System.Drawing.Size(225, 23);
+            this.lblDauSoCMND.Text = "Đầu số CMND";
+            // 
+            // txtDauSoCCCD
+            // 
+            this.txtDauSoCCCD.Location = new System.Drawing.Point(254, 166);
+            this.txtDauSoCCCD.Name = "txtDauSoCCCD";
+            this.txtDauSoCCCD.Size = new System.Drawing.Size(100, 22);
+            this.txtDauSoCCCD.TabIndex = 6;
+            // 
+            // lblDauSoCCCD
+            // 
+            this.lblDauSoCCCD.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDauSoCCCD.Location = new System.Drawing.Point(4, 168);
+            this.lblDauSoCCCD.Name = "lblDauSoCCCD";
+            this.lblDauSoCCCD.Size = new System.Drawing.Size(225, 23);
+            this.lblDauSoCCCD.Text = "Đầu số CCCD";
             // 
             // frmTinhThanh
             // 

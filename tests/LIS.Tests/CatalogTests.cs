@@ -122,8 +122,11 @@ namespace LIS.Tests
 
                 CatalogScreen.Pick(frm, "lvwTinh", "01");
                 CatalogScreen.Type(frm, "txtTenTinh", "Thủ đô");
+                // The ID-number prefix that frmSaiCMND checks numbers against.
+                CatalogScreen.Type(frm, "txtDauSoCMND", "01");
                 CatalogScreen.Press(frm, "btnLuu");
                 Assert.Equal("Thủ đô", Name("Select Ten_Tinh From Tinh Where Ma_Tinh = ?", "01"));
+                Assert.Equal("01", Name("Select DauSoCMND From Tinh Where Ma_Tinh = ?", "01"));
 
                 CatalogScreen.Press(frm, "cmdXoa", DialogResult.Yes);
                 Assert.Equal(0, Count("Tinh", "Ma_Tinh = ?", "01"));
