@@ -77,7 +77,7 @@ namespace LIS
                 dgvThuaDat.Columns["NoiCap"].Width = 106;
 
                 dgvThuaDat.Columns["Ma_CSD"].HeaderText = "Mã CSD";
-                dgvThuaDat.Columns["Ma_CSD"].Width = 0;
+                dgvThuaDat.Columns["Ma_CSD"].Width = 5;
 
                 System.Data.DataTable tbl = prd.oDataSet.Tables[0];
 
