@@ -10,15 +10,6 @@ namespace LIS
 {
     public partial class frmUViLIS : Form
     {
-        /// <summary>
-        /// This doubles single quotes so that a text value can sit inside a quoted SQL literal, and
-        /// it turns null into an empty string; for example O'Ha becomes O''Ha.
-        /// </summary>
-        private static string sqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void updateThuaDatMoi()
         {
             //update thuadat

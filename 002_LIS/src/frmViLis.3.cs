@@ -223,7 +223,7 @@ namespace LIS
                     {
                         string birthYear = dataRow["NAM_SINH"].ToString().Trim();
                         birthYear = birthYear.Replace(" ", "");
-                        if (this.IsInteger(birthYear))
+                        if (IsInteger(birthYear))
                         {
                             this.sqlText = this.sqlText + birthYear + ",";
                         }
@@ -240,7 +240,7 @@ namespace LIS
                     {
                         string deathYear = dataRow["NamMat"].ToString().Trim();
                         deathYear = deathYear.Replace(" ", "");
-                        if (this.IsInteger(deathYear))
+                        if (IsInteger(deathYear))
                         {
                             if (deathYear != "0")
                             {
@@ -304,7 +304,7 @@ namespace LIS
                     {
                         string spouseBirthYear = dataRow["NamSinhVC"].ToString().Trim();
                         spouseBirthYear = spouseBirthYear.Replace(" ", "");
-                        if (this.IsInteger(spouseBirthYear))
+                        if (IsInteger(spouseBirthYear))
                         {
                             this.sqlText = this.sqlText + spouseBirthYear + ",";
                         }
@@ -321,7 +321,7 @@ namespace LIS
                     {
                         string spouseDeathYear = dataRow["NamMatVC"].ToString().Trim();
                         spouseDeathYear = spouseDeathYear.Replace(" ", "");
-                        if (this.IsInteger(spouseDeathYear))
+                        if (IsInteger(spouseDeathYear))
                         {
                             if (spouseDeathYear != "0")
                             {
@@ -728,7 +728,7 @@ namespace LIS
                     {
                         string birthYear = dataRow["NamSinh"].ToString().Trim();
                         birthYear = birthYear.Replace(" ", "");
-                        if (this.IsInteger(birthYear))
+                        if (IsInteger(birthYear))
                         {
                             this.sqlText = this.sqlText + birthYear + ",";
                         }
@@ -876,7 +876,7 @@ namespace LIS
                     }
                     if (dataRow["SoGCN"].ToString().Trim() != "" && dataRow["SoGCN"].ToString().Trim() != "0")
                     {
-                        if (this.IsInteger(dataRow["SoGCN"].ToString().Trim()))
+                        if (IsInteger(dataRow["SoGCN"].ToString().Trim()))
                         {
                             registerNumber = dataRow["SoGCN"].ToString();
                         }
@@ -891,7 +891,7 @@ namespace LIS
                     }
                     if (dataRow["SoVaoSoGCNCu"].ToString() != "" && dataRow["SoVaoSoGCNCu"].ToString() != "0")
                     {
-                        if (this.IsInteger(dataRow["SoVaoSoGCNCu"].ToString().Trim()))
+                        if (IsInteger(dataRow["SoVaoSoGCNCu"].ToString().Trim()))
                         {
                             oldRegisterNumber = dataRow["SoVaoSoGCNCu"].ToString();
                         }
