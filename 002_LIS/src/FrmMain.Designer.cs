@@ -210,7 +210,7 @@ namespace LIS
         }
         private void MenuItemlayThongTinTuViLis2_Click(object sender, EventArgs e)
         {
-            frmLayThongTinTuViLis2 frm = new frmLayThongTinTuViLis2();
+            frmLayThongTinTuViLis frm = new frmLayThongTinTuViLis();
             frm.MdiParent = this;
             frm.Show();
         }

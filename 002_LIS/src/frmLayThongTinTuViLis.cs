@@ -42,6 +42,7 @@ namespace LIS
 		private Label label5;
 		private TextBox txtMaXa;
 		private MyXPButton btnVilLis2MellaZa;
+		private MyXPButton btnUpdateAdminUnits;
 		private GroupBox groupBox1;
 		private MyXPButton btnTestConnect;
 		private TextBox txtPassword;
@@ -2123,6 +2124,7 @@ namespace LIS
 			label5 = new Label();
 			txtMaXa = new TextBox();
 			btnVilLis2MellaZa = new MyXPButton();
+			btnUpdateAdminUnits = new MyXPButton();
 			groupBox1 = new GroupBox();
 			btnTestConnect = new MyXPButton();
 			txtPassword = new TextBox();
@@ -2140,7 +2142,7 @@ namespace LIS
 			// 
 			// prbar
 			// 
-			prbar.Location = new System.Drawing.Point(1, 331);
+			prbar.Location = new System.Drawing.Point(1, 361);
 			prbar.Name = "prbar";
 			prbar.Size = new System.Drawing.Size(502, 18);
 			prbar.Step = 1;
@@ -2149,7 +2151,7 @@ namespace LIS
 			// panel3
 			// 
 			panel3.BackColor = System.Drawing.Color.SteelBlue;
-			panel3.Location = new System.Drawing.Point(1, 349);
+			panel3.Location = new System.Drawing.Point(1, 379);
 			panel3.Name = "panel3";
 			panel3.Size = new System.Drawing.Size(502, 8);
 			panel3.TabIndex = 542;
@@ -2233,11 +2235,12 @@ namespace LIS
 			groupBox2.Controls.Add(label5);
 			groupBox2.Controls.Add(txtMaXa);
 			groupBox2.Controls.Add(btnVilLis2MellaZa);
+			groupBox2.Controls.Add(btnUpdateAdminUnits);
 			groupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			groupBox2.ForeColor = System.Drawing.Color.SteelBlue;
 			groupBox2.Location = new System.Drawing.Point(7, 228);
 			groupBox2.Name = "groupBox2";
-			groupBox2.Size = new System.Drawing.Size(486, 115);
+			groupBox2.Size = new System.Drawing.Size(486, 126);
 			groupBox2.TabIndex = 538;
 			groupBox2.TabStop = false;
 			groupBox2.Text = "Chuyển dữ liệu";
@@ -2284,6 +2287,21 @@ namespace LIS
 			btnVilLis2MellaZa.Text = "Chuyển dữ liệu từ ViLIS vào  MELLAZA";
 			btnVilLis2MellaZa.UseVisualStyleBackColor = true;
 			btnVilLis2MellaZa.Click += new EventHandler(btnVilLis2MellaZa_Click);
+			// 
+			// btnUpdateAdminUnits
+			// 
+			btnUpdateAdminUnits.AdjustImageLocation = new System.Drawing.Point(0, 0);
+			btnUpdateAdminUnits.BtnShape = emunType.BtnShape.Rectangle;
+			btnUpdateAdminUnits.BtnStyle = emunType.XPStyle.Default;
+			btnUpdateAdminUnits.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			btnUpdateAdminUnits.ForeColor = System.Drawing.Color.Black;
+			btnUpdateAdminUnits.Location = new System.Drawing.Point(231, 92);
+			btnUpdateAdminUnits.Name = "btnUpdateAdminUnits";
+			btnUpdateAdminUnits.Size = new System.Drawing.Size(249, 26);
+			btnUpdateAdminUnits.TabIndex = 521;
+			btnUpdateAdminUnits.Text = "Lấy tất cả các đơn vị hành chính từ ViLIS";
+			btnUpdateAdminUnits.UseVisualStyleBackColor = true;
+			btnUpdateAdminUnits.Click += new EventHandler(UpdateAdminUnits_Click);
 			// 
 			// groupBox1
 			// 
@@ -2404,7 +2422,7 @@ namespace LIS
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(499, 357);
+			this.ClientSize = new System.Drawing.Size(499, 387);
 			this.Controls.Add(prbar);
 			this.Controls.Add(panel3);
 			this.Controls.Add(groupBox3);

@@ -104,12 +104,24 @@ namespace LIS
         /// <summary>
         /// The first value of the first row of a ViLIS query, or "0" when there is none.
         /// </summary>
-        private string getGiaTriViLis(string sql)
+        private string getGiaTriViLis(string sql, params SqlParameter[] parameters)
         {
-            ConnectViLis(sql);
-            if (oDataSetViLis.Tables.Count > 0 && oDataSetViLis.Tables[0].Rows.Count > 0 && oDataSetViLis.Tables[0].Rows[0][0].ToString() != "")
+            try
             {
-                return oDataSetViLis.Tables[0].Rows[0][0].ToString();
+                using (SqlConnection oConnect = new SqlConnection(strConnect))
+                {
+                    oConnect.Open();
+                    SqlCommand oCommand = new SqlCommand(sql, oConnect);
+                    oCommand.Parameters.AddRange(parameters);
+                    object value = oCommand.ExecuteScalar();
+                    if (value != null && value.ToString() != "")
+                    {
+                        return value.ToString();
+                    }
+                }
+            }
+            catch (SqlException)
+            {
             }
             return "0";
         }
@@ -130,12 +142,12 @@ namespace LIS
 
         private bool daCoKyHieuNguonGoc(string strMaNguonGoc)
         {
-            return getGiaTriViLis("SELECT LoaiNguonGocSuDungDatID from LoaiNguonGocSuDungDat Where maNguonGocSuDungDat = '" + sqlText(strMaNguonGoc.Trim()) + "'") != "0";
+            return getGiaTriViLis("SELECT LoaiNguonGocSuDungDatID from LoaiNguonGocSuDungDat Where maNguonGocSuDungDat = @ma", new SqlParameter("@ma", strMaNguonGoc.Trim())) != "0";
         }
 
         private string getSoHieuGiayChungNhanID(string strSoPhatHanh)
         {
-            return getGiaTriViLis("SELECT SoHieuGiayChungNhanID from SoHieuGiayChungNhan Where SoHieuGiayChungNhan = N'" + sqlText(strSoPhatHanh) + "'");
+            return getGiaTriViLis("SELECT SoHieuGiayChungNhanID from SoHieuGiayChungNhan Where SoHieuGiayChungNhan = @soHieu", new SqlParameter("@soHieu", strSoPhatHanh));
         }
 
         private bool daCoSoHieuGiayChungNhan(string strSoPhatHanh)
@@ -145,7 +157,7 @@ namespace LIS
 
         private bool daCoSoVaoSoGiayChungNhan(string strSoVaoSo)
         {
-            return getGiaTriViLis("SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where SoVaoSo = " + soVaoSoGCN(strSoVaoSo) + " and XaID = " + sqlNumber(strMaXaMoi)) != "0";
+            return getGiaTriViLis("SELECT SoVaoSoGiayChungNhanID from SoVaoSoGiayChungNhan Where SoVaoSo = @soVaoSo and XaID = @xaId", new SqlParameter("@soVaoSo", soVaoSoGCN(strSoVaoSo)), new SqlParameter("@xaId", strMaXaMoi)) != "0";
         }
 
         /// <summary>
@@ -153,7 +165,7 @@ namespace LIS
         /// </summary>
         private bool daCoGiayChungNhan(string strSoPhatHanh)
         {
-            return getGiaTriViLis("SELECT GiayChungNhanID from GiayChungNhan Where SoPhatHanh = N'" + sqlText(strSoPhatHanh.Trim()) + "' and XaID = " + sqlNumber(strMaXaMoi)) != "0";
+            return getGiaTriViLis("SELECT GiayChungNhanID from GiayChungNhan Where SoPhatHanh = @soPhatHanh and XaID = @xaId", new SqlParameter("@soPhatHanh", strSoPhatHanh.Trim()), new SqlParameter("@xaId", strMaXaMoi)) != "0";
         }
 
         /// <summary>
@@ -162,8 +174,8 @@ namespace LIS
         private string getNguoiID(string strTo, string strThua)
         {
             str = "SELECT DangKyThua.NguoiID from DangKyThua, ThuaDat Where DangKyThua.ThuaDatID = ThuaDat.ThuaDatID ";
-            str += " and ThuaDat.SoHieuToBanDo = " + sqlNumber(strTo) + " and ThuaDat.SoThuTuThua = " + sqlNumber(strThua) + " and ThuaDat.XaID = " + sqlNumber(strMaXaMoi);
-            return getGiaTriViLis(str);
+            str += " and ThuaDat.SoHieuToBanDo = @to and ThuaDat.SoThuTuThua = @thua and ThuaDat.XaID = @xaId";
+            return getGiaTriViLis(str, new SqlParameter("@to", strTo), new SqlParameter("@thua", strThua), new SqlParameter("@xaId", strMaXaMoi));
         }
 
         /// <summary>

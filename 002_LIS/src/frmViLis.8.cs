@@ -122,12 +122,21 @@ namespace LIS
         /// <summary>
         /// The first value of the first row of a ViLIS query, or "0" when there is none.
         /// </summary>
-        private string GetFirstValue(string sql)
+        private string GetFirstValue(string sql, params SqlParameter[] parameters)
         {
-            LoadDataSet(sql);
-            if (dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0 && dataSet.Tables[0].Rows[0][0].ToString() != "")
+            try
             {
-                return dataSet.Tables[0].Rows[0][0].ToString();
+                SqlCommand command = new SqlCommand(sql, sqlConnection);
+                command.Parameters.AddRange(parameters);
+                object value = command.ExecuteScalar();
+                command.Dispose();
+                if (value != null && value.ToString() != "")
+                {
+                    return value.ToString();
+                }
+            }
+            catch (SqlException)
+            {
             }
             return "0";
         }
@@ -154,12 +163,12 @@ namespace LIS
         /// </summary>
         private bool CertificateExists(string strSoPhatHanh)
         {
-            return GetFirstValue("SELECT GiayChungNhanID from GiayChungNhan Where soPhatHanh = N'" + EscapeSql(strSoPhatHanh.Trim()) + "' and XaID = " + communeId) != "0";
+            return GetFirstValue("SELECT GiayChungNhanID from GiayChungNhan Where soPhatHanh = @soPhatHanh and XaID = @xaId", new SqlParameter("@soPhatHanh", strSoPhatHanh.Trim()), new SqlParameter("@xaId", communeId)) != "0";
         }
 
         private string GetSerialNumberId(string serialNumber)
         {
-            return GetFirstValue("SELECT SoHieuGiayChungNhanID from SoHieuGiayChungNhan Where SoHieuGiayChungNhan = N'" + EscapeSql(serialNumber) + "'");
+            return GetFirstValue("SELECT SoHieuGiayChungNhanID from SoHieuGiayChungNhan Where SoHieuGiayChungNhan = @soHieu", new SqlParameter("@soHieu", serialNumber));
         }
 
         private string getSoHieuGCN(string serialNumber) { return GetSerialNumberId(serialNumber); }
@@ -181,7 +190,7 @@ namespace LIS
         /// </summary>
         private string GetNeighborhoodId(string placeName)
         {
-            return GetFirstValue("SELECT ToDanPhoID from ToDanPho Where TenToDanPho = N'" + EscapeSql(placeName.Trim()) + "' and XaID = " + communeId);
+            return GetFirstValue("SELECT ToDanPhoID from ToDanPho Where TenToDanPho = @ten and XaID = @xaId", new SqlParameter("@ten", placeName.Trim()), new SqlParameter("@xaId", communeId));
         }
 
         /// <summary>
@@ -190,8 +199,8 @@ namespace LIS
         private string GetPersonId(string strToBanDo, string strThuaDat)
         {
             string sql = "SELECT DangKyThua.NguoiID from DangKyThua, ThuaDat Where DangKyThua.ThuaDatID = ThuaDat.ThuaDatID ";
-            sql += " and ThuaDat.SoHieuToBanDo = '" + EscapeSql(strToBanDo) + "' and ThuaDat.SoThuTuThua = '" + EscapeSql(strThuaDat) + "' and ThuaDat.XaID = " + communeId;
-            return GetFirstValue(sql);
+            sql += " and ThuaDat.SoHieuToBanDo = @to and ThuaDat.SoThuTuThua = @thua and ThuaDat.XaID = @xaId";
+            return GetFirstValue(sql, new SqlParameter("@to", strToBanDo), new SqlParameter("@thua", strThuaDat), new SqlParameter("@xaId", communeId));
         }
     }
 }
