@@ -29,19 +29,6 @@ namespace LIS
         private DataTable resultTable;
         private Data.FontConverter textConverter;
 
-		private System.Windows.Forms.ProgressBar ImportProgressBar;
-		private System.Windows.Forms.Panel BottomAccentPanel;
-		private System.Windows.Forms.Panel TopAccentPanel;
-		private System.Windows.Forms.Label TitleLabel;
-        private LIS.Components.MyXPButton CreateRequestButton;
-        private RadioButton OrganizationRadio;
-        private RadioButton HouseholdRadio;
-        private CheckBox Template3CheckBox;
-        private CheckBox Template2CheckBox;
-        private CheckBox Template1CheckBox;
-        private CheckBox Template4CheckBox;
-        private LIS.Components.MyXPButton OpenListButton;
-        private CheckBox Template5CheckBox;
 
         private int selectedIndex = 0;
         private string labelTextBackup=null;
@@ -49,7 +36,6 @@ namespace LIS
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
-		private System.ComponentModel.IContainer componentContainer = null;
 
 		public frmDanhSachDeNghiCapDoiBienDong()
 		{
@@ -104,13 +90,13 @@ namespace LIS
             if (Template1CheckBox.Checked)
             {
                 // The household radio state decides which group of owners each list covers.
-                Kiem_Tra_Doi_CHS(HouseholdRadio.Checked);
+                TaoExcel(HouseholdRadio.Checked, "");
             }
             else
             {
                 if (Template4CheckBox.Checked)
                 {
-                    Kiem_Tra_Doi_Ngoai_Quoc_Nhan(HouseholdRadio.Checked);
+                    TaoExcel(HouseholdRadio.Checked, "4");
                 }
                 else
                 {
@@ -118,16 +104,16 @@ namespace LIS
                     {
                         if (Template2CheckBox.Checked == false)
                         {
-                            IntFullDataToGridControl(HouseholdRadio.Checked);
+                            TaoExcel(HouseholdRadio.Checked, "GCN5");
                         }
                         else
                         {
-                            Full_Data_To_Grid_Control_TapThe(HouseholdRadio.Checked);
+                            TaoExcel(HouseholdRadio.Checked, "2");
                         }
                     }
                     else
                     {
-                        Full_Data_To_Grid_Control_CaNhan(HouseholdRadio.Checked);
+                        TaoExcel(HouseholdRadio.Checked, "3");
                     }
                 }
                 
