@@ -352,7 +352,46 @@ namespace System.Data.SqlClient
             sql = Regex.Replace(sql, @"\b(big)?int\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)\s*NOT\s+NULL", "INTEGER PRIMARY KEY AUTOINCREMENT", I);
             sql = Regex.Replace(sql, @"^\s*INSERT\s+(?!INTO\b)", "INSERT INTO ", I);
             sql = Regex.Replace(sql, @"^\s*DELETE\s+(?!FROM\b)", "DELETE FROM ", I);
-            return sql;
+            return QualifyOrderBy(sql);
+        }
+
+        /// <summary>
+        /// SQL Server reads a bare column of the outer ORDER BY as the select list's column
+        /// ("select a.NguoiID ... order by NguoiID"); SQLite finds it ambiguous when two joined
+        /// tables hold it, so it is given the select list's table.
+        /// </summary>
+        private static string QualifyOrderBy(string sql)
+        {
+            int depth = 0, select = -1, from = -1, order = -1;
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (c == '(') depth++;
+                else if (c == ')') depth--;
+                else if (depth == 0 && (i == 0 || !char.IsLetterOrDigit(sql[i - 1])))
+                {
+                    if (select < 0 && Regex.IsMatch(sql.Substring(i), @"^select\b", RegexOptions.IgnoreCase)) select = i + 6;
+                    else if (select >= 0 && from < 0 && Regex.IsMatch(sql.Substring(i), @"^from\b", RegexOptions.IgnoreCase)) from = i;
+                    else if (Regex.IsMatch(sql.Substring(i), @"^order\s+by\b", RegexOptions.IgnoreCase)) order = i;
+                }
+            }
+            if (select < 0 || from < 0 || order < from)
+            {
+                return sql;
+            }
+            string columns = sql.Substring(select, from - select);
+            Match by = Regex.Match(sql.Substring(order), @"^order\s+by\s+", RegexOptions.IgnoreCase);
+            string[] items = sql.Substring(order + by.Length).Split(',');
+            for (int i = 0; i < items.Length; i++)
+            {
+                Match bare = Regex.Match(items[i], @"^(\s*)([A-Za-z_]\w*)(\s+(asc|desc))?\s*$", RegexOptions.IgnoreCase);
+                Match column = bare.Success ? Regex.Match(columns, @"\b([A-Za-z_]\w*)\." + bare.Groups[2].Value + @"\b", RegexOptions.IgnoreCase) : Match.Empty;
+                if (column.Success)
+                {
+                    items[i] = bare.Groups[1].Value + column.Groups[1].Value + "." + bare.Groups[2].Value + bare.Groups[3].Value + " ";
+                }
+            }
+            return sql.Substring(0, order + by.Length) + string.Join(",", items);
         }
     }
 }

@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>
+    /// The ViLIS 2.0 jobs against a ViLIS database made from the shipped schema
+    /// (stubs/SqlClient/vilis.sql) in the SQL Server stand-in's folder, with the commune 12345.
+    /// </summary>
+    public class ViLisTests
+    {
+        /// <summary>
+        /// A new empty ViLIS database: SqlServer\SQLEXPRESS\&lt;catalog&gt;.mdf beside the tests, as
+        /// the stand-in finds it for "Data Source=.\SQLEXPRESS;Initial Catalog=&lt;catalog&gt;".
+        /// </summary>
+        private static string CreateViLis()
+        {
+            string catalog = "ViLIS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", "SQLEXPRESS");
+            Directory.CreateDirectory(folder);
+            string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(TestDatabase.BuildFolder), "stubs", "SqlClient", "vilis.sql"));
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(folder, catalog + ".mdf")))
+            {
+                connection.Open();
+                new SQLiteCommand(schema, connection).ExecuteNonQuery();
+            }
+            ViLisCatalog = catalog;
+            return catalog;
+        }
+
+        private static string ViLisCatalog;
+
+        private static void ViLis(string sql)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", "SQLEXPRESS", ViLisCatalog + ".mdf");
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                new SQLiteCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        private static DataTable ViLisQuery(string sql)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", "SQLEXPRESS", ViLisCatalog + ".mdf");
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                var table = new DataTable();
+                new SQLiteDataAdapter(sql, connection).Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>
+        /// MELLAZA with the commune 12345 (Xã C, Huyện B, Tỉnh A) entered and picked, as the
+        /// catalog screens and the commune picker leave it.
+        /// </summary>
+        private static void CreateMellaza()
+        {
+            TestDatabase.Create();
+            TestDatabase.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Tỉnh A");
+            TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) values (?, ?, ?)", "01", "001", "B");
+            TestDatabase.Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", "001", "12345", "C", 1);
+            GlobalDefining.strMaTinh = "01";
+            GlobalDefining.strMaHuyen = "001";
+        }
+
+        /// <summary>Points a screen's server boxes at the test's ViLIS database.</summary>
+        private static void Connect(Form form, string server, string instance, string catalog)
+        {
+            Ui.Find<TextBox>(form, server).Text = ".";
+            Ui.Find<TextBox>(form, instance).Text = "SQLEXPRESS";
+            Ui.Find<TextBox>(form, catalog).Text = ViLisCatalog;
+        }
+
+        /// <summary>The commune, one owner and her parcel of 250.5 m2 ONT on sheet 3, number 15.</summary>
+        private static void ViLisParcel()
+        {
+            ViLis("Insert into Tinh(TinhID, MaTinh, TenTinh) values (1, '01', 'Tỉnh A');"
+                + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '001', 'Huyện B', 1);"
+                + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (7, '12345', 'Xã C', 1);"
+                + "Insert into Nguoi(NguoiID, LoaiDoiTuongID, HoTen, NamSinh, GioiTinh, DiaChi, XaID, TrangThai) values (1, 1, 'Nguyễn Thị Hoa', 1970, 0, 'Thôn Đông', 7, 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, XaID, TrangThai) values (1, 3, 15, 250.5, 250.5, 'ONT', 7, 1);"
+                + "Insert into DangKyThua(NguoiID, ThuaDatID, XaID, DaDangKy, DuDieuKien, TrangThai) values (1, 1, 7, 1, 1, 1);"
+                + "Insert into LoaiMucDichSuDung(LoaiMucDichSuDungID, KyHieuMucDich, TrangThai) values (1, 'ONT', 1);"
+                + "Insert into DaMucDichSuDung(ThuaDatID, XaID, LoaiMucDichSuDungID, DienTich, TrangThai) values (1, 7, 1, 250.5, 1);");
+        }
+
+        [Fact]
+        public void ImportFromViLisBringsOwnersAndParcelsIntoMellaza()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisParcel();
+            using (var form = new frmLayThongTinTuViLis())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnVilLis2MellaZa");
+            }
+            File.WriteAllLines("/tmp/vilis_msgs.txt", Ui.Messages);
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã chuyển xong dữ liệu từ ViLIS sang MELLAZA"));
+            DataTable parcel = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_CSD From ThuaDat Where Ma_Xa = ?", "12345");
+            Assert.Equal(1, parcel.Rows.Count);
+            Assert.Equal("3", parcel.Rows[0]["SH_BD"].ToString());
+            Assert.Equal("15", parcel.Rows[0]["Ma_Thua"].ToString());
+            Assert.Equal(250.5, Convert.ToDouble(parcel.Rows[0]["Dien_Tich"]));
+            DataTable owner = TestDatabase.Query("Select HO_CSD, TEN_CSD From ChuSD Where Ma_CSD = ?", parcel.Rows[0]["Ma_CSD"].ToString());
+            Assert.Equal("Nguyễn Thị", new Data.FontConverter().ConvertToUnicode(owner.Rows[0]["HO_CSD"].ToString()));
+        }
+    }
+}
