@@ -103,7 +103,6 @@ namespace LIS.Tests
                 Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
                 Ui.Click(form, "btnVilLis2MellaZa");
             }
-            File.WriteAllLines("/tmp/vilis_msgs.txt", Ui.Messages);
             Assert.Contains(Ui.Messages, m => m.StartsWith("Đã chuyển xong dữ liệu từ ViLIS sang MELLAZA"));
             DataTable parcel = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_CSD From ThuaDat Where Ma_Xa = ?", "12345");
             Assert.Equal(1, parcel.Rows.Count);
@@ -112,6 +111,41 @@ namespace LIS.Tests
             Assert.Equal(250.5, Convert.ToDouble(parcel.Rows[0]["Dien_Tich"]));
             DataTable owner = TestDatabase.Query("Select HO_CSD, TEN_CSD From ChuSD Where Ma_CSD = ?", parcel.Rows[0]["Ma_CSD"].ToString());
             Assert.Equal("Nguyễn Thị", new Data.FontConverter().ConvertToUnicode(owner.Rows[0]["HO_CSD"].ToString()));
+        }
+    
+        /// <summary>
+        /// MELLAZA's owner 1 (Nguyễn Văn An) and her parcel sheet 3, number 15, 250.5 m2 ONT,
+        /// ready for a certificate.
+        /// </summary>
+        private static void MellazaParcel()
+        {
+            var fc = new Data.FontConverter();
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Nam_Sinh, DN) values (?, ?, ?, ?, ?, ?)", "12345", "1", fc.ConvertToLegacy("Nguyễn Văn"), fc.ConvertToLegacy("An"), "1960", false);
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DuDieuKienCapGiay) values (?, ?, ?, ?, ?, ?, ?)", "12345", "1", 3, 15, 250.5, "ONT", true);
+        }
+
+        [Fact]
+        public void ExportToViLisWritesMellazaParcelsAndOwners()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C')");
+            MellazaParcel();
+            using (var form = new frmViLis())
+            {
+                Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+                // Every parcel goes, registered or not.
+                Ui.Find<CheckBox>(form, "registrationCheckBox").Checked = true;
+                Ui.Click(form, "migrateAllButton");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Da chuyen xong du lieu sang ViLis 2.0"));
+            DataTable parcel = ViLisQuery("Select SoHieuToBanDo, SoThuTuThua, DienTich, XaID from ThuaDat");
+            Assert.Equal(1, parcel.Rows.Count);
+            Assert.Equal("3", parcel.Rows[0]["SoHieuToBanDo"].ToString());
+            Assert.Equal("15", parcel.Rows[0]["SoThuTuThua"].ToString());
+            Assert.Equal(250.5, Convert.ToDouble(parcel.Rows[0]["DienTich"]));
+            Assert.Equal("7", parcel.Rows[0]["XaID"].ToString());
+            Assert.Equal("Nguyễn Văn An", ViLisQuery("Select HoTen from Nguoi").Rows[0]["HoTen"].ToString());
         }
     }
 }
