@@ -147,5 +147,69 @@ namespace LIS.Tests
             Assert.Equal("7", parcel.Rows[0]["XaID"].ToString());
             Assert.Equal("Nguyễn Văn An", ViLisQuery("Select HoTen from Nguoi").Rows[0]["HoTen"].ToString());
         }
+    
+        /// <summary>The result grid's rows as "sheet/parcel: what".</summary>
+        private static string[] Result(Form form)
+        {
+            DataTable table = (DataTable)Ui.Find<DataGridView>(form, "dgvKetQua").DataSource;
+            return table.Rows.Cast<DataRow>().Select(r => r["ToBanDo"] + "/" + r["Thua"] + ": " + r["NoiDung"]).ToArray();
+        }
+
+        [Fact]
+        public void CompareAttributesListsParcelsThatDifferBetweenMellazaAndViLis()
+        {
+            CreateMellaza();
+            CreateViLis();
+            MellazaParcel();
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) values (?, ?, ?, ?, ?, ?)", "12345", "1", 3, 16, 100, "CLN");
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C');"
+                + "Insert into ThuaDat(SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDungGhep, XaID, TrangThai) values (3, 15, 250, 'ONT', 7, 1);"
+                + "Insert into ThuaDat(SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDungGhep, XaID, TrangThai) values (4, 1, 80, 'LUC', 7, 1);");
+            using (var form = new frmKiemTraViLis())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnSoSanh");
+                Assert.Equal(new[] { "3/15: Khác diện tích", "3/16: Chỉ có trong MELLAZA", "4/1: Chỉ có trong ViLIS" }, Result(form));
+            }
+        }
+
+        /// <summary>Map sheet 3 (TaiLieuDoDac 1) and three parcels: 3/15 on it, 3/16 and 4/1 on none.</summary>
+        private static void ViLisSheets()
+        {
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C');"
+                + "Insert into TaiLieuDoDac(TaiLieuDoDacID, SoBanVe, TrangThai) values (1, '3', 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, TaiLieuDoDacID, XaID, TrangThai) values (1, 3, 15, 1, 7, 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (2, 3, 16, 7, 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (3, 4, 1, 7, 1);");
+        }
+
+        [Fact]
+        public void CompareSheetsListsSheetsAndParcelsWithoutTheirMapSheet()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisSheets();
+            using (var form = new frmKiemTraViLis2())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnSoSanh");
+                Assert.Equal(new[] { "3/16: Thửa chưa gắn với tờ bản đồ", "4/: Tờ bản đồ chưa có trong dữ liệu không gian", "4/1: Thửa chưa gắn với tờ bản đồ" }, Result(form));
+            }
+        }
+
+        [Fact]
+        public void SyncLinksParcelsToTheMapSheetOfTheirSheet()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisSheets();
+            using (var form = new FrmDongBoLisSDE())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnSoSanh");
+                Assert.Equal(new[] { "3/16: Đã đồng bộ", "4/1: Không có tờ bản đồ trong dữ liệu không gian" }, Result(form));
+            }
+            Assert.Equal(new[] { "1", "1", "" }, ViLisQuery("Select TaiLieuDoDacID from ThuaDat order by ThuaDatID").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
     }
 }
