@@ -269,7 +269,7 @@ namespace LIS
                     {
                         ListViewItem LVI = new ListViewItem();
                         LVI.Text = (i + 1 ).ToString();
-                        int j = s1.LastIndexOf('\\');
+                        int j = s1.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         LVI.SubItems.Add(s1.Substring(j+1));
                         LVI.SubItems.Add(s1);
                         LVI.Checked = true;
@@ -378,7 +378,7 @@ namespace LIS
                     }
 
                     str = lvwFile.Items[i].SubItems[2].Text;
-                    m = str.LastIndexOf(@"\");
+                    m = str.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     str = str.Substring(m + 1);
                     lengthConnect = str.Length;
 

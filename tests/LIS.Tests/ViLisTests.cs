@@ -211,5 +211,108 @@ namespace LIS.Tests
             }
             Assert.Equal(new[] { "1", "1", "" }, ViLisQuery("Select TaiLieuDoDacID from ThuaDat order by ThuaDatID").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
         }
+    
+        /// <summary>
+        /// Answers the next file dialog with this file, as a person would: types the name into
+        /// the dialog's file name box and presses its Open button.
+        /// </summary>
+        private static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    ComboBox name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+                    Button open = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name != null && open != null)
+                    {
+                        timer.Stop();
+                        name.Text = path;
+                        open.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// A gCadas 2024 file (SQLite, with the password of the setting gCadasPassword2024; the
+        /// screens' "Gcadas 2024" box is ticked at first) holding sheet 3's parcels 15 (250.5 m2)
+        /// and 16 (100 m2).
+        /// </summary>
+        private static string CreateGtp()
+        {
+            GlobalDefining.strgCadas2 = "khoa-thu-2024";
+            string file = Path.Combine(Path.GetTempPath(), "gcadas-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".gtp");
+            using (var connection = new SQLiteConnection("Data Source = " + file + " ; Password=" + GlobalDefining.strgCadas2))
+            {
+                connection.Open();
+                new SQLiteCommand("Create table ThuaDat(ThuaDatID INTEGER PRIMARY KEY, SoHieuToBanDo INT, SoThuTuThua INT, DienTich FLOAT, MucDichSuDungGhep NVARCHAR(50), DiaChi NVARCHAR(255));"
+                    + "Create table DaMucDichSuDung(DaMucDichSuDungID INTEGER PRIMARY KEY, ThuaDatID INT, loaiMucDichSuDungKiemKeId INT);"
+                    + "Create table DangKyThua(DangKyThuaID INTEGER PRIMARY KEY, ThuaDatID INT, NguoiID INT);"
+                    + "Create table Nguoi(NguoiID INTEGER PRIMARY KEY, HoTen NVARCHAR(255), TenToDanPho NVARCHAR(255));"
+                    + "Insert into ThuaDat values (1, 3, 15, 250.5, 'ONT', 'Thôn Đông');"
+                    + "Insert into ThuaDat values (2, 3, 16, 100, 'CLN', 'Thôn Đông');"
+                    + "Insert into DaMucDichSuDung values (1, 1, 1);"
+                    + "Insert into DaMucDichSuDung values (2, 2, 2);", connection).ExecuteNonQuery();
+            }
+            return file;
+        }
+
+        [Fact]
+        public void CompareWithGCadasReadsThePasswordProtectedFile()
+        {
+            CreateMellaza();
+            MellazaParcel();
+            string file = CreateGtp();
+            using (var form = new frmSoSanhgCadas())
+            {
+                AnswerFileDialog(file);
+                Ui.Click(form, "btnOpenFileDlg");
+                Assert.Equal(file, Ui.Find<TextBox>(form, "txtPath").Text);
+                Assert.Equal("Tổng diện tích là: 350.5 m2     = 0.04 ha, Tổng số thửa: 2", Ui.Find<Label>(form, "lbThongTinTongHop2").Text);
+            }
+        }
+    
+        [Fact]
+        public void MellazaToGCadasWritesTheParcelsOfTheFilesSheet()
+        {
+            CreateMellaza();
+            MellazaParcel();
+            // gCadas names a file by its map sheet (two letters, then the sheet number).
+            string file = Path.Combine(Path.GetTempPath(), "gcadas-" + Guid.NewGuid().ToString("N").Substring(0, 8), "TB3.gtp");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            GlobalDefining.strgCadas2 = "khoa-thu-2024";
+            string connect = "Data Source = " + file + " ; Password=" + GlobalDefining.strgCadas2;
+            using (var connection = new SQLiteConnection(connect))
+            {
+                connection.Open();
+                new SQLiteCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(TestDatabase.BuildFolder), "stubs", "SqlClient", "vilis.sql"))
+                    // gCadas's own columns beside ViLIS's.
+                    + "Alter table ThuaDat add loaiGiayToHienCo NVARCHAR(255); Alter table ThuaDat add MucDichSuDungCu NVARCHAR(255);"
+                    + "Alter table ThuaDat add NgayCapGiayCu NVARCHAR(255); Alter table ThuaDat add soVaoSoCu NVARCHAR(255);"
+                    + "Alter table DaMucDichSuDung add KyHieuNguonGoc2 NVARCHAR(255); Alter table GiayChungNhan add ngayVaoSoDiaChinh DATETIME;"
+                    + "Alter table DangKyThua add lyDoKhongDuDieuKien NVARCHAR(255); Alter table DangKyThua add nguoisuaid INT;"
+                    + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (1, 3, 15, 7, 1);"
+                    + "Insert into Nguoi(NguoiID, XaID, TrangThai) values (1, 7, 1);"
+                    + "Insert into DangKyThua(DangKyThuaID, NguoiID, ThuaDatID, XaID, TrangThai) values (1, 1, 1, 7, 1);"
+                    + "Insert into DaMucDichSuDung(ThuaDatID, XaID, TrangThai) values (1, 7, 1);", connection).ExecuteNonQuery();
+            }
+            using (var form = new frmgCadas())
+            {
+                AnswerFileDialog(file);
+                Ui.Click(form, "btnOpenFileDlg");
+                Ui.Click(form, "btngCadas2MellaZa");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã cập nhật xong thông tin từ Mellaza"));
+            using (var connection = new SQLiteConnection(connect))
+            {
+                var table = new DataTable();
+                new SQLiteDataAdapter("Select t.DienTich, n.HoTen from ThuaDat t, Nguoi n", connection).Fill(table);
+                Assert.Equal(250.5, Convert.ToDouble(table.Rows[0]["DienTich"]));
+                Assert.Equal("Nguyễn Văn An", new Data.FontConverter().ConvertToUnicode(table.Rows[0]["HoTen"].ToString()));
+            }
+        }
     }
 }
