@@ -113,6 +113,30 @@ namespace LIS.Tests
             Assert.Equal("Nguyễn Thị", new Data.FontConverter().ConvertToUnicode(owner.Rows[0]["HO_CSD"].ToString()));
         }
     
+        [Fact]
+        public void AllAdministrativeUnitsComeFromViLis()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Tinh(TinhID, MaTinh, TenTinh) values (1, '1', 'Thành phố Hà Nội');"
+                + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '2', 'Huyện Ba Vì', 1);"
+                + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (1, '9', 'Xã Tản Lĩnh', 1);");
+            // The menu "all administrative units" opens the ViLIS import screen; its button takes them.
+            using (var form = new frmLayThongTinTuViLis())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnUpdateAdminUnits");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã cập nhật xong các xã"));
+            var fc = new Data.FontConverter();
+            DataTable huyen = TestDatabase.Query("Select Ma_Tinh, Ten_Huyen From Huyen Where Ma_Huyen = ?", "002");
+            Assert.Equal("01", huyen.Rows[0]["Ma_Tinh"].ToString());
+            Assert.Equal("Ba Vì", fc.ConvertToUnicode(huyen.Rows[0]["Ten_Huyen"].ToString()));
+            DataTable xa = TestDatabase.Query("Select Ma_Huyen, Ten_Xa From Xa Where Ma_Xa = ?", "00009");
+            Assert.Equal("002", xa.Rows[0]["Ma_Huyen"].ToString());
+            Assert.Equal("Tản Lĩnh", fc.ConvertToUnicode(xa.Rows[0]["Ten_Xa"].ToString()));
+        }
+
         /// <summary>
         /// MELLAZA's owner 1 (Nguyễn Văn An) and her parcel sheet 3, number 15, 250.5 m2 ONT,
         /// ready for a certificate.
