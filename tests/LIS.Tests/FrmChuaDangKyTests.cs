@@ -1,0 +1,242 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>
+    /// The unregistered-owners screen (F1 once a commune is picked): one test per job, each driven
+    /// through the form's own buttons and checked in the database or the file the job writes.
+    /// </summary>
+    public class FrmChuaDangKyTests : IDisposable
+    {
+        // A commune code of its own: the jobs write under StartupPath\<commune>, which other test runs share.
+        private readonly string maXa = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string db;
+        private FrmChuaDangKy form;
+
+        public FrmChuaDangKyTests()
+        {
+            this.db = TestDatabase.Create(this.maXa);
+        }
+
+        /// <summary>The picked commune in its district and province, as the catalog screens enter them.</summary>
+        private void SeedCommune(string province = "22")
+        {
+            TestDatabase.Exec("INSERT INTO Tinh (Ma_Tinh, Ten_Tinh) VALUES (?, ?)", province, "Quang Ninh");
+            TestDatabase.Exec("INSERT INTO Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) VALUES (?, ?, ?)", "201", province, "Hoanh Bo");
+            TestDatabase.Exec("INSERT INTO Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) VALUES (?, ?, ?, ?)", this.maXa, "201", "Hong Phong", 1);
+        }
+
+        /// <summary>
+        /// The files a job wrote under StartupPath + "\\" + relative, the path as the code joins it
+        /// (a folder tree where '\\' separates folders, else one name holding the '\\').
+        /// </summary>
+        private string[] Written(string relative)
+        {
+            string joined = Application.StartupPath + "\\" + relative;
+            string mapped = joined.Replace('\\', Path.DirectorySeparatorChar);
+            if (Directory.Exists(mapped)) return Directory.GetFiles(mapped, "*", SearchOption.AllDirectories);
+            string parent = Path.GetDirectoryName(Application.StartupPath);
+            return Directory.GetFileSystemEntries(parent).Where(f => f.StartsWith(joined + "\\") && File.Exists(f)).ToArray();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
+            if (this.form != null) this.form.Dispose();
+            File.Delete(this.db);
+            // The jobs write beside the program (Application.StartupPath), as installed.
+            string parent = Path.GetDirectoryName(Application.StartupPath);
+            foreach (string dir in new[] { this.maXa, "HoSoQuet\\" + this.maXa })
+            {
+                string mapped = Path.Combine(Application.StartupPath, dir);
+                if (Directory.Exists(mapped)) Directory.Delete(mapped, true);
+                foreach (string entry in Directory.GetFileSystemEntries(parent).Where(f => f.StartsWith(Application.StartupPath + "\\" + dir)))
+                {
+                    if (File.Exists(entry)) File.Delete(entry); else Directory.Delete(entry, true);
+                }
+            }
+        }
+
+        /// <summary>An owner not yet registered (DN = 0) with one parcel, map sheet 3 parcel 45.</summary>
+        private void SeedOwnerAndParcel()
+        {
+            SeedCommune();
+            TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", "Tran", "Binh", "1", false);
+            TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon) VALUES (?, ?, ?, ?, ?, ?, ?)", this.maXa, "7", 3, 45, 200.0, "ONT", 0);
+        }
+
+        /// <summary>Opens the screen as the F1 menu does: constructed, then loaded (or shown).</summary>
+        private FrmChuaDangKy Open(bool show = false)
+        {
+            this.form = new FrmChuaDangKy();
+            if (show)
+            {
+                this.form.Show();
+                Application.DoEvents();
+            }
+            else
+            {
+                typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { EventArgs.Empty });
+            }
+            return this.form;
+        }
+
+        /// <summary>The shipped templates, where the program reads them (StartupPath\Template).</summary>
+        private static void InstallTemplates()
+        {
+            string dir = Path.Combine(Application.StartupPath, "Template");
+            Directory.CreateDirectory(dir);
+            foreach (string dot in Directory.GetFiles(Path.Combine(TestDatabase.BuildFolder, "Template"), "*.dot"))
+            {
+                File.Copy(dot, Path.Combine(dir, Path.GetFileName(dot)), true);
+            }
+        }
+
+        private string Text(string name)
+        {
+            return Ui.Find<Control>(this.form, name).Text;
+        }
+
+        private void Type(string name, string text)
+        {
+            Ui.Find<Control>(this.form, name).Text = text;
+        }
+
+        [Fact]
+        public void NewOwner_IsSavedAsUnregisteredAndListed()
+        {
+            SeedCommune();
+            Open();
+            Ui.Click(this.form, "xpButtonApply");
+            string code = Text("emergencyPhoneTextBox");
+            Type("surnameBox", "Le");
+            Type("givenNameBox", "Hoa");
+            Ui.Click(this.form, "xpButtonCancel");
+
+            var row = TestDatabase.Query("SELECT Ho_CSD, Ten_CSD, DN FROM CHUSD WHERE Ma_CSD = ? AND Ma_Xa = ?", code, this.maXa).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("Hoa", row["Ten_CSD"].ToString());
+            Assert.False(Convert.ToBoolean(row["DN"]));
+            Assert.Contains(Ui.Find<ListView>(this.form, "patientListView").Items.Cast<ListViewItem>(), i => i.Text == code);
+        }
+
+        [Fact]
+        public void NewParcel_IsSavedForTheSelectedOwner()
+        {
+            SeedCommune();
+            TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", "Tran", "Binh", "1", false);
+            Open();
+            Ui.Click(this.form, "xpButtonSend");
+            Type("mapSheetBox", "3");
+            Type("contactNoteTextBox", "46");
+            Type("areaBox", "150.5");
+            Type("exportDelimiterTextBox", "ONT");
+            Ui.Click(this.form, "xpButtonNew");
+
+            var rows = TestDatabase.Query("SELECT Ma_CSD, Dien_Tich FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ? AND Ma_Xa = ?", 3, 46, this.maXa);
+            Assert.Equal("7", rows.Rows[0]["Ma_CSD"].ToString());
+            Assert.Equal(150.5, Convert.ToDouble(rows.Rows[0]["Dien_Tich"]));
+        }
+
+        [Fact]
+        public void TickingRegistered_MovesOwnerAndParcelsToRegistered()
+        {
+            SeedOwnerAndParcel();
+            Open();
+            ((CheckBox)Ui.Find<Control>(this.form, "fastingCheckBox")).Checked = true;
+            Ui.Click(this.form, "xpButtonOk");
+
+            Assert.True(Convert.ToBoolean(TestDatabase.Query("SELECT DN FROM CHUSD WHERE Ma_CSD = ?", "7").Rows[0][0]));
+            Assert.True(Convert.ToBoolean(TestDatabase.Query("SELECT DaDangKy FROM ThuaDat WHERE Ma_CSD = ?", "7").Rows[0][0]));
+            Assert.Empty(Ui.Find<ListView>(this.form, "patientListView").Items);
+        }
+
+        [Fact]
+        public void DeleteOwner_MovesTheParcelsToTheBin()
+        {
+            SeedOwnerAndParcel();
+            Open();
+            Ui.Click(this.form, "xpButtonFind");
+
+            Assert.True(TestDatabase.Query("SELECT Ma_CSD FROM CHUSD WHERE Ma_CSD = ?", "7").Rows.Count == 0, string.Join(" | ", Ui.Messages));
+            Assert.Equal("-1", TestDatabase.Query("SELECT Ma_CSD FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ?", 3, 45).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void PrintApplication_OpensTheReportForTheCommune()
+        {
+            SeedOwnerAndParcel();
+            TestDatabase.Exec("INSERT INTO LoaiDon (LoaiDon, TenLoaiDon) VALUES (?, ?)", 0, "Cap moi");
+            Open();
+            Ui.Click(this.form, "xpButtonReview");
+
+            frmReport viewer = Application.OpenForms.OfType<frmReport>().Last();
+            var report = (CrystalDecisions.CrystalReports.Engine.ReportClass)viewer.cRV.ReportSource;
+            Assert.StartsWith("rDonCapMoi", report.GetType().Name);
+        }
+
+        [Fact]
+        public void RegistrationNotice_WritesTheWordDocument()
+        {
+            SeedOwnerAndParcel();
+            InstallTemplates();
+            Open();
+            try { Ui.Click(this.form, "xpButtonRefundApprove"); }
+            catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }   // no program opens .doc here
+
+            Assert.Single(Written(this.maXa + "\\ThongBaoDangKy"), f => f.EndsWith("-TBCapGiay.doc"));
+        }
+
+        [Theory]
+        [InlineData("xpButtonExportAll", "GiaoNhanDienTich", "")]
+        [InlineData("xpButtonExportAll", "GiaoNhanDienTich", "89")]
+        [InlineData("xpButtonExportStart", "TKDienTichTheoChu", "")]
+        [InlineData("xpButtonExportStop", "PhieuXetDuyet", "")]
+        public void ExcelExport_WritesTheWorkbook(string button, string folder, string province)
+        {
+            SeedOwnerAndParcel();
+            if (province != "")
+            {
+                // Province 89 gets the land confirmation sheet (FrmChuaDangKy.19) instead of the handover one.
+                TestDatabase.Exec("UPDATE Huyen SET Ma_Tinh = ?", province);
+            }
+            Open();
+            Ui.Click(this.form, button);
+
+            string file = Written(this.maXa + "\\" + folder).Single(f => f.EndsWith(".xls"));
+            Assert.Contains("<Workbook", File.ReadAllText(file));
+        }
+
+        [Theory]
+        [InlineData("xpButtonRefundOne", "frmDonViDoVe")]
+        [InlineData("xpButtonRefundAll", "frmDonViKiemDinh")]
+        public void UnitButtons_OpenTheirCatalogs(string button, string catalog)
+        {
+            SeedCommune();
+            Open();
+            Ui.Click(this.form, button);
+
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == catalog);
+        }
+
+        [Fact]
+        public void ScannedPapers_GridEditsAreSaved()
+        {
+            SeedOwnerAndParcel();
+            TestDatabase.Exec("INSERT INTO HoSoQuet (MSHoSoQuet, SoHieuToBanDo, SoThuTuThua) VALUES (?, ?, ?)", 1, 3, 45);
+            TestDatabase.Exec("INSERT INTO Paper (MSPaper, MSHoSoQuet, Num, FileName, FilePath, LoaiGiayTo, LichSu) VALUES (?, ?, ?, ?, ?, ?, ?)", 1, 1, 1, "a.pdf", "\\a.pdf", "DON", false);
+            Open(true);
+            DataGridView grid = Ui.Find<DataGridView>(this.form, "paperGrid");
+            Assert.Equal("a.pdf", grid.Rows[0].Cells[2].Value.ToString());
+            grid.Rows[0].Cells[4].Value = "GCN";
+            Ui.Click(this.form, "xpButtonExportDone");
+
+            Assert.Equal("GCN", TestDatabase.Query("SELECT LoaiGiayTo FROM Paper WHERE MSPaper = ?", 1).Rows[0][0].ToString());
+        }
+    }
+}

@@ -1,0 +1,235 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>
+    /// The jobs of menus "Hồ sơ quét" and "eLIS" and the shapefile sync: each runs on rows and
+    /// files made here, and its result is read back from the database or the file it writes.
+    /// </summary>
+    public class ScanAndExchangeTests
+    {
+        private static string DataFile(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(TestDatabase.BuildFolder), "tests", "LIS.Tests", "Data", name);
+        }
+
+        private static long Dossier(int to, int thua, string maXa = "12345")
+        {
+            TestDatabase.Exec("Insert into HoSoQuet (MSXa, SoHieuToBanDo, SoThuTuThua) values (?, ?, ?)", maXa, to, thua);
+            return System.Convert.ToInt64(TestDatabase.Query("Select Max(MSHoSoQuet) from HoSoQuet").Rows[0][0]);
+        }
+
+        private static void Paper(long msHoSoQuet, int num, string fileName, string maXa = "12345")
+        {
+            TestDatabase.Exec("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, LichSu) values (?, ?, ?, 'GCN', ?, ?, 0)",
+                maXa, msHoSoQuet, num, fileName, "/" + maXa + "/" + fileName);
+        }
+
+        [Fact]
+        public void ImportPutsTheListedFileNamesUnderEachParcelsDossier()
+        {
+            TestDatabase.Create();
+            long existing = Dossier(3, 15);
+            Paper(existing, 1, "12345-GCN-AB013689.pdf");
+            using (var form = new frmImportThongTinHoSoQuet())
+            {
+                // Sheet DSFile: sheet 3 parcel 15 with three files (one already stored), sheet 3
+                // parcel 16 with one, and a note row without numbers.
+                Ui.Find<TextBox>(form, "txtFileName").Text = DataFile("HoSoQuet.xlsx");
+                Assert.Equal("DSFile$", Ui.Find<ComboBox>(form, "cboSheet").Text);
+                Ui.Find<RadioButton>(form, "optSubFolder").Checked = true;
+                Ui.Click(form, "btnCapNhat");
+            }
+            DataTable t = TestDatabase.Query("Select b.SoHieuToBanDo, b.SoThuTuThua, a.Num, a.LoaiGiayTo, a.FileName, a.FilePath from Paper a, HoSoQuet b Where a.MSHoSoQuet = b.MSHoSoQuet and a.MSXa = ? order by b.SoThuTuThua, a.Num", "12345");
+            Assert.Equal(new[]
+            {
+                "3 15 1 GCN 12345-GCN-AB013689.pdf /12345/3-15/12345-GCN-AB013689.pdf",
+                "3 15 2 GT 12345-GT-AB013689.pdf /12345/3-15/12345-GT-AB013689.pdf",
+                "3 15 3 GT2 12345-3-15-HS.pdf /12345/3-15/12345-3-15-HS.pdf",
+                "3 16 1 GCN 12345-3-16-HS.pdf /12345/3-16/12345-3-16-HS.pdf",
+            }, t.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+            Assert.Equal(2L, TestDatabase.Query("Select Count(*) from HoSoQuet").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ManageScreenShowsTheParcelsFilesAndSavesTheirChanges()
+        {
+            TestDatabase.Create();
+            Paper(Dossier(1, 5), 1, "a.pdf");
+            long ms = Dossier(2, 7);
+            Paper(ms, 1, "b.pdf");
+            Paper(Dossier(2, 7, "99999"), 1, "c.pdf", "99999");
+            using (var form = new frmThongTinHoSoQuet())
+            {
+                Assert.Equal(2, ((DataTable)Ui.Find<DataGridView>(form, "dgvHoSoQuet").DataSource).Rows.Count);
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "2";
+                Ui.Find<TextBox>(form, "txtThuaSo").Text = "7";
+                Ui.Click(form, "btnTim");
+                DataTable paper = (DataTable)Ui.Find<DataGridView>(form, "dgvPaper").DataSource;
+                Assert.Equal(new[] { "b.pdf" }, paper.Rows.Cast<DataRow>().Select(r => r["FileName"].ToString()).ToArray());
+                paper.Rows[0]["LoaiGiayTo"] = "GT";
+                DataRow added = paper.NewRow();
+                added["Num"] = 2;
+                added["FileName"] = "d.pdf";
+                paper.Rows.Add(added);
+                Ui.Click(form, "btnUpdate");
+            }
+            DataTable t = TestDatabase.Query("Select Num, LoaiGiayTo, FileName, MSXa from Paper Where MSHoSoQuet = ? order by Num", ms);
+            Assert.Equal(new[] { "1 GT b.pdf 12345", "2  d.pdf 12345" }, t.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray());
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSheetsDossiersInTheRangeWithTheirFiles()
+        {
+            TestDatabase.Create();
+            Paper(Dossier(4, 1), 1, "a.pdf");
+            Paper(Dossier(4, 9), 1, "b.pdf");
+            Paper(Dossier(5, 2), 1, "c.pdf");
+            Paper(Dossier(4, 2, "99999"), 1, "d.pdf", "99999");
+            using (var form = new frmXoaHoSoQuet())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "4";
+                Ui.Find<TextBox>(form, "txtDenThua").Text = "5";
+                Ui.Click(form, "btnXoa");
+            }
+            Assert.Equal(new[] { "b.pdf", "c.pdf", "d.pdf" }, TestDatabase.Query("Select FileName from Paper order by FileName").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Equal(3L, TestDatabase.Query("Select Count(*) from HoSoQuet").Rows[0][0]);
+        }
+        [Fact]
+        public void ShapefileSyncUpdatesParcelsFromTheTableAndWritesOwnersIntoIt()
+        {
+            TestDatabase.Create();
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, Ten_CSD) values ('12345', '1', 'Nguyễn Văn', 'An')");
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh) values ('12345', '1', 3, 15, 250.5, 'ONT', 'Ấp 1')");
+            string shp = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".shp");
+            var factory = new NetTopologySuite.Geometries.GeometryFactory();
+            NetTopologySuite.Features.Feature Parcel(int to, int thua, double dienTich, string lrd)
+            {
+                var square = factory.CreatePolygon(new[] { new NetTopologySuite.Geometries.Coordinate(0, 0), new NetTopologySuite.Geometries.Coordinate(0, 1),
+                    new NetTopologySuite.Geometries.Coordinate(1, 1), new NetTopologySuite.Geometries.Coordinate(0, 0) });
+                return new NetTopologySuite.Features.Feature(square, new NetTopologySuite.Features.AttributesTable { { "ToBD", to }, { "TCT", thua }, { "DienTich", dienTich }, { "LRD", lrd } });
+            }
+            NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(new[] { Parcel(3, 15, 300, "CLN"), Parcel(3, 99, 10, "LUC") }, shp);
+            using (var form = new frmDongBoSHP())
+            {
+                Ui.Find<TextBox>(form, "txtFileName").Text = shp;
+                Assert.Equal("TCT", Ui.Find<ComboBox>(form, "cboThua").Text);
+                Ui.Click(form, "btnSHPToMellaza");
+                Ui.Click(form, "btnMellazaToSHP");
+            }
+            Assert.Equal("300 CLN", string.Join(" ", TestDatabase.Query("Select Dien_Tich, Ma_MDSD from ThuaDat").Rows[0].ItemArray));
+            var records = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(shp);
+            Assert.Equal(new[] { "15 Nguyễn Văn An Ấp 1", "99  " }, records.Select(f => f.Attributes["TCT"] + " " + f.Attributes["TenChu"] + " " + f.Attributes["XuDong"]).ToArray());
+            Assert.Equal(2, records.Count(f => f.Geometry.Area > 0));
+        }
+        private static void Commune()
+        {
+            TestDatabase.Exec("Insert into Tinh (Ma_Tinh, TEN_TINH) values ('27', 'Bắc Ninh')");
+            TestDatabase.Exec("Insert into Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) values ('270', '27', 'Tiên Du')");
+            TestDatabase.Exec("Insert into Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) values ('12345', '270', 'Lạc Vệ', 1)");
+            TestDatabase.Exec("Insert into DTSD (Ma_DTSD, VietTat) values ('1', 'GDC')");
+        }
+
+        private static void OwnerAndParcel()
+        {
+            Commune();
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, HO_CSD, Ten_CSD, Ma_DTSD) values ('12345', '1', 'Nguyễn Văn', 'An', '1')");
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh) values ('12345', '1', 3, 15, 250.5, 'ONT', 'Ấp 1')");
+        }
+
+        /// <summary>The exchange files of the commune that frmGMLXML wrote ('\\' may be no separator here).</summary>
+        private static string[] ExchangeFiles()
+        {
+            return Directory.GetFiles(Application.StartupPath, "*.xml", SearchOption.AllDirectories)
+                .Concat(Directory.GetFiles(Path.GetDirectoryName(Application.StartupPath), "*.xml")).Where(path => path.Contains("12345XML")).ToArray();
+        }
+
+        [Fact]
+        public void ELisExportWritesTheSheetsParcelsToTheExchangeFile()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            foreach (string old in ExchangeFiles()) File.Delete(old);
+            using (var form = new frmGMLXML())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "3";
+                Ui.Click(form, "btnToXML");
+            }
+            string xml = string.Concat(ExchangeFiles().Select(File.ReadAllText));
+            Assert.Contains("<soThuTuThua>15</soThuTuThua>", xml);
+            Assert.Contains("Nguyễn Văn An", xml);
+        }
+
+        [Fact]
+        public void ELisImportReadsTheExchangeFileIntoAnEmptyDatabase()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            foreach (string old in ExchangeFiles()) File.Delete(old);
+            using (var form = new frmGMLXML())
+            {
+                Ui.Find<TextBox>(form, "txtToBanDo").Text = "3";
+                Ui.Click(form, "btnToXML");
+            }
+            // Chosen through the file dialog: a copy under a plain name.
+            string file = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(ExchangeFiles().Single(), file);
+            TestDatabase.Create();
+            Commune();
+            using (var form = new frmCapNhatTuXML())
+            {
+                // As the file dialog leaves it: the chosen files, listed and ticked.
+                typeof(frmCapNhatTuXML).GetField("files", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new[] { file });
+                Ui.Find<ListView>(form, "lvwFile").Items.Add(new ListViewItem(new[] { "1", Path.GetFileName(file), file }) { Checked = true });
+                Ui.Click(form, "btngXML2Mellaza");
+            }
+            Assert.Equal("3 15 250.5 ONT", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
+            Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
+        }
+        [Fact]
+        public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            TestDatabase.Exec("Update ThuaDat set SoPhatHanhGCN = 'AB013689'");
+            Directory.CreateDirectory(Application.StartupPath + "\\12345");
+            string file = Application.StartupPath + "\\12345\\DatTenFileQuet.xls";
+            File.Delete(file);
+            using (var form = new frmExportThongTinHoSoQuet())
+            {
+                Ui.Click(form, "btnTenFileHoSoQuet");
+            }
+            string xml = File.ReadAllText(file);
+            Assert.Contains(">12345-GCN-AB013689.pdf<", xml);
+            Assert.Contains(">12345-GT-AB013689.pdf<", xml);
+        }
+
+        [Fact]
+        public void FileListNamesTheScannedFilesOfEachParcelFolder()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            string folder = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "3-15"));
+            File.WriteAllText(Path.Combine(folder, "3-15", "12345-GCN-AB013689.pdf"), "");
+            string file = Application.StartupPath + "\\12345\\DSFileHoSoQuet.xls";
+            File.Delete(file);
+            using (var form = new frmReadFileNameHoSoQuet())
+            {
+                Ui.Find<TextBox>(form, "txtPath").Text = folder;
+                Ui.Find<RadioButton>(form, "optSubFolder").Checked = true;
+                Ui.Find<CheckBox>(form, "chkToThuaMoi").Checked = true;
+                Ui.Click(form, "btnDanhSachExcel");
+            }
+            string xml = File.ReadAllText(file);
+            Assert.Contains("<Data ss:Type='String'>3</Data></Cell>", xml);
+            Assert.Contains("<Data ss:Type='String'>15</Data></Cell>", xml);
+            Assert.Contains("<Data ss:Type='String'>12345-GCN-AB013689.pdf</Data>", xml);
+        }
+    }
+}
