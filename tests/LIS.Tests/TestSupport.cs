@@ -18,6 +18,16 @@ namespace LIS.Tests
     /// </summary>
     public static class TestDatabase
     {
+        /// <summary>
+        /// The programs open each document they write with xdg-open (stubs/Shell); a test has no
+        /// one to show it to, so tools/xdg-open, which does nothing, stands in for it.
+        /// </summary>
+        static TestDatabase()
+        {
+            string tools = Path.Combine(Path.GetDirectoryName(BuildFolder), "tests", "LIS.Tests", "tools");
+            Environment.SetEnvironmentVariable("PATH", tools + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        }
+
         public static string BuildFolder
         {
             get
