@@ -210,7 +210,7 @@ namespace LIS
         }
         private void MenuItemlayThongTinTuViLis2_Click(object sender, EventArgs e)
         {
-            frmLayThongTinTuViLis2 frm = new frmLayThongTinTuViLis2();
+            frmLayThongTinTuViLis frm = new frmLayThongTinTuViLis();
             frm.MdiParent = this;
             frm.Show();
         }
@@ -328,7 +328,7 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                frmLayThongTinELis frm = new frmLayThongTinELis();
+                frmCapNhatTuXML frm = new frmCapNhatTuXML();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -341,7 +341,7 @@ namespace LIS
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
-                frmELis frm = new frmELis();
+                frmGMLXML frm = new frmGMLXML();
                 frm.MdiParent = this;
                 frm.Show();
             }

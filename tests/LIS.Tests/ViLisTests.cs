@@ -1,0 +1,342 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LIS.Components;
+using Xunit;
+
+namespace LIS.Tests
+{
+    /// <summary>
+    /// The ViLIS 2.0 jobs against a ViLIS database made from the shipped schema
+    /// (stubs/SqlClient/vilis.sql) in the SQL Server stand-in's folder, with the commune 12345.
+    /// </summary>
+    public class ViLisTests
+    {
+        /// <summary>
+        /// A new empty ViLIS database: SqlServer\SQLEXPRESS\&lt;catalog&gt;.mdf beside the tests, as
+        /// the stand-in finds it for "Data Source=.\SQLEXPRESS;Initial Catalog=&lt;catalog&gt;".
+        /// </summary>
+        private static string CreateViLis()
+        {
+            string catalog = "ViLIS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", "SQLEXPRESS");
+            Directory.CreateDirectory(folder);
+            string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(TestDatabase.BuildFolder), "stubs", "SqlClient", "vilis.sql"));
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(folder, catalog + ".mdf")))
+            {
+                connection.Open();
+                new SQLiteCommand(schema, connection).ExecuteNonQuery();
+            }
+            ViLisCatalog = catalog;
+            return catalog;
+        }
+
+        private static string ViLisCatalog;
+
+        private static void ViLis(string sql)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", "SQLEXPRESS", ViLisCatalog + ".mdf");
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                new SQLiteCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        private static DataTable ViLisQuery(string sql)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", "SQLEXPRESS", ViLisCatalog + ".mdf");
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                var table = new DataTable();
+                new SQLiteDataAdapter(sql, connection).Fill(table);
+                return table;
+            }
+        }
+
+        /// <summary>
+        /// MELLAZA with the commune 12345 (Xã C, Huyện B, Tỉnh A) entered and picked, as the
+        /// catalog screens and the commune picker leave it.
+        /// </summary>
+        private static void CreateMellaza()
+        {
+            TestDatabase.Create();
+            TestDatabase.Exec("Insert into Tinh(Ma_Tinh, Ten_Tinh) values (?, ?)", "01", "Tỉnh A");
+            TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) values (?, ?, ?)", "01", "001", "B");
+            TestDatabase.Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", "001", "12345", "C", 1);
+            GlobalDefining.strMaTinh = "01";
+            GlobalDefining.strMaHuyen = "001";
+        }
+
+        /// <summary>Points a screen's server boxes at the test's ViLIS database.</summary>
+        private static void Connect(Form form, string server, string instance, string catalog)
+        {
+            Ui.Find<TextBox>(form, server).Text = ".";
+            Ui.Find<TextBox>(form, instance).Text = "SQLEXPRESS";
+            Ui.Find<TextBox>(form, catalog).Text = ViLisCatalog;
+        }
+
+        /// <summary>The commune, one owner and her parcel of 250.5 m2 ONT on sheet 3, number 15.</summary>
+        private static void ViLisParcel()
+        {
+            ViLis("Insert into Tinh(TinhID, MaTinh, TenTinh) values (1, '01', 'Tỉnh A');"
+                + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '001', 'Huyện B', 1);"
+                + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (7, '12345', 'Xã C', 1);"
+                + "Insert into Nguoi(NguoiID, LoaiDoiTuongID, HoTen, NamSinh, GioiTinh, DiaChi, XaID, TrangThai) values (1, 1, 'Nguyễn Thị Hoa', 1970, 0, 'Thôn Đông', 7, 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, XaID, TrangThai) values (1, 3, 15, 250.5, 250.5, 'ONT', 7, 1);"
+                + "Insert into DangKyThua(NguoiID, ThuaDatID, XaID, DaDangKy, DuDieuKien, TrangThai) values (1, 1, 7, 1, 1, 1);"
+                + "Insert into LoaiMucDichSuDung(LoaiMucDichSuDungID, KyHieuMucDich, TrangThai) values (1, 'ONT', 1);"
+                + "Insert into DaMucDichSuDung(ThuaDatID, XaID, LoaiMucDichSuDungID, DienTich, TrangThai) values (1, 7, 1, 250.5, 1);");
+        }
+
+        [Fact]
+        public void ImportFromViLisBringsOwnersAndParcelsIntoMellaza()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisParcel();
+            using (var form = new frmLayThongTinTuViLis())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnVilLis2MellaZa");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã chuyển xong dữ liệu từ ViLIS sang MELLAZA"));
+            DataTable parcel = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_CSD From ThuaDat Where Ma_Xa = ?", "12345");
+            Assert.Equal(1, parcel.Rows.Count);
+            Assert.Equal("3", parcel.Rows[0]["SH_BD"].ToString());
+            Assert.Equal("15", parcel.Rows[0]["Ma_Thua"].ToString());
+            Assert.Equal(250.5, Convert.ToDouble(parcel.Rows[0]["Dien_Tich"]));
+            DataTable owner = TestDatabase.Query("Select HO_CSD, TEN_CSD From ChuSD Where Ma_CSD = ?", parcel.Rows[0]["Ma_CSD"].ToString());
+            Assert.Equal("Nguyễn Thị", new Data.FontConverter().ConvertToUnicode(owner.Rows[0]["HO_CSD"].ToString()));
+        }
+    
+        [Fact]
+        public void AllAdministrativeUnitsComeFromViLis()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Tinh(TinhID, MaTinh, TenTinh) values (1, '1', 'Thành phố Hà Nội');"
+                + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '2', 'Huyện Ba Vì', 1);"
+                + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (1, '9', 'Xã Tản Lĩnh', 1);");
+            // The menu "all administrative units" opens the ViLIS import screen; its button takes them.
+            using (var form = new frmLayThongTinTuViLis())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnUpdateAdminUnits");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã cập nhật xong các xã"));
+            var fc = new Data.FontConverter();
+            DataTable huyen = TestDatabase.Query("Select Ma_Tinh, Ten_Huyen From Huyen Where Ma_Huyen = ?", "002");
+            Assert.Equal("01", huyen.Rows[0]["Ma_Tinh"].ToString());
+            Assert.Equal("Ba Vì", fc.ConvertToUnicode(huyen.Rows[0]["Ten_Huyen"].ToString()));
+            DataTable xa = TestDatabase.Query("Select Ma_Huyen, Ten_Xa From Xa Where Ma_Xa = ?", "00009");
+            Assert.Equal("002", xa.Rows[0]["Ma_Huyen"].ToString());
+            Assert.Equal("Tản Lĩnh", fc.ConvertToUnicode(xa.Rows[0]["Ten_Xa"].ToString()));
+        }
+
+        /// <summary>
+        /// MELLAZA's owner 1 (Nguyễn Văn An) and her parcel sheet 3, number 15, 250.5 m2 ONT,
+        /// ready for a certificate.
+        /// </summary>
+        private static void MellazaParcel()
+        {
+            var fc = new Data.FontConverter();
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Nam_Sinh, DN) values (?, ?, ?, ?, ?, ?)", "12345", "1", fc.ConvertToLegacy("Nguyễn Văn"), fc.ConvertToLegacy("An"), "1960", false);
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DuDieuKienCapGiay) values (?, ?, ?, ?, ?, ?, ?)", "12345", "1", 3, 15, 250.5, "ONT", true);
+        }
+
+        [Fact]
+        public void ExportToViLisWritesMellazaParcelsAndOwners()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C')");
+            MellazaParcel();
+            using (var form = new frmViLis())
+            {
+                Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+                // Every parcel goes, registered or not.
+                Ui.Find<CheckBox>(form, "registrationCheckBox").Checked = true;
+                Ui.Click(form, "migrateAllButton");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Da chuyen xong du lieu sang ViLis 2.0"));
+            DataTable parcel = ViLisQuery("Select SoHieuToBanDo, SoThuTuThua, DienTich, XaID from ThuaDat");
+            Assert.Equal(1, parcel.Rows.Count);
+            Assert.Equal("3", parcel.Rows[0]["SoHieuToBanDo"].ToString());
+            Assert.Equal("15", parcel.Rows[0]["SoThuTuThua"].ToString());
+            Assert.Equal(250.5, Convert.ToDouble(parcel.Rows[0]["DienTich"]));
+            Assert.Equal("7", parcel.Rows[0]["XaID"].ToString());
+            Assert.Equal("Nguyễn Văn An", ViLisQuery("Select HoTen from Nguoi").Rows[0]["HoTen"].ToString());
+        }
+    
+        /// <summary>The result grid's rows as "sheet/parcel: what".</summary>
+        private static string[] Result(Form form)
+        {
+            DataTable table = (DataTable)Ui.Find<DataGridView>(form, "dgvKetQua").DataSource;
+            return table.Rows.Cast<DataRow>().Select(r => r["ToBanDo"] + "/" + r["Thua"] + ": " + r["NoiDung"]).ToArray();
+        }
+
+        [Fact]
+        public void CompareAttributesListsParcelsThatDifferBetweenMellazaAndViLis()
+        {
+            CreateMellaza();
+            CreateViLis();
+            MellazaParcel();
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD) values (?, ?, ?, ?, ?, ?)", "12345", "1", 3, 16, 100, "CLN");
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C');"
+                + "Insert into ThuaDat(SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDungGhep, XaID, TrangThai) values (3, 15, 250, 'ONT', 7, 1);"
+                + "Insert into ThuaDat(SoHieuToBanDo, SoThuTuThua, DienTich, MucDichSuDungGhep, XaID, TrangThai) values (4, 1, 80, 'LUC', 7, 1);");
+            using (var form = new frmKiemTraViLis())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnSoSanh");
+                Assert.Equal(new[] { "3/15: Khác diện tích", "3/16: Chỉ có trong MELLAZA", "4/1: Chỉ có trong ViLIS" }, Result(form));
+            }
+        }
+
+        /// <summary>Map sheet 3 (TaiLieuDoDac 1) and three parcels: 3/15 on it, 3/16 and 4/1 on none.</summary>
+        private static void ViLisSheets()
+        {
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C');"
+                + "Insert into TaiLieuDoDac(TaiLieuDoDacID, SoBanVe, TrangThai) values (1, '3', 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, TaiLieuDoDacID, XaID, TrangThai) values (1, 3, 15, 1, 7, 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (2, 3, 16, 7, 1);"
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (3, 4, 1, 7, 1);");
+        }
+
+        [Fact]
+        public void CompareSheetsListsSheetsAndParcelsWithoutTheirMapSheet()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisSheets();
+            using (var form = new frmKiemTraViLis2())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnSoSanh");
+                Assert.Equal(new[] { "3/16: Thửa chưa gắn với tờ bản đồ", "4/: Tờ bản đồ chưa có trong dữ liệu không gian", "4/1: Thửa chưa gắn với tờ bản đồ" }, Result(form));
+            }
+        }
+
+        [Fact]
+        public void SyncLinksParcelsToTheMapSheetOfTheirSheet()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisSheets();
+            using (var form = new FrmDongBoLisSDE())
+            {
+                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+                Ui.Click(form, "btnSoSanh");
+                Assert.Equal(new[] { "3/16: Đã đồng bộ", "4/1: Không có tờ bản đồ trong dữ liệu không gian" }, Result(form));
+            }
+            Assert.Equal(new[] { "1", "1", "" }, ViLisQuery("Select TaiLieuDoDacID from ThuaDat order by ThuaDatID").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+    
+        /// <summary>
+        /// Answers the next file dialog with this file, as a person would: types the name into
+        /// the dialog's file name box and presses its Open button.
+        /// </summary>
+        private static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    ComboBox name = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+                    Button open = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name != null && open != null)
+                    {
+                        timer.Stop();
+                        name.Text = path;
+                        open.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// A gCadas 2024 file (SQLite, with the password of the setting gCadasPassword2024; the
+        /// screens' "Gcadas 2024" box is ticked at first) holding sheet 3's parcels 15 (250.5 m2)
+        /// and 16 (100 m2).
+        /// </summary>
+        private static string CreateGtp()
+        {
+            GlobalDefining.strgCadas2 = "khoa-thu-2024";
+            string file = Path.Combine(Path.GetTempPath(), "gcadas-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".gtp");
+            using (var connection = new SQLiteConnection("Data Source = " + file + " ; Password=" + GlobalDefining.strgCadas2))
+            {
+                connection.Open();
+                new SQLiteCommand("Create table ThuaDat(ThuaDatID INTEGER PRIMARY KEY, SoHieuToBanDo INT, SoThuTuThua INT, DienTich FLOAT, MucDichSuDungGhep NVARCHAR(50), DiaChi NVARCHAR(255));"
+                    + "Create table DaMucDichSuDung(DaMucDichSuDungID INTEGER PRIMARY KEY, ThuaDatID INT, loaiMucDichSuDungKiemKeId INT);"
+                    + "Create table DangKyThua(DangKyThuaID INTEGER PRIMARY KEY, ThuaDatID INT, NguoiID INT);"
+                    + "Create table Nguoi(NguoiID INTEGER PRIMARY KEY, HoTen NVARCHAR(255), TenToDanPho NVARCHAR(255));"
+                    + "Insert into ThuaDat values (1, 3, 15, 250.5, 'ONT', 'Thôn Đông');"
+                    + "Insert into ThuaDat values (2, 3, 16, 100, 'CLN', 'Thôn Đông');"
+                    + "Insert into DaMucDichSuDung values (1, 1, 1);"
+                    + "Insert into DaMucDichSuDung values (2, 2, 2);", connection).ExecuteNonQuery();
+            }
+            return file;
+        }
+
+        [Fact]
+        public void CompareWithGCadasReadsThePasswordProtectedFile()
+        {
+            CreateMellaza();
+            MellazaParcel();
+            string file = CreateGtp();
+            using (var form = new frmSoSanhgCadas())
+            {
+                AnswerFileDialog(file);
+                Ui.Click(form, "btnOpenFileDlg");
+                Assert.Equal(file, Ui.Find<TextBox>(form, "txtPath").Text);
+                Assert.Equal("Tổng diện tích là: 350.5 m2     = 0.04 ha, Tổng số thửa: 2", Ui.Find<Label>(form, "lbThongTinTongHop2").Text);
+            }
+        }
+    
+        [Fact]
+        public void MellazaToGCadasWritesTheParcelsOfTheFilesSheet()
+        {
+            CreateMellaza();
+            MellazaParcel();
+            // gCadas names a file by its map sheet (two letters, then the sheet number).
+            string file = Path.Combine(Path.GetTempPath(), "gcadas-" + Guid.NewGuid().ToString("N").Substring(0, 8), "TB3.gtp");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            GlobalDefining.strgCadas2 = "khoa-thu-2024";
+            string connect = "Data Source = " + file + " ; Password=" + GlobalDefining.strgCadas2;
+            using (var connection = new SQLiteConnection(connect))
+            {
+                connection.Open();
+                new SQLiteCommand(File.ReadAllText(Path.Combine(Path.GetDirectoryName(TestDatabase.BuildFolder), "stubs", "SqlClient", "vilis.sql"))
+                    // gCadas's own columns beside ViLIS's.
+                    + "Alter table ThuaDat add loaiGiayToHienCo NVARCHAR(255); Alter table ThuaDat add MucDichSuDungCu NVARCHAR(255);"
+                    + "Alter table ThuaDat add NgayCapGiayCu NVARCHAR(255); Alter table ThuaDat add soVaoSoCu NVARCHAR(255);"
+                    + "Alter table DaMucDichSuDung add KyHieuNguonGoc2 NVARCHAR(255); Alter table GiayChungNhan add ngayVaoSoDiaChinh DATETIME;"
+                    + "Alter table DangKyThua add lyDoKhongDuDieuKien NVARCHAR(255); Alter table DangKyThua add nguoisuaid INT;"
+                    + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (1, 3, 15, 7, 1);"
+                    + "Insert into Nguoi(NguoiID, XaID, TrangThai) values (1, 7, 1);"
+                    + "Insert into DangKyThua(DangKyThuaID, NguoiID, ThuaDatID, XaID, TrangThai) values (1, 1, 1, 7, 1);"
+                    + "Insert into DaMucDichSuDung(ThuaDatID, XaID, TrangThai) values (1, 7, 1);", connection).ExecuteNonQuery();
+            }
+            using (var form = new frmgCadas())
+            {
+                AnswerFileDialog(file);
+                Ui.Click(form, "btnOpenFileDlg");
+                Ui.Click(form, "btngCadas2MellaZa");
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã cập nhật xong thông tin từ Mellaza"));
+            using (var connection = new SQLiteConnection(connect))
+            {
+                var table = new DataTable();
+                new SQLiteDataAdapter("Select t.DienTich, n.HoTen from ThuaDat t, Nguoi n", connection).Fill(table);
+                Assert.Equal(250.5, Convert.ToDouble(table.Rows[0]["DienTich"]));
+                Assert.Equal("Nguyễn Văn An", new Data.FontConverter().ConvertToUnicode(table.Rows[0]["HoTen"].ToString()));
+            }
+        }
+    }
+}
