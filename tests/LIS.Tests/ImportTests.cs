@@ -347,5 +347,40 @@ namespace LIS.Tests
             Assert.Equal(2, Ui.Find<DataGridView>(list, "dgvDanhSach").Rows.Count);
             list.Close();
         }
+
+        /// <summary>
+        /// From LIS's start with a commune picked, each import item of "Danh mục" (and the
+        /// financial obligations list) opens its screen.
+        /// </summary>
+        [Fact]
+        public void MainMenu_OpensEachImportScreen()
+        {
+            TestDatabase.Create("");
+            CatalogScreen.SeedCommune();
+            using (Form main = CatalogScreen.Open(new FrmMain()))
+            {
+                Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+                CatalogScreen.Pick(picker, "lvwTinh", "01");
+                CatalogScreen.Pick(picker, "lvwHuyen", "001");
+                CatalogScreen.Pick(picker, "lvwXa", "00001");
+                CatalogScreen.Press(picker, "btnChon");
+                var items = new[]
+                {
+                    Tuple.Create("MenuItemlayThongTinTuBanDo", typeof(frmCapNhatTuVietMap)),
+                    Tuple.Create("MenuItemlayThongTinTuExcel", typeof(frmLayThongTinTuExcel)),
+                    Tuple.Create("MenuItemLayThongTinTuLandData", typeof(frmLayThongTinTuLandData)),
+                    Tuple.Create("MenuItemLayThongTinTuPhanMemKhac", typeof(frmLayThongTinTuPhanMemKhac)),
+                    Tuple.Create("MenuCapNhatThongTinExcel", typeof(frmCapNhatThongTinTuExcel)),
+                    Tuple.Create("MenuItemCapNhatTuSoMucKe", typeof(frmCapNhatTuSoMucKe)),
+                    Tuple.Create("MenuItemTongHopNhieuMay", typeof(frmCapNhatThongTinTuMellaza)),
+                    Tuple.Create("MenuItemDanhSachThucHienNghiaVuTaiChinh", typeof(frmLayNghiaVuTaichinhTuExcel)),
+                };
+                foreach (var item in items)
+                {
+                    CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, item.Item1).PerformClick);
+                    Assert.True(main.MdiChildren.Any(f => f.GetType() == item.Item2), item.Item1 + " opens no " + item.Item2.Name);
+                }
+            }
+        }
     }
 }
