@@ -2,6 +2,7 @@
 // through System.Data.OleDb into SQLite SQL (the .mdb files are SQLite files here). Works on tokens,
 // so string literals are never touched. The Jet functions themselves are in JetFunctions.cs.
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 
 namespace System.Data.OleDb
@@ -153,6 +154,8 @@ namespace System.Data.OleDb
                 if (star < t.Count && t[star].Text == "*") t.RemoveAt(star);
             }
 
+            NumericTrims(t);
+
             var sb = new StringBuilder(prefix);
             for (int i = 0; i < t.Count; i++)
             {
@@ -180,6 +183,33 @@ namespace System.Data.OleDb
                 }
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Jet compares a text with a number as numbers: Trim(ToBD) = 3 holds for ToBD ' 3'. SQLite
+        /// never finds a text equal to a number, so a Trim(...) compared with a number is cast.
+        /// </summary>
+        static void NumericTrims(List<JetToken> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int open = Next(t, i);
+                if (!(t[i].Is("TRIM") || t[i].Is("LTRIM") || t[i].Is("RTRIM")) || open >= t.Count || t[open].Text != "(") continue;
+                int close = open, depth = 0;
+                for (; close < t.Count; close++)
+                {
+                    if (t[close].Kind != JetTok.Op) continue;
+                    if (t[close].Text == "(") depth++;
+                    else if (t[close].Text == ")" && --depth == 0) break;
+                }
+                int op = Next(t, close), value = Next(t, op);
+                if (value < t.Count && t[op].Kind == JetTok.Op && "= <> < > <= >=".Split(' ').Contains(t[op].Text) && t[value].Kind == JetTok.Num)
+                {
+                    t.Insert(close + 1, new JetToken(JetTok.Space, " AS NUMERIC)"));
+                    t.Insert(i, new JetToken(JetTok.Space, "CAST("));
+                    i = close + 2;
+                }
+            }
         }
 
         static bool IsStr(List<JetToken> t, int i) { return i >= 0 && i < t.Count && t[i].Kind == JetTok.Str; }

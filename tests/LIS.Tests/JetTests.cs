@@ -149,6 +149,7 @@ namespace LIS.Tests
         [InlineData("[Mã số] FROM (SELECT 5 AS [Mã số])", "5")]
         [InlineData("True & False", "-10")]
         [InlineData("IIf('Đặng' LIKE 'đặ%', 1, 0) & IIf('ab' LIKE '*b', 1, 0)", "10")]
+        [InlineData("IIf(Trim(' 3 ') = 3, 1, 0) & IIf(Trim(' 03') = '3', 1, 0)", "10")]
         public void JetExpressions_GiveJetsAnswers(string expression, string expected)
         {
             GlobalDefining.sConn = NewDatabase("mellaza.mdb");
