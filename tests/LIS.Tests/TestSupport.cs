@@ -9,6 +9,7 @@ using Xunit;
 
 // The programs keep their database and commune in static fields: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: LIS.Tests.CloseOpenForms]
 
 namespace LIS.Tests
 {
@@ -59,6 +60,21 @@ namespace LIS.Tests
         public static System.Data.DataTable Query(string sql, params object[] values)
         {
             return ParameterQuery.Fill(sql, values).Tables[0];
+        }
+    }
+
+    /// <summary>
+    /// After each test, the windows it left open (a report, a list a button opened) are closed on
+    /// the test's own thread: Mono's Windows Forms must not meet them in the finalizer thread.
+    /// </summary>
+    public sealed class CloseOpenFormsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
         }
     }
 
