@@ -54,7 +54,7 @@ namespace LIS
             prbar.Value = 0;
             for (int i = 0; i < groupOrder.Length; i++)
             {
-                string where = " Ma_Xa = ? and abs(DN) = 1 and (" + getWhereStringByTranTypeAndEachPhieu(groupOrder[i]) + ")";
+                string where = " Ma_Xa = ? and Ma_CSD In (Select Ma_CSD From ChuSD Where abs(DN) = 1) and (" + getWhereStringByTranTypeAndEachPhieu(groupOrder[i]) + ")";
                 double[] dangKy = CountAndArea(where);
                 double[] duDieuKien = CountAndArea(where + " and abs(DuDieuKienCapGiay) = 1");
                 double[] daCap = CountAndArea(where + " and SoGCN is not null and SoGCN <> ''");
