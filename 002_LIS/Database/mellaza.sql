@@ -1230,6 +1230,15 @@ SELECT a.Ma_CSD, b.ThuTuDSDDKCG, b.TrangDDKCG, a.TENTC, a.HO_CSD || ' ' || a.TEN
 FROM ChuSD AS a, ThuaDat AS b
 WHERE a.Ma_CSD = b.Ma_CSD AND a.Ma_Xa = b.Ma_Xa AND ABS(a.DN) = 1 AND ABS(b.DuDieuKienCapGiay) = 1;
 
+-- Parcels whose owner is the registered holder (DN) and that are not yet eligible for a certificate,
+-- with the page and the sequence number of the list (LandSummaryExporter.ChinhLyHoSoCapNhatCapBangXoaNhap).
+CREATE VIEW QueryDSChuaDuDieuKienCapGiay AS
+SELECT a.Ma_CSD, b.ThuTuDSCDDKCG, b.TrangCDDKCG, a.TENTC, a.HO_CSD || ' ' || a.TEN_CSD AS HoTen, a.Ma_DTSD, a.NAM_SINH,
+       b.Dia_Danh, a.Dia_DanhO, a.DIA_CHI AS Dia_Chi, b.SH_BD, b.Dien_Tich, b.DienTichTho, b.Ma_Thua, b.Ma_MDSD AS MDSuDung,
+       b.NguonGoc, b.NguonGocTat, b.Ma_Xa
+FROM ChuSD AS a, ThuaDat AS b
+WHERE a.Ma_CSD = b.Ma_CSD AND a.Ma_Xa = b.Ma_Xa AND ABS(a.DN) = 1 AND ABS(b.DuDieuKienCapGiay) = 0;
+
 -- Area totals t1..t25 of the land-use columns c1..c25 of the ledger summary, per book (QuyenSo),
 -- summary page and user kind: by the page a total is carried to (TrangTongHop) and by the last
 -- page of a split summary (TrangCuoi).
