@@ -223,9 +223,9 @@ namespace LIS
 				// still sees the key columns. Removing them from the query would change what
 				// UpdateDB can write back.
 				parcelGrid.Columns["SH_BD"].HeaderText="";
-				parcelGrid.Columns["SH_BD"].Width=0;
+				parcelGrid.Columns["SH_BD"].Width=5; // .NET sets a width under MinimumWidth (5) to 5; Mono throws
 				parcelGrid.Columns["Ma_Xa"].HeaderText="";
-				parcelGrid.Columns["Ma_Xa"].Width=0;
+				parcelGrid.Columns["Ma_Xa"].Width=5; // .NET sets a width under MinimumWidth (5) to 5; Mono throws
 			}
 		
 		}
