@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LIS;
 using LIS.Components;
+using LIS.ExcelComponents;
 using Xunit;
 
 namespace LIS.Tests
@@ -22,6 +23,7 @@ namespace LIS.Tests
         public ListScreenTests()
         {
             database = TestDatabase.Create(MaXa);
+            clXu_ly_bang.Ket_noi = null;   // the export tables open their shared connection on sConn
             // The commune picked, as the catalog screens enter it: province, district, commune (a "xã").
             TestDatabase.Exec("Insert into Tinh (Ma_Tinh, TEN_TINH) values (?, ?)", "27", "Bac Ninh");
             TestDatabase.Exec("Insert into Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) values (?, ?, ?)", "270", "27", "Tien Du");
@@ -45,6 +47,8 @@ namespace LIS.Tests
 
         public void Dispose()
         {
+            if (clXu_ly_bang.Ket_noi != null) clXu_ly_bang.Ket_noi.Dispose();
+            clXu_ly_bang.Ket_noi = null;
             File.Delete(database);
         }
 
