@@ -178,7 +178,9 @@ namespace LIS.Tests
             }
             // Chosen through the file dialog: a copy under a plain name.
             string file = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
-            File.Copy(ExchangeFiles().Single(), file);
+            // The newest: a run with MONO_IOMAP and one without leave the same file under two names,
+            // and only the one this run's mode resolves can be deleted above.
+            File.Copy(ExchangeFiles().OrderByDescending(File.GetLastWriteTimeUtc).First(), file);
             TestDatabase.Create();
             Commune();
             using (var form = new frmCapNhatTuXML())
