@@ -3,7 +3,9 @@
 // On Windows, Process.Start(document) opens the document with the program registered for its
 // type; Mono's Process.Start only runs executables and throws "Access denied" for a document.
 // Here the document, its path's '\' turned into '/', is handed to xdg-open (Debian xdg-utils),
-// which opens it with the desktop's program for its type. Only the members the code calls; the
+// which opens it with the desktop's program for its type, and Start returns null, as the Windows
+// shell's may. The environment variable LIS_OPEN_WITH names another opener; "none" opens
+// nothing (a machine with no desktop, such as the tests'). Only the members the code calls; the
 // real Process is reached by reflection, as its name here is this class's.
 using System.Linq;
 
@@ -19,11 +21,23 @@ namespace System.Diagnostics
             this.inner = inner;
         }
 
+        /// <summary>
+        /// xdg-open runs in the background of a shell that ends at once, as the Windows shell
+        /// returns at once; that shell is waited for here, so no child is left to Mono to reap.
+        /// </summary>
         public static Process Start(string fileName)
         {
+            string opener = Environment.GetEnvironmentVariable("LIS_OPEN_WITH") ?? "xdg-open";
+            if (opener == "none")
+            {
+                return null;
+            }
             string path = fileName.Replace('\\', '/');
-            var info = new ProcessStartInfo("xdg-open", "\"" + path.Replace("\"", "\\\"") + "\"") { UseShellExecute = false };
-            return new Process(Real.GetMethod("Start", new[] { typeof(ProcessStartInfo) }).Invoke(null, new object[] { info }));
+            var info = new ProcessStartInfo("/bin/sh", "-c '\"$0\" \"$1\" > /dev/null 2>&1 &' \"" + opener + "\" \"" + path.Replace("\"", "\\\"") + "\"") { UseShellExecute = false };
+            object shell = Real.GetMethod("Start", new[] { typeof(ProcessStartInfo) }).Invoke(null, new object[] { info });
+            Real.GetMethod("WaitForExit", Type.EmptyTypes).Invoke(shell, null);
+            ((IDisposable)shell).Dispose();
+            return null;
         }
 
         public static Process[] GetProcessesByName(string processName)

@@ -9,7 +9,7 @@ using Xunit;
 
 // The programs keep their database and commune in static fields: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-[assembly: LIS.Tests.CloseOpenForms]
+[assembly: LIS.Tests.NoDesktop]
 
 namespace LIS.Tests
 {
@@ -19,16 +19,6 @@ namespace LIS.Tests
     /// </summary>
     public static class TestDatabase
     {
-        /// <summary>
-        /// The programs open each document they write with xdg-open (stubs/Shell); a test has no
-        /// one to show it to, so tools/xdg-open, which does nothing, stands in for it.
-        /// </summary>
-        static TestDatabase()
-        {
-            string tools = Path.Combine(Path.GetDirectoryName(BuildFolder), "tests", "LIS.Tests", "tools");
-            Environment.SetEnvironmentVariable("PATH", tools + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-        }
-
         public static string BuildFolder
         {
             get
@@ -64,11 +54,17 @@ namespace LIS.Tests
     }
 
     /// <summary>
-    /// After each test, the windows it left open (a report, a list a button opened) are closed on
-    /// the test's own thread: Mono's Windows Forms must not meet them in the finalizer thread.
+    /// Tests run with no one at a desktop: the documents the programs write are not opened
+    /// (stubs/Shell), and the windows a test leaves open (a report, a list a button opened) are
+    /// closed after it on the test's own thread, where Mono's Windows Forms expects them.
     /// </summary>
-    public sealed class CloseOpenFormsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    public sealed class NoDesktopAttribute : Xunit.Sdk.BeforeAfterTestAttribute
     {
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            Environment.SetEnvironmentVariable("LIS_OPEN_WITH", "none");
+        }
+
         public override void After(MethodInfo methodUnderTest)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
