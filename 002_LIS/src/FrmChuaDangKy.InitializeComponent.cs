@@ -1117,7 +1117,7 @@ namespace LIS
             // 
             this.codeLabel.Location = new System.Drawing.Point(8, 11);
             this.codeLabel.Size = new System.Drawing.Size(118, 16);
-            this.codeLabel.Text = "Ma_CSD";
+            this.codeLabel.Text = "Mã CSD";
             this.codeLabel.Name = "codeLabel";
             this.codeLabel.TabIndex = 0;
             // 
@@ -1133,7 +1133,7 @@ namespace LIS
             // 
             this.nameLabel.Location = new System.Drawing.Point(318, 11);
             this.nameLabel.Size = new System.Drawing.Size(118, 16);
-            this.nameLabel.Text = "Ho_CSD";
+            this.nameLabel.Text = "Họ, tên đệm";
             this.nameLabel.Name = "nameLabel";
             this.nameLabel.TabIndex = 2;
             // 
@@ -1149,7 +1149,7 @@ namespace LIS
             // 
             this.phoneLabel.Location = new System.Drawing.Point(628, 11);
             this.phoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.phoneLabel.Text = "Ten_CSD";
+            this.phoneLabel.Text = "Tên";
             this.phoneLabel.Name = "phoneLabel";
             this.phoneLabel.TabIndex = 4;
             // 
@@ -1168,7 +1168,7 @@ namespace LIS
             // 
             this.addressLabel.Location = new System.Drawing.Point(8, 35);
             this.addressLabel.Size = new System.Drawing.Size(118, 16);
-            this.addressLabel.Text = "MA_DTSD";
+            this.addressLabel.Text = "Đối tượng SD";
             this.addressLabel.Name = "addressLabel";
             this.addressLabel.TabIndex = 6;
             // 
@@ -1184,7 +1184,7 @@ namespace LIS
             // 
             this.ageLabel.Location = new System.Drawing.Point(318, 35);
             this.ageLabel.Size = new System.Drawing.Size(118, 16);
-            this.ageLabel.Text = "Ma_DTSD";
+            this.ageLabel.Text = "Mã đối tượng";
             this.ageLabel.Name = "ageLabel";
             this.ageLabel.TabIndex = 8;
             // 
@@ -1200,7 +1200,7 @@ namespace LIS
             // 
             this.emailLabel.Location = new System.Drawing.Point(628, 35);
             this.emailLabel.Size = new System.Drawing.Size(118, 16);
-            this.emailLabel.Text = "LoaiGiayTo1";
+            this.emailLabel.Text = "Loại giấy tờ";
             this.emailLabel.Name = "emailLabel";
             this.emailLabel.TabIndex = 10;
             // 
@@ -1216,7 +1216,7 @@ namespace LIS
             // 
             this.faxLabel.Location = new System.Drawing.Point(8, 59);
             this.faxLabel.Size = new System.Drawing.Size(118, 16);
-            this.faxLabel.Text = "SO_CMND";
+            this.faxLabel.Text = "Số CMND";
             this.faxLabel.Name = "faxLabel";
             this.faxLabel.TabIndex = 12;
             this.faxLabel.Click += new System.EventHandler(this.OnCodeTextBoxEnter);
@@ -1233,7 +1233,7 @@ namespace LIS
             // 
             this.dateLabel.Location = new System.Drawing.Point(318, 59);
             this.dateLabel.Size = new System.Drawing.Size(118, 16);
-            this.dateLabel.Text = "NGAY_CAP";
+            this.dateLabel.Text = "Ngày cấp";
             this.dateLabel.Name = "dateLabel";
             this.dateLabel.TabIndex = 14;
             // 
@@ -1249,7 +1249,7 @@ namespace LIS
             // 
             this.weightLabel.Location = new System.Drawing.Point(628, 59);
             this.weightLabel.Size = new System.Drawing.Size(118, 16);
-            this.weightLabel.Text = "CAP_TAI";
+            this.weightLabel.Text = "Nơi cấp";
             this.weightLabel.Name = "weightLabel";
             this.weightLabel.TabIndex = 16;
             // 
@@ -1265,7 +1265,7 @@ namespace LIS
             // 
             this.commentLabel.Location = new System.Drawing.Point(8, 83);
             this.commentLabel.Size = new System.Drawing.Size(118, 16);
-            this.commentLabel.Text = "NAM_SINH";
+            this.commentLabel.Text = "Năm sinh";
             this.commentLabel.Name = "commentLabel";
             this.commentLabel.TabIndex = 18;
             // 
@@ -1281,7 +1281,7 @@ namespace LIS
             // 
             this.cityLabel.Location = new System.Drawing.Point(318, 83);
             this.cityLabel.Size = new System.Drawing.Size(118, 16);
-            this.cityLabel.Text = "NamMat";
+            this.cityLabel.Text = "Năm mất";
             this.cityLabel.Name = "cityLabel";
             this.cityLabel.TabIndex = 20;
             // 
@@ -1289,7 +1289,7 @@ namespace LIS
             // 
             this.maleCheck.Location = new System.Drawing.Point(628, 80);
             this.maleCheck.Size = new System.Drawing.Size(302, 20);
-            this.maleCheck.Text = "Gioi_Tinh";
+            this.maleCheck.Text = "Nữ";
             this.maleCheck.Name = "maleCheck";
             this.maleCheck.TabIndex = 22;
             this.maleCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSpouseNameOneEnterKey);
@@ -1308,7 +1308,7 @@ namespace LIS
             // 
             this.wardLabel.Location = new System.Drawing.Point(8, 107);
             this.wardLabel.Size = new System.Drawing.Size(118, 16);
-            this.wardLabel.Text = "MSDanToc1";
+            this.wardLabel.Text = "Dân tộc";
             this.wardLabel.Name = "wardLabel";
             this.wardLabel.TabIndex = 23;
             // 
@@ -1324,7 +1324,7 @@ namespace LIS
             // 
             this.provinceLabel.Location = new System.Drawing.Point(318, 107);
             this.provinceLabel.Size = new System.Drawing.Size(118, 16);
-            this.provinceLabel.Text = "QuocTich";
+            this.provinceLabel.Text = "Quốc tịch";
             this.provinceLabel.Name = "provinceLabel";
             this.provinceLabel.TabIndex = 25;
             // 
@@ -1340,7 +1340,7 @@ namespace LIS
             // 
             this.occupationLabel.Location = new System.Drawing.Point(628, 107);
             this.occupationLabel.Size = new System.Drawing.Size(118, 16);
-            this.occupationLabel.Text = "NgheNghiep";
+            this.occupationLabel.Text = "Nghề nghiệp";
             this.occupationLabel.Name = "occupationLabel";
             this.occupationLabel.TabIndex = 27;
             // 
@@ -1356,7 +1356,7 @@ namespace LIS
             // 
             this.jobTitleLabel.Location = new System.Drawing.Point(8, 131);
             this.jobTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.jobTitleLabel.Text = "SO_HOKHAU";
+            this.jobTitleLabel.Text = "Số hộ khẩu";
             this.jobTitleLabel.Name = "jobTitleLabel";
             this.jobTitleLabel.TabIndex = 29;
             // 
@@ -1372,7 +1372,7 @@ namespace LIS
             // 
             this.emergencyLabel.Location = new System.Drawing.Point(318, 131);
             this.emergencyLabel.Size = new System.Drawing.Size(118, 16);
-            this.emergencyLabel.Text = "NgayCapHK";
+            this.emergencyLabel.Text = "Ngày cấp HK";
             this.emergencyLabel.Name = "emergencyLabel";
             this.emergencyLabel.TabIndex = 31;
             // 
@@ -1391,7 +1391,7 @@ namespace LIS
             // 
             this.emergencyPhoneLabel.Location = new System.Drawing.Point(628, 131);
             this.emergencyPhoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.emergencyPhoneLabel.Text = "Dia_danho";
+            this.emergencyPhoneLabel.Text = "Địa danh";
             this.emergencyPhoneLabel.Name = "emergencyPhoneLabel";
             this.emergencyPhoneLabel.TabIndex = 33;
             // 
@@ -1407,7 +1407,7 @@ namespace LIS
             // 
             this.relativeLabel.Location = new System.Drawing.Point(8, 155);
             this.relativeLabel.Size = new System.Drawing.Size(118, 16);
-            this.relativeLabel.Text = "Ma Dia_danho";
+            this.relativeLabel.Text = "Mã địa danh";
             this.relativeLabel.Name = "relativeLabel";
             this.relativeLabel.TabIndex = 35;
             // 
@@ -1423,7 +1423,7 @@ namespace LIS
             // 
             this.relativeAddressLabel.Location = new System.Drawing.Point(318, 155);
             this.relativeAddressLabel.Size = new System.Drawing.Size(118, 16);
-            this.relativeAddressLabel.Text = "DIA_CHI";
+            this.relativeAddressLabel.Text = "Địa chỉ";
             this.relativeAddressLabel.Name = "relativeAddressLabel";
             this.relativeAddressLabel.TabIndex = 37;
             // 
@@ -1438,7 +1438,7 @@ namespace LIS
             // 
             this.insuranceLabel.Location = new System.Drawing.Point(628, 155);
             this.insuranceLabel.Size = new System.Drawing.Size(118, 16);
-            this.insuranceLabel.Text = "SoNha";
+            this.insuranceLabel.Text = "Số nhà";
             this.insuranceLabel.Name = "insuranceLabel";
             this.insuranceLabel.TabIndex = 39;
             // 
@@ -1453,7 +1453,7 @@ namespace LIS
             // 
             this.insuranceNoLabel.Location = new System.Drawing.Point(8, 179);
             this.insuranceNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.insuranceNoLabel.Text = "DienThoai";
+            this.insuranceNoLabel.Text = "Điện thoại";
             this.insuranceNoLabel.Name = "insuranceNoLabel";
             this.insuranceNoLabel.TabIndex = 41;
             // 
@@ -1461,7 +1461,7 @@ namespace LIS
             // 
             this.householdCheck.Location = new System.Drawing.Point(318, 176);
             this.householdCheck.Size = new System.Drawing.Size(302, 20);
-            this.householdCheck.Text = "CHUHO";
+            this.householdCheck.Text = "Chủ hộ";
             this.householdCheck.Name = "householdCheck";
             this.householdCheck.TabIndex = 43;
             this.householdCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondOwnerNameEnterKey);
@@ -1478,7 +1478,7 @@ namespace LIS
             // 
             this.expiryLabel.Location = new System.Drawing.Point(628, 179);
             this.expiryLabel.Size = new System.Drawing.Size(118, 16);
-            this.expiryLabel.Text = "HoTen2";
+            this.expiryLabel.Text = "Họ tên VC";
             this.expiryLabel.Name = "expiryLabel";
             this.expiryLabel.TabIndex = 44;
             // 
@@ -1494,7 +1494,7 @@ namespace LIS
             // 
             this.issuedLabel.Location = new System.Drawing.Point(8, 203);
             this.issuedLabel.Size = new System.Drawing.Size(118, 16);
-            this.issuedLabel.Text = "NamSinhVC";
+            this.issuedLabel.Text = "Năm sinh VC";
             this.issuedLabel.Name = "issuedLabel";
             this.issuedLabel.TabIndex = 46;
             // 
@@ -1509,7 +1509,7 @@ namespace LIS
             // 
             this.placeLabel.Location = new System.Drawing.Point(318, 203);
             this.placeLabel.Size = new System.Drawing.Size(118, 16);
-            this.placeLabel.Text = "NamMatVC";
+            this.placeLabel.Text = "Năm mất VC";
             this.placeLabel.Name = "placeLabel";
             this.placeLabel.TabIndex = 48;
             // 
@@ -1525,7 +1525,7 @@ namespace LIS
             // 
             this.placeTitleLabel.Location = new System.Drawing.Point(628, 203);
             this.placeTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.placeTitleLabel.Text = "LoaiGiayTo2";
+            this.placeTitleLabel.Text = "Loại giấy tờ VC";
             this.placeTitleLabel.Name = "placeTitleLabel";
             this.placeTitleLabel.TabIndex = 50;
             // 
@@ -1541,7 +1541,7 @@ namespace LIS
             // 
             this.cardLabel.Location = new System.Drawing.Point(8, 227);
             this.cardLabel.Size = new System.Drawing.Size(118, 16);
-            this.cardLabel.Text = "CMNDVC";
+            this.cardLabel.Text = "CMND VC";
             this.cardLabel.Name = "cardLabel";
             this.cardLabel.TabIndex = 52;
             this.cardLabel.Click += new System.EventHandler(this.OnItemTextBoxEnter);
@@ -1558,7 +1558,7 @@ namespace LIS
             // 
             this.cardNoLabel.Location = new System.Drawing.Point(318, 227);
             this.cardNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.cardNoLabel.Text = "NgayCapVC";
+            this.cardNoLabel.Text = "Ngày cấp VC";
             this.cardNoLabel.Name = "cardNoLabel";
             this.cardNoLabel.TabIndex = 54;
             // 
@@ -1575,7 +1575,7 @@ namespace LIS
             // 
             this.contactLabel.Location = new System.Drawing.Point(628, 227);
             this.contactLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactLabel.Text = "CapTaiVC";
+            this.contactLabel.Text = "Nơi cấp VC";
             this.contactLabel.Name = "contactLabel";
             this.contactLabel.TabIndex = 56;
             // 
@@ -1591,7 +1591,7 @@ namespace LIS
             // 
             this.contactEmailLabel.Location = new System.Drawing.Point(8, 251);
             this.contactEmailLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactEmailLabel.Text = "DiaChiVC";
+            this.contactEmailLabel.Text = "Địa chỉ VC";
             this.contactEmailLabel.Name = "contactEmailLabel";
             this.contactEmailLabel.TabIndex = 58;
             // 
@@ -1607,7 +1607,7 @@ namespace LIS
             // 
             this.contactPhoneLabel.Location = new System.Drawing.Point(318, 251);
             this.contactPhoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactPhoneLabel.Text = "QuocTichVC";
+            this.contactPhoneLabel.Text = "Quốc tịch VC";
             this.contactPhoneLabel.Name = "contactPhoneLabel";
             this.contactPhoneLabel.TabIndex = 60;
             // 
@@ -1625,7 +1625,7 @@ namespace LIS
             // 
             this.contactFaxLabel.Location = new System.Drawing.Point(628, 251);
             this.contactFaxLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactFaxLabel.Text = "MSDanToc2";
+            this.contactFaxLabel.Text = "Dân tộc VC";
             this.contactFaxLabel.Name = "contactFaxLabel";
             this.contactFaxLabel.TabIndex = 62;
             // 
@@ -1633,7 +1633,7 @@ namespace LIS
             // 
             this.cardCheckBox.Location = new System.Drawing.Point(8, 272);
             this.cardCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.cardCheckBox.Text = "VoChong";
+            this.cardCheckBox.Text = "Có vợ/chồng";
             this.cardCheckBox.Name = "cardCheckBox";
             this.cardCheckBox.TabIndex = 64;
             // 
@@ -1641,7 +1641,7 @@ namespace LIS
             // 
             this.urgentCheckBox.Location = new System.Drawing.Point(318, 272);
             this.urgentCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.urgentCheckBox.Text = "DongChuSuDung";
+            this.urgentCheckBox.Text = "Đồng chủ sử dụng";
             this.urgentCheckBox.Name = "urgentCheckBox";
             this.urgentCheckBox.TabIndex = 65;
             // 
@@ -1649,7 +1649,7 @@ namespace LIS
             // 
             this.agreeCheckBox.Location = new System.Drawing.Point(628, 272);
             this.agreeCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.agreeCheckBox.Text = "GioiTinhDongSuDung";
+            this.agreeCheckBox.Text = "Người đồng SD là nữ";
             this.agreeCheckBox.Name = "agreeCheckBox";
             this.agreeCheckBox.TabIndex = 66;
             // 
@@ -1657,7 +1657,7 @@ namespace LIS
             // 
             this.fastingCheckBox.Location = new System.Drawing.Point(8, 296);
             this.fastingCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.fastingCheckBox.Text = "DN";
+            this.fastingCheckBox.Text = "Doanh nghiệp";
             this.fastingCheckBox.Name = "fastingCheckBox";
             this.fastingCheckBox.TabIndex = 67;
             // 
@@ -1672,7 +1672,7 @@ namespace LIS
             // 
             this.contactNoteLabel.Location = new System.Drawing.Point(8, 11);
             this.contactNoteLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactNoteLabel.Text = "TenTC";
+            this.contactNoteLabel.Text = "Tên tổ chức";
             this.contactNoteLabel.Name = "contactNoteLabel";
             this.contactNoteLabel.TabIndex = 0;
             // 
@@ -1691,7 +1691,7 @@ namespace LIS
             // 
             this.referralLabel.Location = new System.Drawing.Point(318, 11);
             this.referralLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralLabel.Text = "MA_DTSD";
+            this.referralLabel.Text = "Đối tượng SD";
             this.referralLabel.Name = "referralLabel";
             this.referralLabel.TabIndex = 2;
             // 
@@ -1707,7 +1707,7 @@ namespace LIS
             // 
             this.referralDateLabel.Location = new System.Drawing.Point(628, 11);
             this.referralDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralDateLabel.Text = "MA_DTSD";
+            this.referralDateLabel.Text = "Mã đối tượng";
             this.referralDateLabel.Name = "referralDateLabel";
             this.referralDateLabel.TabIndex = 4;
             // 
@@ -1723,7 +1723,7 @@ namespace LIS
             // 
             this.referralNoLabel.Location = new System.Drawing.Point(8, 35);
             this.referralNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralNoLabel.Text = "LoaiGiayTo1";
+            this.referralNoLabel.Text = "Loại giấy tờ";
             this.referralNoLabel.Name = "referralNoLabel";
             this.referralNoLabel.TabIndex = 6;
             // 
@@ -1739,7 +1739,7 @@ namespace LIS
             // 
             this.referralDoctorLabel.Location = new System.Drawing.Point(318, 35);
             this.referralDoctorLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralDoctorLabel.Text = "So_QDTL";
+            this.referralDoctorLabel.Text = "Số QĐ thành lập";
             this.referralDoctorLabel.Name = "referralDoctorLabel";
             this.referralDoctorLabel.TabIndex = 8;
             this.referralDoctorLabel.Click += new System.EventHandler(this.OnNextTextBoxEnter);
@@ -1756,7 +1756,7 @@ namespace LIS
             // 
             this.referralSpecLabel.Location = new System.Drawing.Point(628, 35);
             this.referralSpecLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralSpecLabel.Text = "NGAY_CAP";
+            this.referralSpecLabel.Text = "Ngày cấp";
             this.referralSpecLabel.Name = "referralSpecLabel";
             this.referralSpecLabel.TabIndex = 10;
             // 
@@ -1772,7 +1772,7 @@ namespace LIS
             // 
             this.diagnosisLabel.Location = new System.Drawing.Point(8, 59);
             this.diagnosisLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisLabel.Text = "CAP_TAI";
+            this.diagnosisLabel.Text = "Nơi cấp";
             this.diagnosisLabel.Name = "diagnosisLabel";
             this.diagnosisLabel.TabIndex = 12;
             // 
@@ -1791,7 +1791,7 @@ namespace LIS
             // 
             this.diagnosisCodeLabel.Location = new System.Drawing.Point(318, 59);
             this.diagnosisCodeLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisCodeLabel.Text = "Dia_danho";
+            this.diagnosisCodeLabel.Text = "Địa danh";
             this.diagnosisCodeLabel.Name = "diagnosisCodeLabel";
             this.diagnosisCodeLabel.TabIndex = 14;
             // 
@@ -1807,7 +1807,7 @@ namespace LIS
             // 
             this.diagnosisNameLabel.Location = new System.Drawing.Point(628, 59);
             this.diagnosisNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisNameLabel.Text = "Ma Dia_danho";
+            this.diagnosisNameLabel.Text = "Mã địa danh";
             this.diagnosisNameLabel.Name = "diagnosisNameLabel";
             this.diagnosisNameLabel.TabIndex = 16;
             // 
@@ -1823,7 +1823,7 @@ namespace LIS
             // 
             this.icdLabel.Location = new System.Drawing.Point(8, 83);
             this.icdLabel.Size = new System.Drawing.Size(118, 16);
-            this.icdLabel.Text = "DIA_CHI";
+            this.icdLabel.Text = "Địa chỉ";
             this.icdLabel.Name = "icdLabel";
             this.icdLabel.TabIndex = 18;
             // 
@@ -1839,7 +1839,7 @@ namespace LIS
             // 
             this.icdNameLabel.Location = new System.Drawing.Point(318, 83);
             this.icdNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.icdNameLabel.Text = "SoNha";
+            this.icdNameLabel.Text = "Số nhà";
             this.icdNameLabel.Name = "icdNameLabel";
             this.icdNameLabel.TabIndex = 20;
             // 
@@ -1855,7 +1855,7 @@ namespace LIS
             // 
             this.treatmentLabel.Location = new System.Drawing.Point(628, 83);
             this.treatmentLabel.Size = new System.Drawing.Size(118, 16);
-            this.treatmentLabel.Text = "DienThoai";
+            this.treatmentLabel.Text = "Điện thoại";
             this.treatmentLabel.Name = "treatmentLabel";
             this.treatmentLabel.TabIndex = 22;
             // 
@@ -1863,7 +1863,7 @@ namespace LIS
             // 
             this.prescriptionSignCheckBox.Location = new System.Drawing.Point(8, 104);
             this.prescriptionSignCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.prescriptionSignCheckBox.Text = "DN";
+            this.prescriptionSignCheckBox.Text = "Doanh nghiệp";
             this.prescriptionSignCheckBox.Name = "prescriptionSignCheckBox";
             this.prescriptionSignCheckBox.TabIndex = 24;
             // 
@@ -1880,7 +1880,7 @@ namespace LIS
             // 
             this.dosageLabel.Location = new System.Drawing.Point(8, 11);
             this.dosageLabel.Size = new System.Drawing.Size(123, 16);
-            this.dosageLabel.Text = "SH_BD";
+            this.dosageLabel.Text = "Tờ bản đồ";
             this.dosageLabel.Name = "dosageLabel";
             this.dosageLabel.TabIndex = 0;
             // 
@@ -1896,7 +1896,7 @@ namespace LIS
             // 
             this.frequencyLabel.Location = new System.Drawing.Point(323, 11);
             this.frequencyLabel.Size = new System.Drawing.Size(123, 16);
-            this.frequencyLabel.Text = "SoThuTuThua";
+            this.frequencyLabel.Text = "Thửa số";
             this.frequencyLabel.Name = "frequencyLabel";
             this.frequencyLabel.TabIndex = 2;
             // 
@@ -1913,7 +1913,7 @@ namespace LIS
             // 
             this.durationLabel.Location = new System.Drawing.Point(638, 11);
             this.durationLabel.Size = new System.Drawing.Size(123, 16);
-            this.durationLabel.Text = "Dien_Tich";
+            this.durationLabel.Text = "Diện tích";
             this.durationLabel.Name = "durationLabel";
             this.durationLabel.TabIndex = 4;
             // 
@@ -1931,7 +1931,7 @@ namespace LIS
             // 
             this.paidLabel.Location = new System.Drawing.Point(8, 35);
             this.paidLabel.Size = new System.Drawing.Size(123, 16);
-            this.paidLabel.Text = "LoaiDon";
+            this.paidLabel.Text = "Loại đơn";
             this.paidLabel.Name = "paidLabel";
             this.paidLabel.TabIndex = 6;
             // 
@@ -1939,7 +1939,7 @@ namespace LIS
             // 
             this.exportOverwriteCheckBox.Location = new System.Drawing.Point(323, 32);
             this.exportOverwriteCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.exportOverwriteCheckBox.Text = "Tu dien nguon goc";
+            this.exportOverwriteCheckBox.Text = "Tự điền nguồn gốc";
             this.exportOverwriteCheckBox.Name = "exportOverwriteCheckBox";
             this.exportOverwriteCheckBox.TabIndex = 8;
             // 
@@ -1958,7 +1958,7 @@ namespace LIS
             // 
             this.balanceLabel.Location = new System.Drawing.Point(638, 35);
             this.balanceLabel.Size = new System.Drawing.Size(123, 16);
-            this.balanceLabel.Text = "Dia_Danh";
+            this.balanceLabel.Text = "Địa danh";
             this.balanceLabel.Name = "balanceLabel";
             this.balanceLabel.TabIndex = 9;
             // 
@@ -1974,7 +1974,7 @@ namespace LIS
             // 
             this.discountLabel.Location = new System.Drawing.Point(8, 59);
             this.discountLabel.Size = new System.Drawing.Size(123, 16);
-            this.discountLabel.Text = "Ma Dia_Danh";
+            this.discountLabel.Text = "Mã địa danh";
             this.discountLabel.Name = "discountLabel";
             this.discountLabel.TabIndex = 11;
             // 
@@ -1990,7 +1990,7 @@ namespace LIS
             // 
             this.priceLabel.Location = new System.Drawing.Point(323, 59);
             this.priceLabel.Size = new System.Drawing.Size(123, 16);
-            this.priceLabel.Text = "ThuaSo";
+            this.priceLabel.Text = "Thửa số";
             this.priceLabel.Name = "priceLabel";
             this.priceLabel.TabIndex = 13;
             // 
@@ -1998,7 +1998,7 @@ namespace LIS
             // 
             this.chronicCheckBox.Location = new System.Drawing.Point(638, 56);
             this.chronicCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.chronicCheckBox.Text = "DuDieuKienCapGiay";
+            this.chronicCheckBox.Text = "Đủ ĐK cấp GCN";
             this.chronicCheckBox.Name = "chronicCheckBox";
             this.chronicCheckBox.TabIndex = 15;
             this.chronicCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
@@ -2015,7 +2015,7 @@ namespace LIS
             // 
             this.quantityLabel.Location = new System.Drawing.Point(8, 83);
             this.quantityLabel.Size = new System.Drawing.Size(123, 16);
-            this.quantityLabel.Text = "SoGCN";
+            this.quantityLabel.Text = "Số GCN";
             this.quantityLabel.Name = "quantityLabel";
             this.quantityLabel.TabIndex = 16;
             // 
@@ -2031,7 +2031,7 @@ namespace LIS
             // 
             this.notesLabel.Location = new System.Drawing.Point(323, 83);
             this.notesLabel.Size = new System.Drawing.Size(123, 16);
-            this.notesLabel.Text = "NgayCapGCN";
+            this.notesLabel.Text = "Ngày cấp GCN";
             this.notesLabel.Name = "notesLabel";
             this.notesLabel.TabIndex = 18;
             // 
@@ -2047,7 +2047,7 @@ namespace LIS
             // 
             this.signatureLabel.Location = new System.Drawing.Point(638, 83);
             this.signatureLabel.Size = new System.Drawing.Size(123, 16);
-            this.signatureLabel.Text = "SoHoSoGoc";
+            this.signatureLabel.Text = "Số hồ sơ gốc";
             this.signatureLabel.Name = "signatureLabel";
             this.signatureLabel.TabIndex = 20;
             // 
@@ -2064,7 +2064,7 @@ namespace LIS
             // 
             this.dateTitleLabel.Location = new System.Drawing.Point(8, 107);
             this.dateTitleLabel.Size = new System.Drawing.Size(123, 16);
-            this.dateTitleLabel.Text = "MaVach";
+            this.dateTitleLabel.Text = "Mã vạch";
             this.dateTitleLabel.Name = "dateTitleLabel";
             this.dateTitleLabel.TabIndex = 22;
             // 
@@ -2080,7 +2080,7 @@ namespace LIS
             // 
             this.timeLabel.Location = new System.Drawing.Point(323, 107);
             this.timeLabel.Size = new System.Drawing.Size(123, 16);
-            this.timeLabel.Text = "SoPhatHanh";
+            this.timeLabel.Text = "Số phát hành";
             this.timeLabel.Name = "timeLabel";
             this.timeLabel.TabIndex = 24;
             this.timeLabel.Click += new System.EventHandler(this.OnRemarkTextBoxEnter);
@@ -2096,7 +2096,7 @@ namespace LIS
             // 
             this.stampLabel.Location = new System.Drawing.Point(638, 107);
             this.stampLabel.Size = new System.Drawing.Size(123, 16);
-            this.stampLabel.Text = "QuaTrinhThayDoi";
+            this.stampLabel.Text = "Quá trình thay đổi";
             this.stampLabel.Name = "stampLabel";
             this.stampLabel.TabIndex = 26;
             // 
@@ -2111,7 +2111,7 @@ namespace LIS
             // 
             this.footerLabel.Location = new System.Drawing.Point(8, 131);
             this.footerLabel.Size = new System.Drawing.Size(123, 16);
-            this.footerLabel.Text = "GiayToKemTheo";
+            this.footerLabel.Text = "Giấy tờ kèm theo";
             this.footerLabel.Name = "footerLabel";
             this.footerLabel.TabIndex = 28;
             // 
@@ -2127,7 +2127,7 @@ namespace LIS
             // 
             this.pageLabel.Location = new System.Drawing.Point(323, 131);
             this.pageLabel.Size = new System.Drawing.Size(123, 16);
-            this.pageLabel.Text = "GhiChu";
+            this.pageLabel.Text = "Ghi chú";
             this.pageLabel.Name = "pageLabel";
             this.pageLabel.TabIndex = 30;
             // 
@@ -2143,7 +2143,7 @@ namespace LIS
             // 
             this.pageCountLabel.Location = new System.Drawing.Point(638, 131);
             this.pageCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.pageCountLabel.Text = "CoQuanCapCu";
+            this.pageCountLabel.Text = "Cơ quan cấp cũ";
             this.pageCountLabel.Name = "pageCountLabel";
             this.pageCountLabel.TabIndex = 32;
             // 
@@ -2159,7 +2159,7 @@ namespace LIS
             // 
             this.totalPagesLabel.Location = new System.Drawing.Point(8, 155);
             this.totalPagesLabel.Size = new System.Drawing.Size(123, 16);
-            this.totalPagesLabel.Text = "NgayCapCu";
+            this.totalPagesLabel.Text = "Ngày cấp cũ";
             this.totalPagesLabel.Name = "totalPagesLabel";
             this.totalPagesLabel.TabIndex = 34;
             // 
@@ -2175,7 +2175,7 @@ namespace LIS
             // 
             this.currentPageLabel.Location = new System.Drawing.Point(323, 155);
             this.currentPageLabel.Size = new System.Drawing.Size(123, 16);
-            this.currentPageLabel.Text = "HanSuDungCu";
+            this.currentPageLabel.Text = "Hạn SD cũ";
             this.currentPageLabel.Name = "currentPageLabel";
             this.currentPageLabel.TabIndex = 36;
             // 
@@ -2191,7 +2191,7 @@ namespace LIS
             // 
             this.sortLabel.Location = new System.Drawing.Point(638, 155);
             this.sortLabel.Size = new System.Drawing.Size(123, 16);
-            this.sortLabel.Text = "MDSDCu";
+            this.sortLabel.Text = "MĐSD cũ";
             this.sortLabel.Name = "sortLabel";
             this.sortLabel.TabIndex = 38;
             // 
@@ -2208,7 +2208,7 @@ namespace LIS
             // 
             this.filterLabel.Location = new System.Drawing.Point(8, 179);
             this.filterLabel.Size = new System.Drawing.Size(123, 16);
-            this.filterLabel.Text = "DienTichThoCu";
+            this.filterLabel.Text = "DT đất ở cũ";
             this.filterLabel.Name = "filterLabel";
             this.filterLabel.TabIndex = 40;
             // 
@@ -2225,7 +2225,7 @@ namespace LIS
             // 
             this.searchLabel.Location = new System.Drawing.Point(323, 179);
             this.searchLabel.Size = new System.Drawing.Size(123, 16);
-            this.searchLabel.Text = "DienTichCu";
+            this.searchLabel.Text = "Diện tích cũ";
             this.searchLabel.Name = "searchLabel";
             this.searchLabel.TabIndex = 42;
             // 
@@ -2241,7 +2241,7 @@ namespace LIS
             // 
             this.searchHintLabel.Location = new System.Drawing.Point(638, 179);
             this.searchHintLabel.Size = new System.Drawing.Size(123, 16);
-            this.searchHintLabel.Text = "SoVaoSoGCNCu";
+            this.searchHintLabel.Text = "Số vào sổ cũ";
             this.searchHintLabel.Name = "searchHintLabel";
             this.searchHintLabel.TabIndex = 44;
             // 
@@ -2257,7 +2257,7 @@ namespace LIS
             // 
             this.dateModeLabel.Location = new System.Drawing.Point(8, 203);
             this.dateModeLabel.Size = new System.Drawing.Size(123, 16);
-            this.dateModeLabel.Text = "SoPhatHanhCu";
+            this.dateModeLabel.Text = "Số phát hành cũ";
             this.dateModeLabel.Name = "dateModeLabel";
             this.dateModeLabel.TabIndex = 46;
             // 
@@ -2274,7 +2274,7 @@ namespace LIS
             // 
             this.reportTypeLabel.Location = new System.Drawing.Point(323, 203);
             this.reportTypeLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportTypeLabel.Text = "ThuaCu";
+            this.reportTypeLabel.Text = "Thửa cũ";
             this.reportTypeLabel.Name = "reportTypeLabel";
             this.reportTypeLabel.TabIndex = 48;
             // 
@@ -2289,7 +2289,7 @@ namespace LIS
             // 
             this.reportAuthorLabel.Location = new System.Drawing.Point(638, 203);
             this.reportAuthorLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportAuthorLabel.Text = "NguoiSDCu";
+            this.reportAuthorLabel.Text = "Người SD cũ";
             this.reportAuthorLabel.Name = "reportAuthorLabel";
             this.reportAuthorLabel.TabIndex = 50;
             // 
@@ -2306,7 +2306,7 @@ namespace LIS
             // 
             this.reportNoteLabel.Location = new System.Drawing.Point(8, 227);
             this.reportNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportNoteLabel.Text = "ToCu";
+            this.reportNoteLabel.Text = "Tờ cũ";
             this.reportNoteLabel.Name = "reportNoteLabel";
             this.reportNoteLabel.TabIndex = 52;
             // 
@@ -2314,7 +2314,7 @@ namespace LIS
             // 
             this.printCheckBox.Location = new System.Drawing.Point(323, 224);
             this.printCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.printCheckBox.Text = "In";
+            this.printCheckBox.Text = "Tách/hợp thửa";
             this.printCheckBox.Name = "printCheckBox";
             this.printCheckBox.TabIndex = 54;
             this.printCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
@@ -2331,7 +2331,7 @@ namespace LIS
             // 
             this.reportDateLabel.Location = new System.Drawing.Point(638, 227);
             this.reportDateLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportDateLabel.Text = "NamThanhLapBDCu";
+            this.reportDateLabel.Text = "Năm lập BĐ cũ";
             this.reportDateLabel.Name = "reportDateLabel";
             this.reportDateLabel.TabIndex = 55;
             // 
@@ -2347,7 +2347,7 @@ namespace LIS
             // 
             this.reportSignLabel.Location = new System.Drawing.Point(8, 251);
             this.reportSignLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportSignLabel.Text = "CanCuPhapLy";
+            this.reportSignLabel.Text = "Căn cứ pháp lý";
             this.reportSignLabel.Name = "reportSignLabel";
             this.reportSignLabel.TabIndex = 57;
             // 
@@ -2365,7 +2365,7 @@ namespace LIS
             // 
             this.reportFooterLabel.Location = new System.Drawing.Point(323, 251);
             this.reportFooterLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportFooterLabel.Text = "MSLoaiGCN";
+            this.reportFooterLabel.Text = "Loại GCN";
             this.reportFooterLabel.Name = "reportFooterLabel";
             this.reportFooterLabel.TabIndex = 59;
             // 
@@ -2381,7 +2381,7 @@ namespace LIS
             // 
             this.reportHeaderLabel.Location = new System.Drawing.Point(638, 251);
             this.reportHeaderLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportHeaderLabel.Text = "HanCheQSDD";
+            this.reportHeaderLabel.Text = "Hạn chế QSDĐ";
             this.reportHeaderLabel.Name = "reportHeaderLabel";
             this.reportHeaderLabel.TabIndex = 61;
             // 
@@ -2397,7 +2397,7 @@ namespace LIS
             // 
             this.reportBodyLabel.Location = new System.Drawing.Point(8, 275);
             this.reportBodyLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportBodyLabel.Text = "ChuaDuDieuKien";
+            this.reportBodyLabel.Text = "Chưa đủ ĐK";
             this.reportBodyLabel.Name = "reportBodyLabel";
             this.reportBodyLabel.TabIndex = 63;
             // 
@@ -2413,7 +2413,7 @@ namespace LIS
             // 
             this.reportCopyLabel.Location = new System.Drawing.Point(323, 275);
             this.reportCopyLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportCopyLabel.Text = "DiaChiCu";
+            this.reportCopyLabel.Text = "Địa chỉ đất cũ";
             this.reportCopyLabel.Name = "reportCopyLabel";
             this.reportCopyLabel.TabIndex = 65;
             // 
@@ -2429,7 +2429,7 @@ namespace LIS
             // 
             this.exportFormatLabel.Location = new System.Drawing.Point(638, 275);
             this.exportFormatLabel.Size = new System.Drawing.Size(125, 16);
-            this.exportFormatLabel.Text = "DaDangKy";
+            this.exportFormatLabel.Text = "Đã đăng ký";
             this.exportFormatLabel.Name = "exportFormatLabel";
             this.exportFormatLabel.TabIndex = 67;
             this.exportFormatLabel.Click += new System.EventHandler(this.OnAutoCheckBoxEnter);
@@ -2446,7 +2446,7 @@ namespace LIS
             // 
             this.exportPathLabel.Location = new System.Drawing.Point(8, 299);
             this.exportPathLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportPathLabel.Text = "NgayVaoSoDiaChinh";
+            this.exportPathLabel.Text = "Ngày vào sổ ĐC";
             this.exportPathLabel.Name = "exportPathLabel";
             this.exportPathLabel.TabIndex = 69;
             // 
@@ -2462,7 +2462,7 @@ namespace LIS
             // 
             this.exportNameLabel.Location = new System.Drawing.Point(323, 299);
             this.exportNameLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportNameLabel.Text = "NoiCapGCN";
+            this.exportNameLabel.Text = "Nơi cấp GCN";
             this.exportNameLabel.Name = "exportNameLabel";
             this.exportNameLabel.TabIndex = 71;
             // 
@@ -2478,7 +2478,7 @@ namespace LIS
             // 
             this.exportTypeLabel.Location = new System.Drawing.Point(638, 299);
             this.exportTypeLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportTypeLabel.Text = "GiayToVeNguonGoc";
+            this.exportTypeLabel.Text = "Giấy tờ nguồn gốc";
             this.exportTypeLabel.Name = "exportTypeLabel";
             this.exportTypeLabel.TabIndex = 73;
             // 
@@ -2494,7 +2494,7 @@ namespace LIS
             // 
             this.exportSizeLabel.Location = new System.Drawing.Point(8, 323);
             this.exportSizeLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportSizeLabel.Text = "NgayDangKyLanDau";
+            this.exportSizeLabel.Text = "Ngày ĐK lần đầu";
             this.exportSizeLabel.Name = "exportSizeLabel";
             this.exportSizeLabel.TabIndex = 75;
             // 
@@ -2511,7 +2511,7 @@ namespace LIS
             // 
             this.exportCountLabel.Location = new System.Drawing.Point(323, 323);
             this.exportCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportCountLabel.Text = "HanCheQSDThuaLienKe";
+            this.exportCountLabel.Text = "Hạn chế thửa liền kề";
             this.exportCountLabel.Name = "exportCountLabel";
             this.exportCountLabel.TabIndex = 77;
             // 
@@ -2529,7 +2529,7 @@ namespace LIS
             // 
             this.exportDateLabel.Location = new System.Drawing.Point(638, 323);
             this.exportDateLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportDateLabel.Text = "HinhThucSoHuu";
+            this.exportDateLabel.Text = "Hình thức sở hữu";
             this.exportDateLabel.Name = "exportDateLabel";
             this.exportDateLabel.TabIndex = 79;
             // 
@@ -2537,7 +2537,7 @@ namespace LIS
             // 
             this.exportHeaderCheckBox.Location = new System.Drawing.Point(8, 344);
             this.exportHeaderCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.exportHeaderCheckBox.Text = "KhuDanCu";
+            this.exportHeaderCheckBox.Text = "Khu dân cư";
             this.exportHeaderCheckBox.Name = "exportHeaderCheckBox";
             this.exportHeaderCheckBox.TabIndex = 81;
             this.exportHeaderCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey38);
@@ -2546,7 +2546,7 @@ namespace LIS
             // 
             this.exportFooterCheckBox.Location = new System.Drawing.Point(323, 344);
             this.exportFooterCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.exportFooterCheckBox.Text = "SuDungChung";
+            this.exportFooterCheckBox.Text = "Sử dụng chung";
             this.exportFooterCheckBox.Name = "exportFooterCheckBox";
             this.exportFooterCheckBox.TabIndex = 82;
             this.exportFooterCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey37);
@@ -2563,7 +2563,7 @@ namespace LIS
             // 
             this.exportTimeLabel.Location = new System.Drawing.Point(638, 347);
             this.exportTimeLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportTimeLabel.Text = "MDSDChiTiet";
+            this.exportTimeLabel.Text = "MĐ chi tiết";
             this.exportTimeLabel.Name = "exportTimeLabel";
             this.exportTimeLabel.TabIndex = 83;
             // 
@@ -2579,7 +2579,7 @@ namespace LIS
             // 
             this.exportUserLabel.Location = new System.Drawing.Point(8, 371);
             this.exportUserLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportUserLabel.Text = "MucDichSuDungGCN";
+            this.exportUserLabel.Text = "MĐ trên GCN";
             this.exportUserLabel.Name = "exportUserLabel";
             this.exportUserLabel.TabIndex = 85;
             // 
@@ -2595,7 +2595,7 @@ namespace LIS
             // 
             this.exportStatusLabel.Location = new System.Drawing.Point(323, 371);
             this.exportStatusLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportStatusLabel.Text = "HanSuDung";
+            this.exportStatusLabel.Text = "Hạn sử dụng";
             this.exportStatusLabel.Name = "exportStatusLabel";
             this.exportStatusLabel.TabIndex = 87;
             // 
@@ -2611,7 +2611,7 @@ namespace LIS
             // 
             this.exportNoteLabel.Location = new System.Drawing.Point(638, 371);
             this.exportNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportNoteLabel.Text = "MucDichSuDungQuyHoach";
+            this.exportNoteLabel.Text = "MĐ quy hoạch";
             this.exportNoteLabel.Name = "exportNoteLabel";
             this.exportNoteLabel.TabIndex = 89;
             // 
@@ -2630,7 +2630,7 @@ namespace LIS
             // 
             this.exportErrorLabel.Location = new System.Drawing.Point(8, 395);
             this.exportErrorLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportErrorLabel.Text = "Loai bien dong";
+            this.exportErrorLabel.Text = "Loại biến động";
             this.exportErrorLabel.Name = "exportErrorLabel";
             this.exportErrorLabel.TabIndex = 91;
             // 
@@ -2647,7 +2647,7 @@ namespace LIS
             // 
             this.logLabel.Location = new System.Drawing.Point(323, 395);
             this.logLabel.Size = new System.Drawing.Size(123, 16);
-            this.logLabel.Text = "KyHieuBienDong";
+            this.logLabel.Text = "Ký hiệu BĐ";
             this.logLabel.Name = "logLabel";
             this.logLabel.TabIndex = 93;
             // 
@@ -2663,7 +2663,7 @@ namespace LIS
             // 
             this.logTitleLabel.Location = new System.Drawing.Point(638, 395);
             this.logTitleLabel.Size = new System.Drawing.Size(123, 16);
-            this.logTitleLabel.Text = "ThoiDiemBienDong";
+            this.logTitleLabel.Text = "Thời điểm BĐ";
             this.logTitleLabel.Name = "logTitleLabel";
             this.logTitleLabel.TabIndex = 95;
             // 
@@ -2678,7 +2678,7 @@ namespace LIS
             // 
             this.logDateLabel.Location = new System.Drawing.Point(8, 419);
             this.logDateLabel.Size = new System.Drawing.Size(123, 16);
-            this.logDateLabel.Text = "LyDo";
+            this.logDateLabel.Text = "Lý do";
             this.logDateLabel.Name = "logDateLabel";
             this.logDateLabel.TabIndex = 97;
             // 
@@ -2694,7 +2694,7 @@ namespace LIS
             // 
             this.logNoteLabel.Location = new System.Drawing.Point(323, 419);
             this.logNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.logNoteLabel.Text = "NguonGoc";
+            this.logNoteLabel.Text = "Nguồn gốc SD đất";
             this.logNoteLabel.Name = "logNoteLabel";
             this.logNoteLabel.TabIndex = 99;
             // 
@@ -2709,7 +2709,7 @@ namespace LIS
             // 
             this.logUserLabel.Location = new System.Drawing.Point(638, 419);
             this.logUserLabel.Size = new System.Drawing.Size(123, 16);
-            this.logUserLabel.Text = "ChuyenMotPhanDT";
+            this.logUserLabel.Text = "Chuyển một phần DT";
             this.logUserLabel.Name = "logUserLabel";
             this.logUserLabel.TabIndex = 101;
             // 
@@ -2725,7 +2725,7 @@ namespace LIS
             // 
             this.logStatusLabel.Location = new System.Drawing.Point(8, 443);
             this.logStatusLabel.Size = new System.Drawing.Size(123, 16);
-            this.logStatusLabel.Text = "ThuaCuTach";
+            this.logStatusLabel.Text = "Thửa cũ tách";
             this.logStatusLabel.Name = "logStatusLabel";
             this.logStatusLabel.TabIndex = 103;
             // 
@@ -2741,7 +2741,7 @@ namespace LIS
             // 
             this.logTimeLabel.Location = new System.Drawing.Point(323, 443);
             this.logTimeLabel.Size = new System.Drawing.Size(123, 16);
-            this.logTimeLabel.Text = "MaVachCu";
+            this.logTimeLabel.Text = "Mã vạch cũ";
             this.logTimeLabel.Name = "logTimeLabel";
             this.logTimeLabel.TabIndex = 105;
             // 
@@ -2756,7 +2756,7 @@ namespace LIS
             // 
             this.logCodeLabel.Location = new System.Drawing.Point(638, 443);
             this.logCodeLabel.Size = new System.Drawing.Size(123, 16);
-            this.logCodeLabel.Text = "ThoiDiemSuDungDat";
+            this.logCodeLabel.Text = "Thời điểm SDĐ";
             this.logCodeLabel.Name = "logCodeLabel";
             this.logCodeLabel.TabIndex = 107;
             // 
@@ -2775,7 +2775,7 @@ namespace LIS
             // 
             this.logDetailLabel.Location = new System.Drawing.Point(8, 467);
             this.logDetailLabel.Size = new System.Drawing.Size(123, 16);
-            this.logDetailLabel.Text = "NguonGoc";
+            this.logDetailLabel.Text = "Nguồn gốc";
             this.logDetailLabel.Name = "logDetailLabel";
             this.logDetailLabel.TabIndex = 109;
             // 
@@ -2791,7 +2791,7 @@ namespace LIS
             // 
             this.logExtraLabel.Location = new System.Drawing.Point(323, 467);
             this.logExtraLabel.Size = new System.Drawing.Size(123, 16);
-            this.logExtraLabel.Text = "Ma NguonGoc";
+            this.logExtraLabel.Text = "Mã nguồn gốc";
             this.logExtraLabel.Name = "logExtraLabel";
             this.logExtraLabel.TabIndex = 111;
             // 
@@ -2809,7 +2809,7 @@ namespace LIS
             // 
             this.logWarnLabel.Location = new System.Drawing.Point(638, 467);
             this.logWarnLabel.Size = new System.Drawing.Size(123, 16);
-            this.logWarnLabel.Text = "Ma_MDSD";
+            this.logWarnLabel.Text = "Mục đích SD";
             this.logWarnLabel.Name = "logWarnLabel";
             this.logWarnLabel.TabIndex = 113;
             // 
@@ -2825,7 +2825,7 @@ namespace LIS
             // 
             this.logErrorLabel.Location = new System.Drawing.Point(8, 491);
             this.logErrorLabel.Size = new System.Drawing.Size(123, 16);
-            this.logErrorLabel.Text = "Ma_MDSD";
+            this.logErrorLabel.Text = "Mã MĐSD";
             this.logErrorLabel.Name = "logErrorLabel";
             this.logErrorLabel.TabIndex = 115;
             // 
@@ -2840,7 +2840,7 @@ namespace LIS
             // 
             this.logFatalLabel.Location = new System.Drawing.Point(323, 491);
             this.logFatalLabel.Size = new System.Drawing.Size(123, 16);
-            this.logFatalLabel.Text = "MSMucDichSuDung";
+            this.logFatalLabel.Text = "MS MĐSD 1";
             this.logFatalLabel.Name = "logFatalLabel";
             this.logFatalLabel.TabIndex = 117;
             // 
@@ -2855,7 +2855,7 @@ namespace LIS
             // 
             this.logTraceLabel.Location = new System.Drawing.Point(638, 491);
             this.logTraceLabel.Size = new System.Drawing.Size(123, 16);
-            this.logTraceLabel.Text = "MSMucDichSuDung";
+            this.logTraceLabel.Text = "MS MĐSD 2";
             this.logTraceLabel.Name = "logTraceLabel";
             this.logTraceLabel.TabIndex = 119;
             // 
@@ -2871,7 +2871,7 @@ namespace LIS
             // 
             this.debugLabel.Location = new System.Drawing.Point(8, 515);
             this.debugLabel.Size = new System.Drawing.Size(123, 16);
-            this.debugLabel.Text = "MSMucDichSuDung";
+            this.debugLabel.Text = "MS MĐSD 3";
             this.debugLabel.Name = "debugLabel";
             this.debugLabel.TabIndex = 121;
             // 
@@ -2887,7 +2887,7 @@ namespace LIS
             // 
             this.verboseLabel.Location = new System.Drawing.Point(323, 515);
             this.verboseLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseLabel.Text = "DiaChiChuCu";
+            this.verboseLabel.Text = "Địa chỉ chủ cũ";
             this.verboseLabel.Name = "verboseLabel";
             this.verboseLabel.TabIndex = 123;
             // 
@@ -2902,7 +2902,7 @@ namespace LIS
             // 
             this.verboseNoteLabel.Location = new System.Drawing.Point(638, 515);
             this.verboseNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseNoteLabel.Text = "NghiaVuTaiChinh";
+            this.verboseNoteLabel.Text = "Nghĩa vụ tài chính";
             this.verboseNoteLabel.Name = "verboseNoteLabel";
             this.verboseNoteLabel.TabIndex = 125;
             // 
@@ -2910,7 +2910,7 @@ namespace LIS
             // 
             this.mainPurposeCheckBox.Location = new System.Drawing.Point(8, 536);
             this.mainPurposeCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.mainPurposeCheckBox.Text = "MucDichChinh";
+            this.mainPurposeCheckBox.Text = "Mục đích chính";
             this.mainPurposeCheckBox.Name = "mainPurposeCheckBox";
             this.mainPurposeCheckBox.TabIndex = 127;
             this.mainPurposeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextIfHiddenThenFocus);
@@ -2927,7 +2927,7 @@ namespace LIS
             // 
             this.verboseCountLabel.Location = new System.Drawing.Point(323, 539);
             this.verboseCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseCountLabel.Text = "DienTichPhapLy";
+            this.verboseCountLabel.Text = "DT pháp lý";
             this.verboseCountLabel.Name = "verboseCountLabel";
             this.verboseCountLabel.TabIndex = 128;
             // 
@@ -2945,7 +2945,7 @@ namespace LIS
             // 
             this.verboseSizeLabel.Location = new System.Drawing.Point(638, 539);
             this.verboseSizeLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseSizeLabel.Text = "Nguoi tham tra";
+            this.verboseSizeLabel.Text = "Người thẩm tra";
             this.verboseSizeLabel.Name = "verboseSizeLabel";
             this.verboseSizeLabel.TabIndex = 130;
             // 
@@ -2960,7 +2960,7 @@ namespace LIS
             // 
             this.summaryLabel.Location = new System.Drawing.Point(8, 563);
             this.summaryLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryLabel.Text = "Ma Nguoi tham tra";
+            this.summaryLabel.Text = "Mã người thẩm tra";
             this.summaryLabel.Name = "summaryLabel";
             this.summaryLabel.TabIndex = 132;
             // 
@@ -2979,7 +2979,7 @@ namespace LIS
             // 
             this.summaryTotalLabel.Location = new System.Drawing.Point(323, 563);
             this.summaryTotalLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryTotalLabel.Text = "Nguoi duyet";
+            this.summaryTotalLabel.Text = "Người duyệt";
             this.summaryTotalLabel.Name = "summaryTotalLabel";
             this.summaryTotalLabel.TabIndex = 134;
             // 
@@ -2994,7 +2994,7 @@ namespace LIS
             // 
             this.summaryAmountLabel.Location = new System.Drawing.Point(638, 563);
             this.summaryAmountLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryAmountLabel.Text = "Ma Nguoi duyet";
+            this.summaryAmountLabel.Text = "Mã người duyệt";
             this.summaryAmountLabel.Name = "summaryAmountLabel";
             this.summaryAmountLabel.TabIndex = 136;
             // 
@@ -3012,7 +3012,7 @@ namespace LIS
             // 
             this.summaryDiscountLabel.Location = new System.Drawing.Point(8, 587);
             this.summaryDiscountLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryDiscountLabel.Text = "Tai lieu do dac";
+            this.summaryDiscountLabel.Text = "Tài liệu đo đạc";
             this.summaryDiscountLabel.Name = "summaryDiscountLabel";
             this.summaryDiscountLabel.TabIndex = 138;
             // 
@@ -3027,7 +3027,7 @@ namespace LIS
             // 
             this.summaryTaxLabel.Location = new System.Drawing.Point(323, 587);
             this.summaryTaxLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryTaxLabel.Text = "Ma Tai lieu do dac";
+            this.summaryTaxLabel.Text = "Mã tài liệu đo đạc";
             this.summaryTaxLabel.Name = "summaryTaxLabel";
             this.summaryTaxLabel.TabIndex = 140;
             // 
@@ -3045,7 +3045,7 @@ namespace LIS
             // 
             this.summaryNetLabel.Location = new System.Drawing.Point(638, 587);
             this.summaryNetLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryNetLabel.Text = "Don vi do ve";
+            this.summaryNetLabel.Text = "Đơn vị đo vẽ";
             this.summaryNetLabel.Name = "summaryNetLabel";
             this.summaryNetLabel.TabIndex = 142;
             // 
@@ -3060,7 +3060,7 @@ namespace LIS
             // 
             this.summaryGrossLabel.Location = new System.Drawing.Point(8, 611);
             this.summaryGrossLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryGrossLabel.Text = "Ma Don vi do ve";
+            this.summaryGrossLabel.Text = "Mã đơn vị đo vẽ";
             this.summaryGrossLabel.Name = "summaryGrossLabel";
             this.summaryGrossLabel.TabIndex = 144;
             // 
@@ -3078,7 +3078,7 @@ namespace LIS
             // 
             this.summaryPaidLabel.Location = new System.Drawing.Point(323, 611);
             this.summaryPaidLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryPaidLabel.Text = "Co quan kiem dinh";
+            this.summaryPaidLabel.Text = "CQ kiểm định";
             this.summaryPaidLabel.Name = "summaryPaidLabel";
             this.summaryPaidLabel.TabIndex = 146;
             // 
@@ -3093,7 +3093,7 @@ namespace LIS
             // 
             this.summaryDueLabel.Location = new System.Drawing.Point(638, 611);
             this.summaryDueLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryDueLabel.Text = "Ma Co quan kiem dinh";
+            this.summaryDueLabel.Text = "Mã CQ kiểm định";
             this.summaryDueLabel.Name = "summaryDueLabel";
             this.summaryDueLabel.TabIndex = 148;
             // 
@@ -3112,7 +3112,7 @@ namespace LIS
             // 
             this.summaryRefundLabel.Location = new System.Drawing.Point(8, 635);
             this.summaryRefundLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryRefundLabel.Text = "Loai quyet dinh";
+            this.summaryRefundLabel.Text = "Loại quyết định";
             this.summaryRefundLabel.Name = "summaryRefundLabel";
             this.summaryRefundLabel.TabIndex = 150;
             // 
@@ -3127,7 +3127,7 @@ namespace LIS
             // 
             this.summaryChangeLabel.Location = new System.Drawing.Point(323, 635);
             this.summaryChangeLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryChangeLabel.Text = "Ma Loai quyet dinh";
+            this.summaryChangeLabel.Text = "Mã loại QĐ";
             this.summaryChangeLabel.Name = "summaryChangeLabel";
             this.summaryChangeLabel.TabIndex = 152;
             // 
@@ -3220,7 +3220,7 @@ namespace LIS
             // 
             this.summaryRoundLabel.Location = new System.Drawing.Point(8, 21);
             this.summaryRoundLabel.Size = new System.Drawing.Size(118, 16);
-            this.summaryRoundLabel.Text = "MucDichSuDung";
+            this.summaryRoundLabel.Text = "Mục đích SD";
             this.summaryRoundLabel.Name = "summaryRoundLabel";
             this.summaryRoundLabel.TabIndex = 0;
             // 
@@ -3238,7 +3238,7 @@ namespace LIS
             // 
             this.summaryFeeLabel.Location = new System.Drawing.Point(318, 21);
             this.summaryFeeLabel.Size = new System.Drawing.Size(118, 16);
-            this.summaryFeeLabel.Text = "DienTich MĐSD 2";
+            this.summaryFeeLabel.Text = "Diện tích MĐSD 2";
             this.summaryFeeLabel.Name = "summaryFeeLabel";
             this.summaryFeeLabel.TabIndex = 2;
             // 
@@ -3254,7 +3254,7 @@ namespace LIS
             // 
             this.miscTitleLabel.Location = new System.Drawing.Point(628, 21);
             this.miscTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscTitleLabel.Text = "MucDichSuDungGCN";
+            this.miscTitleLabel.Text = "MĐ trên GCN";
             this.miscTitleLabel.Name = "miscTitleLabel";
             this.miscTitleLabel.TabIndex = 4;
             // 
@@ -3270,7 +3270,7 @@ namespace LIS
             // 
             this.miscNoteLabel.Location = new System.Drawing.Point(8, 45);
             this.miscNoteLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscNoteLabel.Text = "MucDichSuDungQuyHoach";
+            this.miscNoteLabel.Text = "MĐ quy hoạch";
             this.miscNoteLabel.Name = "miscNoteLabel";
             this.miscNoteLabel.TabIndex = 6;
             // 
@@ -3286,7 +3286,7 @@ namespace LIS
             // 
             this.miscValueLabel.Location = new System.Drawing.Point(318, 45);
             this.miscValueLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscValueLabel.Text = "MDSDChiTiet";
+            this.miscValueLabel.Text = "MĐ chi tiết";
             this.miscValueLabel.Name = "miscValueLabel";
             this.miscValueLabel.TabIndex = 8;
             // 
@@ -3302,7 +3302,7 @@ namespace LIS
             // 
             this.miscNameLabel.Location = new System.Drawing.Point(628, 45);
             this.miscNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscNameLabel.Text = "HanSuDung";
+            this.miscNameLabel.Text = "Hạn sử dụng";
             this.miscNameLabel.Name = "miscNameLabel";
             this.miscNameLabel.TabIndex = 10;
             // 
@@ -3319,7 +3319,7 @@ namespace LIS
             // 
             this.miscCodeLabel.Location = new System.Drawing.Point(8, 69);
             this.miscCodeLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscCodeLabel.Text = "NguonGocTat";
+            this.miscCodeLabel.Text = "Nguồn gốc";
             this.miscCodeLabel.Name = "miscCodeLabel";
             this.miscCodeLabel.TabIndex = 12;
             // 
@@ -3327,7 +3327,7 @@ namespace LIS
             // 
             this.areaVisibleCheck.Location = new System.Drawing.Point(318, 66);
             this.areaVisibleCheck.Size = new System.Drawing.Size(302, 20);
-            this.areaVisibleCheck.Text = "SuDungChung";
+            this.areaVisibleCheck.Text = "Sử dụng chung";
             this.areaVisibleCheck.Name = "areaVisibleCheck";
             this.areaVisibleCheck.TabIndex = 14;
             // 
@@ -3335,7 +3335,7 @@ namespace LIS
             // 
             this.mainPurpose2CheckBox.Location = new System.Drawing.Point(628, 66);
             this.mainPurpose2CheckBox.Size = new System.Drawing.Size(302, 20);
-            this.mainPurpose2CheckBox.Text = "MucDichChinh";
+            this.mainPurpose2CheckBox.Text = "Mục đích chính";
             this.mainPurpose2CheckBox.Name = "mainPurpose2CheckBox";
             this.mainPurpose2CheckBox.TabIndex = 15;
             // 
@@ -3649,7 +3649,7 @@ namespace LIS
             // 
             this.ExemptCheckBox.Location = new System.Drawing.Point(8, 8);
             this.ExemptCheckBox.Size = new System.Drawing.Size(300, 20);
-            this.ExemptCheckBox.Text = "Khong co nha o";
+            this.ExemptCheckBox.Text = "Không có nhà ở";
             this.ExemptCheckBox.Name = "ExemptCheckBox";
             this.ExemptCheckBox.TabIndex = 0;
             this.ExemptCheckBox.CheckedChanged += new System.EventHandler(this.OnExemptCheckBoxChanged);
@@ -3696,7 +3696,7 @@ namespace LIS
             // 
             this.miscExtraLabel.Location = new System.Drawing.Point(6, 17);
             this.miscExtraLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscExtraLabel.Text = "ThongTinRungCoThayDoi";
+            this.miscExtraLabel.Text = "Rừng thay đổi";
             this.miscExtraLabel.Name = "miscExtraLabel";
             this.miscExtraLabel.TabIndex = 0;
             // 
@@ -3711,7 +3711,7 @@ namespace LIS
             // 
             this.miscResultLabel.Location = new System.Drawing.Point(190, 17);
             this.miscResultLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscResultLabel.Text = "ThongTinRungTrenGCNCu";
+            this.miscResultLabel.Text = "Rừng GCN cũ";
             this.miscResultLabel.Name = "miscResultLabel";
             this.miscResultLabel.TabIndex = 2;
             // 
@@ -3726,7 +3726,7 @@ namespace LIS
             // 
             this.miscStatusLabel.Location = new System.Drawing.Point(374, 17);
             this.miscStatusLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscStatusLabel.Text = "NguonVonTrongRung";
+            this.miscStatusLabel.Text = "Nguồn vốn";
             this.miscStatusLabel.Name = "miscStatusLabel";
             this.miscStatusLabel.TabIndex = 4;
             // 
@@ -3741,7 +3741,7 @@ namespace LIS
             // 
             this.miscTypeLabel.Location = new System.Drawing.Point(558, 17);
             this.miscTypeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscTypeLabel.Text = "HoSoGiaoRung";
+            this.miscTypeLabel.Text = "HS giao rừng";
             this.miscTypeLabel.Name = "miscTypeLabel";
             this.miscTypeLabel.TabIndex = 6;
             // 
@@ -3758,7 +3758,7 @@ namespace LIS
             // 
             this.miscFooterLabel.Location = new System.Drawing.Point(742, 17);
             this.miscFooterLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterLabel.Text = "MSTrangThaiRung";
+            this.miscFooterLabel.Text = "Trạng thái";
             this.miscFooterLabel.Name = "miscFooterLabel";
             this.miscFooterLabel.TabIndex = 8;
             // 
@@ -3773,7 +3773,7 @@ namespace LIS
             // 
             this.miscFooterNoteLabel.Location = new System.Drawing.Point(6, 37);
             this.miscFooterNoteLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterNoteLabel.Text = "MSTrangThaiRung";
+            this.miscFooterNoteLabel.Text = "Mã TT rừng";
             this.miscFooterNoteLabel.Name = "miscFooterNoteLabel";
             this.miscFooterNoteLabel.TabIndex = 10;
             // 
@@ -3781,7 +3781,7 @@ namespace LIS
             // 
             this.summaryCheckBox.Location = new System.Drawing.Point(190, 34);
             this.summaryCheckBox.Size = new System.Drawing.Size(176, 20);
-            this.summaryCheckBox.Text = "NhanChuyenQuyen";
+            this.summaryCheckBox.Text = "Nhận chuyển quyền";
             this.summaryCheckBox.Name = "summaryCheckBox";
             this.summaryCheckBox.TabIndex = 12;
             // 
@@ -3789,7 +3789,7 @@ namespace LIS
             // 
             this.stateAllocatedCheck.Location = new System.Drawing.Point(374, 34);
             this.stateAllocatedCheck.Size = new System.Drawing.Size(176, 20);
-            this.stateAllocatedCheck.Text = "NhaNuocGiaoKTT";
+            this.stateAllocatedCheck.Text = "NN giao không thu tiền";
             this.stateAllocatedCheck.Name = "stateAllocatedCheck";
             this.stateAllocatedCheck.TabIndex = 13;
             // 
@@ -3797,7 +3797,7 @@ namespace LIS
             // 
             this.forestSelfFundedCheck.Location = new System.Drawing.Point(558, 34);
             this.forestSelfFundedCheck.Size = new System.Drawing.Size(176, 20);
-            this.forestSelfFundedCheck.Text = "TuTrongRung";
+            this.forestSelfFundedCheck.Text = "Tự trồng rừng";
             this.forestSelfFundedCheck.Name = "forestSelfFundedCheck";
             this.forestSelfFundedCheck.TabIndex = 14;
             // 
@@ -3813,7 +3813,7 @@ namespace LIS
             // 
             this.miscFooterOtherLabel.Location = new System.Drawing.Point(742, 37);
             this.miscFooterOtherLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterOtherLabel.Text = "DienTichCoRung";
+            this.miscFooterOtherLabel.Text = "DT có rừng";
             this.miscFooterOtherLabel.Name = "miscFooterOtherLabel";
             this.miscFooterOtherLabel.TabIndex = 15;
             // 
@@ -3828,7 +3828,7 @@ namespace LIS
             // 
             this.miscFooterDateLabel.Location = new System.Drawing.Point(6, 57);
             this.miscFooterDateLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterDateLabel.Text = "ThoiHanSoHuuRung";
+            this.miscFooterDateLabel.Text = "Thời hạn SH";
             this.miscFooterDateLabel.Name = "miscFooterDateLabel";
             this.miscFooterDateLabel.TabIndex = 17;
             // 
@@ -3845,7 +3845,7 @@ namespace LIS
             // 
             this.miscFooterTimeLabel.Location = new System.Drawing.Point(190, 57);
             this.miscFooterTimeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterTimeLabel.Text = "DienTichRungChung";
+            this.miscFooterTimeLabel.Text = "DT rừng chung";
             this.miscFooterTimeLabel.Name = "miscFooterTimeLabel";
             this.miscFooterTimeLabel.TabIndex = 19;
             // 
@@ -3862,7 +3862,7 @@ namespace LIS
             // 
             this.miscFooterUserLabel.Location = new System.Drawing.Point(374, 57);
             this.miscFooterUserLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterUserLabel.Text = "DienTichRungRieng";
+            this.miscFooterUserLabel.Text = "DT rừng riêng";
             this.miscFooterUserLabel.Name = "miscFooterUserLabel";
             this.miscFooterUserLabel.TabIndex = 21;
             // 
@@ -3912,7 +3912,7 @@ namespace LIS
             // 
             this.miscFooterStatusLabel.Location = new System.Drawing.Point(6, 17);
             this.miscFooterStatusLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterStatusLabel.Text = "CapHang";
+            this.miscFooterStatusLabel.Text = "Cấp hạng";
             this.miscFooterStatusLabel.Name = "miscFooterStatusLabel";
             this.miscFooterStatusLabel.TabIndex = 0;
             // 
@@ -3928,7 +3928,7 @@ namespace LIS
             // 
             this.miscFooterTypeLabel.Location = new System.Drawing.Point(190, 17);
             this.miscFooterTypeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterTypeLabel.Text = "ThoiHanSoHuu";
+            this.miscFooterTypeLabel.Text = "Thời hạn SH";
             this.miscFooterTypeLabel.Name = "miscFooterTypeLabel";
             this.miscFooterTypeLabel.TabIndex = 2;
             // 
@@ -3945,7 +3945,7 @@ namespace LIS
             // 
             this.miscFooterSignLabel.Location = new System.Drawing.Point(374, 17);
             this.miscFooterSignLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterSignLabel.Text = "NamHoanThanhXayDung";
+            this.miscFooterSignLabel.Text = "Năm h.thành";
             this.miscFooterSignLabel.Name = "miscFooterSignLabel";
             this.miscFooterSignLabel.TabIndex = 4;
             // 
@@ -3962,7 +3962,7 @@ namespace LIS
             // 
             this.miscFooterCountLabel.Location = new System.Drawing.Point(558, 17);
             this.miscFooterCountLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterCountLabel.Text = "DienTichSan";
+            this.miscFooterCountLabel.Text = "DT sàn";
             this.miscFooterCountLabel.Name = "miscFooterCountLabel";
             this.miscFooterCountLabel.TabIndex = 6;
             // 
@@ -3978,7 +3978,7 @@ namespace LIS
             // 
             this.miscFooterSizeLabel.Location = new System.Drawing.Point(742, 17);
             this.miscFooterSizeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterSizeLabel.Text = "HinhThucSoHuuRieng";
+            this.miscFooterSizeLabel.Text = "Sở hữu riêng";
             this.miscFooterSizeLabel.Name = "miscFooterSizeLabel";
             this.miscFooterSizeLabel.TabIndex = 8;
             // 
@@ -3994,7 +3994,7 @@ namespace LIS
             // 
             this.miscFooterPathLabel.Location = new System.Drawing.Point(6, 37);
             this.miscFooterPathLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterPathLabel.Text = "HinhThucSoHuuChung";
+            this.miscFooterPathLabel.Text = "Sở hữu chung";
             this.miscFooterPathLabel.Name = "miscFooterPathLabel";
             this.miscFooterPathLabel.TabIndex = 10;
             // 
@@ -4013,7 +4013,7 @@ namespace LIS
             // 
             this.stockCodeLabel.Location = new System.Drawing.Point(190, 37);
             this.stockCodeLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockCodeLabel.Text = "KetCau";
+            this.stockCodeLabel.Text = "Kết cấu";
             this.stockCodeLabel.Name = "stockCodeLabel";
             this.stockCodeLabel.TabIndex = 12;
             // 
@@ -4029,7 +4029,7 @@ namespace LIS
             // 
             this.stockNameLabel.Location = new System.Drawing.Point(374, 37);
             this.stockNameLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockNameLabel.Text = "Ma KetCau";
+            this.stockNameLabel.Text = "Mã kết cấu";
             this.stockNameLabel.Name = "stockNameLabel";
             this.stockNameLabel.TabIndex = 14;
             // 
@@ -4048,7 +4048,7 @@ namespace LIS
             // 
             this.stockLocationLabel.Location = new System.Drawing.Point(558, 37);
             this.stockLocationLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockLocationLabel.Text = "LoaiNha";
+            this.stockLocationLabel.Text = "Loại nhà";
             this.stockLocationLabel.Name = "stockLocationLabel";
             this.stockLocationLabel.TabIndex = 16;
             // 
@@ -4064,7 +4064,7 @@ namespace LIS
             // 
             this.stockQtyLabel.Location = new System.Drawing.Point(742, 37);
             this.stockQtyLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockQtyLabel.Text = "Ma LoaiNha";
+            this.stockQtyLabel.Text = "Mã loại nhà";
             this.stockQtyLabel.Name = "stockQtyLabel";
             this.stockQtyLabel.TabIndex = 18;
             // 
@@ -4081,7 +4081,7 @@ namespace LIS
             // 
             this.stockUnitLabel.Location = new System.Drawing.Point(6, 57);
             this.stockUnitLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockUnitLabel.Text = "DienTichXayDung";
+            this.stockUnitLabel.Text = "DT xây dựng";
             this.stockUnitLabel.Name = "stockUnitLabel";
             this.stockUnitLabel.TabIndex = 20;
             // 
@@ -4098,7 +4098,7 @@ namespace LIS
             // 
             this.stockLotLabel.Location = new System.Drawing.Point(190, 57);
             this.stockLotLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockLotLabel.Text = "SoTang";
+            this.stockLotLabel.Text = "Số tầng";
             this.stockLotLabel.Name = "stockLotLabel";
             this.stockLotLabel.TabIndex = 22;
             // 
@@ -4114,7 +4114,7 @@ namespace LIS
             // 
             this.stockExpiryLabel.Location = new System.Drawing.Point(374, 57);
             this.stockExpiryLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockExpiryLabel.Text = "DiaChiNha";
+            this.stockExpiryLabel.Text = "Địa chỉ nhà";
             this.stockExpiryLabel.Name = "stockExpiryLabel";
             this.stockExpiryLabel.TabIndex = 24;
             // 
@@ -4164,7 +4164,7 @@ namespace LIS
             // 
             this.stockSupplierLabel.Location = new System.Drawing.Point(6, 17);
             this.stockSupplierLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockSupplierLabel.Text = "CapHangCu";
+            this.stockSupplierLabel.Text = "Cấp hạng cũ";
             this.stockSupplierLabel.Name = "stockSupplierLabel";
             this.stockSupplierLabel.TabIndex = 0;
             // 
@@ -4180,7 +4180,7 @@ namespace LIS
             // 
             this.stockCostLabel.Location = new System.Drawing.Point(190, 17);
             this.stockCostLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockCostLabel.Text = "ThoiHanSoHuuCu";
+            this.stockCostLabel.Text = "Thời hạn SH cũ";
             this.stockCostLabel.Name = "stockCostLabel";
             this.stockCostLabel.TabIndex = 2;
             // 
@@ -4197,7 +4197,7 @@ namespace LIS
             // 
             this.stockPriceLabel.Location = new System.Drawing.Point(374, 17);
             this.stockPriceLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockPriceLabel.Text = "NamHoanThanhXayDungCu";
+            this.stockPriceLabel.Text = "Năm HTXD cũ";
             this.stockPriceLabel.Name = "stockPriceLabel";
             this.stockPriceLabel.TabIndex = 4;
             // 
@@ -4214,7 +4214,7 @@ namespace LIS
             // 
             this.stockTaxLabel.Location = new System.Drawing.Point(558, 17);
             this.stockTaxLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockTaxLabel.Text = "DienTichSanCu";
+            this.stockTaxLabel.Text = "DT sàn cũ";
             this.stockTaxLabel.Name = "stockTaxLabel";
             this.stockTaxLabel.TabIndex = 6;
             // 
@@ -4230,7 +4230,7 @@ namespace LIS
             // 
             this.stockDiscountLabel.Location = new System.Drawing.Point(742, 17);
             this.stockDiscountLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockDiscountLabel.Text = "HinhThucSoHuuRiengCu";
+            this.stockDiscountLabel.Text = "SH riêng cũ";
             this.stockDiscountLabel.Name = "stockDiscountLabel";
             this.stockDiscountLabel.TabIndex = 8;
             // 
@@ -4245,7 +4245,7 @@ namespace LIS
             // 
             this.billingNameLabel.Location = new System.Drawing.Point(6, 37);
             this.billingNameLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingNameLabel.Text = "HinhThucSoHuuChungCu";
+            this.billingNameLabel.Text = "SH chung cũ";
             this.billingNameLabel.Name = "billingNameLabel";
             this.billingNameLabel.TabIndex = 10;
             // 
@@ -4264,7 +4264,7 @@ namespace LIS
             // 
             this.billingAddressLabel.Location = new System.Drawing.Point(190, 37);
             this.billingAddressLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingAddressLabel.Text = "KetCauCu";
+            this.billingAddressLabel.Text = "Kết cấu cũ";
             this.billingAddressLabel.Name = "billingAddressLabel";
             this.billingAddressLabel.TabIndex = 12;
             // 
@@ -4280,7 +4280,7 @@ namespace LIS
             // 
             this.billingPhoneLabel.Location = new System.Drawing.Point(374, 37);
             this.billingPhoneLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingPhoneLabel.Text = "Ma KetCauCu";
+            this.billingPhoneLabel.Text = "Mã kết cấu cũ";
             this.billingPhoneLabel.Name = "billingPhoneLabel";
             this.billingPhoneLabel.TabIndex = 14;
             // 
@@ -4299,7 +4299,7 @@ namespace LIS
             // 
             this.billingEmailLabel.Location = new System.Drawing.Point(558, 37);
             this.billingEmailLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingEmailLabel.Text = "LoaiNhaCu";
+            this.billingEmailLabel.Text = "Loại nhà cũ";
             this.billingEmailLabel.Name = "billingEmailLabel";
             this.billingEmailLabel.TabIndex = 16;
             // 
@@ -4315,7 +4315,7 @@ namespace LIS
             // 
             this.billingNoteLabel.Location = new System.Drawing.Point(742, 37);
             this.billingNoteLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingNoteLabel.Text = "Ma LoaiNhaCu";
+            this.billingNoteLabel.Text = "Mã loại nhà cũ";
             this.billingNoteLabel.Name = "billingNoteLabel";
             this.billingNoteLabel.TabIndex = 18;
             // 
@@ -4332,7 +4332,7 @@ namespace LIS
             // 
             this.billingBalanceLabel.Location = new System.Drawing.Point(6, 57);
             this.billingBalanceLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingBalanceLabel.Text = "DienTichXayDungCu";
+            this.billingBalanceLabel.Text = "DT XD cũ";
             this.billingBalanceLabel.Name = "billingBalanceLabel";
             this.billingBalanceLabel.TabIndex = 20;
             // 
@@ -4348,7 +4348,7 @@ namespace LIS
             // 
             this.billingRateLabel.Location = new System.Drawing.Point(190, 57);
             this.billingRateLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingRateLabel.Text = "DiaChiNhaCu";
+            this.billingRateLabel.Text = "Địa chỉ nhà cũ";
             this.billingRateLabel.Name = "billingRateLabel";
             this.billingRateLabel.TabIndex = 22;
             // 
@@ -4365,7 +4365,7 @@ namespace LIS
             // 
             this.billingDiscountLabel.Location = new System.Drawing.Point(374, 57);
             this.billingDiscountLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingDiscountLabel.Text = "SoTangCu";
+            this.billingDiscountLabel.Text = "Số tầng cũ";
             this.billingDiscountLabel.Name = "billingDiscountLabel";
             this.billingDiscountLabel.TabIndex = 24;
             // 
@@ -4399,7 +4399,7 @@ namespace LIS
             // 
             this.billingDateLabel.Location = new System.Drawing.Point(6, 19);
             this.billingDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.billingDateLabel.Text = "NguonGocTaoLapCay";
+            this.billingDateLabel.Text = "Nguồn gốc cây";
             this.billingDateLabel.Name = "billingDateLabel";
             this.billingDateLabel.TabIndex = 0;
             // 
@@ -4415,7 +4415,7 @@ namespace LIS
             // 
             this.refundLabel.Location = new System.Drawing.Point(316, 19);
             this.refundLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundLabel.Text = "LoaiCayGanVoiDat";
+            this.refundLabel.Text = "Loại cây";
             this.refundLabel.Name = "refundLabel";
             this.refundLabel.TabIndex = 2;
             // 
@@ -4431,7 +4431,7 @@ namespace LIS
             // 
             this.refundAmountLabel.Location = new System.Drawing.Point(626, 19);
             this.refundAmountLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundAmountLabel.Text = "DienTichCoCay";
+            this.refundAmountLabel.Text = "DT có cây";
             this.refundAmountLabel.Name = "refundAmountLabel";
             this.refundAmountLabel.TabIndex = 4;
             // 
@@ -4447,7 +4447,7 @@ namespace LIS
             // 
             this.refundNoteLabel.Location = new System.Drawing.Point(6, 43);
             this.refundNoteLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundNoteLabel.Text = "ThongTinCayTrenGCNCu";
+            this.refundNoteLabel.Text = "Cây trên GCN cũ";
             this.refundNoteLabel.Name = "refundNoteLabel";
             this.refundNoteLabel.TabIndex = 6;
             // 
@@ -4463,7 +4463,7 @@ namespace LIS
             // 
             this.refundDateLabel.Location = new System.Drawing.Point(316, 43);
             this.refundDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundDateLabel.Text = "ThongTinCayCoThayDoi";
+            this.refundDateLabel.Text = "Cây có thay đổi";
             this.refundDateLabel.Name = "refundDateLabel";
             this.refundDateLabel.TabIndex = 8;
             // 
@@ -4681,7 +4681,7 @@ namespace LIS
             // 
             this.refundStatusLabel.Location = new System.Drawing.Point(8, 433);
             this.refundStatusLabel.Size = new System.Drawing.Size(138, 16);
-            this.refundStatusLabel.Text = "Thu muc ho so quet";
+            this.refundStatusLabel.Text = "Thư mục hồ sơ quét";
             this.refundStatusLabel.Name = "refundStatusLabel";
             this.refundStatusLabel.TabIndex = 2;
             // 
@@ -4946,7 +4946,7 @@ namespace LIS
             // 
             this.traceCheckBox.Location = new System.Drawing.Point(638, 176);
             this.traceCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.traceCheckBox.Text = "trace";
+            this.traceCheckBox.Text = "Ghi vết";
             this.traceCheckBox.Name = "traceCheckBox";
             this.traceCheckBox.TabIndex = 23;
             this.traceCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter23);
@@ -4955,7 +4955,7 @@ namespace LIS
             // 
             this.debugCheckBox.Location = new System.Drawing.Point(8, 200);
             this.debugCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.debugCheckBox.Text = "debug";
+            this.debugCheckBox.Text = "Gỡ lỗi";
             this.debugCheckBox.Name = "debugCheckBox";
             this.debugCheckBox.TabIndex = 24;
             this.debugCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey22);

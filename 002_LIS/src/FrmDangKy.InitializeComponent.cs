@@ -2963,7 +2963,7 @@ namespace LIS
             this.lblFullName.Name = "lblFullName";
             this.lblFullName.Size = new System.Drawing.Size(230, 16);
             this.lblFullName.TabIndex = 75;
-            this.lblFullName.Text = "Full Name";
+            this.lblFullName.Text = "Họ tên chủ sử dụng";
             // 
             // label8
             // 
@@ -2971,7 +2971,7 @@ namespace LIS
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(96, 16);
             this.label8.TabIndex = 76;
-            this.label8.Text = "Ho_CSD";
+            this.label8.Text = "Họ, tên đệm";
             // 
             // familyNameBox
             // 
@@ -2988,7 +2988,7 @@ namespace LIS
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(96, 16);
             this.label9.TabIndex = 78;
-            this.label9.Text = "Ten_CSD";
+            this.label9.Text = "Tên";
             // 
             // givenNameBox
             // 
@@ -3005,7 +3005,7 @@ namespace LIS
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(96, 16);
             this.label10.TabIndex = 80;
-            this.label10.Text = "SO_CMND";
+            this.label10.Text = "Số CMND";
             // 
             // txtIdNumber
             // 
@@ -3022,7 +3022,7 @@ namespace LIS
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(96, 16);
             this.label11.TabIndex = 82;
-            this.label11.Text = "NAM_SINH";
+            this.label11.Text = "Năm sinh";
             // 
             // txtBirthYear
             // 
@@ -3039,7 +3039,7 @@ namespace LIS
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(96, 16);
             this.label12.TabIndex = 84;
-            this.label12.Text = "NamMat";
+            this.label12.Text = "Năm mất";
             // 
             // txtDeathYear
             // 
@@ -3056,7 +3056,7 @@ namespace LIS
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(96, 16);
             this.label13.TabIndex = 86;
-            this.label13.Text = "NGAY_CAP";
+            this.label13.Text = "Ngày cấp";
             // 
             // txtIdIssueDate
             // 
@@ -3073,7 +3073,7 @@ namespace LIS
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(96, 16);
             this.label14.TabIndex = 88;
-            this.label14.Text = "CAP_TAI";
+            this.label14.Text = "Nơi cấp";
             // 
             // txtIdIssuePlace
             // 
@@ -3090,7 +3090,7 @@ namespace LIS
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(96, 16);
             this.label15.TabIndex = 90;
-            this.label15.Text = "QuocTich";
+            this.label15.Text = "Quốc tịch";
             // 
             // txtNationality
             // 
@@ -3107,7 +3107,7 @@ namespace LIS
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(96, 16);
             this.label16.TabIndex = 92;
-            this.label16.Text = "SO_HOKHAU";
+            this.label16.Text = "Số hộ khẩu";
             // 
             // txtHouseholdNumber
             // 
@@ -3124,7 +3124,7 @@ namespace LIS
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(96, 16);
             this.label17.TabIndex = 94;
-            this.label17.Text = "NgayCapHK";
+            this.label17.Text = "Ngày cấp HK";
             // 
             // txtHouseholdIssueDate
             // 
@@ -3141,7 +3141,7 @@ namespace LIS
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(96, 16);
             this.label18.TabIndex = 96;
-            this.label18.Text = "DIA_CHI";
+            this.label18.Text = "Địa chỉ";
             // 
             // txtAddress
             // 
@@ -3158,7 +3158,7 @@ namespace LIS
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(96, 16);
             this.label19.TabIndex = 98;
-            this.label19.Text = "SoNha";
+            this.label19.Text = "Số nhà";
             // 
             // txtHouseNumber2
             // 
@@ -3175,7 +3175,7 @@ namespace LIS
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(96, 16);
             this.label20.TabIndex = 100;
-            this.label20.Text = "HO_TEN(V/C)";
+            this.label20.Text = "Họ tên VC";
             // 
             // txtHouseNumber
             // 
@@ -3192,7 +3192,7 @@ namespace LIS
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(96, 16);
             this.label21.TabIndex = 102;
-            this.label21.Text = "NamSinhVC";
+            this.label21.Text = "Năm sinh VC";
             // 
             // txtSpouseBirthYear2
             // 
@@ -3209,7 +3209,7 @@ namespace LIS
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(96, 16);
             this.label22.TabIndex = 104;
-            this.label22.Text = "NamMatVC";
+            this.label22.Text = "Năm mất VC";
             // 
             // txtSpouseDeathYear
             // 
@@ -3226,7 +3226,7 @@ namespace LIS
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(96, 16);
             this.label23.TabIndex = 106;
-            this.label23.Text = "CMNDVC";
+            this.label23.Text = "CMND VC";
             // 
             // txtSpouseIdNumber
             // 
@@ -3243,7 +3243,7 @@ namespace LIS
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(96, 16);
             this.label24.TabIndex = 108;
-            this.label24.Text = "NgayCapVC";
+            this.label24.Text = "Ngày cấp VC";
             // 
             // txtSpouseBirthYear
             // 
@@ -3260,7 +3260,7 @@ namespace LIS
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(96, 16);
             this.label25.TabIndex = 110;
-            this.label25.Text = "CapTaiVC";
+            this.label25.Text = "Nơi cấp VC";
             // 
             // txtSpouseIssuePlace
             // 
@@ -3277,7 +3277,7 @@ namespace LIS
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(96, 16);
             this.label26.TabIndex = 112;
-            this.label26.Text = "QuocTichVC";
+            this.label26.Text = "Quốc tịch VC";
             // 
             // txtPhone2
             // 
@@ -3294,7 +3294,7 @@ namespace LIS
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(96, 16);
             this.label27.TabIndex = 114;
-            this.label27.Text = "NgheNghiep";
+            this.label27.Text = "Nghề nghiệp";
             // 
             // txtOccupation
             // 
@@ -3311,7 +3311,7 @@ namespace LIS
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(96, 16);
             this.label28.TabIndex = 116;
-            this.label28.Text = "DienThoai";
+            this.label28.Text = "Điện thoại";
             // 
             // txtPhone
             // 
@@ -3328,7 +3328,7 @@ namespace LIS
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(96, 16);
             this.label29.TabIndex = 118;
-            this.label29.Text = "LoaiGiayTo1";
+            this.label29.Text = "Loại giấy tờ";
             // 
             // cboIdType1
             // 
@@ -3344,7 +3344,7 @@ namespace LIS
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(96, 16);
             this.label30.TabIndex = 120;
-            this.label30.Text = "LoaiGiayTo2";
+            this.label30.Text = "Loại giấy tờ VC";
             // 
             // cboIdType2
             // 
@@ -3360,7 +3360,7 @@ namespace LIS
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(96, 16);
             this.label31.TabIndex = 122;
-            this.label31.Text = "MA_DTSD";
+            this.label31.Text = "Đối tượng SD";
             // 
             // cboLandUseType
             // 
@@ -3379,7 +3379,7 @@ namespace LIS
             this.chkIsHouseholdHead.Name = "chkIsHouseholdHead";
             this.chkIsHouseholdHead.Size = new System.Drawing.Size(230, 22);
             this.chkIsHouseholdHead.TabIndex = 124;
-            this.chkIsHouseholdHead.Text = "CHUHO";
+            this.chkIsHouseholdHead.Text = "Chủ hộ";
             this.chkIsHouseholdHead.UseVisualStyleBackColor = true;
             // 
             // maleCheckBox
@@ -3388,7 +3388,7 @@ namespace LIS
             this.maleCheckBox.Name = "maleCheckBox";
             this.maleCheckBox.Size = new System.Drawing.Size(230, 22);
             this.maleCheckBox.TabIndex = 125;
-            this.maleCheckBox.Text = "Gioi_Tinh";
+            this.maleCheckBox.Text = "Nữ";
             this.maleCheckBox.UseVisualStyleBackColor = true;
             this.maleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFirstFieldOnEnter);
             // 
@@ -3398,7 +3398,7 @@ namespace LIS
             this.chkIsMarried.Name = "chkIsMarried";
             this.chkIsMarried.Size = new System.Drawing.Size(230, 22);
             this.chkIsMarried.TabIndex = 126;
-            this.chkIsMarried.Text = "VoChong";
+            this.chkIsMarried.Text = "Có vợ/chồng";
             this.chkIsMarried.UseVisualStyleBackColor = true;
             // 
             // activeCheckBox
@@ -3407,7 +3407,7 @@ namespace LIS
             this.activeCheckBox.Name = "activeCheckBox";
             this.activeCheckBox.Size = new System.Drawing.Size(230, 22);
             this.activeCheckBox.TabIndex = 127;
-            this.activeCheckBox.Text = "GioiTinhDongSuDung";
+            this.activeCheckBox.Text = "Người đồng SD là nữ";
             this.activeCheckBox.UseVisualStyleBackColor = true;
             // 
             // chkIsEnterprise
@@ -3416,7 +3416,7 @@ namespace LIS
             this.chkIsEnterprise.Name = "chkIsEnterprise";
             this.chkIsEnterprise.Size = new System.Drawing.Size(230, 22);
             this.chkIsEnterprise.TabIndex = 128;
-            this.chkIsEnterprise.Text = "DN";
+            this.chkIsEnterprise.Text = "Doanh nghiệp";
             this.chkIsEnterprise.UseVisualStyleBackColor = true;
             this.chkIsEnterprise.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSelectValueOnEnter);
             // 
@@ -3426,7 +3426,7 @@ namespace LIS
             this.chkIsLandOwner.Name = "chkIsLandOwner";
             this.chkIsLandOwner.Size = new System.Drawing.Size(230, 22);
             this.chkIsLandOwner.TabIndex = 129;
-            this.chkIsLandOwner.Text = "DongChuSuDung";
+            this.chkIsLandOwner.Text = "Đồng chủ sử dụng";
             this.chkIsLandOwner.UseVisualStyleBackColor = true;
             this.chkIsLandOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneCode);
             // 
@@ -3436,7 +3436,7 @@ namespace LIS
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(96, 16);
             this.label32.TabIndex = 130;
-            this.label32.Text = "Dia_danho";
+            this.label32.Text = "Mã địa danh";
             // 
             // txtLocationCode
             // 
@@ -3454,7 +3454,7 @@ namespace LIS
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(96, 16);
             this.label33.TabIndex = 132;
-            this.label33.Text = "Dia_danho";
+            this.label33.Text = "Địa danh";
             // 
             // cboLocation
             // 
@@ -3474,7 +3474,7 @@ namespace LIS
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(96, 16);
             this.label34.TabIndex = 134;
-            this.label34.Text = "Kind Code";
+            this.label34.Text = "Mã đối tượng";
             // 
             // txtKindCode
             // 
@@ -3490,7 +3490,7 @@ namespace LIS
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(96, 16);
             this.label35.TabIndex = 136;
-            this.label35.Text = "Ho_CSD";
+            this.label35.Text = "Tên tổ chức";
             // 
             // txtEnterpriseName
             // 
@@ -3507,7 +3507,7 @@ namespace LIS
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(96, 16);
             this.label36.TabIndex = 138;
-            this.label36.Text = "DiaChiVC";
+            this.label36.Text = "Địa chỉ VC";
             // 
             // txtContactAddress
             // 
@@ -3524,7 +3524,7 @@ namespace LIS
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(96, 16);
             this.label37.TabIndex = 140;
-            this.label37.Text = "MSDanToc1";
+            this.label37.Text = "Dân tộc";
             // 
             // cboEthnicity1
             // 
@@ -3543,7 +3543,7 @@ namespace LIS
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(96, 16);
             this.label38.TabIndex = 142;
-            this.label38.Text = "MSDanToc2";
+            this.label38.Text = "Dân tộc VC";
             // 
             // cboEthnicity2
             // 
@@ -3563,7 +3563,7 @@ namespace LIS
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(96, 16);
             this.label39.TabIndex = 144;
-            this.label39.Text = "LoaiGiayTo1";
+            this.label39.Text = "Loại giấy tờ";
             // 
             // cboEnterpriseIdType
             // 
@@ -3580,7 +3580,7 @@ namespace LIS
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(96, 16);
             this.label40.TabIndex = 146;
-            this.label40.Text = "SO_CMND";
+            this.label40.Text = "Số giấy tờ";
             // 
             // txtDecisionNo
             // 
@@ -3597,7 +3597,7 @@ namespace LIS
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(96, 16);
             this.label41.TabIndex = 148;
-            this.label41.Text = "NGAY_CAP";
+            this.label41.Text = "Ngày cấp";
             // 
             // txtDocumentDate
             // 
@@ -3614,7 +3614,7 @@ namespace LIS
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(96, 16);
             this.label42.TabIndex = 150;
-            this.label42.Text = "CAP_TAI";
+            this.label42.Text = "Nơi cấp";
             // 
             // txtDecisionIssuer
             // 
@@ -3632,7 +3632,7 @@ namespace LIS
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(96, 16);
             this.label43.TabIndex = 152;
-            this.label43.Text = "DienThoai";
+            this.label43.Text = "Điện thoại";
             // 
             // txtCommuneNo
             // 
@@ -3648,7 +3648,7 @@ namespace LIS
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(96, 16);
             this.label44.TabIndex = 154;
-            this.label44.Text = "MA_DTSD";
+            this.label44.Text = "Mã đối tượng";
             // 
             // txtLandUseCode2
             // 
@@ -3664,7 +3664,7 @@ namespace LIS
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(96, 16);
             this.label45.TabIndex = 156;
-            this.label45.Text = "MA_DTSD";
+            this.label45.Text = "Đối tượng SD";
             // 
             // cboLandUseType2
             // 
@@ -3684,7 +3684,7 @@ namespace LIS
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(96, 16);
             this.label46.TabIndex = 158;
-            this.label46.Text = "Dia_danho";
+            this.label46.Text = "Mã địa danh";
             // 
             // txtLocationCode2
             // 
@@ -3700,7 +3700,7 @@ namespace LIS
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(96, 16);
             this.label47.TabIndex = 160;
-            this.label47.Text = "Dia_danho";
+            this.label47.Text = "Địa danh";
             // 
             // cboLocation2
             // 
@@ -3720,7 +3720,7 @@ namespace LIS
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(96, 16);
             this.label48.TabIndex = 162;
-            this.label48.Text = "DIA_CHI";
+            this.label48.Text = "Địa chỉ";
             // 
             // txtAddress2
             // 
@@ -3737,7 +3737,7 @@ namespace LIS
             this.chkIsEnterprise2.Name = "chkIsEnterprise2";
             this.chkIsEnterprise2.Size = new System.Drawing.Size(230, 22);
             this.chkIsEnterprise2.TabIndex = 164;
-            this.chkIsEnterprise2.Text = "DN";
+            this.chkIsEnterprise2.Text = "Doanh nghiệp";
             this.chkIsEnterprise2.UseVisualStyleBackColor = true;
             this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifteenthFieldOnEnter);
             // 
@@ -3747,7 +3747,7 @@ namespace LIS
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(96, 16);
             this.label49.TabIndex = 165;
-            this.label49.Text = "SoNha";
+            this.label49.Text = "Số nhà";
             // 
             // txtHouseNumber22
             // 
@@ -3764,7 +3764,7 @@ namespace LIS
             this.lblOwnerName.Name = "lblOwnerName";
             this.lblOwnerName.Size = new System.Drawing.Size(230, 16);
             this.lblOwnerName.TabIndex = 167;
-            this.lblOwnerName.Text = "Owner Name";
+            this.lblOwnerName.Text = "Tên chủ sử dụng";
             // 
             // toolbarPanel
             // 
@@ -3882,7 +3882,7 @@ namespace LIS
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(96, 16);
             this.label50.TabIndex = 177;
-            this.label50.Text = "Tờ bản đồ (SH_BD)";
+            this.label50.Text = "Tờ bản đồ";
             // 
             // docNumberBox
             // 
@@ -3899,7 +3899,7 @@ namespace LIS
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(96, 16);
             this.label51.TabIndex = 179;
-            this.label51.Text = "Thửa (Ma_Thua)";
+            this.label51.Text = "Thửa số";
             // 
             // parcelNumberBox
             // 
@@ -3915,7 +3915,7 @@ namespace LIS
             this.lblRecordTitle.Name = "lblRecordTitle";
             this.lblRecordTitle.Size = new System.Drawing.Size(230, 16);
             this.lblRecordTitle.TabIndex = 181;
-            this.lblRecordTitle.Text = "Record Title";
+            this.lblRecordTitle.Text = "Thông tin thửa đất";
             // 
             // label52
             // 
@@ -3923,7 +3923,7 @@ namespace LIS
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(96, 16);
             this.label52.TabIndex = 182;
-            this.label52.Text = "To Ban Do";
+            this.label52.Text = "Tờ bản đồ";
             // 
             // tbToBanDo
             // 
@@ -3939,7 +3939,7 @@ namespace LIS
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(96, 16);
             this.label53.TabIndex = 184;
-            this.label53.Text = "So Phat Hanh GCN1";
+            this.label53.Text = "Số phát hành GCN";
             // 
             // tbSoPhatHanhGCN1
             // 
@@ -3956,7 +3956,7 @@ namespace LIS
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(96, 16);
             this.label54.TabIndex = 186;
-            this.label54.Text = "LoaiDon";
+            this.label54.Text = "Loại đơn";
             // 
             // cmbRegistrationType
             // 
@@ -3975,7 +3975,7 @@ namespace LIS
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(96, 16);
             this.label55.TabIndex = 188;
-            this.label55.Text = "Dien_Tich";
+            this.label55.Text = "Diện tích";
             // 
             // areaBox
             // 
@@ -3992,7 +3992,7 @@ namespace LIS
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(96, 16);
             this.label56.TabIndex = 190;
-            this.label56.Text = "DienTichPhapLy";
+            this.label56.Text = "DT pháp lý";
             // 
             // txtDienTichPhapLy
             // 
@@ -4009,7 +4009,7 @@ namespace LIS
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(96, 16);
             this.label57.TabIndex = 192;
-            this.label57.Text = "NguonGoc";
+            this.label57.Text = "Nguồn gốc";
             // 
             // txtNguonGoc
             // 
@@ -4025,7 +4025,7 @@ namespace LIS
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(96, 16);
             this.label58.TabIndex = 194;
-            this.label58.Text = "MDSDCu";
+            this.label58.Text = "MĐSD cũ";
             // 
             // txtMDSDCu
             // 
@@ -4041,7 +4041,7 @@ namespace LIS
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(96, 16);
             this.label59.TabIndex = 196;
-            this.label59.Text = "ThuaSo";
+            this.label59.Text = "Thửa số";
             // 
             // txtIDUseBB
             // 
@@ -4057,7 +4057,7 @@ namespace LIS
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(96, 16);
             this.label60.TabIndex = 198;
-            this.label60.Text = "DienTichCu";
+            this.label60.Text = "Diện tích cũ";
             // 
             // txtDienTichCu
             // 
@@ -4074,7 +4074,7 @@ namespace LIS
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(96, 16);
             this.label61.TabIndex = 200;
-            this.label61.Text = "HanCheQSDD";
+            this.label61.Text = "Hạn chế QSDĐ";
             // 
             // txtHanCheQSD
             // 
@@ -4090,7 +4090,7 @@ namespace LIS
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(96, 16);
             this.label62.TabIndex = 202;
-            this.label62.Text = "HanCheQSDThuaLienKe";
+            this.label62.Text = "HC thửa liền kề";
             // 
             // txtHCQSDTL
             // 
@@ -4106,7 +4106,7 @@ namespace LIS
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(96, 16);
             this.label63.TabIndex = 204;
-            this.label63.Text = "SoPhatHanhCu";
+            this.label63.Text = "Số phát hành cũ";
             // 
             // txtSoPhatHanhCu
             // 
@@ -4122,7 +4122,7 @@ namespace LIS
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(96, 16);
             this.label64.TabIndex = 206;
-            this.label64.Text = "SoVaoSoGCNCu";
+            this.label64.Text = "Số vào sổ cũ";
             // 
             // txtSoVaoSoGCNCu
             // 
@@ -4138,7 +4138,7 @@ namespace LIS
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(96, 16);
             this.label65.TabIndex = 208;
-            this.label65.Text = "NgayCapCu";
+            this.label65.Text = "Ngày cấp cũ";
             // 
             // txtNgayCapCu
             // 
@@ -4154,7 +4154,7 @@ namespace LIS
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(96, 16);
             this.label66.TabIndex = 210;
-            this.label66.Text = "CoQuanCapCu";
+            this.label66.Text = "Cơ quan cấp cũ";
             // 
             // txtCoQuanCapCu
             // 
@@ -4170,7 +4170,7 @@ namespace LIS
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(96, 16);
             this.label67.TabIndex = 212;
-            this.label67.Text = "NamThanhLapBDCu";
+            this.label67.Text = "Năm lập BĐ cũ";
             // 
             // txtSoCapNoLA
             // 
@@ -4186,7 +4186,7 @@ namespace LIS
             this.label68.Name = "label68";
             this.label68.Size = new System.Drawing.Size(96, 16);
             this.label68.TabIndex = 214;
-            this.label68.Text = "LyDo";
+            this.label68.Text = "Lý do";
             // 
             // txtLyDo
             // 
@@ -4202,7 +4202,7 @@ namespace LIS
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(96, 16);
             this.label69.TabIndex = 216;
-            this.label69.Text = "GiayToKemTheo";
+            this.label69.Text = "Giấy tờ kèm theo";
             // 
             // txtGiayToKemTheo
             // 
@@ -4218,7 +4218,7 @@ namespace LIS
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(96, 16);
             this.label70.TabIndex = 218;
-            this.label70.Text = "QuaTrinhThayDoi";
+            this.label70.Text = "Quá trình thay đổi";
             // 
             // txtQuaTrinhDT
             // 
@@ -4234,7 +4234,7 @@ namespace LIS
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(96, 16);
             this.label71.TabIndex = 220;
-            this.label71.Text = "NgayDangKyLanDau";
+            this.label71.Text = "Ngày ĐK lần đầu";
             // 
             // txtNgayDKLanDau
             // 
@@ -4250,7 +4250,7 @@ namespace LIS
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(96, 16);
             this.label72.TabIndex = 222;
-            this.label72.Text = "NgayCapGCN";
+            this.label72.Text = "Ngày cấp GCN";
             // 
             // txtNgayCapGCN
             // 
@@ -4266,7 +4266,7 @@ namespace LIS
             this.label73.Name = "label73";
             this.label73.Size = new System.Drawing.Size(96, 16);
             this.label73.TabIndex = 224;
-            this.label73.Text = "NgayVaoSoDiaChinh";
+            this.label73.Text = "Ngày vào sổ ĐC";
             // 
             // txtNgayVaoSo
             // 
@@ -4283,7 +4283,7 @@ namespace LIS
             this.label74.Name = "label74";
             this.label74.Size = new System.Drawing.Size(96, 16);
             this.label74.TabIndex = 226;
-            this.label74.Text = "SoPhatHanhGCN";
+            this.label74.Text = "Số phát hành";
             // 
             // txtNote
             // 
@@ -4299,7 +4299,7 @@ namespace LIS
             this.label75.Name = "label75";
             this.label75.Size = new System.Drawing.Size(96, 16);
             this.label75.TabIndex = 228;
-            this.label75.Text = "SoGCN";
+            this.label75.Text = "Số GCN";
             // 
             // txtSoGCN
             // 
@@ -4316,7 +4316,7 @@ namespace LIS
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(96, 16);
             this.label76.TabIndex = 230;
-            this.label76.Text = "NoiCapGCN";
+            this.label76.Text = "Nơi cấp GCN";
             // 
             // cmbSubjectCode
             // 
@@ -4332,7 +4332,7 @@ namespace LIS
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(96, 16);
             this.label77.TabIndex = 232;
-            this.label77.Text = "HinhThucSoHuu";
+            this.label77.Text = "Hình thức sở hữu";
             // 
             // cbHinhThucSoHuu
             // 
@@ -4350,7 +4350,7 @@ namespace LIS
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(96, 16);
             this.label78.TabIndex = 234;
-            this.label78.Text = "CanCuPhapLy";
+            this.label78.Text = "Căn cứ pháp lý";
             // 
             // txtCanCuPL
             // 
@@ -4366,7 +4366,7 @@ namespace LIS
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(96, 16);
             this.label79.TabIndex = 236;
-            this.label79.Text = "ThoiDiemBienDong";
+            this.label79.Text = "Thời điểm BĐ";
             // 
             // txtThoiDiemBD
             // 
@@ -4382,7 +4382,7 @@ namespace LIS
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(96, 16);
             this.label80.TabIndex = 238;
-            this.label80.Text = "ThoiDiemSuDungDat";
+            this.label80.Text = "Thời điểm SDĐ";
             // 
             // txtLiDoSD
             // 
@@ -4398,7 +4398,7 @@ namespace LIS
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(96, 16);
             this.label81.TabIndex = 240;
-            this.label81.Text = "GhiChu";
+            this.label81.Text = "Ghi chú";
             // 
             // txtGhiChu
             // 
@@ -4414,7 +4414,7 @@ namespace LIS
             this.label82.Name = "label82";
             this.label82.Size = new System.Drawing.Size(96, 16);
             this.label82.TabIndex = 242;
-            this.label82.Text = "DienTichThoCu";
+            this.label82.Text = "DT đất ở cũ";
             // 
             // txtDienTichThoCu
             // 
@@ -4431,7 +4431,7 @@ namespace LIS
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(96, 16);
             this.label83.TabIndex = 244;
-            this.label83.Text = "HanSuDungCu";
+            this.label83.Text = "Hạn SD cũ";
             // 
             // txtHSDCu
             // 
@@ -4447,7 +4447,7 @@ namespace LIS
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(96, 16);
             this.label84.TabIndex = 246;
-            this.label84.Text = "MaVachCu";
+            this.label84.Text = "Mã vạch cũ";
             // 
             // txtMaVachCu
             // 
@@ -4463,7 +4463,7 @@ namespace LIS
             this.ckbDuDieuKienCapGCN.Name = "ckbDuDieuKienCapGCN";
             this.ckbDuDieuKienCapGCN.Size = new System.Drawing.Size(230, 22);
             this.ckbDuDieuKienCapGCN.TabIndex = 248;
-            this.ckbDuDieuKienCapGCN.Text = "DuDieuKienCapGiay";
+            this.ckbDuDieuKienCapGCN.Text = "Đủ ĐK cấp GCN";
             this.ckbDuDieuKienCapGCN.UseVisualStyleBackColor = true;
             this.ckbDuDieuKienCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtiethFieldOnEnter);
             // 
@@ -4473,7 +4473,7 @@ namespace LIS
             this.chkConfirmed.Name = "chkConfirmed";
             this.chkConfirmed.Size = new System.Drawing.Size(230, 22);
             this.chkConfirmed.TabIndex = 249;
-            this.chkConfirmed.Text = "DaDangKy";
+            this.chkConfirmed.Text = "Đã đăng ký";
             this.chkConfirmed.UseVisualStyleBackColor = true;
             // 
             // chDuDieuKien
@@ -4482,7 +4482,7 @@ namespace LIS
             this.chDuDieuKien.Name = "chDuDieuKien";
             this.chDuDieuKien.Size = new System.Drawing.Size(230, 22);
             this.chDuDieuKien.TabIndex = 250;
-            this.chDuDieuKien.Text = "KhuDanCu";
+            this.chDuDieuKien.Text = "Khu dân cư";
             this.chDuDieuKien.UseVisualStyleBackColor = true;
             // 
             // textBox15
@@ -4499,7 +4499,7 @@ namespace LIS
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(96, 16);
             this.label85.TabIndex = 252;
-            this.label85.Text = "ThuaCuTach";
+            this.label85.Text = "Thửa cũ tách";
             // 
             // txtThuaCuTach
             // 
@@ -4515,7 +4515,7 @@ namespace LIS
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(96, 16);
             this.label86.TabIndex = 254;
-            this.label86.Text = "NguoiSDCu";
+            this.label86.Text = "Người SD cũ";
             // 
             // txtNguoiSDCu
             // 
@@ -4531,7 +4531,7 @@ namespace LIS
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(96, 16);
             this.label87.TabIndex = 256;
-            this.label87.Text = "DiaChiCu";
+            this.label87.Text = "Địa chỉ đất cũ";
             // 
             // txtDiaChiCu
             // 
@@ -4547,7 +4547,7 @@ namespace LIS
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(96, 16);
             this.label88.TabIndex = 258;
-            this.label88.Text = "DiaChiChuCu";
+            this.label88.Text = "Địa chỉ chủ cũ";
             // 
             // txtDiaChiChuCu
             // 
@@ -4563,7 +4563,7 @@ namespace LIS
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(96, 16);
             this.label89.TabIndex = 260;
-            this.label89.Text = "ChuaDuDieuKien";
+            this.label89.Text = "Chưa đủ ĐK";
             // 
             // txtChuaDuDK
             // 
@@ -4579,7 +4579,7 @@ namespace LIS
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(96, 16);
             this.label90.TabIndex = 262;
-            this.label90.Text = "GiayToVeNguonGoc";
+            this.label90.Text = "Giấy tờ nguồn gốc";
             // 
             // txtGiayToNguonGoc
             // 
@@ -4595,7 +4595,7 @@ namespace LIS
             this.label91.Name = "label91";
             this.label91.Size = new System.Drawing.Size(96, 16);
             this.label91.TabIndex = 264;
-            this.label91.Text = "NghiaVuTaiChinh";
+            this.label91.Text = "Nghĩa vụ tài chính";
             // 
             // txtNghiaVuTC
             // 
@@ -4611,7 +4611,7 @@ namespace LIS
             this.label92.Name = "label92";
             this.label92.Size = new System.Drawing.Size(96, 16);
             this.label92.TabIndex = 266;
-            this.label92.Text = "Dia_Danh";
+            this.label92.Text = "Địa danh";
             // 
             // districtCombo
             // 
@@ -4630,7 +4630,7 @@ namespace LIS
             this.label93.Name = "label93";
             this.label93.Size = new System.Drawing.Size(96, 16);
             this.label93.TabIndex = 268;
-            this.label93.Text = "Dia_Danh";
+            this.label93.Text = "Mã địa danh";
             // 
             // txtDiaDanh
             // 
@@ -4646,7 +4646,7 @@ namespace LIS
             this.label94.Name = "label94";
             this.label94.Size = new System.Drawing.Size(96, 16);
             this.label94.TabIndex = 270;
-            this.label94.Text = "KyHieuBienDong";
+            this.label94.Text = "Ký hiệu BĐ";
             // 
             // txtKyHieuBienDong
             // 
@@ -4662,7 +4662,7 @@ namespace LIS
             this.label95.Name = "label95";
             this.label95.Size = new System.Drawing.Size(96, 16);
             this.label95.TabIndex = 272;
-            this.label95.Text = "cbqt Loai Bien Dong";
+            this.label95.Text = "Loại biến động";
             // 
             // cbqtLoaiBienDong
             // 
@@ -4680,7 +4680,7 @@ namespace LIS
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(96, 16);
             this.label96.TabIndex = 274;
-            this.label96.Text = "MSLoaiGCN";
+            this.label96.Text = "Loại GCN";
             // 
             // txtMaLoaiDon
             // 
@@ -4698,7 +4698,7 @@ namespace LIS
             this.chkTachHop.Name = "chkTachHop";
             this.chkTachHop.Size = new System.Drawing.Size(230, 22);
             this.chkTachHop.TabIndex = 276;
-            this.chkTachHop.Text = "Tach Hop";
+            this.chkTachHop.Text = "Tách/hợp thửa";
             this.chkTachHop.UseVisualStyleBackColor = true;
             // 
             // label97
@@ -4707,7 +4707,7 @@ namespace LIS
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(96, 16);
             this.label97.TabIndex = 277;
-            this.label97.Text = "MaVach";
+            this.label97.Text = "Mã vạch";
             // 
             // txtMaVach
             // 
@@ -4723,7 +4723,7 @@ namespace LIS
             this.label98.Name = "label98";
             this.label98.Size = new System.Drawing.Size(96, 16);
             this.label98.TabIndex = 279;
-            this.label98.Text = "SoHoSoGoc";
+            this.label98.Text = "Số hồ sơ gốc";
             // 
             // txtSoHoSoGoc
             // 
@@ -4739,7 +4739,7 @@ namespace LIS
             this.label99.Name = "label99";
             this.label99.Size = new System.Drawing.Size(96, 16);
             this.label99.TabIndex = 281;
-            this.label99.Text = "purpose Name Combo Box";
+            this.label99.Text = "Mục đích SD";
             // 
             // purposeNameComboBox
             // 
@@ -4758,7 +4758,7 @@ namespace LIS
             this.label100.Name = "label100";
             this.label100.Size = new System.Drawing.Size(96, 16);
             this.label100.TabIndex = 283;
-            this.label100.Text = "source Combo Box";
+            this.label100.Text = "Nguồn gốc";
             // 
             // sourceComboBox
             // 
@@ -4777,7 +4777,7 @@ namespace LIS
             this.multiRecordLabel.Name = "multiRecordLabel";
             this.multiRecordLabel.Size = new System.Drawing.Size(230, 16);
             this.multiRecordLabel.TabIndex = 285;
-            this.multiRecordLabel.Text = "multi Record Label";
+            this.multiRecordLabel.Text = "Diện tích MĐSD 1";
             // 
             // mainPurposeCheckBox
             // 
@@ -4785,7 +4785,7 @@ namespace LIS
             this.mainPurposeCheckBox.Name = "mainPurposeCheckBox";
             this.mainPurposeCheckBox.Size = new System.Drawing.Size(230, 22);
             this.mainPurposeCheckBox.TabIndex = 286;
-            this.mainPurposeCheckBox.Text = "main Purpose Check Box";
+            this.mainPurposeCheckBox.Text = "Mục đích chính";
             this.mainPurposeCheckBox.UseVisualStyleBackColor = true;
             // 
             // mainPurposeCheckBox2
@@ -4794,7 +4794,7 @@ namespace LIS
             this.mainPurposeCheckBox2.Name = "mainPurposeCheckBox2";
             this.mainPurposeCheckBox2.Size = new System.Drawing.Size(230, 22);
             this.mainPurposeCheckBox2.TabIndex = 287;
-            this.mainPurposeCheckBox2.Text = "main Purpose Check Box2";
+            this.mainPurposeCheckBox2.Text = "Mục đích chính";
             this.mainPurposeCheckBox2.UseVisualStyleBackColor = true;
             this.mainPurposeCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusProvinceFieldOnReturn);
             // 
@@ -4804,7 +4804,7 @@ namespace LIS
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(96, 16);
             this.label101.TabIndex = 288;
-            this.label101.Text = "DiaChiNha";
+            this.label101.Text = "Địa chỉ nhà";
             // 
             // houseAddress
             // 
@@ -4821,7 +4821,7 @@ namespace LIS
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(96, 16);
             this.label102.TabIndex = 290;
-            this.label102.Text = "SoTang";
+            this.label102.Text = "Số tầng";
             // 
             // floorCount
             // 
@@ -4838,7 +4838,7 @@ namespace LIS
             this.label103.Name = "label103";
             this.label103.Size = new System.Drawing.Size(96, 16);
             this.label103.TabIndex = 292;
-            this.label103.Text = "DienTichXayDung";
+            this.label103.Text = "DT xây dựng";
             // 
             // buildingArea
             // 
@@ -4856,7 +4856,7 @@ namespace LIS
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(96, 16);
             this.label104.TabIndex = 294;
-            this.label104.Text = "DienTichSan";
+            this.label104.Text = "DT sàn";
             // 
             // floorArea
             // 
@@ -4874,7 +4874,7 @@ namespace LIS
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(96, 16);
             this.label105.TabIndex = 296;
-            this.label105.Text = "HinhThucSoHuuChung";
+            this.label105.Text = "Sở hữu chung";
             // 
             // sharedOwnershipForm
             // 
@@ -4891,7 +4891,7 @@ namespace LIS
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(96, 16);
             this.label106.TabIndex = 298;
-            this.label106.Text = "HinhThucSoHuuRieng";
+            this.label106.Text = "Sở hữu riêng";
             // 
             // privateOwnershipForm
             // 
@@ -4908,7 +4908,7 @@ namespace LIS
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(96, 16);
             this.label107.TabIndex = 300;
-            this.label107.Text = "CapHang";
+            this.label107.Text = "Cấp hạng";
             // 
             // houseGrade
             // 
@@ -4925,7 +4925,7 @@ namespace LIS
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(96, 16);
             this.label108.TabIndex = 302;
-            this.label108.Text = "NamHoanThanhXayDung";
+            this.label108.Text = "Năm hoàn thành";
             // 
             // completionYear
             // 
@@ -4942,7 +4942,7 @@ namespace LIS
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(96, 16);
             this.label109.TabIndex = 304;
-            this.label109.Text = "ThoiHanSoHuu";
+            this.label109.Text = "Thời hạn SH";
             // 
             // ownershipTerm
             // 
@@ -4959,7 +4959,7 @@ namespace LIS
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(96, 16);
             this.label110.TabIndex = 306;
-            this.label110.Text = "SoTangCu";
+            this.label110.Text = "Số tầng cũ";
             // 
             // oldFloorCount
             // 
@@ -4976,7 +4976,7 @@ namespace LIS
             this.label111.Name = "label111";
             this.label111.Size = new System.Drawing.Size(96, 16);
             this.label111.TabIndex = 308;
-            this.label111.Text = "DienTichXayDungCu";
+            this.label111.Text = "DT xây dựng cũ";
             // 
             // oldBuildingArea
             // 
@@ -4994,7 +4994,7 @@ namespace LIS
             this.label112.Name = "label112";
             this.label112.Size = new System.Drawing.Size(96, 16);
             this.label112.TabIndex = 310;
-            this.label112.Text = "DienTichSanCu";
+            this.label112.Text = "DT sàn cũ";
             // 
             // oldFloorArea
             // 
@@ -5012,7 +5012,7 @@ namespace LIS
             this.label113.Name = "label113";
             this.label113.Size = new System.Drawing.Size(96, 16);
             this.label113.TabIndex = 312;
-            this.label113.Text = "HinhThucSoHuuChungCu";
+            this.label113.Text = "Sở hữu chung cũ";
             // 
             // oldSharedOwnershipForm
             // 
@@ -5029,7 +5029,7 @@ namespace LIS
             this.label114.Name = "label114";
             this.label114.Size = new System.Drawing.Size(96, 16);
             this.label114.TabIndex = 314;
-            this.label114.Text = "HinhThucSoHuuRiengCu";
+            this.label114.Text = "Sở hữu riêng cũ";
             // 
             // oldPrivateOwnershipForm
             // 
@@ -5046,7 +5046,7 @@ namespace LIS
             this.label115.Name = "label115";
             this.label115.Size = new System.Drawing.Size(96, 16);
             this.label115.TabIndex = 316;
-            this.label115.Text = "CapHangCu";
+            this.label115.Text = "Cấp hạng cũ";
             // 
             // oldHouseGrade
             // 
@@ -5063,7 +5063,7 @@ namespace LIS
             this.label116.Name = "label116";
             this.label116.Size = new System.Drawing.Size(96, 16);
             this.label116.TabIndex = 318;
-            this.label116.Text = "NamHoanThanhXayDungCu";
+            this.label116.Text = "Năm h.thành cũ";
             // 
             // oldCompletionYear
             // 
@@ -5080,7 +5080,7 @@ namespace LIS
             this.label117.Name = "label117";
             this.label117.Size = new System.Drawing.Size(96, 16);
             this.label117.TabIndex = 320;
-            this.label117.Text = "ThoiHanSoHuuCu";
+            this.label117.Text = "Thời hạn SH cũ";
             // 
             // oldOwnershipTerm
             // 
@@ -5096,7 +5096,7 @@ namespace LIS
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(96, 16);
             this.label118.TabIndex = 322;
-            this.label118.Text = "LoaiNha";
+            this.label118.Text = "Loại nhà";
             // 
             // txtLoaiNha
             // 
@@ -5112,7 +5112,7 @@ namespace LIS
             this.label119.Name = "label119";
             this.label119.Size = new System.Drawing.Size(96, 16);
             this.label119.TabIndex = 324;
-            this.label119.Text = "house Type";
+            this.label119.Text = "Loại nhà";
             // 
             // houseType
             // 
@@ -5131,7 +5131,7 @@ namespace LIS
             this.label120.Name = "label120";
             this.label120.Size = new System.Drawing.Size(96, 16);
             this.label120.TabIndex = 326;
-            this.label120.Text = "KetCau";
+            this.label120.Text = "Kết cấu";
             // 
             // txtKetCau
             // 
@@ -5147,7 +5147,7 @@ namespace LIS
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(96, 16);
             this.label121.TabIndex = 328;
-            this.label121.Text = "structure";
+            this.label121.Text = "Loại kết cấu";
             // 
             // structure
             // 
@@ -5166,7 +5166,7 @@ namespace LIS
             this.label122.Name = "label122";
             this.label122.Size = new System.Drawing.Size(96, 16);
             this.label122.TabIndex = 330;
-            this.label122.Text = "LoaiNhaCu";
+            this.label122.Text = "Loại nhà cũ";
             // 
             // txtLoaiNhaCu
             // 
@@ -5182,7 +5182,7 @@ namespace LIS
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(96, 16);
             this.label123.TabIndex = 332;
-            this.label123.Text = "old House Type";
+            this.label123.Text = "Loại nhà cũ";
             // 
             // oldHouseType
             // 
@@ -5202,7 +5202,7 @@ namespace LIS
             this.label124.Name = "label124";
             this.label124.Size = new System.Drawing.Size(96, 16);
             this.label124.TabIndex = 334;
-            this.label124.Text = "KetCauCu";
+            this.label124.Text = "Kết cấu cũ";
             // 
             // totalTextBox
             // 
@@ -5219,7 +5219,7 @@ namespace LIS
             this.label125.Name = "label125";
             this.label125.Size = new System.Drawing.Size(96, 16);
             this.label125.TabIndex = 336;
-            this.label125.Text = "old Structure";
+            this.label125.Text = "Kết cấu cũ";
             // 
             // oldStructure
             // 
@@ -5239,7 +5239,7 @@ namespace LIS
             this.label126.Name = "label126";
             this.label126.Size = new System.Drawing.Size(96, 16);
             this.label126.TabIndex = 338;
-            this.label126.Text = "DienTichCoCay";
+            this.label126.Text = "DT có cây";
             // 
             // treeArea
             // 
@@ -5257,7 +5257,7 @@ namespace LIS
             this.label127.Name = "label127";
             this.label127.Size = new System.Drawing.Size(96, 16);
             this.label127.TabIndex = 340;
-            this.label127.Text = "LoaiCayGanVoiDat";
+            this.label127.Text = "Loại cây";
             // 
             // treeType
             // 
@@ -5274,7 +5274,7 @@ namespace LIS
             this.label128.Name = "label128";
             this.label128.Size = new System.Drawing.Size(96, 16);
             this.label128.TabIndex = 342;
-            this.label128.Text = "NguonGocTaoLapCay";
+            this.label128.Text = "Nguồn gốc cây";
             // 
             // treeOrigin
             // 
@@ -5291,7 +5291,7 @@ namespace LIS
             this.label129.Name = "label129";
             this.label129.Size = new System.Drawing.Size(96, 16);
             this.label129.TabIndex = 344;
-            this.label129.Text = "ThongTinCayTrenGCNCu";
+            this.label129.Text = "Cây trên GCN cũ";
             // 
             // treeOldCertInfo
             // 
@@ -5308,7 +5308,7 @@ namespace LIS
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(96, 16);
             this.label130.TabIndex = 346;
-            this.label130.Text = "ThongTinCayCoThayDoi";
+            this.label130.Text = "Cây có thay đổi";
             // 
             // treeChangeInfo
             // 
@@ -5324,7 +5324,7 @@ namespace LIS
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(96, 16);
             this.label131.TabIndex = 348;
-            this.label131.Text = "DienTichCoRung";
+            this.label131.Text = "DT có rừng";
             // 
             // forestArea
             // 
@@ -5342,7 +5342,7 @@ namespace LIS
             this.label132.Name = "label132";
             this.label132.Size = new System.Drawing.Size(96, 16);
             this.label132.TabIndex = 350;
-            this.label132.Text = "DienTichRungChung";
+            this.label132.Text = "DT rừng chung";
             // 
             // beforeCopyTextBox
             // 
@@ -5360,7 +5360,7 @@ namespace LIS
             this.label133.Name = "label133";
             this.label133.Size = new System.Drawing.Size(96, 16);
             this.label133.TabIndex = 352;
-            this.label133.Text = "DienTichRungRieng";
+            this.label133.Text = "DT rừng riêng";
             // 
             // copyTargetTextBox
             // 
@@ -5378,7 +5378,7 @@ namespace LIS
             this.label134.Name = "label134";
             this.label134.Size = new System.Drawing.Size(96, 16);
             this.label134.TabIndex = 354;
-            this.label134.Text = "ThoiHanSoHuuRung";
+            this.label134.Text = "Thời hạn SH rừng";
             // 
             // forestOwnershipTerm
             // 
@@ -5395,7 +5395,7 @@ namespace LIS
             this.label135.Name = "label135";
             this.label135.Size = new System.Drawing.Size(96, 16);
             this.label135.TabIndex = 356;
-            this.label135.Text = "HoSoGiaoRung";
+            this.label135.Text = "Hồ sơ giao rừng";
             // 
             // forestAssignmentFile
             // 
@@ -5411,7 +5411,7 @@ namespace LIS
             this.label136.Name = "label136";
             this.label136.Size = new System.Drawing.Size(96, 16);
             this.label136.TabIndex = 358;
-            this.label136.Text = "NguonVonTrongRung";
+            this.label136.Text = "Nguồn vốn";
             // 
             // forestCapitalSource
             // 
@@ -5428,7 +5428,7 @@ namespace LIS
             this.label137.Name = "label137";
             this.label137.Size = new System.Drawing.Size(96, 16);
             this.label137.TabIndex = 360;
-            this.label137.Text = "ThongTinRungTrenGCNCu";
+            this.label137.Text = "Rừng trên GCN cũ";
             // 
             // forestNoteTextBox
             // 
@@ -5445,7 +5445,7 @@ namespace LIS
             this.label138.Name = "label138";
             this.label138.Size = new System.Drawing.Size(96, 16);
             this.label138.TabIndex = 362;
-            this.label138.Text = "ThongTinRungCoThayDoi";
+            this.label138.Text = "Rừng có thay đổi";
             // 
             // forestChangeInfo
             // 
@@ -5462,7 +5462,7 @@ namespace LIS
             this.remarkCheckBox.Name = "remarkCheckBox";
             this.remarkCheckBox.Size = new System.Drawing.Size(230, 22);
             this.remarkCheckBox.TabIndex = 364;
-            this.remarkCheckBox.Text = "TuTrongRung";
+            this.remarkCheckBox.Text = "Tự trồng rừng";
             this.remarkCheckBox.UseVisualStyleBackColor = true;
             // 
             // stateAssignedKtt
@@ -5471,7 +5471,7 @@ namespace LIS
             this.stateAssignedKtt.Name = "stateAssignedKtt";
             this.stateAssignedKtt.Size = new System.Drawing.Size(230, 22);
             this.stateAssignedKtt.TabIndex = 365;
-            this.stateAssignedKtt.Text = "NhaNuocGiaoKTT";
+            this.stateAssignedKtt.Text = "Nhà nước giao không thu tiền";
             this.stateAssignedKtt.UseVisualStyleBackColor = true;
             // 
             // receivesTransfer
@@ -5480,7 +5480,7 @@ namespace LIS
             this.receivesTransfer.Name = "receivesTransfer";
             this.receivesTransfer.Size = new System.Drawing.Size(230, 22);
             this.receivesTransfer.TabIndex = 366;
-            this.receivesTransfer.Text = "NhanChuyenQuyen";
+            this.receivesTransfer.Text = "Nhận chuyển quyền";
             this.receivesTransfer.UseVisualStyleBackColor = true;
             // 
             // label139
@@ -5489,7 +5489,7 @@ namespace LIS
             this.label139.Name = "label139";
             this.label139.Size = new System.Drawing.Size(96, 16);
             this.label139.TabIndex = 367;
-            this.label139.Text = "MSTrangThaiRung";
+            this.label139.Text = "Trạng thái rừng";
             // 
             // forestStatusComboBox
             // 
@@ -5508,7 +5508,7 @@ namespace LIS
             this.label140.Name = "label140";
             this.label140.Size = new System.Drawing.Size(96, 16);
             this.label140.TabIndex = 369;
-            this.label140.Text = "Area Phap Ly";
+            this.label140.Text = "DT pháp lý";
             // 
             // txtAreaPhapLy
             // 
@@ -5525,7 +5525,7 @@ namespace LIS
             this.cbTachThuaHop.Name = "cbTachThuaHop";
             this.cbTachThuaHop.Size = new System.Drawing.Size(230, 22);
             this.cbTachThuaHop.TabIndex = 371;
-            this.cbTachThuaHop.Text = "Tach Thua Hop";
+            this.cbTachThuaHop.Text = "Tách/hợp thửa";
             this.cbTachThuaHop.UseVisualStyleBackColor = true;
             // 
             // label141
@@ -5534,7 +5534,7 @@ namespace LIS
             this.label141.Name = "label141";
             this.label141.Size = new System.Drawing.Size(96, 16);
             this.label141.TabIndex = 372;
-            this.label141.Text = "Han SDVC";
+            this.label141.Text = "Hạn sử dụng";
             // 
             // txtHanSDVC
             // 
@@ -5550,7 +5550,7 @@ namespace LIS
             this.label142.Name = "label142";
             this.label142.Size = new System.Drawing.Size(96, 16);
             this.label142.TabIndex = 374;
-            this.label142.Text = "So Thua GPXD";
+            this.label142.Text = "Thửa số";
             // 
             // txtSoThuaGPXD
             // 
@@ -5566,7 +5566,7 @@ namespace LIS
             this.label143.Name = "label143";
             this.label143.Size = new System.Drawing.Size(96, 16);
             this.label143.TabIndex = 376;
-            this.label143.Text = "Date Capt Giay PXD";
+            this.label143.Text = "Số phát hành cũ";
             // 
             // dteDateCaptGiayPXD
             // 
@@ -5582,7 +5582,7 @@ namespace LIS
             this.label144.Name = "label144";
             this.label144.Size = new System.Drawing.Size(96, 16);
             this.label144.TabIndex = 378;
-            this.label144.Text = "Val Co Quan Cap PXD";
+            this.label144.Text = "Số vào sổ cũ";
             // 
             // cbValCoQuanCapPXD
             // 
@@ -5598,7 +5598,7 @@ namespace LIS
             this.label145.Name = "label145";
             this.label145.Size = new System.Drawing.Size(96, 16);
             this.label145.TabIndex = 380;
-            this.label145.Text = "Qua Trinh BD";
+            this.label145.Text = "Cơ quan cấp cũ";
             // 
             // cbQuaTrinhBD
             // 
@@ -5614,7 +5614,7 @@ namespace LIS
             this.label146.Name = "label146";
             this.label146.Size = new System.Drawing.Size(96, 16);
             this.label146.TabIndex = 382;
-            this.label146.Text = "Dia Chinh PCP";
+            this.label146.Text = "Giấy tờ kèm theo";
             // 
             // cbDiaChinhPCP
             // 
@@ -5630,7 +5630,7 @@ namespace LIS
             this.label147.Name = "label147";
             this.label147.Size = new System.Drawing.Size(96, 16);
             this.label147.TabIndex = 384;
-            this.label147.Text = "Val Ly Do Thay Doi DC";
+            this.label147.Text = "Quá trình thay đổi";
             // 
             // cbValLyDoThayDoiDC
             // 
@@ -5646,7 +5646,7 @@ namespace LIS
             this.label148.Name = "label148";
             this.label148.Size = new System.Drawing.Size(96, 16);
             this.label148.TabIndex = 386;
-            this.label148.Text = "Val SDChung";
+            this.label148.Text = "Số GCN";
             // 
             // cbValSDChung
             // 
@@ -5662,7 +5662,7 @@ namespace LIS
             this.label149.Name = "label149";
             this.label149.Size = new System.Drawing.Size(96, 16);
             this.label149.TabIndex = 388;
-            this.label149.Text = "Val MDSDChung";
+            this.label149.Text = "Ngày cấp GCN";
             // 
             // cbValMDSDChung
             // 
@@ -5678,7 +5678,7 @@ namespace LIS
             this.label150.Name = "label150";
             this.label150.Size = new System.Drawing.Size(96, 16);
             this.label150.TabIndex = 390;
-            this.label150.Text = "Val NTCBD";
+            this.label150.Text = "Số hồ sơ gốc";
             // 
             // cbValNTCBD
             // 
@@ -5694,7 +5694,7 @@ namespace LIS
             this.label151.Name = "label151";
             this.label151.Size = new System.Drawing.Size(96, 16);
             this.label151.TabIndex = 392;
-            this.label151.Text = "VNNK";
+            this.label151.Text = "Thời điểm BĐ";
             // 
             // cbVNNK
             // 
@@ -5710,7 +5710,7 @@ namespace LIS
             this.label152.Name = "label152";
             this.label152.Size = new System.Drawing.Size(96, 16);
             this.label152.TabIndex = 394;
-            this.label152.Text = "VNNCK";
+            this.label152.Text = "DT đất ở cũ";
             // 
             // cbVNNCK
             // 
@@ -5726,7 +5726,7 @@ namespace LIS
             this.label153.Name = "label153";
             this.label153.Size = new System.Drawing.Size(96, 16);
             this.label153.TabIndex = 396;
-            this.label153.Text = "VNNET";
+            this.label153.Text = "Hạn SD cũ";
             // 
             // cbVNNET
             // 
@@ -5742,7 +5742,7 @@ namespace LIS
             this.label154.Name = "label154";
             this.label154.Size = new System.Drawing.Size(96, 16);
             this.label154.TabIndex = 398;
-            this.label154.Text = "Val Giayto Nhan";
+            this.label154.Text = "Ký hiệu BĐ";
             // 
             // cbValGiaytoNhan
             // 
@@ -5758,7 +5758,7 @@ namespace LIS
             this.label155.Name = "label155";
             this.label155.Size = new System.Drawing.Size(96, 16);
             this.label155.TabIndex = 400;
-            this.label155.Text = "Nguoi Ky ETValue";
+            this.label155.Text = "HC thửa liền kề";
             // 
             // txtNguoiKyETValue
             // 
@@ -5774,7 +5774,7 @@ namespace LIS
             this.label156.Name = "label156";
             this.label156.Size = new System.Drawing.Size(96, 16);
             this.label156.TabIndex = 402;
-            this.label156.Text = "Valnguoiky";
+            this.label156.Text = "Ngày ĐK lần đầu";
             // 
             // cbValnguoiky
             // 
@@ -5790,7 +5790,7 @@ namespace LIS
             this.label157.Name = "label157";
             this.label157.Size = new System.Drawing.Size(96, 16);
             this.label157.TabIndex = 404;
-            this.label157.Text = "Chucvu ETValue";
+            this.label157.Text = "Giấy tờ nguồn gốc";
             // 
             // txtChucvuETValue
             // 
@@ -5806,7 +5806,7 @@ namespace LIS
             this.label158.Name = "label158";
             this.label158.Size = new System.Drawing.Size(96, 16);
             this.label158.TabIndex = 406;
-            this.label158.Text = "Ngay VBDVC";
+            this.label158.Text = "Mã vạch";
             // 
             // txtNgayVBDVC
             // 
@@ -5822,7 +5822,7 @@ namespace LIS
             this.label159.Name = "label159";
             this.label159.Size = new System.Drawing.Size(96, 16);
             this.label159.TabIndex = 408;
-            this.label159.Text = "Ngay VBTHD";
+            this.label159.Text = "Mã vạch cũ";
             // 
             // txtNgayVBTHD
             // 
@@ -5838,7 +5838,7 @@ namespace LIS
             this.label160.Name = "label160";
             this.label160.Size = new System.Drawing.Size(96, 16);
             this.label160.TabIndex = 410;
-            this.label160.Text = "Val Ma Noi Dung";
+            this.label160.Text = "Chuyển 1 phần DT";
             // 
             // cbValMaNoiDung
             // 
@@ -5854,7 +5854,7 @@ namespace LIS
             this.cbKBNghiaVu.Name = "cbKBNghiaVu";
             this.cbKBNghiaVu.Size = new System.Drawing.Size(230, 22);
             this.cbKBNghiaVu.TabIndex = 412;
-            this.cbKBNghiaVu.Text = "KBNghia Vu";
+            this.cbKBNghiaVu.Text = "Tách/hợp thửa";
             this.cbKBNghiaVu.UseVisualStyleBackColor = true;
             // 
             // label161
@@ -5863,7 +5863,7 @@ namespace LIS
             this.label161.Name = "label161";
             this.label161.Size = new System.Drawing.Size(96, 16);
             this.label161.TabIndex = 413;
-            this.label161.Text = "VBLLS";
+            this.label161.Text = "Năm lập BĐ cũ";
             // 
             // cbVBLLS
             // 
@@ -5879,7 +5879,7 @@ namespace LIS
             this.label162.Name = "label162";
             this.label162.Size = new System.Drawing.Size(96, 16);
             this.label162.TabIndex = 415;
-            this.label162.Text = "Val Sua";
+            this.label162.Text = "Loại GCN";
             // 
             // cbValSua
             // 
@@ -5895,7 +5895,7 @@ namespace LIS
             this.label163.Name = "label163";
             this.label163.Size = new System.Drawing.Size(96, 16);
             this.label163.TabIndex = 417;
-            this.label163.Text = "VBDDK";
+            this.label163.Text = "Căn cứ pháp lý";
             // 
             // txtVBDDK
             // 
@@ -5911,7 +5911,7 @@ namespace LIS
             this.ckbVB30.Name = "ckbVB30";
             this.ckbVB30.Size = new System.Drawing.Size(230, 22);
             this.ckbVB30.TabIndex = 419;
-            this.ckbVB30.Text = "VB30";
+            this.ckbVB30.Text = "Khu dân cư";
             this.ckbVB30.UseVisualStyleBackColor = true;
             // 
             // chkKeKhaiSDChung
@@ -5920,7 +5920,7 @@ namespace LIS
             this.chkKeKhaiSDChung.Name = "chkKeKhaiSDChung";
             this.chkKeKhaiSDChung.Size = new System.Drawing.Size(230, 22);
             this.chkKeKhaiSDChung.TabIndex = 420;
-            this.chkKeKhaiSDChung.Text = "Ke Khai SDChung";
+            this.chkKeKhaiSDChung.Text = "Đủ ĐK cấp GCN";
             this.chkKeKhaiSDChung.UseVisualStyleBackColor = true;
             // 
             // label164
@@ -5929,7 +5929,7 @@ namespace LIS
             this.label164.Name = "label164";
             this.label164.Size = new System.Drawing.Size(96, 16);
             this.label164.TabIndex = 421;
-            this.label164.Text = "Ma Vach";
+            this.label164.Text = "Mã vạch";
             // 
             // tbMaVach
             // 
@@ -5945,7 +5945,7 @@ namespace LIS
             this.label165.Name = "label165";
             this.label165.Size = new System.Drawing.Size(96, 16);
             this.label165.TabIndex = 423;
-            this.label165.Text = "Owner Code";
+            this.label165.Text = "Mã CSD";
             // 
             // txtOwnerCode
             // 
@@ -5961,7 +5961,7 @@ namespace LIS
             this.chkTypeSelected.Name = "chkTypeSelected";
             this.chkTypeSelected.Size = new System.Drawing.Size(230, 22);
             this.chkTypeSelected.TabIndex = 425;
-            this.chkTypeSelected.Text = "Type Selected";
+            this.chkTypeSelected.Text = "Tự điền nguồn gốc";
             this.chkTypeSelected.UseVisualStyleBackColor = true;
             // 
             // label166
@@ -5970,7 +5970,7 @@ namespace LIS
             this.label166.Name = "label166";
             this.label166.Size = new System.Drawing.Size(96, 16);
             this.label166.TabIndex = 426;
-            this.label166.Text = "origin Area Text Box";
+            this.label166.Text = "Nguồn gốc SD đất";
             // 
             // originAreaTextBox
             // 
@@ -5987,7 +5987,7 @@ namespace LIS
             this.label167.Name = "label167";
             this.label167.Size = new System.Drawing.Size(96, 16);
             this.label167.TabIndex = 428;
-            this.label167.Text = "district Code Text Box";
+            this.label167.Text = "Mã huyện";
             // 
             // districtCodeTextBox
             // 
@@ -6003,7 +6003,7 @@ namespace LIS
             this.label168.Name = "label168";
             this.label168.Size = new System.Drawing.Size(96, 16);
             this.label168.TabIndex = 430;
-            this.label168.Text = "district Next Input";
+            this.label168.Text = "Huyện";
             // 
             // districtNextInput
             // 
@@ -6019,7 +6019,7 @@ namespace LIS
             this.label169.Name = "label169";
             this.label169.Size = new System.Drawing.Size(96, 16);
             this.label169.TabIndex = 432;
-            this.label169.Text = "change Type Symbol Text Box";
+            this.label169.Text = "Ký hiệu BĐ";
             // 
             // changeTypeSymbolTextBox
             // 
@@ -6035,7 +6035,7 @@ namespace LIS
             this.label170.Name = "label170";
             this.label170.Size = new System.Drawing.Size(96, 16);
             this.label170.TabIndex = 434;
-            this.label170.Text = "change Type Combo Box";
+            this.label170.Text = "Loại biến động";
             // 
             // changeTypeComboBox
             // 
@@ -6052,7 +6052,7 @@ namespace LIS
             this.label171.Name = "label171";
             this.label171.Size = new System.Drawing.Size(96, 16);
             this.label171.TabIndex = 436;
-            this.label171.Text = "change Type Next Input";
+            this.label171.Text = "Mã loại BĐ";
             // 
             // changeTypeNextInput
             // 
@@ -6068,7 +6068,7 @@ namespace LIS
             this.label172.Name = "label172";
             this.label172.Size = new System.Drawing.Size(96, 16);
             this.label172.TabIndex = 438;
-            this.label172.Text = "11 Form3 trauocnay";
+            this.label172.Text = "Loại đất tách";
             // 
             // cbo11Form3_trauocnay
             // 
@@ -6084,7 +6084,7 @@ namespace LIS
             this.label173.Name = "label173";
             this.label173.Size = new System.Drawing.Size(96, 16);
             this.label173.TabIndex = 440;
-            this.label173.Text = "Form3 Dien TCuoi";
+            this.label173.Text = "Tổng diện tích";
             // 
             // txtForm3_DienTCuoi
             // 
@@ -6100,7 +6100,7 @@ namespace LIS
             this.label174.Name = "label174";
             this.label174.Size = new System.Drawing.Size(96, 16);
             this.label174.TabIndex = 442;
-            this.label174.Text = "txte Form3 dientcu";
+            this.label174.Text = "DT loại đất đầu";
             // 
             // txteForm3_dientcu
             // 
@@ -6117,7 +6117,7 @@ namespace LIS
             this.label175.Name = "label175";
             this.label175.Size = new System.Drawing.Size(96, 16);
             this.label175.TabIndex = 444;
-            this.label175.Text = "old House Address";
+            this.label175.Text = "Địa chỉ nhà cũ";
             // 
             // oldHouseAddress
             // 
@@ -6134,7 +6134,7 @@ namespace LIS
             this.label176.Name = "label176";
             this.label176.Size = new System.Drawing.Size(96, 16);
             this.label176.TabIndex = 446;
-            this.label176.Text = "forest Status Code";
+            this.label176.Text = "Mã trạng thái rừng";
             // 
             // forestStatusCode
             // 
@@ -6151,7 +6151,7 @@ namespace LIS
             this.label177.Name = "label177";
             this.label177.Size = new System.Drawing.Size(96, 16);
             this.label177.TabIndex = 448;
-            this.label177.Text = "DTC";
+            this.label177.Text = "Diện tích cũ";
             // 
             // txtDTC
             // 
@@ -6168,7 +6168,7 @@ namespace LIS
             this.label178.Name = "label178";
             this.label178.Size = new System.Drawing.Size(96, 16);
             this.label178.TabIndex = 450;
-            this.label178.Text = "DTTC";
+            this.label178.Text = "DT đất ở cũ";
             // 
             // txtDTTC
             // 
@@ -6185,7 +6185,7 @@ namespace LIS
             this.label179.Name = "label179";
             this.label179.Size = new System.Drawing.Size(96, 16);
             this.label179.TabIndex = 452;
-            this.label179.Text = "So Vao GCNCu";
+            this.label179.Text = "Số vào sổ cũ";
             // 
             // txtSoVaoGCNCu
             // 
@@ -6201,7 +6201,7 @@ namespace LIS
             this.label180.Name = "label180";
             this.label180.Size = new System.Drawing.Size(96, 16);
             this.label180.TabIndex = 454;
-            this.label180.Text = "Han Su Dung Cu";
+            this.label180.Text = "Hạn SD cũ";
             // 
             // txtHanSuDungCu
             // 
@@ -6217,7 +6217,7 @@ namespace LIS
             this.label181.Name = "label181";
             this.label181.Size = new System.Drawing.Size(96, 16);
             this.label181.TabIndex = 456;
-            this.label181.Text = "Ly Do Dang Ky";
+            this.label181.Text = "Lý do đăng ký";
             // 
             // rtxtLyDoDangKy
             // 
@@ -6233,7 +6233,7 @@ namespace LIS
             this.label182.Name = "label182";
             this.label182.Size = new System.Drawing.Size(96, 16);
             this.label182.TabIndex = 458;
-            this.label182.Text = "Giay To Kem Theo";
+            this.label182.Text = "Giấy tờ kèm theo";
             // 
             // rtxtGiayToKemTheo
             // 
@@ -6323,7 +6323,7 @@ namespace LIS
             this.label183.Name = "label183";
             this.label183.Size = new System.Drawing.Size(96, 16);
             this.label183.TabIndex = 461;
-            this.label183.Text = "Ma_MDSD";
+            this.label183.Text = "Mã MĐSD";
             // 
             // applicantName
             // 
@@ -6340,7 +6340,7 @@ namespace LIS
             this.label184.Name = "label184";
             this.label184.Size = new System.Drawing.Size(96, 16);
             this.label184.TabIndex = 463;
-            this.label184.Text = "MDSDQuyHoach";
+            this.label184.Text = "MĐ quy hoạch";
             // 
             // applicantIssuer
             // 
@@ -6358,7 +6358,7 @@ namespace LIS
             this.label185.Name = "label185";
             this.label185.Size = new System.Drawing.Size(96, 16);
             this.label185.TabIndex = 465;
-            this.label185.Text = "MDSDKiemKe";
+            this.label185.Text = "MĐ trên GCN";
             // 
             // applicantRegNo
             // 
@@ -6375,7 +6375,7 @@ namespace LIS
             this.label186.Name = "label186";
             this.label186.Size = new System.Drawing.Size(96, 16);
             this.label186.TabIndex = 467;
-            this.label186.Text = "MDSDChiTiet";
+            this.label186.Text = "MĐ chi tiết";
             // 
             // applicantEmail
             // 
@@ -6392,7 +6392,7 @@ namespace LIS
             this.label187.Name = "label187";
             this.label187.Size = new System.Drawing.Size(96, 16);
             this.label187.TabIndex = 469;
-            this.label187.Text = "HanSuDung";
+            this.label187.Text = "Hạn sử dụng";
             // 
             // applicantBank
             // 
@@ -6409,7 +6409,7 @@ namespace LIS
             this.label188.Name = "label188";
             this.label188.Size = new System.Drawing.Size(96, 16);
             this.label188.TabIndex = 471;
-            this.label188.Text = "NguonGocTat";
+            this.label188.Text = "Nguồn gốc";
             // 
             // defaultCodeInput
             // 
@@ -6425,7 +6425,7 @@ namespace LIS
             this.label189.Name = "label189";
             this.label189.Size = new System.Drawing.Size(96, 16);
             this.label189.TabIndex = 473;
-            this.label189.Text = "DienTich";
+            this.label189.Text = "Diện tích";
             // 
             // applicantFax
             // 
@@ -6442,7 +6442,7 @@ namespace LIS
             this.houseModeCheck.Name = "houseModeCheck";
             this.houseModeCheck.Size = new System.Drawing.Size(230, 22);
             this.houseModeCheck.TabIndex = 475;
-            this.houseModeCheck.Text = "house Mode Check";
+            this.houseModeCheck.Text = "Nhiều mục đích sử dụng";
             this.houseModeCheck.UseVisualStyleBackColor = true;
             this.houseModeCheck.CheckedChanged += new System.EventHandler(this.ShowExtendedFieldsOnCheck);
             // 
@@ -6452,7 +6452,7 @@ namespace LIS
             this.houseModeLabel.Name = "houseModeLabel";
             this.houseModeLabel.Size = new System.Drawing.Size(230, 16);
             this.houseModeLabel.TabIndex = 476;
-            this.houseModeLabel.Text = "house Mode Label";
+            this.houseModeLabel.Text = "(MĐSD 2)";
             // 
             // forestModeCheck
             // 
@@ -6460,7 +6460,7 @@ namespace LIS
             this.forestModeCheck.Name = "forestModeCheck";
             this.forestModeCheck.Size = new System.Drawing.Size(230, 22);
             this.forestModeCheck.TabIndex = 477;
-            this.forestModeCheck.Text = "forest Mode Check";
+            this.forestModeCheck.Text = "Có MĐSD 3";
             this.forestModeCheck.UseVisualStyleBackColor = true;
             this.forestModeCheck.CheckedChanged += new System.EventHandler(this.HandleSecondOptionChecked);
             // 
@@ -6470,7 +6470,7 @@ namespace LIS
             this.forestModeLabel.Name = "forestModeLabel";
             this.forestModeLabel.Size = new System.Drawing.Size(230, 16);
             this.forestModeLabel.TabIndex = 478;
-            this.forestModeLabel.Text = "forest Mode Label";
+            this.forestModeLabel.Text = "(MĐSD 3)";
             // 
             // mainPurposeCheckBox3
             // 
@@ -6478,7 +6478,7 @@ namespace LIS
             this.mainPurposeCheckBox3.Name = "mainPurposeCheckBox3";
             this.mainPurposeCheckBox3.Size = new System.Drawing.Size(230, 22);
             this.mainPurposeCheckBox3.TabIndex = 479;
-            this.mainPurposeCheckBox3.Text = "main Purpose Check Box3";
+            this.mainPurposeCheckBox3.Text = "Mục đích chính";
             this.mainPurposeCheckBox3.UseVisualStyleBackColor = true;
             this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySixthFieldOnEnter);
             this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortyFirstFieldOnEnter);
@@ -6489,7 +6489,7 @@ namespace LIS
             this.secondaryLabel.Name = "secondaryLabel";
             this.secondaryLabel.Size = new System.Drawing.Size(230, 16);
             this.secondaryLabel.TabIndex = 480;
-            this.secondaryLabel.Text = "secondary Label";
+            this.secondaryLabel.Text = "Mục đích SD 3";
             // 
             // sharedUseCheckBox
             // 
@@ -6497,7 +6497,7 @@ namespace LIS
             this.sharedUseCheckBox.Name = "sharedUseCheckBox";
             this.sharedUseCheckBox.Size = new System.Drawing.Size(230, 22);
             this.sharedUseCheckBox.TabIndex = 481;
-            this.sharedUseCheckBox.Text = "shared Use Check Box";
+            this.sharedUseCheckBox.Text = "Sử dụng chung";
             this.sharedUseCheckBox.UseVisualStyleBackColor = true;
             this.sharedUseCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusVisibleOrNextOnEnter);
             // 
@@ -6507,7 +6507,7 @@ namespace LIS
             this.label190.Name = "label190";
             this.label190.Size = new System.Drawing.Size(96, 16);
             this.label190.TabIndex = 482;
-            this.label190.Text = "MucDichSuDung";
+            this.label190.Text = "Mục đích SD";
             // 
             // classCombo
             // 
@@ -6527,7 +6527,7 @@ namespace LIS
             this.label191.Name = "label191";
             this.label191.Size = new System.Drawing.Size(96, 16);
             this.label191.TabIndex = 484;
-            this.label191.Text = "MucDichSuDungGCN";
+            this.label191.Text = "MĐ trên GCN";
             // 
             // applicantBirthYear
             // 
@@ -6544,7 +6544,7 @@ namespace LIS
             this.label192.Name = "label192";
             this.label192.Size = new System.Drawing.Size(96, 16);
             this.label192.TabIndex = 486;
-            this.label192.Text = "MucDichSuDungQuyHoach";
+            this.label192.Text = "MĐ quy hoạch";
             // 
             // applicantTaxCode
             // 
@@ -6561,7 +6561,7 @@ namespace LIS
             this.label193.Name = "label193";
             this.label193.Size = new System.Drawing.Size(96, 16);
             this.label193.TabIndex = 488;
-            this.label193.Text = "MDSDChiTiet";
+            this.label193.Text = "MĐ chi tiết";
             // 
             // applicantId
             // 
@@ -6578,7 +6578,7 @@ namespace LIS
             this.label194.Name = "label194";
             this.label194.Size = new System.Drawing.Size(96, 16);
             this.label194.TabIndex = 490;
-            this.label194.Text = "HanSuDung";
+            this.label194.Text = "Hạn sử dụng";
             // 
             // applicantPhone
             // 
@@ -6594,7 +6594,7 @@ namespace LIS
             this.noteCheck.Name = "noteCheck";
             this.noteCheck.Size = new System.Drawing.Size(230, 22);
             this.noteCheck.TabIndex = 492;
-            this.noteCheck.Text = "note Check";
+            this.noteCheck.Text = "Sử dụng chung";
             this.noteCheck.UseVisualStyleBackColor = true;
             this.noteCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
             // 
@@ -6604,7 +6604,7 @@ namespace LIS
             this.label195.Name = "label195";
             this.label195.Size = new System.Drawing.Size(96, 16);
             this.label195.TabIndex = 493;
-            this.label195.Text = "DienTich";
+            this.label195.Text = "Diện tích";
             // 
             // applicantAddress
             // 
@@ -6622,7 +6622,7 @@ namespace LIS
             this.label196.Name = "label196";
             this.label196.Size = new System.Drawing.Size(96, 16);
             this.label196.TabIndex = 495;
-            this.label196.Text = "NguonGocTat";
+            this.label196.Text = "Nguồn gốc";
             // 
             // originSourceCombo2
             // 
@@ -6640,7 +6640,7 @@ namespace LIS
             this.label197.Name = "label197";
             this.label197.Size = new System.Drawing.Size(96, 16);
             this.label197.TabIndex = 497;
-            this.label197.Text = "MucDichSuDung";
+            this.label197.Text = "Mục đích SD";
             // 
             // courseCombo
             // 
@@ -6660,7 +6660,7 @@ namespace LIS
             this.label198.Name = "label198";
             this.label198.Size = new System.Drawing.Size(96, 16);
             this.label198.TabIndex = 499;
-            this.label198.Text = "MucDichSuDungGCN";
+            this.label198.Text = "MĐ trên GCN";
             // 
             // certificatePurposeBox3
             // 
@@ -6677,7 +6677,7 @@ namespace LIS
             this.label199.Name = "label199";
             this.label199.Size = new System.Drawing.Size(96, 16);
             this.label199.TabIndex = 501;
-            this.label199.Text = "MucDichSuDungQuyHoach";
+            this.label199.Text = "MĐ quy hoạch";
             // 
             // parcelInput
             // 
@@ -6694,7 +6694,7 @@ namespace LIS
             this.label200.Name = "label200";
             this.label200.Size = new System.Drawing.Size(96, 16);
             this.label200.TabIndex = 503;
-            this.label200.Text = "MDSDChiTiet2";
+            this.label200.Text = "MĐ chi tiết";
             // 
             // detailedPurposeBox3
             // 
@@ -6711,7 +6711,7 @@ namespace LIS
             this.isJointCheck.Name = "isJointCheck";
             this.isJointCheck.Size = new System.Drawing.Size(230, 22);
             this.isJointCheck.TabIndex = 505;
-            this.isJointCheck.Text = "is Joint Check";
+            this.isJointCheck.Text = "Sử dụng chung";
             this.isJointCheck.UseVisualStyleBackColor = true;
             this.isJointCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
             // 
@@ -6721,7 +6721,7 @@ namespace LIS
             this.label201.Name = "label201";
             this.label201.Size = new System.Drawing.Size(96, 16);
             this.label201.TabIndex = 506;
-            this.label201.Text = "DienTich";
+            this.label201.Text = "Diện tích";
             // 
             // areaTextBox4
             // 
@@ -6739,7 +6739,7 @@ namespace LIS
             this.label202.Name = "label202";
             this.label202.Size = new System.Drawing.Size(96, 16);
             this.label202.TabIndex = 508;
-            this.label202.Text = "NguonGocTat2";
+            this.label202.Text = "Nguồn gốc";
             // 
             // districtSelector
             // 
@@ -6758,7 +6758,7 @@ namespace LIS
             this.label203.Name = "label203";
             this.label203.Size = new System.Drawing.Size(96, 16);
             this.label203.TabIndex = 510;
-            this.label203.Text = "HanSuDung2";
+            this.label203.Text = "Hạn sử dụng";
             // 
             // thirdUsageTermTextBox
             // 
@@ -6774,7 +6774,7 @@ namespace LIS
             this.label204.Name = "label204";
             this.label204.Size = new System.Drawing.Size(96, 16);
             this.label204.TabIndex = 512;
-            this.label204.Text = "MSMucDichSuDung";
+            this.label204.Text = "MS MĐSD 1";
             // 
             // contactInput
             // 
@@ -6790,7 +6790,7 @@ namespace LIS
             this.label205.Name = "label205";
             this.label205.Size = new System.Drawing.Size(96, 16);
             this.label205.TabIndex = 514;
-            this.label205.Text = "MSMucDichSuDung";
+            this.label205.Text = "MS MĐSD 2";
             // 
             // msCodeBox2
             // 
@@ -6806,7 +6806,7 @@ namespace LIS
             this.label206.Name = "label206";
             this.label206.Size = new System.Drawing.Size(96, 16);
             this.label206.TabIndex = 516;
-            this.label206.Text = "MSMucDichSuDung";
+            this.label206.Text = "MS MĐSD 3";
             // 
             // msCodeBox3
             // 
@@ -6834,7 +6834,7 @@ namespace LIS
             this.applicantIdLabel.Name = "applicantIdLabel";
             this.applicantIdLabel.Size = new System.Drawing.Size(230, 16);
             this.applicantIdLabel.TabIndex = 519;
-            this.applicantIdLabel.Text = "applicant Id Label";
+            this.applicantIdLabel.Text = "MĐSD 3";
             // 
             // villageLabel
             // 
@@ -6842,7 +6842,7 @@ namespace LIS
             this.villageLabel.Name = "villageLabel";
             this.villageLabel.Size = new System.Drawing.Size(230, 16);
             this.villageLabel.TabIndex = 520;
-            this.villageLabel.Text = "village Label";
+            this.villageLabel.Text = "Diện tích";
             // 
             // wardLabel
             // 
@@ -6850,7 +6850,7 @@ namespace LIS
             this.wardLabel.Name = "wardLabel";
             this.wardLabel.Size = new System.Drawing.Size(230, 16);
             this.wardLabel.TabIndex = 521;
-            this.wardLabel.Text = "ward Label";
+            this.wardLabel.Text = "MĐ trên GCN";
             // 
             // districtLabel
             // 
@@ -6858,7 +6858,7 @@ namespace LIS
             this.districtLabel.Name = "districtLabel";
             this.districtLabel.Size = new System.Drawing.Size(230, 16);
             this.districtLabel.TabIndex = 522;
-            this.districtLabel.Text = "district Label";
+            this.districtLabel.Text = "MĐ quy hoạch";
             // 
             // applicantNameLabel
             // 
@@ -6866,7 +6866,7 @@ namespace LIS
             this.applicantNameLabel.Name = "applicantNameLabel";
             this.applicantNameLabel.Size = new System.Drawing.Size(230, 16);
             this.applicantNameLabel.TabIndex = 523;
-            this.applicantNameLabel.Text = "applicant Name Label";
+            this.applicantNameLabel.Text = "MĐ chi tiết";
             // 
             // areaLabel
             // 
@@ -6874,7 +6874,7 @@ namespace LIS
             this.areaLabel.Name = "areaLabel";
             this.areaLabel.Size = new System.Drawing.Size(230, 16);
             this.areaLabel.TabIndex = 524;
-            this.areaLabel.Text = "area Label";
+            this.areaLabel.Text = "Hạn sử dụng";
             // 
             // ownerLabel
             // 
@@ -6882,7 +6882,7 @@ namespace LIS
             this.ownerLabel.Name = "ownerLabel";
             this.ownerLabel.Size = new System.Drawing.Size(230, 16);
             this.ownerLabel.TabIndex = 525;
-            this.ownerLabel.Text = "owner Label";
+            this.ownerLabel.Text = "Nguồn gốc";
             // 
             // landNoLabel
             // 
@@ -6890,7 +6890,7 @@ namespace LIS
             this.landNoLabel.Name = "landNoLabel";
             this.landNoLabel.Size = new System.Drawing.Size(230, 16);
             this.landNoLabel.TabIndex = 526;
-            this.landNoLabel.Text = "land No Label";
+            this.landNoLabel.Text = "Mục đích chính";
             // 
             // btnTypeTwo
             // 
@@ -7165,7 +7165,7 @@ namespace LIS
             this.label207.Name = "label207";
             this.label207.Size = new System.Drawing.Size(116, 16);
             this.label207.TabIndex = 548;
-            this.label207.Text = "Paper Path";
+            this.label207.Text = "Thư mục hồ sơ quét";
             // 
             // txtPaperPath
             // 
@@ -7219,7 +7219,7 @@ namespace LIS
             this.label208.Name = "label208";
             this.label208.Size = new System.Drawing.Size(100, 16);
             this.label208.TabIndex = 554;
-            this.label208.Text = "Output Path01";
+            this.label208.Text = "Thư mục lưu";
             // 
             // txtOutputPath01
             // 
@@ -7326,7 +7326,7 @@ namespace LIS
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(230, 22);
             this.checkBox1.TabIndex = 565;
-            this.checkBox1.Text = "check Box1";
+            this.checkBox1.Text = "Lựa chọn 1";
             this.checkBox1.UseVisualStyleBackColor = true;
             // 
             // textBox6
@@ -7508,7 +7508,7 @@ namespace LIS
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Size = new System.Drawing.Size(230, 22);
             this.checkBox2.TabIndex = 586;
-            this.checkBox2.Text = "check Box2";
+            this.checkBox2.Text = "Lựa chọn 2";
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusFirstCheckBox);
             // 
@@ -7527,7 +7527,7 @@ namespace LIS
             this.firstCheckBox.Name = "firstCheckBox";
             this.firstCheckBox.Size = new System.Drawing.Size(230, 22);
             this.firstCheckBox.TabIndex = 588;
-            this.firstCheckBox.Text = "first Check Box";
+            this.firstCheckBox.Text = "Thông tin 1";
             this.firstCheckBox.UseVisualStyleBackColor = true;
             // 
             // label209
@@ -7536,7 +7536,7 @@ namespace LIS
             this.label209.Name = "label209";
             this.label209.Size = new System.Drawing.Size(96, 16);
             this.label209.TabIndex = 589;
-            this.label209.Text = "unit Combo Box";
+            this.label209.Text = "Đơn vị đo vẽ";
             // 
             // unitComboBox
             // 
@@ -7555,7 +7555,7 @@ namespace LIS
             this.label210.Name = "label210";
             this.label210.Size = new System.Drawing.Size(96, 16);
             this.label210.TabIndex = 591;
-            this.label210.Text = "agency Combo Box";
+            this.label210.Text = "CQ kiểm định";
             // 
             // agencyComboBox
             // 
@@ -7575,7 +7575,7 @@ namespace LIS
             this.label211.Name = "label211";
             this.label211.Size = new System.Drawing.Size(96, 16);
             this.label211.TabIndex = 593;
-            this.label211.Text = "registration No Text Box";
+            this.label211.Text = "Mã loại đơn";
             // 
             // registrationNoTextBox
             // 
@@ -7603,7 +7603,7 @@ namespace LIS
             this.label212.Name = "label212";
             this.label212.Size = new System.Drawing.Size(96, 16);
             this.label212.TabIndex = 596;
-            this.label212.Text = "before Handler Text Box";
+            this.label212.Text = "Người thẩm tra trước";
             // 
             // beforeHandlerTextBox
             // 
@@ -7621,7 +7621,7 @@ namespace LIS
             this.label213.Name = "label213";
             this.label213.Size = new System.Drawing.Size(96, 16);
             this.label213.TabIndex = 598;
-            this.label213.Text = "before Reviewer Text Box";
+            this.label213.Text = "Người duyệt trước";
             // 
             // beforeReviewerTextBox
             // 
@@ -7638,7 +7638,7 @@ namespace LIS
             this.label214.Name = "label214";
             this.label214.Size = new System.Drawing.Size(96, 16);
             this.label214.TabIndex = 600;
-            this.label214.Text = "reviewer Text Box";
+            this.label214.Text = "Mã người duyệt";
             // 
             // reviewerTextBox
             // 
@@ -7654,7 +7654,7 @@ namespace LIS
             this.label215.Name = "label215";
             this.label215.Size = new System.Drawing.Size(96, 16);
             this.label215.TabIndex = 602;
-            this.label215.Text = "reviewer Combo Box";
+            this.label215.Text = "Người duyệt";
             // 
             // reviewerComboBox
             // 
@@ -7673,7 +7673,7 @@ namespace LIS
             this.label216.Name = "label216";
             this.label216.Size = new System.Drawing.Size(96, 16);
             this.label216.TabIndex = 604;
-            this.label216.Text = "handler Combo Box";
+            this.label216.Text = "Người thẩm tra";
             // 
             // handlerComboBox
             // 
@@ -7692,7 +7692,7 @@ namespace LIS
             this.label217.Name = "label217";
             this.label217.Size = new System.Drawing.Size(96, 16);
             this.label217.TabIndex = 606;
-            this.label217.Text = "handler Text Box";
+            this.label217.Text = "Mã người thẩm tra";
             // 
             // handlerTextBox
             // 
@@ -7709,7 +7709,7 @@ namespace LIS
             this.label218.Name = "label218";
             this.label218.Size = new System.Drawing.Size(96, 16);
             this.label218.TabIndex = 608;
-            this.label218.Text = "before Agency Text Box";
+            this.label218.Text = "CQ kiểm định trước";
             // 
             // beforeAgencyTextBox
             // 
@@ -7726,7 +7726,7 @@ namespace LIS
             this.label219.Name = "label219";
             this.label219.Size = new System.Drawing.Size(96, 16);
             this.label219.TabIndex = 610;
-            this.label219.Text = "unit Text Box";
+            this.label219.Text = "Mã đơn vị đo vẽ";
             // 
             // unitTextBox
             // 
@@ -7743,7 +7743,7 @@ namespace LIS
             this.label220.Name = "label220";
             this.label220.Size = new System.Drawing.Size(96, 16);
             this.label220.TabIndex = 612;
-            this.label220.Text = "after Decision Type Text Box";
+            this.label220.Text = "Loại QĐ sau";
             // 
             // afterDecisionTypeTextBox
             // 
@@ -7760,7 +7760,7 @@ namespace LIS
             this.label221.Name = "label221";
             this.label221.Size = new System.Drawing.Size(96, 16);
             this.label221.TabIndex = 614;
-            this.label221.Text = "after Unit Text Box";
+            this.label221.Text = "Đơn vị đo vẽ sau";
             // 
             // afterUnitTextBox
             // 
@@ -7777,7 +7777,7 @@ namespace LIS
             this.label222.Name = "label222";
             this.label222.Size = new System.Drawing.Size(96, 16);
             this.label222.TabIndex = 616;
-            this.label222.Text = "after Registration No Text Box";
+            this.label222.Text = "Số đăng ký sau";
             // 
             // afterRegistrationNoTextBox
             // 
@@ -7857,7 +7857,7 @@ namespace LIS
             this.label223.Name = "label223";
             this.label223.Size = new System.Drawing.Size(96, 16);
             this.label223.TabIndex = 626;
-            this.label223.Text = "decision Type Combo Box";
+            this.label223.Text = "Tài liệu đo đạc";
             // 
             // decisionTypeComboBox
             // 
@@ -7877,7 +7877,7 @@ namespace LIS
             this.label224.Name = "label224";
             this.label224.Size = new System.Drawing.Size(96, 16);
             this.label224.TabIndex = 628;
-            this.label224.Text = "decision Type Text Box";
+            this.label224.Text = "Mã TL đo đạc";
             // 
             // decisionTypeTextBox
             // 
@@ -7918,7 +7918,7 @@ namespace LIS
             this.label225.Name = "label225";
             this.label225.Size = new System.Drawing.Size(96, 16);
             this.label225.TabIndex = 633;
-            this.label225.Text = "after Unit Field Text Box";
+            this.label225.Text = "Đơn vị sau";
             // 
             // afterUnitFieldTextBox
             // 
@@ -7936,7 +7936,7 @@ namespace LIS
             this.label226.Name = "label226";
             this.label226.Size = new System.Drawing.Size(96, 16);
             this.label226.TabIndex = 635;
-            this.label226.Text = "before Agency Field Text Box";
+            this.label226.Text = "CQ kiểm định trước";
             // 
             // beforeAgencyFieldTextBox
             // 
@@ -7953,7 +7953,7 @@ namespace LIS
             this.label227.Name = "label227";
             this.label227.Size = new System.Drawing.Size(96, 16);
             this.label227.TabIndex = 637;
-            this.label227.Text = "after Registration Field Text Box";
+            this.label227.Text = "Số đăng ký sau";
             // 
             // afterRegistrationFieldTextBox
             // 
@@ -8073,7 +8073,7 @@ namespace LIS
             this.checkBox3.Name = "checkBox3";
             this.checkBox3.Size = new System.Drawing.Size(230, 22);
             this.checkBox3.TabIndex = 652;
-            this.checkBox3.Text = "check Box3";
+            this.checkBox3.Text = "Lựa chọn 3";
             this.checkBox3.UseVisualStyleBackColor = true;
             // 
             // checkBox4
@@ -8082,7 +8082,7 @@ namespace LIS
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Size = new System.Drawing.Size(230, 22);
             this.checkBox4.TabIndex = 653;
-            this.checkBox4.Text = "check Box4";
+            this.checkBox4.Text = "Lựa chọn 4";
             this.checkBox4.UseVisualStyleBackColor = true;
             // 
             // textBox48
@@ -8162,7 +8162,7 @@ namespace LIS
             this.chkCompactLayout.Name = "chkCompactLayout";
             this.chkCompactLayout.Size = new System.Drawing.Size(230, 22);
             this.chkCompactLayout.TabIndex = 663;
-            this.chkCompactLayout.Text = "Compact Layout";
+            this.chkCompactLayout.Text = "Thu gọn";
             this.chkCompactLayout.UseVisualStyleBackColor = true;
             this.chkCompactLayout.CheckedChanged += new System.EventHandler(this.ToggleOwnerLayout);
             // 
@@ -8245,7 +8245,7 @@ namespace LIS
             this.secondCheckBox.Name = "secondCheckBox";
             this.secondCheckBox.Size = new System.Drawing.Size(230, 22);
             this.secondCheckBox.TabIndex = 673;
-            this.secondCheckBox.Text = "second Check Box";
+            this.secondCheckBox.Text = "Thông tin 2";
             this.secondCheckBox.UseVisualStyleBackColor = true;
             // 
             // checkBox5
@@ -8254,7 +8254,7 @@ namespace LIS
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Size = new System.Drawing.Size(230, 22);
             this.checkBox5.TabIndex = 674;
-            this.checkBox5.Text = "check Box5";
+            this.checkBox5.Text = "Lựa chọn 5";
             this.checkBox5.UseVisualStyleBackColor = true;
             // 
             // checkBox6
@@ -8263,7 +8263,7 @@ namespace LIS
             this.checkBox6.Name = "checkBox6";
             this.checkBox6.Size = new System.Drawing.Size(230, 22);
             this.checkBox6.TabIndex = 675;
-            this.checkBox6.Text = "check Box6";
+            this.checkBox6.Text = "Lựa chọn 6";
             this.checkBox6.UseVisualStyleBackColor = true;
             this.checkBox6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusThirdCheckBox);
             // 
@@ -8273,7 +8273,7 @@ namespace LIS
             this.thirdCheckBox.Name = "thirdCheckBox";
             this.thirdCheckBox.Size = new System.Drawing.Size(230, 22);
             this.thirdCheckBox.TabIndex = 676;
-            this.thirdCheckBox.Text = "third Check Box";
+            this.thirdCheckBox.Text = "Thông tin 3";
             this.thirdCheckBox.UseVisualStyleBackColor = true;
             this.thirdCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusBeforeCheckBox);
             // 
@@ -8283,7 +8283,7 @@ namespace LIS
             this.label228.Name = "label228";
             this.label228.Size = new System.Drawing.Size(96, 16);
             this.label228.TabIndex = 677;
-            this.label228.Text = "before Check Box Text Box";
+            this.label228.Text = "Ghi chú";
             // 
             // beforeCheckBoxTextBox
             // 
@@ -8301,7 +8301,7 @@ namespace LIS
             this.noteLabel.Name = "noteLabel";
             this.noteLabel.Size = new System.Drawing.Size(96, 16);
             this.noteLabel.TabIndex = 679;
-            this.noteLabel.Text = "agency Text Box";
+            this.noteLabel.Text = "Mã CQ kiểm định";
             // 
             // agencyTextBox
             // 
@@ -8409,7 +8409,7 @@ namespace LIS
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Size = new System.Drawing.Size(230, 22);
             this.checkBox7.TabIndex = 692;
-            this.checkBox7.Text = "check Box7";
+            this.checkBox7.Text = "Lựa chọn 7";
             this.checkBox7.UseVisualStyleBackColor = true;
             // 
             // textBox73
@@ -8553,7 +8553,7 @@ namespace LIS
             this.lbl_areaReportTextBox.Name = "lbl_areaReportTextBox";
             this.lbl_areaReportTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_areaReportTextBox.TabIndex = 709;
-            this.lbl_areaReportTextBox.Text = "area Report Text Box";
+            this.lbl_areaReportTextBox.Text = "Nguồn gốc SD đất";
             // 
             // areaReportTextBox
             // 
@@ -8584,7 +8584,7 @@ namespace LIS
             this.lbl_cboLoaiBanDo.Name = "lbl_cboLoaiBanDo";
             this.lbl_cboLoaiBanDo.Size = new System.Drawing.Size(96, 16);
             this.lbl_cboLoaiBanDo.TabIndex = 712;
-            this.lbl_cboLoaiBanDo.Text = "Loai Ban Do";
+            this.lbl_cboLoaiBanDo.Text = "Loại bản đồ";
             // 
             // cboLoaiBanDo
             // 
@@ -8600,7 +8600,7 @@ namespace LIS
             this.lbl_cboLoaiGD.Name = "lbl_cboLoaiGD";
             this.lbl_cboLoaiGD.Size = new System.Drawing.Size(96, 16);
             this.lbl_cboLoaiGD.TabIndex = 714;
-            this.lbl_cboLoaiGD.Text = "Loai GD";
+            this.lbl_cboLoaiGD.Text = "Loại giao dịch";
             // 
             // cboLoaiGD
             // 
@@ -8616,7 +8616,7 @@ namespace LIS
             this.lbl_cboLyDo.Name = "lbl_cboLyDo";
             this.lbl_cboLyDo.Size = new System.Drawing.Size(96, 16);
             this.lbl_cboLyDo.TabIndex = 716;
-            this.lbl_cboLyDo.Text = "Ly Do";
+            this.lbl_cboLyDo.Text = "Lý do";
             // 
             // cboLyDo
             // 
@@ -8633,7 +8633,7 @@ namespace LIS
             this.lbl_cboMSGiayTo.Name = "lbl_cboMSGiayTo";
             this.lbl_cboMSGiayTo.Size = new System.Drawing.Size(96, 16);
             this.lbl_cboMSGiayTo.TabIndex = 718;
-            this.lbl_cboMSGiayTo.Text = "MSGiay To";
+            this.lbl_cboMSGiayTo.Text = "Loại giấy tờ";
             // 
             // cboMSGiayTo
             // 
@@ -8649,7 +8649,7 @@ namespace LIS
             this.lbl_cboMaHuyen.Name = "lbl_cboMaHuyen";
             this.lbl_cboMaHuyen.Size = new System.Drawing.Size(96, 16);
             this.lbl_cboMaHuyen.TabIndex = 720;
-            this.lbl_cboMaHuyen.Text = "Ma Huyen";
+            this.lbl_cboMaHuyen.Text = "Mã huyện";
             // 
             // cboMaHuyen
             // 
@@ -8665,7 +8665,7 @@ namespace LIS
             this.chkNu.Name = "chkNu";
             this.chkNu.Size = new System.Drawing.Size(230, 22);
             this.chkNu.TabIndex = 722;
-            this.chkNu.Text = "Nu";
+            this.chkNu.Text = "Nữ";
             this.chkNu.UseVisualStyleBackColor = true;
             this.chkNu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFirstFieldOnEnter);
             // 
@@ -8675,7 +8675,7 @@ namespace LIS
             this.lbl_commonAreaBox.Name = "lbl_commonAreaBox";
             this.lbl_commonAreaBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_commonAreaBox.TabIndex = 723;
-            this.lbl_commonAreaBox.Text = "common Area Box";
+            this.lbl_commonAreaBox.Text = "DT chung";
             // 
             // commonAreaBox
             // 
@@ -8693,7 +8693,7 @@ namespace LIS
             this.lbl_decisionAuthorityTextBox.Name = "lbl_decisionAuthorityTextBox";
             this.lbl_decisionAuthorityTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionAuthorityTextBox.TabIndex = 725;
-            this.lbl_decisionAuthorityTextBox.Text = "decision Authority Text Box";
+            this.lbl_decisionAuthorityTextBox.Text = "Cơ quan ra QĐ";
             // 
             // decisionAuthorityTextBox
             // 
@@ -8709,7 +8709,7 @@ namespace LIS
             this.lbl_decisionContentTextBox.Name = "lbl_decisionContentTextBox";
             this.lbl_decisionContentTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionContentTextBox.TabIndex = 727;
-            this.lbl_decisionContentTextBox.Text = "decision Content Text Box";
+            this.lbl_decisionContentTextBox.Text = "Nội dung QĐ";
             // 
             // decisionContentTextBox
             // 
@@ -8726,7 +8726,7 @@ namespace LIS
             this.lbl_decisionCountryTextBox.Name = "lbl_decisionCountryTextBox";
             this.lbl_decisionCountryTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionCountryTextBox.TabIndex = 729;
-            this.lbl_decisionCountryTextBox.Text = "decision Country Text Box";
+            this.lbl_decisionCountryTextBox.Text = "Quốc gia";
             // 
             // decisionCountryTextBox
             // 
@@ -8743,7 +8743,7 @@ namespace LIS
             this.lbl_decisionDateTextBox.Name = "lbl_decisionDateTextBox";
             this.lbl_decisionDateTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionDateTextBox.TabIndex = 731;
-            this.lbl_decisionDateTextBox.Text = "decision Date Text Box";
+            this.lbl_decisionDateTextBox.Text = "Ngày QĐ";
             // 
             // decisionDateTextBox
             // 
@@ -8760,7 +8760,7 @@ namespace LIS
             this.lbl_decisionDistrictTextBox.Name = "lbl_decisionDistrictTextBox";
             this.lbl_decisionDistrictTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionDistrictTextBox.TabIndex = 733;
-            this.lbl_decisionDistrictTextBox.Text = "decision District Text Box";
+            this.lbl_decisionDistrictTextBox.Text = "Huyện";
             // 
             // decisionDistrictTextBox
             // 
@@ -8777,7 +8777,7 @@ namespace LIS
             this.lbl_decisionFaxTextBox.Name = "lbl_decisionFaxTextBox";
             this.lbl_decisionFaxTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionFaxTextBox.TabIndex = 735;
-            this.lbl_decisionFaxTextBox.Text = "decision Fax Text Box";
+            this.lbl_decisionFaxTextBox.Text = "Fax";
             // 
             // decisionFaxTextBox
             // 
@@ -8794,7 +8794,7 @@ namespace LIS
             this.lbl_decisionNoteTextBox.Name = "lbl_decisionNoteTextBox";
             this.lbl_decisionNoteTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionNoteTextBox.TabIndex = 737;
-            this.lbl_decisionNoteTextBox.Text = "decision Note Text Box";
+            this.lbl_decisionNoteTextBox.Text = "Ghi chú QĐ";
             // 
             // decisionNoteTextBox
             // 
@@ -8811,7 +8811,7 @@ namespace LIS
             this.lbl_decisionNumberTextBox.Name = "lbl_decisionNumberTextBox";
             this.lbl_decisionNumberTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionNumberTextBox.TabIndex = 739;
-            this.lbl_decisionNumberTextBox.Text = "decision Number Text Box";
+            this.lbl_decisionNumberTextBox.Text = "Số QĐ";
             // 
             // decisionNumberTextBox
             // 
@@ -8828,7 +8828,7 @@ namespace LIS
             this.lbl_decisionProvinceTextBox.Name = "lbl_decisionProvinceTextBox";
             this.lbl_decisionProvinceTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionProvinceTextBox.TabIndex = 741;
-            this.lbl_decisionProvinceTextBox.Text = "decision Province Text Box";
+            this.lbl_decisionProvinceTextBox.Text = "Tỉnh";
             // 
             // decisionProvinceTextBox
             // 
@@ -8846,7 +8846,7 @@ namespace LIS
             this.lbl_decisionSignerTextBox.Name = "lbl_decisionSignerTextBox";
             this.lbl_decisionSignerTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionSignerTextBox.TabIndex = 743;
-            this.lbl_decisionSignerTextBox.Text = "decision Signer Text Box";
+            this.lbl_decisionSignerTextBox.Text = "Người ký QĐ";
             // 
             // decisionSignerTextBox
             // 
@@ -8863,7 +8863,7 @@ namespace LIS
             this.lbl_decisionWardTextBox.Name = "lbl_decisionWardTextBox";
             this.lbl_decisionWardTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_decisionWardTextBox.TabIndex = 745;
-            this.lbl_decisionWardTextBox.Text = "decision Ward Text Box";
+            this.lbl_decisionWardTextBox.Text = "Xã";
             // 
             // decisionWardTextBox
             // 
@@ -8880,7 +8880,7 @@ namespace LIS
             this.lbl_districtTextBox.Name = "lbl_districtTextBox";
             this.lbl_districtTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_districtTextBox.TabIndex = 747;
-            this.lbl_districtTextBox.Text = "district Text Box";
+            this.lbl_districtTextBox.Text = "Huyện";
             // 
             // districtTextBox
             // 
@@ -8897,7 +8897,7 @@ namespace LIS
             this.lbl_emailTextBox.Name = "lbl_emailTextBox";
             this.lbl_emailTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_emailTextBox.TabIndex = 749;
-            this.lbl_emailTextBox.Text = "email Text Box";
+            this.lbl_emailTextBox.Text = "Email";
             // 
             // emailTextBox
             // 
@@ -8914,7 +8914,7 @@ namespace LIS
             this.lbl_faxTextBox.Name = "lbl_faxTextBox";
             this.lbl_faxTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_faxTextBox.TabIndex = 751;
-            this.lbl_faxTextBox.Text = "fax Text Box";
+            this.lbl_faxTextBox.Text = "Fax";
             // 
             // faxTextBox
             // 
@@ -8931,7 +8931,7 @@ namespace LIS
             this.lbl_fieldBox11.Name = "lbl_fieldBox11";
             this.lbl_fieldBox11.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox11.TabIndex = 753;
-            this.lbl_fieldBox11.Text = "field Box11";
+            this.lbl_fieldBox11.Text = "Thông tin 11";
             // 
             // fieldBox11
             // 
@@ -8948,7 +8948,7 @@ namespace LIS
             this.lbl_fieldBox12.Name = "lbl_fieldBox12";
             this.lbl_fieldBox12.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox12.TabIndex = 755;
-            this.lbl_fieldBox12.Text = "field Box12";
+            this.lbl_fieldBox12.Text = "Thông tin 12";
             // 
             // fieldBox12
             // 
@@ -8965,7 +8965,7 @@ namespace LIS
             this.lbl_fieldBox13.Name = "lbl_fieldBox13";
             this.lbl_fieldBox13.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox13.TabIndex = 757;
-            this.lbl_fieldBox13.Text = "field Box13";
+            this.lbl_fieldBox13.Text = "Thông tin 13";
             // 
             // fieldBox13
             // 
@@ -8982,7 +8982,7 @@ namespace LIS
             this.lbl_fieldBox14.Name = "lbl_fieldBox14";
             this.lbl_fieldBox14.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox14.TabIndex = 759;
-            this.lbl_fieldBox14.Text = "field Box14";
+            this.lbl_fieldBox14.Text = "Thông tin 14";
             // 
             // fieldBox14
             // 
@@ -8999,7 +8999,7 @@ namespace LIS
             this.lbl_fieldBox15.Name = "lbl_fieldBox15";
             this.lbl_fieldBox15.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox15.TabIndex = 761;
-            this.lbl_fieldBox15.Text = "field Box15";
+            this.lbl_fieldBox15.Text = "Thông tin 15";
             // 
             // fieldBox15
             // 
@@ -9016,7 +9016,7 @@ namespace LIS
             this.lbl_fieldBox16.Name = "lbl_fieldBox16";
             this.lbl_fieldBox16.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox16.TabIndex = 763;
-            this.lbl_fieldBox16.Text = "field Box16";
+            this.lbl_fieldBox16.Text = "Thông tin 16";
             // 
             // fieldBox16
             // 
@@ -9033,7 +9033,7 @@ namespace LIS
             this.lbl_fieldBox17.Name = "lbl_fieldBox17";
             this.lbl_fieldBox17.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox17.TabIndex = 765;
-            this.lbl_fieldBox17.Text = "field Box17";
+            this.lbl_fieldBox17.Text = "Thông tin 17";
             // 
             // fieldBox17
             // 
@@ -9050,7 +9050,7 @@ namespace LIS
             this.lbl_fieldBox18.Name = "lbl_fieldBox18";
             this.lbl_fieldBox18.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox18.TabIndex = 767;
-            this.lbl_fieldBox18.Text = "field Box18";
+            this.lbl_fieldBox18.Text = "Thông tin 18";
             // 
             // fieldBox18
             // 
@@ -9067,7 +9067,7 @@ namespace LIS
             this.lbl_fieldBox19.Name = "lbl_fieldBox19";
             this.lbl_fieldBox19.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox19.TabIndex = 769;
-            this.lbl_fieldBox19.Text = "field Box19";
+            this.lbl_fieldBox19.Text = "Thông tin 19";
             // 
             // fieldBox19
             // 
@@ -9084,7 +9084,7 @@ namespace LIS
             this.lbl_fieldBox20.Name = "lbl_fieldBox20";
             this.lbl_fieldBox20.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox20.TabIndex = 771;
-            this.lbl_fieldBox20.Text = "field Box20";
+            this.lbl_fieldBox20.Text = "Thông tin 20";
             // 
             // fieldBox20
             // 
@@ -9101,7 +9101,7 @@ namespace LIS
             this.lbl_fieldBox21.Name = "lbl_fieldBox21";
             this.lbl_fieldBox21.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox21.TabIndex = 773;
-            this.lbl_fieldBox21.Text = "field Box21";
+            this.lbl_fieldBox21.Text = "Thông tin 21";
             // 
             // fieldBox21
             // 
@@ -9118,7 +9118,7 @@ namespace LIS
             this.lbl_fieldBox22.Name = "lbl_fieldBox22";
             this.lbl_fieldBox22.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox22.TabIndex = 775;
-            this.lbl_fieldBox22.Text = "field Box22";
+            this.lbl_fieldBox22.Text = "Thông tin 22";
             // 
             // fieldBox22
             // 
@@ -9135,7 +9135,7 @@ namespace LIS
             this.lbl_fieldBox23.Name = "lbl_fieldBox23";
             this.lbl_fieldBox23.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox23.TabIndex = 777;
-            this.lbl_fieldBox23.Text = "field Box23";
+            this.lbl_fieldBox23.Text = "Thông tin 23";
             // 
             // fieldBox23
             // 
@@ -9152,7 +9152,7 @@ namespace LIS
             this.lbl_fieldBox24.Name = "lbl_fieldBox24";
             this.lbl_fieldBox24.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox24.TabIndex = 779;
-            this.lbl_fieldBox24.Text = "field Box24";
+            this.lbl_fieldBox24.Text = "Thông tin 24";
             // 
             // fieldBox24
             // 
@@ -9169,7 +9169,7 @@ namespace LIS
             this.lbl_fieldBox26.Name = "lbl_fieldBox26";
             this.lbl_fieldBox26.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox26.TabIndex = 781;
-            this.lbl_fieldBox26.Text = "field Box26";
+            this.lbl_fieldBox26.Text = "Thông tin 26";
             // 
             // fieldBox26
             // 
@@ -9186,7 +9186,7 @@ namespace LIS
             this.lbl_fieldBox27.Name = "lbl_fieldBox27";
             this.lbl_fieldBox27.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox27.TabIndex = 783;
-            this.lbl_fieldBox27.Text = "field Box27";
+            this.lbl_fieldBox27.Text = "Thông tin 27";
             // 
             // fieldBox27
             // 
@@ -9203,7 +9203,7 @@ namespace LIS
             this.lbl_fieldBox28.Name = "lbl_fieldBox28";
             this.lbl_fieldBox28.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox28.TabIndex = 785;
-            this.lbl_fieldBox28.Text = "field Box28";
+            this.lbl_fieldBox28.Text = "Thông tin 28";
             // 
             // fieldBox28
             // 
@@ -9220,7 +9220,7 @@ namespace LIS
             this.lbl_fieldBox29.Name = "lbl_fieldBox29";
             this.lbl_fieldBox29.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox29.TabIndex = 787;
-            this.lbl_fieldBox29.Text = "field Box29";
+            this.lbl_fieldBox29.Text = "Thông tin 29";
             // 
             // fieldBox29
             // 
@@ -9237,7 +9237,7 @@ namespace LIS
             this.lbl_fieldBox30.Name = "lbl_fieldBox30";
             this.lbl_fieldBox30.Size = new System.Drawing.Size(96, 16);
             this.lbl_fieldBox30.TabIndex = 789;
-            this.lbl_fieldBox30.Text = "field Box30";
+            this.lbl_fieldBox30.Text = "Thông tin 30";
             // 
             // fieldBox30
             // 
@@ -9254,7 +9254,7 @@ namespace LIS
             this.lbl_forestType.Name = "lbl_forestType";
             this.lbl_forestType.Size = new System.Drawing.Size(96, 16);
             this.lbl_forestType.TabIndex = 791;
-            this.lbl_forestType.Text = "forest Type";
+            this.lbl_forestType.Text = "Loại rừng";
             // 
             // forestType
             // 
@@ -9270,7 +9270,7 @@ namespace LIS
             this.lbl_houseTypeCodeTextBox.Name = "lbl_houseTypeCodeTextBox";
             this.lbl_houseTypeCodeTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_houseTypeCodeTextBox.TabIndex = 793;
-            this.lbl_houseTypeCodeTextBox.Text = "house Type Code Text Box";
+            this.lbl_houseTypeCodeTextBox.Text = "Mã loại nhà";
             // 
             // houseTypeCodeTextBox
             // 
@@ -9286,7 +9286,7 @@ namespace LIS
             this.importFromXmlCheckBox.Name = "importFromXmlCheckBox";
             this.importFromXmlCheckBox.Size = new System.Drawing.Size(230, 22);
             this.importFromXmlCheckBox.TabIndex = 795;
-            this.importFromXmlCheckBox.Text = "import From Xml Check Box";
+            this.importFromXmlCheckBox.Text = "Nhập từ XML";
             this.importFromXmlCheckBox.UseVisualStyleBackColor = true;
             // 
             // lbl_issueDateBox
@@ -9295,7 +9295,7 @@ namespace LIS
             this.lbl_issueDateBox.Name = "lbl_issueDateBox";
             this.lbl_issueDateBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_issueDateBox.TabIndex = 796;
-            this.lbl_issueDateBox.Text = "issue Date Box";
+            this.lbl_issueDateBox.Text = "Ngày cấp";
             // 
             // issueDateBox
             // 
@@ -9312,7 +9312,7 @@ namespace LIS
             this.lbl_issueDateTextBox.Name = "lbl_issueDateTextBox";
             this.lbl_issueDateTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_issueDateTextBox.TabIndex = 798;
-            this.lbl_issueDateTextBox.Text = "issue Date Text Box";
+            this.lbl_issueDateTextBox.Text = "Ngày cấp";
             // 
             // issueDateTextBox
             // 
@@ -9329,7 +9329,7 @@ namespace LIS
             this.lbl_mapSheetBox.Name = "lbl_mapSheetBox";
             this.lbl_mapSheetBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_mapSheetBox.TabIndex = 800;
-            this.lbl_mapSheetBox.Text = "map Sheet Box";
+            this.lbl_mapSheetBox.Text = "Tờ bản đồ";
             // 
             // mapSheetBox
             // 
@@ -9346,7 +9346,7 @@ namespace LIS
             this.lbl_noteTextBox.Name = "lbl_noteTextBox";
             this.lbl_noteTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_noteTextBox.TabIndex = 802;
-            this.lbl_noteTextBox.Text = "note Text Box";
+            this.lbl_noteTextBox.Text = "Ghi chú";
             // 
             // noteTextBox
             // 
@@ -9363,7 +9363,7 @@ namespace LIS
             this.lbl_oldHouseTypeCodeTextBox.Name = "lbl_oldHouseTypeCodeTextBox";
             this.lbl_oldHouseTypeCodeTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_oldHouseTypeCodeTextBox.TabIndex = 804;
-            this.lbl_oldHouseTypeCodeTextBox.Text = "old House Type Code Text Box";
+            this.lbl_oldHouseTypeCodeTextBox.Text = "Mã loại nhà cũ";
             // 
             // oldHouseTypeCodeTextBox
             // 
@@ -9380,7 +9380,7 @@ namespace LIS
             this.lbl_oldMapSheetBox.Name = "lbl_oldMapSheetBox";
             this.lbl_oldMapSheetBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_oldMapSheetBox.TabIndex = 806;
-            this.lbl_oldMapSheetBox.Text = "old Map Sheet Box";
+            this.lbl_oldMapSheetBox.Text = "Tờ cũ";
             // 
             // oldMapSheetBox
             // 
@@ -9396,7 +9396,7 @@ namespace LIS
             this.lbl_oldParcelNumberBox.Name = "lbl_oldParcelNumberBox";
             this.lbl_oldParcelNumberBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_oldParcelNumberBox.TabIndex = 808;
-            this.lbl_oldParcelNumberBox.Text = "old Parcel Number Box";
+            this.lbl_oldParcelNumberBox.Text = "Thửa cũ";
             // 
             // oldParcelNumberBox
             // 
@@ -9412,7 +9412,7 @@ namespace LIS
             this.lbl_oldRegistryDateBox.Name = "lbl_oldRegistryDateBox";
             this.lbl_oldRegistryDateBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_oldRegistryDateBox.TabIndex = 810;
-            this.lbl_oldRegistryDateBox.Text = "old Registry Date Box";
+            this.lbl_oldRegistryDateBox.Text = "Ngày vào sổ cũ";
             // 
             // oldRegistryDateBox
             // 
@@ -9428,7 +9428,7 @@ namespace LIS
             this.lbl_oldRegistryNumberBox.Name = "lbl_oldRegistryNumberBox";
             this.lbl_oldRegistryNumberBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_oldRegistryNumberBox.TabIndex = 812;
-            this.lbl_oldRegistryNumberBox.Text = "old Registry Number Box";
+            this.lbl_oldRegistryNumberBox.Text = "Số vào sổ cũ";
             // 
             // oldRegistryNumberBox
             // 
@@ -9444,7 +9444,7 @@ namespace LIS
             this.lbl_paperTypeCombo.Name = "lbl_paperTypeCombo";
             this.lbl_paperTypeCombo.Size = new System.Drawing.Size(96, 16);
             this.lbl_paperTypeCombo.TabIndex = 814;
-            this.lbl_paperTypeCombo.Text = "paper Type Combo";
+            this.lbl_paperTypeCombo.Text = "Loại giấy";
             // 
             // paperTypeCombo
             // 
@@ -9461,7 +9461,7 @@ namespace LIS
             this.lbl_privateAreaBox.Name = "lbl_privateAreaBox";
             this.lbl_privateAreaBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_privateAreaBox.TabIndex = 816;
-            this.lbl_privateAreaBox.Text = "private Area Box";
+            this.lbl_privateAreaBox.Text = "DT riêng";
             // 
             // privateAreaBox
             // 
@@ -9478,7 +9478,7 @@ namespace LIS
             this.rbtnHo.Name = "rbtnHo";
             this.rbtnHo.Size = new System.Drawing.Size(230, 22);
             this.rbtnHo.TabIndex = 818;
-            this.rbtnHo.Text = "Ho";
+            this.rbtnHo.Text = "Hộ";
             this.rbtnHo.UseVisualStyleBackColor = true;
             // 
             // rbtnSo
@@ -9487,7 +9487,7 @@ namespace LIS
             this.rbtnSo.Name = "rbtnSo";
             this.rbtnSo.Size = new System.Drawing.Size(230, 22);
             this.rbtnSo.TabIndex = 819;
-            this.rbtnSo.Text = "So";
+            this.rbtnSo.Text = "Sổ";
             this.rbtnSo.UseVisualStyleBackColor = true;
             // 
             // lbl_recordCodeBox
@@ -9496,7 +9496,7 @@ namespace LIS
             this.lbl_recordCodeBox.Name = "lbl_recordCodeBox";
             this.lbl_recordCodeBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_recordCodeBox.TabIndex = 820;
-            this.lbl_recordCodeBox.Text = "record Code Box";
+            this.lbl_recordCodeBox.Text = "Mã số hồ sơ";
             // 
             // recordCodeBox
             // 
@@ -9512,7 +9512,7 @@ namespace LIS
             this.lbl_registrationTypeComboBox.Name = "lbl_registrationTypeComboBox";
             this.lbl_registrationTypeComboBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_registrationTypeComboBox.TabIndex = 822;
-            this.lbl_registrationTypeComboBox.Text = "registration Type Combo Box";
+            this.lbl_registrationTypeComboBox.Text = "Loại đơn";
             // 
             // registrationTypeComboBox
             // 
@@ -9529,7 +9529,7 @@ namespace LIS
             this.lbl_registryNumberBox.Name = "lbl_registryNumberBox";
             this.lbl_registryNumberBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_registryNumberBox.TabIndex = 824;
-            this.lbl_registryNumberBox.Text = "registry Number Box";
+            this.lbl_registryNumberBox.Text = "Số vào sổ";
             // 
             // registryNumberBox
             // 
@@ -9546,7 +9546,7 @@ namespace LIS
             this.lbl_remarkTextBox.Name = "lbl_remarkTextBox";
             this.lbl_remarkTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_remarkTextBox.TabIndex = 826;
-            this.lbl_remarkTextBox.Text = "remark Text Box";
+            this.lbl_remarkTextBox.Text = "Ghi chú";
             // 
             // remarkTextBox
             // 
@@ -9563,7 +9563,7 @@ namespace LIS
             this.lbl_signerTextBox.Name = "lbl_signerTextBox";
             this.lbl_signerTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_signerTextBox.TabIndex = 828;
-            this.lbl_signerTextBox.Text = "signer Text Box";
+            this.lbl_signerTextBox.Text = "Người ký";
             // 
             // signerTextBox
             // 
@@ -9580,7 +9580,7 @@ namespace LIS
             this.lbl_statusTextBox.Name = "lbl_statusTextBox";
             this.lbl_statusTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_statusTextBox.TabIndex = 830;
-            this.lbl_statusTextBox.Text = "status Text Box";
+            this.lbl_statusTextBox.Text = "DT pháp lý";
             // 
             // statusTextBox
             // 
@@ -9596,7 +9596,7 @@ namespace LIS
             this.lbl_structureCodeTextBox.Name = "lbl_structureCodeTextBox";
             this.lbl_structureCodeTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_structureCodeTextBox.TabIndex = 832;
-            this.lbl_structureCodeTextBox.Text = "structure Code Text Box";
+            this.lbl_structureCodeTextBox.Text = "Mã kết cấu";
             // 
             // structureCodeTextBox
             // 
@@ -9613,7 +9613,7 @@ namespace LIS
             this.lbl_taxTextBox.Name = "lbl_taxTextBox";
             this.lbl_taxTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_taxTextBox.TabIndex = 834;
-            this.lbl_taxTextBox.Text = "tax Text Box";
+            this.lbl_taxTextBox.Text = "Mã số thuế";
             // 
             // taxTextBox
             // 
@@ -9629,7 +9629,7 @@ namespace LIS
             this.lbl_txt01NgayCapCMND.Name = "lbl_txt01NgayCapCMND";
             this.lbl_txt01NgayCapCMND.Size = new System.Drawing.Size(96, 16);
             this.lbl_txt01NgayCapCMND.TabIndex = 836;
-            this.lbl_txt01NgayCapCMND.Text = "01 Ngay Cap CMND";
+            this.lbl_txt01NgayCapCMND.Text = "Ngày cấp CMND";
             // 
             // txt01NgayCapCMND
             // 
@@ -9645,7 +9645,7 @@ namespace LIS
             this.lbl_txt01NoiCapCMND.Name = "lbl_txt01NoiCapCMND";
             this.lbl_txt01NoiCapCMND.Size = new System.Drawing.Size(96, 16);
             this.lbl_txt01NoiCapCMND.TabIndex = 838;
-            this.lbl_txt01NoiCapCMND.Text = "01 Noi Cap CMND";
+            this.lbl_txt01NoiCapCMND.Text = "Nơi cấp CMND";
             // 
             // txt01NoiCapCMND
             // 
@@ -9662,7 +9662,7 @@ namespace LIS
             this.lbl_txtCMND.Name = "lbl_txtCMND";
             this.lbl_txtCMND.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCMND.TabIndex = 840;
-            this.lbl_txtCMND.Text = "CMND";
+            this.lbl_txtCMND.Text = "Số CMND";
             // 
             // txtCMND
             // 
@@ -9678,7 +9678,7 @@ namespace LIS
             this.lbl_txtCN10A.Name = "lbl_txtCN10A";
             this.lbl_txtCN10A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN10A.TabIndex = 842;
-            this.lbl_txtCN10A.Text = "CN10 A";
+            this.lbl_txtCN10A.Text = "Chủ 10";
             // 
             // txtCN10A
             // 
@@ -9694,7 +9694,7 @@ namespace LIS
             this.lbl_txtCN1A.Name = "lbl_txtCN1A";
             this.lbl_txtCN1A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN1A.TabIndex = 844;
-            this.lbl_txtCN1A.Text = "CN1 A";
+            this.lbl_txtCN1A.Text = "Chủ 1";
             // 
             // txtCN1A
             // 
@@ -9710,7 +9710,7 @@ namespace LIS
             this.lbl_txtCN1DTLienKet.Name = "lbl_txtCN1DTLienKet";
             this.lbl_txtCN1DTLienKet.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN1DTLienKet.TabIndex = 846;
-            this.lbl_txtCN1DTLienKet.Text = "CN1 DTLien Ket";
+            this.lbl_txtCN1DTLienKet.Text = "DT liên kết 1";
             // 
             // txtCN1DTLienKet
             // 
@@ -9726,7 +9726,7 @@ namespace LIS
             this.lbl_txtCN1DTTich.Name = "lbl_txtCN1DTTich";
             this.lbl_txtCN1DTTich.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN1DTTich.TabIndex = 848;
-            this.lbl_txtCN1DTTich.Text = "CN1 DTTich";
+            this.lbl_txtCN1DTTich.Text = "Diện tích 1";
             // 
             // txtCN1DTTich
             // 
@@ -9742,7 +9742,7 @@ namespace LIS
             this.lbl_txtCN1MucDichSDD.Name = "lbl_txtCN1MucDichSDD";
             this.lbl_txtCN1MucDichSDD.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN1MucDichSDD.TabIndex = 850;
-            this.lbl_txtCN1MucDichSDD.Text = "CN1 Muc Dich SDD";
+            this.lbl_txtCN1MucDichSDD.Text = "MĐSD 1";
             // 
             // txtCN1MucDichSDD
             // 
@@ -9758,7 +9758,7 @@ namespace LIS
             this.lbl_txtCN2A.Name = "lbl_txtCN2A";
             this.lbl_txtCN2A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN2A.TabIndex = 852;
-            this.lbl_txtCN2A.Text = "CN2 A";
+            this.lbl_txtCN2A.Text = "Chủ 2";
             // 
             // txtCN2A
             // 
@@ -9774,7 +9774,7 @@ namespace LIS
             this.lbl_txtCN2DTLienKet.Name = "lbl_txtCN2DTLienKet";
             this.lbl_txtCN2DTLienKet.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN2DTLienKet.TabIndex = 854;
-            this.lbl_txtCN2DTLienKet.Text = "CN2 DTLien Ket";
+            this.lbl_txtCN2DTLienKet.Text = "DT liên kết 2";
             // 
             // txtCN2DTLienKet
             // 
@@ -9790,7 +9790,7 @@ namespace LIS
             this.lbl_txtCN2DTTich.Name = "lbl_txtCN2DTTich";
             this.lbl_txtCN2DTTich.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN2DTTich.TabIndex = 856;
-            this.lbl_txtCN2DTTich.Text = "CN2 DTTich";
+            this.lbl_txtCN2DTTich.Text = "Diện tích 2";
             // 
             // txtCN2DTTich
             // 
@@ -9806,7 +9806,7 @@ namespace LIS
             this.lbl_txtCN2MucDichSDD.Name = "lbl_txtCN2MucDichSDD";
             this.lbl_txtCN2MucDichSDD.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN2MucDichSDD.TabIndex = 858;
-            this.lbl_txtCN2MucDichSDD.Text = "CN2 Muc Dich SDD";
+            this.lbl_txtCN2MucDichSDD.Text = "MĐSD 2";
             // 
             // txtCN2MucDichSDD
             // 
@@ -9822,7 +9822,7 @@ namespace LIS
             this.lbl_txtCN3A.Name = "lbl_txtCN3A";
             this.lbl_txtCN3A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN3A.TabIndex = 860;
-            this.lbl_txtCN3A.Text = "CN3 A";
+            this.lbl_txtCN3A.Text = "Chủ 3";
             // 
             // txtCN3A
             // 
@@ -9838,7 +9838,7 @@ namespace LIS
             this.lbl_txtCN3DTLienKet.Name = "lbl_txtCN3DTLienKet";
             this.lbl_txtCN3DTLienKet.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN3DTLienKet.TabIndex = 862;
-            this.lbl_txtCN3DTLienKet.Text = "CN3 DTLien Ket";
+            this.lbl_txtCN3DTLienKet.Text = "DT liên kết 3";
             // 
             // txtCN3DTLienKet
             // 
@@ -9854,7 +9854,7 @@ namespace LIS
             this.lbl_txtCN3DTTich.Name = "lbl_txtCN3DTTich";
             this.lbl_txtCN3DTTich.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN3DTTich.TabIndex = 864;
-            this.lbl_txtCN3DTTich.Text = "CN3 DTTich";
+            this.lbl_txtCN3DTTich.Text = "Diện tích 3";
             // 
             // txtCN3DTTich
             // 
@@ -9870,7 +9870,7 @@ namespace LIS
             this.lbl_txtCN3MucDichSDD.Name = "lbl_txtCN3MucDichSDD";
             this.lbl_txtCN3MucDichSDD.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN3MucDichSDD.TabIndex = 866;
-            this.lbl_txtCN3MucDichSDD.Text = "CN3 Muc Dich SDD";
+            this.lbl_txtCN3MucDichSDD.Text = "MĐSD 3";
             // 
             // txtCN3MucDichSDD
             // 
@@ -9886,7 +9886,7 @@ namespace LIS
             this.lbl_txtCN4A.Name = "lbl_txtCN4A";
             this.lbl_txtCN4A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN4A.TabIndex = 868;
-            this.lbl_txtCN4A.Text = "CN4 A";
+            this.lbl_txtCN4A.Text = "Chủ 4";
             // 
             // txtCN4A
             // 
@@ -9902,7 +9902,7 @@ namespace LIS
             this.lbl_txtCN5A.Name = "lbl_txtCN5A";
             this.lbl_txtCN5A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN5A.TabIndex = 870;
-            this.lbl_txtCN5A.Text = "CN5 A";
+            this.lbl_txtCN5A.Text = "Chủ 5";
             // 
             // txtCN5A
             // 
@@ -9918,7 +9918,7 @@ namespace LIS
             this.lbl_txtCN6A.Name = "lbl_txtCN6A";
             this.lbl_txtCN6A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN6A.TabIndex = 872;
-            this.lbl_txtCN6A.Text = "CN6 A";
+            this.lbl_txtCN6A.Text = "Chủ 6";
             // 
             // txtCN6A
             // 
@@ -9934,7 +9934,7 @@ namespace LIS
             this.lbl_txtCN7A.Name = "lbl_txtCN7A";
             this.lbl_txtCN7A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN7A.TabIndex = 874;
-            this.lbl_txtCN7A.Text = "CN7 A";
+            this.lbl_txtCN7A.Text = "Chủ 7";
             // 
             // txtCN7A
             // 
@@ -9950,7 +9950,7 @@ namespace LIS
             this.lbl_txtCN8A.Name = "lbl_txtCN8A";
             this.lbl_txtCN8A.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCN8A.TabIndex = 876;
-            this.lbl_txtCN8A.Text = "CN8 A";
+            this.lbl_txtCN8A.Text = "Chủ 8";
             // 
             // txtCN8A
             // 
@@ -9966,7 +9966,7 @@ namespace LIS
             this.lbl_txtCTDTCu.Name = "lbl_txtCTDTCu";
             this.lbl_txtCTDTCu.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCTDTCu.TabIndex = 878;
-            this.lbl_txtCTDTCu.Text = "CTDTCu";
+            this.lbl_txtCTDTCu.Text = "DT cũ";
             // 
             // txtCTDTCu
             // 
@@ -9983,7 +9983,7 @@ namespace LIS
             this.lbl_txtCao.Name = "lbl_txtCao";
             this.lbl_txtCao.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtCao.TabIndex = 880;
-            this.lbl_txtCao.Text = "Cao";
+            this.lbl_txtCao.Text = "Chiều cao";
             // 
             // txtCao
             // 
@@ -10000,7 +10000,7 @@ namespace LIS
             this.lbl_txtChuSuDung.Name = "lbl_txtChuSuDung";
             this.lbl_txtChuSuDung.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtChuSuDung.TabIndex = 882;
-            this.lbl_txtChuSuDung.Text = "Chu Su Dung";
+            this.lbl_txtChuSuDung.Text = "Chủ sử dụng";
             // 
             // txtChuSuDung
             // 
@@ -10017,7 +10017,7 @@ namespace LIS
             this.lbl_txtContactInfo.Name = "lbl_txtContactInfo";
             this.lbl_txtContactInfo.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtContactInfo.TabIndex = 884;
-            this.lbl_txtContactInfo.Text = "Contact Info";
+            this.lbl_txtContactInfo.Text = "Liên hệ";
             // 
             // txtContactInfo
             // 
@@ -10033,7 +10033,7 @@ namespace LIS
             this.lbl_txtDTChung.Name = "lbl_txtDTChung";
             this.lbl_txtDTChung.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtDTChung.TabIndex = 886;
-            this.lbl_txtDTChung.Text = "DTChung";
+            this.lbl_txtDTChung.Text = "DT chung";
             // 
             // txtDTChung
             // 
@@ -10050,7 +10050,7 @@ namespace LIS
             this.lbl_txtDTRieng.Name = "lbl_txtDTRieng";
             this.lbl_txtDTRieng.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtDTRieng.TabIndex = 888;
-            this.lbl_txtDTRieng.Text = "DTRieng";
+            this.lbl_txtDTRieng.Text = "DT riêng";
             // 
             // txtDTRieng
             // 
@@ -10068,7 +10068,7 @@ namespace LIS
             this.lbl_txtDiaChi.Name = "lbl_txtDiaChi";
             this.lbl_txtDiaChi.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtDiaChi.TabIndex = 890;
-            this.lbl_txtDiaChi.Text = "Dia Chi";
+            this.lbl_txtDiaChi.Text = "Địa chỉ";
             // 
             // txtDiaChi
             // 
@@ -10085,7 +10085,7 @@ namespace LIS
             this.lbl_txtDienGiai.Name = "lbl_txtDienGiai";
             this.lbl_txtDienGiai.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtDienGiai.TabIndex = 892;
-            this.lbl_txtDienGiai.Text = "Dien Giai";
+            this.lbl_txtDienGiai.Text = "Diễn giải";
             // 
             // txtDienGiai
             // 
@@ -10102,7 +10102,7 @@ namespace LIS
             this.lbl_txtDienTich.Name = "lbl_txtDienTich";
             this.lbl_txtDienTich.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtDienTich.TabIndex = 894;
-            this.lbl_txtDienTich.Text = "Dien Tich";
+            this.lbl_txtDienTich.Text = "Diện tích";
             // 
             // txtDienTich
             // 
@@ -10119,7 +10119,7 @@ namespace LIS
             this.lbl_txtKyHieu.Name = "lbl_txtKyHieu";
             this.lbl_txtKyHieu.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtKyHieu.TabIndex = 896;
-            this.lbl_txtKyHieu.Text = "Ky Hieu";
+            this.lbl_txtKyHieu.Text = "Ký hiệu";
             // 
             // txtKyHieu
             // 
@@ -10136,7 +10136,7 @@ namespace LIS
             this.lbl_txtMaHS.Name = "lbl_txtMaHS";
             this.lbl_txtMaHS.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtMaHS.TabIndex = 898;
-            this.lbl_txtMaHS.Text = "Ma HS";
+            this.lbl_txtMaHS.Text = "Mã hồ sơ";
             // 
             // txtMaHS
             // 
@@ -10154,7 +10154,7 @@ namespace LIS
             this.lbl_txtMaKetCau.Name = "lbl_txtMaKetCau";
             this.lbl_txtMaKetCau.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtMaKetCau.TabIndex = 900;
-            this.lbl_txtMaKetCau.Text = "Ma Ket Cau";
+            this.lbl_txtMaKetCau.Text = "Mã kết cấu";
             // 
             // txtMaKetCau
             // 
@@ -10172,7 +10172,7 @@ namespace LIS
             this.lbl_txtMaLoaiNha.Name = "lbl_txtMaLoaiNha";
             this.lbl_txtMaLoaiNha.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtMaLoaiNha.TabIndex = 902;
-            this.lbl_txtMaLoaiNha.Text = "Ma Loai Nha";
+            this.lbl_txtMaLoaiNha.Text = "Mã loại nhà";
             // 
             // txtMaLoaiNha
             // 
@@ -10189,7 +10189,7 @@ namespace LIS
             this.lbl_txtMucDichSDD.Name = "lbl_txtMucDichSDD";
             this.lbl_txtMucDichSDD.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtMucDichSDD.TabIndex = 904;
-            this.lbl_txtMucDichSDD.Text = "Muc Dich SDD";
+            this.lbl_txtMucDichSDD.Text = "Mục đích SDĐ";
             // 
             // txtMucDichSDD
             // 
@@ -10206,7 +10206,7 @@ namespace LIS
             this.lbl_txtNguoiKy.Name = "lbl_txtNguoiKy";
             this.lbl_txtNguoiKy.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtNguoiKy.TabIndex = 906;
-            this.lbl_txtNguoiKy.Text = "Nguoi Ky";
+            this.lbl_txtNguoiKy.Text = "Người ký";
             // 
             // txtNguoiKy
             // 
@@ -10222,7 +10222,7 @@ namespace LIS
             this.lbl_txtNha.Name = "lbl_txtNha";
             this.lbl_txtNha.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtNha.TabIndex = 908;
-            this.lbl_txtNha.Text = "Nha";
+            this.lbl_txtNha.Text = "Nhà";
             // 
             // txtNha
             // 
@@ -10238,7 +10238,7 @@ namespace LIS
             this.lbl_txtNhaKhac.Name = "lbl_txtNhaKhac";
             this.lbl_txtNhaKhac.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtNhaKhac.TabIndex = 910;
-            this.lbl_txtNhaKhac.Text = "Nha Khac";
+            this.lbl_txtNhaKhac.Text = "Nhà khác";
             // 
             // txtNhaKhac
             // 
@@ -10254,7 +10254,7 @@ namespace LIS
             this.lbl_txtNoiCapGCN.Name = "lbl_txtNoiCapGCN";
             this.lbl_txtNoiCapGCN.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtNoiCapGCN.TabIndex = 912;
-            this.lbl_txtNoiCapGCN.Text = "Noi Cap GCN";
+            this.lbl_txtNoiCapGCN.Text = "Nơi cấp GCN";
             // 
             // txtNoiCapGCN
             // 
@@ -10271,7 +10271,7 @@ namespace LIS
             this.lbl_txtOwnerAddress.Name = "lbl_txtOwnerAddress";
             this.lbl_txtOwnerAddress.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtOwnerAddress.TabIndex = 914;
-            this.lbl_txtOwnerAddress.Text = "Owner Address";
+            this.lbl_txtOwnerAddress.Text = "Địa chỉ chủ";
             // 
             // txtOwnerAddress
             // 
@@ -10288,7 +10288,7 @@ namespace LIS
             this.lbl_txtOwnerIdNumber.Name = "lbl_txtOwnerIdNumber";
             this.lbl_txtOwnerIdNumber.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtOwnerIdNumber.TabIndex = 916;
-            this.lbl_txtOwnerIdNumber.Text = "Owner Id Number";
+            this.lbl_txtOwnerIdNumber.Text = "Số CMND";
             // 
             // txtOwnerIdNumber
             // 
@@ -10305,7 +10305,7 @@ namespace LIS
             this.lbl_txtOwnerIssueDate.Name = "lbl_txtOwnerIssueDate";
             this.lbl_txtOwnerIssueDate.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtOwnerIssueDate.TabIndex = 918;
-            this.lbl_txtOwnerIssueDate.Text = "Owner Issue Date";
+            this.lbl_txtOwnerIssueDate.Text = "Ngày cấp";
             // 
             // txtOwnerIssueDate
             // 
@@ -10322,7 +10322,7 @@ namespace LIS
             this.lbl_txtOwnerIssuePlace.Name = "lbl_txtOwnerIssuePlace";
             this.lbl_txtOwnerIssuePlace.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtOwnerIssuePlace.TabIndex = 920;
-            this.lbl_txtOwnerIssuePlace.Text = "Owner Issue Place";
+            this.lbl_txtOwnerIssuePlace.Text = "Nơi cấp";
             // 
             // txtOwnerIssuePlace
             // 
@@ -10339,7 +10339,7 @@ namespace LIS
             this.lbl_txtPlaceCode.Name = "lbl_txtPlaceCode";
             this.lbl_txtPlaceCode.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtPlaceCode.TabIndex = 922;
-            this.lbl_txtPlaceCode.Text = "Place Code";
+            this.lbl_txtPlaceCode.Text = "Mã địa danh";
             // 
             // txtPlaceCode
             // 
@@ -10358,7 +10358,7 @@ namespace LIS
             this.lbl_txtPlaceDetail.Name = "lbl_txtPlaceDetail";
             this.lbl_txtPlaceDetail.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtPlaceDetail.TabIndex = 924;
-            this.lbl_txtPlaceDetail.Text = "Place Detail";
+            this.lbl_txtPlaceDetail.Text = "Địa danh";
             // 
             // txtPlaceDetail
             // 
@@ -10375,7 +10375,7 @@ namespace LIS
             this.lbl_txtSDT.Name = "lbl_txtSDT";
             this.lbl_txtSDT.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtSDT.TabIndex = 926;
-            this.lbl_txtSDT.Text = "SDT";
+            this.lbl_txtSDT.Text = "Điện thoại";
             // 
             // txtSDT
             // 
@@ -10391,7 +10391,7 @@ namespace LIS
             this.lbl_txtSoVaoSoGCN.Name = "lbl_txtSoVaoSoGCN";
             this.lbl_txtSoVaoSoGCN.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtSoVaoSoGCN.TabIndex = 928;
-            this.lbl_txtSoVaoSoGCN.Text = "So Vao So GCN";
+            this.lbl_txtSoVaoSoGCN.Text = "Số vào sổ GCN";
             // 
             // txtSoVaoSoGCN
             // 
@@ -10408,7 +10408,7 @@ namespace LIS
             this.lbl_txtThuaDat.Name = "lbl_txtThuaDat";
             this.lbl_txtThuaDat.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtThuaDat.TabIndex = 930;
-            this.lbl_txtThuaDat.Text = "Thua Dat";
+            this.lbl_txtThuaDat.Text = "Thửa đất";
             // 
             // txtThuaDat
             // 
@@ -10426,7 +10426,7 @@ namespace LIS
             this.lbl_txtThuaDatCu.Name = "lbl_txtThuaDatCu";
             this.lbl_txtThuaDatCu.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtThuaDatCu.TabIndex = 932;
-            this.lbl_txtThuaDatCu.Text = "Thua Dat Cu";
+            this.lbl_txtThuaDatCu.Text = "Thửa đất cũ";
             // 
             // txtThuaDatCu
             // 
@@ -10442,7 +10442,7 @@ namespace LIS
             this.lbl_txtVaoSo.Name = "lbl_txtVaoSo";
             this.lbl_txtVaoSo.Size = new System.Drawing.Size(96, 16);
             this.lbl_txtVaoSo.TabIndex = 934;
-            this.lbl_txtVaoSo.Text = "Vao So";
+            this.lbl_txtVaoSo.Text = "Vào sổ";
             // 
             // txtVaoSo
             // 
@@ -10459,7 +10459,7 @@ namespace LIS
             this.lbl_usagePurposeBox.Name = "lbl_usagePurposeBox";
             this.lbl_usagePurposeBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_usagePurposeBox.TabIndex = 936;
-            this.lbl_usagePurposeBox.Text = "usage Purpose Box";
+            this.lbl_usagePurposeBox.Text = "Mục đích SD";
             // 
             // usagePurposeBox
             // 
@@ -10476,7 +10476,7 @@ namespace LIS
             this.lbl_usageTermBox.Name = "lbl_usageTermBox";
             this.lbl_usageTermBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_usageTermBox.TabIndex = 938;
-            this.lbl_usageTermBox.Text = "usage Term Box";
+            this.lbl_usageTermBox.Text = "Thời hạn";
             // 
             // usageTermBox
             // 
@@ -10493,7 +10493,7 @@ namespace LIS
             this.lbl_valuationTextBox.Name = "lbl_valuationTextBox";
             this.lbl_valuationTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_valuationTextBox.TabIndex = 940;
-            this.lbl_valuationTextBox.Text = "valuation Text Box";
+            this.lbl_valuationTextBox.Text = "Giá trị";
             // 
             // valuationTextBox
             // 
@@ -10510,7 +10510,7 @@ namespace LIS
             this.lbl_wardTextBox.Name = "lbl_wardTextBox";
             this.lbl_wardTextBox.Size = new System.Drawing.Size(96, 16);
             this.lbl_wardTextBox.TabIndex = 942;
-            this.lbl_wardTextBox.Text = "ward Text Box";
+            this.lbl_wardTextBox.Text = "Xã";
             // 
             // wardTextBox
             // 
@@ -10526,7 +10526,7 @@ namespace LIS
             this.lbl_cboQĐ_MSLoai.Name = "lbl_cboQĐ_MSLoai";
             this.lbl_cboQĐ_MSLoai.Size = new System.Drawing.Size(96, 16);
             this.lbl_cboQĐ_MSLoai.TabIndex = 944;
-            this.lbl_cboQĐ_MSLoai.Text = "QĐ MSLoai";
+            this.lbl_cboQĐ_MSLoai.Text = "Loại quyết định";
             // 
             // cboQĐ_MSLoai
             // 
