@@ -71,6 +71,10 @@ namespace LIS.Tests
             {
                 form.Dispose();
             }
+            // The fonts and images a test's forms made are finalized now, while no test draws:
+            // Mono's native drawing library is not to be entered from two threads at once.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 
