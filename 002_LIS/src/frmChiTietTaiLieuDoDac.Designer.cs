@@ -40,7 +40,7 @@ namespace LIS
             this.dgvThuaDat.AllowUserToDeleteRows = true;
             this.dgvThuaDat.BackgroundColor = System.Drawing.SystemColors.HighlightText;
             this.dgvThuaDat.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvThuaDat.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dgvThuaDat.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.dgvThuaDat.Location = new System.Drawing.Point(6, 13);
             this.dgvThuaDat.MultiSelect = false;
             this.dgvThuaDat.Name = "dgvThuaDat";

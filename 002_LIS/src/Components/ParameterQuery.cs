@@ -36,14 +36,29 @@ namespace LIS.Components
 
         /// <summary>
         /// Each column is given as "Name|Header|Width"; a width of 0 hides the column. The name is
-        /// matched ignoring case, as the database spells it.
+        /// matched ignoring case, as the database spells it. Mono binds a grid again when its form
+        /// shows, making its columns anew, so they are titled again each time the grid binds.
         /// </summary>
         public static void SetColumns(DataGridView dgv, params string[] columns)
+        {
+            if (!(dgv.Tag is string[]))
+            {
+                dgv.DataBindingComplete += delegate { TitleColumns(dgv, (string[])dgv.Tag); };
+            }
+            dgv.Tag = columns;
+            TitleColumns(dgv, columns);
+        }
+
+        private static void TitleColumns(DataGridView dgv, string[] columns)
         {
             foreach (string column in columns)
             {
                 string[] part = column.Split('|');
-                DataGridViewColumn col = dgv.Columns.Cast<DataGridViewColumn>().First(c => string.Equals(c.Name, part[0], System.StringComparison.OrdinalIgnoreCase));
+                DataGridViewColumn col = dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => string.Equals(c.Name, part[0], System.StringComparison.OrdinalIgnoreCase));
+                if (col == null)
+                {
+                    continue;
+                }
                 col.HeaderText = part[1];
                 col.Visible = part[2] != "0";
                 if (col.Visible)
