@@ -81,6 +81,8 @@ namespace LIS
             GlobalDefining.TenHuyen = huyen.SubItems[1].Text;
             GlobalDefining.strMaXa = xa.Text;
             GlobalDefining.TenXa = xa.SubItems[1].Text;
+            // The commune's folder, where the lists and forms of the commune are written.
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\" + GlobalDefining.strMaXa);
             Display_DiaDanh();
             Close();
         }

@@ -50,6 +50,7 @@ namespace LIS
             this.dgvThuaDat.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgvThuaDat.Size = new System.Drawing.Size(865, 331);
             this.dgvThuaDat.TabIndex = 0;
+            this.dgvThuaDat.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvThuaDat_CellFormatting);
             // 
             // lblTieuDe
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using LIS.Components;
 
@@ -33,6 +34,12 @@ namespace LIS
             oDataSet = ParameterQuery.Fill(sSQLmoi, GlobalDefining.strMaXa);
             oDataSet.Tables[0].TableName = "MDSD";
             DataTable tblDanToc = ParameterQuery.Fill("Select MSDanToc, TenDanToc from DanToc order by TenDanToc").Tables[0];
+            // Mono's combo-box cells store the name picked: it is stored as the group's code.
+            oDataSet.Tables[0].ColumnChanging += delegate (object o, DataColumnChangeEventArgs e)
+            {
+                DataRow dong = tblDanToc.Rows.Cast<DataRow>().FirstOrDefault(r => r["TenDanToc"].Equals(e.ProposedValue));
+                if (e.Column.ColumnName.StartsWith("MSDanToc") && dong != null) e.ProposedValue = dong["MSDanToc"].ToString();
+            };
             // The list columns are made anew for each list.
             dgvThuaDat.CurrentCell = null;
             dgvThuaDat.DataSource = null;
@@ -55,6 +62,14 @@ namespace LIS
                 "MSDanToc1|Dân tộc|120", "HO_TEN(V/C)|Họ tên VC|170", "MSDanToc2|Dân tộc VC|120", "Ma_Xa|Mã xã|0", "Ma_CSD|Mã CSD|0");
             int iSoChu = oDataSet.Tables[0].Rows.Count;
             lbSoChu.Text = (optChuaCoDanToc.Checked ? "Có " + iSoChu + " chủ sử dụng chưa nhập dân tộc" : "Có " + iSoChu + " chủ sử dụng");
+        }
+
+        // Mono's combo-box cells show the code they hold: the group's name is shown.
+        private void dgvThuaDat_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn col = dgvThuaDat.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            DataRow dong = col == null ? null : ((DataTable)col.DataSource).Rows.Cast<DataRow>().FirstOrDefault(r => r["MSDanToc"].ToString() == Convert.ToString(e.Value));
+            if (dong != null) e.Value = dong["TenDanToc"];
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)

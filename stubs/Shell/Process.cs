@@ -5,8 +5,10 @@
 // Here the document, its path's '\' turned into '/', is handed to xdg-open (Debian xdg-utils),
 // which opens it with the desktop's program for its type, and Start returns null, as the Windows
 // shell's may. The environment variable LIS_OPEN_WITH names another opener; "none" opens
-// nothing (a machine with no desktop, such as the tests'). Only the members the code calls; the
-// real Process is reached by reflection, as its name here is this class's.
+// nothing (a machine with no desktop, such as the tests'). A program (.exe) is run with mono,
+// whatever the opener; a file that does not exist throws Win32Exception, as the Windows shell
+// does. Only the members the code calls; the real Process is reached by reflection, as its name
+// here is this class's.
 using System.Linq;
 
 namespace System.Diagnostics
@@ -27,12 +29,16 @@ namespace System.Diagnostics
         /// </summary>
         public static Process Start(string fileName)
         {
-            string opener = Environment.GetEnvironmentVariable("LIS_OPEN_WITH") ?? "xdg-open";
+            string path = fileName.Replace('\\', '/');
+            if (!IO.File.Exists(path))
+            {
+                throw new ComponentModel.Win32Exception(2);   // ERROR_FILE_NOT_FOUND, as the shell's
+            }
+            string opener = path.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? "mono" : Environment.GetEnvironmentVariable("LIS_OPEN_WITH") ?? "xdg-open";
             if (opener == "none")
             {
                 return null;
             }
-            string path = fileName.Replace('\\', '/');
             var info = new ProcessStartInfo("/bin/sh", "-c '\"$0\" \"$1\" > /dev/null 2>&1 &' \"" + opener + "\" \"" + path.Replace("\"", "\\\"") + "\"") { UseShellExecute = false };
             object shell = Real.GetMethod("Start", new[] { typeof(ProcessStartInfo) }).Invoke(null, new object[] { info });
             Real.GetMethod("WaitForExit", Type.EmptyTypes).Invoke(shell, null);

@@ -85,6 +85,20 @@ namespace LIS.Tests
         }
 
         /// <summary>
+        /// LIS started as a user starts it: FrmMain shown, the commune picked in the picker it opens.
+        /// </summary>
+        internal static FrmMain Start(string tinh = "01", string huyen = "001", string xa = "00001")
+        {
+            FrmMain main = Open(new FrmMain());
+            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+            Pick(picker, "lvwTinh", tinh);
+            Pick(picker, "lvwHuyen", huyen);
+            Pick(picker, "lvwXa", xa);
+            Press(picker, "btnChon");
+            return main;
+        }
+
+        /// <summary>
         /// A province 01, its district 001 and their commune 00001.
         /// </summary>
         internal static void SeedCommune()
@@ -208,17 +222,18 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void Place_screens_refuse_a_new_row_without_a_code()
+        public void Place_screens_refuse_a_new_row_without_a_code_or_with_a_code_they_hold()
         {
             TestDatabase.Create("");
             CatalogScreen.SeedCommune();
             GlobalDefining.strMaXa = "00001";
+            TestDatabase.Exec("Insert into Dia_Danh(Ma_Xa, DD_ID, TEN_DD) values (?, ?, ?)", "00001", 1, "Thôn 1");
             var screens = new[]
             {
-                Tuple.Create<Form, string, string>(new frmTinhThanh(), "txtTenTinh", "Tinh"),
-                Tuple.Create<Form, string, string>(new frmHuyen(), "txtTenHuyen", "Huyen"),
-                Tuple.Create<Form, string, string>(new frmXa(), "txtTenXa", "Xa"),
-                Tuple.Create<Form, string, string>(new frmKhuPho(), "txtTenKhuPho", "Dia_Danh"),
+                Tuple.Create<Form, string, string, string, string>(new frmTinhThanh(), "txtTenTinh", "Tinh", "txtMaTinh", "01"),
+                Tuple.Create<Form, string, string, string, string>(new frmHuyen(), "txtTenHuyen", "Huyen", "txtMaHuyen", "001"),
+                Tuple.Create<Form, string, string, string, string>(new frmXa(), "txtTenXa", "Xa", "txtMaXa", "00001"),
+                Tuple.Create<Form, string, string, string, string>(new frmKhuPho(), "txtTenKhuPho", "Dia_Danh", "txtMaKhuPho", "1"),
             };
             foreach (var s in screens)
             {
@@ -229,6 +244,11 @@ namespace LIS.Tests
                     CatalogScreen.Type(frm, s.Item2, "Không mã");
                     List<string> said = CatalogScreen.Press(frm, "btnLuu");
                     Assert.Contains(said, m => m.StartsWith("Vui lòng nhập tên, mã số"));
+                    // A code the table holds: the insert fails, and the screen says so (frmHuyen
+                    // says "Đã thêm…" whatever the insert did).
+                    CatalogScreen.Type(frm, s.Item4, s.Item5);
+                    said = CatalogScreen.Press(frm, "btnLuu");
+                    Assert.True(s.Item1 is frmHuyen || said.Any(m => m.EndsWith("này đã có !")), s.Item3 + ": " + string.Join(" | ", said));
                 }
                 Assert.Equal(before, TestDatabase.Query("Select * From " + s.Item3).Rows.Count);
             }

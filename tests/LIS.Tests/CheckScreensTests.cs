@@ -64,22 +64,37 @@ namespace LIS.Tests
             }
         }
 
+        /// <summary>
+        /// Opened from FrmMain's menu with the commune picked: the grid shows the group's name,
+        /// and a group picked in its list is saved as the group's code once the row is left.
+        /// </summary>
         [Fact]
         public void EthnicityScreenListsOwnersWithoutOneAndSavesThePick()
         {
-            TestDatabase.Create();
-            TestDatabase.Exec("Insert into DanToc (MSDanToc, TenDanToc) values (?, ?)", 1, "Kinh");
-            Owner("1", "A", "An", "1960", "1");
-            Owner("2", "B", "Bình", "1961", "2");
+            TestDatabase.Create("");
+            CatalogScreen.SeedCommune();
+            TestDatabase.Exec("Insert into DanToc (MSDanToc, TenDanToc) values (1, 'Kinh'), (2, 'Tày'), (3, 'Hoa')");
+            Owner("1", "A", "An", "1960", "1", maXa: "00001");
+            Owner("2", "B", "Bình", "1961", "2", maXa: "00001");
+            Owner("3", "C", "Cúc", "1962", "3", maXa: "00001");
             TestDatabase.Exec("Update ChuSD set MSDanToc1 = 1 Where Ma_CSD = '1'");
-            using (var form = new frmThongTinDanToc())
+            using (FrmMain main = CatalogScreen.Start())
             {
+                CatalogScreen.Control<ToolStripMenuItem>(main, "MenuItemThongTinDanToc").PerformClick();
+                Form form = main.MdiChildren.OfType<frmThongTinDanToc>().Single();
+                DataGridView grid = Ui.Find<DataGridView>(form, "dgvThuaDat");
+                Assert.Equal("Kinh", grid.Rows[0].Cells["MSDanToc1"].FormattedValue);
                 Ui.Find<RadioButton>(form, "optChuaCoDanToc").Checked = true;
-                Assert.Equal(new[] { "2" }, Column(form, "Ma_CSD"));
-                ((DataTable)Ui.Find<DataGridView>(form, "dgvThuaDat").DataSource).Rows[0]["MSDanToc1"] = 1;
+                Assert.Equal(new[] { "2", "3" }, Column(form, "Ma_CSD"));
+                grid.CurrentCell = grid.Rows[0].Cells["MSDanToc1"];
+                grid.BeginEdit(true);
+                ComboBox list = (ComboBox)grid.EditingControl;
+                list.SelectedIndex = list.FindStringExact("Tày");
+                grid.CurrentCell = grid.Rows[1].Cells["MSDanToc1"];
                 Ui.Click(form, "btnUpdate");
-                Assert.Empty(Column(form, "Ma_CSD"));
+                Assert.Equal(new[] { "3" }, Column(form, "Ma_CSD"));
             }
+            Assert.Equal("2", TestDatabase.Query("Select MSDanToc1 from ChuSD Where Ma_CSD = ?", "2").Rows[0][0].ToString());
         }
 
         [Fact]

@@ -94,9 +94,13 @@ namespace LIS.Tests
         [Fact]
         public void NotAppliedList_TakesTheUnregisteredParcel()
         {
-            Fresh("DSChuaNopDonDK.xls");
-            using (FrmDanhSachChuaNopDon f = new FrmDanhSachChuaNopDon())
-                Ui.Click(f, "btnTaoThongTinChuaNopDon");
+            // A fresh install: the commune's folder is made by picking the commune, as LIS starts.
+            if (Directory.Exists(Application.StartupPath + "\\" + MaXa)) Directory.Delete(Application.StartupPath + "\\" + MaXa, true);
+            using (FrmMain main = CatalogScreen.Start("27", "270", MaXa))
+            {
+                CatalogScreen.Control<ToolStripMenuItem>(main, "MenuItemChuaNopDon").PerformClick();
+                Ui.Click(main.MdiChildren.OfType<FrmDanhSachChuaNopDon>().Single(), "btnTaoThongTinChuaNopDon");
+            }
             Assert.Equal(13, Convert.ToInt32(Scalar("Select ThuaSo From ChuaDangKy")));
             Written("DSChuaNopDonDK.xls");
         }

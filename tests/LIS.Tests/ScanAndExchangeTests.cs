@@ -233,5 +233,40 @@ namespace LIS.Tests
             Assert.Contains("<Data ss:Type='String'>15</Data></Cell>", xml);
             Assert.Contains("<Data ss:Type='String'>12345-GCN-AB013689.pdf</Data>", xml);
         }
+
+        /// <summary>
+        /// "Xử lý ảnh" starts the image tool beside LIS.exe as a program, and says so when the
+        /// tool is missing.
+        /// </summary>
+        [Fact]
+        public void ImageMenuStartsTheImageTool()
+        {
+            TestDatabase.Create("");
+            string tool = Path.Combine(Application.StartupPath, "CesImages.exe");
+            File.Delete(tool);
+            using (FrmMain main = CatalogScreen.Open(new FrmMain()))
+            {
+                ToolStripMenuItem item = CatalogScreen.Control<ToolStripMenuItem>(main, "MenuXuLyAnh");
+                Assert.Contains(CatalogScreen.Answering(DialogResult.OK, item.PerformClick), m => m.StartsWith("Không tìm thấy file"));
+                File.Copy(Path.Combine(TestDatabase.BuildFolder, "CesImages.exe"), tool);
+                try
+                {
+                    Assert.Empty(CatalogScreen.Answering(DialogResult.OK, item.PerformClick));
+                    // The tool runs under mono: it is found by its command line and closed through
+                    // the real Process (LIS's shell stand-in takes its name here).
+                    string[] started = new string[0];
+                    for (int i = 0; i < 100 && started.Length == 0; i++, System.Threading.Thread.Sleep(100))
+                        started = Directory.GetDirectories("/proc").Where(d => File.Exists(d + "/cmdline") && File.ReadAllText(d + "/cmdline").Contains(tool)).ToArray();
+                    Assert.NotEmpty(started);
+                    System.Type process = typeof(System.Diagnostics.ProcessStartInfo).Assembly.GetType("System.Diagnostics.Process");
+                    foreach (string d in started)
+                        process.GetMethod("Kill", System.Type.EmptyTypes).Invoke(process.GetMethod("GetProcessById", new[] { typeof(int) }).Invoke(null, new object[] { int.Parse(Path.GetFileName(d)) }), null);
+                }
+                finally
+                {
+                    File.Delete(tool);
+                }
+            }
+        }
     }
 }
