@@ -53,6 +53,7 @@ namespace LIS
             strCapHC = d.getCapHC(prd.oConnect);
             strMaxMCSD = d.getMaxMSCSD(prd.oConnect);
             if (strMaxMCSD == "") strMaxMCSD = "0";
+            MaxMCSD = long.Parse(strMaxMCSD);
             LIS.Components.GlobalDefining.strMaHuyen = d.getMaHuyen(prd.oConnect);
             LIS.Components.GlobalDefining.strMaTinh = d.getMaTinh(prd.oConnect);
             prd.oConnect.Close();

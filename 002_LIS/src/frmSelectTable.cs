@@ -6,12 +6,18 @@ namespace LIS
 {
     /// <summary>
     /// Lists the sheets of an Excel workbook and hands the picked one to the import screen that
-    /// opened it (ShowDialog(this)) through that screen's static SelectedTable field.
+    /// opened it through that screen's static SelectedTable field. The screen is the one its
+    /// callerId names, not the Owner: under Mono the Owner of a dialog that an MDI child opens is
+    /// the MDI parent.
     /// </summary>
     public partial class frmSelectTable : Form
     {
         // Which import screen asks (0 = frmLayThongTinTuExcel, 1 = frmCapNhatThongTinTuExcel, ...).
         private int callerId;
+        private static readonly Type[] callers = { typeof(frmLayThongTinTuExcel), typeof(frmCapNhatThongTinTuExcel),
+            typeof(frmCapNhatThongTinTuExcel2), null, typeof(frmLayThongTinTuPhanMemKhac), null, typeof(frmCapNhatTuSoMucKe),
+            typeof(frmLayThongTinTuSoMucKe), null, typeof(frmLayNghiaVuTaichinhTuExcel), typeof(frmLayThongTinHanCheQuyenTuExcel),
+            null, typeof(frmLayTaiLieuDoDac), null, null, typeof(frmGMLXML) };
 
         public frmSelectTable(string[] tables, int callerId)
         {
@@ -29,9 +35,7 @@ namespace LIS
 
         private void SetSelectedTable(string table)
         {
-            if (this.Owner == null)
-                return;
-            FieldInfo field = this.Owner.GetType().GetField("SelectedTable", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo field = callers[callerId].GetField("SelectedTable", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
             if (field != null)
                 field.SetValue(null, table);
         }

@@ -113,6 +113,26 @@ namespace LIS.Tests
             Ui.Answering(delegate { m.Invoke(form, null); });
         }
 
+        /// <summary>LIS started as a user starts it, commune 00001 picked in the picker FrmMain opens.</summary>
+        internal static Form Start()
+        {
+            Form main = CatalogScreen.Open(new FrmMain());
+            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+            CatalogScreen.Pick(picker, "lvwTinh", "01");
+            CatalogScreen.Pick(picker, "lvwHuyen", "001");
+            CatalogScreen.Pick(picker, "lvwXa", Xa);
+            CatalogScreen.Press(picker, "btnChon");
+            return main;
+        }
+
+        /// <summary>The screen that FrmMain's menu item opens (an MDI child), after LIS's start.</summary>
+        internal static T FromMenu<T>(string menuItem) where T : Form
+        {
+            Form main = Start();
+            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, menuItem).PerformClick);
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
         internal static void Set(object form, string field, object value)
         {
             form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(form, value);
@@ -174,7 +194,7 @@ namespace LIS.Tests
                 new object[] { 1, 5, 10, 250, "Nguyen Van An" },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
                 new object[] { 3, null, 12, 100, "Thieu To Ban Do" });
-            frmLayThongTinTuExcel form = new frmLayThongTinTuExcel();
+            frmLayThongTinTuExcel form = ImportScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
             Ui.Click(form, "btnChuyenThongTin");
 
@@ -193,7 +213,7 @@ namespace LIS.Tests
                 new object[] { 1, 5, 10, 250, "Nguyen Van An" },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
                 new object[] { 3, 5, null, 999, "Thieu So Thua" });
-            frmCapNhatThongTinTuExcel form = new frmCapNhatThongTinTuExcel();
+            frmCapNhatThongTinTuExcel form = ImportScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
             Ui.Find<RadioButton>(form, "rbAll").Checked = true;
             Ui.Click(form, "btnChuyenThongTin");
@@ -213,7 +233,7 @@ namespace LIS.Tests
                 new object[] { "SH_BD", "Ma_Thua", "Chu", "SoVaoSo", "SoPhatHanh" },
                 new object[] { 5, 10, "An", "CH00001", "BA 123456" },
                 new object[] { 5, 11, "Binh", "CH00002", "BA 123457" });
-            frmCapNhatThongTinTuExcel2 form = new frmCapNhatThongTinTuExcel2();
+            frmCapNhatThongTinTuExcel2 form = ImportScreen.FromMenu<frmCapNhatThongTinTuExcel2>("MenuItemCapNhatSoPhatHanhTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "UpdateGridDataView");
             Ui.Find<CheckBox>(form, "F4").Checked = true;
             Ui.Find<CheckBox>(form, "F5").Checked = true;
@@ -237,7 +257,7 @@ namespace LIS.Tests
                 new object[] { 10, "¤ng: Nguyen Van An", "GDC", 250, null, null, "ONT" },
                 new object[] { 11, "Bµ: Tran Thi Binh", "GDC", 300, null, null, "LUC" },
                 new object[] { 12, "¤ng: Khong Muc Dich", "GDC", 999, null, null, null });
-            frmCapNhatTuSoMucKe form = new frmCapNhatTuSoMucKe();
+            frmCapNhatTuSoMucKe form = ImportScreen.FromMenu<frmCapNhatTuSoMucKe>("MenuItemCapNhatTuSoMucKe");
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelData");
             Ui.Click(form, "btnChuyenThongTin");
 
@@ -294,8 +314,10 @@ namespace LIS.Tests
                 "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('00001', '1', 'Nguyen Van', 'An', '1', False, True, True)",
                 "Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, DN, ChuHo, Gioi_Tinh) Values ('00001', '2', 'Tran Thi', 'Binh', '1', False, True, False)",
                 "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('00001', '1', 4, 1, 250)",
-                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('00001', '2', 4, 2, 300)");
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('00001', '2', 4, 2, 300)",
+                "Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich) Values ('00001', '1', 4, 9, 100)");
             ImportScreen.NewDatabase();
+            ImportScreen.Owner("2", 4, 9, 100);
             frmCapNhatThongTinTuMellaza form = new frmCapNhatThongTinTuMellaza();
             // The connection its Open button makes (the Jet stand-in's OleDbConnection, inside LIS).
             Type oleDb = form.GetType().GetField("oConnect2", BindingFlags.NonPublic | BindingFlags.Instance).FieldType;
@@ -305,7 +327,9 @@ namespace LIS.Tests
             Ui.Find<TextBox>(form, "txtPath").Text = other;
             Ui.Click(form, "btnTongHopThongTin");
 
-            Assert.Equal(new[] { "4/1", "4/2" }, ImportScreen.Parcels());
+            // 4/9 is on both computers; the other one's owners take new codes after this database's owner 2.
+            DataTable t = TestDatabase.Query("Select a.SH_BD, a.Ma_Thua, b.TEN_CSD From ThuaDat a, CHUSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa Order by a.Ma_Thua");
+            Assert.Equal(new[] { "4/1 An", "4/2 Binh", "4/9 Cu" }, t.Rows.Cast<DataRow>().Select(r => r[0] + "/" + r[1] + " " + r[2]).ToArray());
         }
 
         [Fact]
@@ -336,7 +360,7 @@ namespace LIS.Tests
                 new object[] { 1, 5, 10, 1, 1000000, null, null, null, 1 },
                 new object[] { 2, 5, 11, 1, 2000000, null, null, null, 1 },
                 new object[] { 3, 5, null, 1, 3000000, null, null, null, 1 });
-            frmLayNghiaVuTaichinhTuExcel form = new frmLayNghiaVuTaichinhTuExcel();
+            frmLayNghiaVuTaichinhTuExcel form = ImportScreen.FromMenu<frmLayNghiaVuTaichinhTuExcel>("MenuItemDanhSachThucHienNghiaVuTaiChinh");
             ImportScreen.Load(form, "txtFileName", xlsx, "Import");
             Ui.Click(form, "btnChuyenThongTin");
 
@@ -357,13 +381,8 @@ namespace LIS.Tests
         {
             TestDatabase.Create("");
             CatalogScreen.SeedCommune();
-            using (Form main = CatalogScreen.Open(new FrmMain()))
+            using (Form main = ImportScreen.Start())
             {
-                Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-                CatalogScreen.Pick(picker, "lvwTinh", "01");
-                CatalogScreen.Pick(picker, "lvwHuyen", "001");
-                CatalogScreen.Pick(picker, "lvwXa", "00001");
-                CatalogScreen.Press(picker, "btnChon");
                 var items = new[]
                 {
                     Tuple.Create("MenuItemlayThongTinTuBanDo", typeof(frmCapNhatTuVietMap)),
