@@ -1265,7 +1265,8 @@ CREATE VIEW QueryGhiChu AS
 SELECT SH_BD, Ma_Thua, Ma_CSD, GhiChu, Ma_Xa, SoTrang, NgayVaoSoDiaChinh FROM ThuaDat WHERE GhiChu <> '' ORDER BY SH_BD, Ma_Thua;
 
 CREATE VIEW QueryTrangSoGiayChungNhan AS
-SELECT DISTINCT TrangSoGCN, a.Ma_Xa, QuyenSo FROM ThuaDat AS a, ChuSD AS b WHERE a.Ma_CSD = b.Ma_CSD AND TrangSoGCN <> 0;
+SELECT DISTINCT TrangSoGCN, a.Ma_Xa, QuyenSo FROM ThuaDat AS a, ChuSD AS b WHERE a.Ma_CSD = b.Ma_CSD AND TrangSoGCN <> 0
+ORDER BY QuyenSo, TrangSoGCN;
 
 CREATE VIEW QueryGiayChungNhan AS
 SELECT DISTINCT HO_CSD, TEN_CSD, GIOI_TINH, Dia_DanhO, DIA_CHI, TENTC, MA_DTSD, CHUHO, SoPhatHanhGCN, SoGCN, TrangSoGCN, a.DN, VoChong,
@@ -1281,7 +1282,8 @@ WHERE a.Ma_CSD = b.Ma_CSD AND a.Ma_Xa = b.Ma_Xa AND ABS(a.DN) = 1 AND ABS(b.DuDi
 
 CREATE VIEW QueryDSNopDon AS
 SELECT DISTINCT ThuTu, Trang, Ho || ' ' || Ten AS HoTen, DTSuDung, LoaiDon, DiaDanh, DiaChi, ToBanDo, DienTich, DienTichTho, ThuaSo, MDSuDung, NguonGoc, Ma_Xa
-FROM DaDangKy;
+FROM DaDangKy
+ORDER BY DiaDanh, Trang, ThuTu;
 
 CREATE VIEW QueryTrangDSNopDon AS
 SELECT DISTINCT Trang, Ma_Xa, DiaDanh, DTSuDung, LoaiDon FROM DaDangKy;

@@ -1324,9 +1324,9 @@ namespace LIS
                     {
                         str += ", null ";
                     }
-                    if (strNgayCap != "")
+                    if (ngayCap != "")
                     {
-                        str = str + ", '" + strNgayCap + "'";
+                        str = str + ", '" + ngayCap + "'";
                     }
                     else
                     {

@@ -340,13 +340,8 @@ namespace LIS
                             iRowIndex = this.f_NgayCapGCN(r1["NgayCapGCN"].ToString().Trim());
                             if (iRowIndex != 0)
                             {
-                                tengcn = tengcn + "-" + iRowIndex + ".pdf";
-                                tenhs = tenhs +"-"+iRowIndex+ ".pdf";
-                            }
-                            else
-                            {
-                                tengcn = tengcn + ".pdf";
-                                tenhs = tenhs + ".pdf";
+                                tengcn = tengcn.Substring(0, tengcn.Length - 4) + "-" + iRowIndex + ".pdf";
+                                tenhs = tenhs.Substring(0, tenhs.Length - 4) + "-" + iRowIndex + ".pdf";
                             }
                         }
                         else
@@ -412,13 +407,8 @@ namespace LIS
                                     iRowIndex = this.f_NgayCapGCN(r1["NgayCapCu"].ToString().Trim());
                                     if (iRowIndex != 0)
                                     {
-                                        tengcn = tengcn + "-" + iRowIndex + ".pdf";
-                                        tenhs = tenhs + "-" + iRowIndex + ".pdf";
-                                    }
-                                    else
-                                    {
-                                        tengcn = tengcn + ".pdf";
-                                        tenhs = tenhs + ".pdf";
+                                        tengcn = tengcn.Substring(0, tengcn.Length - 4) + "-" + iRowIndex + ".pdf";
+                                        tenhs = tenhs.Substring(0, tenhs.Length - 4) + "-" + iRowIndex + ".pdf";
                                     }
                                 }
                                 else

@@ -1240,9 +1240,7 @@ namespace LIS
                         }
                         if (nguongoc.Trim() != "")
                         {
-                            // nguongoc is passed through Create_TCVN3_String a second time here.
-                            // The other text values were converted once, when they were read.
-                            sqlQuery = sqlQuery + ", '" + formatter.ConvertToUnicode(nguongoc).Replace("'", "''") + "'";
+                            sqlQuery = sqlQuery + ", '" + nguongoc.Replace("'", "''") + "'";
                         }
                         else
                         {

@@ -97,16 +97,19 @@ namespace LIS.Tests
         }
 
         // frmSoGiayChungNhan: the issued certificates get register pages in number order and
-        // the register lists them: households on the volume's sheet, organisations apart.
+        // the register lists them: households on the volume's sheet, organisations apart. Two
+        // pages (15 certificates to a page): 1-15, entered last, on page 1; 101-103 on page 2.
         [Fact]
         public void CertificateRegisterListsTheIssuedCertificates()
         {
+            TestDatabase.Exec("Update ThuaDat Set SoGCN = SoGCN + 100");
+            for (int n = 1; n <= 15; n++) Parcel("C2", 5, n, 10, "LUC", n.ToString());
             Run<frmSoGiayChungNhan>("btnTaoSoGCN");
 
             string book = Regex.Replace(Output("SoGCN.xls"), "\\s+", " ");
-            Assert.Matches("Nguyễn Văn An.*?Trần Thị Bình", book);
+            Assert.Matches("Trần Thị Bình.*?Nguyễn Văn An.*?Trần Thị Bình", book);
             Assert.Contains("UBND xã Mỹ An", book);
-            Assert.Equal(1, TestDatabase.Query("Select Distinct TrangSoGCN From ThuaDat Where TrangSoGCN > 0").Rows.Count);
+            Assert.Equal(2, TestDatabase.Query("Select Distinct TrangSoGCN From ThuaDat Where TrangSoGCN > 0").Rows.Count);
         }
 
         // frmCacBieuVaPhuLucKhac: appendix 16 lists each map sheet with its parcels, users and

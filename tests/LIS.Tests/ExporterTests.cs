@@ -60,25 +60,25 @@ namespace LIS.Tests
         }
 
         // frmDanhSachNopDon: households by hamlet, a new page header for each hamlet; the
-        // encroaching households ("Xâm canh") and the organisations on sheets of their own.
+        // encroaching households ("Xâm canh") and the organisations on sheets of their own. The
+        // list is read through the shipped saved query QueryDSNopDon over DaDangKy, whose rows
+        // come in any order.
         [Fact]
         public void ApplicationListPutsHamletsXamCanhAndOrganisationsApart()
         {
-            Run("Create Table QueryDSNopDon (Diadanh Text(50), DTSuDung Text(10), LoaiDon Integer, Trang Integer, ThuTu Integer, HoTen Text(100), NguonGoc Text(100), " +
-                "ToBanDo Integer, ThuaSo Integer, DienTich Double, MDSuDung Text(20), Diachi Text(100))");
-            Insert("QueryDSNopDon", "Ấp 1", "GDC", 0, 1, 1, "Nguyễn Văn An", "Nhận chuyển nhượng", 3, 10, 250.5, "ONT", "Ấp 1");
-            Insert("QueryDSNopDon", "Ấp 1", "GDC", 0, 1, 2, "Trần Thị Bình", "Khai phá", 3, 11, 120, "CLN", "Ấp 1");
-            Insert("QueryDSNopDon", "Ấp 2", "GDC", 0, 1, 1, "Lê Văn Cường", "Được giao", 4, 2, 80, "LUC", "Ấp 2");
-            Insert("QueryDSNopDon", "Xâm canh", "GDC", 0, 1, 1, "Phạm Văn Dũng", "Khai phá", 5, 7, 300, "LUC", "xã Bên");
-            Insert("QueryDSNopDon", "", "UBS", 0, 1, 1, "UBND xã", "Được giao", 6, 1, 1000, "TSC", "Ấp 1");
+            File.Copy(Path.Combine(TestDatabase.BuildFolder, "Database", "mellaza.mdb"), database, true);
+            const string columns = "DaDangKy (DiaDanh, DTSuDung, LoaiDon, Trang, ThuTu, Ho, Ten, NguonGoc, ToBanDo, ThuaSo, DienTich, MDSuDung, DiaChi)";
+            Insert(columns, "Ấp 1", "GDC", 0, 1, 1, "Nguyễn Văn", "An", "Nhận chuyển nhượng", 3, 10, 250.5, "ONT", "Ấp 1");
+            Insert(columns, "Ấp 2", "GDC", 0, 1, 1, "Lê Văn", "Cường", "Được giao", 4, 2, 80, "LUC", "Ấp 2");
+            Insert(columns, "Xâm canh", "GDC", 0, 1, 1, "Phạm Văn", "Dũng", "Khai phá", 5, 7, 300, "LUC", "xã Bên");
+            Insert(columns, "", "UBS", 0, 1, 1, "UBND", "xã", "Được giao", 6, 1, 1000, "TSC", "Ấp 1");
+            Insert(columns, "Ấp 1", "GDC", 0, 1, 2, "Trần Thị", "Bình", "Khai phá", 3, 11, 120, "CLN", "Ấp 1");
 
             new ExportExcel().DSNopDonDK(new ProgressBar(), "xã Mỹ An", "huyện Tân", "tỉnh Long", "3");
 
             string workbook = Output("DSNopDonDK.xls");
             string households = Sheet(workbook, "DSNopDon");
-            Assert.Contains("Tại Ấp 1 xã Mỹ An", households);
-            Assert.Contains("Tại Ấp 2  xã Mỹ An", households);
-            Assert.Contains("Trần Thị Bình", households);
+            Assert.Matches("(?s)Tại Ấp 1 xã Mỹ An.*Nguyễn Văn An.*Trần Thị Bình.*Tại Ấp 2  xã Mỹ An.*Lê Văn Cường", households);
             Assert.DoesNotContain("Phạm Văn Dũng", households);
             Assert.DoesNotContain("UBND xã", households);
             Assert.Contains("Phạm Văn Dũng", Sheet(workbook, "XamCanh"));

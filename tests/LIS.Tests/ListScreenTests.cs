@@ -202,13 +202,22 @@ namespace LIS.Tests
                 Ui.Find<RadioButton>(f, "optM2").Checked = true;
                 Ui.Click(f, "btnThongKeExcel");
             }
-            // Rural residential land (ONT): parcels 12 and 14, 250.5 + 300 m2.
-            Assert.Contains(">550.5<", Written("TKDD123.xls"));
+            // Rural residential land (ONT): parcels 12 and 14, 250.5 + 300 m2; the workbook is
+            // well-formed XML, as a spreadsheet program needs it.
+            string xml = Written("TKDD123.xls");
+            Assert.Contains(">550.5<", xml);
+            new System.Xml.XmlDocument().LoadXml(xml);
         }
 
         [Fact]
         public void CadastralBook_RecordsTheChosenParcel()
         {
+            // Parcel 5/12's origin, from the origin catalog (TCVN3).
+            TestDatabase.Exec("Insert into NguonGoc (NguonGocTat, NguonGoc) values (?, ?)", "CN", "C«ng nhËn QSD§ nh\u00ad giao ®Êt cã thu tiÒn");
+            TestDatabase.Exec("Update ThuaDat Set NguonGocTat = ? Where Ma_Thua = 12", "CN");
+            // The shipped page template, where the program reads it (StartupPath\Template).
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
+            File.Copy(Path.Combine(TestDatabase.BuildFolder, "Template", "SoDiaChinh2.dot"), Path.Combine(Application.StartupPath, "Template", "SoDiaChinh2.dot"), true);
             using (frmSoDiaChinhDienTu2 f = new frmSoDiaChinhDienTu2())
             {
                 Ui.Find<TextBox>(f, "txtToBanDo").Text = "5";
@@ -216,6 +225,12 @@ namespace LIS.Tests
                 Ui.Click(f, "btnThongTinSoDiaChinh");
             }
             Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));
+            Assert.StartsWith("Công nhận QSDĐ như giao đất có thu tiền", Scalar("Select nguonGocSuDung From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa).ToString());
+            // The page (SoDiaChinh2.dot: each person an entry of their own), its RTF text read back.
+            string page = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(Output("SDC\\" + MaXa + "-5\\" + MaXa + "-5-12.doc")),
+                "\\\\u(\\d+)\\?", m => ((char)int.Parse(m.Groups[1].Value)).ToString());
+            Assert.Contains("2.1 Người thứ nhất: Bà NGUYEN AN, năm sinh 1970\\par", page);
+            Assert.DoesNotContain("Tổ chức", page);
         }
 
         [Fact]

@@ -170,6 +170,9 @@ namespace LIS.Tests
         {
             TestDatabase.Create();
             OwnerAndParcel();
+            // The owner's ID card and the parcel's certificate, each with its own date.
+            TestDatabase.Exec("Update ChuSD set So_CMND = '301234567', Ngay_Cap = '01/02/2005'");
+            TestDatabase.Exec("Update ThuaDat set SoPhatHanhGCN = 'AB013689', NgayCapGCN = '03/04/2012'");
             foreach (string old in ExchangeFiles()) File.Delete(old);
             using (var form = new frmGMLXML())
             {
@@ -190,7 +193,7 @@ namespace LIS.Tests
                 Ui.Find<ListView>(form, "lvwFile").Items.Add(new ListViewItem(new[] { "1", Path.GetFileName(file), file }) { Checked = true });
                 Ui.Click(form, "btngXML2Mellaza");
             }
-            Assert.Equal("3 15 250.5 ONT", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
+            Assert.Equal("3 15 250.5 ONT 03/04/2012", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NgayCapGCN from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
             Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
         }
         [Fact]
@@ -199,6 +202,9 @@ namespace LIS.Tests
             TestDatabase.Create();
             OwnerAndParcel();
             TestDatabase.Exec("Update ThuaDat set SoPhatHanhGCN = 'AB013689'");
+            // Certificates known only by their register number, new (SoGCN) and old (SoVaoSoGCNCu).
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, SoGCN) values ('12345', '1', 3, 16, 'CH00045')");
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, SoVaoSoGCNCu) values ('12345', '1', 3, 17, 'H00123')");
             Directory.CreateDirectory(Application.StartupPath + "\\12345");
             string file = Application.StartupPath + "\\12345\\DatTenFileQuet.xls";
             File.Delete(file);
@@ -209,6 +215,8 @@ namespace LIS.Tests
             string xml = File.ReadAllText(file);
             Assert.Contains(">12345-GCN-AB013689.pdf<", xml);
             Assert.Contains(">12345-GT-AB013689.pdf<", xml);
+            Assert.Contains(">12345-GCN-CH00045.pdf<", xml);
+            Assert.Contains(">12345-GT-H00123.pdf<", xml);
         }
 
         [Fact]
