@@ -71,16 +71,17 @@ namespace LIS
 			prbar.Step = 1;
 			prbar.Visible = false;
 			// The local connection is opened only to read the commune's names and codes, and is
-			// closed before the form is shown.
+			// closed before the form is shown. With no commune picked (the job that takes every
+			// administrative unit) there is no commune title to build.
 			DatabaseHelper.OpenConnect();
-			lblTieuDe.Text = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
+			if (GlobalDefining.strMaXa != string.Empty) lblTieuDe.Text = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
 			communeNameEscaped = CodeLookup.GetCommuneNameEscaped(DatabaseHelper.oConnect);
 			communeName = CodeLookup.GetCommuneName(DatabaseHelper.oConnect);
 			districtName = CodeLookup.GetDistrictName(DatabaseHelper.oConnect);
 			provinceName = CodeLookup.GetProvinceName(DatabaseHelper.oConnect);
 			adminLevelId = CodeLookup.GetAdminLevelId(DatabaseHelper.oConnect);
-			fullAddress = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
-			addressSuffix = ", " + TextConverter.ConvertToUnicode(CodeLookup.GetFormattedAddress(DatabaseHelper.oConnect));
+			if (GlobalDefining.strMaXa != string.Empty) fullAddress = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
+			if (GlobalDefining.strMaXa != string.Empty) addressSuffix = ", " + TextConverter.ConvertToUnicode(CodeLookup.GetFormattedAddress(DatabaseHelper.oConnect));
 			maxOwnerCode = CodeLookup.GetMaxOwnerCode(DatabaseHelper.oConnect);
 			// An empty maximum owner code, as on an empty table, is treated as "0".
 			if (maxOwnerCode == "") maxOwnerCode = "0";
@@ -739,7 +740,7 @@ namespace LIS
 			strSQL += " (select n.ThuaDatID, SoHieuToBanDo, SoThuTuThua, d.duongId, SoNha,  ngoPho,   tenToDanPho ";
 			strSQL += "from DiaChi d, LienKetDiaChi l, ToDanPho t, ThuaDat n ";
 			strSQL += "Where d.DiaChiID = l.DiaChiID and t.toDanPhoId = d.toDanPhoId ";
-			strSQL += "and n.ThuaDatID = l.nguoiId and n.XaId = @xaId ";
+			strSQL += "and n.ThuaDatID = l.ThuaDatId and n.XaId = @xaId ";
 			strSQL += "Group by n.ThuaDatID, SoHieuToBanDo, SoThuTuThua, d.duongId,SoNha,  ngoPho,  tenToDanPho ) as a ";
 			strSQL += "left join Duong on Duong.duongId = a.duongId ";
 			FillDataSet(strSQL, new SqlParameter("@xaId", xaId));
@@ -749,7 +750,7 @@ namespace LIS
 				foreach (DataRow row in dataTable.Rows)
 				{
 					string address = row["SoNha"].ToString() + " " + row["ngoPho"].ToString() + " " + row["tenDuong"].ToString();
-					address = TextConverter.ConvertToLegacy(address.Trim());
+					address = address.Trim();
 					if (address != "")
 					{
 						// The neighbourhood name is appended only when a street address exists.
@@ -1111,7 +1112,7 @@ namespace LIS
 					}
 					DatabaseHelper.DoSQL(parcelSql);
 
-					string registrationSql = "Insert into DangKy(MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DangKy ) ";
+					string registrationSql = "Insert into DangKy(MSXa, MSChu, SoHieuToBanDo, SoThuTuThua, DangKy, GhiChu ) ";
 					registrationSql = registrationSql + " Values( '" + SqlText(row["MaXa"].ToString()) + "', '" + SqlText(row["NguoiID"].ToString()) + "'";
 					if (row["soHieuToBanDo"].ToString() != "")
 					{
@@ -1137,7 +1138,8 @@ namespace LIS
 					{
 						registrationSql += ", True ";
 					}
-					registrationSql += " ) ";
+					// GhiChu keeps the source ThuaDatID until the certificate pass has found the row.
+					registrationSql = registrationSql + ", '" + SqlText(row["ThuaDatID"].ToString()) + "' ) ";
 					DatabaseHelper.DoSQL(registrationSql);
 					if (prbar.Value < 100) prbar.Value++; else prbar.Value = 0;
 				}
@@ -1231,7 +1233,8 @@ namespace LIS
 
 			// The rows come ordered by sheet, parcel and ThuaDatID, so all purposes of one parcel
 			// are adjacent. The loop is a control break: a parcel's gathered values are written
-			// only when the next parcel starts.
+			// only when the next parcel starts, and an empty row added after the last one ends
+			// the last parcel.
 			strSQL = "select  d.DaMucDichSuDungId, d.ThuaDatID , d.dienTich,kyHieuMucDich, x.MaXa, t.SoHieuToBanDo, t.SoThuTuThua, ";
 			strSQL += "   thoiHanSuDung, mucDichSuDungChiTiet,   suDungChung,  d.loaiMucDichSuDungId ";
 			strSQL += "   from DaMucDichSuDung d, Xa x ";
@@ -1244,6 +1247,7 @@ namespace LIS
 			if (sqlDataSet.Tables.Count > 0)
 			{
 				dataTable = sqlDataSet.Tables[0];
+				dataTable.Rows.Add(dataTable.NewRow());
 				string prevSheet = "";
 				string prevParcel = "";
 				string[] areas = new string[5];
@@ -1701,6 +1705,8 @@ namespace LIS
 			if (sqlDataSet.Tables.Count > 0)
 			{
 				dataTable = sqlDataSet.Tables[0];
+				// An empty row after the last one ends the last group, so that it is written too.
+				dataTable.Rows.Add(dataTable.NewRow());
 				string prevSheet = "";
 				string prevParcel = "";
 				string prevPurpose = "";

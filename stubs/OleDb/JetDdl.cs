@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace System.Data.OleDb
 {
@@ -44,6 +45,31 @@ namespace System.Data.OleDb
             if (pk != null && !(counterIsKey && counters.Count == 1))
                 defs.Add("PRIMARY KEY (" + string.Join(", ", pk.Split(',').Select(JetSql.Quote)) + ")");
             Run(conn, "CREATE TABLE " + table + " (" + string.Join(", ", defs) + ")");
+        }
+
+        /// <summary>
+        /// Jet's SELECT ... INTO, which JetSql turns into CREATE TABLE t AS SELECT: each new column takes
+        /// the type of the column it is selected from, as in Jet (SQLite's own would give it only an
+        /// affinity, and a Yes/No column would read back as a number); then the rows are inserted.
+        /// Returns null for any other statement.
+        /// </summary>
+        public static int? SelectInto(SQLiteCommand cmd)
+        {
+            var m = Regex.Match(cmd.CommandText, "^CREATE TABLE (\"(?:[^\"]|\"\")*\"|\\S+) AS (.*)$", RegexOptions.Singleline);
+            if (!m.Success) return null;
+            var defs = new List<string>();
+            cmd.CommandText = m.Groups[2].Value;
+            using (var r = cmd.ExecuteReader(CommandBehavior.SchemaOnly))
+                for (int c = 0; c < r.FieldCount; c++)
+                {
+                    int i = 0;
+                    bool counter;
+                    string type = MapType(JetSql.Tokenize(r.GetDataTypeName(c)).Where(k => k.Kind != JetTok.Space).ToList(), ref i, out counter);
+                    defs.Add(JetSql.Quote(r.GetName(c)) + " " + (counter ? "INT" : type));
+                }
+            Run(cmd.Connection, "CREATE TABLE " + m.Groups[1].Value + " (" + string.Join(", ", defs) + ")");
+            cmd.CommandText = "INSERT INTO " + m.Groups[1].Value + " " + m.Groups[2].Value;
+            return cmd.ExecuteNonQuery();
         }
 
         static void Alter(SQLiteConnection conn, List<JetToken> t)

@@ -55,7 +55,7 @@ namespace System.Data.OleDb
             {
                 if (connection != null && connection.State == ConnectionState.Open && JetDdl.TryExecute(connection.Inner, CommandText ?? ""))
                     return 0;
-                using (var cmd = Build("ExecuteNonQuery")) return cmd.ExecuteNonQuery();
+                using (var cmd = Build("ExecuteNonQuery")) return JetDdl.SelectInto(cmd) ?? cmd.ExecuteNonQuery();
             }
             catch (SQLiteException e) { throw new OleDbException(e); }
             catch (ArgumentException e) { throw new OleDbException("Syntax error in statement.", e); }

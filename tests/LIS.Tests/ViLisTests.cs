@@ -71,6 +71,27 @@ namespace LIS.Tests
             GlobalDefining.strMaHuyen = "001";
         }
 
+        /// <summary>
+        /// LIS started as a user starts it (no commune yet): FrmMain opens the commune picker,
+        /// where the commune 12345 is picked unless pick is false, and the menu item opens its
+        /// screen as an MDI child.
+        /// </summary>
+        private static T FromMenu<T>(string menuItem, bool pick = true) where T : Form
+        {
+            GlobalDefining.strMaXa = "";
+            FrmMain main = CatalogScreen.Open(new FrmMain());
+            if (pick)
+            {
+                Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+                CatalogScreen.Pick(picker, "lvwTinh", "01");
+                CatalogScreen.Pick(picker, "lvwHuyen", "001");
+                CatalogScreen.Pick(picker, "lvwXa", "12345");
+                CatalogScreen.Press(picker, "btnChon");
+            }
+            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, menuItem).PerformClick);
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
         /// <summary>Points a screen's server boxes at the test's ViLIS database.</summary>
         private static void Connect(Form form, string server, string instance, string catalog)
         {
@@ -79,17 +100,27 @@ namespace LIS.Tests
             Ui.Find<TextBox>(form, catalog).Text = ViLisCatalog;
         }
 
-        /// <summary>The commune, one owner and her parcel of 250.5 m2 ONT on sheet 3, number 15.</summary>
+        /// <summary>
+        /// The commune, one owner and her parcel of 250.5 m2 CLN ("Trồng cam", origin DT-THN) on
+        /// sheet 3, number 15, at 5 ngõ 2 Tỉnh lộ 8, Thôn Đông, with certificate CS 00123.
+        /// </summary>
         private static void ViLisParcel()
         {
             ViLis("Insert into Tinh(TinhID, MaTinh, TenTinh) values (1, '01', 'Tỉnh A');"
                 + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '001', 'Huyện B', 1);"
                 + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (7, '12345', 'Xã C', 1);"
                 + "Insert into Nguoi(NguoiID, LoaiDoiTuongID, HoTen, NamSinh, GioiTinh, DiaChi, XaID, TrangThai) values (1, 1, 'Nguyễn Thị Hoa', 1970, 0, 'Thôn Đông', 7, 1);"
-                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, XaID, TrangThai) values (1, 3, 15, 250.5, 250.5, 'ONT', 7, 1);"
-                + "Insert into DangKyThua(NguoiID, ThuaDatID, XaID, DaDangKy, DuDieuKien, TrangThai) values (1, 1, 7, 1, 1, 1);"
-                + "Insert into LoaiMucDichSuDung(LoaiMucDichSuDungID, KyHieuMucDich, TrangThai) values (1, 'ONT', 1);"
-                + "Insert into DaMucDichSuDung(ThuaDatID, XaID, LoaiMucDichSuDungID, DienTich, TrangThai) values (1, 7, 1, 250.5, 1);");
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, XaID, TrangThai) values (1, 3, 15, 250.5, 250.5, 'CLN', 7, 1);"
+                + "Insert into GiayChungNhan(GiayChungNhanID, SoHieuGiayChungNhan, MaVach, TrangThai) values (1, 'CS 00123', '123456789', 1);"
+                + "Insert into DangKyThua(NguoiID, ThuaDatID, XaID, DaDangKy, DuDieuKien, GiayChungNhanID, TrangThai) values (1, 1, 7, 1, 1, 1, 1);"
+                + "Insert into LoaiMucDichSuDung(LoaiMucDichSuDungID, KyHieuMucDich, TrangThai) values (1, 'CLN', 1);"
+                + "Insert into DaMucDichSuDung(DaMucDichSuDungID, ThuaDatID, XaID, LoaiMucDichSuDungID, DienTich, MucDichSuDungChiTiet, TrangThai) values (1, 1, 7, 1, 250.5, 'Trồng cam', 1);"
+                + "Insert into LoaiNguonGocSuDungDat(LoaiNguonGocSuDungDatID, MaNguonGocSuDungDat, TrangThai) values (1, 'DT-THN', 1);"
+                + "Insert into NguonGocGiaoDat(DaMucDichSuDungID, LoaiNguonGocSuDungDatID, ThuaDatID, TrangThai) values (1, 1, 1, 1);"
+                + "Insert into Duong(DuongID, TenDuong) values (1, 'Tỉnh lộ 8');"
+                + "Insert into ToDanPho(ToDanPhoID, TenToDanPho, XaID) values (1, 'Thôn Đông', 7);"
+                + "Insert into DiaChi(DiaChiID, DuongID, NgoPho, SoNha, ToDanPhoID) values (1, 1, 'ngõ 2', '5', 1);"
+                + "Insert into LienKetDiaChi(DiaChiID, ThuaDatId, XaID) values (1, 1, 7);");
         }
 
         [Fact]
@@ -98,19 +129,23 @@ namespace LIS.Tests
             CreateMellaza();
             CreateViLis();
             ViLisParcel();
-            using (var form = new frmLayThongTinTuViLis())
-            {
-                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
-                Ui.Click(form, "btnVilLis2MellaZa");
-            }
+            var form = FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis");
+            Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+            Ui.Click(form, "btnVilLis2MellaZa");
             Assert.Contains(Ui.Messages, m => m.StartsWith("Đã chuyển xong dữ liệu từ ViLIS sang MELLAZA"));
-            DataTable parcel = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_CSD From ThuaDat Where Ma_Xa = ?", "12345");
+            DataTable parcel = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_CSD, Dia_Danh, MDSDChiTiet, NguonGocTat From ThuaDat Where Ma_Xa = ?", "12345");
             Assert.Equal(1, parcel.Rows.Count);
             Assert.Equal("3", parcel.Rows[0]["SH_BD"].ToString());
             Assert.Equal("15", parcel.Rows[0]["Ma_Thua"].ToString());
             Assert.Equal(250.5, Convert.ToDouble(parcel.Rows[0]["Dien_Tich"]));
+            var fc = new Data.FontConverter();
+            Assert.Equal("5 ngõ 2 Tỉnh lộ 8, Thôn Đông", fc.ConvertToUnicode(parcel.Rows[0]["Dia_Danh"].ToString()));
+            Assert.Equal("Trồng cam", fc.ConvertToUnicode(parcel.Rows[0]["MDSDChiTiet"].ToString()));
+            Assert.Equal("DT-THN", parcel.Rows[0]["NguonGocTat"].ToString());
             DataTable owner = TestDatabase.Query("Select HO_CSD, TEN_CSD From ChuSD Where Ma_CSD = ?", parcel.Rows[0]["Ma_CSD"].ToString());
-            Assert.Equal("Nguyễn Thị", new Data.FontConverter().ConvertToUnicode(owner.Rows[0]["HO_CSD"].ToString()));
+            Assert.Equal("Nguyễn Thị", fc.ConvertToUnicode(owner.Rows[0]["HO_CSD"].ToString()));
+            DataTable registration = TestDatabase.Query("Select SoPhatHanh, MaVach From DangKy Where MSXa = ?", "12345");
+            Assert.Equal("CS 00123 123456789", registration.Rows[0]["SoPhatHanh"] + " " + registration.Rows[0]["MaVach"]);
         }
     
         [Fact]
@@ -121,12 +156,11 @@ namespace LIS.Tests
             ViLis("Insert into Tinh(TinhID, MaTinh, TenTinh) values (1, '1', 'Thành phố Hà Nội');"
                 + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '2', 'Huyện Ba Vì', 1);"
                 + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (1, '9', 'Xã Tản Lĩnh', 1);");
-            // The menu "all administrative units" opens the ViLIS import screen; its button takes them.
-            using (var form = new frmLayThongTinTuViLis())
-            {
-                Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
-                Ui.Click(form, "btnUpdateAdminUnits");
-            }
+            // The menu "all administrative units" opens the ViLIS import screen with no commune
+            // picked; its button takes them.
+            var form = FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis2", false);
+            Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+            Ui.Click(form, "btnUpdateAdminUnits");
             Assert.Contains(Ui.Messages, m => m.StartsWith("Đã cập nhật xong các xã"));
             var fc = new Data.FontConverter();
             DataTable huyen = TestDatabase.Query("Select Ma_Tinh, Ten_Huyen From Huyen Where Ma_Huyen = ?", "002");
@@ -138,13 +172,13 @@ namespace LIS.Tests
         }
 
         /// <summary>
-        /// MELLAZA's owner 1 (Nguyễn Văn An) and her parcel sheet 3, number 15, 250.5 m2 ONT,
-        /// ready for a certificate.
+        /// MELLAZA's owner 1 (Nguyễn Văn An), registered, and her parcel sheet 3, number 15,
+        /// 250.5 m2 ONT, ready for a certificate.
         /// </summary>
         private static void MellazaParcel()
         {
             var fc = new Data.FontConverter();
-            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Nam_Sinh, DN) values (?, ?, ?, ?, ?, ?)", "12345", "1", fc.ConvertToLegacy("Nguyễn Văn"), fc.ConvertToLegacy("An"), "1960", false);
+            TestDatabase.Exec("Insert into ChuSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, Nam_Sinh, DN) values (?, ?, ?, ?, ?, ?)", "12345", "1", fc.ConvertToLegacy("Nguyễn Văn"), fc.ConvertToLegacy("An"), "1960", true);
             TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DuDieuKienCapGiay) values (?, ?, ?, ?, ?, ?, ?)", "12345", "1", 3, 15, 250.5, "ONT", true);
         }
 
@@ -155,14 +189,12 @@ namespace LIS.Tests
             CreateViLis();
             ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C')");
             MellazaParcel();
-            using (var form = new frmViLis())
-            {
-                Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
-                // Every parcel goes, registered or not.
-                Ui.Find<CheckBox>(form, "registrationCheckBox").Checked = true;
-                Ui.Click(form, "migrateAllButton");
-            }
+            // "Chuyển cả các thửa chưa đăng ký" left unticked: the registered owner's application goes.
+            var form = FromMenu<frmViLis>("MenuItemVILIS20");
+            Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+            Ui.Click(form, "migrateAllButton");
             Assert.Contains(Ui.Messages, m => m.StartsWith("Da chuyen xong du lieu sang ViLis 2.0"));
+            Assert.Equal(1L, Convert.ToInt64(ViLisQuery("Select count(*) from DonDangKy").Rows[0][0]));
             DataTable parcel = ViLisQuery("Select SoHieuToBanDo, SoThuTuThua, DienTich, XaID from ThuaDat");
             Assert.Equal(1, parcel.Rows.Count);
             Assert.Equal("3", parcel.Rows[0]["SoHieuToBanDo"].ToString());
