@@ -231,7 +231,6 @@ namespace LIS
             // Each of the three land-use slots follows the same rule. A non-empty hidden id means
             // the row exists: it is updated if the area is above zero and deleted otherwise. An
             // empty id with an area above zero inserts a new row.
-            bool blResult = processData.DoSQL(BuildUpdateSqlOne());
             double dblDienTich = 0;
             double dblDTVuon = 0;
             double dblDTAo = 0;
@@ -361,7 +360,7 @@ namespace LIS
             if (dblDienTich > 0)
             {
                 birthYear = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat, "
-                        + " MucDichSuDungGCN,  MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, SuDungChung ) Values( ";
+                        + " MucDichSuDungGCN,  MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
                 birthYear += "?, ?, ?";
                 birthYear += " , ?, ?";
                 birthYear += ", ?, ?, ?, ?, ?, ?, ?";

@@ -75,11 +75,12 @@ namespace LIS
             // so the certificate field is never blanked.
             string MaLD = MaLoaiDat;
 
-            birthYear = "Select MDSuDungGCN " +
+            // A query of its own: InsertLandUse has its insert in birthYear while it calls this.
+            string strSQL = "Select MDSuDungGCN " +
                       "   From LoaiDat " +
                       " Where  MDSuDung = '" + MaLoaiDat.Replace("'", "''") + "'";
 
-            DatabaseHelper.ConnectDB(birthYear);
+            DatabaseHelper.ConnectDB(strSQL);
 
             if (DatabaseHelper.oDataSet.Tables.Count > 0)
             {

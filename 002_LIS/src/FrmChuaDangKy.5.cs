@@ -23,7 +23,9 @@ namespace LIS
       // very end, so an exception part-way through leaves it false.
       bHienXong = false;
       ClearMainForm();
-      ClearSecondaryFields();
+      // The parcel's land-use rows give the hidden ids that saving a change updates by; the
+      // parcel's own values below then fill the fields the two share.
+      LoadPurposeRecords(strToBanDo, strSoThuTu);
       string strMaDoiTuongSD = "";
 
       command = new OleDbCommand();

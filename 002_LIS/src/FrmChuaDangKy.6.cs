@@ -152,6 +152,9 @@ namespace LIS
                 }
 
                 dataTable.Dispose();
+                // The land-type lookup above opens the connection; it is closed for the next
+                // job that opens it.
+                this.processData.oConnect.Close();
             }
         }
 

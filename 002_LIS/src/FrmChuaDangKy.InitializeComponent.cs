@@ -1289,7 +1289,7 @@ namespace LIS
             // 
             this.maleCheck.Location = new System.Drawing.Point(628, 80);
             this.maleCheck.Size = new System.Drawing.Size(302, 20);
-            this.maleCheck.Text = "Nữ";
+            this.maleCheck.Text = "Nam";
             this.maleCheck.Name = "maleCheck";
             this.maleCheck.TabIndex = 22;
             this.maleCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSpouseNameOneEnterKey);

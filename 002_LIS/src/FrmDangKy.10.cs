@@ -189,6 +189,7 @@ namespace LIS
 
                             if (result)
                             {
+                                SaveParcelRecords();
                                 InsertRegistration(chkConfirmed.Checked, docNumberBox.Text.Trim(), parcelNumberBox.Text.Trim(), txtNote.Text.Trim(), tbMaVach.Text.Trim());
 
                                 System.Windows.Forms.DialogResult result_thanh_cong = MessageBox.Show("Đã lưu thông tin thửa đất mới này!", GlobalDefining.messCaption);

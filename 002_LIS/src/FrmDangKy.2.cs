@@ -371,14 +371,14 @@ namespace LIS
 						{
 							MessageBox.Show("Da cap nhat thong tin To chuc nay!", GlobalDefining.messCaption);
 							lblFullName.Text = familyNameBox.Text + " " + givenNameBox.Text;
-							if (txtKindCode.Text.Trim() != "1")
+							if (txtLandUseCode2.Text.Trim() != "1")
 							{
 								if (txtEnterpriseName.Text != string.Empty)
 								{
 									lblFullName.Text = txtEnterpriseName.Text;
 								}
 							}
-							landUseCode = txtKindCode.Text.Trim();
+							landUseCode = txtLandUseCode2.Text.Trim();
 						}
 						else
 						{

@@ -3388,7 +3388,7 @@ namespace LIS
             this.maleCheckBox.Name = "maleCheckBox";
             this.maleCheckBox.Size = new System.Drawing.Size(230, 22);
             this.maleCheckBox.TabIndex = 125;
-            this.maleCheckBox.Text = "Nữ";
+            this.maleCheckBox.Text = "Nam";
             this.maleCheckBox.UseVisualStyleBackColor = true;
             this.maleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFirstFieldOnEnter);
             // 

@@ -108,6 +108,7 @@ namespace LIS
                     txtPhone.Text = reader["DienThoai"].ToString();
                     cboIdType1.Text = reader["LoaiGiayTo1"].ToString();
                     cboIdType2.Text = reader["LoaiGiayTo2"].ToString();
+                    txtKindCode.Text = reader["MA_DTSD"].ToString();        //Mã đối tượng sử dụng
                     cboLandUseType.SelectedValue = reader["MA_DTSD"].ToString();
                     chkIsHouseholdHead.Checked = System.Convert.ToBoolean(reader["CHUHO"].ToString());
                     maleCheckBox.Checked = System.Convert.ToBoolean(reader["Gioi_Tinh"].ToString());

@@ -17,6 +17,7 @@ namespace LIS.Tests
         // A commune code of its own: the jobs write under StartupPath\<commune>, which other test runs share.
         private readonly string maXa = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly string db;
+        private string province;
         private FrmChuaDangKy form;
 
         public FrmChuaDangKyTests()
@@ -27,6 +28,7 @@ namespace LIS.Tests
         /// <summary>The picked commune in its district and province, as the catalog screens enter them.</summary>
         private void SeedCommune(string province = "22")
         {
+            this.province = province;
             TestDatabase.Exec("INSERT INTO Tinh (Ma_Tinh, Ten_Tinh) VALUES (?, ?)", province, "Quang Ninh");
             TestDatabase.Exec("INSERT INTO Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) VALUES (?, ?, ?)", "201", province, "Hoanh Bo");
             TestDatabase.Exec("INSERT INTO Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) VALUES (?, ?, ?, ?)", this.maXa, "201", "Hong Phong", 1);
@@ -64,26 +66,24 @@ namespace LIS.Tests
         }
 
         /// <summary>An owner not yet registered (DN = 0) with one parcel, map sheet 3 parcel 45.</summary>
-        private void SeedOwnerAndParcel()
+        private void SeedOwnerAndParcel(string province = "22")
         {
-            SeedCommune();
+            SeedCommune(province);
             TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", "Tran", "Binh", "1", false);
-            TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon) VALUES (?, ?, ?, ?, ?, ?, ?)", this.maXa, "7", 3, 45, 200.0, "ONT", 0);
+            TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon, HinhThucSoHuu) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", this.maXa, "7", 3, 45, 200.0, "ONT", 0, 5);
         }
 
-        /// <summary>Opens the screen as the F1 menu does: constructed, then loaded (or shown).</summary>
-        private FrmChuaDangKy Open(bool show = false)
+        /// <summary>Opens the screen as a user does: LIS starts, the commune is picked in its picker, then the F1 menu item.</summary>
+        private FrmChuaDangKy Open()
         {
-            this.form = new FrmChuaDangKy();
-            if (show)
-            {
-                this.form.Show();
-                Application.DoEvents();
-            }
-            else
-            {
-                typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.form, new object[] { EventArgs.Empty });
-            }
+            FrmMain main = CatalogScreen.Open(new FrmMain());
+            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+            CatalogScreen.Pick(picker, "lvwTinh", this.province);
+            CatalogScreen.Pick(picker, "lvwHuyen", "201");
+            CatalogScreen.Pick(picker, "lvwXa", this.maXa);
+            CatalogScreen.Press(picker, "btnChon");
+            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, "MenuItemChuaDangKy").PerformClick);
+            this.form = main.MdiChildren.OfType<FrmChuaDangKy>().Single();
             return this.form;
         }
 
@@ -117,11 +117,14 @@ namespace LIS.Tests
             string code = Text("emergencyPhoneTextBox");
             Type("surnameBox", "Le");
             Type("givenNameBox", "Hoa");
+            // A woman: the gender box beside the name, found by what it reads, is unticked.
+            Ui.Find<Control>(this.form, "surnameBox").Parent.Controls.OfType<CheckBox>().Single(c => c.Text == "Nam").Checked = false;
             Ui.Click(this.form, "xpButtonCancel");
 
-            var row = TestDatabase.Query("SELECT Ho_CSD, Ten_CSD, DN FROM CHUSD WHERE Ma_CSD = ? AND Ma_Xa = ?", code, this.maXa).Rows.Cast<System.Data.DataRow>().Single();
+            var row = TestDatabase.Query("SELECT Ho_CSD, Ten_CSD, DN, Gioi_Tinh FROM CHUSD WHERE Ma_CSD = ? AND Ma_Xa = ?", code, this.maXa).Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal("Hoa", row["Ten_CSD"].ToString());
             Assert.False(Convert.ToBoolean(row["DN"]));
+            Assert.False(Convert.ToBoolean(row["Gioi_Tinh"]));
             Assert.Contains(Ui.Find<ListView>(this.form, "patientListView").Items.Cast<ListViewItem>(), i => i.Text == code);
         }
 
@@ -141,6 +144,40 @@ namespace LIS.Tests
             var rows = TestDatabase.Query("SELECT Ma_CSD, Dien_Tich FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ? AND Ma_Xa = ?", 3, 46, this.maXa);
             Assert.Equal("7", rows.Rows[0]["Ma_CSD"].ToString());
             Assert.Equal(150.5, Convert.ToDouble(rows.Rows[0]["Dien_Tich"]));
+            // Its land use.
+            var use = TestDatabase.Query("SELECT MSChu, DienTich, MucDichSuDung FROM MucDichSuDung WHERE SoHieuToBanDo = ? AND SoThuTuThua = ? AND MSXa = ?", 3, 46, this.maXa).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("7 150.5 ONT", use["MSChu"] + " " + Convert.ToDouble(use["DienTich"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + use["MucDichSuDung"]);
+        }
+
+        /// <summary>
+        /// Each parcel of the owner is picked and changed: sheet 3 parcel 45 has no land-use row
+        /// (as the imports leave a parcel), parcel 46 has the row its entry saved, which follows.
+        /// </summary>
+        [Fact]
+        public void EditParcel_SavesTheParcelAndItsLandUse()
+        {
+            SeedOwnerAndParcel();
+            TestDatabase.Exec("INSERT INTO ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, LoaiDon, HinhThucSoHuu) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", this.maXa, "7", 3, 46, 100.0, "ONT", 0, 5);
+            TestDatabase.Exec("INSERT INTO MucDichSuDung (MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", 100.0, 3, 46, "ONT");
+            // The catalogs a person enters first: land types, application types, forms of ownership.
+            TestDatabase.Exec("INSERT INTO LoaiDat (MDSuDung, Ten_LD, ThuTu) VALUES (?, ?, ?)", "ONT", "Dat o tai nong thon", 1);
+            TestDatabase.Exec("INSERT INTO LoaiDon (LoaiDon, TenLoaiDon) VALUES (?, ?)", 0, "Cap moi");
+            TestDatabase.Exec("INSERT INTO LoaiHinhThucSoHuu (MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu, ThuTu) VALUES (?, ?, ?)", 5, "Rieng", 1);
+            Open();
+            Ui.Messages.Clear();
+            ListView parcels = Ui.Find<ListView>(this.form, "contactListView");
+            foreach (ListViewItem parcel in parcels.Items)
+            {
+                parcels.SelectedItems.Clear();
+                parcel.Selected = true;
+                Type("areaBox", "300");
+                Ui.Click(this.form, "xpButtonNew");
+            }
+
+            Assert.Equal(2, Ui.Messages.Count(m => m == "Da cap nhat thong tin Thua dat nay!"));
+            Assert.Equal(new[] { 300.0, 300.0 }, TestDatabase.Query("SELECT Dien_Tich FROM ThuaDat WHERE SH_BD = ?", 3).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])));
+            var use = TestDatabase.Query("SELECT DienTich FROM MucDichSuDung WHERE SoHieuToBanDo = ? AND SoThuTuThua = ? AND MSXa = ?", 3, 46, this.maXa);
+            Assert.Equal(new[] { 300.0 }, use.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0])));
         }
 
         [Fact]
@@ -199,12 +236,8 @@ namespace LIS.Tests
         [InlineData("xpButtonExportStop", "PhieuXetDuyet", "")]
         public void ExcelExport_WritesTheWorkbook(string button, string folder, string province)
         {
-            SeedOwnerAndParcel();
-            if (province != "")
-            {
-                // Province 89 gets the land confirmation sheet (FrmChuaDangKy.19) instead of the handover one.
-                TestDatabase.Exec("UPDATE Huyen SET Ma_Tinh = ?", province);
-            }
+            // Province 89 gets the land confirmation sheet (FrmChuaDangKy.19) instead of the handover one.
+            SeedOwnerAndParcel(province != "" ? province : "22");
             Open();
             Ui.Click(this.form, button);
 
@@ -230,7 +263,7 @@ namespace LIS.Tests
             SeedOwnerAndParcel();
             TestDatabase.Exec("INSERT INTO HoSoQuet (MSHoSoQuet, SoHieuToBanDo, SoThuTuThua) VALUES (?, ?, ?)", 1, 3, 45);
             TestDatabase.Exec("INSERT INTO Paper (MSPaper, MSHoSoQuet, Num, FileName, FilePath, LoaiGiayTo, LichSu) VALUES (?, ?, ?, ?, ?, ?, ?)", 1, 1, 1, "a.pdf", "\\a.pdf", "DON", false);
-            Open(true);
+            Open();
             DataGridView grid = Ui.Find<DataGridView>(this.form, "paperGrid");
             Assert.Equal("a.pdf", grid.Rows[0].Cells[2].Value.ToString());
             grid.Rows[0].Cells[4].Value = "GCN";

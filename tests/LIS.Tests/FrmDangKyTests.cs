@@ -17,7 +17,7 @@ namespace LIS.Tests
     {
         private static FrmDangKy Open()
         {
-            TestDatabase.Create();
+            TestDatabase.Create("");
             // Catalog rows a person enters first: application types and forms of ownership.
             TestDatabase.Exec("Insert into LoaiDon(LoaiDon, TenLoaiDon) Values(?, ?)", 0, "CÊp míi");
             TestDatabase.Exec("Insert into LoaiHinhThucSoHuu(MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu, ThuTu) Values(?, ?, ?)", 5, "Riªng", 1);
@@ -25,12 +25,15 @@ namespace LIS.Tests
             TestDatabase.Exec("Insert into Tinh(Ma_Tinh, TEN_TINH) Values(?, ?)", "01", "Hµ Néi");
             TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) Values(?, ?, ?)", "01", "001", "Ba §×nh");
             TestDatabase.Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) Values(?, ?, ?, ?)", "001", "12345", "Phóc X¸", 1);
-            FrmDangKy form = new FrmDangKy();
-            // The owner and parcel lists raise their selection events once they have handles.
-            form.CreateControl();
-            IntPtr owners = Ui.Find<ListView>(form, "recordList").Handle, parcels = Ui.Find<ListView>(form, "parcelListView").Handle;
-            typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
-            return form;
+            // LIS starts, the commune is picked in its picker, and the screen opens from the menu.
+            FrmMain main = CatalogScreen.Open(new FrmMain());
+            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+            CatalogScreen.Pick(picker, "lvwTinh", "01");
+            CatalogScreen.Pick(picker, "lvwHuyen", "001");
+            CatalogScreen.Pick(picker, "lvwXa", "12345");
+            CatalogScreen.Press(picker, "btnChon");
+            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, "MenuItemDangKy").PerformClick);
+            return main.MdiChildren.OfType<FrmDangKy>().Single();
         }
 
         private static void Type(Control form, string name, string text)
@@ -38,12 +41,17 @@ namespace LIS.Tests
             Ui.Find<Control>(form, name).Text = text;
         }
 
-        /// <summary>Adds an owner as a person does: New, name, Add.</summary>
-        private static string AddOwner(FrmDangKy form, string ho, string ten)
+        /// <summary>Adds an owner as a person does: New, name, gender, Add.</summary>
+        private static string AddOwner(FrmDangKy form, string ho, string ten, bool male = true)
         {
             Ui.Click(form, "xpButton1");
             Type(form, "familyNameBox", ho);
             Type(form, "givenNameBox", ten);
+            if (!male)
+            {
+                // The owner tab's gender box, found by what it reads, is unticked for a woman.
+                Ui.Find<TextBox>(form, "familyNameBox").Parent.Controls.OfType<CheckBox>().Single(c => c.Text == "Nam").Checked = false;
+            }
             Ui.Find<CheckBox>(form, "chkIsEnterprise").Checked = true; // DN: registered
             string code = Ui.Find<TextBox>(form, "txtOwnerCode").Text;
             Ui.Click(form, "btnNew");
@@ -54,11 +62,12 @@ namespace LIS.Tests
         public void AddOwner_WritesChusdAndListsIt()
         {
             FrmDangKy form = Open();
-            string code = AddOwner(form, "Nguyen", "An");
+            string code = AddOwner(form, "Hoang Thi", "Lan", false);
 
-            DataTable t = TestDatabase.Query("Select Ho_CSD, Ten_CSD, Ma_Xa From CHUSD Where Ma_CSD = ?", code);
-            Assert.Equal("An", t.Rows[0]["Ten_CSD"]);
+            DataTable t = TestDatabase.Query("Select Ho_CSD, Ten_CSD, Ma_Xa, Gioi_Tinh From CHUSD Where Ma_CSD = ?", code);
+            Assert.Equal("Lan", t.Rows[0]["Ten_CSD"]);
             Assert.Equal("12345", t.Rows[0]["Ma_Xa"]);
+            Assert.False(Convert.ToBoolean(t.Rows[0]["Gioi_Tinh"]));
             Assert.Contains(code, Ui.Find<ListView>(form, "recordList").Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
@@ -82,6 +91,9 @@ namespace LIS.Tests
             DataTable t = TestDatabase.Query("Select Ma_CSD, Dien_Tich From THUADAT Where SH_BD = 3 and Ma_Thua = 45 and Ma_Xa = ?", "12345");
             Assert.Equal(code, t.Rows[0]["Ma_CSD"].ToString());
             Assert.Equal(120.5, Convert.ToDouble(t.Rows[0]["Dien_Tich"]));
+            // Its land use, with the purpose the program gives when none is entered.
+            DataTable use = TestDatabase.Query("Select MSChu, DienTich, MucDichSuDung From MucDichSuDung Where SoHieuToBanDo = 3 and SoThuTuThua = 45 and MSXa = ?", "12345");
+            Assert.Equal(new[] { code, "120.5", "BCS" }, new[] { use.Rows[0]["MSChu"].ToString(), Convert.ToDouble(use.Rows[0]["DienTich"]).ToString(System.Globalization.CultureInfo.InvariantCulture), use.Rows[0]["MucDichSuDung"].ToString() });
             ListView parcels = Ui.Find<ListView>(form, "parcelListView");
             Assert.Equal(new[] { "3", "45" }, new[] { parcels.Items[0].Text, parcels.Items[0].SubItems[1].Text });
         }
@@ -238,16 +250,19 @@ namespace LIS.Tests
             Assert.Equal("7", TestDatabase.Query("Select ThuaCu From HopThua Where ToBanDo = 3 and ThuaSo = 45").Rows[0][0]);
         }
 
+        /// <summary>A household owner's application, printed after the owner is saved ("Lưu").</summary>
         [Fact]
         public void PrintApplication_OpensTheReportForTheSelectedParcel()
         {
             FrmDangKy form = OpenWithParcel();
+            Ui.Click(form, "btnSave");
 
             Ui.Click(form, "btnTypeZero");
             frmReport report = OpenedForm<frmReport>();
-            string text = report.cRV.ReportText;
+            string name = report.cRV.ReportSource.GetType().Name, text = report.cRV.ReportText;
             report.Close();
 
+            Assert.Equal("rDonCapMoi", name);
             Assert.Contains("paraToBanDo: 3", text);
             Assert.Contains("paraThua: 45", text);
         }
