@@ -47,7 +47,7 @@ CREATE TABLE ThuaDat (
     SoVaoSoGCNCu NVARCHAR(255),
     TaiLieuDoDacID INT,
     Tdsdd NVARCHAR(255),
-    ThoiDiemHinhThanh DATETIME,
+    ThoiDiemHinhThanh NVARCHAR(255), -- the transfer keeps the owner's code here (frmViLis)
     ThoiDiemSuDungDat DATETIME,
     trangThai BIT,
     xaID INT

@@ -85,17 +85,30 @@ namespace LIS.Tests
         }
 
         /// <summary>
-        /// LIS started as a user starts it: FrmMain shown, the commune picked in the picker it opens.
+        /// LIS started as a user starts it: FrmMain shown with no commune, the commune picked in
+        /// the picker it opens (none when xa is null).
         /// </summary>
         internal static FrmMain Start(string tinh = "01", string huyen = "001", string xa = "00001")
         {
+            GlobalDefining.strMaXa = "";
             FrmMain main = Open(new FrmMain());
-            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-            Pick(picker, "lvwTinh", tinh);
-            Pick(picker, "lvwHuyen", huyen);
-            Pick(picker, "lvwXa", xa);
-            Press(picker, "btnChon");
+            if (xa != null)
+            {
+                Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
+                Pick(picker, "lvwTinh", tinh);
+                Pick(picker, "lvwHuyen", huyen);
+                Pick(picker, "lvwXa", xa);
+                Press(picker, "btnChon");
+            }
             return main;
+        }
+
+        /// <summary>The screen that FrmMain's menu item opens (an MDI child), after LIS's start.</summary>
+        internal static T FromMenu<T>(string menuItem, string tinh = "01", string huyen = "001", string xa = "00001") where T : Form
+        {
+            FrmMain main = Start(tinh, huyen, xa);
+            Answering(DialogResult.OK, Control<ToolStripMenuItem>(main, menuItem).PerformClick);
+            return main.MdiChildren.OfType<T>().Single();
         }
 
         /// <summary>

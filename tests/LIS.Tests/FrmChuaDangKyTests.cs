@@ -76,14 +76,7 @@ namespace LIS.Tests
         /// <summary>Opens the screen as a user does: LIS starts, the commune is picked in its picker, then the F1 menu item.</summary>
         private FrmChuaDangKy Open()
         {
-            FrmMain main = CatalogScreen.Open(new FrmMain());
-            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-            CatalogScreen.Pick(picker, "lvwTinh", this.province);
-            CatalogScreen.Pick(picker, "lvwHuyen", "201");
-            CatalogScreen.Pick(picker, "lvwXa", this.maXa);
-            CatalogScreen.Press(picker, "btnChon");
-            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, "MenuItemChuaDangKy").PerformClick);
-            this.form = main.MdiChildren.OfType<FrmChuaDangKy>().Single();
+            this.form = CatalogScreen.FromMenu<FrmChuaDangKy>("MenuItemChuaDangKy", this.province, "201", this.maXa);
             return this.form;
         }
 

@@ -26,14 +26,7 @@ namespace LIS.Tests
             TestDatabase.Exec("Insert into Huyen(Ma_Tinh, Ma_Huyen, Ten_Huyen) Values(?, ?, ?)", "01", "001", "Ba §×nh");
             TestDatabase.Exec("Insert into Xa(Ma_Huyen, Ma_Xa, Ten_Xa, CapHanhChinhID) Values(?, ?, ?, ?)", "001", "12345", "Phóc X¸", 1);
             // LIS starts, the commune is picked in its picker, and the screen opens from the menu.
-            FrmMain main = CatalogScreen.Open(new FrmMain());
-            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-            CatalogScreen.Pick(picker, "lvwTinh", "01");
-            CatalogScreen.Pick(picker, "lvwHuyen", "001");
-            CatalogScreen.Pick(picker, "lvwXa", "12345");
-            CatalogScreen.Press(picker, "btnChon");
-            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, "MenuItemDangKy").PerformClick);
-            return main.MdiChildren.OfType<FrmDangKy>().Single();
+            return CatalogScreen.FromMenu<FrmDangKy>("MenuItemDangKy", xa: "12345");
         }
 
         private static void Type(Control form, string name, string text)

@@ -113,26 +113,6 @@ namespace LIS.Tests
             Ui.Answering(delegate { m.Invoke(form, null); });
         }
 
-        /// <summary>LIS started as a user starts it, commune 00001 picked in the picker FrmMain opens.</summary>
-        internal static Form Start()
-        {
-            Form main = CatalogScreen.Open(new FrmMain());
-            Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-            CatalogScreen.Pick(picker, "lvwTinh", "01");
-            CatalogScreen.Pick(picker, "lvwHuyen", "001");
-            CatalogScreen.Pick(picker, "lvwXa", Xa);
-            CatalogScreen.Press(picker, "btnChon");
-            return main;
-        }
-
-        /// <summary>The screen that FrmMain's menu item opens (an MDI child), after LIS's start.</summary>
-        internal static T FromMenu<T>(string menuItem) where T : Form
-        {
-            Form main = Start();
-            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, menuItem).PerformClick);
-            return main.MdiChildren.OfType<T>().Single();
-        }
-
         internal static void Set(object form, string field, object value)
         {
             form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(form, value);
@@ -194,7 +174,7 @@ namespace LIS.Tests
                 new object[] { 1, 5, 10, 250, "Nguyen Van An" },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
                 new object[] { 3, null, 12, 100, "Thieu To Ban Do" });
-            frmLayThongTinTuExcel form = ImportScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
+            frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
             Ui.Click(form, "btnChuyenThongTin");
 
@@ -213,7 +193,7 @@ namespace LIS.Tests
                 new object[] { 1, 5, 10, 250, "Nguyen Van An" },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
                 new object[] { 3, 5, null, 999, "Thieu So Thua" });
-            frmCapNhatThongTinTuExcel form = ImportScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
+            frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
             Ui.Find<RadioButton>(form, "rbAll").Checked = true;
             Ui.Click(form, "btnChuyenThongTin");
@@ -233,7 +213,7 @@ namespace LIS.Tests
                 new object[] { "SH_BD", "Ma_Thua", "Chu", "SoVaoSo", "SoPhatHanh" },
                 new object[] { 5, 10, "An", "CH00001", "BA 123456" },
                 new object[] { 5, 11, "Binh", "CH00002", "BA 123457" });
-            frmCapNhatThongTinTuExcel2 form = ImportScreen.FromMenu<frmCapNhatThongTinTuExcel2>("MenuItemCapNhatSoPhatHanhTuExcel");
+            frmCapNhatThongTinTuExcel2 form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel2>("MenuItemCapNhatSoPhatHanhTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "UpdateGridDataView");
             Ui.Find<CheckBox>(form, "F4").Checked = true;
             Ui.Find<CheckBox>(form, "F5").Checked = true;
@@ -257,7 +237,7 @@ namespace LIS.Tests
                 new object[] { 10, "¤ng: Nguyen Van An", "GDC", 250, null, null, "ONT" },
                 new object[] { 11, "Bµ: Tran Thi Binh", "GDC", 300, null, null, "LUC" },
                 new object[] { 12, "¤ng: Khong Muc Dich", "GDC", 999, null, null, null });
-            frmCapNhatTuSoMucKe form = ImportScreen.FromMenu<frmCapNhatTuSoMucKe>("MenuItemCapNhatTuSoMucKe");
+            frmCapNhatTuSoMucKe form = CatalogScreen.FromMenu<frmCapNhatTuSoMucKe>("MenuItemCapNhatTuSoMucKe");
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelData");
             Ui.Click(form, "btnChuyenThongTin");
 
@@ -360,7 +340,7 @@ namespace LIS.Tests
                 new object[] { 1, 5, 10, 1, 1000000, null, null, null, 1 },
                 new object[] { 2, 5, 11, 1, 2000000, null, null, null, 1 },
                 new object[] { 3, 5, null, 1, 3000000, null, null, null, 1 });
-            frmLayNghiaVuTaichinhTuExcel form = ImportScreen.FromMenu<frmLayNghiaVuTaichinhTuExcel>("MenuItemDanhSachThucHienNghiaVuTaiChinh");
+            frmLayNghiaVuTaichinhTuExcel form = CatalogScreen.FromMenu<frmLayNghiaVuTaichinhTuExcel>("MenuItemDanhSachThucHienNghiaVuTaiChinh");
             ImportScreen.Load(form, "txtFileName", xlsx, "Import");
             Ui.Click(form, "btnChuyenThongTin");
 
@@ -381,7 +361,7 @@ namespace LIS.Tests
         {
             TestDatabase.Create("");
             CatalogScreen.SeedCommune();
-            using (Form main = ImportScreen.Start())
+            using (Form main = CatalogScreen.Start())
             {
                 var items = new[]
                 {

@@ -22,13 +22,8 @@ namespace LIS.Tests
             string[] passedOver = { "MenuItemExit2", "MenuItemHuongDanSuDung", "MenuXuLyAnh" };
             var failed = new List<string>();
             int clicked = 0, opened = 0;
-            using (FrmMain frm = CatalogScreen.Open(new FrmMain()))
+            using (FrmMain frm = CatalogScreen.Start())
             {
-                Form picker = frm.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-                CatalogScreen.Pick(picker, "lvwTinh", "01");
-                CatalogScreen.Pick(picker, "lvwHuyen", "001");
-                CatalogScreen.Pick(picker, "lvwXa", "00001");
-                CatalogScreen.Press(picker, "btnChon");
                 MenuStrip menu = frm.Controls.OfType<MenuStrip>().Single();
                 foreach (ToolStripMenuItem item in Leaves(menu.Items).Where(i => i.Visible || i.Available).ToList())
                 {

@@ -71,27 +71,6 @@ namespace LIS.Tests
             GlobalDefining.strMaHuyen = "001";
         }
 
-        /// <summary>
-        /// LIS started as a user starts it (no commune yet): FrmMain opens the commune picker,
-        /// where the commune 12345 is picked unless pick is false, and the menu item opens its
-        /// screen as an MDI child.
-        /// </summary>
-        private static T FromMenu<T>(string menuItem, bool pick = true) where T : Form
-        {
-            GlobalDefining.strMaXa = "";
-            FrmMain main = CatalogScreen.Open(new FrmMain());
-            if (pick)
-            {
-                Form picker = main.MdiChildren.Single(f => f is frmLietKeDiaDanh);
-                CatalogScreen.Pick(picker, "lvwTinh", "01");
-                CatalogScreen.Pick(picker, "lvwHuyen", "001");
-                CatalogScreen.Pick(picker, "lvwXa", "12345");
-                CatalogScreen.Press(picker, "btnChon");
-            }
-            CatalogScreen.Answering(DialogResult.OK, CatalogScreen.Control<ToolStripMenuItem>(main, menuItem).PerformClick);
-            return main.MdiChildren.OfType<T>().Single();
-        }
-
         /// <summary>Points a screen's server boxes at the test's ViLIS database.</summary>
         private static void Connect(Form form, string server, string instance, string catalog)
         {
@@ -110,7 +89,8 @@ namespace LIS.Tests
                 + "Insert into Huyen(HuyenID, MaHuyen, TenHuyen, TinhID) values (1, '001', 'Huyện B', 1);"
                 + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (7, '12345', 'Xã C', 1);"
                 + "Insert into Nguoi(NguoiID, LoaiDoiTuongID, HoTen, NamSinh, GioiTinh, DiaChi, XaID, TrangThai) values (1, 1, 'Nguyễn Thị Hoa', 1970, 0, 'Thôn Đông', 7, 1);"
-                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, XaID, TrangThai) values (1, 3, 15, 250.5, 250.5, 'CLN', 7, 1);"
+                // ThoiDiemHinhThanh holds the owner's code, as MELLAZA's transfer leaves it.
+                + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, DienTich, DienTichPhapLy, MucDichSuDungGhep, ThoiDiemHinhThanh, XaID, TrangThai) values (1, 3, 15, 250.5, 250.5, 'CLN', '1', 7, 1);"
                 + "Insert into GiayChungNhan(GiayChungNhanID, SoHieuGiayChungNhan, MaVach, TrangThai) values (1, 'CS 00123', '123456789', 1);"
                 + "Insert into DangKyThua(NguoiID, ThuaDatID, XaID, DaDangKy, DuDieuKien, GiayChungNhanID, TrangThai) values (1, 1, 7, 1, 1, 1, 1);"
                 + "Insert into LoaiMucDichSuDung(LoaiMucDichSuDungID, KyHieuMucDich, TrangThai) values (1, 'CLN', 1);"
@@ -129,7 +109,7 @@ namespace LIS.Tests
             CreateMellaza();
             CreateViLis();
             ViLisParcel();
-            var form = FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis");
+            var form = CatalogScreen.FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis", xa: "12345");
             Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
             Ui.Click(form, "btnVilLis2MellaZa");
             Assert.Contains(Ui.Messages, m => m.StartsWith("Đã chuyển xong dữ liệu từ ViLIS sang MELLAZA"));
@@ -158,7 +138,7 @@ namespace LIS.Tests
                 + "Insert into Xa(XaID, MaXa, TenXa, HuyenID) values (1, '9', 'Xã Tản Lĩnh', 1);");
             // The menu "all administrative units" opens the ViLIS import screen with no commune
             // picked; its button takes them.
-            var form = FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis2", false);
+            var form = CatalogScreen.FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis2", xa: null);
             Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
             Ui.Click(form, "btnUpdateAdminUnits");
             Assert.Contains(Ui.Messages, m => m.StartsWith("Đã cập nhật xong các xã"));
@@ -190,7 +170,7 @@ namespace LIS.Tests
             ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C')");
             MellazaParcel();
             // "Chuyển cả các thửa chưa đăng ký" left unticked: the registered owner's application goes.
-            var form = FromMenu<frmViLis>("MenuItemVILIS20");
+            var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
             Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
             Ui.Click(form, "migrateAllButton");
             Assert.Contains(Ui.Messages, m => m.StartsWith("Da chuyen xong du lieu sang ViLis 2.0"));
