@@ -74,14 +74,17 @@ namespace LIS
 			// closed before the form is shown. With no commune picked (the job that takes every
 			// administrative unit) there is no commune title to build.
 			DatabaseHelper.OpenConnect();
-			if (GlobalDefining.strMaXa != string.Empty) lblTieuDe.Text = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
 			communeNameEscaped = CodeLookup.GetCommuneNameEscaped(DatabaseHelper.oConnect);
 			communeName = CodeLookup.GetCommuneName(DatabaseHelper.oConnect);
 			districtName = CodeLookup.GetDistrictName(DatabaseHelper.oConnect);
 			provinceName = CodeLookup.GetProvinceName(DatabaseHelper.oConnect);
 			adminLevelId = CodeLookup.GetAdminLevelId(DatabaseHelper.oConnect);
-			if (GlobalDefining.strMaXa != string.Empty) fullAddress = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
-			if (GlobalDefining.strMaXa != string.Empty) addressSuffix = ", " + TextConverter.ConvertToUnicode(CodeLookup.GetFormattedAddress(DatabaseHelper.oConnect));
+			if (GlobalDefining.strMaXa != string.Empty)
+			{
+				lblTieuDe.Text = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
+				fullAddress = CodeLookup.GetFullAddressWithTitles(DatabaseHelper.oConnect);
+				addressSuffix = ", " + TextConverter.ConvertToUnicode(CodeLookup.GetFormattedAddress(DatabaseHelper.oConnect));
+			}
 			maxOwnerCode = CodeLookup.GetMaxOwnerCode(DatabaseHelper.oConnect);
 			// An empty maximum owner code, as on an empty table, is treated as "0".
 			if (maxOwnerCode == "") maxOwnerCode = "0";
