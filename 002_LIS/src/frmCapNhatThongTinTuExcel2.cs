@@ -406,12 +406,12 @@ namespace LIS
 								strSQL += " ,  SoHoSoGoc =  null ";
 					}
 
-					if (F11.Checked)
+					if (F12.Checked)
 					{
 						if (dt.Columns.Count > 11)
 						{
 							if (dtr[11].ToString().Trim() != "")
-								strSQL += " , NguoiKyGCN = '" + SqlText(dtr[10].ToString().Trim()) + "' ";
+								strSQL += " , NguoiKyGCN = '" + SqlText(dtr[11].ToString().Trim()) + "' ";
 							else
 								strSQL += " ,  NguoiKyGCN =  null ";
 						}
@@ -442,12 +442,12 @@ namespace LIS
 							}
 						}
 					}
-					if (F12.Checked)
+					if (F11.Checked)
 					{
 						if (dt.Columns.Count > 10)
 						{
 							if (dtr[10].ToString().Trim() != "")
-								strSQL += " , GiayToVeNguonGoc = '" + SqlText(dtr[11].ToString().Trim()) + "'";
+								strSQL += " , GiayToVeNguonGoc = '" + SqlText(dtr[10].ToString().Trim()) + "'";
 							else
 								strSQL += " ,  GiayToVeNguonGoc =  null ";
 						}

@@ -78,7 +78,7 @@ namespace LIS
 						pendingSql = " INSERT INTO CHUSD(Ma_CSD, Ma_Xa,  MA_DTSD,TENTC, HO_CSD, TEN_CSD, NAM_SINH, NamMat,Gioi_Tinh,LoaiGiayTo1, So_CMND ";
 						pendingSql = pendingSql + " , Ngay_Cap, Cap_Tai,  SO_HOKHAU, NgayCapHK, Dia_DanhO, Dia_Chi, SoNha,   ";
 						pendingSql = pendingSql + "  [HO_TEN(V/C)],HoTenVoChong, NamSinhVC, NamMatVC, LoaiGiayTo2, CMNDVC, NgayCapVC, CapTaiVC, ChuHo,  DiaChiVC, DN, ";
-						pendingSql = pendingSql + "  DongChuSuDung,  VoChong, MSDanToc1, MSDanToc2, QuocTich )";
+						pendingSql = pendingSql + "  DongChuSuDung,  MSDanToc1, MSDanToc2, VoChong, QuocTich )";
 						pendingSql = pendingSql + " Values( '" + soCSD + "', '" + LIS.Components.GlobalDefining.strMaXa + "' ";
 
 						//Ma_LCSD
@@ -152,7 +152,7 @@ namespace LIS
 						{
 							pendingSql += ", True ";
 						}
-						// So_CMND
+						// LoaiGiayTo1
 						if (!(rowExcel[20].ToString().Trim() == ""))
 						{
 							if (formatNamesCheckBox.Checked)
@@ -168,7 +168,7 @@ namespace LIS
 						{
 							pendingSql += ", 'CMND' ";
 						}
-						//ngay cap CMND
+						// So_CMND
 						if (!(rowExcel[21].ToString().Trim() == ""))
 						{
 							pendingSql = pendingSql + ",'" + rowExcel[21].ToString().Trim() + "'";
@@ -177,7 +177,7 @@ namespace LIS
 						{
 							pendingSql += ", null ";
 						}
-						// Cap tai
+						// Ngay_Cap
 						if (!(rowExcel[22].ToString().Trim() == ""))
 						{
 							if (rowExcel[22].ToString().Trim().Length < 12)
@@ -194,7 +194,7 @@ namespace LIS
 							pendingSql += ", null ";
 						}
 
-						//So_hokhau
+						// Cap_Tai
 						if (!(rowExcel[23].ToString().Trim() == ""))
 						{
 							if (formatNamesCheckBox.Checked)
@@ -226,7 +226,7 @@ namespace LIS
 						{
 							pendingSql += ", null ";
 						}
-						//Ngay cap so ho khau
+						// SO_HOKHAU
 						if (!(rowExcel[51].ToString().Trim() == ""))
 						{
 							pendingSql = pendingSql + ",'" + rowExcel[51].ToString().Trim() + "'";
@@ -236,7 +236,7 @@ namespace LIS
 							pendingSql += ", null ";
 						}
 
-						//Dia chi hien tai
+						// NgayCapHK
 						if (!(rowExcel[52].ToString().Trim() == ""))
 						{
 							pendingSql = pendingSql + ",'" + rowExcel[52].ToString().Trim() + "'";

@@ -80,17 +80,6 @@ namespace LIS.Tests
             return this.form;
         }
 
-        /// <summary>The shipped templates, where the program reads them (StartupPath\Template).</summary>
-        private static void InstallTemplates()
-        {
-            string dir = Path.Combine(Application.StartupPath, "Template");
-            Directory.CreateDirectory(dir);
-            foreach (string dot in Directory.GetFiles(Path.Combine(TestDatabase.BuildFolder, "Template"), "*.dot"))
-            {
-                File.Copy(dot, Path.Combine(dir, Path.GetFileName(dot)), true);
-            }
-        }
-
         private string Text(string name)
         {
             return Ui.Find<Control>(this.form, name).Text;
@@ -214,7 +203,7 @@ namespace LIS.Tests
         public void RegistrationNotice_WritesTheWordDocument()
         {
             SeedOwnerAndParcel();
-            InstallTemplates();
+            TestDatabase.InstallTemplates();
             Open();
             try { Ui.Click(this.form, "xpButtonRefundApprove"); }
             catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }   // no program opens .doc here

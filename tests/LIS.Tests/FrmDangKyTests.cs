@@ -264,10 +264,7 @@ namespace LIS.Tests
         public void RegistrationNotice_WritesTheWordDocument()
         {
             FrmDangKy form = OpenWithParcel();
-            // The templates ship in Template\ beside the program.
-            string templates = Path.Combine(Application.StartupPath, "Template");
-            Directory.CreateDirectory(templates);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "PhuLuc15.dot"), Path.Combine(templates, "PhuLuc15.dot"), true);
+            TestDatabase.InstallTemplates();
 
             try
             {

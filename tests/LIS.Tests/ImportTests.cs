@@ -50,7 +50,8 @@ namespace LIS.Tests
         /// <summary>
         /// A sheet in the layout of the MELLAZA Excel template (one column per field, 93 columns):
         /// a header row, the blank row that the import skips, then one row per parcel
-        /// { owner number, map sheet, parcel, area, owner name }.
+        /// { owner number, map sheet, parcel, area, owner name }, then any other cells as pairs
+        /// of column index and value.
         /// </summary>
         internal static string Mellaza(params object[][] parcels)
         {
@@ -65,6 +66,8 @@ namespace LIS.Tests
                 row[2] = parcels[p][2];
                 row[3] = parcels[p][3];
                 row[16] = parcels[p][4];
+                for (int k = 5; k + 1 < parcels[p].Length; k += 2)
+                    row[(int)parcels[p][k]] = parcels[p][k + 1];
                 rows[p + 2] = row;
             }
             return Write(rows);
@@ -171,7 +174,7 @@ namespace LIS.Tests
         {
             ImportScreen.NewDatabase();
             string xlsx = Workbook.Mellaza(
-                new object[] { 1, 5, 10, 250, "Nguyen Van An" },
+                new object[] { 1, 5, 10, 250, "Nguyen Van An", 20, "CCCD", 21, "079070000111", 79, 3 },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
                 new object[] { 3, null, 12, 100, "Thieu To Ban Do" });
             frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
@@ -181,6 +184,9 @@ namespace LIS.Tests
             Assert.Equal(new[] { "5/10", "5/11" }, ImportScreen.Parcels());
             DataTable owners = TestDatabase.Query("Select HO_CSD, TEN_CSD From CHUSD Where Ma_Xa = ? and Ma_CSD <> '-1' Order by Ma_CSD", GlobalDefining.strMaXa);
             Assert.Equal(new[] { "Nguyen Van An", "Tran Thi Binh" }, owners.Rows.Cast<DataRow>().Select(r => (r["HO_CSD"] + " " + r["TEN_CSD"]).Trim()).ToArray());
+            // The template's columns 20 and 21 (as the update from Excel reads them) and the ethnicity.
+            DataRow first = TestDatabase.Query("Select LoaiGiayTo1, So_CMND, MSDanToc1 From CHUSD Where Ma_CSD = '1'").Rows[0];
+            Assert.Equal("CCCD 079070000111 3", first["LoaiGiayTo1"] + " " + first["So_CMND"] + " " + first["MSDanToc1"]);
         }
 
         [Fact]
@@ -210,17 +216,20 @@ namespace LIS.Tests
             ImportScreen.Owner("1", 5, 10, 200);
             ImportScreen.Owner("2", 5, 11, 200);
             string xlsx = Workbook.Write(
-                new object[] { "SH_BD", "Ma_Thua", "Chu", "SoVaoSo", "SoPhatHanh" },
-                new object[] { 5, 10, "An", "CH00001", "BA 123456" },
+                new object[] { "SH_BD", "Ma_Thua", "Chu", "SoVaoSo", "SoPhatHanh", "F6", "F7", "F8", "F9", "F10", "GiayTo", "NguoiKy" },
+                new object[] { 5, 10, "An", "CH00001", "BA 123456", null, null, null, null, null, "Giay to A", "Nguoi ky B" },
                 new object[] { 5, 11, "Binh", "CH00002", "BA 123457" });
             frmCapNhatThongTinTuExcel2 form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel2>("MenuItemCapNhatSoPhatHanhTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "UpdateGridDataView");
             Ui.Find<CheckBox>(form, "F4").Checked = true;
             Ui.Find<CheckBox>(form, "F5").Checked = true;
+            Ui.Find<CheckBox>(form, "F11").Checked = true;
+            Ui.Find<CheckBox>(form, "F12").Checked = true;
             Ui.Click(form, "btnChuyenThongTin");
 
-            DataTable t = TestDatabase.Query("Select SoGCN, SoPhatHanhGCN From ThuaDat Order by Ma_Thua");
-            Assert.Equal(new[] { "CH00001 BA 123456", "CH00002 BA 123457" }, t.Rows.Cast<DataRow>().Select(r => r["SoGCN"] + " " + r["SoPhatHanhGCN"]).ToArray());
+            DataTable t = TestDatabase.Query("Select SoGCN, SoPhatHanhGCN, GiayToVeNguonGoc, NguoiKyGCN From ThuaDat Order by Ma_Thua");
+            Assert.Equal(new[] { "CH00001 BA 123456 Giay to A Nguoi ky B", "CH00002 BA 123457  " },
+                t.Rows.Cast<DataRow>().Select(r => r["SoGCN"] + " " + r["SoPhatHanhGCN"] + " " + r["GiayToVeNguonGoc"] + " " + r["NguoiKyGCN"]).ToArray());
         }
 
         [Fact]

@@ -28,6 +28,8 @@ namespace LIS.Tests
             TestDatabase.Exec("Insert into Tinh (Ma_Tinh, TEN_TINH) values (?, ?)", "27", "Bac Ninh");
             TestDatabase.Exec("Insert into Huyen (Ma_Huyen, Ma_Tinh, Ten_Huyen) values (?, ?, ?)", "270", "27", "Tien Du");
             TestDatabase.Exec("Insert into Xa (Ma_Xa, Ma_Huyen, Ten_Xa, CapHanhChinhID) values (?, ?, ?, ?)", MaXa, "270", "Lac Ve", 1);
+            // The commune's folder beside the program, which picking the commune makes as LIS starts.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, MaXa));
             // One household owner in "Thon 1" with: parcel 5/12 registered and eligible, 5/13 not
             // registered, 5/14 registered but not eligible.
             TestDatabase.Exec("Insert into DTSD (Ma_DTSD, VietTat) values (?, ?)", "1", "GDC");
@@ -219,9 +221,7 @@ namespace LIS.Tests
             // Parcel 5/12's origin, from the origin catalog (TCVN3).
             TestDatabase.Exec("Insert into NguonGoc (NguonGocTat, NguonGoc) values (?, ?)", "CN", "C«ng nhËn QSD§ nh\u00ad giao ®Êt cã thu tiÒn");
             TestDatabase.Exec("Update ThuaDat Set NguonGocTat = ? Where Ma_Thua = 12", "CN");
-            // The shipped page template, where the program reads it (StartupPath\Template).
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Template"));
-            File.Copy(Path.Combine(TestDatabase.BuildFolder, "Template", "SoDiaChinh2.dot"), Path.Combine(Application.StartupPath, "Template", "SoDiaChinh2.dot"), true);
+            TestDatabase.InstallTemplates();
             using (frmSoDiaChinhDienTu2 f = new frmSoDiaChinhDienTu2())
             {
                 Ui.Find<TextBox>(f, "txtToBanDo").Text = "5";
@@ -240,6 +240,7 @@ namespace LIS.Tests
         [Fact]
         public void CommuneCadastralBook_RecordsTheRegisteredParcels()
         {
+            TestDatabase.InstallTemplates();
             using (frmSoDiaChinhDienTu f = new frmSoDiaChinhDienTu())
                 Ui.Click(f, "btnRebuild");
             Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));

@@ -41,6 +41,20 @@ namespace LIS.Tests
             return file;
         }
 
+        /// <summary>
+        /// The shipped templates (build/Template) put where the program reads them, StartupPath\Template:
+        /// the test host's folder, where no earlier run need have left them.
+        /// </summary>
+        public static void InstallTemplates()
+        {
+            string dir = Path.Combine(Application.StartupPath, "Template");
+            Directory.CreateDirectory(dir);
+            foreach (string dot in Directory.GetFiles(Path.Combine(BuildFolder, "Template"), "*.dot"))
+            {
+                File.Copy(dot, Path.Combine(dir, Path.GetFileName(dot)), true);
+            }
+        }
+
         /// <summary>Runs one statement, its values given as '?' parameters.</summary>
         public static void Exec(string sql, params object[] values)
         {
