@@ -31,7 +31,7 @@ namespace LIS.Components
 			}
 		}
 		/// <summary>
-		/// Fill opens and closes the connection itself. Errors are swallowed, so after a failure
+		/// Fill opens and closes the connection itself. Errors are shown as a message, and after a failure
 		/// oDataSet may be empty or hold no tables.
 		/// </summary>
 		public void ConnectDB(string strSQL)
@@ -44,8 +44,9 @@ namespace LIS.Components
 				oDataSet = new DataSet();
 				oDataAdapter.Fill(oDataSet);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(string.Format("Error: {0}", ex.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 		public void ConnectDB2(string sConn, string strSQL)
@@ -160,7 +161,7 @@ namespace LIS.Components
 		}
 
 		/// <summary>
-		/// Uses the given connection string. OLE DB errors are ignored without notice, and other
+		/// Uses the given connection string. OLE DB errors are shown as a message, and other
 		/// exceptions propagate.
 		/// </summary>
 		public void DoSQL2(string sConn, string sql)
@@ -174,8 +175,9 @@ namespace LIS.Components
 				conn.Close();
 				conn.Dispose();
 			}
-			catch (OleDbException)
+			catch (OleDbException dbEx)
 			{
+				MessageBox.Show(string.Format("Database Error: {0}", dbEx.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 	}
