@@ -79,10 +79,6 @@ namespace UpdateDatabase
 
             str = "ALTER TABLE ThuaDat add  UyQuyenKy YesNo Null";
             prd.DoSQL(str);
-            // Parcels without a certificate type get type 11. Rows that already have a type keep
-            // it.
-            str = "Update ThuaDat set MSLoaiGCN = 11  Where MSLoaiGCN is null  ";
-            prd.DoSQL(str);
 
             // The old land-use codes marked each part with '*'. These updates rewrite them as
             // '+'-joined codes. Both LNQ and LNK collapse into CLN, so the original sub-type
@@ -258,6 +254,10 @@ namespace UpdateDatabase
 
 
             str = "ALTER TABLE ThuaDat  add  MSLoaiGCN int Null";
+            prd.DoSQL(str);
+            // Parcels without a certificate type get type 11. Rows that already have a type keep
+            // it.
+            str = "Update ThuaDat set MSLoaiGCN = 11  Where MSLoaiGCN is null  ";
             prd.DoSQL(str);
 
 
