@@ -63,6 +63,7 @@ namespace UpdateDatabase
                 foreach(DataRow dr in _dt.Rows)
                 {
                     sMaMDSD = dr["Ma_MDSD"].ToString().Trim();
+                    s1 = ""; s2 = "";
                     sTo = dr["SH_BD"].ToString().Trim();
                     sThua = dr["Ma_Thua"].ToString().Trim();
                     double.TryParse(dr["Dien_Tich"].ToString().Trim(), out dtich);
@@ -142,7 +143,7 @@ namespace UpdateDatabase
                                 if (dr["MDSDChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                 if (sMDSD != "") { str += ",'" + SqlLiteral(sMDSD) + "' "; } else { str += ", null "; }
                                 // A zero area from the use table is stored as null, not as 0.
-                                if (dtichTho != 0) { str += "," + dtichTho.ToString(); } else { str += ", null "; }
+                                if (dtichTho != 0) { str += "," + dtichTho.ToString(System.Globalization.CultureInfo.InvariantCulture); } else { str += ", null "; }
                                 if (dr2["MucDichSuDungGCN"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungGCN"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                 if (dr2["MucDichSuDungQuyHoach"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungQuyHoach"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                 if (dr2["MucDichSuDungChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
@@ -185,7 +186,7 @@ namespace UpdateDatabase
                                     if (dr["MDSDQuyHoach"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDQuyHoach"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                     if (dr["MDSDChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                     if (sMDSD != "") { str += ",'" + SqlLiteral(sMDSD) + "' "; } else { str += ", null "; }
-                                    if (dtichTho != 0) { str += "," + dtichTho.ToString(); } else { str += ", null "; }
+                                    if (dtichTho != 0) { str += "," + dtichTho.ToString(System.Globalization.CultureInfo.InvariantCulture); } else { str += ", null "; }
                                     if (dr2["MucDichSuDungGCN"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungGCN"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                     if (dr2["MucDichSuDungQuyHoach"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungQuyHoach"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                     if (dr2["MucDichSuDungChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
@@ -201,6 +202,7 @@ namespace UpdateDatabase
                         }
                         else
                         {
+                            sMDSD = ""; dtichTho = 0; sMDSDQHSoSanh = ""; sMDSDKKSoSanh = ""; sMDSDCTSoSanh = "";
                             while (iTo < int_RowCountExcel)
                             {
                                 DataRow dr2 = _dtA.Rows[iTo];
@@ -233,7 +235,7 @@ namespace UpdateDatabase
                                             if (dr["MDSDQuyHoach"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDQuyHoach"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                             if (dr["MDSDChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                             if (sMDSD != "") { str += ",'" + SqlLiteral(sMDSD) + "' "; } else { str += ", null "; }
-                                            if (dtichTho != 0) { str += "," + dtichTho.ToString(); } else { str += ", null "; }
+                                            if (dtichTho != 0) { str += "," + dtichTho.ToString(System.Globalization.CultureInfo.InvariantCulture); } else { str += ", null "; }
                                             if (dr2["MucDichSuDungGCN"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungGCN"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                             if (dr2["MucDichSuDungQuyHoach"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungQuyHoach"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                             if (dr2["MucDichSuDungChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr2["MucDichSuDungChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
@@ -248,7 +250,7 @@ namespace UpdateDatabase
                                             // DienTichTho, NguonGocDatO, MDSDDatO).
                                             str = "Update ThuaDat set ";
                                             str += " HanSuDungDatO = '" + SqlLiteral(dr2["HanSuDung"].ToString().Trim()) + "' ";
-                                            str += ", DienTichTho = " + dr2["DienTich"].ToString().Trim();
+                                            str += ", DienTichTho = " + Convert.ToString(dr2["DienTich"], System.Globalization.CultureInfo.InvariantCulture).Trim();
                                             str += ", NguonGocDatO = '" + SqlLiteral(dr2["NguonGoc"].ToString().Trim()) + "' ";
                                             str += ", MDSDDatO = '" + SqlLiteral(dr2["MucDichSuDungChiTiet"].ToString().Trim()) + "' ";
                                             str += " Where ";
@@ -260,7 +262,7 @@ namespace UpdateDatabase
                                     {
                                         str = "Update ThuaDat set ";
                                         str += " HanSuDungDatO = '" + SqlLiteral(dr2["HanSuDung"].ToString().Trim()) + "' ";
-                                        str += ", DienTichTho = " + dr2["DienTich"].ToString().Trim();
+                                        str += ", DienTichTho = " + Convert.ToString(dr2["DienTich"], System.Globalization.CultureInfo.InvariantCulture).Trim();
                                         str += ", NguonGocDatO = '" + SqlLiteral(dr2["NguonGoc"].ToString().Trim()) + "' ";
                                         str += ", MDSDDatO = '" + SqlLiteral(dr2["MucDichSuDungChiTiet"].ToString().Trim()) + "' ";
                                         str += " Where ";
@@ -307,7 +309,7 @@ namespace UpdateDatabase
                                     // remain.
                                     str = "Update ThuaDat set ";
                                     str += " HanSuDung2 = '" + SqlLiteral(dr2["HanSuDung"].ToString().Trim()) + "' ";
-                                    str += ", DienTich2 = " + dr2["DienTich"].ToString().Trim();
+                                    str += ", DienTich2 = " + Convert.ToString(dr2["DienTich"], System.Globalization.CultureInfo.InvariantCulture).Trim();
                                     str += ", NguonGocTat2 = '" + SqlLiteral(dr2["NguonGoc"].ToString().Trim()) + "' ";
                                     str += ", MDSDChiTiet2 = '" + SqlLiteral(dr2["MucDichSuDungChiTiet"].ToString().Trim()) + "' ";
                                     str += " Where ";
@@ -357,7 +359,7 @@ namespace UpdateDatabase
                                     if (dr["MDSDQuyHoach"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDQuyHoach"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                     if (dr["MDSDChiTiet"].ToString().Trim() != "") { str += ",'" + SqlLiteral(dr["MDSDChiTiet"].ToString().Trim()) + "' "; } else { str += ", null "; }
                                     if (sMDSD != "") { str += ",'" + SqlLiteral(sMDSD) + "' "; } else { str += ", null "; }
-                                    if (dtichTho != 0) { str += "," + dtichTho.ToString(); } else { str += ", null "; }
+                                    if (dtichTho != 0) { str += "," + dtichTho.ToString(System.Globalization.CultureInfo.InvariantCulture); } else { str += ", null "; }
                                     // Unlike the single-row case, this row records the joined
                                     // "A+B" strings from every use row.
                                     if (sMDSDKKSoSanh != "") { str += ",'" + SqlLiteral(sMDSDKKSoSanh) + "' "; } else { str += ", null "; }
