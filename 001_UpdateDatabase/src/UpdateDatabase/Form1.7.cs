@@ -437,22 +437,22 @@ namespace UpdateDatabase
                     objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='Number'>" + dr["ThuaSo"].ToString() + "</Data></Cell>");
                     // s124 shows one decimal through NumberFormat 0.0. This affects display only,
                     // so a stored 123.45 shows as 123.5 and still keeps 123.45 as its value.
-                    objWriter.WriteLine("    <Cell ss:StyleID='s124'><Data ss:Type='Number'>" + dr["DienTich"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + dr["MaMDSD"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + dr["MDSDKiemKe"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + dr["MDSDQuyHoach"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + dr["MDSDChiTiet"].ToString() + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s124'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MaMDSD"].ToString()) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSDKiemKe"].ToString()) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSDQuyHoach"].ToString()) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSDChiTiet"].ToString()) + "</Data></Cell>");
                     // This area comes from the MucDichSuDung side. It uses the same 0.0 format so
                     // the two areas line up for comparison.
-                    objWriter.WriteLine("    <Cell ss:StyleID='s124'><Data ss:Type='Number'>" + dr["DienTichBangMDSD"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + dr["MaMDSDBangMDSD"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + dr["MDSDKiemKeBangMDSD"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + dr["MDSDQuyHoachBangMDSD"].ToString() + "</Data></Cell>");
-                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + dr["MDSDChiTietBangMDSD"].ToString() + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s124'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichBangMDSD"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MaMDSDBangMDSD"].ToString()) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSDKiemKeBangMDSD"].ToString()) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSDQuyHoachBangMDSD"].ToString()) + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s117'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MDSDChiTietBangMDSD"].ToString()) + "</Data></Cell>");
 
                     // GhiChu uses s79, which wraps text without centering, because notes can run
                     // long. Its column is the widest one, set to 352.5.
-                    objWriter.WriteLine("    <Cell ss:StyleID='s79'><Data ss:Type='String'>" + dr["GhiChu"].ToString() + "</Data></Cell>");
+                    objWriter.WriteLine("    <Cell ss:StyleID='s79'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["GhiChu"].ToString()) + "</Data></Cell>");
                     // s143 has a heavier right border, which closes the table's right edge on each
                     // data row.
                     objWriter.WriteLine("    <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + dr["LoaiDatKep"].ToString() + "</Data></Cell>");
@@ -502,8 +502,8 @@ namespace UpdateDatabase
             objWriter.WriteLine("    <Cell ss:StyleID='s79'/>");
             objWriter.WriteLine("    <Cell ss:StyleID='s143'/>");
             objWriter.WriteLine("   </Row>");
-            // The legend starts at fixed row 41 instead of directly after the data.
-            objWriter.WriteLine("   <Row ss:Index='41' ss:Height='18.75'>");
+            // The legend starts at row 41, or just below the closing row when the data reach that far.
+            objWriter.WriteLine("   <Row ss:Index='" + Math.Max(41, intSTT + 6).ToString() + "' ss:Height='18.75'>");
             objWriter.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>Ghi chú: </Data></Cell>");
             objWriter.WriteLine("   </Row>");
             objWriter.WriteLine("   <Row>");
