@@ -6,7 +6,7 @@ namespace UpdateDatabase {
         #region Compact database
         /// <summary>
         /// Compacts through late binding on the "JRO.JetEngine" ProgID, so no compile-time JRO
-        /// reference is used here. CompactDatabase writes a new file at the fixed temporary path.
+        /// reference is used here. CompactDatabase writes a new file at a fresh temporary path.
         /// That file then replaces mdwfilename, so mdwfilename must be the same file the connection
         /// string's Data Source points at, or the wrong database gets overwritten.
         /// </summary>
@@ -17,9 +17,10 @@ namespace UpdateDatabase {
 
             // Create a parameter array to hold the connection String and a temporary
             // MDB file to use during the compacting process
+            string tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".mdb");
             object[] args = new object[] { connectionString,
             "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" +
-            "C:\\tempdb.mdb;Jet OLEDB:Engine Type=5"
+            tempPath + ";Jet OLEDB:Engine Type=5"
         };
             // Invoke the CompactDatabase method on the JRO object and pass in the arguments
             jro.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod,
@@ -29,7 +30,7 @@ namespace UpdateDatabase {
             System.IO.File.Delete(mdwfilename);
 
             // Move the newly compacted database to the location and name of the original
-            System.IO.File.Move("C:\\tempdb.mdb", mdwfilename);
+            System.IO.File.Move(tempPath, mdwfilename);
             // Release the COM object from memory
             System.Runtime.InteropServices.Marshal.ReleaseComObject(jro);
             // Clearing the local after ReleaseComObject keeps the released wrapper from being
@@ -218,10 +219,12 @@ namespace UpdateDatabase {
                         strSql += ", QuocTichVC = '" + cf.cUni(dRow["QuocTichVC"].ToString()).Replace("'", "''") + "'";
                     }
 
+                    bool hasSet = strSql != "Update ChuSD set ";
+                    if (strSql.StartsWith("Update ChuSD set ,", StringComparison.Ordinal)) strSql = "Update ChuSD set " + strSql.Substring("Update ChuSD set ,".Length);
                     // The key is quoted and escaped but not converted with cf.cUni, so it matches
                     // the row exactly as it is stored.
                     strSql += "  Where Ma_CSD = '" + dRow["Ma_CSD"].ToString().Replace("'", "''") + "' ";
-                    prd.DoSQL(strSql);
+                    if (hasSet) prd.DoSQL(strSql);
                     // The bar steps once per row and wraps to 0 after reaching 100, so it shows
                     // that work is going on, not how much of the table is done.
                     if (prbar.Value < 100)
@@ -429,6 +432,7 @@ namespace UpdateDatabase {
                     {
                         strSql += ", DiaChiChuCu = '" + cf.cUni(dRow["DiaChiChuCu"].ToString()).Replace("'", "''") + "'";
                     }
+                    if (strSql.StartsWith("Update ThuaDat set ,", StringComparison.Ordinal)) strSql = "Update ThuaDat set " + strSql.Substring("Update ThuaDat set ,".Length);
                     // SH_BD and Ma_Thua go into the SQL unquoted, so they must be numeric columns.
                     // Ma_Xa is text and is quoted and escaped.
                     strSql += "  Where SH_BD = " + dRow["SH_BD"].ToString() + " and Ma_Thua = " + dRow["Ma_Thua"].ToString() + " and Ma_Xa = '" + dRow["Ma_Xa"].ToString().Replace("'", "''") + "'";
