@@ -61,6 +61,7 @@ namespace LIS.Components
 			string strMSLoaiKC = "";
 			String strSQL;
 			OleDbCommand cmd = new OleDbCommand();
+			if(Cnn.State==ConnectionState.Closed) Cnn.Open();
 			strSQL = "Select MSLoaiKetCau  " + 
 				" From LoaiKetCau " +" Where LoaiKetCau = '" + QuoteSql(strDiaDanh) + "'";
 			cmd.CommandText = strSQL;
@@ -70,6 +71,7 @@ namespace LIS.Components
 			{
 				strMSLoaiKC = rdr["MSLoaiKetCau"].ToString();
 			}
+			rdr.Close();
 			return strMSLoaiKC;
 		}
 
@@ -157,13 +159,14 @@ namespace LIS.Components
 			OleDbCommand cmd = new OleDbCommand();
 			if(Cnn.State==ConnectionState.Closed) Cnn.Open();
 			// Any failure, including a missing SubFolder column, is swallowed and gives "".
+			OleDbDataReader rdr = null;
 			try
 			{
 				strSQL = "Select  * From PaperPath " +
 					" Where  MSXa = '" + GlobalDefining.strMaXa + "'";
 				cmd.CommandText = strSQL;
 				cmd.Connection = Cnn;
-				OleDbDataReader rdr = cmd.ExecuteReader();
+				rdr = cmd.ExecuteReader();
 				while (rdr.Read())
 				{
 					strPaperPath = rdr["SubFolder"].ToString();
@@ -173,7 +176,9 @@ namespace LIS.Components
 	
 			}
 			catch 
-			{}
+			{
+				if (rdr != null) rdr.Close();
+			}
 			return strPaperPath;
 		}
 
@@ -196,6 +201,7 @@ namespace LIS.Components
 			{
 				strLoaiDat = rdr["Ma_LD"].ToString();
 			}
+			rdr.Close();
 			return strLoaiDat;
 		}
 		/// <summary>
@@ -526,8 +532,9 @@ namespace LIS.Components
 			OleDbDataReader rdr = cmd.ExecuteReader();
 			while (rdr.Read())
 			{
-				strSoThua = rdr["thua"].ToString();
+				strSoThua = rdr["Ma_Thua"].ToString();
 			}
+			rdr.Close();
 			return strSoThua;
 		}
 
