@@ -90,6 +90,8 @@ namespace Data
 			{
 				result = oleDbDataReader["MSLoaiKetCau"].ToString();
 			}
+			oleDbDataReader.Close();
+			oleDbCommand.Dispose();
 			return result;
 		}
 		/// <summary>
@@ -215,6 +217,8 @@ namespace Data
 			{
 				result = oleDbDataReader["Ma_LD"].ToString();
 			}
+			oleDbDataReader.Close();
+			oleDbCommand.Dispose();
 			return result;
 		}
 		/// <summary>
@@ -564,6 +568,8 @@ namespace Data
 			{
 				result = oleDbDataReader["Ma_Thua"].ToString();
 			}
+			oleDbDataReader.Close();
+			oleDbCommand.Dispose();
 			return result;
 		}
 		/// <summary>
