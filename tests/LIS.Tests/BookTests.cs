@@ -123,8 +123,8 @@ namespace LIS.Tests
             Ui.Click(form, "btnTaoBieu");
 
             string book = Regex.Replace(Output("PhuLuc16.xls"), "\\s+", " ");
-            Assert.Matches(">3</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>3</Data></Cell> <Cell [^>]*><Data ss:Type='String'>2</Data>.*?>670.5<", book);
-            Assert.Matches(">4</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data></Cell> <Cell [^>]*><Data ss:Type='String'>1</Data>.*?>1000<", book);
+            Assert.Matches(">3</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>3</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>2</Data>.*?>670.5<", book);
+            Assert.Matches(">4</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data>.*?>1000<", book);
         }
 
         // frmThongTinChungMucKeDiaChinh: one book page per registered land user, by hamlet; the

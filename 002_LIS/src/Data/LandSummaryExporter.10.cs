@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using LIS.Components;
 using LIS.ExcelComponents;
 
@@ -382,8 +383,8 @@ namespace Data
         writer.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='Number'>" + Statistics13BTable.DefaultView[index]["SH_BD"] + "</Data></Cell>");
         writer.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='Number'>" + Statistics13BTable.DefaultView[index]["SoTo"] + "</Data></Cell>");
         // The user total comes from the second table at the same index as the parcel row. It is
-        // written as a String cell.
-        writer.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='String'>" + Statistics13BUserTotalTable.DefaultView[index]["TongChuSuDung"] + "</Data></Cell>");
+        // written as a Number cell.
+        writer.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='Number'>" + Statistics13BUserTotalTable.DefaultView[index]["TongChuSuDung"] + "</Data></Cell>");
                     // A null PhienHieu still produces a cell, so every data row keeps exactly
                     // seven cells and the area stays in column 6.
                     if (!Statistics13BTable.DefaultView[index].Row.IsNull("PhienHieu"))
@@ -396,7 +397,7 @@ namespace Data
                     }
         // The area goes under style s40, which shows one decimal place, for example 1234.56
         // displays as 1234.6. The stored value keeps its full precision.
-        writer.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='Number'>" + Statistics13BTable.DefaultView[index]["DienTich"] + "</Data></Cell>");
+        writer.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='Number'>" + Convert.ToString(Statistics13BTable.DefaultView[index]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
          writer.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'></Data></Cell>");
         writer.WriteLine("   </Row>");
                     // These counters are increased only after the row is fully written, so
