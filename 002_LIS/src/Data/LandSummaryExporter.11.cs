@@ -23,8 +23,11 @@ namespace Data
         {
             // Any exception from the queries, the file or the progress bar ends the export
             // silently, and the caller is never told.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
+                // Number cells in SpreadsheetML need a point as the decimal separator.
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                 // Fresh query objects are created on every call, so each export reads current
                 // data. The two helper tables are re-filtered once per map sheet below.
                 ParcelAreaByPurposeTable = new CLSXuLyBangQueryTongDienTichToThuaTheoMDSD();
@@ -869,7 +872,7 @@ namespace Data
                             i.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        ParcelAreaByPurposeTable.Loc_du_lieu("SH_BD = " + Statistics13BTable.DefaultView[s]["SH_BD"] + " And Ma_MDSD = 'SKV'");
+                        ParcelAreaByPurposeTable.Loc_du_lieu("SH_BD = " + Statistics13BTable.DefaultView[s]["SH_BD"] + " And Ma_MDSD = 'DKV'");
                         if (ParcelAreaByPurposeTable.So_dong > 0)
                         {
                             i.WriteLine(@"    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + ParcelAreaByPurposeTable.DefaultView[0]["TongDienTich"] + @"</Data></Cell>");
@@ -1186,6 +1189,10 @@ namespace Data
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
