@@ -73,9 +73,8 @@ namespace Data
                 }
                 else
                 {
-                    // firstPart is always empty in this branch, so this holds only for an empty
-                    // lookup code in mode 0.
-                    if (lookupCode == NormalizeCode2(firstPart) && mode == 0) result = true;
+                    // In mode 0 a plain stored label also matches the standard code it maps to.
+                    if (lookupCode == NormalizeCode2(databaseCode) && mode == 0) result = true;
                 }
             }
             else if ((lookupCode == firstPart || lookupCode == secondPart) && mode == 1)
