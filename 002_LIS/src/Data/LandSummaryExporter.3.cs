@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using LIS.ExcelComponents;
 
 namespace Data
@@ -415,8 +416,8 @@ namespace Data
                         // last page of the volume. Every page number in between gets a frame,
                         // including numbers that have no page row.
                         IndexPageTable.DefaultView.Sort = "Trang";
-                        int Trang_so = Convert.ToInt32(IndexPageTable.DefaultView[IndexPageTable.So_dong - 1]["Trang"]);
-                        for (int trang = int.Parse(IndexPageTable.DefaultView[0]["Trang"].ToString()); trang <= Trang_so; trang++)
+                        int Trang_so = IndexPageTable.So_dong > 0 ? Convert.ToInt32(IndexPageTable.DefaultView[IndexPageTable.So_dong - 1]["Trang"]) : 0;
+                        for (int trang = IndexPageTable.So_dong > 0 ? int.Parse(IndexPageTable.DefaultView[0]["Trang"].ToString()) : 1; trang <= Trang_so; trang++)
                         {
                             // This selects the land rows of one page. The filter stays in place
                             // until it is cleared after the volume's last page.
@@ -1088,7 +1089,7 @@ namespace Data
                                     // The current area is written as a Number cell with no
                                     // formatting, so DienTich must render as a plain invariant
                                     // number for Excel to read it.
-                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + LandIndexTable.DefaultView[j]["DienTich"] + "</Data></Cell> ");
+                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + Convert.ToString(LandIndexTable.DefaultView[j]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                     if (!LandIndexTable.DefaultView[j].Row.IsNull("MDSuDung"))
                                     {
                                         // The -C or -P suffix is added only on continuation rows
@@ -1161,13 +1162,13 @@ namespace Data
                                                 if (Convert.ToInt32(LandIndexTable.DefaultView[j]["TachThua"]) == 1)
                                                 {
 
-                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + LandIndexTable.DefaultView[j]["DienTich"] + "</Data></Cell> ");
+                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + Convert.ToString(LandIndexTable.DefaultView[j]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     s.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + Mau_sua_ten_MDSD + "</Data></Cell> ");
 
                                                 }
                                                 else
                                                 {
-                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + LandIndexTable.DefaultView[j]["DienTich"] + "</Data></Cell> ");
+                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + Convert.ToString(LandIndexTable.DefaultView[j]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     s.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + Mau_sua_ten_MDSD + "</Data></Cell> ");
                                                 }
                                             }
@@ -1199,7 +1200,7 @@ namespace Data
                                                             }
                                                         }
                                                     }
-                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + LandIndexTable.DefaultView[j]["DienTichCu"] + "</Data></Cell> ");
+                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + Convert.ToString(LandIndexTable.DefaultView[j]["DienTichCu"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     s.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + Mau_sua_ten_MDSD + "</Data></Cell> ");
                                                 }
                                                 else
@@ -1215,7 +1216,7 @@ namespace Data
                                             {
                                                 if (Convert.ToInt32(LandIndexTable.DefaultView[j]["TachThua"]) == 0)
                                                 {
-                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + LandIndexTable.DefaultView[j]["DienTichPhapLy"] + "</Data></Cell> ");
+                                                    s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + Convert.ToString(LandIndexTable.DefaultView[j]["DienTichPhapLy"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     s.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + Mau_sua_ten_MDSD + "</Data></Cell> ");
                                                 }
                                                 else
@@ -1260,7 +1261,7 @@ namespace Data
                                                     }
                                                 }
                                             }
-                                            s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + LandIndexTable.DefaultView[j]["DienTichCu"] + "</Data></Cell> ");
+                                            s.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + Convert.ToString(LandIndexTable.DefaultView[j]["DienTichCu"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                             s.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + Mau_sua_ten_MDSD + "</Data></Cell> ");
                                         }
                                         else
@@ -1272,7 +1273,7 @@ namespace Data
                                     // showNotes only empties the notes cell. The cell is still
                                     // written so that the right frame border is drawn.
                                     if (showNotes)
-                                        s.WriteLine("     <Cell ss:StyleID='s67'><Data ss:Type='String'> " + Cap_so_trong + "</Data></Cell> ");
+                                        s.WriteLine("     <Cell ss:StyleID='s67'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(Cap_so_trong) + "</Data></Cell> ");
                                     else
                                         s.WriteLine("     <Cell ss:StyleID='s67'><Data ss:Type='String'></Data></Cell> ");
                                     s.WriteLine("    </Row> ");
@@ -1380,6 +1381,11 @@ namespace Data
                                         // after all the visibility checks. The prefixed name is
                                         // what carries to the next row.
                                         if (hoTenVoChong != "") hoTenVoChong = Xung_ho + hoTenVoChong;
+                                        if (!Show && showNotes && Dia_chi != "" && (j == LandIndexTable.So_dong - 1 || Convert.ToInt32(LandIndexTable.DefaultView[j + 1]["TachThua"]) == 0))
+                                        {
+                                            Show = true;
+                                            hoTenVoChong = "";
+                                        }
                                         if (Show)
                                         {
                                             s.WriteLine(" <Row ss:AutoFitHeight='0' > ");
@@ -1392,11 +1398,12 @@ namespace Data
                                             s.WriteLine("  <Cell ss:StyleID='s66'><Data ss:Type='Number'></Data></Cell> ");
                                             s.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'></Data></Cell> ");
                                             if (showNotes)
-                                                s.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + Dia_chi + "</Data></Cell> ");
+                                                s.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(Dia_chi) + "</Data></Cell> ");
                                             else
                                                 s.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'></Data></Cell> ");
                                             s.WriteLine(" </Row>");
                                             y++;
+                                            tachthua = "";
 
                                         }
 
