@@ -23,8 +23,11 @@ namespace Data
         {
             System.IO.StreamWriter SW;
             int u;
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
+                // Number cells in SpreadsheetML need a point as the decimal separator.
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                 // Each call builds new table objects. The loops below narrow them with Loc_du_lieu
                 // and read So_dong and DefaultView as the current filtered view.
                 IndexPageTable = new CLSXuLyBangTrangSoMucKe();
@@ -1244,12 +1247,15 @@ namespace Data
                         int tobando;
                         // This is the same value as tongquyen, read again from the same row.
                         int soquyen = System.Convert.ToInt32(IndexPageTable.DefaultView[IndexPageTable.So_dong - 1]["QuyenSoMucKe"]);
-                        // Volumes are visited from 1 up to the highest QuyenSoMucKe with no gaps
-                        // skipped. Each q in that range is expected to have page rows, because the
-                        // page range below is taken from them.
+                        // Volumes are visited from 1 up to the highest QuyenSoMucKe. A q with no
+                        // page rows is skipped, because the page range below is taken from them.
                         for (int q = 1; q <= soquyen; q++)
                         {
                             IndexPageTable.Loc_du_lieu("QuyenSoMucKe = " + q);
+                            if (IndexPageTable.So_dong == 0)
+                            {
+                                continue;
+                            }
                             // Sheet names stay unique because each one carries the volume number.
                             SW.WriteLine(" <Worksheet ss:Name='SoMuckeQuyen" + q + "'>");
                             // ExpandedColumnCount matches the twelve cells per row. Rows are
@@ -1840,7 +1846,7 @@ namespace Data
                                                 // GhiChu is trimmed and then given one leading
                                                 // space, the same leading space the name cells
                                                 // carry.
-                                                SW.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim() + "</Data></Cell>");
+                                                SW.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim()) + "</Data></Cell>");
                                             }
                                             else
                                             {
@@ -1871,7 +1877,7 @@ namespace Data
                                                     SW.WriteLine("    <Cell ss:StyleID='s99'><Data ss:Type='Number'></Data></Cell>");
                                                 }
 
-                                                SW.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim() + "</Data></Cell>");
+                                                SW.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim()) + "</Data></Cell>");
                                             }
                                             else
                                             {
@@ -1949,7 +1955,7 @@ namespace Data
                                                 {
                                                     SW.WriteLine("    <Cell ss:StyleID='s39'><Data ss:Type='Number'></Data></Cell>");
                                                 }
-                                                SW.WriteLine("    <Cell ss:StyleID='s42'><Data ss:Type='String'> " + IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim() + "</Data></Cell>");
+                                                SW.WriteLine("    <Cell ss:StyleID='s42'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim()) + "</Data></Cell>");
                                             }
                                             else
                                             {
@@ -1968,7 +1974,7 @@ namespace Data
                                                 {
                                                     SW.WriteLine("    <Cell ss:StyleID='s39'><Data ss:Type='Number'></Data></Cell>");
                                                 }
-                                                SW.WriteLine("    <Cell ss:StyleID='s42'><Data ss:Type='String'> " + IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim() + "</Data></Cell>");
+                                                SW.WriteLine("    <Cell ss:StyleID='s42'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(IndexChangesTable.DefaultView[0]["GhiChu"].ToString().Trim()) + "</Data></Cell>");
                                             }
                                             else
                                             {
@@ -2307,6 +2313,7 @@ namespace Data
                                             SW.WriteLine("    <Cell ss:StyleID='s54'><Data ss:Type='String'>(24)</Data></Cell>");
                                             SW.WriteLine("    <Cell ss:StyleID='s54'><Data ss:Type='String'>(25)</Data></Cell>");
                                             SW.WriteLine("   </Row>");
+                                        }
 
                                         // These are the detail rows of one summary page: same
                                         // volume, same TrangTongHop and same DoiTuongSuDung, with
@@ -2680,7 +2687,6 @@ namespace Data
                                         {
                                             progressBar.Value = 0;
                                         }
-                                        }
                                     }
                                     // The summary sheet closes after all its pages, inside the
                                     // volume loop, so sheets alternate between register and
@@ -2734,6 +2740,10 @@ namespace Data
             catch
             { 
             }           
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
     }
