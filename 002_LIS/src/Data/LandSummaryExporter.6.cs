@@ -62,6 +62,8 @@ namespace Data
                 // Loc_du_lieu narrows the view to one volume. Every later DefaultView index and
                 // So_dong refers to the filtered rows, not the whole table.
                 ParcelSplitTable.Loc_du_lieu("QuyenSoMucKe = " + k);
+                if (ParcelSplitTable.So_dong == 0)
+                    continue;
                 sw.WriteLine(" <Worksheet ss:Name='SoMuckeQuyen" + k + "' ss:Protected='1'>");
                 sw.WriteLine("  <Table ss:ExpandedColumnCount='12' ss:ExpandedRowCount='150000' x:FullColumns='1'");
                 sw.WriteLine("   x:FullRows='1' ss:StyleID='s21' ss:DefaultRowHeight='10.5'>");
@@ -127,15 +129,18 @@ namespace Data
                         // leaves 20 characters.
                         while (p.Length > 37)
                         {
-                            testString = testString + 1;
                             for (int n = 1; n <= 37; n++)
                             {
                                 if (p.Substring(n - 1, 1) == " ")
                                     s = n;
                             }
+                            if (s == 0)
+                                s = 37;
                             arrGhiChu[testString] = p.Substring(0, s);
                             p = p.Replace(arrGhiChu[testString], "");
+                            testString = testString + 1;
                         }
+                        arrGhiChu[testString] = p;
                         testString = testString + 1;
                         // A note block that starts in the left column (slot < 33) and would run
                         // past slot 33 is blanked. The same parcel is then handled again with m -
@@ -241,13 +246,13 @@ namespace Data
                                 if ((string)ParcelSplitTable.DefaultView[o]["LoaiDoiTuong"] == "GDC")
                                 {
                                     if ((Convert.ToInt32(ParcelSplitTable.DefaultView[o]["CHUHO"]) == 0) && (Convert.ToInt32(ParcelSplitTable.DefaultView[o]["GIOI_TINH"]) == 0))
-                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>Bµ " + ParcelSplitTable.DefaultView[o]["HO_CSD"] + " " + ParcelSplitTable.DefaultView[o]["TEN_CSD"] + "</Data></Cell>");
+                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>Bµ " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["HO_CSD"].ToString()) + " " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["TEN_CSD"].ToString()) + "</Data></Cell>");
                                     else if ((Convert.ToInt32(ParcelSplitTable.DefaultView[o]["CHUHO"]) == 0) && (Convert.ToInt32(ParcelSplitTable.DefaultView[o]["GIOI_TINH"]) == -1))
-                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>¤ng " + ParcelSplitTable.DefaultView[o]["HO_CSD"] + " " + ParcelSplitTable.DefaultView[o]["TEN_CSD"] + "</Data></Cell>");
+                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>¤ng " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["HO_CSD"].ToString()) + " " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["TEN_CSD"].ToString()) + "</Data></Cell>");
                                     else if ((Convert.ToInt32(ParcelSplitTable.DefaultView[o]["CHUHO"]) == -1) && (Convert.ToInt32(ParcelSplitTable.DefaultView[o]["GIOI_TINH"]) == 0))
-                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>Hé bµ " + ParcelSplitTable.DefaultView[o]["HO_CSD"] + " " + ParcelSplitTable.DefaultView[o]["TEN_CSD"] + "</Data></Cell>");
+                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>Hé bµ " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["HO_CSD"].ToString()) + " " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["TEN_CSD"].ToString()) + "</Data></Cell>");
                                     else
-                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>Hé «ng " + ParcelSplitTable.DefaultView[o]["HO_CSD"] + " " + ParcelSplitTable.DefaultView[o]["TEN_CSD"] + "</Data></Cell>");
+                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>Hé «ng " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["HO_CSD"].ToString()) + " " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["TEN_CSD"].ToString()) + "</Data></Cell>");
                                 }
                                 else
                                 {
@@ -255,11 +260,11 @@ namespace Data
                                     // they fall back to surname plus given name.
                                     if (!ParcelSplitTable.DefaultView[o].Row.IsNull("TENTC"))
                                     {
-                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>" + ParcelSplitTable.DefaultView[o]["TENTC"] + "</Data></Cell>");
+                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["TENTC"].ToString()) + "</Data></Cell>");
                                     }
                                     else
                                     {
-                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>" + ParcelSplitTable.DefaultView[o]["HO_CSD"] + " " + ParcelSplitTable.DefaultView[o]["TEN_CSD"] + "</Data></Cell>");
+                                        sw.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["HO_CSD"].ToString()) + " " + System.Security.SecurityElement.Escape(ParcelSplitTable.DefaultView[o]["TEN_CSD"].ToString()) + "</Data></Cell>");
                                     }
                                 }
                             }
@@ -303,7 +308,7 @@ namespace Data
                             sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='Number'></Data></Cell>");
 
                         if (arrGhiChu[d] != string.Empty)
-                            sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + arrGhiChu[d] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(arrGhiChu[d]) + "</Data></Cell>");
                         else
                             sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'></Data></Cell>");
 
@@ -313,7 +318,7 @@ namespace Data
                             sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='Number'></Data></Cell>");
 
                         if (arrGhiChu[d + 33] != string.Empty)
-                            sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + arrGhiChu[d + 33] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(arrGhiChu[d + 33]) + "</Data></Cell>");
                         else
                             sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'></Data></Cell>");
                         sw.WriteLine("   </Row>");
@@ -356,7 +361,7 @@ namespace Data
                                 sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='Number'></Data></Cell>");
 
                             if (arrGhiChu[d] != string.Empty)
-                                sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + arrGhiChu[d] + "</Data></Cell>");
+                                sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(arrGhiChu[d]) + "</Data></Cell>");
                             else
                                 sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'></Data></Cell>");
 
@@ -366,7 +371,7 @@ namespace Data
                                 sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='Number'></Data></Cell>");
 
                             if (arrGhiChu[d + 33] != string.Empty)
-                                sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + arrGhiChu[d + 33] + "</Data></Cell>");
+                                sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(arrGhiChu[d + 33]) + "</Data></Cell>");
                             else
                                 sw.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'></Data></Cell>");
                             sw.WriteLine("   </Row>");
