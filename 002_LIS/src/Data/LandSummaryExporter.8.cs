@@ -591,7 +591,7 @@ namespace Data
                         // The page range runs from the first filtered row's TrangSoGCN to the last
                         // filtered row's. Pages in between with no certificates still get an empty
                         // page block.
-                        for (int i = Convert.ToInt32(certificatePageData.DefaultView[certificatePageData.So_dong - 1]["TrangSoGCN"]), j = int.Parse(certificatePageData.DefaultView[0]["TrangSoGCN"].ToString()); j <= i; j++)
+                        for (int i = certificatePageData.So_dong > 0 ? Convert.ToInt32(certificatePageData.DefaultView[certificatePageData.So_dong - 1]["TrangSoGCN"]) : 0, j = certificatePageData.So_dong > 0 ? int.Parse(certificatePageData.DefaultView[0]["TrangSoGCN"].ToString()) : 1; j <= i; j++)
                         {
                             // Only Ma_DTSD '1' rows go on the volume sheets. Every other land-use
                             // type goes to the organization sheet below.
@@ -1625,8 +1625,8 @@ namespace Data
                                 {
                                     tw.WriteLine(@"   <Row ss:AutoFitHeight='0' ss:StyleID='s35'>");
                                     tw.WriteLine(@"    <Cell ss:StyleID='s44'/>");
-                                    tw.WriteLine(@"    <Cell ss:StyleID='s45'/>");
-                                    tw.WriteLine(@"    <Cell ss:StyleID='s46'><Data ss:Type='String'> " + thua2.Trim() + @"</Data></Cell>");
+                                    tw.WriteLine(@"    <Cell ss:StyleID='s45'><Data ss:Type='String'> " + thua2.Trim() + @"</Data></Cell>");
+                                    tw.WriteLine(@"    <Cell ss:StyleID='s46'/>");
                                     tw.WriteLine(@"    <Cell ss:StyleID='s50'/>");
                                     tw.WriteLine(@"    <Cell ss:StyleID='s50'/>");
                                     tw.WriteLine(@"    <Cell ss:StyleID='s45'/>");
