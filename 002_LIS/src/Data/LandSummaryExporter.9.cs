@@ -470,15 +470,16 @@ namespace Data
                         writer.WriteLine("    <Cell ss:StyleID='s121'><Data ss:Type='String'>(7)</Data></Cell>");
                         writer.WriteLine("   </Row>");
                         // Writes one row per parcel on this page. Map sheet, parcel number and
-                        // area are emitted as Number cells, using the default string conversion of
-                        // the column values. Those values must therefore render as plain digits
-                        // with a point as the decimal separator, or Excel will refuse the cell.
+                        // area are emitted as Number cells. The area is converted with the invariant
+                        // culture, the others with the default string conversion. Those values must
+                        // render as plain digits with a point as the decimal separator, or Excel
+                        // will refuse the cell.
                         for (int row = 0; row <= UnregisteredTable.So_dong - 1; row++)
                         {
                             writer.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='15.9375'>");
                             writer.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + UnregisteredTable.DefaultView[row]["ToBanDo"] + "</Data></Cell>");
                             writer.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + UnregisteredTable.DefaultView[row]["ThuaSo"] + "</Data></Cell>");
-                            writer.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + UnregisteredTable.DefaultView[row]["DienTich"] + "</Data></Cell>");
+                            writer.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(UnregisteredTable.DefaultView[row]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                             writer.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + UnregisteredTable.DefaultView[row]["MDSuDung"] + "</Data></Cell>");
                             // When the owner name is hidden, an empty cell is still written so
                             // that the borders of column 5 stay continuous.
@@ -487,7 +488,7 @@ namespace Data
                                 // The surname and given name are joined with one space and
                                 // converted to Unicode. Angle brackets are then replaced by spaces
                                 // so they cannot open or close an XML tag inside the cell.
-                                writer.WriteLine("    <Cell ss:StyleID='s149'><Data ss:Type='String'>" + Options.ConvertToUnicode(UnregisteredTable.DefaultView[row]["Ho"] + " " + UnregisteredTable.DefaultView[row]["Ten"]).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
+                                writer.WriteLine("    <Cell ss:StyleID='s149'><Data ss:Type='String'>" + Options.ConvertToUnicode(UnregisteredTable.DefaultView[row]["Ho"] + " " + UnregisteredTable.DefaultView[row]["Ten"]).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
                             }
                             else
                             {
@@ -561,7 +562,7 @@ namespace Data
                         {
                             // Padding is decided here by comparing the page against the "Trang"
                             // value of the last row in the current filtered view.
-                            if (page == Convert.ToInt32(UnregisteredTable.DefaultView[UnregisteredTable.So_dong - 1]["Trang"]))
+                            if (UnregisteredTable.So_dong == 0 || page == Convert.ToInt32(UnregisteredTable.DefaultView[UnregisteredTable.So_dong - 1]["Trang"]))
                             {
                                 // Later pages are padded to 39 body rows. For example, 12 parcels
                                 // give 27 blank rows.
