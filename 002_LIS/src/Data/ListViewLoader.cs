@@ -72,12 +72,11 @@ namespace Data
                     ndk = i + 1;
                     row_cts[0] = ndk.ToString();
                     row_cts[1] = "Tæ chøc";
-                    // Here i equals dt.Rows.Count, one past the last row. Whenever the table has
-                    // two or more columns, this read throws, so the catch shows a message box and
-                    // the closing row is never added.
+                    // Here i equals dt.Rows.Count, one past the last row, so the remaining cells
+                    // of the closing row are left empty.
                     for (j = 1; j < dt.Columns.Count; j++)
                     {
-                        row_cts[j + 1] = dt.Rows[i][j].ToString();
+                        row_cts[j + 1] = string.Empty;
                     }
                     ListViewItem item_cts = new ListViewItem(row_cts);
                     li.Items.Add(item_cts);
