@@ -50,9 +50,9 @@ namespace Data {
                                     result+="mốt "; else result = result + digits [1] + " ";
                             } break;
                         case '5':
-                            // A 5 reads "lăm" only in the last digit or exactly three places
-                            // before it; elsewhere it reads "năm".
-                            if ((((pos + j) == len - 1) || ((pos + j + 3) == len - 1)))
+                            // A 5 reads "lăm" only in a group's units place after a non-zero tens
+                            // digit; elsewhere it reads "năm".
+                            if ((groupLen - j) == 1 && j > 0 && number [pos + j - 1] != '0')
                                 result+="lăm "; else result = result + digits [5] + " "; break;
                         default:
                             result = result + digits [number [pos + j] - '0'] + " "; break;
