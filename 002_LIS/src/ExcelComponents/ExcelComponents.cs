@@ -317,9 +317,8 @@ namespace LIS.ExcelComponents
 		/// <returns></returns>
 		public int Thuc_hien_lenh(string Lenh)
 		{
-			// The connection is opened and closed around each command. If the command fails after
-			// Open, the close is skipped and the shared connection stays open, so a later Open on
-			// it throws.
+			// The connection is opened and closed around each command, also when the command
+			// fails after Open.
 			try
 			{
 				OleDbCommand v_Lenh;
@@ -333,6 +332,10 @@ namespace LIS.ExcelComponents
 			{
 				// A return value of -1 means a database error.
 				return -1;
+			}
+			finally
+			{
+				m_Ket_noi.Close();
 			}
 		}
 		/// <summary>
@@ -356,6 +359,10 @@ namespace LIS.ExcelComponents
 				// A null result means either a database error or no result row, so callers cannot
 				// tell the two apart.
 				return  null;
+			}
+			finally
+			{
+				m_Ket_noi.Close();
 			}
 		}
 		/// <summary>
@@ -429,8 +436,8 @@ namespace LIS.ExcelComponents
 			if (Convert.ToInt32(pDong_dieu_kien["Sothua"])>0)
 				ArrList.Add("Sothua =" + pDong_dieu_kien["Sothua"]);
 			
-			if (Convert.ToInt32(pDong_dieu_kien["Dientich"])>0)
-				ArrList.Add("Dientich =" + pDong_dieu_kien["Dientich"]);
+			if (Convert.ToDouble(pDong_dieu_kien["Dientich"])>0)
+				ArrList.Add("Dientich =" + Convert.ToString(pDong_dieu_kien["Dientich"], System.Globalization.CultureInfo.InvariantCulture));
 			
 			if (! pDong_dieu_kien.IsNull("Tenchu"))
 				ArrList.Add("Tenchu like '%" + pDong_dieu_kien["Tenchu"].ToString().Replace("'", "''") + "%'");
