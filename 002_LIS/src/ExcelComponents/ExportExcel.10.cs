@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using LIS.Components;
 using System.Data.SQLite;
+using System.Globalization;
 
 namespace LIS.ExcelComponents
 {
@@ -468,19 +469,19 @@ namespace LIS.ExcelComponents
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='16.1775'>");
                             // Map sheet, parcel number and area are written as Number cells using
                             // the default string form of the value. A null value gives an empty
-                            // Number cell, and a culture that uses a comma as the decimal
-                            // separator gives text that Excel will not read as a number.
+                            // Number cell. The area is written with the invariant culture so
+                            // that Excel reads it as a number.
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangChuaDangKy.DefaultView[j]["ToBanDo"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangChuaDangKy.DefaultView[j]["ThuaSo"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangChuaDangKy.DefaultView[j]["DienTich"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + System.Convert.ToString(bangChuaDangKy.DefaultView[j]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + bangChuaDangKy.DefaultView[j]["MDSuDung"] + "</Data></Cell>");
                             if (bHienTen)
                             {
                                 // Angle brackets in the owner's name are replaced with spaces so
-                                // that they cannot break the XML. '&' is not handled. When
+                                // that they cannot break the XML, and '&' is escaped. When
                                 // bHienTen is false, the cell is still written, empty and with the
                                 // left-aligned style, so the row keeps all 8 columns.
-                                sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + bangChuaDangKy.DefaultView[j]["Ho"].ToString().Replace('<', ' ').Replace('>', ' ') + " " + bangChuaDangKy.DefaultView[j]["Ten"].ToString().Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
+                                sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + bangChuaDangKy.DefaultView[j]["Ho"].ToString().Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + " " + bangChuaDangKy.DefaultView[j]["Ten"].ToString().Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
                             }
                             else
                             {
@@ -490,9 +491,8 @@ namespace LIS.ExcelComponents
                             // name.
                             sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + bangChuaDangKy.DefaultView[j]["DTSuDung"].ToString().Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'></Data></Cell>");
-                            // This value is written without the bracket replacement used for the
-                            // name columns.
-                            sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + bangChuaDangKy.DefaultView[j]["DiaDanhDat"].ToString() + "</Data></Cell>");
+                            // The place name is escaped, so '&', '<' and '>' keep the XML valid.
+                            sw.WriteLine("    <Cell ss:StyleID='s123'><Data ss:Type='String'>" + bangChuaDangKy.DefaultView[j]["DiaDanhDat"].ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
                         }
                         if (i == 1)
