@@ -8,6 +8,11 @@ namespace LIS.ExcelComponents
 {
     partial class ExportExcel
     {
+        private static string XmlCellText(object value)
+        {
+            return System.Security.SecurityElement.Escape(Convert.ToString(value));
+        }
+
         /// <summary>
         /// Writes the eligible-parcel notice list for the commune as one SpreadsheetML workbook
         /// with up to five sheets. DSTheoDiaDanh lists households by locality, XamCanh lists
@@ -1180,11 +1185,15 @@ namespace LIS.ExcelComponents
                 // The filter just above keeps household rows (Ma_DTSD = 1) that have a nonzero
                 // page and a locality other than the listed cross-boundary labels. The page and
                 // locality of the last row are read here, before the loop, because the loop
-                // replaces the filter; they select the final page after the last entry. The view
-                // must hold at least one row, since index So_dong − 1 is used directly.
+                // replaces the filter; they select the final page after the last entry. They are
+                // read only when the view holds at least one row.
                 int max_trangthua = 0;
-                max_trangthua = int.Parse(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["TrangDDKCG"].ToString());
-                String xa = bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dia_danhO"].ToString().Trim();
+                String xa = "";
+                if (bangQueryDSDuDKCapGiay.So_dong > 0)
+                {
+                    max_trangthua = int.Parse(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["TrangDDKCG"].ToString());
+                    xa = bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dia_danhO"].ToString().Trim();
+                }
 
                 // Sheet names must be unique within the workbook and at most 31 characters; all
                 // names written here are fixed.
@@ -1245,7 +1254,7 @@ namespace LIS.ExcelComponents
                 sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
                 // Row 0 is the first locality in sort order, so it names the first block of the
                 // sheet.
-                sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + bangQueryDSDuDKCapGiay.DefaultView[0]["Dia_danhO"] + " " + strDonViHanhChinh + "</Data></Cell>");
+                sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + XmlCellText(bangQueryDSDuDKCapGiay.So_dong > 0 ? bangQueryDSDuDKCapGiay.DefaultView[0]["Dia_danhO"] : "") + " " + strDonViHanhChinh + "</Data></Cell>");
                 sw.WriteLine("   </Row>");
                 sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='15.25' ss:StyleID='s21'>");
                 sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s80'/>");
@@ -1296,10 +1305,10 @@ namespace LIS.ExcelComponents
                         // ThuTuDSDDKCG, SH_BD, Ma_Thua and Dien_Tich go into Number cells, so
                         // their text forms must read as plain numbers.
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"] + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"]) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Ma_Thua"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"] + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["MDSuDung"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["NguonGoc"] + "</Data></Cell>");
                         sw.WriteLine("   </Row>");
@@ -1484,7 +1493,7 @@ namespace LIS.ExcelComponents
                             sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Các trường hợp đủ điều kiện cấp giấy chứng nhận quyền sử dụng đất</Data></Cell>");
                             sw.WriteLine("   </Row>");
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
-                            sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + bangQueryDSDuDKCapGiay.DefaultView[i + 1]["Dia_danhO"] + ", " + strDonViHanhChinh + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i + 1]["Dia_danhO"]) + ", " + strDonViHanhChinh + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='15.25' ss:StyleID='s21'>");
                             sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s80'/>");
@@ -1578,10 +1587,10 @@ namespace LIS.ExcelComponents
                         // DefaultView[i] here, because this branch runs only when i = So_dong − 1.
                         sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.0625'>");
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"] + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"]) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["SH_BD"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Ma_Thua"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"] + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["MDSuDung"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["NguonGoc"] + "</Data></Cell>");
                         sw.WriteLine("   </Row>");
@@ -1838,10 +1847,10 @@ namespace LIS.ExcelComponents
                             // SUM formulas.
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"]) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Ma_Thua"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["MDSuDung"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["NguonGoc"] + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
@@ -1972,10 +1981,10 @@ namespace LIS.ExcelComponents
                             // DefaultView[i] here.
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"]) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Ma_Thua"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["MDSuDung"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["NguonGoc"] + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
@@ -2287,10 +2296,10 @@ namespace LIS.ExcelComponents
                         {
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"]) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Ma_Thua"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["MDSuDung"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["NguonGoc"] + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
@@ -2406,10 +2415,10 @@ namespace LIS.ExcelComponents
                         {
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"]) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Ma_Thua"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["MDSuDung"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["NguonGoc"] + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
@@ -2468,21 +2477,20 @@ namespace LIS.ExcelComponents
                             sw.WriteLine("   </Row>");
 
                             //to cong so trang
-                            bangQueryDSDuDKCapGiay.Loc_du_lieu("Ma_DTSD <> 1 And TrangDDKCG <> 0 And Dia_danhO <> 'Xâm canh' And Dia_danhO <> 'Xâm canh' And Dia_danhO <> 'Xâm canh' And Dia_danhO <> 'Xâm canh'");
-                            // The filter above is the sheet-wide one with no page condition.
-                            // So_dong therefore counts all organisation rows, and row 0 is the
-                            // first row in ThuTuDSDDKCG order. The padding below is computed from
-                            // that total, and the page test uses that first row. The loop ends
-                            // after this pass because i is already the last index of an unchanged
-                            // view.
+                            int trangthuatochuc = Convert.ToInt32(bangQueryDSDuDKCapGiay.DefaultView[i]["TrangDDKCG"]);
+                            bangQueryDSDuDKCapGiay.Loc_du_lieu("Ma_DTSD <> 1 And TrangDDKCG <> 0 And Dia_danhO <> 'Xâm canh' And Dia_danhO <> 'Xâm canh' And Dia_danhO <> 'Xâm canh' And Dia_danhO <> 'Xâm canh' And TrangDDKCG = " + trangthuatochuc);
+                            // The filter above keeps only rows on the page of the last entry, so
+                            // So_dong is the entry count on that page and row 0 gives its page.
+                            // The loop ends after this pass because the narrowed view has no more
+                            // than i + 1 rows.
                             if (Convert.ToInt32(bangQueryDSDuDKCapGiay.DefaultView[0]["TrangDDKCG"]) == 1)
                             {
                                 if (bangQueryDSDuDKCapGiay.So_dong < 14)
                                 {
-                                    // Writes 13 − N blank triples, where N is the total
-                                    // organisation count, then one blank row. With N = 5 that is 8
+                                    // Writes 13 − N blank triples, where N is the entry count on
+                                    // the final page, then one blank row. With N = 5 that is 8
                                     // triples (24 rows) and then 1 row. With 14 or more
-                                    // organisations nothing is added and no subtotal is written.
+                                    // entries nothing is added and no subtotal is written.
                                     for (int t = 1; t <= 13 - bangQueryDSDuDKCapGiay.So_dong; t++)
                                     {
                                         sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
@@ -2535,7 +2543,7 @@ namespace LIS.ExcelComponents
                                 if (bangQueryDSDuDKCapGiay.So_dong < 17)
                                 {
                                     // Writes 16 − N blank triples, then one blank row. With 17 or
-                                    // more organisations no subtotal is written.
+                                    // more entries no subtotal is written.
                                     for (int t = 1; t <= 16 - bangQueryDSDuDKCapGiay.So_dong; t++)
                                     {
                                         sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
@@ -2738,7 +2746,7 @@ namespace LIS.ExcelComponents
                                 sw.WriteLine("    <Cell ss:MergeAcross='3' ss:StyleID='m21863766'><Data ss:Type='String'>" + bangQueryTongDienTichThonApTheoMDSD.DefaultView[t]["Ten_LD"].ToString().Trim() + "</Data></Cell>");
                                 sw.WriteLine("    <Cell ss:StyleID='s183'><Data ss:Type='String'>" + bangQueryTongDienTichThonApTheoMDSD.DefaultView[t]["Ma_MDSD"] + "</Data></Cell>");
                                 sw.WriteLine("    <Cell ss:StyleID='s184'><Data ss:Type='Number'>" + bangQueryTongDienTichThonApTheoMDSD.DefaultView[t]["TongThua"] + "</Data></Cell>");
-                                sw.WriteLine("    <Cell ss:StyleID='s185'><Data ss:Type='Number'>" + bangQueryTongDienTichThonApTheoMDSD.DefaultView[t]["TongDienTich"] + "</Data></Cell>");
+                                sw.WriteLine("    <Cell ss:StyleID='s185'><Data ss:Type='Number'>" + Convert.ToString(bangQueryTongDienTichThonApTheoMDSD.DefaultView[t]["TongDienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                                 sw.WriteLine("   </Row>");
                             }
 
@@ -2959,7 +2967,7 @@ namespace LIS.ExcelComponents
                             sw.WriteLine("    <Cell ss:StyleID='s213'><Data ss:Type='String'>" + bangTrangCuoiDSDDKCG.DefaultView[i]["Dia_danhO"].ToString() + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s204'><Data ss:Type='Number'>" + bangTrangCuoiDSDDKCG.DefaultView[i]["SoChu"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s204'><Data ss:Type='Number'>" + bangTrangCuoiDSDDKCG.DefaultView[i]["SoThua"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s205'><Data ss:Type='Number'>" + bangTrangCuoiDSDDKCG.DefaultView[i]["DienTich"] + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s205'><Data ss:Type='Number'>" + Convert.ToString(bangTrangCuoiDSDDKCG.DefaultView[i]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:MergeAcross='1' ss:StyleID='s203'/>");
                             sw.WriteLine("   </Row>");
                         }
