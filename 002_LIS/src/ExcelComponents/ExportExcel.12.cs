@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Globalization;
 using LIS.Components;
 
 namespace LIS.ExcelComponents
@@ -387,7 +388,7 @@ namespace LIS.ExcelComponents
                     // print as a plain number.
                     fileoutput.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                     fileoutput.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[i]["SoTo"] + "</Data></Cell>");
-                    fileoutput.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='String'>" + bangQuery13BTongChuSuDung.DefaultView[i]["TongChuSuDung"] + "</Data></Cell>");
+                    fileoutput.WriteLine("    <Cell ss:StyleID='s38'><Data ss:Type='Number'>" + bangQuery13BTongChuSuDung.DefaultView[i]["TongChuSuDung"] + "</Data></Cell>");
                     // A null PhienHieu gives an empty text cell in column 5. The column still
                     // keeps its s39 border.
                     if (bangQuery13B.DefaultView[i].Row.IsNull("PhienHieu") == false)
@@ -398,7 +399,7 @@ namespace LIS.ExcelComponents
                     {
                         fileoutput.WriteLine("    <Cell ss:StyleID='s39'><Data ss:Type='String'></Data></Cell>");
                     }
-                    fileoutput.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[i]["DienTich"] + "</Data></Cell>");
+                    fileoutput.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='Number'>" + Convert.ToString(bangQuery13B.DefaultView[i]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     // The note column is always left empty here, to be filled in by hand.
                     fileoutput.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'></Data></Cell>");
                     fileoutput.WriteLine("   </Row>");
