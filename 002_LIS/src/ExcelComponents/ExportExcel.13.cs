@@ -3,6 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 using LIS.Components;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 
 namespace LIS.ExcelComponents
 {
@@ -20,8 +22,11 @@ namespace LIS.ExcelComponents
         /// </summary>
         public void Phuluc07(ProgressBar prbar, string strTenXa, string strTenHuyen, string strTenTinh)
         {
+            CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
+                // Number cells in SpreadsheetML need a dot as the decimal separator.
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                 bangQueryTongDienTichToThuaTheoMDSD = new CLSXuLyBangQueryTongDienTichToThuaTheoMDSD();
                 bangQuery13BTongChuSuDung = new CLSXuLyBangQuery13BTongChuSuDung();
                 bangQuery13B = new CLSXuLyBangQuery13B();
@@ -1195,8 +1200,13 @@ namespace LIS.ExcelComponents
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oldCulture;
             }
         }
     }
