@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using LIS.Components;
 
 namespace LIS.ExcelComponents
@@ -9,7 +10,7 @@ namespace LIS.ExcelComponents
     {
         public void Bieu1213A16(ProgressBar ProgressBar1, string strTenXa, string strTenHuyen, string strTenTinh)
         {
-            // Any exception ends the export silently, with nothing shown to the user.
+            // Any exception ends the export, and its message is shown to the user.
             try
             {
                 string sqlString = "";
@@ -724,7 +725,7 @@ namespace LIS.ExcelComponents
                     sw.WriteLine("   <Column ss:StyleID='s31' ss:AutoFitWidth='0' ss:Width='90.75'/>");
 
                     // Convert.ToInt16 limits sheet numbers to the Int16 range. A larger SH_BD
-                    // throws, and the empty catch below swallows that exception.
+                    // throws, and the catch below reports that exception.
                     for (int i = Convert.ToInt16(BangThuaDat.DefaultView[0]["SH_BD"]); i <= soBanDo; i++)
                     {
                         // Count tallies the rows written for the current printed page: one per
@@ -788,7 +789,7 @@ namespace LIS.ExcelComponents
                                     sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
                                     sw.WriteLine("    <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + intCount  + "</Data></Cell>");
                                     sw.WriteLine("    <Cell ss:StyleID='s26'><Data ss:Type='Number'>" + BangThuaDat.DefaultView[j]["Ma_Thua"] + "</Data></Cell>");
-                                    sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + BangThuaDat.DefaultView[j]["Dien_Tich"] + "</Data></Cell>");
+                                    sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + Convert.ToString(BangThuaDat.DefaultView[j]["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                                     sw.WriteLine("    <Cell ss:StyleID='s25'><Data ss:Type='String'>" + BangThuaDat.DefaultView[j]["MA_MDSD"] + "</Data></Cell>");
                                     // When Ho_CSD is null the owner is taken as an organisation,
                                     // and TENTC is shown in place of family name plus given name.
@@ -867,7 +868,7 @@ namespace LIS.ExcelComponents
                                     sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
                                     sw.WriteLine("    <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + intCount + "</Data></Cell>");
                                     sw.WriteLine("    <Cell ss:StyleID='s26'><Data ss:Type='Number'>" + BangThuaDat.DefaultView[j]["Ma_Thua"] + "</Data></Cell>");
-                                    sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + BangThuaDat.DefaultView[j]["Dien_Tich"] + "</Data></Cell>");
+                                    sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + Convert.ToString(BangThuaDat.DefaultView[j]["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                                     sw.WriteLine("    <Cell ss:StyleID='s25'><Data ss:Type='String'>" + BangThuaDat.DefaultView[j]["MA_MDSD"] + "</Data></Cell>");
                                     if (!BangThuaDat.DefaultView[j].Row.IsNull("Ho_CSD"))
                                     {
@@ -947,7 +948,7 @@ namespace LIS.ExcelComponents
                                     // one row for every sheet that has parcels. DefaultView[0] is
                                     // read without a check.
                                     sw.WriteLine("    <Cell ss:StyleID='s42'><Data ss:Type='Number'>" + bangQueryTongThuaVaDienTichTo.DefaultView[0]["TongThua"] + "</Data></Cell>");
-                                    sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='Number'>" + bangQueryTongThuaVaDienTichTo.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
+                                    sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='Number'>" + Convert.ToString(bangQueryTongThuaVaDienTichTo.DefaultView[0]["TongDienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                                     sw.WriteLine("    <Cell ss:StyleID='s42'/>");
                                     sw.WriteLine("    <Cell ss:StyleID='s42'/>");
                                     sw.WriteLine("    <Cell ss:StyleID='s48'/>");
@@ -1047,7 +1048,7 @@ namespace LIS.ExcelComponents
                                 sw.WriteLine("    <Cell ss:MergeAcross='3' ss:StyleID='s101'><Data ss:Type='String'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[j]["Ten_LD"].ToString().Trim() + "</Data></Cell>");
                                 sw.WriteLine("    <Cell ss:StyleID='s59'><Data ss:Type='String'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[j]["Ma_MDSD"] + "</Data></Cell>");
                                 sw.WriteLine("    <Cell ss:StyleID='s59'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[j]["TongThua"] + "</Data></Cell>");
-                                sw.WriteLine("    <Cell ss:StyleID='s60'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[j]["TongDienTich"] + "</Data></Cell>");
+                                sw.WriteLine("    <Cell ss:StyleID='s60'><Data ss:Type='Number'>" + Convert.ToString(bangQueryTongDienTichToThuaTheoMDSD.DefaultView[j]["TongDienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                                 sw.WriteLine("   </Row>");
                                 Count++;
                             }
@@ -1200,7 +1201,7 @@ namespace LIS.ExcelComponents
                         // The owner-count query is read with the same index i as bangQuery13B.
                         // Both must therefore return one row per map sheet in the same order.
                         sw.WriteLine("    <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + bangQuery13BTongChuSuDung.DefaultView[i]["TongChuSuDung"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[i]["DienTich"] + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + Convert.ToString(bangQuery13B.DefaultView[i]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s28'><Data ss:Type='String'></Data></Cell>");
                         sw.WriteLine("   </Row>");
                         iRow++;
@@ -1419,7 +1420,7 @@ namespace LIS.ExcelComponents
                         // intCount2 starts at 0, so the serial number shown is intCount2 + 1.
                         sw.WriteLine("    <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + (intCount2 + 1) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s26'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[i]["SH_BD"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[i]["DienTich"] + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s27'><Data ss:Type='Number'>" + Convert.ToString(bangQuery13B.DefaultView[i]["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s28'><Data ss:Type='String'></Data></Cell>");
                         sw.WriteLine("   </Row>");
                         iRow++;
@@ -1532,8 +1533,9 @@ namespace LIS.ExcelComponents
                 sw.WriteLine(" </Workbook> ");
                 sw.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
