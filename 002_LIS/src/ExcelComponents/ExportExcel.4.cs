@@ -1169,8 +1169,8 @@ namespace LIS.ExcelComponents
                         bool khoatrang = true;
                         //Build du lieu cho tung trang
                         bangTrangSoMucKe.DefaultView.Sort = "Trang";
-                        int jTo = System.Convert.ToInt32(bangTrangSoMucKe.DefaultView[bangTrangSoMucKe.So_dong - 1]["Trang"]);
-                        for (int j = int.Parse(bangTrangSoMucKe.DefaultView[0]["Trang"].ToString()); j <= jTo; ++j)
+                        int jTo = bangTrangSoMucKe.So_dong > 0 ? System.Convert.ToInt32(bangTrangSoMucKe.DefaultView[bangTrangSoMucKe.So_dong - 1]["Trang"]) : 0;
+                        for (int j = bangTrangSoMucKe.So_dong > 0 ? int.Parse(bangTrangSoMucKe.DefaultView[0]["Trang"].ToString()) : 1; j <= jTo; ++j)
                         {
                             if (j % 2 != 0)
                             {
@@ -1505,9 +1505,8 @@ namespace LIS.ExcelComponents
                                         else
                                         {
                                             pHO_CSD = "";
-                                            // '<' and '>' are replaced by spaces because the text
-                                            // goes into the XML without escaping. An '&' in a name
-                                            // is not replaced.
+                                            // '<' and '>' are replaced by spaces; the whole name
+                                            // is escaped before it is written.
                                             sTen_CSD = tableSoMucKe.DefaultView[k]["HO_CSD"].ToString() + " "
                                                    + tableSoMucKe.DefaultView[k]["TEN_CSD"].ToString().Replace('<', ' ').Replace('>', ' ');
                                             if (tableSoMucKe.DefaultView[k]["HoTenVoChong"].ToString().Trim() == "")
@@ -2054,6 +2053,7 @@ namespace LIS.ExcelComponents
                                     // A Ma_CSD of "-1" always blanks the name cell, after all the
                                     // rules above.
                                     if (tableSoMucKe.DefaultView[k]["Ma_CSD"].ToString().Trim() == "-1") sTen_CSD = "";
+                                    sTen_CSD = System.Security.SecurityElement.Escape(sTen_CSD);
 
                                     // A note on a main row is cut to at most 96 characters at the
                                     // position that getKhoangTrang returns. When that position is
@@ -2223,20 +2223,20 @@ namespace LIS.ExcelComponents
                                     }
 
 
-                                    // DienTich is written without formatting into a cell typed
-                                    // Number. Its text must therefore be a valid number in the
-                                    // culture used by ToString.
+                                    // DienTich is written with the invariant culture into a cell
+                                    // typed Number, so its text is a valid number regardless of
+                                    // the current culture.
                                     sr.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                            tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                            System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                     if (khoatrang)
                                     {
                                         srLe.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                            tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                            System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                     }
                                     else
                                     {
                                         srChan.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                            tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                            System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                     }
                                     #region Hien thi loai dat
                                     if (!tableSoMucKe.DefaultView[k].Row.IsNull("MDSuDung"))
@@ -2402,36 +2402,36 @@ namespace LIS.ExcelComponents
                                                 if (System.Convert.ToInt32(tableSoMucKe.DefaultView[k]["TachThua"]) == 1)
                                                 {
                                                     sr.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     sr.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     if (khoatrang)
                                                     {
                                                         srLe.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srLe.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     }
                                                     else
                                                     {
                                                         srChan.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srChan.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     }
                                                 }
                                                 else
                                                 {
                                                     sr.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     sr.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     if (khoatrang)
                                                     {
                                                         srLe.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srLe.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     }
                                                     else
                                                     {
                                                         srChan.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTich"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srChan.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     }
                                                 }
@@ -2476,18 +2476,18 @@ namespace LIS.ExcelComponents
                                                         }
                                                     }
                                                     sr.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                       tableSoMucKe.DefaultView[k]["DienTichCu"] + "</Data></Cell> ");
+                                                       System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     sr.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sLoaiDat + "</Data></Cell> ");
                                                     if (khoatrang)
                                                     {
                                                         srLe.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                       tableSoMucKe.DefaultView[k]["DienTichCu"] + "</Data></Cell> ");
+                                                       System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srLe.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sLoaiDat + "</Data></Cell> ");
                                                     }
                                                     else
                                                     {
                                                         srChan.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                       tableSoMucKe.DefaultView[k]["DienTichCu"] + "</Data></Cell> ");
+                                                       System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srChan.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sLoaiDat + "</Data></Cell> ");
                                                     }
 
@@ -2522,18 +2522,18 @@ namespace LIS.ExcelComponents
                                                 if (System.Convert.ToInt32(tableSoMucKe.DefaultView[k]["TachThua"]) == 0)
                                                 {
                                                     sr.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTichPhapLy"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichPhapLy"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                     sr.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     if (khoatrang)
                                                     {
                                                         srLe.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTichPhapLy"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichPhapLy"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srLe.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     }
                                                     else
                                                     {
                                                         srChan.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                        tableSoMucKe.DefaultView[k]["DienTichPhapLy"] + "</Data></Cell> ");
+                                                        System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichPhapLy"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                         srChan.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell> ");
                                                     }
                                                 }
@@ -2602,18 +2602,18 @@ namespace LIS.ExcelComponents
 
 
                                             sr.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                  tableSoMucKe.DefaultView[k]["DienTichCu"] + "</Data></Cell> ");
+                                                  System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                             sr.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sLoaiDat + "</Data></Cell> ");
                                             if (khoatrang)
                                             {
                                                 srLe.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                  tableSoMucKe.DefaultView[k]["DienTichCu"] + "</Data></Cell> ");
+                                                  System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                 srLe.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sLoaiDat + "</Data></Cell> ");
                                             }
                                             else
                                             {
                                                 srChan.WriteLine("     <Cell ss:StyleID='s66'><Data ss:Type='Number'>" +
-                                                  tableSoMucKe.DefaultView[k]["DienTichCu"] + "</Data></Cell> ");
+                                                  System.Convert.ToString(tableSoMucKe.DefaultView[k]["DienTichCu"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                                 srChan.WriteLine("     <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sLoaiDat + "</Data></Cell> ");
                                             }
                                         }
@@ -2639,16 +2639,16 @@ namespace LIS.ExcelComponents
                                     if (ghiChu)
                                     {
                                         sr.WriteLine("     <Cell ss:StyleID='s67'><Data ss:Type='String'> "
-                                            + sGhiChuQuaTrang + "</Data></Cell> ");
+                                            + System.Security.SecurityElement.Escape(sGhiChuQuaTrang) + "</Data></Cell> ");
                                         if (khoatrang)
                                         {
                                             srLe.WriteLine("     <Cell ss:StyleID='s67'><Data ss:Type='String'> "
-                                            + sGhiChuQuaTrang + "</Data></Cell> ");
+                                            + System.Security.SecurityElement.Escape(sGhiChuQuaTrang) + "</Data></Cell> ");
                                         }
                                         else
                                         {
                                             srChan.WriteLine("     <Cell ss:StyleID='s67'><Data ss:Type='String'> "
-                                            + sGhiChuQuaTrang + "</Data></Cell> ");
+                                            + System.Security.SecurityElement.Escape(sGhiChuQuaTrang) + "</Data></Cell> ");
                                         }
                                     }
                                     else
@@ -2805,7 +2805,7 @@ namespace LIS.ExcelComponents
                                             sr.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'></Data></Cell> ");
                                             if (ghiChu)
                                             {
-                                                sr.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + sGhiChuConLai + "</Data></Cell> ");
+                                                sr.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(sGhiChuConLai) + "</Data></Cell> ");
                                             }
                                             else
                                             {
@@ -2825,7 +2825,7 @@ namespace LIS.ExcelComponents
                                                 srLe.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'></Data></Cell> ");
                                                 if (ghiChu)
                                                 {
-                                                    srLe.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + sGhiChuConLai + "</Data></Cell> ");
+                                                    srLe.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(sGhiChuConLai) + "</Data></Cell> ");
                                                 }
                                                 else
                                                 {
@@ -2846,7 +2846,7 @@ namespace LIS.ExcelComponents
                                                 srChan.WriteLine("  <Cell ss:StyleID='s64'><Data ss:Type='String'></Data></Cell> ");
                                                 if (ghiChu)
                                                 {
-                                                    srChan.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + sGhiChuConLai + "</Data></Cell> ");
+                                                    srChan.WriteLine("   <Cell ss:StyleID='s67'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(sGhiChuConLai) + "</Data></Cell> ");
                                                 }
                                                 else
                                                 {
