@@ -1299,11 +1299,11 @@ namespace LIS.ExcelComponents
                              // the first row holds the lowest page number and the last row the
                              // highest.
                              bangTrangSoMucKe.DefaultView.Sort = "Trang";
-                             int Max_Trang_Muc_Ke = Convert.ToInt32(bangTrangSoMucKe.DefaultView[bangTrangSoMucKe.So_dong - 1]["Trang"]);
+                             int Max_Trang_Muc_Ke = bangTrangSoMucKe.So_dong > 0 ? Convert.ToInt32(bangTrangSoMucKe.DefaultView[bangTrangSoMucKe.So_dong - 1]["Trang"]) : 0;
                              // Every page number from the lowest to the highest is written,
                              // including numbers with no row in the page table. Those pages fall
                              // through to the empty-page branch below.
-                             for (int j = int.Parse(bangTrangSoMucKe.DefaultView[0]["Trang"].ToString()); j <= Max_Trang_Muc_Ke; j++)
+                             for (int j = bangTrangSoMucKe.So_dong > 0 ? int.Parse(bangTrangSoMucKe.DefaultView[0]["Trang"].ToString()) : 1; j <= Max_Trang_Muc_Ke; j++)
                              {
                                  // l is the 1-based line position on the current page. It decides
                                  // whether the page header is still owed, and it is the ViTriDong
@@ -1590,7 +1590,7 @@ namespace LIS.ExcelComponents
                                                              // TEN_CSD are joined with one space.
                                                              if (!bangDSThuaDaTach.DefaultView[k].Row.IsNull("TENTC"))
                                                              {
-                                                                 sw.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + bangDSThuaDaTach.DefaultView[k]["TENTC"] + "</Data></Cell>");
+                                                                 sw.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(bangDSThuaDaTach.DefaultView[k]["TENTC"].ToString()) + "</Data></Cell>");
                                                              }
                                                              else
                                                              {
@@ -1650,7 +1650,7 @@ namespace LIS.ExcelComponents
                                                              {
                                                                  if (!bangDSThuaDaTach.DefaultView[k].Row.IsNull("TENTC"))
                                                                  {
-                                                                     sw.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + bangDSThuaDaTach.DefaultView[k]["TENTC"] + "</Data></Cell>");
+                                                                     sw.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(bangDSThuaDaTach.DefaultView[k]["TENTC"].ToString()) + "</Data></Cell>");
                                                                  }
                                                                  else
                                                                  {
@@ -1720,7 +1720,7 @@ namespace LIS.ExcelComponents
                                                          {
                                                              if (!bangDSThuaDaTach.DefaultView[k].Row.IsNull("TENTC"))
                                                              {
-                                                                 sw.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + bangDSThuaDaTach.DefaultView[k]["TENTC"] + "</Data></Cell>");
+                                                                 sw.WriteLine("    <Cell ss:StyleID='s40'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(bangDSThuaDaTach.DefaultView[k]["TENTC"].ToString()) + "</Data></Cell>");
                                                              }
                                                              else
                                                              {
