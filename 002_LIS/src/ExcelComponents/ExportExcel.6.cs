@@ -53,6 +53,8 @@ namespace LIS.ExcelComponents
                 // do not come from TrangMucKe.
                 int Trang_muc_ke = 1;
                 bangDSThuaDaTach.Loc_du_lieu("QuyenSoMucKe = " + ii );
+                if (bangDSThuaDaTach.So_dong == 0)
+                    continue;
                 //--QuyenSO MUC KE
                 sw_file.WriteLine(" <Worksheet ss:Name='SoMuckeQuyen" + ii + "' ss:Protected='1'>");
                 // The column count of 12 matches the 12 Column elements and the 12 cells written
@@ -77,7 +79,7 @@ namespace LIS.ExcelComponents
                 bangDSThuaDaTach.DefaultView.Sort = "SH_BD, Ma_Thua,TachThua,MDSuDung  DESC";       
                 // The page bounds come from the first and last rows under this sort, not from the
                 // minimum and maximum of TrangMucKe. This assumes page numbers rise with map sheet
-                // and parcel order. The filtered volume view must not be empty.
+                // and parcel order. A volume number with no rows is skipped above.
                 for (int trang = Convert.ToInt32(bangDSThuaDaTach.DefaultView[bangDSThuaDaTach.So_dong - 1]["TrangMucKe"]), k_trang = int.Parse( bangDSThuaDaTach.DefaultView[0]["TrangMucKe"].ToString()); k_trang <= trang; k_trang++)
                 {
                     int Dem_dong = 0;
@@ -130,7 +132,6 @@ namespace LIS.ExcelComponents
                             // gives a 30-character line and leaves 15 characters.
                             while (v.Length > 37 )
                             {
-                                so_phan_tu = so_phan_tu + 1;
                                 for (int y = 1; y <= 37; y++)
                                     {
                                         if (v.Substring(y - 1, 1) == " ")
@@ -138,11 +139,14 @@ namespace LIS.ExcelComponents
                                             Spl = y;
                                         }
                                     }
+                                    if (Spl == 0) Spl = 37;
                                     Sp[so_phan_tu] = v.Substring(0, Spl);
                                     // Replace removes every occurrence of the cut prefix, not only
                                     // the leading one.
                                     v = v.Replace(Sp[so_phan_tu], "");
+                                    so_phan_tu = so_phan_tu + 1;
                             }
+                            Sp[so_phan_tu] = v;
                             so_phan_tu = so_phan_tu + 1;
                             // A block that starts in the left column but runs past slot 33 is
                             // cleared and redone from slot 33, so one parcel's notes never
@@ -154,6 +158,7 @@ namespace LIS.ExcelComponents
                                 for (int i = tinh_do_dai; i <= so_phan_tu; i++)
                                 {
                                     Sp[i] = "";
+                                    do_dai_so_thua[i] = 0;
                                 }
 
                                 // Stepping t back reruns the same parcel once the loop increments
@@ -280,7 +285,7 @@ namespace LIS.ExcelComponents
                                         // otherwise the personal name.
                                         if (!bangDSThuaDaTach.DefaultView[t].Row.IsNull("TENTC"))
                                         {
-                                            sw_file.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>" + bangDSThuaDaTach.DefaultView[t]["TENTC"] + "</Data></Cell>");
+                                            sw_file.WriteLine("    <Cell ss:StyleID='s47'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(bangDSThuaDaTach.DefaultView[t]["TENTC"].ToString()) + "</Data></Cell>");
                                         }
                                         else
                                         {
@@ -340,7 +345,7 @@ namespace LIS.ExcelComponents
                             }
                             if (Sp[Dem_dong] != String.Empty)
                             {
-                                sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + Sp[Dem_dong] + "</Data></Cell>");
+                                sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Sp[Dem_dong]) + "</Data></Cell>");
                             }
                             else
                             {
@@ -356,7 +361,7 @@ namespace LIS.ExcelComponents
                             }
                             if (Sp[Dem_dong + 33] != String.Empty)
                             {
-                                sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + Sp[Dem_dong + 33] + "</Data></Cell>");
+                                sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Sp[Dem_dong + 33]) + "</Data></Cell>");
                             }
                             else
                             {
@@ -413,7 +418,7 @@ namespace LIS.ExcelComponents
                                 }
                                 if (Sp[Dem_dong] != String.Empty)
                                 {
-                                    sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + Sp[Dem_dong] + "</Data></Cell>");
+                                    sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Sp[Dem_dong]) + "</Data></Cell>");
                                 }
                                 else
                                 {
@@ -429,7 +434,7 @@ namespace LIS.ExcelComponents
                                 }
                                 if (Sp[Dem_dong + 33] != String.Empty)
                                 {
-                                    sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + Sp[Dem_dong + 33] + "</Data></Cell>");
+                                    sw_file.WriteLine("    <Cell ss:StyleID='s46'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Sp[Dem_dong + 33]) + "</Data></Cell>");
                                 }
                                 else
                                 {
