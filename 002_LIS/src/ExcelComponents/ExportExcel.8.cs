@@ -83,7 +83,7 @@ namespace LIS.ExcelComponents
             strQuery += " WHERE a.Ma_CSD=b.Ma_CSD And a.Ma_Xa=b.Ma_Xa And abs(DN) = 1 and  ABS(DuDieuKienCapGiay) = 1 and TrangSoGCN<>0 ";
             strQuery += " GROUP BY HO_CSD, TEN_CSD, GIOI_TINH, Dia_danho, DIA_CHI, TENTC, MA_DTSD, CHUHO, SoPhatHanhGCN, SoGCN, TrangSoGCN, NgayCapGCN,NgayGiaoGCN, QuyenSoGiayChungNhan, ThoiDiemHinhThanhTaiSan,NoiCapGCN ";
             // Sorted by volume, then numerically by certificate number. The organisation page
-            // range below is read from the first and last rows in this order.
+            // range below runs from the lowest to the highest page over all rows.
             strQuery += " ORDER BY QuyenSoGiayChungNhan, Val([SoGCN]) ";
             bangQuerySoGiayChungNhanExcel = new CLSXuLyBangQuerySoGiayChungNhanExcel(strQuery);
             string str = "";
@@ -648,10 +648,15 @@ namespace LIS.ExcelComponents
                         bool bPage = true;
                         // The page range comes from the first and last rows of the volume's view.
                         // Every page number in between gets a page, and pages with no certificate
-                        // are written empty. Each volume number from 1 to the highest needs at
-                        // least one row for these two reads.
-                        int iTrangQuyenMax = System.Convert.ToInt32(bangQueryTrangSoGiayChungNhan.DefaultView[bangQueryTrangSoGiayChungNhan.So_dong - 1]["TrangSoGCN"]);
-                        int iTrangQuyen = int.Parse(bangQueryTrangSoGiayChungNhan.DefaultView[0]["TrangSoGCN"].ToString());
+                        // are written empty. A volume number with no rows gets a sheet with no
+                        // pages.
+                        int iTrangQuyenMax = 0;
+                        int iTrangQuyen = 1;
+                        if (bangQueryTrangSoGiayChungNhan.So_dong > 0)
+                        {
+                            iTrangQuyenMax = System.Convert.ToInt32(bangQueryTrangSoGiayChungNhan.DefaultView[bangQueryTrangSoGiayChungNhan.So_dong - 1]["TrangSoGCN"]);
+                            iTrangQuyen = int.Parse(bangQueryTrangSoGiayChungNhan.DefaultView[0]["TrangSoGCN"].ToString());
+                        }
                         for (int iSoTrangGCN = iTrangQuyen; iSoTrangGCN <= iTrangQuyenMax; iSoTrangGCN++)
                         {
                             // Only Ma_DTSD '1' goes on the volume sheets. Every other value is
@@ -828,9 +833,9 @@ namespace LIS.ExcelComponents
                                         // trimmed NoiCapGCN when that is not empty, otherwise
                                         // "CH".
                                         string strMSCQ = "CH";
-                                        // The cast needs NoiCapGCN to be a string on every row; a
-                                        // DBNull value cannot be cast to string.
-                                        if ((string)bangQueryGiayChungNhan.DefaultView[i]["NoiCapGCN"] != "")
+                                        // A null NoiCapGCN reads as an empty string here, so the
+                                        // prefix stays "CH".
+                                        if (bangQueryGiayChungNhan.DefaultView[i]["NoiCapGCN"].ToString() != "")
                                         { strMSCQ = bangQueryGiayChungNhan.DefaultView[i]["NoiCapGCN"].ToString().Trim(); }
                                         // anThuTu takes precedence over every numbering option.
                                         // The number cell stays empty even when SoGCN holds a
@@ -2403,11 +2408,17 @@ namespace LIS.ExcelComponents
                     sr.WriteLine("   <Column ss:StyleID='s21' ss:AutoFitWidth='0' ss:Width='66.25' ss:Span='1'/>");
                     sr.WriteLine("   <Column ss:Index='6' ss:StyleID='s21' ss:AutoFitWidth='0' ss:Width='95.75'/>");
                     sr.WriteLine("   <Column ss:StyleID='s21' ss:AutoFitWidth='0' ss:Width='125.75'/>");
-                    // The page range comes from the first and last rows in the query's order, by
-                    // volume then number. Each page in that range is written, and pages with no
+                    // The page range runs from the lowest to the highest page over all rows.
+                    // Each page in that range is written, and pages with no
                     // organisation are written empty.
                     int iTrangQuyenMax = System.Convert.ToInt32(bangQuerySoGiayChungNhanExcel.DefaultView[bangQuerySoGiayChungNhanExcel.So_dong - 1]["TrangSoGCN"]);
                     int iTrangQuyenMin = int.Parse(bangQuerySoGiayChungNhanExcel.DefaultView[0]["TrangSoGCN"].ToString());
+                    for (int k = 0; k < bangQuerySoGiayChungNhanExcel.So_dong; k++)
+                    {
+                        int iTrang = System.Convert.ToInt32(bangQuerySoGiayChungNhanExcel.DefaultView[k]["TrangSoGCN"]);
+                        if (iTrang > iTrangQuyenMax) iTrangQuyenMax = iTrang;
+                        if (iTrang < iTrangQuyenMin) iTrangQuyenMin = iTrang;
+                    }
                     for (int iSoTrangGCN = iTrangQuyenMin; iSoTrangGCN <= iTrangQuyenMax; iSoTrangGCN++)
                     {
                         // There is no volume term in this filter, so certificates from different
@@ -2496,7 +2507,7 @@ namespace LIS.ExcelComponents
                                 }
                                 // HoVaTen comes straight from the query, with no title and no
                                 // spouse line.
-                                sr.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'> " + bangQuerySoGiayChungNhanExcel.DefaultView[i]["HoVaTen"].ToString() + "</Data></Cell>");
+                                sr.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'> " + System.Security.SecurityElement.Escape(bangQuerySoGiayChungNhanExcel.DefaultView[i]["HoVaTen"].ToString()) + "</Data></Cell>");
                                 if (!bangQuerySoGiayChungNhanExcel.DefaultView[i].Row.IsNull("SoPhatHanhGCN"))
                                 {
                                     if ((string)bangQuerySoGiayChungNhanExcel.DefaultView[i]["SoPhatHanhGCN"] != "0")
