@@ -62,10 +62,10 @@ namespace LIS.ExcelComponents
                     }
                     bangQueryDSNopDon.Loc_du_lieu(strLocGDC);
 
-                    // Read before the loop because the loop keeps changing the view's filter. At
-                    // least one row must pass the filter above; with none, the index is -1.
-                    int intTrangCuoi = Convert.ToInt32(bangQueryDSNopDon.DefaultView[bangQueryDSNopDon.So_dong - 1]["Trang"]);
-                    string strDiaDanhCuoi = bangQueryDSNopDon.DefaultView[bangQueryDSNopDon.So_dong - 1]["Diadanh"].ToString().Trim();
+                    // Read before the loop because the loop keeps changing the view's filter. With
+                    // no row passing the filter above, the sheet holds only its headers.
+                    int intTrangCuoi = bangQueryDSNopDon.So_dong > 0 ? Convert.ToInt32(bangQueryDSNopDon.DefaultView[bangQueryDSNopDon.So_dong - 1]["Trang"]) : 0;
+                    string strDiaDanhCuoi = bangQueryDSNopDon.So_dong > 0 ? bangQueryDSNopDon.DefaultView[bangQueryDSNopDon.So_dong - 1]["Diadanh"].ToString().Trim() : "";
 
                     // The expanded row count must be at least the number of rows written. Seven
                     // column widths are given, one for each data cell in a row.
@@ -73,7 +73,7 @@ namespace LIS.ExcelComponents
                     NopDonGhiDauTrang(sw, strTenHuyen.ToUpper(), " " + strTenXa + " ", strTieuDe);
                     sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
                     // The first page is labelled with the locality of the first record.
-                    sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + bangQueryDSNopDon.DefaultView[0]["Diadanh"] + " " + strTenXa + ", " + strTenHuyen + ", " + strTenTinh + "</Data></Cell>");
+                    sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + (bangQueryDSNopDon.So_dong > 0 ? bangQueryDSNopDon.DefaultView[0]["Diadanh"].ToString() : "") + " " + strTenXa + ", " + strTenHuyen + ", " + strTenTinh + "</Data></Cell>");
                     sw.WriteLine("   </Row>");
                     NopDonGhiDongCach(sw, "15.25");
                     NopDonGhiDongCach(sw, "15.25");
@@ -253,7 +253,7 @@ namespace LIS.ExcelComponents
                                 // NopDonGhiDemTrangCuoi reads the page number from row 0 and the
                                 // count from So_dong, so the view must hold only the last page's
                                 // rows.
-                                bangQueryDSNopDon.Loc_du_lieu("DTSuDung = 'GDC' And " + strLaXamCanh + " And Trang = " + intTrangCuoiXamCanh);
+                                bangQueryDSNopDon.Loc_du_lieu((strLoaiDon == "3" ? "DTSuDung = 'GDC' And " + strLaXamCanh : "DTSuDung = 'GDC' and LoaiDon = " + strLoaiDon + " And " + strLaXamCanh) + " And Trang = " + intTrangCuoiXamCanh);
                                 NopDonGhiDemTrangCuoi(sw);
                             }
                             NopDonTangTienTrinh(prbar);
@@ -289,6 +289,8 @@ namespace LIS.ExcelComponents
                             else
                             {
                                 NopDonGhiDongDuLieu(sw, "14.5", bangQueryDSNopDon.DefaultView[bangQueryDSNopDon.So_dong - 1], false);
+                                int intTrangCuoiToChuc = Convert.ToInt32(bangQueryDSNopDon.DefaultView[bangQueryDSNopDon.So_dong - 1]["Trang"]);
+                                bangQueryDSNopDon.Loc_du_lieu((strLoaiDon == "3" ? "DTSuDung <> 'GDC' " : "DTSuDung <> 'GDC'  and LoaiDon = " + strLoaiDon) + " And Trang = " + intTrangCuoiToChuc);
                                 bangQueryDSNopDon.DefaultView.Sort = "ThuTu";
                                 NopDonGhiDemTrangCuoi(sw);
                             }
@@ -679,7 +681,7 @@ namespace LIS.ExcelComponents
             sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + strHoTen + "</Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + row["ToBanDo"] + "</Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + row["ThuaSo"] + "</Data></Cell>");
-            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + row["DienTich"] + "</Data></Cell>");
+            sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(row["DienTich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s41'><Data ss:Type='String'>" + row["MDSuDung"] + "</Data></Cell>");
             sw.WriteLine("    <Cell ss:StyleID='s48'><Data ss:Type='String'>" + strNguonGoc + "</Data></Cell>");
             sw.WriteLine("   </Row>");
@@ -730,7 +732,7 @@ namespace LIS.ExcelComponents
                             intViTri = k;
                     }
                     strDong1 = strDiaChi.Substring(0, intViTri);
-                    strDong2 = strDiaChi.Replace(strDong1, "");
+                    strDong2 = strDiaChi.Substring(intViTri);
                 }
                 else
                 {
