@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 
 namespace LIS.ExcelComponents
 {
@@ -36,7 +37,7 @@ namespace LIS.ExcelComponents
             ArrayList dieu_kien = new ArrayList();
             dieu_kien.Add("Sotobd =" + pDong_dieu_kien["Sotobd"]);
             if (Convert.ToInt32(pDong_dieu_kien["Sothua"]) > 0) dieu_kien.Add("Sothua =" + pDong_dieu_kien["Sothua"]);
-            if (Convert.ToInt32(pDong_dieu_kien["Dientich"]) > 0) dieu_kien.Add("Dientich =" + pDong_dieu_kien["Dientich"]);
+            if (Convert.ToDouble(pDong_dieu_kien["Dientich"]) > 0) dieu_kien.Add("Dientich =" + Convert.ToString(pDong_dieu_kien["Dientich"], CultureInfo.InvariantCulture));
             // Single quotes are doubled so a name such as O'Ha stays inside the like literal.
             if (!pDong_dieu_kien.IsNull("Tenchu")) dieu_kien.Add("Tenchu like '%" + pDong_dieu_kien["Tenchu"].ToString().Replace("'", "''") + "%'");
             if (!pDong_dieu_kien.IsNull("Diachi")) dieu_kien.Add("Diachi like '%" + pDong_dieu_kien["Diachi"].ToString().Replace("'", "''") + "%'");
