@@ -209,8 +209,8 @@ namespace LIS
                             }
                         }
                     }
-                    // The reader is closed after the command is disposed. Any exception before
-                    // this point skips this cleanup and shows only the generic message.
+                    // The reader is closed after the command is disposed. If an exception occurs
+                    // before this point, the finally block below closes the reader and connection.
                     command.Dispose();
                     reader.Close();
                     processData.oConnect.Close();
@@ -219,6 +219,11 @@ namespace LIS
                 catch
                 {
                     MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", GlobalDefining.messCaption);
+                }
+                finally
+                {
+                    if (reader != null && !reader.IsClosed) reader.Close();
+                    if (processData.oConnect.State != System.Data.ConnectionState.Closed) processData.oConnect.Close();
                 }
             }
         }
