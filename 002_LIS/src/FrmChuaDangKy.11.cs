@@ -77,7 +77,7 @@ namespace LIS
 
                         bool blnNew = processData.DoSQL(birthYear);
 
-                        birthYear = "update MucDichSuDung set DienTich = " + dblTienSD.ToString() + " Where MSMucDichSuDung = " + SqlNumber(jobNoteTextBox.Text);
+                        birthYear = "update MucDichSuDung set DienTich = " + dblTienSD.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(jobNoteTextBox.Text);
                         birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         bool blnNew2 = processData.DoSQL(birthYear);
                     }
@@ -97,9 +97,9 @@ namespace LIS
 
                         bool blnNew = processData.DoSQL(birthYear);
 
-                        birthYear = "update MucDichSuDung set DienTich = " + dblCLN.ToString() + " Where MSMucDichSuDung = " + SqlNumber(ethnicTextBox.Text);
-                        bool blnNew2 = processData.DoSQL(birthYear);
+                        birthYear = "update MucDichSuDung set DienTich = " + dblCLN.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(ethnicTextBox.Text);
                         birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+                        bool blnNew2 = processData.DoSQL(birthYear);
 
                     }
                 }
