@@ -93,10 +93,14 @@ namespace LIS
                         else
                             birthYear +="Ông ";
                         }
+                        else
+                        {
+                        birthYear = "";
                         if(agreeCheckBox.Checked)
                             birthYear += "Ông ";
                         else
                             birthYear += "Bà ";
+                        }
                     }
                 }
                 else
