@@ -20,7 +20,7 @@ namespace LIS
             // result is one space, and that space is later stripped from the file name.
             string tencsd = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
             string chuho = insuranceTextBox.Text.Trim();
-            chuho = textFormatter.loadChu(chuho);
+            chuho = System.Security.SecurityElement.Escape(textFormatter.loadChu(chuho));
             string fileName1 = tencsd;
             string chuhoNew = "CHỦ HỘ";
             double tongDT = 0;
@@ -28,13 +28,13 @@ namespace LIS
             int rowcount = 0;
             string ldsd = bloodTypeComboBox.Text.Trim();
             if (statusText == "40") ldsd = " . . . . . . . . . . . . . . . . . . .";
-            ldsd = " . . . . . . . . . . . . . . . . . . .";
+            if (ldsd == "") ldsd = " . . . . . . . . . . . . . . . . . . .";
             // The combo text picks the subfolder. An empty selection falls back to "CN", so the
             // folder name is never empty.
             string xa = bloodTypeComboBox.Text;
             if (xa == "") xa = "CN";
 
-            tencsd = textFormatter.loadChu(tencsd);
+            tencsd = System.Security.SecurityElement.Escape(textFormatter.loadChu(tencsd));
             // Both values become path segments, so spaces are removed after locDau. A name like "A
             // B" is saved as "AB".
             xa = locDau(xa).Replace(" ", "");
@@ -58,7 +58,7 @@ namespace LIS
             {
                 ldsd = ldsd + ", " + remarks;
             }
-            ldsd = textFormatter.loadChu(ldsd);
+            ldsd = System.Security.SecurityElement.Escape(textFormatter.loadChu(ldsd));
             if (!householdCheck.Checked)
                 chuhoNew = "CHỦ";
             // The file name comes only from the person's name. A second run for the same name in
@@ -71,7 +71,7 @@ namespace LIS
                 // XML. The file is written as SpreadsheetML even though it carries an .xls
                 // extension.
                 StreamWriter sw = new StreamWriter(file);
-                sw.WriteLine(" <?xml version='1.0'?> ");
+                sw.WriteLine("<?xml version='1.0'?> ");
                 // This processing instruction lets Excel recognise the XML as a workbook, so the
                 // .xls file opens in the spreadsheet application rather than as plain XML.
                 sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
@@ -400,10 +400,9 @@ namespace LIS
                 sw.WriteLine("  </Style> ");
                 sw.WriteLine("  </Styles> ");
                 sw.WriteLine("  <Worksheet ss:Name='Sheet1'> ");
-                // The table declares 22 columns and 99 rows. Every row below writes at most 22
-                // cells, and the total number of rows written, including the padded parcel rows,
-                // has to stay within the declared row count for the sheet to load.
-                sw.WriteLine(" <Table ss:ExpandedColumnCount='22' ss:ExpandedRowCount='99' x:FullColumns='1'");
+                // The table declares 22 columns and leaves the row count undeclared, because the
+                // number of parcel rows varies. Every row below writes at most 22 cells.
+                sw.WriteLine(" <Table ss:ExpandedColumnCount='22' x:FullColumns='1'");
                 sw.WriteLine("  x:FullRows='1' ss:StyleID='s21' ss:DefaultRowHeight='17.4375'> ");
                 sw.WriteLine("  <Column ss:StyleID='s22' ss:AutoFitWidth='0' ss:Width='21'/>");
                 sw.WriteLine("  <Column ss:StyleID='s22' ss:AutoFitWidth='0' ss:Width='27'/>");
@@ -967,9 +966,9 @@ namespace LIS
                     {
                         rowcount1 = rowcount1 + 1;
                         // A failed TryParse sets tongDT1 to 0, so an area that cannot be parsed
-                        // adds nothing to the total. Its raw text is still written into the area
-                        // cell. Parsing follows the current culture. For example, areas 120.5 and
-                        // 80 give a total of 200.5.
+                        // adds nothing to the total. Its stored value is still written into the
+                        // area cell, with the invariant culture. Parsing follows the current
+                        // culture. For example, areas 120.5 and 80 give a total of 200.5.
                         bool ok = double.TryParse(dvr1["Dien_Tich"].ToString(), out tongDT1);
                         tongDT = tongDT + tongDT1;
                         sw.WriteLine("<Row ss:AutoFitHeight='0' ss:StyleID='s22'>");
@@ -981,8 +980,8 @@ namespace LIS
                         sw.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dvr1["Ma_Thua"].ToString() + "</Data></Cell> ");
                         // Dia_Danh goes through the same loadChu conversion as the names before it
                         // is written.
-                        sw.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + textFormatter.loadChu(dvr1["Dia_Danh"].ToString()) + "</Data></Cell> ");
-                        sw.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + dvr1["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        sw.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(textFormatter.loadChu(dvr1["Dia_Danh"].ToString())) + "</Data></Cell> ");
+                        sw.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(dvr1["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         // Asterisk separators in the land-use code become "+", after trimming. For
                         // example, "LUC*CLN" prints as "LUC+CLN", and a trailing "*" leaves no
                         // trailing "+".
@@ -1097,9 +1096,9 @@ namespace LIS
                 // parcels returned.
                 sw.WriteLine("<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + rowcount + "</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
-                // This is the sum accumulated in the loop, written as a Number using the default
-                // ToString of the double.
-                sw.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + tongDT + "</Data></Cell> ");
+                // This is the sum accumulated in the loop, written as a Number with the invariant
+                // culture, as number cells require a "." decimal separator.
+                sw.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + tongDT.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
                 sw.WriteLine("<Cell ss:StyleID='s55'/> ");
                 sw.WriteLine("<Cell ss:StyleID='s24'/> ");
