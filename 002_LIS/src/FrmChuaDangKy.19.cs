@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using LIS.Components;
 using System.IO;
+using System.Globalization;
 
 namespace LIS
 {
@@ -19,7 +20,7 @@ namespace LIS
         {
             string hoten = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
             string hotenvo = insuranceTextBox.Text.Trim();
-            hotenvo = textFormatter.ConvertTCVN3ToUnicode(hotenvo);
+            hotenvo = System.Security.SecurityElement.Escape(textFormatter.ConvertTCVN3ToUnicode(hotenvo));
             // hoten1 is copied before hoten is converted to Unicode at the next conversion step.
             // The file name is therefore built from the text as typed, not from the converted
             // text.
@@ -33,7 +34,8 @@ namespace LIS
             string diachi = bloodTypeComboBox.Text.Trim();
             if (statusText == "40")
                 diachi = " . . . . . . . . . . . . . . . . . . .";
-            diachi = " . . . . . . . . . . . . . . . . . . .";
+            else if (diachi == "")
+                diachi = " . . . . . . . . . . . . . . . . . . .";
             // This reads the untrimmed text, unlike diachi above. A value made only of spaces is
             // not empty here, so it does not fall back to "CN"; the space removal below then
             // reduces it to an empty segment.
@@ -45,7 +47,7 @@ namespace LIS
 
             // Conversion happens only after hoten1 has been copied. The converted name is the one
             // printed in the owner row and in the signature block.
-            hoten = textFormatter.ConvertTCVN3ToUnicode(hoten);
+            hoten = System.Security.SecurityElement.Escape(textFormatter.ConvertTCVN3ToUnicode(hoten));
             // Spaces are removed so the value can serve as one folder name; for example "A B"
             // becomes "AB".
             diachils = locDau(diachils).Replace(" ", "");
@@ -75,7 +77,7 @@ namespace LIS
                 diachi = diachi + ", " + remarks;
             }
             // From here on diachi is Unicode, ready to be written into the sheet.
-            diachi = textFormatter.ConvertTCVN3ToUnicode(diachi);
+            diachi = System.Security.SecurityElement.Escape(textFormatter.ConvertTCVN3ToUnicode(diachi));
             if (!householdCheck.Checked)
                 ChuHo = "CHỦ";
             #region File XML
@@ -93,7 +95,7 @@ namespace LIS
 
                 // The mso-application instruction makes Excel read the file as an XML spreadsheet
                 // even though it carries the .xls extension.
-                writer.WriteLine(" <?xml version='1.0'?> ");
+                writer.WriteLine("<?xml version='1.0'?> ");
                 writer.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 writer.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 writer.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -419,11 +421,10 @@ namespace LIS
                 writer.WriteLine("  </Style> ");
                 writer.WriteLine("  </Styles> ");
                 writer.WriteLine("  <Worksheet ss:Name='Sheet1'> ");
-                // Excel rejects a file whose rows or columns exceed these declared counts. Each
-                // row writes 22 cells to match ExpandedColumnCount. The fixed rows total 38, or 37
-                // when statusText is "40", so 99 leaves room for 61 parcels, or 62 with "40".
-                // Adding fixed rows lowers that limit one for one.
-                writer.WriteLine(" <Table ss:ExpandedColumnCount='22' ss:ExpandedRowCount='99' x:FullColumns='1'");
+                // Excel rejects a file whose columns exceed the declared count. Each row writes 22
+                // cells to match ExpandedColumnCount. The row count is left undeclared, because the
+                // number of parcel rows varies.
+                writer.WriteLine(" <Table ss:ExpandedColumnCount='22' x:FullColumns='1'");
                 writer.WriteLine("  x:FullRows='1' ss:StyleID='s21' ss:DefaultRowHeight='17.4375'> ");
                 writer.WriteLine("  <Column ss:StyleID='s22' ss:AutoFitWidth='0' ss:Width='21'/>");
                 writer.WriteLine("  <Column ss:StyleID='s22' ss:AutoFitWidth='0' ss:Width='27'/>");
@@ -764,8 +765,8 @@ namespace LIS
                         writer.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + sott + "</Data></Cell> ");
                         writer.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell> ");
                         writer.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell> ");
-                        writer.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
-                        writer.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + textFormatter.ConvertTCVN3ToUnicode(dr["Dia_Danh"].ToString()) + "</Data></Cell> ");
+                        writer.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + (ok1 ? dientichs.ToString(CultureInfo.InvariantCulture) : dr["Dien_Tich"].ToString()) + "</Data></Cell> ");
+                        writer.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(textFormatter.ConvertTCVN3ToUnicode(dr["Dia_Danh"].ToString())) + "</Data></Cell> ");
                         // The land-use code is trimmed, each '*' becomes a space, the result is
                         // trimmed again, and the remaining spaces become '+'. For example,
                         // "LUC*ONT" becomes "LUC+ONT", and "ONT*" becomes "ONT".
@@ -841,13 +842,13 @@ namespace LIS
                 writer.WriteLine("<Row ss:AutoFitHeight='0' ss:StyleID='s22'>");
                 writer.WriteLine("<Cell ss:StyleID='s41'/> ");
                 // "Tổng" spans columns 2 and 3, so the parcel count lands in column 4, the
-                // map-sheet column. The area total lands in column 6, under the area heading.
+                // map-sheet column. The area total lands in column 5, under the area heading.
                 writer.WriteLine("<Cell ss:MergeAcross='1' ss:StyleID='s55'><Data ss:Type='String'>Tổng</Data></Cell> ");
                 writer.WriteLine("<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + tongthua + "</Data></Cell> ");
+                // The total is turned into text with the invariant culture, as number cells
+                // require a "." decimal separator.
+                writer.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + Tongdientich.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 writer.WriteLine("<Cell ss:StyleID='s55'/> ");
-                // The total is turned into text with the current culture, the same culture used
-                // when parsing the areas.
-                writer.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + Tongdientich + "</Data></Cell> ");
                 writer.WriteLine("<Cell ss:StyleID='s55'/> ");
                 writer.WriteLine("<Cell ss:StyleID='s55'/> ");
                 writer.WriteLine("<Cell ss:StyleID='s24'/> ");
