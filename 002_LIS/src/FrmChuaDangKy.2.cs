@@ -15,6 +15,8 @@ namespace LIS
         {
             command = new OleDbCommand();
             processData.oConnect.Open();
+            try
+            {
 
             query = "Select * From CHUSD Where Ma_CSD = ?  and Ma_Xa = ? ";
             command = new OleDbCommand(query, processData.oConnect);
@@ -110,6 +112,7 @@ namespace LIS
                     {
                         reportSubjectTextBox.Text = reader["TenTC"].ToString();
                     }
+                    summaryMiscLabel.Text = reportSubjectTextBox.Text;
                     if (reader["SO_CMND"].ToString() != "")
                     {
                         NextTextBox.Text = reader["SO_CMND"].ToString();
@@ -221,9 +224,13 @@ namespace LIS
                 else
                     ConfirmButton.Enabled = GlobalDefining.VISA;
             }
-            command.Dispose();
-            reader.Close();
-            processData.oConnect.Close();
+            }
+            finally
+            {
+                if (command != null) command.Dispose();
+                if (reader != null) reader.Close();
+                processData.oConnect.Close();
+            }
         }
         private string BuildInsertSql(bool b)
         {
