@@ -43,7 +43,7 @@ namespace LIS
             // An empty combo still gives a non-empty sub-folder name, so the path never ends in a
             // bare separator.
             if(tendm=="") tendm="CN";
-            hoten=textFormatter.removeAccent(hoten);
+            hoten=System.Security.SecurityElement.Escape(textFormatter.removeAccent(hoten));
             // Spaces are removed so the sub-folder name is a single token. For example, "Thon A"
             // becomes "ThonA".
             tendm=locDau(tendm).Replace(" ","");
@@ -81,7 +81,7 @@ namespace LIS
                             tendv=relativeNameTextBox.Text+" "+tendv;
                         }
                 }
-                tendv=textFormatter.removeAccent(tendv);
+                tendv=System.Security.SecurityElement.Escape(textFormatter.removeAccent(tendv));
 
                 // The extension is .xls, but the content is XML Spreadsheet markup. Excel opens it
                 // by sniffing the content and may warn that the format and extension differ.
@@ -94,7 +94,7 @@ namespace LIS
                      
 // The header, properties, and workbook settings are fixed text. Only the table rows further down
 // depend on data.
-FileTK.WriteLine(" <?xml version='1.0'?> "); 
+FileTK.WriteLine("<?xml version='1.0'?> "); 
 FileTK.WriteLine(" <?mso-application progid='Excel.Sheet'?> "); 
 FileTK.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' "); 
 FileTK.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' "); 
@@ -673,10 +673,9 @@ FileTK.WriteLine("  </Style>");
 FileTK.WriteLine("  </Styles>");
 // The sheet has 14 content columns plus one trailing spare column. Every row below must add up to
 // the same width for the borders to line up.
-FileTK.WriteLine(" < <Worksheet ss:Name='Sheet1'>");
-// ss:ExpandedRowCount is declared as a fixed value here and is not recomputed from the number of
-// parcels written.
-FileTK.WriteLine(" < <Table ss:ExpandedColumnCount='17' ss:ExpandedRowCount='99' x:FullColumns='1'   x:FullRows='1' ss:DefaultColumnWidth='54' ss:DefaultRowHeight='15'>"); 
+FileTK.WriteLine(" <Worksheet ss:Name='Sheet1'>");
+// ss:ExpandedRowCount is left undeclared, because the number of parcels written varies.
+FileTK.WriteLine(" <Table ss:ExpandedColumnCount='17' x:FullColumns='1'   x:FullRows='1' ss:DefaultColumnWidth='54' ss:DefaultRowHeight='15'>"); 
 // Columns, in order: STT, map sheet, parcel number, address, total area, eight land-type columns,
 // and remarks. The Span and Index entries on the land-type columns must keep the count at 14.
 FileTK.WriteLine(" <Column ss:Width='25.75'/> "); 
@@ -850,30 +849,30 @@ FileTK.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='Number'>"+n+"</Data>   
 FileTK.WriteLine(" <Cell ss:StyleID='s96'><Data ss:Type='Number'>"+myRow["SH_BD"].ToString()+"</Data>      </Cell> "); 
 FileTK.WriteLine(" <Cell ss:StyleID='s96'><Data ss:Type='Number'>"+myRow["Ma_Thua"].ToString()+"</Data>      </Cell> "); 
 FileTK.WriteLine(" <Cell ss:StyleID='s97'><Data ss:Type='String'>"+textFormatter.removeAccent(myRow["Dia_Danh"].ToString())+"</Data>      </Cell> "); 
-// The total area is the raw text of Dien_Tich, not the parsed value. Whatever that text holds is
-// what the cell contains.
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data>      </Cell> ");
+// The total area is the stored Dien_Tich, not the parsed value, written with the invariant culture
+// as number cells require.
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data>      </Cell> ");
 
 						// The eight blocks below must write exactly one cell each, in header order
 						// LUC, LUK, LUN, NHK, BHK, CLN, NTS, ONT. Otherwise the row shifts under
 						// the wrong headers.
 						if(myRow["Ma_MDSD"].ToString()=="LUC"){ 
 // When the code matches exactly, the whole parcel area goes into that single column.
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");}
 						if(myRow["Ma_MDSD"].ToString()=="LUK"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");}
 						// LUC, LUK and LUN only ever match exactly. A compound code never puts
 						// area in these three columns.
 						if(myRow["Ma_MDSD"].ToString()=="LUN"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");}
 						if(myRow["Ma_MDSD"].ToString()=="NHK"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 // A code longer than five characters is treated as compound. The three characters from index 4
 // name the second land type that receives the non-residential part.
@@ -881,7 +880,7 @@ if(myRow["Ma_MDSD"].ToString().Length>5){
 // For example, a compound code whose characters at 4 to 6 are "NHK" puts congdat here and
 // DienTichTho in the ONT column. With the numbers above, that is 300 here and 200 under ONT.
 if(myRow["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="NHK"){
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat +"</Data></Cell> ");}
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat.ToString(System.Globalization.CultureInfo.InvariantCulture) +"</Data></Cell> ");}
 else
 {
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
@@ -890,12 +889,12 @@ FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 }}
 						if(myRow["Ma_MDSD"].ToString()=="BHK"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 // This is the same compound rule, checked against BHK.
 if(myRow["Ma_MDSD"].ToString().Length>5){
 if(myRow["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="BHK"){
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat +"</Data></Cell> ");}
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat.ToString(System.Globalization.CultureInfo.InvariantCulture) +"</Data></Cell> ");}
 else
 {
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
@@ -904,12 +903,12 @@ FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 }}
 						if(myRow["Ma_MDSD"].ToString()=="CLN"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 // This is the same compound rule, checked against CLN.
 if(myRow["Ma_MDSD"].ToString().Length>5){
 if(myRow["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="CLN"){
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat +"</Data></Cell> ");}
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat.ToString(System.Globalization.CultureInfo.InvariantCulture) +"</Data></Cell> ");}
 else
 {
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
@@ -918,12 +917,12 @@ FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 }}
 						if(myRow["Ma_MDSD"].ToString()=="NTS"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 // This is the same compound rule, checked against NTS.
 if(myRow["Ma_MDSD"].ToString().Length>5){
 if(myRow["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="NTS"){
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat +"</Data></Cell> ");}
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+congdat.ToString(System.Globalization.CultureInfo.InvariantCulture) +"</Data></Cell> ");}
 else
 {
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
@@ -934,12 +933,12 @@ FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 						// Exact ONT puts the whole area here. Any compound code longer than five
 						// characters puts DienTichTho here, whatever its second type is.
 						if(myRow["Ma_MDSD"].ToString()=="ONT"){ 
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["Dien_Tich"].ToString()+"</Data></Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 }else{
 if(myRow["Ma_MDSD"].ToString().Length>5){
 // This writes the raw DienTichTho text, not the parsed dongCo. The two agree only when the text
 // parses.
-FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+myRow["DienTichTho"].ToString()+"</Data>      </Cell> ");
+FileTK.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(myRow["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture)+"</Data>      </Cell> ");
 }else{
 FileTK.WriteLine(" <Cell ss:StyleID='s106'></Cell> ");
 }}
