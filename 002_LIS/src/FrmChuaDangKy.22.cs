@@ -17,7 +17,7 @@ namespace LIS
             string Lb_ChuSH_Temp = "CHỦ HỘ";
             string Vc = "sinh năm " + emergencyTextBox.Text + ", CMND số " + CodeTextBox.Text;
             string Vo = "sinh năm " + jobTitleTextBox.Text + ", CMND số " + ItemTextBox.Text;
-            string HUH = textFormatter.Chuyen_Lib(insuranceTextBox.Text);
+            string HUH = System.Security.SecurityElement.Escape(textFormatter.Chuyen_Lib(insuranceTextBox.Text));
             // With no spouse name, the spouse's birth year and ID text is blanked, so the spouse
             // row does not show a dangling "sinh năm , CMND số".
             if (HUH.Trim() == "")
@@ -35,7 +35,7 @@ namespace LIS
 
             // The owner name is converted only after the file name has been taken from the raw
             // text at line 20, so the file name is built from the unconverted name.
-            strCSD = textFormatter.Chuyen_Lib(strCSD);
+            strCSD = System.Security.SecurityElement.Escape(textFormatter.Chuyen_Lib(strCSD));
 
             // Accents and spaces are stripped from the folder and file names so the path holds
             // only plain characters. Two owners whose names reduce to the same text write to the
@@ -74,7 +74,7 @@ namespace LIS
             }
             // The address is converted after it has been assembled, so every piece goes through
             // the same conversion exactly once.
-            strAddress = textFormatter.Chuyen_Lib(strAddress);
+            strAddress = System.Security.SecurityElement.Escape(textFormatter.Chuyen_Lib(strAddress));
 
             // The label defaults to the household form and is shortened when the household box is
             // unchecked.
@@ -95,7 +95,7 @@ namespace LIS
 
                 // The processing instructions must stay the first lines in this order. The
                 // mso-application line is what lets Excel recognise the XML as a workbook.
-                outFile.WriteLine(" <?xml version='1.0'?> ");
+                outFile.WriteLine("<?xml version='1.0'?> ");
                 outFile.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 // The default namespace and the ss prefix both point to the spreadsheet namespace,
                 // so attributes written with ss: and elements without a prefix match the schema
@@ -664,10 +664,8 @@ namespace LIS
 
                 ///////////////////Excute_Sheet_1////////////
                 outFile.WriteLine("  <Worksheet ss:Name='Sheet1'>");
-                // ExpandedRowCount is fixed at 99. Twelve header rows plus five footer rows leave
-                // room for at most 82 parcel rows before the count no longer covers the written
-                // rows, and Excel then refuses to open the file.
-                outFile.WriteLine("    <Table ss:ExpandedColumnCount='29' ss:ExpandedRowCount='99' x:FullColumns='1'");
+                // ExpandedRowCount is left undeclared, because the number of parcel rows varies.
+                outFile.WriteLine("    <Table ss:ExpandedColumnCount='29' x:FullColumns='1'");
                 outFile.WriteLine("     x:FullRows='1' ss:StyleID='s62' ss:DefaultRowHeight='17.4375'>");
                 // Columns are written in sheet order from column 1. Their widths fix the printed
                 // layout of the landscape page, so inserting or removing one shifts every later
@@ -985,8 +983,8 @@ namespace LIS
                             outFile.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'></Data></Cell>");      //Bien dong			        		
                             outFile.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'></Data></Cell>");      //Bien dong			        		                            	                            	
                         }
-                        // The application-type cell is written as a fixed value on every row.
-                        outFile.WriteLine("<Cell ss:StyleID='s174'><Data ss:Type='String'>CĐ</Data></Cell>");      //Loại đơn
+                        // The application-type cell shows the type computed for this row.
+                        outFile.WriteLine("<Cell ss:StyleID='s174'><Data ss:Type='String'>" + strLoaiDon + "</Data></Cell>");      //Loại đơn
                         outFile.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + textFormatter.Chuyen_Lib(vRow["NguonGoc"].ToString()) + "</Data></Cell>");     //Nguồn gốc
                         outFile.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + StrDieuKien + "</Data></Cell>");     //Ý kiến kết luận
                 	
