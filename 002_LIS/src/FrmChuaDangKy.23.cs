@@ -36,6 +36,8 @@ namespace LIS
         {
             command = new OleDbCommand();
             processData.oConnect.Open();
+            try
+            {
             query = "select  * from ChuSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD " +
                         " and a.Ma_Xa = ?";
             // OleDb binds parameters by position, not by name, so the three AddWithValue calls
@@ -233,9 +235,10 @@ namespace LIS
                 if (strHanSuDung == "")
                     strHanSuDung = "         ";
 
+                string strFileName = "", strTempPath = "";
                 wordApp = new Microsoft.Office.Interop.Word.Application();
-                wordDocument = new Microsoft.Office.Interop.Word.Document();
-
+                try
+                {
                 wordApp.Visible = false;
                 // This first blank document is replaced by the template document on the next Add
                 // and is never saved or closed on its own.
@@ -249,7 +252,6 @@ namespace LIS
                     filename = System.Windows.Forms.Application.StartupPath + @"\Template\QuyetDinh.dot";
                 wordDocument = wordApp.Documents.Add(ref filename, ref missing, ref missing, ref missing);
                 int fieldCount = 0;
-                string strFileName = "", strTempPath = "";
 
                 foreach (Field myField in wordDocument.Fields)
                 {
@@ -520,6 +522,13 @@ namespace LIS
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
                 ((_Document)wordDocument).Close(ref saveOption, ref missing, ref missing);
                 wordApp.Visible = false;
+                }
+                catch
+                {
+                    ((_Application)wordApp).Quit(ref saveOption, ref missing, ref missing);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+                    throw;
+                }
                 ((_Application)wordApp).Quit(ref missing, ref missing, ref missing);
                 int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDocument);
@@ -536,11 +545,16 @@ namespace LIS
                 }
 
             }
-            // The command, reader and connection are closed only on this normal path. An exception
-            // thrown earlier skips them and leaves the connection open.
+            }
+            finally
+            {
+            // The command, reader and connection are closed whether or not an exception was
+            // thrown.
             command.Dispose();
-            reader.Close();
+            if (reader != null)
+                reader.Close();
             processData.oConnect.Close();
+            }
         }
 
         /// <summary>
@@ -584,7 +598,7 @@ namespace LIS
             strMucDichSuDung = strMucDichSuDung.Substring(4);
             if (strMucDichSuDung.Length >= 3)
                 strMucDich21 = strMucDichSuDung.Substring(0, 3);
-            strMucDichSuDung = strMucDichSuDung.Substring(3);
+            strMucDichSuDung = strMucDichSuDung.Length >= 3 ? strMucDichSuDung.Substring(3) : "";
             if (strMucDichSuDung.Length > 3)
                 strMucDich11 = strMucDichSuDung.Substring(1, 3);
             //Truong hop doi voi MDSD
@@ -644,7 +658,7 @@ namespace LIS
             string strMucDich21 = "", strMucDich11 = "";
             if (strMucDich1.Length >= 3)
                 strMucDich21 = strMucDich1.Substring(0, 3);
-            strMucDich1 = strMucDich1.Substring(3);
+            strMucDich1 = strMucDich1.Length >= 3 ? strMucDich1.Substring(3) : "";
             if (strMucDich1.Length > 3)
                 strMucDich11 = strMucDich1.Substring(1, 3);
             //Truong hop doi voi MDSD
