@@ -47,7 +47,7 @@ namespace LIS
                 chuoi1 = sTien1.Substring(0, 3);
                 sTien1 = sTien1.Substring(4);
                 if (sTien1.Length >= 3) chuoi2 = sTien1.Substring(0, 3);
-                sTien1 = sTien1.Substring(3);
+                if (sTien1.Length >= 3) sTien1 = sTien1.Substring(3);
                 if (sTien1.Length > 3) chuoi3 = sTien1.Substring(1, 3);
                 // With one code, the first type gets cTien. With two, the second type gets the
                 // remainder. With three, the second type gets sTien2 and the third gets the
