@@ -26,6 +26,9 @@ namespace LIS
         {
             command = new OleDbCommand();
             processData.oConnect.Open();
+            Microsoft.Office.Interop.Word._Application startedWord = null;
+            try
+            {
             // OleDb binds '?' markers by position, not by name. The three AddWithValue calls below
             // must stay in the same order as the markers: commune, map sheet, parcel. The "@..."
             // names are ignored.
@@ -195,8 +198,8 @@ namespace LIS
                     }
                 }
                 // Term of use. An empty HanSuDung gives the dotted placeholder. A plain ONT/ODT
-                // code gives "Lâu dài". A combined code lists the second code's name with its
-                // term, then that name again with HanSuDung. Any other code prints HanSuDung as it
+                // code gives "Lâu dài". A combined code lists the first code's name with its
+                // term, then the second code's name with HanSuDung. Any other code prints HanSuDung as it
                 // is.
                 if (reader["HanSuDung"].ToString().Trim() != "")
                 {
@@ -207,7 +210,7 @@ namespace LIS
                             string LoaiDat, KhongNha1;
                             LoaiDat = strMDSD.Substring(0, 3);
                             KhongNha1 = strMDSD.Substring(4, 3);
-                            ThoiHan2 = textFormatter.ConvertToUnicode(GetLandTypeName(KhongNha1));
+                            ThoiHan2 = textFormatter.ConvertToUnicode(GetLandTypeName(LoaiDat));
                             // Residential land (ONT/ODT) as the first code has no end date. That
                             // is why "Lâu dài" is used here rather than HanSuDung2.
                             if (LoaiDat == "ONT" || LoaiDat == "ODT")
@@ -271,7 +274,8 @@ namespace LIS
                     }
                 }
                 wordApp = new Microsoft.Office.Interop.Word.Application();
-                wordDocument = new Microsoft.Office.Interop.Word.Document();
+                startedWord = wordApp;
+                wordDocument = null;
                 wordApp.Visible = false;
                 wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
                 object oTemplate = Application.StartupPath + "\\Template\\PhieuChuyenTTDC.dot";
@@ -578,17 +582,23 @@ namespace LIS
                 wordDocument.Close(ref saveOption, ref missing, ref missing);
                 wordApp.Visible = false;
                 wordApp.Quit(ref missing, ref missing, ref missing);
+                startedWord = null;
                 Marshal.ReleaseComObject(wordApp);
                 int value = Marshal.ReleaseComObject(wordDocument);
                 // The saved file is opened with whatever program Windows associates with .doc. It
                 // is not opened in the hidden Word instance used above.
                 Process.Start(FormFolder + "\\" + sFileName22 + "-PhieuChuyenTTDC.doc");
             }
-            // The reader and connection are closed only on this normal path. An exception while
-            // reading or filling leaves the shared processData.oConnect open.
-            command.Dispose();
-            reader.Close();
-            processData.oConnect.Close();
+            }
+            finally
+            {
+                // The reader and connection are closed, and a hidden Word still running is quit,
+                // whether or not reading and filling completed.
+                command.Dispose();
+                if (reader != null) reader.Close();
+                processData.oConnect.Close();
+                if (startedWord != null) startedWord.Quit(ref saveOption, ref missing, ref missing);
+            }
         }
 
         private void OnCancelClick(object sender, EventArgs e)
