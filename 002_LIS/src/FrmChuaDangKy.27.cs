@@ -574,8 +574,8 @@ namespace LIS
             {
                 // A value of "1" colours the row red. Otherwise a row whose first cell is blank is
                 // coloured steel blue. Rows with a null cell keep the default colour.
-                if (r.Cells[7].Value != null)
-                    if (r.Cells[7].Value.ToString() == "1")
+                if (r.Cells[5].Value != null)
+                    if (r.Cells[5].Value.ToString() == "1")
                     {
                         r.DefaultCellStyle.ForeColor = Color.Red;
                     }
