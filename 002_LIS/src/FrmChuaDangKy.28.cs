@@ -480,7 +480,7 @@ namespace LIS
         /// <summary>
         /// Copies the scan into &lt;startup&gt;\HoSo\ under the name "-&lt;MSHoSo&gt;&lt;ext&gt;",
         /// writes the relative path into column strColName, and puts that path back into the box.
-        /// The UPDATE has no WHERE, so it sets this column on every HoSo row.
+        /// The UPDATE sets this column only on the HoSo row whose MSHoSo matches.
         /// </summary>
         private void SaveScanToRecord(TextBox objTextbox, string strColName, string strMSHoSo)
         {
@@ -511,6 +511,7 @@ namespace LIS
                     strFileName = strPath + "\\" + strFileName;
                     System.IO.File.Copy(objTextbox.Text.Trim(), strFileName, true);
                     birthYear = "Update HoSo set " + strColName + " = '" + SqlText(strPath1) + "'";
+                    birthYear = birthYear + " Where MSHoSo = " + SqlNumber(strMSHoSo);
                     bool bRes = processData.DoSQL(birthYear);
                     objTextbox.Text = strPath1;
                 }
