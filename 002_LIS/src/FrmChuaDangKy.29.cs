@@ -133,7 +133,7 @@ namespace LIS
                 }
                 else
                 {
-                    if (exportDelimiterTextBox.Text.Trim() != SecondLookupComboBox.Text.Trim())
+                    if (SecondLookupComboBox.Text.Trim() != "" && exportDelimiterTextBox.Text.Trim() != SecondLookupComboBox.Text.Trim())
                     {
                         if (exportDelimiterTextBox.Text.Trim() == "ONT" || exportDelimiterTextBox.Text.Trim() == "ODT")
                         {
