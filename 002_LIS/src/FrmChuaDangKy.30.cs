@@ -26,15 +26,15 @@ namespace LIS
 		}
 		private void OnTypeSelectionChanged(object sender, EventArgs e)
 		{
-			// SelectedValue is null until a value member is bound and an item chosen, so ToString
-			// would then throw.
-			TypeValueTextBox.Text = TypeComboBox.SelectedValue.ToString();
+			// SelectedValue is null until a value member is bound and an item chosen; it then
+			// shows as empty text.
+			TypeValueTextBox.Text = Convert.ToString(TypeComboBox.SelectedValue);
 			ConfirmButton.Focus();
 
 		}
 		private void OnCodeSelectionChanged(object sender, EventArgs e)
 		{
-			CodeValueTextBox.Text = CodeComboBox.SelectedValue.ToString();
+			CodeValueTextBox.Text = Convert.ToString(CodeComboBox.SelectedValue);
 			DepartmentComboBox.Focus();
 
 		}
