@@ -19,8 +19,8 @@ namespace LIS
     private void FillParcelDetails(String strToBanDo, string strSoThuTu)
     {
 
-      // bHienXong stays false while the form is being filled and is set back to true only at the
-      // very end, so an exception part-way through leaves it false.
+      // bHienXong stays false while the form is being filled and is set back to true at the end,
+      // even when an exception is thrown part-way through.
       bHienXong = false;
       ClearMainForm();
       // The parcel's land-use rows give the hidden ids that saving a change updates by; the
@@ -34,6 +34,8 @@ namespace LIS
       contactNoteTextBox.Text = parcelNumber;
 
       processData.oConnect.Open();
+      try
+      {
       // OLE DB binds "?" placeholders by position, not by name, so the three AddWithValue calls
       // below must stay in the same order as SH_BD, Ma_Thua, Ma_Xa.
       query = "Select * From ThuaDat Where SH_BD = ? and Ma_Thua = ?";
@@ -477,12 +479,15 @@ namespace LIS
         // The paper grid is loaded only after every field is filled and only when a row was found.
         LoadPaperGrid();
       }
-      // These steps run whether or not a row matched. They are not reached if anything above
-      // throws, and then the connection opened at the start remains open.
+      }
+      finally
+      {
+      // These steps run whether or not a row matched, and also when anything above throws.
       command.Dispose();
-      reader.Close();
+      if (reader != null) reader.Close();
       processData.oConnect.Close();
       bHienXong = true;
+      }
     }
   }
 }
