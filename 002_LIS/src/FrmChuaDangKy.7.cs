@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using LIS.Components;
 
@@ -27,7 +28,7 @@ namespace LIS
             dDienTichDat2 = Math.Round(dDienTichDat2, 1);
             dDienTichPhapLy2 = Math.Round(dDienTichPhapLy2, 1);
             birthYear = @"Update ThuaDat Set Dien_Tich = '" + dDienTich + "'";
-            birthYear += ", DienTichPhapLy = " + dDienTichPhapLy2;
+            birthYear += ", DienTichPhapLy = " + dDienTichPhapLy2.ToString(CultureInfo.InvariantCulture);
             birthYear += ", Ma_Thua = " + long.Parse(contactNoteTextBox.Text.Trim()).ToString();
 
             if (contactTypeComboBox.Text != "")
@@ -214,7 +215,7 @@ namespace LIS
                 }
                 if (PaidTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", DienTichTho = " + dDienTichTho.ToString() + " ";
+                    birthYear += ", DienTichTho = " + dDienTichTho.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
@@ -223,7 +224,7 @@ namespace LIS
 
                 if (DiscountTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", DienTich2 = " + dDienTichDat2.ToString() + " ";
+                    birthYear += ", DienTich2 = " + dDienTichDat2.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
