@@ -85,7 +85,7 @@ namespace LIS
             else
                 double.TryParse(PaidTextBox.Text.Trim(), out Chung);
             this.birthYear = "Update MucDichSuDung Set ";
-            this.birthYear += " DienTich = " + Chung + " ";
+            this.birthYear += " DienTich = " + Chung.ToString(CultureInfo.InvariantCulture) + " ";
             // If this throws, birthYear keeps the partial statement built so far.
             this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(contactNoteTextBox.Text);
             if (exportDelimiterTextBox.Text != "")
