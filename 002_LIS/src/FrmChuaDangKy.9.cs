@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
@@ -160,14 +161,14 @@ namespace LIS
                 {
                     double paidArea = 0;
                     bool paidParsed = double.TryParse(PaidTextBox.Text.Trim(), out paidArea);
-                    birthYear += ",  " + string.Format("{0:0.0}", paidArea) + " ";
+                    birthYear += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", paidArea) + " ";
                 }
                 else birthYear += ",  0 ";
                 if (DiscountTextBox.Text.Trim() != "")
                 {
                     double discountArea = 0;
                     bool discountParsed = double.TryParse(DiscountTextBox.Text.Trim(), out discountArea);
-                    birthYear += ",  " + string.Format("{0:0.0}", discountArea) + " ";
+                    birthYear += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", discountArea) + " ";
                 }
                 else birthYear += ",  0 ";
             }
