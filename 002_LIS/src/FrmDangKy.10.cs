@@ -177,6 +177,17 @@ namespace LIS
                         {
                             bool result = dataProcessor.DoSQL(sqlQuery2);
                             initialized = true;
+                            if (result)
+                            {
+                                sqlQuery2 = "Update MucDichSuDung Set MSChu = '" + selectedOwner + "' Where MSXa = '" + GlobalDefining.strMaXa + "' and SoHieuToBanDo = " + soHieuToBanDo.ToString(CultureInfo.InvariantCulture) + " and SoThuTuThua = " + soThuTuThua.ToString(CultureInfo.InvariantCulture);
+                                dataProcessor.DoSQL(sqlQuery2);
+                                sqlQuery2 = "Update DangKy Set MSChu = '" + selectedOwner + "' Where MSXa = '" + GlobalDefining.strMaXa + "' and SoHieuToBanDo = " + soHieuToBanDo.ToString(CultureInfo.InvariantCulture) + " and SoThuTuThua = " + soThuTuThua.ToString(CultureInfo.InvariantCulture);
+                                dataProcessor.DoSQL(sqlQuery2);
+                            }
+                            else
+                            {
+                                MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);
+                            }
                         }
                     }
                     else
@@ -379,7 +390,7 @@ namespace LIS
                 sqlQuery = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat,  MucDichSuDungGCN, ";
                 sqlQuery += " MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
 
-                sqlQuery += "'" + GlobalDefining.strMaXa + "', " + "'" + selectedOwner + "', " + s_ss_s;
+                sqlQuery += "'" + GlobalDefining.strMaXa + "', " + "'" + selectedOwner + "', " + s_ss_s.ToString(CultureInfo.InvariantCulture);
                 sqlQuery += " , " + strToBanDo + ", " + strThua;
                 if (strMDSD != "")
                 {
