@@ -1,6 +1,7 @@
 namespace LIS
 {
     using System;
+    using System.Globalization;
     using System.Windows.Forms;
     using CrystalDecisions.CrystalReports.Engine;
     using LIS.Components;
@@ -21,7 +22,7 @@ namespace LIS
             {
                 num3 = num - num2;
                 this.applicantAddress.Text = num3.ToString();
-                this.sqlQuery = "update MucDichSuDung set DienTich = " + num3.ToString() + " Where MSMucDichSuDung = " + this.msCodeBox2.Text;
+                this.sqlQuery = "update MucDichSuDung set DienTich = " + num3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox2.Text;
                 this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 this.dataProcessor.DoSQL(this.sqlQuery);
                 this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.applicantName.Text + "+" + this.classCombo.Text + "' ";
@@ -57,7 +58,7 @@ namespace LIS
                         this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
-                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num4.ToString() + " Where MSMucDichSuDung = " + this.msCodeBox3.Text;
+                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num4.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox3.Text;
                         this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                     }
@@ -69,7 +70,7 @@ namespace LIS
                         this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
-                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num.ToString() + " Where MSMucDichSuDung = " + this.contactInput.Text;
+                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.contactInput.Text;
                         this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                     }
