@@ -123,7 +123,7 @@ namespace LIS
                             sqlQuery += "Ông ";
                         }
                     }
-                    if (activeCheckBox.Checked)
+                    else if (activeCheckBox.Checked)
                     {
                         sqlQuery += "Ông ";
                     }
