@@ -136,6 +136,10 @@ namespace LIS
                         // value back into totalTextBox. A valid typed code and the list therefore
                         // stay in step.
                         oldStructure.SelectedValue = (string) totalTextBox.Text;
+                        if (oldStructure.SelectedIndex == -1)
+                        {
+                            throw new InvalidOperationException();
+                        }
                     }
                     catch
                     {
@@ -170,6 +174,10 @@ namespace LIS
                     try
                     {
                         oldHouseType.SelectedValue = (string) oldHouseTypeCodeTextBox.Text;
+                        if (oldHouseType.SelectedIndex == -1)
+                        {
+                            throw new InvalidOperationException();
+                        }
                     }
                     catch
                     {
@@ -505,11 +513,14 @@ namespace LIS
         }
 
         /// <summary>
-        /// This handler does not test the key code. Its body runs for every key event it is wired
-        /// to, not only Return.
+        /// This handler tests the key code first. Its body runs only for Return.
         /// </summary>
         private void ValidateDecisionTypeCodeOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Return)
+            {
+                return;
+            }
             // As in the other validators, focus moves on before the code is checked, so the catch
             // block can bring it back.
             bool focused = decisionContentTextBox.Focus();
@@ -564,7 +575,7 @@ namespace LIS
 
         /// <summary>
         /// This step leads back to registrationNoTextBox, whose validation handler then runs on the
-        /// next key.
+        /// next Return.
         /// </summary>
         private void FocusDecisionValueFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
         {
