@@ -52,13 +52,18 @@ namespace LIS
                 // Focus moves before the lookup, so the catch below can take focus again when the
                 // code is rejected.
                 afterRegistrationFieldTextBox.Focus();
-                if (registrationNoTextBox.Text != string.Empty)
+                if (decisionTypeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // Matches the typed code against the combo's value member. If the
-                        // assignment throws, the catch warns the user and moves focus.
+                        // assignment throws or selects nothing, the catch warns the user and
+                        // moves focus.
                         decisionTypeComboBox.SelectedValue = decisionTypeTextBox.Text;
+                        if (decisionTypeComboBox.SelectedIndex == -1)
+                        {
+                            throw new ArgumentException();
+                        }
                     }
                     catch
                     {
@@ -107,8 +112,12 @@ namespace LIS
                     try
                     {
                         // Same lookup pattern as the other code fields. An exception from the
-                        // assignment is treated as an unknown code.
+                        // assignment, or no selection after it, is treated as an unknown code.
                         unitComboBox.SelectedValue = unitTextBox.Text;
+                        if (unitComboBox.SelectedIndex == -1)
+                        {
+                            throw new ArgumentException();
+                        }
                     }
                     catch
                     {
@@ -130,9 +139,13 @@ namespace LIS
                 {
                     try
                     {
-                        // An exception from selecting an agency code is treated as a code missing
-                        // from the list.
+                        // An exception from selecting an agency code, or no selection after it, is
+                        // treated as a code missing from the list.
                         agencyComboBox.SelectedValue = agencyTextBox.Text;
+                        if (agencyComboBox.SelectedIndex == -1)
+                        {
+                            throw new ArgumentException();
+                        }
                     }
                     catch
                     {
@@ -160,9 +173,13 @@ namespace LIS
                 {
                     try
                     {
-                        // The typed handler code selects the matching combo entry. An exception
-                        // means no such code.
+                        // The typed handler code selects the matching combo entry. An exception, or
+                        // no selection, means no such code.
                         handlerComboBox.SelectedValue = handlerTextBox.Text;
+                        if (handlerComboBox.SelectedIndex == -1)
+                        {
+                            throw new ArgumentException();
+                        }
                     }
                     catch
                     {
@@ -198,9 +215,13 @@ namespace LIS
                 {
                     try
                     {
-                        // The typed reviewer code selects the matching combo entry. An exception
-                        // means no such code.
+                        // The typed reviewer code selects the matching combo entry. An exception, or
+                        // no selection, means no such code.
                         reviewerComboBox.SelectedValue = reviewerTextBox.Text;
+                        if (reviewerComboBox.SelectedIndex == -1)
+                        {
+                            throw new ArgumentException();
+                        }
                     }
                     catch
                     {
@@ -316,6 +337,10 @@ namespace LIS
                         // Unlike the other lookups, a failure here returns focus to the same code
                         // box so it can be corrected.
                         forestStatusComboBox.SelectedValue = forestStatusCode.Text;
+                        if (forestStatusComboBox.SelectedIndex == -1)
+                        {
+                            throw new ArgumentException();
+                        }
                     }
                     catch
                     {
