@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
+using System.Security;
 using LIS.Components;
 
 namespace LIS
@@ -618,7 +619,7 @@ namespace LIS
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s34'/>");
                 ExcelXls.WriteLine("   </Row>");
                 ExcelXls.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s33'>");
-                ExcelXls.WriteLine("    <Cell ss:Index='2' ss:StyleID='s28'><Data ss:Type='String'>" + "Chủ sử dụng đất: " + strHoten + "</Data></Cell>");
+                ExcelXls.WriteLine("    <Cell ss:Index='2' ss:StyleID='s28'><Data ss:Type='String'>" + "Chủ sử dụng đất: " + SecurityElement.Escape(strHoten) + "</Data></Cell>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
@@ -636,7 +637,7 @@ namespace LIS
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s22'/>");
                 ExcelXls.WriteLine("   </Row>");
                 ExcelXls.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s33'>");
-                ExcelXls.WriteLine("    <Cell ss:Index='2' ss:StyleID='s28'><Data ss:Type='String'>" + "Vợ (chồng):  " + VoChong + "</Data></Cell>");
+                ExcelXls.WriteLine("    <Cell ss:Index='2' ss:StyleID='s28'><Data ss:Type='String'>" + "Vợ (chồng):  " + SecurityElement.Escape(VoChong) + "</Data></Cell>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
@@ -655,7 +656,7 @@ namespace LIS
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s22'/>");
                 ExcelXls.WriteLine("   </Row>");
                 ExcelXls.WriteLine("   <Row ss:AutoFitHeight='0' ss:StyleID='s33'>");
-                ExcelXls.WriteLine("    <Cell ss:Index='2' ss:StyleID='s28'><Data ss:Type='String'>" + "Địa chỉ: " + DiaChi + "</Data></Cell>");
+                ExcelXls.WriteLine("    <Cell ss:Index='2' ss:StyleID='s28'><Data ss:Type='String'>" + "Địa chỉ: " + SecurityElement.Escape(DiaChi) + "</Data></Cell>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
                 ExcelXls.WriteLine("    <Cell ss:StyleID='s28'/>");
@@ -811,24 +812,24 @@ namespace LIS
                         // SoThua counts from 1 in query order and gives the row its sequence
                         // number in the STT column.
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s50'><Data ss:Type='Number'>" + SoThua + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["ToCu"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["ThuaCu"].ToString() + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(r["ToCu"].ToString()) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(r["ThuaCu"].ToString()) + "</Data></Cell>");
                         // Areas are written as String cells so they appear exactly as stored, with
                         // no Excel number reformatting. The numeric total is printed separately in
                         // the footer.
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s52'><Data ss:Type='String'>" + r["DienTichCu"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + textFormatter.ConvertText(r["MDSDCu"].ToString()) + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s126'><Data ss:Type='String'>" + textFormatter.ConvertText(r["HanSuDungCu"].ToString()) + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["SoVaoSoGCNCu"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["SoPhatHanhCu"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["NgayCapCu"].ToString() + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(textFormatter.ConvertText(r["MDSDCu"].ToString())) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s126'><Data ss:Type='String'>" + SecurityElement.Escape(textFormatter.ConvertText(r["HanSuDungCu"].ToString())) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(r["SoVaoSoGCNCu"].ToString()) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(r["SoPhatHanhCu"].ToString()) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(r["NgayCapCu"].ToString()) + "</Data></Cell>");
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["SH_BD"].ToString() + "</Data></Cell>");
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["Ma_Thua"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s177'><Data ss:Type='String'>" + textFormatter.ConvertText(r["Dia_Danh"].ToString()) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s177'><Data ss:Type='String'>" + SecurityElement.Escape(textFormatter.ConvertText(r["Dia_Danh"].ToString())) + "</Data></Cell>");
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s52'><Data ss:Type='String'>" + r["Dien_Tich"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + r["Ma_MDSD"].ToString() + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s126'><Data ss:Type='String'>" + ThoiHan + "</Data></Cell>");
-                        ExcelXls.WriteLine("    <Cell ss:StyleID='s177'><Data ss:Type='String'>" + textFormatter.ConvertText(r["NguonGoc"].ToString()) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s51'><Data ss:Type='String'>" + SecurityElement.Escape(r["Ma_MDSD"].ToString()) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s126'><Data ss:Type='String'>" + SecurityElement.Escape(ThoiHan) + "</Data></Cell>");
+                        ExcelXls.WriteLine("    <Cell ss:StyleID='s177'><Data ss:Type='String'>" + SecurityElement.Escape(textFormatter.ConvertText(r["NguonGoc"].ToString())) + "</Data></Cell>");
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s39'/>");
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s37'/>");
                         ExcelXls.WriteLine("    <Cell ss:StyleID='s37'/>");
