@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 using LIS.Components;
 
@@ -988,7 +989,7 @@ namespace LIS
                     str1.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + textFormatter.cvtConstValueToVNese(nRow["Dia_Danh"].ToString()) + "</Data></Cell> ");                    
                     // The cell shows the raw database text, while the total adds the parsed value,
                     // so the two are separate conversions of the same field.
-                    str1.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + nRow["Dien_Tich"].ToString() + "</Data></Cell> ");
+                    str1.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(nRow["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                     // '*' becomes a space, the ends are trimmed, and the inner spaces become '+'.
                     // For example "A*B" gives "A+B", and "A*" gives "A".
                     str1.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + nRow["Ma_MDSD"].ToString().Replace('*',' ').Trim().Replace(' ','+') + "</Data></Cell> ");
@@ -1101,9 +1102,9 @@ namespace LIS
 				str1.WriteLine( "<Cell ss:MergeAcross='1' ss:StyleID='s55'><Data ss:Type='String'>Tổng</Data></Cell> ");
 				str1.WriteLine( "<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + iSoDong + "</Data></Cell> ");
 				str1.WriteLine( "<Cell ss:StyleID='s55'/> ");
-				// intTongSo is a double written with its default ToString, so it keeps every
+				// intTongSo is a double written with the invariant culture, so it keeps every
 				// fractional digit the sum produced; for example 120.5 + 80.25 gives 200.75.
-				str1.WriteLine( "<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + intTongSo + "</Data></Cell> ");
+				str1.WriteLine( "<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + intTongSo.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
 				str1.WriteLine( "<Cell ss:StyleID='s55'/> ");
 				str1.WriteLine( "<Cell ss:StyleID='s55'/> ");
 				str1.WriteLine( "<Cell ss:StyleID='s24'/> ");
