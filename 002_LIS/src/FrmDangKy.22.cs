@@ -749,7 +749,7 @@ namespace LIS
                         // that is not numeric makes Excel refuse to load the file.
                         iwr.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell> ");
                         iwr.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell> ");
-                        iwr.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
+                        iwr.WriteLine("<Cell ss:StyleID='s58'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                         // Only the place-name column goes through the Unicode conversion. The code
                         // columns are written as stored.
                         iwr.WriteLine("<Cell ss:StyleID='s42'><Data ss:Type='String'>" + textFormatter.ConvertToUnicode(dr["Dia_Danh"].ToString()) + "</Data></Cell> ");
@@ -837,7 +837,7 @@ namespace LIS
                 // i3.
                 iwr.WriteLine("<Cell ss:StyleID='s59'><Data ss:Type='Number'>" + numrow + "</Data></Cell> ");
                 iwr.WriteLine("<Cell ss:StyleID='s55'/> ");
-                iwr.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + tong + "</Data></Cell> ");
+                iwr.WriteLine("<Cell ss:StyleID='s56'><Data ss:Type='Number'>" + tong.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell> ");
                 iwr.WriteLine("<Cell ss:StyleID='s55'/> ");
                 iwr.WriteLine("<Cell ss:StyleID='s55'/> ");
                 iwr.WriteLine("<Cell ss:StyleID='s24'/> ");
