@@ -653,10 +653,10 @@ namespace LIS
 				oStreamWrite.WriteLine("  <Font ss:FontName='Times New Roman' x:Family='Roman' ss:Size='8'/>");
 				oStreamWrite.WriteLine("  </Style>");
 				oStreamWrite.WriteLine("  </Styles>");
-				oStreamWrite.WriteLine(" < <Worksheet ss:Name='Sheet1'>");
+				oStreamWrite.WriteLine(" <Worksheet ss:Name='Sheet1'>");
 				// The table declares 17 columns. The report uses A..N (14), plus one styled spacer
 				// column O.
-				oStreamWrite.WriteLine(" < <Table ss:ExpandedColumnCount='17' ss:ExpandedRowCount='99' x:FullColumns='1'   x:FullRows='1' ss:DefaultColumnWidth='54' ss:DefaultRowHeight='15'>");
+				oStreamWrite.WriteLine(" <Table ss:ExpandedColumnCount='17' x:FullColumns='1'   x:FullRows='1' ss:DefaultColumnWidth='54' ss:DefaultRowHeight='15'>");
 				oStreamWrite.WriteLine(" <Column ss:Width='25.75'/> ");
 				oStreamWrite.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='39.75'/> ");
 				oStreamWrite.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='39.75'/> ");
@@ -832,12 +832,12 @@ namespace LIS
 							// The database text is written as a Number cell as-is. A value Excel
 							// cannot read as a number makes that cell, and possibly the file,
 							// unreadable.
-							oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data>      </Cell> ");
+							oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data>      </Cell> ");
 							// LUC, LUK and LUN match only as the exact whole code. A combined code
 							// never fills these three columns.
 							if(dr["Ma_MDSD"].ToString()=="LUC")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
@@ -846,7 +846,7 @@ namespace LIS
 							//------LUK--------------------
 							if(dr["Ma_MDSD"].ToString()=="LUK")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
@@ -855,7 +855,7 @@ namespace LIS
 							//-------- LUN-----------------
 							if(dr["Ma_MDSD"].ToString()=="LUN")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
@@ -864,7 +864,7 @@ namespace LIS
 							//---------NHK------------------
 							if(dr["Ma_MDSD"].ToString()=="NHK")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
@@ -873,11 +873,11 @@ namespace LIS
 								// column gets the area minus the residential part.
 								if(dr["Ma_MDSD"].ToString().Length>5)
 								{
-									if(dr["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="NHK")
+									if(dr["Ma_MDSD"].ToString().Substring(4).StartsWith("NHK", StringComparison.Ordinal))
 									{
 										// This writes dtGiaSuThua, not Dien_Tich, so the
 										// residential share is not counted twice across columns.
-										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua+"</Data></Cell> ");// xuat dien tich gia su
+										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua.ToString(System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");// xuat dien tich gia su
 									}
 									else
 									{
@@ -893,15 +893,15 @@ namespace LIS
 							//--------------- BHK------------
 							if(dr["Ma_MDSD"].ToString()=="BHK")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
 								if(dr["Ma_MDSD"].ToString().Length>5)
 								{
-									if(dr["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="BHK")
+									if(dr["Ma_MDSD"].ToString().Substring(4).StartsWith("BHK", StringComparison.Ordinal))
 									{
-										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua+"</Data></Cell> ");// xuat dien tich gia su
+										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua.ToString(System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");// xuat dien tich gia su
 									}
 									else
 									{
@@ -917,15 +917,15 @@ namespace LIS
 							//--------- CLN-----------
 							if(dr["Ma_MDSD"].ToString()=="CLN")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
 								if(dr["Ma_MDSD"].ToString().Length>5)
 								{
-									if(dr["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="CLN")
+									if(dr["Ma_MDSD"].ToString().Substring(4).StartsWith("CLN", StringComparison.Ordinal))
 									{
-										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua+"</Data></Cell> ");// xuat dien tich gia su
+										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua.ToString(System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");// xuat dien tich gia su
 									}
 									else
 									{
@@ -940,15 +940,15 @@ namespace LIS
 							//-------------NTS --------------
 							if(dr["Ma_MDSD"].ToString()=="NTS")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
 								if(dr["Ma_MDSD"].ToString().Length>5)
 								{
-									if(dr["Ma_MDSD"].ToString().Substring(4).Substring(0,3)=="NTS")
+									if(dr["Ma_MDSD"].ToString().Substring(4).StartsWith("NTS", StringComparison.Ordinal))
 									{
-										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua+"</Data></Cell> ");// xuat dien tich gia su
+										oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dtGiaSuThua.ToString(System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");// xuat dien tich gia su
 									}
 									else
 									{
@@ -963,7 +963,7 @@ namespace LIS
 							//---------------END NTS  ------------------
 							if(dr["Ma_MDSD"].ToString()=="ONT")
 							{
-								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["Dien_Tich"].ToString()+"</Data></Cell> ");
+								oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture)+"</Data></Cell> ");
 							}
 							else
 							{
@@ -972,7 +972,7 @@ namespace LIS
 								// the other use 300.
 								if(dr["Ma_MDSD"].ToString().Length>5)
 								{
-									oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+dr["DienTichTho"].ToString()+"</Data>      </Cell> ");
+									oStreamWrite.WriteLine(" <Cell ss:StyleID='s106'><Data ss:Type='Number'>"+Convert.ToString(dr["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture)+"</Data>      </Cell> ");
 		
 								}	
 								else
