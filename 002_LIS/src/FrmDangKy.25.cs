@@ -25,6 +25,9 @@ namespace LIS
         private void ExportDocument(bool choice)
         {
             command = new OleDbCommand();
+            Microsoft.Office.Interop.Word.Application startedApp = null;
+            try
+            {
             // The connection is opened here and closed only at the end of this method, and the
             // reader keeps it busy until then.
             dataProcessor.oConnect.Open();
@@ -240,7 +243,8 @@ namespace LIS
                 if (hoSuDungDat == "") hoSuDungDat = "         ";
 
                 wordApp = new Microsoft.Office.Interop.Word.Application();
-                wordDocument = new Microsoft.Office.Interop.Word.Document();
+                startedApp = wordApp;
+                wordDocument = null;
 
                 //create new document
                 wordApp.Visible = false;
@@ -520,6 +524,7 @@ namespace LIS
                 result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
 
                 result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDocument);
+                startedApp = null;
                 if (choice == true)
                 {
                     // The saved file is opened with the shell's default handler for .doc.
@@ -530,12 +535,21 @@ namespace LIS
                     System.Diagnostics.Process wordprog = System.Diagnostics.Process.Start(mascripts + "\\" + strPath + "-QuyetDinh.doc");
                 }
             }
-            // Cleanup runs only on a normal exit. An exception anywhere above leaves the reader,
-            // the connection and Word open. When no row matches, no document is produced and
-            // nothing is shown.
+            }
+            finally
+            {
+            // Cleanup runs on every exit, including when an exception is thrown above. When no
+            // row matches, no document is produced and nothing is shown.
             command.Dispose();
-            reader.Close();
+            if (reader != null) reader.Close();
             dataProcessor.oConnect.Close(); 
+            if (startedApp != null)
+            {
+                object doNotSave = false;
+                startedApp.Quit(ref doNotSave, ref missingValue, ref missingValue);
+                Marshal.ReleaseComObject(startedApp);
+            }
+            }
             
             
         }
