@@ -49,7 +49,7 @@ namespace LIS
                 //Lay 3 chu so
                 if (StrNum.Length >= 3)
                     strSo2 = StrNum.Substring(0, 3);
-                StrNum = StrNum.Substring(3);
+                StrNum = StrNum.Length >= 3 ? StrNum.Substring(3) : "";
                 // Lay 3 chu so cuoi
                 if (StrNum.Length > 3)
                     strSo3 = StrNum.Substring(1, 3);
