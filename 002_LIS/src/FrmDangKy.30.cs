@@ -38,6 +38,8 @@ namespace LIS
 		private void OnLandTypeChanged(object sender, EventArgs e)
 		{
 			// The land type text must be set before the certificate code lookup that reads it.
+			if (purposeNameComboBox.SelectedValue == null)
+				return;
 			applicantName.Text = purposeNameComboBox.SelectedValue.ToString();
 			applicantRegNo.Text = GetLandTypeGcnCode(applicantName.Text);
 			applicantIssuer.Focus();
@@ -507,9 +509,9 @@ namespace LIS
 
 			if (grpAreaDetails.Visible)
 			{
-				// With a second area present, the chosen slot is rebuilt from the first part plus
+				// With a second or third area present, the chosen slot is rebuilt from the first part plus
 				// the second, replacing the total set above.
-				if (fDT3 > 0)
+				if ((fDT3 > 0) ||(fDT4 > 0))
 				{
 					if (sharedUseCheckBox.Checked)
 					{
