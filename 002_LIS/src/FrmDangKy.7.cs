@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 using LIS.Components;
 
 namespace LIS
@@ -26,7 +27,7 @@ namespace LIS
             dAreaPhapLy = Math.Round(dAreaPhapLy, 1);
 
             sqlQuery = "Update ThuaDat Set Dien_Tich = '" + dAreaUpdate + "'";
-            sqlQuery += ", DienTichPhapLy = " + dAreaPhapLy;
+            sqlQuery += ", DienTichPhapLy = " + dAreaPhapLy.ToString(CultureInfo.InvariantCulture);
             sqlQuery += ", Ma_Thua = '" + parcelNumberBox.Text.Trim().Replace("'", "''") + "'";
             if (districtCombo.Text != "")
             {
@@ -207,7 +208,7 @@ namespace LIS
 
                 if (applicantFax.Text.Trim() != "")
                 {
-                    sqlQuery += ", DienTichTho = " + dAreaGhiTau.ToString() + " ";
+                    sqlQuery += ", DienTichTho = " + dAreaGhiTau.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
@@ -216,7 +217,7 @@ namespace LIS
 
                 if (areaTextBox4.Text.Trim() != "")
                 {
-                    sqlQuery += ", DienTich2 = " + dAreaTichRanh.ToString() + " ";
+                    sqlQuery += ", DienTich2 = " + dAreaTichRanh.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
