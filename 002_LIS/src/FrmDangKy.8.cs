@@ -96,7 +96,7 @@ namespace LIS
 
 
             sqlQuery = "Update MucDichSuDung Set ";
-            sqlQuery += " DienTich = " + dientich + " ";
+            sqlQuery += " DienTich = " + dientich.ToString(CultureInfo.InvariantCulture) + " ";
 
             sqlQuery += ", SoThuTuThua = " + ToIntegerLiteral(parcelNumberBox.Text);
             // The check compares with "" and does not trim, so text made only of spaces counts as
