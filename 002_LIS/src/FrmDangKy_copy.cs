@@ -618,7 +618,10 @@ namespace LIS
 		private string FindHoSoQuetId(string mapSheetNumber, string parcelNumber)
 		{
 			string hoSoQuetId = "";
-			sqlQuery = "SELECT MSHoSoQuet from HoSoQuet Where SoHieuToBanDo = " + SqlNumber(mapSheetNumber) + " and SoThuTuThua = " + SqlNumber(parcelNumber);
+			string mapSheet = SqlNumber(mapSheetNumber);
+			string parcel = SqlNumber(parcelNumber);
+			sqlQuery = "SELECT MSHoSoQuet from HoSoQuet Where SoHieuToBanDo " + (mapSheet == "null" ? "is null" : "= " + mapSheet);
+			sqlQuery += " and SoThuTuThua " + (parcel == "null" ? "is null" : "= " + parcel);
 			dataProcessor.ConnectDB(sqlQuery);
 			if (dataProcessor.oDataSet.Tables.Count > 0)
 			{
