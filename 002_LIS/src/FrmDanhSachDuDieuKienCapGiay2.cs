@@ -148,7 +148,7 @@ namespace LIS {
         /// </summary>
         private string kiemtraloaidon() {
             string strloaidon = "3";
-            sql = " Select DISTINCT LoaiDon from TrangCuoiDSDDKCG";
+            sql = " Select DISTINCT LoaiDon from TrangCuoiDSDDKCG2";
             db.ConnectDB(sql);
             if (db.oDataSet.Tables.Count > 0 && db.oDataSet.Tables[0].Rows.Count > 0) {
                 if (db.oDataSet.Tables[0].Rows[0]["LoaiDon"].ToString() != String.Empty) {
@@ -199,9 +199,9 @@ namespace LIS {
 
 
 
-            // This resets every parcel, not just parcels in the current commune, so stale numbers
-            // from an earlier run never remain.
-            sql = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 ";
+            // This resets every parcel of the current commune, so stale numbers from an earlier
+            // run never remain there; other communes keep their numbers.
+            sql = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'";
             this.db.DoSQL(sql);
 
 
@@ -300,6 +300,7 @@ namespace LIS {
                     sql = sql + " Where a.Ma_CSD = b.Ma_CSD  and a.Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'   and c.Ma_DTSD = a.Ma_DTSD ";
                     sql = sql + " And Abs(DN) = 1 And Abs(DuDieuKienCapGiay) = 1  ";
                     sql = sql + " and c.VietTat <> 'GDC' ";
+                    if (!optTatCa.Checked) sql = sql + " And LoaiDon = " + LoaiDoncanlam();
                     sql = sql + " Group by  SH_BD, Ma_Thua, a.Ma_CSD , Ma_MDSD ";
                     sql = sql + " ,Dia_danh, codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, SoGCN ";
                     sql = sql + " ORDER BY   codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, a.Ma_CSD ,Dia_danh,val(SoGCN), SH_BD, Ma_Thua ";
@@ -414,10 +415,10 @@ namespace LIS {
 
                 foreach (DataRow j in this.table.Rows) {
                     sql = "Update TrangCuoiDSDDKCG2 set SoThua = " + j["SoThua"].ToString();
-                    sql = sql + ", DienTich = " + j["DienTich"].ToString();
+                    sql = sql + ", DienTich = " + (j["DienTich"] == DBNull.Value ? "Null" : Convert.ToString(j["DienTich"], System.Globalization.CultureInfo.InvariantCulture));
                     // SoThuTu follows the ORDER BY Dia_Danh of this query, starting at 1.
                     sql = sql + ", SoThuTu = " + i;
-                    sql = sql + "  Where Dia_Danh = '" + j["Dia_Danh"].ToString().Replace("'", "''") + "'";
+                    sql = sql + "  Where Dia_Danh = '" + j["Dia_Danh"].ToString().Replace("'", "''") + "' and Ma_Xa = '" + EscapeSql(j["Ma_Xa"].ToString()) + "'";
 
                     // tiến hành update vào GIAY DFieu KIEN CAP GIAY
                     bOK = this.db.DoSQL(sql);
