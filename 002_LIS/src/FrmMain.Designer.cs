@@ -925,7 +925,7 @@ namespace LIS
             if (GlobalDefining.strMaXa != string.Empty)
             {
                 frmSaiDiaChiDat frm = new frmSaiDiaChiDat();
-                if (this.ExistsOpen("frmKiemTraThongTinChu"))
+                if (this.ExistsOpen("frmSaiDiaChiDat"))
                 {
                     frm.Activate();
                 }
@@ -945,7 +945,7 @@ namespace LIS
             if (GlobalDefining.strMaXa != string.Empty)
             {
                 frmSaiDoiTuongSDQL frm = new frmSaiDoiTuongSDQL();
-                if (this.ExistsOpen("frmKiemTraThongTinChu"))
+                if (this.ExistsOpen("frmSaiDoiTuongSDQL"))
                 {
                     frm.Activate();
                 }
