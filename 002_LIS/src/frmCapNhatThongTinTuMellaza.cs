@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Globalization;
 using LIS.Components;
 using System.Text.RegularExpressions;
 
@@ -293,6 +294,11 @@ namespace LIS
 
         private void btnTongHopThongTin_Click(object sender, EventArgs e)
         {
+            if (oConnect2 == null || oConnect2.State != ConnectionState.Open)
+            {
+                MessageBox.Show("Không kết nối được với Mellaza, vui lòng chọn lại file !", GlobalDefining.messCaption);
+                return;
+            }
             prbar.Visible = true;
             if (chkXoaThua.Checked)
                 xoaThua();
@@ -812,7 +818,7 @@ namespace LIS
 
                                 if (dtR["Dien_Tich"].ToString().Trim() != "")
                                 {
-                                    strTemp = strTemp + ", Dien_Tich = " + dtR["Dien_Tich"].ToString().Trim() + " ";
+                                    strTemp = strTemp + ", Dien_Tich = " + Convert.ToString(dtR["Dien_Tich"], CultureInfo.InvariantCulture).Trim() + " ";
                                 }
                                 else
                                 {
@@ -2529,7 +2535,7 @@ namespace LIS
                             }
                             if (dtR["Dien_Tich"].ToString().Trim() != "")
                             {
-                                strTemp = strTemp + ", Dien_Tich = " + dtR["Dien_Tich"].ToString().Trim() + " ";
+                                strTemp = strTemp + ", Dien_Tich = " + Convert.ToString(dtR["Dien_Tich"], CultureInfo.InvariantCulture).Trim() + " ";
                             }
                             else
                             {
@@ -2537,7 +2543,7 @@ namespace LIS
                             }
                             if (dtR["DienTichTho"].ToString().Trim() != "")
                             {
-                                strTemp = strTemp + ", DienTichTho = " + dtR["DienTichTho"].ToString().Trim() + " ";
+                                strTemp = strTemp + ", DienTichTho = " + Convert.ToString(dtR["DienTichTho"], CultureInfo.InvariantCulture).Trim() + " ";
                             }
                             else
                             {
@@ -2545,7 +2551,7 @@ namespace LIS
                             }
                             if (dtR["DienTich2"].ToString().Trim() != "")
                             {
-                                strTemp = strTemp + ", DienTich2 = " + dtR["DienTich2"].ToString().Trim() + " ";
+                                strTemp = strTemp + ", DienTich2 = " + Convert.ToString(dtR["DienTich2"], CultureInfo.InvariantCulture).Trim() + " ";
                             }
                             else
                             {
