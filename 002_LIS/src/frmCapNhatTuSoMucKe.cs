@@ -332,6 +332,7 @@ namespace LIS
 			{
 				int iSoThuTu = 0;
 				string strSoHieuToBanDo = "";
+				string strSoHieuToBanDo_Moi = "";
 				string strCot0 = "";
 				string strSoThuTu = "";
 				string strChuSD = "";
@@ -363,13 +364,14 @@ namespace LIS
 
 				bool bSkipToPrevue = false;
 				// Each row is a parcel row, a map-sheet header or a sub-row. A row counts as a
-				// parcel row when column 0 parses to a non-zero integer. Any other row, including
-				// the map-sheet header itself, counts as a sub-row of the current parcel and
-				// increments iCount_it.
-				foreach (DataRow myRow in this.dtExcel.Rows)
+				// parcel row when column 0 parses to a non-zero integer. Any other row except the
+				// map-sheet header counts as a sub-row of the current parcel and increments
+				// iCount_it.
+				for (int iRow = 0; iRow <= this.dtExcel.Rows.Count; iRow++)
 				{
+					DataRow myRow = iRow < this.dtExcel.Rows.Count ? this.dtExcel.Rows[iRow] : null;
 					//Lay so tbd, so thua dat
-					strCot0 = myRow[0].ToString().Trim();
+					strCot0 = myRow == null ? "" : myRow[0].ToString().Trim();
 					// A map-sheet header row sets the map number for every parcel that follows. If
 					// the text after the marker is not an integer, the literal NULL goes into the
 					// SQL.
@@ -377,13 +379,13 @@ namespace LIS
 					{
 						string strToBanDo = strCot0.Replace("Sè thø tù tê b¶n ®å:", " ").Trim();
 						int iToBanDo;
-						strSoHieuToBanDo = int.TryParse(strToBanDo, out iToBanDo) ? iToBanDo.ToString() : "NULL";
+						strSoHieuToBanDo_Moi = int.TryParse(strToBanDo, out iToBanDo) ? iToBanDo.ToString() : "NULL";
 					}
-					strSoThuTu = myRow[0].ToString().Trim();
+					strSoThuTu = strCot0;
 					// On a parse failure TryParse leaves iSoThuTu at 0, so text or blank rows fall
 					// through to the sub-row branch.
 					int.TryParse(strSoThuTu, out iSoThuTu);
-					if (iSoThuTu != 0)
+					if (iSoThuTu != 0 || myRow == null)
 					{
 						//Truowc khi qua thua dat khac, can kiem tra thong tin thua dat truoc!
 						if (iCount_it == 2)
@@ -421,8 +423,8 @@ namespace LIS
 									bool bChangeChuSD = oData.DoSQL(strSql);
 
 									strSql = "Update ThuaDat Set ";
-									strSql += " Dien_Tich = " + dDienTich_Old;
-									strSql += ",  DienTichTho = " + dDTThoNghiep;
+									strSql += " Dien_Tich = " + dDienTich_Old.ToString(System.Globalization.CultureInfo.InvariantCulture);
+									strSql += ",  DienTichTho = " + dDTThoNghiep.ToString(System.Globalization.CultureInfo.InvariantCulture);
 									// At this point strMaMDSD still holds column 6 of the last
 									// sub-row, because the current row's values are read only
 									// further down.
@@ -440,8 +442,8 @@ namespace LIS
 								else
 								{
 									strSql = "Update ThuaDat Set ";
-									strSql += " Dien_Tich = " + dDienTich_Old;
-									strSql += ", DienTichTho = " + dDTThoNghiep;
+									strSql += " Dien_Tich = " + dDienTich_Old.ToString(System.Globalization.CultureInfo.InvariantCulture);
+									strSql += ", DienTichTho = " + dDTThoNghiep.ToString(System.Globalization.CultureInfo.InvariantCulture);
 									if (strMaMDSD != "")
 									{
 										strSql += " , Ma_MDSD = '" + EscapeSql(strMa_MDSD_Ouput) + "'";
@@ -454,6 +456,10 @@ namespace LIS
 								}
 							}
 						}
+
+						if (myRow == null)
+							break;
+						strSoHieuToBanDo = strSoHieuToBanDo_Moi;
 
 						strChuSD = myRow[1].ToString().Trim();
 						strMaDTSD = GetMaDTSD(myRow[2].ToString().Trim());
@@ -546,7 +552,7 @@ namespace LIS
 								bool bChangeChuSD = oData.DoSQL(strSql);
 
 								strSql = "Update ThuaDat Set ";
-								strSql += " Dien_Tich = " + dDienTich;
+								strSql += " Dien_Tich = " + dDienTich.ToString(System.Globalization.CultureInfo.InvariantCulture);
 								if (strMaMDSD != "")
 								{
 									strSql += " , Ma_MDSD = '" + EscapeSql(strMaMDSD) + "'";
@@ -560,7 +566,7 @@ namespace LIS
 							else
 							{
 								strSql = "Update ThuaDat Set ";
-								strSql += " Dien_Tich = " + dDienTich;
+								strSql += " Dien_Tich = " + dDienTich.ToString(System.Globalization.CultureInfo.InvariantCulture);
 								if (strMaMDSD != "")
 								{
 									strSql += " , Ma_MDSD = '" + EscapeSql(strMaMDSD) + "'";
@@ -581,7 +587,7 @@ namespace LIS
 							pbrar.Value = 0;
 
 					}
-					else
+					else if (strCot0.Contains("Sè thø tù tê b¶n ®å:") == false)
 					{
 						// Only the first two sub-rows are kept, in strMa_MDSD and strMa_MDSD_Old.
 						// Later sub-rows only move the counter and the skip flag.
