@@ -275,11 +275,9 @@ namespace LIS {
                             break;
                         case "72":
                             rptR = new rDonBienDongDSD70729596();
-                            ShowRegistrationReport(rptR);
                             break;
                         case "96":
                             rptR = new rDonBienDongDSD70729596();
-                            ShowRegistrationReport(rptR);
                             break;
                         case "95":
                             rptR = new rDonBienDongDSD70729596();
