@@ -1038,10 +1038,9 @@ namespace LIS
                             loaidon = "CMBĐ";
                         }
                         // DuDieuKienCapGiay must hold text that Convert.ToBoolean accepts, meaning
-                        // "True" or "False" in any case. An empty value from a DBNull cell throws
-                        // a FormatException, which abandons the rest of the sheet and lands in the
-                        // catch at the end.
-                        if (Convert.ToBoolean(dr["DuDieuKienCapGiay"].ToString()) == false)
+                        // "True" or "False" in any case. A DBNull cell is not converted, and the
+                        // parcel keeps the eligible text.
+                        if (dr["DuDieuKienCapGiay"] != DBNull.Value && Convert.ToBoolean(dr["DuDieuKienCapGiay"].ToString()) == false)
                             sDuyet = "Không đủ điều kiện";
 
                         // Each parcel row must write exactly 18 bordered cells before its filler
@@ -1087,7 +1086,7 @@ namespace LIS
                             filehtml.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'></Data></Cell>");
                             filehtml.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'></Data></Cell>");
                         }
-                        filehtml.WriteLine("<Cell ss:StyleID='s174'><Data ss:Type='String'>CĐ</Data></Cell>");
+                        filehtml.WriteLine("<Cell ss:StyleID='s174'><Data ss:Type='String'>" + loaidon + "</Data></Cell>");
                         filehtml.WriteLine("<Cell ss:StyleID='s173'><Data ss:Type='String'>" + textFormatter.ConvertToUnicode(dr["NguonGoc"].ToString()) + "</Data></Cell>");
                         filehtml.WriteLine("<Cell ss:StyleID='s107'><Data ss:Type='String'>" + sDuyet + "</Data></Cell>");
 
