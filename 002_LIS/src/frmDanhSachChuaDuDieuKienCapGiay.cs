@@ -138,9 +138,9 @@ namespace LIS
             int socd = 0;
             int demTrang = 1;
 
-            // Clears page and order numbers on every parcel first, so parcels that have dropped
-            // off the list do not keep numbers from an earlier run.
-            strSQL = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 ";
+            // Clears page and order numbers on every parcel of the commune first, so parcels that
+            // have dropped off the list do not keep numbers from an earlier run.
+            strSQL = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool reset = DatabaseHelper.DoSQL(strSQL);
             strSQL = "select Distinct Dia_DanhO from ThuaDat a, ChuSD b Where a.Ma_CSD = b.Ma_CSD ";
             strSQL = strSQL + " and abs(DN) = 1 and  Abs(DuDieuKienCapGiay)=0  ";
@@ -323,12 +323,13 @@ namespace LIS
                 oDataTable = DatabaseHelper.oDataSet.Tables[0];
                 foreach (DataRow row in oDataTable.Rows)
                 {
-                    // Each summary row is matched on place name alone, so two rows with the same
-                    // Dia_DanhO from different Ma_Xa values would both get the same counts.
-                    // DienTich is inserted as the text of the sum.
+                    // Each summary row is matched on place name and Ma_Xa, so a place name that
+                    // occurs under more than one Ma_Xa keeps the counts of its own Ma_Xa.
+                    // DienTich is inserted as the invariant text of the sum, or 0 when the sum is
+                    // null.
                     strSQL = "Update TrangCuoiDSCDDKCG set SoThua = " + row["SoThua"].ToString();
-                    strSQL = strSQL + ", DienTich = " + row["DienTich"].ToString();
-                    strSQL = strSQL + " Where Dia_DanhO = '" + SqlText(row["Dia_DanhO"].ToString()) + "'";
+                    strSQL = strSQL + ", DienTich = " + (row["DienTich"] == DBNull.Value ? "0" : Convert.ToString(row["DienTich"], System.Globalization.CultureInfo.InvariantCulture));
+                    strSQL = strSQL + " Where Dia_DanhO = '" + SqlText(row["Dia_DanhO"].ToString()) + "' and Ma_Xa = '" + SqlText(row["Ma_Xa"].ToString()) + "'";
                     bool s = DatabaseHelper.DoSQL(strSQL);
 
                     demTrangle++;
