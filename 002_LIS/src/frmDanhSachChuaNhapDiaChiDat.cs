@@ -115,9 +115,10 @@ namespace LIS
                 {
                     // Single quotes are doubled so the value stays inside the SQL string literal.
                     sUpdateSQL = "Update ThuaDat set Dia_Danh = '" + pRow["Dia_DanhO"].ToString().Replace("'", "''") + "'";
-                    // The update is keyed by owner, so every parcel of that owner gets the
-                    // address. An owner matched several times repeats the same update.
+                    // The update is keyed by owner, so every parcel of that owner whose address is
+                    // blank gets the address. An owner matched several times repeats the same update.
                     sUpdateSQL = sUpdateSQL + " Where Ma_CSD = '" + pRow["Ma_CSD"].ToString().Replace("'", "''") + "'";
+                    sUpdateSQL += " and (Dia_danh is null or Dia_Danh =\"\" or Dia_Danh = '.')";
                     bool isOK = oLandUseProcess.DoSQL(sUpdateSQL);
                     
                     iPos++;
