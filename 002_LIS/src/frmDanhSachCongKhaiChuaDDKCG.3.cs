@@ -838,9 +838,9 @@ namespace LIS
                     if (this.checkBoxTwo.Checked) {
                         streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.1575'>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (result2 + 1) + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString()) + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dataRow["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + text2 + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString())) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Nam_Sinh"].ToString()) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text2) + "</Data></Cell>");
                         // Both an empty value and "0" count as no issue number, and the cell is
                         // left blank.
                         if (dataRow["SoPhatHanhGCN"].ToString() != "" && dataRow["SoPhatHanhGCN"].ToString() != "0") {
@@ -859,11 +859,11 @@ namespace LIS
                         }
                         streamWriter.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + dataRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dataRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         // An empty or zero residential area leaves the cell blank rather than
                         // printing 0.
                         if (dataRow["DienTichTho"].ToString() != "" && dataRow["DienTichTho"].ToString() != "0") {
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dataRow["DienTichTho"].ToString() + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dataRow["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine("<Cell ss:StyleID='s167'/>");
                         }
@@ -875,14 +875,14 @@ namespace LIS
                         // the side borders stay continuous.
                         streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='13.7575'>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (result2 + 1) + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString()) + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + dataRow["Nam_Sinh"].ToString() + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + text2 + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString())) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Nam_Sinh"].ToString()) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text2) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dataRow["Ma_Thua"].ToString() + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dataRow["Dien_Tich"].ToString() + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         if (dataRow["DienTichTho"].ToString() != "" && dataRow["DienTichTho"].ToString() != "0") {
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + dataRow["DienTichTho"].ToString() + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dataRow["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine("<Cell ss:StyleID='s167'/>");
                         }
@@ -902,7 +902,7 @@ namespace LIS
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         // Only the first record of an owner shows the address overflow line.
                         if (flag) {
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + text3 + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text3) + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s95'></Cell>");
                         }
