@@ -945,9 +945,9 @@ namespace LIS
                         // The row number is counted across all pages (iSTT + 1), not restarted on
                         // each page.
                         file.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (iSTT + 1) + "</Data></Cell>");
-                        file.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + textConverter.replaceFont(row["HoTen"].ToString()) + "</Data></Cell>");
+                        file.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(textConverter.replaceFont(row["HoTen"].ToString())) + "</Data></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + Convert.ToString(row["Nam_Sinh"]) + "</Data></Cell>");
-                        file.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + diachi + "</Data></Cell>");
+                        file.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(diachi) + "</Data></Cell>");
                         // An empty value and "0" are both treated as having no number, and the
                         // cell is left blank.
                         if ((Convert.ToString(row["SoPhatHanhGCN"]) != "") && (Convert.ToString(row["SoPhatHanhGCN"]) != "0"))
@@ -972,12 +972,12 @@ namespace LIS
                         }
                         file.WriteLine(" <Cell ss:StyleID='s165'><Data ss:Type='Number'>" + row["SH_BD"].ToString() + "</Data></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s166'><Data ss:Type='Number'>" + row["Ma_Thua"].ToString() + "</Data></Cell>");
-                        file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + row["Dien_Tich"].ToString() + "</Data></Cell>");
+                        file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         // An area that is empty or "0" is left blank, so holdings with no
                         // residential land show nothing instead of a zero.
                         if ((row["DienTichTho"].ToString() != "") && (row["DienTichTho"].ToString() != "0"))
                         {
-                            file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + row["DienTichTho"].ToString() + "</Data></Cell>");
+                            file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else
                         {
@@ -992,15 +992,15 @@ namespace LIS
                         // carries the address overflow and the rest of the origin text, if any.
                         file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='13.7575'>");
                         file.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (iSTT + 1) + "</Data></Cell>");
-                        file.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + textConverter.replaceFont(row["HoTen"].ToString()) + "</Data></Cell>");
+                        file.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(textConverter.replaceFont(row["HoTen"].ToString())) + "</Data></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + Convert.ToString(row["Nam_Sinh"]) + "</Data></Cell>");
-                        file.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + diachi + "</Data></Cell>");
+                        file.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(diachi) + "</Data></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + row["SH_BD"].ToString() + "</Data></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + row["Ma_Thua"].ToString() + "</Data></Cell>");
-                        file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + row["Dien_Tich"].ToString() + "</Data></Cell>");
+                        file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(row["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         if ((row["DienTichTho"].ToString() != "") && (row["DienTichTho"].ToString() != "0"))
                         {
-                            file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + row["DienTichTho"].ToString() + "</Data></Cell>");
+                            file.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + Convert.ToString(row["DienTichTho"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
                         }
                         else
                         {
@@ -1023,7 +1023,7 @@ namespace LIS
                         file.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         if (kocomua)
                         {
-                            file.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + diachi0 + "</Data></Cell>");
+                            file.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(diachi0) + "</Data></Cell>");
                         }
                         else
                         {
