@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -82,7 +83,7 @@ namespace LIS
         private string GetApplicationType()
         {
             string strLoaiDon="3";
-            sqlText = " Select DISTINCT LoaiDon from TrangCuoiDSDDKCG";
+            sqlText = " Select DISTINCT LoaiDon from TrangCuoiDSDDKCG2";
             processData.ConnectDB(sqlText);
             if (processData.oDataSet.Tables.Count > 0 && processData.oDataSet.Tables[0].Rows.Count > 0)
             {
@@ -179,13 +180,13 @@ namespace LIS
         {
             int i, j, z;
             int demtongso = 15;
-           // Clears every parcel's page and sequence first. Parcels that are no longer eligible
-           // then keep 0 instead of a stale number from an earlier run.
-           sqlText = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 ";
+           // Clears every page and sequence of the commune first. Parcels that are no longer
+           // eligible then keep 0 instead of a stale number from an earlier run.
+           sqlText = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
          bool kiemtra = processData.DoSQL(sqlText);
             // The "all types" choice leaves out the LoaiDon filter. Any other choice limits the
-            // first pass to the selected application type. The second pass below never filters by
-            // LoaiDon.
+            // first pass to the selected application type. The second pass below applies the same
+            // LoaiDon filter.
             if (allTypesRadio.Checked)
             {
                 sqlText = "Select SH_BD, Ma_Thua, a.Ma_CSD from CHUSD a, THUADAT b, DTSD c ";
@@ -249,6 +250,8 @@ namespace LIS
             sqlText = sqlText + " Where a.Ma_CSD = b.Ma_CSD  and a.Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'   and c.Ma_DTSD = a.Ma_DTSD ";
             sqlText += " And Abs(DN) = 1 And Abs(DuDieuKienCapGiay) = 1  ";
             sqlText += " and c.VietTat <> 'GDC' ";
+            if (!allTypesRadio.Checked)
+                sqlText = sqlText + " And LoaiDon = " + GetSelectedType();
             sqlText += " Group by  SH_BD, Ma_Thua, a.Ma_CSD , Ma_MDSD ";
             sqlText += " ,Dia_danh, codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, SoGCN ";
             sqlText += " ORDER BY  codetendc, codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89, Ho_CSD, a.Ma_CSD ,Dia_danh, val(SoGCN), SH_BD, Ma_Thua ";
@@ -346,11 +349,11 @@ namespace LIS
                 foreach (DataRow _dr in resultTable.Rows)
                 {
                     sqlText = "Update TrangCuoiDSDDKCG2 set SoThua = " + _dr["SoThua"].ToString();
-                    sqlText = sqlText + ", DienTich = " + _dr["DienTich"].ToString();                    
+                    sqlText = sqlText + ", DienTich = " + (_dr["DienTich"] == DBNull.Value ? "Null" : Convert.ToString(_dr["DienTich"], CultureInfo.InvariantCulture));
                     sqlText = sqlText + ", SoThuTu = " + i;
                     // Single quotes in the place name are doubled so they can sit inside the SQL
                     // string literal.
-                    sqlText = sqlText + "  Where Dia_Danh = '" + _dr["Dia_Danh"].ToString().Replace("'", "''") + "'";
+                    sqlText = sqlText + "  Where Dia_Danh = '" + _dr["Dia_Danh"].ToString().Replace("'", "''") + "' and Ma_Xa = '" + _dr["Ma_Xa"] + "'";
                     processData.DoSQL(sqlText);
                     progressCounter += 1;
                     i++;
