@@ -1052,6 +1052,41 @@ namespace LIS
             string ngaycapCu = "";
             string noicapCu = "";
             string namsinhCu="",diachiCu="",HoTenVC="",HoDaiDien="";
+            // The co-holder row, written from the values saved in the previous holder's pass.
+            void WriteCoHolderRow()
+            {
+                file.WriteLine(@" <Row ss:AutoFitHeight='0'>");
+
+                file.WriteLine(@" <Cell ss:StyleID='s82'></Cell> ");
+                // HoDaiDien was worked out from the previous holder's sex, not from
+                // the current row.
+                file.WriteLine(@" <Cell ss:StyleID='s100'><Data ss:Type='String'>" +HoDaiDien + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + HoTenVC + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + namsinhCu + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + cmndCu + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + ngaycapCu + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + noicapCu + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + diachiCu + "</Data></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s92'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s103'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
+                file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
+                file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
+                file.WriteLine(@" <Cell ss:StyleID='s92'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s92'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s104'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s103'></Cell> ");
+                file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
+                file.WriteLine(@" <Cell ss:StyleID='s104'/> ");
+                file.WriteLine(@" <Cell ss:StyleID='s93'></Cell> ");
+                file.WriteLine(@" </Row> ");
+            }
             if (processData.oDataSet.Tables.Count > 0)
             {
                 resultTable = processData.oDataSet.Tables[0];
@@ -1160,37 +1195,7 @@ namespace LIS
                             // co-holder name.
                             if (HoTenVC.Trim() != "")
                             {
-                            file.WriteLine(@" <Row ss:AutoFitHeight='0'>");
-
-                            file.WriteLine(@" <Cell ss:StyleID='s82'></Cell> ");
-                            // HoDaiDien was worked out from the previous holder's sex, not from
-                            // the current row.
-                            file.WriteLine(@" <Cell ss:StyleID='s100'><Data ss:Type='String'>" +HoDaiDien + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + HoTenVC + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + namsinhCu + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + cmndCu + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + ngaycapCu + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + noicapCu + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + diachiCu + "</Data></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s92'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s103'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s92'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s92'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s94'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s104'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s103'></Cell> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s103'/> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s104'/> ");
-                            file.WriteLine(@" <Cell ss:StyleID='s93'></Cell> ");
-                            file.WriteLine(@" </Row> ");
+                                WriteCoHolderRow();
                             }
                         }
                          // The holder's first row: number, salutation, name, identity papers,
@@ -1208,12 +1213,12 @@ namespace LIS
 
                         file.WriteLine(@" <Cell ss:StyleID='s102'><Data ss:Type='String'>" + textConverter.strUCaseToHex(dr["Cap_Tai"].ToString()) + "</Data></Cell> ");
                         file.WriteLine(@" <Cell ss:StyleID='s101'><Data ss:Type='String'>" + DiaChi + "</Data></Cell> ");
-                        // These cells are typed Number, so the database text is placed as-is and
-                        // Excel parses it as a number.
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell> ");
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["Ma_thua"].ToString() + "</Data></Cell> ");
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell> ");
+                        // These cells are typed Number when the database text parses as a number,
+                        // and are left empty when it is empty.
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["SH_BD"]) + "</Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["Ma_thua"]) + "</Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["Dien_Tich"]) + "</Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["DienTichTho"]) + "</Cell> ");
                         // In the land-use code, '*' separators become '+' and trailing separators
                         // are removed. For example, "ONT*CLN" becomes "ONT+CLN" and "LUC*" becomes
                         // "LUC".
@@ -1286,10 +1291,10 @@ namespace LIS
                         
                         // The parcel columns from here on are identical to the first-row branch
                         // and must stay in the same order and count.
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell> ");
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["Ma_thua"].ToString() + "</Data></Cell> ");
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell> ");
-                        file.WriteLine(@" <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["SH_BD"]) + "</Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["Ma_thua"]) + "</Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["Dien_Tich"]) + "</Cell> ");
+                        file.WriteLine(@" <Cell ss:StyleID='s94'>" + NumberData(dr["DienTichTho"]) + "</Cell> ");
                         file.WriteLine(@" <Cell ss:StyleID='s92'><Data ss:Type='String'>" + dr["Ma_MDSD"].ToString().Replace('*', ' ').Trim().Replace(' ', '+') + "</Data></Cell> ");
                         file.WriteLine(@" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + textConverter.strUCaseToHex(dr["HanSuDung"].ToString()) + "</Data></Cell> ");
                         file.WriteLine(@" <Cell ss:StyleID='s103'><Data ss:Type='String' x:Ticked='1'>" + textConverter.strUCaseToHex(dr["NguonGocTat"].ToString()) + "</Data></Cell> ");
@@ -1345,6 +1350,12 @@ namespace LIS
                     // holder's first row and becomes 1 after it.
                     i++;
                     Stt++;
+                }
+                // The last holder's co-holder row has no following holder to trigger it, so it
+                // is written here when that holder had exactly one parcel row.
+                if (i == 1 && HoTenVC.Trim() != "")
+                {
+                    WriteCoHolderRow();
                 }
             }
             Stt--;
@@ -1459,6 +1470,19 @@ namespace LIS
             // The progress bar resets so the next run starts from 0.
             ImportProgressBar.Value = 0;
             DialogResult result = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+        }
+
+        // Returns Number data written with a '.' decimal point, String data for other text,
+        // and nothing for an empty value.
+        private static string NumberData(object value)
+        {
+            string text = value.ToString().Trim();
+            double number;
+            if (text == "")
+                return "";
+            if (double.TryParse(text, out number))
+                return "<Data ss:Type='Number'>" + number.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</Data>";
+            return "<Data ss:Type='String'>" + text + "</Data>";
         }
     }
 }
