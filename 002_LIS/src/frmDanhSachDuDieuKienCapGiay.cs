@@ -126,10 +126,11 @@ namespace LIS
             int nRowDongMax = 24;
             int nTrang, nTrangLon;
             int nCount = 0;
-            // Clear the page and order of every parcel first, so a parcel that no longer qualifies
-            // keeps no page from an earlier run. Only parcels this run reaches get a non-zero
-            // page.
-            sSQL = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 ";
+            // Clear the page and order of every parcel of the current commune first, so a parcel
+            // that no longer qualifies keeps no page from an earlier run. Only parcels this run
+            // reaches get a non-zero page.
+            sSQL = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 "
+                   + " Where Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
             bool bResult = DatabaseHelper.DoSQL(sSQL);
             sSQL = "select Distinct Dia_DanhO from ThuaDat a, ChuSD b Where a.Ma_CSD = b.Ma_CSD "
         + " and abs(DN) = 1 and  Abs(DuDieuKienCapGiay)=1  "
@@ -337,11 +338,11 @@ namespace LIS
                 foreach (DataRow r in oSearch.Rows)
                 {
                     sSQL = "Update TrangCuoiDSDDKCG set SoThua = " + r["SoThua"].ToString();
-                    sSQL = sSQL + ", DienTich = " + r["DienTich"].ToString();
-                    // Rows are matched by Dia_DanhO alone. If the same label occurs under more
-                    // than one Ma_Xa, every such row gets the values of whichever Ma_Xa row is
-                    // applied last.
-                    sSQL = sSQL + " Where Dia_DanhO = '" + SqlText(r["Dia_DanhO"].ToString()) + "'";
+                    sSQL = sSQL + ", DienTich = " + (r["DienTich"] == DBNull.Value ? "0" : Convert.ToString(r["DienTich"], System.Globalization.CultureInfo.InvariantCulture));
+                    // Rows are matched by Dia_DanhO and Ma_Xa, so a label that occurs under more
+                    // than one Ma_Xa keeps the values of its own Ma_Xa.
+                    sSQL = sSQL + " Where Dia_DanhO = '" + SqlText(r["Dia_DanhO"].ToString()) + "'"
+                           + " and Ma_Xa = '" + SqlText(r["Ma_Xa"].ToString()) + "'";
                     DatabaseHelper.DoSQL(sSQL);
                     nxlBar++;
                     if (nxlBar > 100)
