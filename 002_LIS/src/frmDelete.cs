@@ -98,6 +98,7 @@ namespace LIS
                     {
                         string strmaxa = r["MaXa"].ToString();
                         string strMaXaLiteral = "'" + strmaxa.Replace("'", "''") + "'";
+                        string strXaIDLiteral = "'" + r["XaID"].ToString().Replace("'", "''") + "'";
 
                         // Each commune has its own scanned-paper table, named "Paper" plus the
                         // commune code. That table is dropped outright rather than emptied.
@@ -105,11 +106,11 @@ namespace LIS
                         prd.DoSQL(str);
 
                         str = "Delete from ThongTinHoSoQuet Where HoSoQuetID in ";
-                        str = str + " ( Select Distinct HoSoQuetID from HoSoQuet Where XaID = " + strMaXaLiteral;
+                        str = str + " ( Select Distinct HoSoQuetID from HoSoQuet Where XaID = " + strXaIDLiteral;
                         str = str + " ) ";
                         prd.DoSQL(str);
 
-                        str = "Delete from HoSoQuet  Where XaID = " + strMaXaLiteral;
+                        str = "Delete from HoSoQuet  Where XaID = " + strXaIDLiteral;
                         prd.DoSQL(str);
 
                         // This removes every list that no HoSoQuet row still references, across
@@ -269,14 +270,18 @@ namespace LIS
                 lvwHuyen.Items.Clear();
                 Data.ListViewLoader d = new Data.ListViewLoader();
                 d.FillListView(lvwHuyen, prd.oDataSet.Tables[0]);
-                // Indexing an empty list throws. The catch swallows it, so a province with no
-                // districts keeps the previously selected district.
+                // Indexing an empty list throws. The catch clears the selected district, so a
+                // province with no districts leaves no district selected.
                 try
                 {
                     lvwHuyen.Items[0].Selected = true;
                 }
                 catch
                 {
+                    strMaHuyen = "";
+                    strHuyenID = "";
+                    txtMaHuyen.Text = "";
+                    txtTenHuyen.Text = "";
                 }
             }
            
@@ -286,8 +291,7 @@ namespace LIS
             loadHuyen();
         }
         /// <summary>
-        /// HoverSelection is on, so resting the pointer on a row selects it. That runs this handler
-        /// and changes the target district without a click.
+        /// Selecting a row runs this handler and changes the target district.
         /// </summary>
         private void lvwHuyen_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -484,7 +488,7 @@ namespace LIS
             this.lvwHuyen.GridLines = true;
             this.lvwHuyen.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.lvwHuyen.HideSelection = false;
-            this.lvwHuyen.HoverSelection = true;
+            this.lvwHuyen.HoverSelection = false;
             this.lvwHuyen.Location = new System.Drawing.Point(9, 57);
             this.lvwHuyen.MultiSelect = false;
             this.lvwHuyen.Name = "lvwHuyen";
