@@ -125,7 +125,7 @@ namespace LIS
             // For owners not marked "Xâm canh", the owner's commune is the parcel's commune
             // (b.Ma_Xa). For those marked, it is taken from a.MaXa1. The same three spellings as
             // in XamCanh must be kept in step.
-            strSQL += " , IIF(Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm Canh' and Dia_DanhO <> 'xâm canh', b.Ma_Xa, a.MaXa1)  as maXaChu1, a.MaXa2 as maXaChu2 , NguoiSDCu2, SoNha1 , TenDuongPho1, TenToDanPho1, GiayToKemTheo, a.Ma_CSD as MaSoChuSuDung  ";
+            strSQL += " , IIF(Dia_DanhO is null or (Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm Canh' and Dia_DanhO <> 'xâm canh'), b.Ma_Xa, a.MaXa1)  as maXaChu1, a.MaXa2 as maXaChu2 , NguoiSDCu2, SoNha1 , TenDuongPho1, TenToDanPho1, GiayToKemTheo, a.Ma_CSD as MaSoChuSuDung  ";
             // Single quotes in the commune code are doubled so that the value stays inside the SQL
             // string literal. A null code is treated as empty.
             strSQL += " from ChuSD a, ThuaDat b, DTSD c  Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa ='" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "' ";
@@ -209,7 +209,15 @@ namespace LIS
                 System.IO.Directory.CreateDirectory(startupPath);
             }
 
-            ToExcel(dgvDTSD, GlobalDefining.strMaXa + "ThongTinDiaChinh.xls", "ThongTinChuThua", strThongTin);
+            try
+            {
+                ToExcel(dgvDTSD, GlobalDefining.strMaXa + "ThongTinDiaChinh.xls", "ThongTinChuThua", strThongTin);
+            }
+            catch (System.IO.IOException ex)
+            {
+                MessageBox.Show(ex.Message, GlobalDefining.messCaption);
+                return;
+            }
 
             string str = System.Windows.Forms.Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "ThongTinDiaChinh.xls";
             System.IO.FileInfo fiT = new System.IO.FileInfo(str);
@@ -419,7 +427,7 @@ namespace LIS
 
                     // DBNull values convert to an empty string here, so an empty database field
                     // becomes an empty cell. All data cells are written as String.
-                    string strValue = dGV.Rows[i].Cells[j].Value.ToString();
+                    string strValue = System.Security.SecurityElement.Escape(dGV.Rows[i].Cells[j].Value.ToString());
                     excelDoc.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='" + strType + "'>" + strValue + "</Data></Cell> ");
 
                 }
