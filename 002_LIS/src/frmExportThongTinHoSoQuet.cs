@@ -104,7 +104,7 @@ namespace LIS
             // Excel opens it as a spreadsheet. Each click overwrites the previous file.
             System.IO.StreamWriter output = new System.IO.StreamWriter(filename);
 
-            output.WriteLine(" <?xml version='1.0'?> ");
+            output.WriteLine("<?xml version='1.0'?> ");
             output.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             output.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             output.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -531,7 +531,7 @@ namespace LIS
         }
         /// <summary>
         /// Returns the number found in the third '/'- or '-'-separated part of a date string, or 0
-        /// when none is found. That part is read only when the split gives more than three pieces.
+        /// when none is found. That part is read only when the split gives at least three pieces.
         /// If a string contains both separators, the '-' split runs last and wins. Empty, null or
         /// non-numeric input gives 0 through TryParse.
         /// </summary>
@@ -545,16 +545,15 @@ namespace LIS
                 if (strNgayCapGCN.Contains('/') == true)
                 {
                     string[] split = strNgayCapGCN.Split(ch_);
-                    // With exactly three pieces, as in "dd/mm/yyyy", this branch is not taken, so
-                    // namgiaithua stays empty and the result is 0.
-                    if (split.Length > 3)
+                    // With exactly three pieces, as in "dd/mm/yyyy", the third piece is the year.
+                    if (split.Length >= 3)
                         namgiaithua = split[2];
                 }
                 char[] ch1_ = { '-' };
                 if (strNgayCapGCN.Contains('-') == true)
                 {
                     string[] split = strNgayCapGCN.Split(ch1_);
-                    if (split.Length > 3)
+                    if (split.Length >= 3)
                         namgiaithua = split[2];
                 }
             }
