@@ -390,7 +390,7 @@ namespace LIS
             str = str + ", MaTinh1 = '" + sqlText(GlobalDefining.strMaTinh) + "'";
             str = str + ", TenTinh1 = '" + sqlText(strTenTinh) + "'";
             str = str + " Where Ma_Xa = '" + sqlText(GlobalDefining.strMaXa) + "'";
-            str += "  and (Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm Canh' and Dia_DanhO <> 'xâm canh' )";
+            str += "  and (Dia_DanhO is null or (Dia_DanhO <> 'Xâm canh' and Dia_DanhO <> 'Xâm Canh' and Dia_DanhO <> 'xâm canh' ))";
             prd.DoSQL(str);
 
             // Those excluded owners keep their own MaXa1, and each distinct value gets its
@@ -581,14 +581,14 @@ namespace LIS
                     else
                     {
                         strDonDK = count.ToString();
-                        strXML = getStrXML(soPhatHanhTruoc, rw["SH_BD"].ToString().Trim(), rw["Ma_Thua"].ToString().Trim(), count);
+                        strXML = getStrXML(strDonDK, rw["SH_BD"].ToString().Trim(), rw["Ma_Thua"].ToString().Trim(), count);
                         count++;
                     }
                 }
 
                 // After the loop the last open group is still buffered and is flushed here, in the
                 // same way as inside the loop.
-                if (!optTheoFileExcel.Checked)
+                if (!optTheoFileExcel.Checked && count > 0)
                 {
                     if (!optThua.Checked)
                     {
@@ -612,9 +612,8 @@ namespace LIS
                         {
                             strXML = getStrXML(strDonDK, sohieutobando, sothuatho, count);
                         }
-                        // This final increment means count is one higher than the number of groups
-                        // flushed, counting the last group that was written after the loop.
-                        count++;
+                        // count already equals the number of groups flushed, counting the last
+                        // group that was written after the loop.
                     }
                 }
             }
