@@ -947,7 +947,7 @@ namespace LIS
                                 strXML += "         <caNhanId>" + (CaNhanID) + "</caNhanId>\n";
                                 strXML += "         <loaiDoiTuongSuDungDat>" + ma_LoaiGCN + "</loaiDoiTuongSuDungDat>\n";
                                 strXML += "         <ngaySinh />\n";
-                                string strTenDayDuChuSH = strTenChu.Trim();
+                                string strTenDayDuChuSH = System.Security.SecurityElement.Escape(strTenChu.Trim());
 
                                 strXML += "         <hoTen>" + strTenDayDuChuSH + "</hoTen>\n";
                                 strXML += "         <namSinh>" + r["nam_Sinh"].ToString().Trim() + "</namSinh>\n";
@@ -1161,6 +1161,7 @@ namespace LIS
                             strXML += "   <ThongTinToChuc>\n";
 
                             strXML += "         <DC_ToChuc>\n";
+                            long.TryParse(strMaCSD, out CaNhanID);
                             strXML += "            <toChucId>" + CaNhanID + "</toChucId>\n";
                             strXML += "            <loaiDoiTuongSuDungDat>" + ma_LoaiGCN + "</loaiDoiTuongSuDungDat>\n";
                             // "&" in the organisation name is replaced with "và" before it is
