@@ -969,20 +969,20 @@ namespace LIS
                                 swCSDR.WriteLine("         <caNhanId>" + nguoiID + "</caNhanId>");
                                 swCSDR.WriteLine("         <loaiDoiTuongSuDungDat>" + kyhieuloaidoituong + "</loaiDoiTuongSuDungDat>");
                                 swCSDR.WriteLine("         <ngaySinh />");
-                                swCSDR.WriteLine("         <hoTen>" + hoTen.Trim() + "</hoTen>");
+                                swCSDR.WriteLine("         <hoTen>" + System.Security.SecurityElement.Escape(hoTen.Trim()) + "</hoTen>");
                                 swCSDR.WriteLine("         <namSinh>" + oRow["nam_Sinh"].ToString().Trim() + "</namSinh>");
                                 if (oRow["gioi_Tinh"].ToString() == "True" || oRow["gioi_Tinh"].ToString() == "1")
                                 {
                                     swCSDR.WriteLine("         <gioiTinh>1</gioiTinh>");
-                                    // Both branches set isByCaNhan to true, so the couple block
-                                    // below always writes the spouse as voId and the owner as
+                                    // A male owner sets isByCaNhan to true, so the couple block
+                                    // below writes the spouse as voId and the owner as
                                     // chongId.
                                     isByCaNhan = true;
                                 }
                                 else
                                 {
                                     swCSDR.WriteLine("         <gioiTinh>0</gioiTinh>");
-                                    isByCaNhan = true;
+                                    isByCaNhan = false;
                                 }
                                 swCSDR.WriteLine("         <maSoThue></maSoThue>");
                                 swCSDR.WriteLine("         <quocTichId>VNM</quocTichId>");
@@ -1143,10 +1143,10 @@ namespace LIS
                                     swCSDR.WriteLine("         <hoGiaDinhId>" + nguoiID + "</hoGiaDinhId>");
                                     swCSDR.WriteLine("         <chuHoId>" + nguoiID + "</chuHoId>");
                                     // nguoi2yn is set only when a spouse record was written above.
-                                    // The value written here is nguoiID, the owner's ID.
+                                    // The value written here is nguoiIDVC, the spouse's ID.
                                     if (nguoi2yn)
                                     {
-                                        swCSDR.WriteLine("         <voChongChuHoId>" + nguoiID + "</voChongChuHoId>");
+                                        swCSDR.WriteLine("         <voChongChuHoId>" + nguoiIDVC + "</voChongChuHoId>");
                                     }
                                     else
                                     {
@@ -1175,8 +1175,8 @@ namespace LIS
 
                             swCSDR.WriteLine("   <ThongTinToChuc>");
                             swCSDR.WriteLine("         <DC_ToChuc>");
-                            // nguoiID is set only inside the person branch. For an organisation it
-                            // keeps its starting value of 0.
+                            // nguoiID is read from the owner code, as in the person branch.
+                            long.TryParse(strDangKyID, out nguoiID);
                             swCSDR.WriteLine("            <toChucId>" + nguoiID + "</toChucId>");
                             swCSDR.WriteLine("            <loaiDoiTuongSuDungDat>" + kyhieuloaidoituong + "</loaiDoiTuongSuDungDat>");
                             // Every '&' in the organisation name is replaced with "và". These
