@@ -97,8 +97,8 @@ namespace LIS
         }
 
         /// <summary>
-        /// ID-card merge. The candidates are all owners with a non-blank SO_CMND, from every
-        /// commune. Their matches are looked up only within the current Ma_Xa.
+        /// ID-card merge. The candidates are the current commune's owners with a non-blank
+        /// SO_CMND. Their matches are looked up within the same Ma_Xa.
         /// </summary>
         private void frmGopChuCungCMND2()
         {
@@ -112,13 +112,15 @@ namespace LIS
                 oSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, NGAY_CAP, ChuHo, DN " +
                 " From CHUSD " +
                 " Where ABS(DN) = 1 " +
-                " and So_CMND <> \" \" and So_CMND is not null ";
+                " and So_CMND <> \" \" and So_CMND is not null " +
+                " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
             }
             else
             {
                 oSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, NGAY_CAP, ChuHo, DN " +
                     " From CHUSD " +
-                " Where So_CMND <> \" \" and So_CMND is not null ";
+                " Where So_CMND <> \" \" and So_CMND is not null " +
+                " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
             }
             // The outer order decides which duplicate finally keeps the parcels, since each later
             // match takes them over. Changing this ORDER BY changes which MA_CSD survives.
@@ -214,7 +216,7 @@ namespace LIS
                                 DataRow nRow = onsTable.Rows[i];
                                 // Besides parcels, this merge also repoints registrations (DangKy)
                                 // and land-use entries (MucDichSuDung), keyed by MSChu/MSXa. The
-                                // other two merges move parcels only.
+                                // other two merges do the same.
                                 oSQL = " Update THUADAT Set ";
                                 oSQL = oSQL + " MA_CSD = '" + SqlText(sMaCSD[t]) + "'";
                                 oSQL = oSQL + "   Where MA_CSD = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
@@ -245,11 +247,11 @@ namespace LIS
                 }
             }
             // This delete runs even when the scan returned no table, so it also removes owners
-            // that were already without parcels. It covers every CHUSD row, not only those of the
-            // current commune. Any owner whose code appears on no THUADAT row is removed, except
+            // that were already without parcels. It covers only CHUSD rows of the current
+            // commune. Any such owner whose code appears on no THUADAT row is removed, except
             // the one with code '-1'. It has to come after all the parcel moves, because the moves
             // are what leave the merged-away owners without parcels.
-            oSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
+            oSQL = "Delete from CHUSD Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' and Ma_CSD <> '-1' and  MA_CSD not in ";
             oSQL = oSQL + " ( Select MA_CSD From  THUADAT   ";
             oSQL = oSQL + "   Group by MA_CSD)";
             bool bSuccess3 = oProc.DoSQL(oSQL);
@@ -259,7 +261,7 @@ namespace LIS
 
         /// <summary>
         /// Name and birth-year merge. It uses the same scan, repoint and cleanup pattern as the
-        /// ID-card merge, but moves parcels only.
+        /// ID-card merge, and also repoints DangKy and MucDichSuDung.
         /// </summary>
         private void frmGopChuCungCMND_AddChu()
         {
@@ -269,13 +271,14 @@ namespace LIS
             {
                 oSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN " +
                 " From CHUSD " +
-                " Where ABS(DN) = 1 ";
+                " Where ABS(DN) = 1 " +
+                " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
             }
             else
             {
                 oSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN " +
                     " From CHUSD " +
-                " ";
+                " Where Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
             }
             oSQL = oSQL + " ORDER BY codetendc, codeten, codeten2, codeten3, codeten4, codeten5, " +
                                 "codeten6, codeten7, codeten8, MA_CSD ;";
@@ -347,6 +350,16 @@ namespace LIS
                             oSQL = oSQL + " MA_CSD = '" + SqlText(sMaCSD[t]) + "'";
                             oSQL = oSQL + "   Where MA_CSD = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                             bool bSuccess = oProc.DoSQL(oSQL);
+
+                            oSQL = " Update DangKy Set ";
+                            oSQL = oSQL + " MSChu = '" + SqlText(sMaCSD[t]) + "'";
+                            oSQL = oSQL + "   Where MSChu = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                            bool bSuccess1 = oProc.DoSQL(oSQL);
+
+                            oSQL = " Update MucDichSuDung Set ";
+                            oSQL = oSQL + " MSChu = '" + SqlText(sMaCSD[t]) + "'";
+                            oSQL = oSQL + "   Where MSChu = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                            bool bSuccess2 = oProc.DoSQL(oSQL);
                             den++;
                             if (den > 1000)
                             {
@@ -359,9 +372,9 @@ namespace LIS
                 }
             }
             // Same cleanup as in the ID-card merge: it runs after all moves, spares code '-1', and
-            // ignores Ma_Xa. Here only THUADAT was repointed, so the DangKy and MucDichSuDung rows
-            // of deleted owners keep their old MSChu.
-            oSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
+            // keeps to the current Ma_Xa. DangKy and MucDichSuDung rows were repointed along with
+            // THUADAT.
+            oSQL = "Delete from CHUSD Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' and Ma_CSD <> '-1' and  MA_CSD not in ";
             oSQL = oSQL + " ( Select MA_CSD From  THUADAT   ";
             oSQL = oSQL + "   Group by MA_CSD)";
             bool bSuccess3 = oProc.DoSQL(oSQL);
@@ -381,13 +394,14 @@ namespace LIS
             {
                 oSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN, Dia_danhO " +
                 " From CHUSD " +
-                " Where ABS(DN) = 1 ";
+                " Where ABS(DN) = 1 " +
+                " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
             }
             else
             {
                 oSQL = " SELECT MA_CSD,TEN_CSD,HO_CSD,SO_CMND, ChuHo, NAM_SINH, DN, Dia_danhO  " +
                     " From CHUSD " +
-                " ";
+                " Where Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' ";
             }
             oSQL = oSQL + " ORDER BY codetendc, codeten, codeten2, codeten3, codeten4, codeten5, " +
                                 "codeten6, codeten7, codeten8, MA_CSD ;";
@@ -461,6 +475,16 @@ namespace LIS
                             oSQL = oSQL + " MA_CSD = '" + SqlText(sMaCSD[t]) + "'";
                             oSQL = oSQL + "   Where MA_CSD = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'";
                             bool bSuccess = oProc.DoSQL(oSQL);
+
+                            oSQL = " Update DangKy Set ";
+                            oSQL = oSQL + " MSChu = '" + SqlText(sMaCSD[t]) + "'";
+                            oSQL = oSQL + "   Where MSChu = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                            bool bSuccess1 = oProc.DoSQL(oSQL);
+
+                            oSQL = " Update MucDichSuDung Set ";
+                            oSQL = oSQL + " MSChu = '" + SqlText(sMaCSD[t]) + "'";
+                            oSQL = oSQL + "   Where MSChu = '" + SqlText(nRow["MA_CSD"].ToString()) + "' and MSXa = '" + SqlText(GlobalDefining.strMaXa) + "'";
+                            bool bSuccess2 = oProc.DoSQL(oSQL);
                             den++;
                             if (den > 1000)
                             {
@@ -472,9 +496,9 @@ namespace LIS
                     }
                 }
             }
-            // Same cleanup as the other merges: it must follow the parcel moves and spares only
-            // code '-1'.
-            oSQL = "Delete from CHUSD Where  Ma_CSD <> '-1' and  MA_CSD not in ";
+            // Same cleanup as the other merges: it must follow the parcel moves and spares code
+            // '-1' and other communes.
+            oSQL = "Delete from CHUSD Where  Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "' and Ma_CSD <> '-1' and  MA_CSD not in ";
             oSQL = oSQL + " ( Select MA_CSD From  THUADAT   ";
             oSQL = oSQL + "   Group by MA_CSD)";
             bool bSuccess3 = oProc.DoSQL(oSQL);
