@@ -52,13 +52,14 @@ namespace LIS
         private void btnLuu_Click(object sender, EventArgs e)
         {
             // Them_Moi true means edit mode: the save renames the district whose code was last
-            // picked in the list, keyed by sMa_Huyen, not by the code text box.
+            // picked in the list (or just added), keyed by sMa_Huyen, not by the code text box.
+            // A province change clears it.
             if (Them_Moi == true)
             {
                 strSQL = "Update Huyen set Ten_Huyen = '" + txtTenHuyen.Text.Replace("'", "''") + "'";  
                 strSQL = strSQL + " Where Ma_Huyen = '" + Convert.ToString(sMa_Huyen).Replace("'", "''") + "'";
-                cnnDuLieu.DoSQL(strSQL);
-                DialogResult result = MessageBox.Show("Đã cập nhật thông tin này !", GlobalDefining.messCaption);
+                Boolean k = !string.IsNullOrEmpty(sMa_Huyen) && cnnDuLieu.DoSQL(strSQL);
+                DialogResult result = MessageBox.Show(k ? "Đã cập nhật thông tin này !" : "Chưa cập nhật được, vui lòng làm lại !", GlobalDefining.messCaption);
             }
             else  // Them moi
             {
@@ -70,8 +71,16 @@ namespace LIS
                     strSQL = strSQL + "'" +cboTinh.SelectedValue.ToString().Replace("'", "''") + "', '" + txtMaHuyen.Text.Replace("'", "''") + "'";     
                     strSQL = strSQL + ", '" + txtTenHuyen.Text.Replace("'", "''") + "')";                    
                     Boolean k = cnnDuLieu.DoSQL(strSQL);
-                    MessageBox.Show("Đã thêm quận (huyện, thành phố, thị xã) mới này !", GlobalDefining.messCaption);
-                    Them_Moi = true;
+                    if (k)
+                    {
+                        MessageBox.Show("Đã thêm quận (huyện, thành phố, thị xã) mới này !", GlobalDefining.messCaption);
+                        Them_Moi = true;
+                        sMa_Huyen = txtMaHuyen.Text;
+                    }
+                    else
+                    {
+                        MessageBox.Show("Chưa thêm được, vui lòng làm lại !", GlobalDefining.messCaption);
+                    }
                 }
                 else
                 {
@@ -114,6 +123,7 @@ namespace LIS
         }
         private void cboTinh_SelectedIndexChanged(object sender, EventArgs e)
         {
+            sMa_Huyen = null;
             Display_Data();
         }
 
