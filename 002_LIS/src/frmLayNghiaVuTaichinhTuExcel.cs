@@ -87,13 +87,15 @@ namespace LIS
             // HDR=Yes treats the first sheet row as headers, so data starts on the second row.
             // IMEX=1 reads mixed-type columns as text, which is why every cell is handled as a
             // string later.
-            OleDbConnection OleDbCon = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-            OleDbCon.Open();
-            String strSQL = "SELECT * FROM [" + Table + "]";
-            OleDbDataAdapter DataCMD = new OleDbDataAdapter(strSQL, OleDbCon);
-            DataSet myDataSet = new DataSet();
-            DataCMD.Fill(myDataSet);
-            return myDataSet.Tables[0];
+            using (OleDbConnection OleDbCon = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            {
+                OleDbCon.Open();
+                String strSQL = "SELECT * FROM [" + Table + "]";
+                OleDbDataAdapter DataCMD = new OleDbDataAdapter(strSQL, OleDbCon);
+                DataSet myDataSet = new DataSet();
+                DataCMD.Fill(myDataSet);
+                return myDataSet.Tables[0];
+            }
         }
 
         public static String[] GetTableExcel(string strFileName)
@@ -105,20 +107,27 @@ namespace LIS
             ADOX.Table Tab = new ADOX.Table();
             ADODB.Connection cnn = new ADODB.Connection();
             cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-            Cat.ActiveConnection = cnn;
-
-            if (Cat.Tables.Count > 0)
+            try
             {
-                int i = 0;
-                foreach (ADOX.Table T in Cat.Tables)
+                Cat.ActiveConnection = cnn;
+
+                if (Cat.Tables.Count > 0)
                 {
-                    // Only catalog entries of type TABLE are offered to the user.
-                    if (T.Type == "TABLE")
+                    int i = 0;
+                    foreach (ADOX.Table T in Cat.Tables)
                     {
-                        strArray[i] = T.Name;
-                        i++;
+                        // Only catalog entries of type TABLE are offered to the user.
+                        if (T.Type == "TABLE")
+                        {
+                            strArray[i] = T.Name;
+                            i++;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                cnn.Close();
             }
             return strArray;
         }
