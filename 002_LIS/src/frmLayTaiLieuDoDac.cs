@@ -62,15 +62,17 @@ namespace LIS
 
         public static DataTable GetDataTableExcel(string strFileName, string Table)
         {
-            var cn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
-            cn.Open();
+            using (var cn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            {
+                cn.Open();
 
-            string strSQL = "SELECT * FROM [" + Table + "]";
-            var da = new OleDbDataAdapter(strSQL, cn);
-            DataSet ds = new DataSet();
-            da.Fill(ds);
+                string strSQL = "SELECT * FROM [" + Table + "]";
+                var da = new OleDbDataAdapter(strSQL, cn);
+                DataSet ds = new DataSet();
+                da.Fill(ds);
 
-            return ds.Tables[0];
+                return ds.Tables[0];
+            }
         }
         private void Import()
         {
@@ -105,19 +107,26 @@ namespace LIS
             ADODB.Connection cn = new ADODB.Connection();
 
             cn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
-            cat.ActiveConnection = cn;
-            if (cat.Tables.Count > 0)
+            try
             {
-
-                int i = 0;
-                foreach (ADOX.Table tbl in cat.Tables)
+                cat.ActiveConnection = cn;
+                if (cat.Tables.Count > 0)
                 {
-                    if (tbl.Type == "TABLE")
+
+                    int i = 0;
+                    foreach (ADOX.Table tbl in cat.Tables)
                     {
-                        strTableName[i] = tbl.Name;
-                        i++;
+                        if (tbl.Type == "TABLE")
+                        {
+                            strTableName[i] = tbl.Name;
+                            i++;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                cn.Close();
             }
             return strTableName;
 
