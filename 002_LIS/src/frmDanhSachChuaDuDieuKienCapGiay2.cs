@@ -148,10 +148,10 @@ namespace LIS
         {
             int sochu, i, SoDongTrang, sothu;
             int TongSo = 0;
-            // Every parcel's page and sequence number is reset to 0 before renumbering. Parcels
-            // that no longer match the filters therefore keep 0. The export later skips page 0
-            // through "TrangCDDKCG > 0".
-            tmpSQL = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 ";
+            // Every parcel of the commune has its page and sequence number reset to 0 before
+            // renumbering. Parcels that no longer match the filters therefore keep 0. The export
+            // later skips page 0 through "TrangCDDKCG > 0".
+            tmpSQL = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool y = oProcessData.DoSQL(tmpSQL);
 
             // Localities are taken only from the current commune (strMaXa). The list box filled in

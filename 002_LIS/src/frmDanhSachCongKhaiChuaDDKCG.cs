@@ -170,9 +170,9 @@ namespace LIS
             int k;
             int i;
             int trang = 15;
-            // Every parcel is reset to 0 first, so parcels that no longer match either query below
-            // keep 0 instead of a stale page or order from an earlier run.
-            sqlText = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 ";
+            // Every parcel of the commune is reset to 0 first, so parcels that no longer match
+            // either query below keep 0 instead of a stale page or order from an earlier run.
+            sqlText = "Update Thuadat set TrangCDDKCG = 0 , ThuTuDSCDDKCG = 0 Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
             dataProcessor.DoSQL(sqlText);
             // Ap dung
             sqlText = "Select SH_BD, Ma_Thua, a.Ma_CSD from CHUSD a, THUADAT b, DTSD c ";
