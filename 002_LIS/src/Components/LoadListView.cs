@@ -68,7 +68,7 @@ namespace LIS.Components
 					arrListStr[1] = "Tæ chøc";
 					for (j = 1; j < tb.Columns.Count; j++)
 					{
-						arrListStr[j + 1] = tb.Rows[i][j].ToString();
+						arrListStr[j + 1] = string.Empty;
 					}
 					mainItem = new ListViewItem(arrListStr);
 					lvwName.Items.Add(mainItem);
