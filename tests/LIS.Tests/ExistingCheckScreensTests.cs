@@ -72,6 +72,26 @@ namespace LIS.Tests
             Assert.Equal(new[] { "2" }, Values("Select MSChu from DangKy"));
         }
 
+        /// <summary>The merge cleans up the merged owners of the commune only: an owner of
+        /// another commune who has no parcel yet stays.</summary>
+        [Fact]
+        public void MergingOwnersKeepsTheOwnersOfOtherCommunes()
+        {
+            TestDatabase.Create();
+            Commune();
+            Owner("1", "Nguyễn Văn", "An");
+            Owner("2", "Nguyễn Văn", "An");
+            Owner("9", "Trần Văn", "Bình", "54321");
+            TestDatabase.Exec("Update ChuSD set So_CMND = '111111111'");
+            Parcel(1, "1", 1, 1);
+            Parcel(2, "2", 1, 2);
+            using (var form = new frmGopChuCungCMND())
+            {
+                Ui.Click(form, "btnGopChuSD");
+            }
+            Assert.Equal(new[] { "2", "9" }, Values("Select Ma_CSD from ChuSD order by Ma_CSD"));
+        }
+
         [Fact]
         public void OwnersWithTheSameNameAndBirthYearOrAddressAreMerged()
         {
@@ -185,6 +205,22 @@ namespace LIS.Tests
                 Assert.Empty(Column(form, "Ma_Thua"));
             }
             Assert.Equal(new[] { "Ấp Một", "Ấp Một", "Ấp Ba", "Ấp Hai" }, Values("Select Dia_Danh from ThuaDat order by ThuaDatID"));
+        }
+
+        [Fact]
+        public void OwnersAddressFillsOnlyTheParcelsWithoutAddress()
+        {
+            TestDatabase.Create();
+            Owner("1", "A", "An");
+            TestDatabase.Exec("Update ChuSD set Dia_DanhO = 'Ấp Một'");
+            Parcel(1, "1", 1, 1);
+            Parcel(2, "1", 1, 2);
+            TestDatabase.Exec("Update ThuaDat set Dia_Danh = 'Ấp Hai' Where ThuaDatID = 2");
+            using (var form = new frmDanhSachChuaNhapDiaChiDat())
+            {
+                Ui.Click(form, "btnUpdateDiaChiDat");
+            }
+            Assert.Equal(new[] { "Ấp Một", "Ấp Hai" }, Values("Select Dia_Danh from ThuaDat order by ThuaDatID"));
         }
 
         [Fact]

@@ -85,6 +85,23 @@ namespace LIS.Tests
             Assert.Contains("UBND xã", Sheet(workbook, "ToChuc"));
         }
 
+        // frmDanhSachNopDon: a list with no household outside "Xâm canh" still gets its
+        // encroaching households and organisations written.
+        [Fact]
+        public void ApplicationListWithoutHamletHouseholdsKeepsTheOtherSheets()
+        {
+            File.Copy(Path.Combine(TestDatabase.BuildFolder, "Database", "mellaza.mdb"), database, true);
+            const string columns = "DaDangKy (DiaDanh, DTSuDung, LoaiDon, Trang, ThuTu, Ho, Ten, NguonGoc, ToBanDo, ThuaSo, DienTich, MDSuDung, DiaChi)";
+            Insert(columns, "Xâm canh", "GDC", 0, 1, 1, "Phạm Văn", "Dũng", "Khai phá", 5, 7, 300, "LUC", "xã Bên");
+            Insert(columns, "", "UBS", 0, 1, 1, "UBND", "xã", "Được giao", 6, 1, 1000, "TSC", "Ấp 1");
+
+            new ExportExcel().DSNopDonDK(new ProgressBar(), "xã Mỹ An", "huyện Tân", "tỉnh Long", "3");
+
+            string workbook = Output("DSNopDonDK.xls");
+            Assert.Contains("Phạm Văn Dũng", Sheet(workbook, "XamCanh"));
+            Assert.Contains("UBND xã", Sheet(workbook, "ToChuc"));
+        }
+
         // FrmDanhSachChuaNopDon: one block per page; the owner column is blank unless asked for,
         // and the names (TCVN3 in the database) are written as Unicode.
         [Theory]
@@ -157,6 +174,21 @@ namespace LIS.Tests
             Assert.Contains("Tổng số chủ: 3<", summary);
             Assert.Contains("Tổng số thửa 3<", summary);
             Assert.Contains("Tổng diện tích: 450.5 m", summary);
+        }
+
+        // frmDanhSachDuDieuKienCapGiay: a list of organisations only is written on their sheet.
+        [Fact]
+        public void EligibleListOfOrganisationsOnlyWritesTheirSheet()
+        {
+            Run("Create Table QueryDSDuDieuKienCapGiay (Dia_danhO Text(50), ThuTuDSDDKCG Integer, TrangDDKCG Integer, SH_BD Integer, Ma_Thua Integer, Ma_DTSD Text(5), " +
+                "HoTen Text(100), Dia_Chi Text(100), Dien_Tich Double, MDSuDung Text(20), NguonGoc Text(100))");
+            Insert("QueryDSDuDieuKienCapGiay", "Ấp 1", 1, 1, 6, 1, "2", "UBND xã Mỹ An", "Ấp 1", 1000, "TSC", "Được giao");
+            Run("Create Table TrangCuoiDSDDKCG (Dia_danhO Text(50), SoChu Integer, SoThua Integer, DienTich Double)");
+            Insert("TrangCuoiDSDDKCG", "Ấp 1", 1, 1, 1000);
+
+            new ExportExcel().DSDuDkCapGiay(new ProgressBar(), "Xã Mỹ An", "huyện Tân", "tỉnh Long", "xã Mỹ An, huyện Tân, tỉnh Long");
+
+            Assert.Contains("UBND xã Mỹ An", Sheet(Output("DSDuDieuKienCG.xls"), "ToChuc"));
         }
     }
 }

@@ -227,6 +227,29 @@ namespace LIS.Tests
             Assert.Contains("<Workbook", File.ReadAllText(file));
         }
 
+        [Fact]
+        public void HandoverSheet_PrintsTheOwnersAddress()
+        {
+            SeedOwnerAndParcel();
+            TestDatabase.Exec("UPDATE CHUSD SET Dia_danho = ? WHERE Ma_CSD = ?", "Thon 1", "7");
+            Open();
+            Ui.Click(this.form, "xpButtonExportAll");
+
+            string file = Written(this.maXa + "\\GiaoNhanDienTich").Single(f => f.EndsWith(".xls"));
+            Assert.Contains("Địa chỉ: Thon 1", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void ReviewSheet_ShowsEachParcelsApplicationType()
+        {
+            SeedOwnerAndParcel();   // LoaiDon 0: a new certificate
+            Open();
+            Ui.Click(this.form, "xpButtonExportStop");
+
+            string file = Written(this.maXa + "\\PhieuXetDuyet").Single(f => f.EndsWith(".xls"));
+            Assert.Contains("<Data ss:Type='String'>CM</Data>", File.ReadAllText(file));
+        }
+
         [Theory]
         [InlineData("xpButtonRefundOne", "frmDonViDoVe")]
         [InlineData("xpButtonRefundAll", "frmDonViKiemDinh")]

@@ -191,7 +191,7 @@ namespace LIS.Tests
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*", SearchOption.AllDirectories) : new string[0];
         }
 
-        private static FrmDangKy OpenWithParcel()
+        private static FrmDangKy OpenWithParcel(string area = "120")
         {
             FrmDangKy form = Open();
             string outputs = Path.Combine(Application.StartupPath, GlobalDefining.strMaXa);
@@ -200,7 +200,7 @@ namespace LIS.Tests
                 Directory.Delete(outputs, true);
             }
             AddOwner(form, "Nguyen", "An");
-            AddParcel(form, "3", "45", "120");
+            AddParcel(form, "3", "45", area);
             return form;
         }
 
@@ -278,6 +278,25 @@ namespace LIS.Tests
             string document = Written("ThongBaoDangKy").Single();
             Assert.StartsWith("{\\rtf1", File.ReadAllText(document));
             Assert.Contains("45", File.ReadAllText(document));
+        }
+
+        [Fact]
+        public void ToTrinh_ReadsTheAreaInWords()
+        {
+            FrmDangKy form = OpenWithParcel("105");
+            TestDatabase.InstallTemplates();
+
+            try
+            {
+                Ui.Click(form, "radioButton1");
+            }
+            catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception)
+            {
+                // The saved document is then shell-opened, which needs a desktop to open it with.
+            }
+
+            // 105 reads "một trăm linh năm" (RTF escapes: ă is \u259?).
+            Assert.Contains("linh n\\u259?m", File.ReadAllText(Written("ToTrinhQuyetDinh").Single()));
         }
 
         /// <summary>The Excel jobs; which one a button runs depends on the province.</summary>

@@ -256,6 +256,29 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CapNhatTuSoMucKe_WritesTheLastParcelOfTheBookFromItsTwoUseRows()
+        {
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 3, 10, 1);
+            ImportScreen.Owner("2", 3, 11, 1);
+            // The book's last parcel has no use of its own: its two uses are on the rows below it.
+            string xlsx = Workbook.Write(
+                new object[] { "STT", "Chu", "DT", "DienTich", "LD", "5", "MDSD" },
+                new object[] { "Sè thø tù tê b¶n ®å: 3" },
+                new object[] { 10, "¤ng: Nguyen Van An", "GDC", 250, null, null, "ONT" },
+                new object[] { 11, "Bµ: Tran Thi Binh", "GDC", 300 },
+                new object[] { null, null, null, 200, null, null, "ONT" },
+                new object[] { null, null, null, 100, null, null, "LUC" });
+            frmCapNhatTuSoMucKe form = CatalogScreen.FromMenu<frmCapNhatTuSoMucKe>("MenuItemCapNhatTuSoMucKe");
+            ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelData");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataTable t = TestDatabase.Query("Select a.Dien_Tich, a.Ma_MDSD, b.TEN_CSD From ThuaDat a, CHUSD b Where a.Ma_CSD = b.Ma_CSD Order by a.Ma_Thua");
+            Assert.Equal(new[] { "250 ONT An", "300 ONT*LUC* Binh" },
+                t.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Dien_Tich"]) + " " + r["Ma_MDSD"] + " " + r["TEN_CSD"]).ToArray());
+        }
+
+        [Fact]
         public void LayThongTinTuPhanMemKhac_MovesTheRecordsOfTheTienGiangDatabase()
         {
             string hoSo = "To_Anh Text(10), Thua_Anh Text(10), To_BD_CT Text(10), so_Thua_CT Text(10), LOAIQL Text(10), HO Text(50), ten Text(50), nam_Sinh Text(10), gioiTinh Text(10), DiaChi Text(100), Ho_VC Text(50), Ten_VC Text(50), nam_Sinh_VC Text(10), DIACHI_VC Text(100), LOAIHOSO Text(10), hoGiaDinh Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), CMND_VC Text(20), CMND_NGAYCAP_VC Text(20), CMND_NOICAP_VC Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DONG_SOHUU Text(10), XU_DONG Text(50), DIEN_TICH Text(20), DIEN_TICH_NHA Text(20), DIEN_TICH_LG Text(20), LRD Text(10), NGUONGOC_SD Text(10), Giay_CN Text(20), VaoSo Text(20), NgayKy_CN Text(20), GHI_CHU Text(100), GCN_GHI_CHU Text(100), LyDo Text(100)";

@@ -219,6 +219,25 @@ namespace LIS.Tests
             Assert.Contains(">12345-GT-H00123.pdf<", xml);
         }
 
+        /// <summary>A certificate known by its register number is named with the year it was
+        /// issued in, and the list is a workbook that an XML reader opens.</summary>
+        [Fact]
+        public void NamingAddsTheYearOfIssueToARegisterNumber()
+        {
+            TestDatabase.Create();
+            OwnerAndParcel();
+            TestDatabase.Exec("Update ThuaDat set SoGCN = 'CH00045', NgayCapGCN = '03/04/2012'");
+            Directory.CreateDirectory(Application.StartupPath + "\\12345");
+            string file = Application.StartupPath + "\\12345\\DatTenFileQuet.xls";
+            File.Delete(file);
+            using (var form = new frmExportThongTinHoSoQuet())
+            {
+                Ui.Click(form, "btnTenFileHoSoQuet");
+            }
+            Assert.Contains(">12345-GCN-CH00045-2012.pdf<", File.ReadAllText(file));
+            new System.Xml.XmlDocument().LoadXml(File.ReadAllText(file));
+        }
+
         [Fact]
         public void FileListNamesTheScannedFilesOfEachParcelFolder()
         {

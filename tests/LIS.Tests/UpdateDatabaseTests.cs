@@ -93,5 +93,19 @@ namespace LIS.Tests
             Assert.Equal("Nguyễn Văn", this.Query("SELECT HO_CSD FROM ChuSD").Rows[0][0]);
             Assert.Equal("Thôn Đông", this.Query("SELECT TEN_DD FROM Dia_Danh").Rows[0][0]);
         }
+
+        [Fact]
+        public void ConvertFontConvertsAnOrganisationWithNoFamilyName()
+        {
+            // "Công ty An" in TCVN3; an organisation owner has no HO_CSD.
+            LinkDatabaseTests.Execute(this.file, "INSERT INTO ChuSD (Ma_Xa, Ma_CSD, TENTC) VALUES ('00001', '2', 'C«ng ty An')");
+
+            using (var form = new UpdateDatabase::UpdateDatabase.Form1())
+            {
+                Ui.Click(form, "btnConvertFont");
+            }
+
+            Assert.Equal("Công ty An", this.Query("SELECT TENTC FROM ChuSD").Rows[0][0]);
+        }
     }
 }
