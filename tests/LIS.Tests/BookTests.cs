@@ -127,6 +127,36 @@ namespace LIS.Tests
             Assert.Matches(">4</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data></Cell> <Cell [^>]*><Data ss:Type='Number'>1</Data>.*?>1000<", book);
         }
 
+        // frmCacBieuVaPhuLucKhac: appendix 07 puts each land-use code's area under its own
+        // caption; DKV is the 39th code column, after the five columns of the sheet.
+        [Fact]
+        public void Appendix07PutsTheDkvAreaUnderItsCaption()
+        {
+            Parcel("C1", 3, 13, 55.5, "DKV", "5");
+            frmCacBieuVaPhuLucKhac form = new frmCacBieuVaPhuLucKhac();
+            Ui.Find<CheckBox>(form, "chkBieu1213A16").Checked = false;
+            Ui.Find<CheckBox>(form, "chkPhuLuc07").Checked = true;
+            Ui.Click(form, "btnTaoBieu");
+
+            string sheet3 = Regex.Match(Output("PhuLuc07.xls"), "<Cell ss:StyleID='s92'><Data ss:Type='Number'>1<.*?</Row>", RegexOptions.Singleline).Value;
+            MatchCollection cells = Regex.Matches(sheet3, "<Cell [^>]*><Data ss:Type='Number'>([^<]*)</Data>");
+            Assert.Equal("3", cells[1].Groups[1].Value);
+            Assert.Equal("55.5", cells[5 + 38].Groups[1].Value);
+        }
+
+        // frmSoMucKe: a note too long for one line goes on in the row below, also where the
+        // parcel has no co-owner row and no continuation row.
+        [Fact]
+        public void InventoryBookKeepsTheRestOfALongNote()
+        {
+            string note = string.Join(" ", Enumerable.Repeat("ghi chu dai", 10)) + " het";
+            TestDatabase.Exec("Update ThuaDat Set GhiChu = ? Where Ma_Thua = 10", note);
+            Run<frmSoMucKe>("btnTaoSoMucKe");
+
+            string book = Output("SoMucKe.xls");
+            Assert.Single(Regex.Matches(book, "dai het</Data>"));
+        }
+
         // frmThongTinChungMucKeDiaChinh: one book page per registered land user, by hamlet; the
         // index lists them with their parcels and area, and the commune's totals.
         [Fact]
