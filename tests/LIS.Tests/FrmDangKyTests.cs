@@ -320,6 +320,32 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LandAreaByOwner_WritesAWorkbookThatParses()
+        {
+            FrmDangKy form = OpenWithParcel();
+
+            Ui.Click(form, "xpButton15");
+
+            // The workbook (after the blank its lines start with) is well-formed XML, as a
+            // spreadsheet program needs it.
+            new System.Xml.XmlDocument().LoadXml(File.ReadAllText(Written("TKDienTichTheoChu").Single()).Trim());
+        }
+
+        [Fact]
+        public void MoveParcelToAnotherOwner_MovesItsLandUseToo()
+        {
+            FrmDangKy form = Open();
+            AddOwner(form, "Nguyen", "An");
+            AddParcel(form, "3", "45", "120");
+            string binh = AddOwner(form, "Tran", "Binh");
+
+            AddParcel(form, "3", "45", "120");
+
+            Assert.Equal(binh, TestDatabase.Query("Select Ma_CSD From THUADAT Where SH_BD = 3 and Ma_Thua = 45").Rows[0][0].ToString());
+            Assert.Equal(binh, TestDatabase.Query("Select MSChu From MucDichSuDung Where SoHieuToBanDo = 3 and SoThuTuThua = 45").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void ScannedPapers_GridShowsThePapersOfTheParcelAndSavesEdits()
         {
             FrmDangKy form = OpenWithParcel();
