@@ -91,7 +91,7 @@ namespace LIS
 
                 // Every line written from here on is one piece of the workbook XML, so the start
                 // and end tags must stay balanced across all the branches below.
-                str1.WriteLine(" <?xml version='1.0'?> ");
+                str1.WriteLine("<?xml version='1.0'?> ");
                 str1.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 str1.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 str1.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

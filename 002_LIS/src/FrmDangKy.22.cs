@@ -86,7 +86,7 @@ namespace LIS
                 //declare string writer
                 StreamWriter iwr = new StreamWriter(fileVB);
                 //write content
-                iwr.WriteLine(" <?xml version='1.0'?> ");
+                iwr.WriteLine("<?xml version='1.0'?> ");
                 iwr.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 iwr.WriteLine(" <Workbook	xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 iwr.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

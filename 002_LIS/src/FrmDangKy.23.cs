@@ -82,7 +82,7 @@ namespace LIS
 				// that case as "close all Excel files".
 				StreamWriter oStreamWrite = new StreamWriter(strFile);
 
-				oStreamWrite.WriteLine(" <?xml version='1.0'?> ");
+				oStreamWrite.WriteLine("<?xml version='1.0'?> ");
 				oStreamWrite.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
 				oStreamWrite.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
 				oStreamWrite.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

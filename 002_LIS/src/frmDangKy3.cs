@@ -81,7 +81,7 @@ namespace LIS
                 // file is open in Excel, the open fails with an IOException and the catch asks the
                 // user to close Excel files.
                 StreamWriter filehtml = new StreamWriter(excelSavefileName);              
-                filehtml.WriteLine(" <?xml version='1.0'?> ");
+                filehtml.WriteLine("<?xml version='1.0'?> ");
                 filehtml.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 filehtml.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 filehtml.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

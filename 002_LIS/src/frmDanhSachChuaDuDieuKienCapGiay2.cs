@@ -609,7 +609,7 @@ namespace LIS
                     strFileName = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "DSChuaDuDkCapGiay2.xls";
                 }
                 StreamWriter oReader = new StreamWriter(strFileName);
-                oReader.WriteLine(" <?xml version='1.0'?> ");
+                oReader.WriteLine("<?xml version='1.0'?> ");
                 oReader.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 oReader.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                 oReader.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -37,7 +37,7 @@ namespace LIS
             // The mso-application instruction tells Windows to open the file with Excel even
             // though its content is XML. The .xls extension alone does not say what format the
             // file is.
-            streamWriter.WriteLine(" <?xml version='1.0'?> ");
+            streamWriter.WriteLine("<?xml version='1.0'?> ");
             streamWriter.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             streamWriter.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             streamWriter.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

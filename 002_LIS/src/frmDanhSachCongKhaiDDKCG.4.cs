@@ -36,7 +36,7 @@ namespace LIS
             // This writer is opened before any query runs, so a failure further down leaves the
             // file open and only partly written.
             System.IO.StreamWriter file = new System.IO.StreamWriter(strPath);
-            file.WriteLine(" <?xml version='1.0'?> ");
+            file.WriteLine("<?xml version='1.0'?> ");
             file.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
 
             // The spreadsheet namespaces declared here must stay as they are, because every ss:,

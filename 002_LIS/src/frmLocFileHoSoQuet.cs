@@ -326,7 +326,7 @@ namespace LIS
                 string tPath = txtPath.Text + "";
                 string tThuMucPath = "";
 
-                swInPath.WriteLine(" <?xml version='1.0'?> ");
+                swInPath.WriteLine("<?xml version='1.0'?> ");
                 swInPath.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 swInPath.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 swInPath.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -680,7 +680,7 @@ namespace LIS
                     string tPath = txtPath.Text + "";
                     string tThuMucPath = "";
 
-                    swInPath.WriteLine(" <?xml version='1.0'?> ");
+                    swInPath.WriteLine("<?xml version='1.0'?> ");
                     swInPath.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                     swInPath.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                     swInPath.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

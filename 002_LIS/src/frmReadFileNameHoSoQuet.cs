@@ -162,7 +162,7 @@ namespace LIS
                         string txtFileName = Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + @"\DSFileHoSoQuet.xls";
                         StreamWriter excelDoc;
                         excelDoc = new StreamWriter(txtFileName);
-                        excelDoc.WriteLine(" <?xml version='1.0'?> ");
+                        excelDoc.WriteLine("<?xml version='1.0'?> ");
                         excelDoc.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                         excelDoc.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                         excelDoc.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -533,7 +533,7 @@ namespace LIS
                 string txtFileName = Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + @"\DSFileHoSoQuet.xls";
                 StreamWriter excelDoc;
                 excelDoc = new StreamWriter(txtFileName);
-                excelDoc.WriteLine(" <?xml version='1.0'?> ");
+                excelDoc.WriteLine("<?xml version='1.0'?> ");
                 excelDoc.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 excelDoc.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 excelDoc.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -862,7 +862,7 @@ namespace LIS
                 string txtFileName = Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + @"\DSFileHoSoQuet.xls";
                 StreamWriter excelDoc;
                 excelDoc = new StreamWriter(txtFileName);
-                excelDoc.WriteLine(" <?xml version='1.0'?> ");
+                excelDoc.WriteLine("<?xml version='1.0'?> ");
                 excelDoc.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 excelDoc.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 excelDoc.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -320,7 +320,7 @@ namespace LIS
             lbFile.Text = strFile;
             System.IO.StreamWriter fs = new System.IO.StreamWriter(strFile);
 
-            fs.WriteLine(" <?xml version='1.0'?> ");
+            fs.WriteLine("<?xml version='1.0'?> ");
             fs.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             fs.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             fs.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -376,7 +376,7 @@ namespace LIS
 
                 // open output stream to xls file
                 StreamWriter s = new StreamWriter(aggregatedFile);
-                s.WriteLine(" <?xml version='1.0'?> ");
+                s.WriteLine("<?xml version='1.0'?> ");
                 s.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 s.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 s.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

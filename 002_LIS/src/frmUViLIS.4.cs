@@ -34,7 +34,7 @@ namespace LIS
             int stt = 1, k = 1;
             string xmlPath = Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\DSHSKhongVaoViLIS.xls";
             StreamWriter w = new StreamWriter(xmlPath);
-            w.WriteLine(" <?xml version='1.0'?> ");
+            w.WriteLine("<?xml version='1.0'?> ");
             w.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             w.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             w.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

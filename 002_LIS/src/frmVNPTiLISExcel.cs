@@ -191,7 +191,7 @@ namespace LIS
             // mso-application instruction marks it as an Excel workbook. StreamWriter(string)
             // writes UTF-8, which is also the XML default when no encoding is declared, so the
             // Vietnamese text reads back as written.
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

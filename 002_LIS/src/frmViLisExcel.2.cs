@@ -46,10 +46,9 @@ namespace LIS
             // declaration having no encoding attribute. It is closed only at the end of the
             // method, so an exception while writing leaves the file open and truncated.
             StreamWriter sw = new StreamWriter(filename);
-            // Every line is written with a leading space, so the XML declaration is not at the
-            // very first byte of the file. Strict XML parsers reject that; Excel has accepted it
-            // so far, so test with Excel before changing it.
-            sw.WriteLine(" <?xml version='1.0'?> ");
+            // Every line but the XML declaration is written with a leading space; the declaration
+            // is the very first byte of the file, as XML parsers require.
+            sw.WriteLine("<?xml version='1.0'?> ");
             sw.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
             sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
             sw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office' ");

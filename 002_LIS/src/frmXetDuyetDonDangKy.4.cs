@@ -129,7 +129,7 @@ namespace LIS
             #region workbook
             string[] dauTep = new string[]
             {
-                " <?xml version='1.0'?> ",
+                "<?xml version='1.0'?> ",
                 " <?mso-application progid='Excel.Sheet'?> ",
                 " <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ",
                 "  xmlns:o='urn:schemas-microsoft-com:office:office' ",

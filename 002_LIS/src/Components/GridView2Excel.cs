@@ -88,8 +88,8 @@ namespace LIS.Components
             int iExpandedColumnCount = colSpan + 5;
             int SoThuTu = 1;
             #region xml template
-            // The leading space comes before the XML declaration.
-            bw.WriteLine(" <?xml version='1.0'?>");
+            // The XML declaration comes first, with no space before it.
+            bw.WriteLine("<?xml version='1.0'?>");
             bw.WriteLine("<?mso-application progid='Excel.Sheet'?>");
             bw.WriteLine("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             bw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -55,7 +55,7 @@ namespace Data
                 StreamWriter s = new StreamWriter(path);
                 int y = 1;
                 #region Write xml header
-                s.WriteLine (" <?xml version='1.0'?> ");
+                s.WriteLine ("<?xml version='1.0'?> ");
                 s.WriteLine (" <?mso-application progid='Excel.Sheet'?> ");
                 s.WriteLine (" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' "); 
                 s.WriteLine ("  xmlns:o='urn:schemas-microsoft-com:office:office' "); 

@@ -49,7 +49,7 @@ namespace Data
                     // the XML declaration having no encoding attribute.
                     SW = new System.IO.StreamWriter(System.Windows.Forms.Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + @"\SoMucKeA3.xls");
                     // Bắt đầu khởi tạo trang sổ mục kê
-                    SW.WriteLine(" <?xml version='1.0'?>");
+                    SW.WriteLine("<?xml version='1.0'?>");
                     // This processing instruction tells Office to open the XML content as an Excel
                     // workbook.
                     SW.WriteLine(" <?mso-application progid='Excel.Sheet'?>");

@@ -97,7 +97,7 @@ namespace Data
 
                 // SpreadsheetML 2003 header. The mso-application processing instruction is what
                 // lets Excel open this .xls file as an XML spreadsheet.
-                tw.WriteLine(" <?xml version='1.0'?>");
+                tw.WriteLine("<?xml version='1.0'?>");
                 tw.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
                 tw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                 tw.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -77,7 +77,7 @@ namespace LIS.ExcelComponents
 
                 // Each of the three workbooks gets its own copy of the prolog and style table.
                 // Every StyleID used by the rows below must be declared in all three copies.
-                sr.WriteLine(" <?xml version='1.0'?> ");
+                sr.WriteLine("<?xml version='1.0'?> ");
                 sr.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 sr.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 sr.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -401,7 +401,7 @@ namespace LIS.ExcelComponents
 
                 // The odd-page prolog repeats the full workbook's styles. Its s61 is written with
                 // strike-through without checking the province.
-                srLe.WriteLine(" <?xml version='1.0'?> ");
+                srLe.WriteLine("<?xml version='1.0'?> ");
                 srLe.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 srLe.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 srLe.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office' ");
@@ -704,7 +704,7 @@ namespace LIS.ExcelComponents
                 srLe.WriteLine(" </Styles> ");
 
                 // The even-page prolog is built the same way as the odd-page one.
-                srChan.WriteLine(" <?xml version='1.0'?> ");
+                srChan.WriteLine("<?xml version='1.0'?> ");
                 srChan.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 srChan.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
                 srChan.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office' ");

@@ -50,7 +50,7 @@ namespace LIS.ExcelComponents
                      // The declaration names no encoding, so readers take the file as UTF-8. That
                      // matches StreamWriter's default encoding, which has to stay UTF-8 for the
                      // Vietnamese text written below to load as written.
-                     sw.WriteLine(" <?xml version='1.0'?>");
+                     sw.WriteLine("<?xml version='1.0'?>");
                      // This processing instruction marks the XML as an Excel spreadsheet, so the
                      // file is handed to Excel rather than to an XML viewer.
                      sw.WriteLine(" <?mso-application progid='Excel.Sheet'?>");

@@ -110,7 +110,7 @@ namespace LIS.ExcelComponents
                     // attribute is read as UTF-8. The Vietnamese text therefore depends on the two
                     // matching. The mso-application instruction routes the file to Excel even
                     // though its content is SpreadsheetML XML.
-                    srFile.WriteLine(" <?xml version='1.0'?>");
+                    srFile.WriteLine("<?xml version='1.0'?>");
                     srFile.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
                     srFile.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                     srFile.WriteLine(" xmlns:o='urn:schemas-microsoft-com:office:office'");
