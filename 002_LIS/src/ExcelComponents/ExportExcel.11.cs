@@ -8,11 +8,6 @@ namespace LIS.ExcelComponents
 {
     partial class ExportExcel
     {
-        private static string XmlCellText(object value)
-        {
-            return System.Security.SecurityElement.Escape(Convert.ToString(value));
-        }
-
         /// <summary>
         /// Writes the eligible-parcel notice list for the commune as one SpreadsheetML workbook
         /// with up to five sheets. DSTheoDiaDanh lists households by locality, XamCanh lists
@@ -1254,7 +1249,7 @@ namespace LIS.ExcelComponents
                 sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
                 // Row 0 is the first locality in sort order, so it names the first block of the
                 // sheet.
-                sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + XmlCellText(bangQueryDSDuDKCapGiay.So_dong > 0 ? bangQueryDSDuDKCapGiay.DefaultView[0]["Dia_danhO"] : "") + " " + strDonViHanhChinh + "</Data></Cell>");
+                sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.So_dong > 0 ? bangQueryDSDuDKCapGiay.DefaultView[0]["Dia_danhO"] : "")) + " " + strDonViHanhChinh + "</Data></Cell>");
                 sw.WriteLine("   </Row>");
                 sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='15.25' ss:StyleID='s21'>");
                 sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s80'/>");
@@ -1305,7 +1300,7 @@ namespace LIS.ExcelComponents
                         // ThuTuDSDDKCG, SH_BD, Ma_Thua and Dien_Tich go into Number cells, so
                         // their text forms must read as plain numbers.
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"]) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"])) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Ma_Thua"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
@@ -1493,7 +1488,7 @@ namespace LIS.ExcelComponents
                             sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Các trường hợp đủ điều kiện cấp giấy chứng nhận quyền sử dụng đất</Data></Cell>");
                             sw.WriteLine("   </Row>");
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
-                            sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i + 1]["Dia_danhO"]) + ", " + strDonViHanhChinh + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s38'><Data ss:Type='String'>Tại " + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i + 1]["Dia_danhO"])) + ", " + strDonViHanhChinh + "</Data></Cell>");
                             sw.WriteLine("   </Row>");
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='15.25' ss:StyleID='s21'>");
                             sw.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s80'/>");
@@ -1587,7 +1582,7 @@ namespace LIS.ExcelComponents
                         // DefaultView[i] here, because this branch runs only when i = So_dong − 1.
                         sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.0625'>");
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"]) + "</Data></Cell>");
+                        sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"])) + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["SH_BD"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Ma_Thua"] + "</Data></Cell>");
                         sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
@@ -1847,7 +1842,7 @@ namespace LIS.ExcelComponents
                             // SUM formulas.
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"]) + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"])) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Ma_Thua"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
@@ -1981,7 +1976,7 @@ namespace LIS.ExcelComponents
                             // DefaultView[i] here.
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"]) + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"])) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Ma_Thua"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
@@ -2296,7 +2291,7 @@ namespace LIS.ExcelComponents
                         {
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"]) + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["HoTen"])) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[i]["Ma_Thua"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[i]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
@@ -2415,7 +2410,7 @@ namespace LIS.ExcelComponents
                         {
                             sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='14.5'>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["ThuTuDSDDKCG"] + "</Data></Cell>");
-                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + XmlCellText(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"]) + "</Data></Cell>");
+                            sw.WriteLine("    <Cell ss:StyleID='s31'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["HoTen"])) + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s44'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["SH_BD"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s29'><Data ss:Type='Number'>" + bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Ma_Thua"] + "</Data></Cell>");
                             sw.WriteLine("    <Cell ss:StyleID='s30'><Data ss:Type='Number'>" + Convert.ToString(bangQueryDSDuDKCapGiay.DefaultView[bangQueryDSDuDKCapGiay.So_dong - 1]["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
