@@ -42,7 +42,7 @@ namespace Data
                     var i = new StreamWriter(Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + @"\" + LIS.Components.GlobalDefining.strMaXa + @"PhuLuc07.xls");
                     // The lines are indented with leading spaces. Excel still accepts this, so the
                     // text is left as it stands.
-                    i.WriteLine("  <?xml version='1.0'?>");
+                    i.WriteLine("<?xml version='1.0'?>");
                     i.WriteLine("  <?mso-application progid='Excel.Sheet'?>");
                     i.WriteLine("  <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                     i.WriteLine("   xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -32,7 +32,7 @@ namespace Data
                     // StreamWriter does not create directories. An existing file of the same name
                     // is overwritten.
                     StreamWriter writer = new StreamWriter(Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "DSChuaNopDonDK.xls");
-                    writer.WriteLine("  <?xml version='1.0'?>");
+                    writer.WriteLine("<?xml version='1.0'?>");
                     writer.WriteLine("  <?mso-application progid='Excel.Sheet'?>");
                     writer.WriteLine("  <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                     writer.WriteLine("   xmlns:o='urn:schemas-microsoft-com:office:office'");

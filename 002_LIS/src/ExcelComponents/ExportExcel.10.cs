@@ -32,7 +32,7 @@ namespace LIS.ExcelComponents
                     // success path, so any exception after this line leaves the file open and
                     // partly written.
                     StreamWriter sw = new StreamWriter(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\" + GlobalDefining.strMaXa + "DSChuaNopDonDK.xls");
-                    sw.WriteLine("  <?xml version='1.0'?>");
+                    sw.WriteLine("<?xml version='1.0'?>");
                     sw.WriteLine("  <?mso-application progid='Excel.Sheet'?>");
                     sw.WriteLine("  <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                     sw.WriteLine("   xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -42,7 +42,7 @@ namespace LIS.ExcelComponents
                 // StreamWriter writes UTF-8 by default, which the Vietnamese text in the literals
                 // below relies on. The content is SpreadsheetML XML, not the binary .xls format.
                 StreamWriter sw = new StreamWriter(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "DSDuDieuKienCG.xls");
-                sw.WriteLine("   <?xml version='1.0'?>");
+                sw.WriteLine("<?xml version='1.0'?>");
                 // Identifies the XML as an Excel workbook.
                 sw.WriteLine("   <?mso-application progid='Excel.Sheet'?>");
                 // The default namespace and the ss prefix are the same spreadsheet namespace, so

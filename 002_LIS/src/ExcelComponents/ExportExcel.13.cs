@@ -42,7 +42,7 @@ namespace LIS.ExcelComponents
                     // match is what keeps the Vietnamese diacritics intact. If the writer's
                     // encoding changes, the declaration must state the new one.
                     StreamWriter xls = new StreamWriter(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\" + GlobalDefining.strMaXa + @"PhuLuc07.xls");
-                    xls.WriteLine("  <?xml version='1.0'?>");
+                    xls.WriteLine("<?xml version='1.0'?>");
                     // This processing instruction marks the XML as an Excel worksheet. That is
                     // what lets Office open the file as a spreadsheet even though the extension is
                     // .xls.

@@ -29,7 +29,7 @@ namespace LIS.ExcelComponents
                 
                 ProgressBar1.Maximum = 100;
                 ProgressBar1.Value = 0;
-                sw.WriteLine("  <?xml version='1.0'?>");
+                sw.WriteLine("<?xml version='1.0'?>");
                 sw.WriteLine(" <?mso-application progid='Excel.Sheet'?>");
                 sw.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
                 sw.WriteLine("  xmlns:o='urn:schemas-microsoft-com:office:office'");

@@ -328,7 +328,7 @@ namespace LIS.ExcelComponents
         /// </summary>
         private static void NopDonGhiDauWorkbook(StreamWriter sw)
         {
-            sw.WriteLine("   <?xml version='1.0'?>");
+            sw.WriteLine("<?xml version='1.0'?>");
             sw.WriteLine("   <?mso-application progid='Excel.Sheet'?>");
             sw.WriteLine("   <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             sw.WriteLine("    xmlns:o='urn:schemas-microsoft-com:office:office'");
