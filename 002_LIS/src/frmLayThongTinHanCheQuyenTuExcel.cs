@@ -79,15 +79,24 @@ namespace LIS
             }
         }
 
+        private static string GetExcelConnectionString(string strFileName)
+        {
+            if (Path.GetExtension(strFileName).ToLowerInvariant() == ".xlsx")
+                return "Provider=Microsoft.ACE.OLEDB.12.0; Data Source = " +
+                       strFileName + "; Extended Properties = \"Excel 12.0 Xml;HDR=Yes;IMEX=1\";";
+            return "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " +
+                   strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
+        }
+
         public static DataTable GetDataTableExcel(string strFileName, string Table)
         {
-            OleDbConnection cn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " +
-                                                                strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
+            OleDbConnection cn = new OleDbConnection(GetExcelConnectionString(strFileName));
             cn.Open();
             string strSQL = "SELECT * FROM [" + Table + "]";
             OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cn);
             DataSet ds = new DataSet();
             da.Fill(ds);
+            cn.Close();
             return ds.Tables[0];
         }
 
@@ -97,8 +106,7 @@ namespace LIS
             Catalog iDB = new Catalog();
             Table iTable = new Table();
             Connection icnn = new Connection();
-            icnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " +
-                      strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
+            icnn.Open(GetExcelConnectionString(strFileName), "", "", 0);
             iDB.ActiveConnection = icnn;
             if (iDB.Tables.Count > 0)
             {
@@ -112,6 +120,7 @@ namespace LIS
                     }
                 }
             }
+            icnn.Close();
             return slSheets;
         }
 
