@@ -90,7 +90,7 @@ namespace LIS
                             // TENTC, and any other value stores the full name in TENTC.
                             if (oDong[16].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + ",'" + EscapeSqlText(GetLandUseCode(oDong[14].ToString().Trim())) + "'";
+                                pendingSql = pendingSql + ",'" + EscapeSqlText(GetLandUseCode(oDong[16].ToString().Trim())) + "'";
                                 if (oDong[16].ToString().Trim() != "GDC")
                                 {
                                     pendingSql = pendingSql + ",'" + EscapeSqlText(Ten + " " + HoTen) + "'";
@@ -546,13 +546,13 @@ namespace LIS
                                 double.TryParse(oDong[9].ToString().Trim(), out dThoCu);
                                 bool bCheck = Double.TryParse(oDong[4].ToString().Trim(), out dThoMoi);
                                 dDT = dThoMoi - dThoCu;
-                                currentSql = currentSql + ", " + dThoCu + ", " + dDT;
+                                currentSql = currentSql + ", " + dThoCu.ToString(CultureInfo.InvariantCulture) + ", " + dDT.ToString(CultureInfo.InvariantCulture);
                             }
                             else
                             {
                                 if (oDong[4].ToString().Trim() != "")
                                 {
-                                    currentSql = currentSql + ",0, '" + EscapeSqlText(oDong[2].ToString().Trim()) + "' ";
+                                    currentSql = currentSql + ",0, '" + EscapeSqlText(oDong[4].ToString().Trim()) + "' ";
                                 }
                                 else
                                 {
@@ -760,6 +760,7 @@ namespace LIS
                                 // anything else, so the WHERE clause still parses for non-numeric
                                 // sheet or parcel numbers.
                                 strSQLSua = strSQLSua + " Where SH_BD = " + SqlNumericLiteral(oDong[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumericLiteral(oDong[2].ToString().Trim());
+                                strSQLSua = strSQLSua + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                                 abc = strSQLSua;
                                 Boolean bThanhCong1 = dataProcessor.DoSQL(strSQLSua);
