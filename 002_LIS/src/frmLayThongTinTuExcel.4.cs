@@ -236,7 +236,7 @@ namespace LIS
                 {
                     if (lngTmp > 0)
                     {
-                        strHo = oRow[2].ToString();
+                        strHo = oRow[2].ToString().Trim();
                         char[] cdela = { ' ' };
                         string[] strTach;
                         strTach = new string[0];
