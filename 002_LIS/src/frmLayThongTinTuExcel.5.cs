@@ -125,7 +125,7 @@ namespace LIS
                                 strDanToc1 = "17";
                             if ((strNguoiSD == "Ra-glai") || (strNguoiSD == "Raglai"))
                                 strDanToc1 = "21";
-                            strDanToc1 = dtrExcel[7].ToString().Trim();
+                            if (strDanToc1 == "1") strDanToc1 = dtrExcel[7].ToString().Trim();
                             if (strDanToc1 == "" || !long.TryParse(strDanToc1, out iDanToc))
                                 strDanToc1 = "1";
 
@@ -134,7 +134,7 @@ namespace LIS
                                 strDanToc2 = "17";
                             if ((strNguoiSD == "Ra-glai") || (strNguoiSD == "Raglai"))
                                 strDanToc2 = "21";
-                            strDanToc2 = dtrExcel[20].ToString().Trim();
+                            if (strDanToc2 == "1") strDanToc2 = dtrExcel[20].ToString().Trim();
                             if (strDanToc2 == "" || !long.TryParse(strDanToc2, out iDanToc))
                                 strDanToc2 = "1";
 
@@ -399,7 +399,7 @@ namespace LIS
 
                             if (dtrExcel[26].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + ToTitleCase(nameFormatter.UniToTCVN3(dtrExcel[26].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(ToTitleCase(dtrExcel[26].ToString().Trim())).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -689,10 +689,10 @@ namespace LIS
                             }
                             // fLand is always written, 0 included. DienTichTho is null when there
                             // is no residential part.
-                            currentSql = currentSql + ", " + fLand;
+                            currentSql = currentSql + ", " + fLand.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             if (f != 0)
                             {
-                                currentSql = currentSql + ", " + f;
+                                currentSql = currentSql + ", " + f.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -720,7 +720,7 @@ namespace LIS
                             {
                                 if (strMaVach.Contains('+'))
                                 {
-                                    currentSql = currentSql + ", '" + nameFormatter.UniToTCVN3(strLoaiDat21).Replace("'", "''") + "', '" + nameFormatter.UniToTCVN3(strLoaiDat22).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ", '" + strLoaiDat21.Replace("'", "''") + "', '" + strLoaiDat22.Replace("'", "''") + "'";
                                 }
                                 else
                                 {
@@ -780,7 +780,7 @@ namespace LIS
 
                             if (fTypeUse != 0)
                             {
-                                currentSql = currentSql + ", " + fTypeUse;
+                                currentSql = currentSql + ", " + fTypeUse.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -788,7 +788,7 @@ namespace LIS
                             }
                             if (fB1 != 0)
                             {
-                                currentSql = currentSql + ", " + fB1;
+                                currentSql = currentSql + ", " + fB1.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -1161,9 +1161,8 @@ namespace LIS
                         {
                             progressBar.Value = 0;
                         }
-                        iRow++;
                     }
-
+                    iRow++;
                 }
                 #region Êp Dia_Danh
                 // DD_ID counts from 1 but skips 10, which is reserved for the fixed place-name
@@ -1177,6 +1176,7 @@ namespace LIS
                 if (dataProcessor.oDataSet.Tables.Count > 0)
                 {
                     DataTable dtbDiaDanh = dataProcessor.oDataSet.Tables[0];
+                    bool bCoXomCanh = false;
                     foreach (DataRow dtrDiaDanh in dtbDiaDanh.Rows)
                     {
                         if (j == 10)
@@ -1187,6 +1187,7 @@ namespace LIS
                         if (dtrDiaDanh["Dia_DanhO"].ToString() == "X©m canh")
                         {
                             pendingSql = pendingSql + " '" + dtrDiaDanh["Dia_DanhO"].ToString() + "', '10')";
+                            bCoXomCanh = true;
                         }
                         else
                         {
@@ -1209,7 +1210,7 @@ namespace LIS
                     }
                     pendingSql = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + GlobalDefining.strMaXa + "', ";
                     pendingSql += " 'X©m canh', '10')";
-                    bool a1 = dataProcessor.DoSQL(pendingSql);
+                    bool a1 = bCoXomCanh || dataProcessor.DoSQL(pendingSql);
                 }
                 #endregion
                 // Linking runs only after all owners and parcels are in the database.
