@@ -431,7 +431,7 @@ namespace LIS
 
                             if (dr[26].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + ToTitleCase(nameFormatter.TCVN3(dr[26].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(ToTitleCase(dr[26].ToString().Trim())).Replace("'", "''") + "'";
                                 //FIELD CapTaiVC;
                             }
                             else
@@ -602,7 +602,7 @@ namespace LIS
                             // Column 50 holds the land origin, split on '+' the same way. ncqsdCu
                             // joins the GetLandOrigin results of both parts with "; ", for example
                             // "CNQ-CTT+CNQ-KTT" gives "<origin 1>; <origin 2>". Without a '+',
-                            // ncqsdCo stays empty and GetLandOrigin gets an empty string.
+                            // ncqsdCo stays empty and GetLandOrigin gets the whole text.
                             strMucDichChinh = dr[50].ToString().Trim(); 
                             if (strMucDichChinh.Contains('+'))
                             {
@@ -618,7 +618,7 @@ namespace LIS
                                     ncqsdDo = ds[0];
                                 }
                             }
-                            ncqsdCu = GetLandOrigin(ncqsdCo);
+                            ncqsdCu = GetLandOrigin(ncqsdCo != "" ? ncqsdCo : strMucDichChinh);
                             if (ncqsdDo != "") ncqsdCu = ncqsdCu + "; " + GetLandOrigin(ncqsdDo);
 
                             string sophatdo = ""; string sophatco = "";
@@ -695,11 +695,11 @@ namespace LIS
 
                             // Dien_Tich is always written, even when it is 0. DienTichTho is null
                             // when there is no residential part.
-                            currentSql = currentSql + ", " + ttdt ;
+                            currentSql = currentSql + ", " + ttdt.ToString(CultureInfo.InvariantCulture) ;
                             // "DienTichTho";
                             if (dtd != 0)
                             {
-                                currentSql = currentSql + ", " + dtd;
+                                currentSql = currentSql + ", " + dtd.ToString(CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -729,7 +729,7 @@ namespace LIS
                             {
                                 if (strHanSuDung.Contains('+'))
                                 {
-                                    currentSql = currentSql + ", '" + nameFormatter.TCVN3(thsdCo).Replace("'", "''") + "', '" + nameFormatter.TCVN3(thsdDo).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ", '" + thsdCo.Replace("'", "''") + "', '" + thsdDo.Replace("'", "''") + "'";
                                 }
                                 else
                                 {
@@ -792,7 +792,7 @@ namespace LIS
                             //AddNew "DienTichCu";
                             if (dtdd != 0)
                             {
-                                currentSql = currentSql + ", " + dtdd;
+                                currentSql = currentSql + ", " + dtdd.ToString(CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -802,7 +802,7 @@ namespace LIS
                             //AddNew "DienTichThoCu";
                             if (dtc != 0)
                             {
-                                currentSql = currentSql + ", " + dtc;
+                                currentSql = currentSql + ", " + dtc.ToString(CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -1205,6 +1205,7 @@ namespace LIS
                 if (dataProcessor.oDataSet.Tables.Count > 0)
                 {
                     DataTable dt = dataProcessor.oDataSet.Tables[0];
+                    bool coXamCanh = false;
                     foreach (DataRow dr in dt.Rows)
                     {
                         // On reaching 10 the counter jumps to 11, so no ordinary place name ever
@@ -1216,6 +1217,7 @@ namespace LIS
                         if (dr["Dia_DanhO"].ToString() == "X©m canh")
                         {
                             pendingSql = pendingSql + " '" + dr["Dia_DanhO"].ToString() + "', '10')";
+                            coXamCanh = true;
                         }
                         else
                         {
@@ -1234,7 +1236,7 @@ namespace LIS
                     //Give nong trai xam canh vo danh ID=10
                     pendingSql = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + GlobalDefining.strMaXa + "', ";
                     pendingSql += " 'X©m canh', '10')";
-                    dataProcessor.DoSQL(pendingSql);
+                    if (!coXamCanh) dataProcessor.DoSQL(pendingSql);
                 }
 
                 //Xu ly cho Thua
