@@ -120,16 +120,20 @@ namespace LIS
             // first row as column names, and IMEX=1 reads mixed-type columns as text.
             if (Temp.Length > 1 && Temp[Temp.Length - 1] == "xls")
                 connectionString = "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
-            System.Data.OleDb.OleDbConnection cnn_excel = new System.Data.OleDb.OleDbConnection(connectionString);
+            using (System.Data.OleDb.OleDbConnection cnn_excel = new System.Data.OleDb.OleDbConnection(connectionString))
+            {
             cnn_excel.Open();
 
             string strSQL = "SELECT * FROM [" + Table + "]";
-            System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn_excel);
+            using (System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn_excel))
+            {
             DataSet ds = new DataSet();
             int result = da.Fill(ds);
-            // Neither the connection nor the adapter is closed or disposed here. The returned
+            // The connection and the adapter are disposed on leaving these blocks. The returned
             // table is the only result of the fill.
             return ds.Tables[0];
+            }
+            }
         }
         public static string[] GetTableExcel(string strFileName)
         {
@@ -154,6 +158,8 @@ namespace LIS
             }
             
             cnn.Open(connectionString, "", "", 0);
+            try
+            {
 
             cat.ActiveConnection = cnn;
 
@@ -173,6 +179,11 @@ namespace LIS
                     }
                 }
 
+            }
+            }
+            finally
+            {
+                cnn.Close();
             }
 
 
