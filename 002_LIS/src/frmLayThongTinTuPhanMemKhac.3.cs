@@ -524,9 +524,9 @@ namespace LIS
                         progressBar.Value = 0;
                 }
             }
-            sqlText = "Update ChuSD set NamMat = null, NamMatVC = null";
+            sqlText = "Update ChuSD set NamMat = null, NamMatVC = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             processData.DoSQL(sqlText);
-            sqlText = "Update thuadat set ThoiHanSoHuu = null, TenCongTrinhCu = null";
+            sqlText = "Update thuadat set ThoiHanSoHuu = null, TenCongTrinhCu = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bExec = processData.DoSQL(sqlText);
             MergeDuplicateOwners();
             progressBar.Visible = false;
