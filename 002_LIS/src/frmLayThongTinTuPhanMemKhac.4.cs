@@ -49,8 +49,8 @@ namespace LIS
                             }
                         }
                     }
-                    long.TryParse(strGCN, out gcn);
-                    if (gcn.ToString() != GCN_Old)
+                    bool parsed = long.TryParse(strGCN, out gcn);
+                    if (parsed && gcn.ToString() != GCN_Old)
                     {
                         sqlText = "Update ThuaDat set SoGCn = '" + gcn + "' Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         sqlText += " and SH_BD = " + SqlNumber(oDataRow["SH_BD"], "null") + " and Ma_Thua = " + SqlNumber(oDataRow["Ma_Thua"], "null");
@@ -185,6 +185,7 @@ namespace LIS
                     else sqlText += ", null ";
                     if (row["ten"].ToString() != "") sqlText += ",'" + EscapeSql(row["ten"].ToString()) + "' ";
                     else sqlText += ", null ";
+                    sqlText += ", null, null ";
                     sqlText += ", 'X©m canh' ";
                     if (row["DiaChi"].ToString() != "") sqlText += ",'" + EscapeSql(row["DiaChi"].ToString()) + "' ";
                     else sqlText += ", null ";
@@ -226,6 +227,7 @@ namespace LIS
                     else strThuaDat += ", 0 ";
                     if (row["so_Thua_CT"].ToString().Trim() != "") strThuaDat += ",'" + EscapeSql(row["so_Thua_CT"].ToString()) + "' ";
                     else strThuaDat += ", 0 ";
+                    strThuaDat += ", null ";
                     if (row["DIEN_TICH"].ToString().Trim() != "")
                         strThuaDat += ",'" + EscapeSql(row["DIEN_TICH"].ToString()) + "', '" + EscapeSql(row["DIEN_TICH"].ToString()) + "', '0' ";
                     else
@@ -316,6 +318,7 @@ namespace LIS
                     strThuaDat += ", False ) ";
 
                     bool bl = processData.DoSQL(strThuaDat);
+                    iSuccess++;
                     if (progressBar.Value < 100)
                         progressBar.Value +=1;
                     else progressBar.Value = 0;
