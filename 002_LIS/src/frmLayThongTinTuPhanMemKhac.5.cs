@@ -52,7 +52,7 @@ namespace LIS
                         DateTime d;
                         bool b = DateTime.TryParse(r[11].ToString().Trim(), out d);
                         string date = d.ToString("dd/MM/yyyy");
-                        sqlText += " NgayCapGCN = '" + date + "'";
+                        sqlText += b ? " NgayCapGCN = '" + date + "'" : " NgayCapGCN =  null ";
                     }
                     else
                     {
