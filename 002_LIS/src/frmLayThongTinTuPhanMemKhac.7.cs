@@ -89,7 +89,7 @@ namespace LIS {
                 dtTemp.Dispose();
                 // The commune's place-name list is rebuilt from scratch. This runs after the owner
                 // loop so that the names just written to Dia_danhO are included.
-                sqlText = "Delete from Dia_Danh";
+                sqlText = "Delete from Dia_Danh Where Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'";
                 bool rs1 = processData.DoSQL(sqlText);
                 sqlText = "Select Dia_DanhO From ChuSD Where Ma_Xa = '"+EscapeSql(GlobalDefining.strMaXa)+"'";
                 sqlText += " and Dia_danhO is not null Group by Dia_danhO Order by Dia_DanhO ";
@@ -97,6 +97,7 @@ namespace LIS {
                 if(processData.oDataSet.Tables.Count > 0) {
                     DataTable dtTemp1 = processData.oDataSet.Tables[0];
                     batchCount = 1;
+                    bool daCoXomCanh = false;
                     foreach (DataRow oR1 in dtTemp1.Rows) {
                         // DD_ID 10 is kept for "X©m canh", which is inserted with that fixed id.
                         // The running counter skips 10 so no other name gets that id.
@@ -107,6 +108,7 @@ namespace LIS {
                         if (oR1["Dia_DanhO"].ToString() == "X©m canh")
                         {
                             sqlText += " '" + oR1["Dia_DanhO"].ToString() + "', '10')";
+                            daCoXomCanh = true;
                         }
                         else
                         {
@@ -122,11 +124,13 @@ namespace LIS {
                         if (progressBar.Value < 100) progressBar.Value++; else progressBar.Value = 0;
                     }
                     dtTemp1.Dispose();
-                    // "X©m canh" is always added once more after the loop. If the query already
-                    // returned it, the table ends up with two rows using id 10.
-                    sqlText = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + EscapeSql(GlobalDefining.strMaXa) + "', ";
-                    sqlText += " 'X©m canh', '10')";
-                    processData.DoSQL(sqlText);
+                    // "X©m canh" is added after the loop only when the query did not already
+                    // return it, so id 10 is used once.
+                    if (!daCoXomCanh) {
+                        sqlText = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + EscapeSql(GlobalDefining.strMaXa) + "', ";
+                        sqlText += " 'X©m canh', '10')";
+                        processData.DoSQL(sqlText);
+                    }
                 }
                 progressBar.Visible = false;
                 DialogResult iResult = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
