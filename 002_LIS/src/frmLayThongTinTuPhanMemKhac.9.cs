@@ -220,14 +220,14 @@ namespace LIS
                 {
                     newTask.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18'>");
                     newTask.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + iSTT + "</Data></Cell>");
-                    // Values are inserted into the XML as text with no escaping and marked as
-                    // Number. A null or non-numeric value gives Excel an invalid number cell, and
-                    // characters such as an ampersand or a less-than sign would break the XML.
-                    newTask.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + dr["SH_BD"].ToString() + "</Data></Cell>");
-                    newTask.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>");
+                    // Values that parse as numbers are written as Number cells. Any other value is
+                    // written as an escaped String cell, and a null value gives an empty bordered
+                    // cell.
+                    newTask.WriteLine(DataCell("s143", dr["SH_BD"]));
+                    newTask.WriteLine(DataCell("s143", dr["Ma_Thua"]));
                     // The fourth column is headed as the application type for both sheets, but the
                     // second sheet fills it with DienTich.
-                    newTask.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + dr["LoaiDon"].ToString() + "</Data></Cell>");
+                    newTask.WriteLine(DataCell("s142", dr["LoaiDon"]));
                     // An empty bordered cell is written so the reason column has a border for the
                     // user to fill in by hand.
                     newTask.WriteLine(" <Cell ss:StyleID='s143'/>");
@@ -306,9 +306,9 @@ namespace LIS
                 { 
                     newTask.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18'>");
                     newTask.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + iSTT + "</Data></Cell>");
-                    newTask.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + drTemp["ToBanDo"].ToString() + "</Data></Cell>");
-                    newTask.WriteLine(" <Cell ss:StyleID='s143'><Data ss:Type='Number'>" + drTemp["ThuaSo"].ToString() + "</Data></Cell>");
-                    newTask.WriteLine(" <Cell ss:StyleID='s142'><Data ss:Type='Number'>" + drTemp["DienTich"].ToString() + "</Data></Cell>"); 
+                    newTask.WriteLine(DataCell("s143", drTemp["ToBanDo"]));
+                    newTask.WriteLine(DataCell("s143", drTemp["ThuaSo"]));
+                    newTask.WriteLine(DataCell("s142", drTemp["DienTich"])); 
                     newTask.WriteLine(" <Cell ss:StyleID='s143'/>");
             
                     newTask.WriteLine(" </Row>");
@@ -381,6 +381,17 @@ namespace LIS
             }
         }
 
+        private static string DataCell(string styleId, object value)
+        {
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
+            if (text.Length == 0)
+                return " <Cell ss:StyleID='" + styleId + "'/>";
+            double number;
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                return " <Cell ss:StyleID='" + styleId + "'><Data ss:Type='Number'>" + number.ToString(CultureInfo.InvariantCulture) + "</Data></Cell>";
+            return " <Cell ss:StyleID='" + styleId + "'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text) + "</Data></Cell>";
+        }
+
         /// <summary>
         /// Marks the parcels listed in the previewed sheet as registered, then clears the
         /// certificate numbers and barcode of every other parcel in the current commune. The
@@ -425,7 +436,7 @@ namespace LIS
                            // Single quotes in the commune code are doubled so a quote inside it
                            // stays part of the string literal. Without this the SQL would break.
                            sqlText += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                           bResult = processData.DoSQL(sqlText);
+                           bResult = processData.DoSQL(sqlText) && bResult;
                        }
 
                        if (progressBar.Value < 100)
@@ -434,6 +445,14 @@ namespace LIS
                        }
                        else
                            progressBar.Value = 0;
+                }
+
+                if (!bResult)
+                {
+                    MessageBox.Show("Cập nhật dữ liệu từ file Excel không thành công !");
+                    progressBar.Value = 0;
+                    progressBar.Visible = false;
+                    return;
                 }
 
                 sqlText = "SELECT * ";
@@ -462,7 +481,7 @@ namespace LIS
                         // sign, and that statement fails.
                         sqlText += " Where SH_BD = " + dr["SH_BD"].ToString().Trim() + " and Ma_Thua = " + dr["Ma_Thua"].ToString().Trim();
                         sqlText += " and Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                        bResult = processData.DoSQL(sqlText);
+                        bResult = processData.DoSQL(sqlText) && bResult;
                         // The label shows the total number of parcels to clear, not a running
                         // count. It is set to the same value on every pass.
                         countLabel.Text = iSoDong.ToString();
@@ -479,9 +498,9 @@ namespace LIS
                     }
                 }
 
-                // The message appears once the loop ends, whatever the individual DoSQL results
-                // were. bResult is overwritten on each call and is not checked.
-                DialogResult result1 = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                // The message appears once the loop ends and reports whether every DoSQL call
+                // succeeded.
+                DialogResult result1 = MessageBox.Show(bResult ? "Đã cập nhật xong dữ liệu từ file Excel !" : "Cập nhật dữ liệu từ file Excel không thành công !");
                 progressBar.Value = 0;
                 progressBar.Visible = false;
             }
