@@ -100,18 +100,25 @@ namespace LIS
                 }
             }
         }
+        private static string GetExcelConnectionString(string strFileName)
+        {
+            if (System.IO.Path.GetExtension(strFileName).ToLowerInvariant() == ".xlsx")
+                return "Provider=Microsoft.ACE.OLEDB.12.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 12.0 Xml;HDR=Yes;IMEX=1\";";
+            return "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
+        }
         public static System.Data.DataTable GetDataTableExcel(string strFileName,string Table)
         {
             System.Data.OleDb.OleDbConnection MyConnection;
             System.Data.OleDb.OleDbDataAdapter MyCommand;
             // HDR=Yes consumes the first sheet row as column names. That is why the form asks for
             // an extra row at the top of each sheet. IMEX=1 reads mixed-type columns as text.
-            MyConnection = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
+            MyConnection = new System.Data.OleDb.OleDbConnection(GetExcelConnectionString(strFileName));
             MyConnection.Open();
             string select = "SELECT * FROM [" + Table + "]";
             MyCommand = new System.Data.OleDb.OleDbDataAdapter(select, MyConnection);
             DataSet DtSet = new DataSet();            
             MyCommand.Fill(DtSet);
+            MyConnection.Close();
             
             return DtSet.Tables[0];
         }
@@ -125,7 +132,7 @@ namespace LIS
             ADOX.Catalog cat = new ADOX.Catalog();
             ADOX.Table table = new ADOX.Table();
             ADODB.Connection cn = new ADODB.Connection();
-            cn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
+            cn.Open(GetExcelConnectionString(strFileName), "", "", 0);
             cat.ActiveConnection = cn;
             if (cat.Tables.Count > 0)
             {
@@ -139,6 +146,7 @@ namespace LIS
                     }
                 }
             }
+            cn.Close();
             return tables;
         }
         private void btnOpenFileDlg_Click(object sender, EventArgs e)
@@ -321,7 +329,7 @@ namespace LIS
                 double dasdd = 0;
                 bool flagisho = false;
                 bool flagisong = false;
-                long stt = 0;
+                long stt = MaxMCSD;
                 int i1 = 0;
                 int shthuanc = 0;
                 int iDong = 0;
@@ -331,6 +339,7 @@ namespace LIS
                 double dabcrgroup = 0;
                 double dDienTichThua = 0;
                 int iThuaTruoc = 0;
+                string strToTruoc = "";
                 bool bCoNhaO = false;
                 foreach (DataRow r in dt.Rows)
                 {
@@ -373,7 +382,7 @@ namespace LIS
                                 str += " Where ";
                                 // Must run before the group state is reset below, because
                                 // iThuaTruoc still holds the previous parcel number here.
-                                str += " SH_BD = " + strSoTo + " and Ma_Thua = " + iThuaTruoc;
+                                str += " SH_BD = " + strToTruoc + " and Ma_Thua = " + iThuaTruoc;
                                 str += " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                                 prd.DoSQL(str);
                             }
@@ -434,13 +443,15 @@ namespace LIS
                         // it.
                         iDong = 0;
                         iThuaTruoc = shthuanc;
+                        strToTruoc = strSoTo;
                         dDienTichThua = dasdd;
                         dabcrgroup = 0;
                         str1 = "";
                         str2 = "";
-                        // stt starts at 1 on every run and is written as Ma_CSD to both ChuSD and
-                        // ThuaDat. That shared value is what links a user to its parcel.
+                        // stt continues from the highest existing user code and is written as Ma_CSD
+                        // to both ChuSD and ThuaDat. That shared value is what links a user to its parcel.
                         stt++;
+                        MaxMCSD = (int)stt;
                         str = "Insert into ChuSD(Ma_CSD, Ho_CSD, Ten_CSD, ChuHo, Gioi_Tinh,  Ma_DTSD, DN  ";
                         str += ", Ma_Xa ) Values(  '" + stt + "' ";
                         if (strMaCSD != "")
@@ -582,7 +593,7 @@ namespace LIS
                             }
                         }
                         str += " Where ";
-                        str += " SH_BD = " + strSoTo + " and Ma_Thua = " + iThuaTruoc;
+                        str += " SH_BD = " + strToTruoc + " and Ma_Thua = " + iThuaTruoc;
                         str += " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         prd.DoSQL(str);
                     }
