@@ -264,7 +264,7 @@ namespace LIS
         private void btnLocFile_Click(object sender, EventArgs e)
         {
             // Only the existence of txtPath is checked here. strFolderFilter still comes from the
-            // last folder chosen through the dialog.
+            // last folder chosen through the dialog, or from txtPath when no folder was chosen.
             if (!System.IO.Directory.Exists(txtPath.Text))
             {
                 MessageBox.Show("Vui lòng chọn thư mục FTP  !", "FilterScanFiles", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -273,6 +273,7 @@ namespace LIS
             else
             {
                 if (txtMaXa.Text.Trim() != null) strMaXa = txtMaXa.Text.Trim();
+                if (strFolderFilter == "") strFolderFilter = txtPath.Text + "\\" + strMaXa + "\\" + strMaXa + "-LocFileQuet";
                 FilterFileMellaza();
                 lbResult.Text = "Kết quả tại: " + strFolderFilter;
             }
@@ -280,8 +281,8 @@ namespace LIS
         }
         string strMaXa = "";
         /// <summary>
-        /// Set only by btnOpenFolder_Click. Until then it is empty, and copy targets start from
-        /// sFolder alone.
+        /// Set by btnOpenFolder_Click, or by btnLocFile_Click from txtPath while it is still
+        /// empty.
         /// </summary>
         string strFolderFilter = "";
         /// <summary>
@@ -522,11 +523,11 @@ namespace LIS
                                             {
                                                 swInPath.WriteLine(" <Row ss:Height='16.75'> ");
                                                 swInPath.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='Number'>" + irow + "</Data></Cell>");
-                                                swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + rowScan["MSHoSoQuet"].ToString().Trim() + "</Data></Cell>");
-                                                swInPath.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'>" + sToBanDo + "</Data></Cell>");
-                                                swInPath.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'>" + sThuTuThua + "</Data></Cell>");
-                                                swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + rowScan["FileName"].ToString().Trim() + "</Data></Cell>");
-                                                swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + rowScan["FilePath"].ToString().Trim() + "</Data></Cell>");
+                                                swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowScan["MSHoSoQuet"].ToString().Trim()) + "</Data></Cell>");
+                                                swInPath.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sToBanDo) + "</Data></Cell>");
+                                                swInPath.WriteLine(" <Cell ss:StyleID='s25'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sThuTuThua) + "</Data></Cell>");
+                                                swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowScan["FileName"].ToString().Trim()) + "</Data></Cell>");
+                                                swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(rowScan["FilePath"].ToString().Trim()) + "</Data></Cell>");
                                                 swInPath.WriteLine(" <Cell ss:StyleID='s23'><Data ss:Type='String'>File không có trong thư mục</Data></Cell>");
                                                 swInPath.WriteLine(" <Cell ss:StyleID='s23'></Cell>");
                                                 swInPath.WriteLine(" <Cell ss:StyleID='s23'></Cell>");
