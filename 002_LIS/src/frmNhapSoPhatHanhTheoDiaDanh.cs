@@ -326,6 +326,8 @@ namespace LIS
                         sSQL = sSQL + " Where Ma_CSD = '" + Convert.ToString(dgvThuaDat.Rows[i].Cells[14].Value).Replace("'", "''") + "'";
                         sSQL = sSQL + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         bool bRet = sqlCommand.DoSQL(sSQL);
+                        if (!bRet)
+                            throw new InvalidOperationException();
                         #endregion
                         #region "Thua dat"
                         sSQL = "Update ThuaDat set ";
@@ -369,6 +371,8 @@ namespace LIS
                         sSQL = sSQL + " and Ma_Thua = " + GiaTriSo(dgvThuaDat.Rows[i].Cells[3].Value) + " ";
                         sSQL = sSQL + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         bool bRet1 = sqlCommand.DoSQL(sSQL);
+                        if (!bRet1)
+                            throw new InvalidOperationException();
                         #endregion
                         #region "Dang ky"
                         // DangKy holds its own copy of the issue number and barcode under
@@ -388,7 +392,8 @@ namespace LIS
                         sSQL = sSQL + " Where SoHieuToBanDo = " + GiaTriSo(dgvThuaDat.Rows[i].Cells[2].Value) + " ";
                         sSQL = sSQL + " and SoThuTuThua = " + GiaTriSo(dgvThuaDat.Rows[i].Cells[3].Value) + " ";
                         sSQL = sSQL + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                        sqlCommand.DoSQL(sSQL);
+                        if (!sqlCommand.DoSQL(sSQL))
+                            throw new InvalidOperationException();
 
                         #endregion
                         // The bar wraps back to 0 after 100, so it shows activity rather than a
@@ -419,6 +424,8 @@ namespace LIS
         /// </summary>
         private static string GiaTriSo(object giaTri)
         {
+            if (giaTri == null || giaTri is DBNull)
+                return "null";
             if (giaTri is bool)
                 return giaTri.ToString();
             return Convert.ToDecimal(giaTri).ToString(CultureInfo.InvariantCulture);
