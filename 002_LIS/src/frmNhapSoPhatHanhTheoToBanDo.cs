@@ -114,6 +114,8 @@ namespace LIS
                             strSQL = strSQL + " and SoThuTuThua = " + dgvThuaDat.Rows[i].Cells["Ma_Thua"].Value + " ";
                             strSQL = strSQL + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                             bool bel_Ret_SubmitData = oProcessData.DoSQL(strSQL);
+                            if (!bel_Ret_SubmitData)
+                                throw new InvalidOperationException("Chưa cập nhật được thông tin, vui lòng làm lại");
                             
                             if (prbar.Value < 100)
                             {
@@ -127,8 +129,11 @@ namespace LIS
 
                         prbar.Value = 0;
                     }
-                    catch
+                    catch (Exception ex)
                     { 
+                        prbar.Value = 0;
+                        MessageBox.Show(ex.Message, GlobalDefining.messCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        return;
                     }
 
                     oProcessData.UpdateDB(oProcessData.oDataSet, "BD", SearchText());
