@@ -304,6 +304,8 @@ namespace LIS
                         for (int j = 0; j < dirs.Length; j++)
                         {
                             strSql = "";
+                            strTo = "";
+                            strThua = "";
                             iTemp = 0;
                             if (!chkSoPhatHanh.Checked)
                             {
@@ -336,9 +338,12 @@ namespace LIS
                             }
                             // Every lookup is limited to the current commune, so equal
                             // sheet/parcel numbers in other communes are never matched.
-                            strSql = strSql + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'" ;
+                            if (strSql != "")
+                            {
+                                strSql = strSql + " and Ma_Xa = '" + SqlText(GlobalDefining.strMaXa) + "'" ;
                         			
                             cls.ConnectDB( strSql);	
+                            }
                             // These are the defaults when the database has no match. With new
                             // numbering the new columns come from the folder name and the old ones
                             // stay blank. Otherwise the new columns show "?" and the old ones echo
@@ -357,7 +362,7 @@ namespace LIS
                                 strTodc = strTo;
                                 strThuadc = strThua;
                             }
-                            if (cls.oDataSet.Tables.Count > 0)
+                            if (strSql != "" && cls.oDataSet.Tables.Count > 0)
                             {
                                 DataTable dtcn=cls.oDataSet.Tables[0];
                                 if (dtcn.Rows.Count > 0)
