@@ -21,10 +21,11 @@ namespace LIS
             if (MessageBox.Show("Bạn vui lòng bấm OK để chuyển tạm những thửa chưa có chủ vào chủ tạm là 'Thùng rác'.", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
                 String strSQ;
-                // This select has no Ma_Xa filter, so it covers parcels in every commune, not just
-                // the listed one. Under standard SQL NOT IN semantics, a NULL Ma_CSD in ChuSD
+                // This select is filtered by Ma_Xa, so it covers only the listed commune's
+                // parcels. Under standard SQL NOT IN semantics, a NULL Ma_CSD in ChuSD
                 // makes it return no rows.
-                strSQ = "SELECT SH_BD , ma_Thua  from ThuaDat b where Ma_CSD not in (Select distinct Ma_CSD from ChuSD )";
+                strSQ = "SELECT SH_BD , ma_Thua  from ThuaDat b where Ma_Xa ='" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
+                strSQ += " and Ma_CSD not in (Select distinct Ma_CSD from ChuSD )";
                 dtbProcessData.ConnectDB(strSQ);
                 if (dtbProcessData.oDataSet.Tables.Count > 0)
                 {
@@ -38,6 +39,7 @@ namespace LIS
                             // moved.
                             strSQ = "Update ThuaDat set Ma_CSD = '-1' Where SH_BD = " + oRow["SH_BD"].ToString();
                             strSQ += " and Ma_Thua = " + oRow["Ma_Thua"].ToString();
+                            strSQ += " and Ma_Xa ='" + (GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'";
                             dtbProcessData.DoSQL(strSQ);
                         }
                     }
