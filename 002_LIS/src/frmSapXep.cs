@@ -11,6 +11,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.ReportSource;
 using System.Linq;
+using System.Globalization;
 
 namespace LIS
 {
@@ -202,8 +203,7 @@ namespace LIS
                             }
                         }
                     }
-                    Int64.TryParse(SoVaoSo, out SoGCN);
-                    if (SoGCN.ToString() != MaTho)
+                    if (Int64.TryParse(SoVaoSo, out SoGCN) && SoGCN.ToString() != MaTho)
                     {
                         strSQL = "Update ThuaDat set SoGCn = '" + SoGCN + "' Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         strSQL = strSQL + " and SH_BD = " + dr["SH_BD"].ToString() + " and Ma_Thua = " + dr["Ma_Thua"].ToString();
@@ -790,10 +790,10 @@ namespace LIS
                     }
                     // ThuaDat
                     prm = new List<object>();
-                    strSQL = "Update ThuaDat set Dien_Tich = " + DienTich;
+                    strSQL = "Update ThuaDat set Dien_Tich = " + DienTich.ToString(CultureInfo.InvariantCulture);
                     if (DienTich3 != 0)
                     {
-                        strSQL = strSQL + " , DienTichTho = " + DienTich3 + " ";
+                        strSQL = strSQL + " , DienTichTho = " + DienTich3.ToString(CultureInfo.InvariantCulture) + " ";
                     }
                     else
                     {
@@ -891,7 +891,7 @@ namespace LIS
                     }
                     if (DienTichMoi6 != 0)
                     {
-                        strSQL = strSQL + " , DienTichCu = " + DienTichMoi6 + " ";
+                        strSQL = strSQL + " , DienTichCu = " + DienTichMoi6.ToString(CultureInfo.InvariantCulture) + " ";
                     }
                     else
                     {
@@ -899,7 +899,7 @@ namespace LIS
                     }
                     if (DienTichMoi4 != 0)
                     {
-                        strSQL = strSQL + " , DienTichThoCu = " + DienTichMoi4 + " ";
+                        strSQL = strSQL + " , DienTichThoCu = " + DienTichMoi4.ToString(CultureInfo.InvariantCulture) + " ";
                     }
                     else
                     {
@@ -988,7 +988,7 @@ namespace LIS
                         // MucDichSuDung
                         prm = new List<object>();
                         strSQL = "Update MucDichSuDung Set ";
-                        strSQL = strSQL + " DienTich = " + DienTich + " ";
+                        strSQL = strSQL + " DienTich = " + DienTich.ToString(CultureInfo.InvariantCulture) + " ";
 
                         if (MSDuDungs != "")
                         {
@@ -1049,7 +1049,7 @@ namespace LIS
                     {
                         prm = new List<object>();
                         strSQL = "Update MucDichSuDung Set ";
-                        strSQL = strSQL + " DienTich = " + DienTich3 + " ";
+                        strSQL = strSQL + " DienTich = " + DienTich3.ToString(CultureInfo.InvariantCulture) + " ";
 
                         if (MSDuDungs2 != "")
                         {
@@ -1100,7 +1100,7 @@ namespace LIS
                         DoSQLWithParameters(strSQL, prm);
                         prm = new List<object>();
                         strSQL = "Update MucDichSuDung Set ";
-                        strSQL = strSQL + " DienTich = " + DienTich2 + " ";
+                        strSQL = strSQL + " DienTich = " + DienTich2.ToString(CultureInfo.InvariantCulture) + " ";
 
                         if (MSDuDungs2 != "")
                         {
@@ -1274,7 +1274,7 @@ namespace LIS
                     {
                         if (k > 0)
                         {
-                            strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt + ", Ma_MDSD = '" + MaMS + "'";
+                            strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt.ToString(CultureInfo.InvariantCulture) + ", Ma_MDSD = '" + MaMS + "'";
                             strSQL = strSQL + " Where SH_BD = " + sSD + " and Ma_Thua = " + sMa;
                             cls.DoSQL(strSQL);
                         }
@@ -1294,7 +1294,7 @@ namespace LIS
                 }
                 if (k > 0)
                 {
-                    strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt + ", Ma_MDSD = '" + MaMS + "'";
+                    strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt.ToString(CultureInfo.InvariantCulture) + ", Ma_MDSD = '" + MaMS + "'";
                     strSQL = strSQL + " Where SH_BD = " + sSD + " and Ma_Thua = " + sMa;
                     cls.DoSQL(strSQL);
                 }
