@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using LIS.Components;
 using System.IO;
 using System.Drawing;
+using System.Security;
 
 namespace LIS
 {
@@ -1052,7 +1053,7 @@ namespace LIS
                     // the column is null or not a number, so a parcel with no old area gets
                     // dChenhLech equal to its whole new area. For example, 250.5 - 0 = 250.5.
                     dChenhLech = dAreaCBDC1 - dAreaCBDC2;
-                    strHoTen = r["HoTen"].ToString().Replace("'", "");
+                    strHoTen = SecurityElement.Escape(r["HoTen"].ToString().Replace("'", ""));
                     // The note for the change column is chosen in priority order. A recorded
                     // change history wins. Next comes the user's default note from txtGhiChu, used
                     // only when the areas differ and an old area exists. Otherwise the note is
@@ -1091,7 +1092,7 @@ namespace LIS
                         + "      ss:Name='_FilterDatabase'/></Cell>");
                     xls.WriteLine("   <Cell ss:StyleID='s103'><Data ss:Type='String'>" + strHoTen + "</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
-                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + strDiaChi.Replace("'", "")
+                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + SecurityElement.Escape(strDiaChi.Replace("'", ""))
                         + "</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
                     // The old sheet and parcel numbers are written as strings with a numeric
@@ -1102,18 +1103,18 @@ namespace LIS
                     xls.WriteLine("   <Cell ss:StyleID='s105'><Data ss:Type='String'>" + r["ThuaCu"].ToString() + "</Data>"
                         + "<NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
-                    xls.WriteLine("   <Cell ss:StyleID='s106'><Data ss:Type='Number'>" + r["DienTichCu"].ToString() + "</Data>"
+                    xls.WriteLine("   <Cell ss:StyleID='s106'><Data ss:Type='Number'>" + (r["DienTichCu"] == DBNull.Value ? "0" : r["DienTichCu"].ToString()) + "</Data>"
                         + "<NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
-                    xls.WriteLine("   <Cell ss:StyleID='s104'><NamedCell"
-                        + " ss:Name='_FilterDatabase'/>" + r["MDSDCu"].ToString() + "</Cell>");
+                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + r["MDSDCu"].ToString() + "</Data><NamedCell"
+                        + " ss:Name='_FilterDatabase'/></Cell>");
                     xls.WriteLine("   <Cell ss:StyleID='s149'><Data ss:Type='String'>" + r["Ma_MDSD"].ToString() + "</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
                     xls.WriteLine("   <Cell ss:StyleID='s146'><Data ss:Type='String'>" + strHoTen + "</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
-                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + strDiaChi + "</Data><NamedCell"
+                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + SecurityElement.Escape(strDiaChi) + "</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
-                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + r["Dia_Danh"].ToString().Replace("'", "") + "</Data><NamedCell"
+                    xls.WriteLine("   <Cell ss:StyleID='s104'><Data ss:Type='String'>" + SecurityElement.Escape(r["Dia_Danh"].ToString().Replace("'", "")) + "</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
                     // These cells are typed as Number, so SH_BD, Ma_thua and Dien_Tich need to
                     // convert to plain numeric text for the workbook to load.
@@ -1133,7 +1134,7 @@ namespace LIS
                     // 240, the cell shows 10.5.
                     xls.WriteLine("   <Cell ss:StyleID='s106' ss:Formula='=RC[-2]-RC[-10]'><Data ss:Type='Number'>492.29999999999927</Data><NamedCell"
                         + "      ss:Name='_FilterDatabase'/></Cell>");
-                    xls.WriteLine("   <Cell ss:StyleID='s180'><Data ss:Type='String'>" + strQuaTrinhThayDoi + "</Data><NamedCell ss:Name='_FilterDatabase'/></Cell>");
+                    xls.WriteLine("   <Cell ss:StyleID='s180'><Data ss:Type='String'>" + SecurityElement.Escape(strQuaTrinhThayDoi) + "</Data><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                     xls.WriteLine("   <Cell ss:StyleID='s74'><NamedCell ss:Name='_FilterDatabase'/></Cell>");
                     xls.WriteLine("   </Row>");
                     stt1++;
