@@ -61,7 +61,7 @@ namespace LIS
 						for(int i=0;i<icount;i++)
 						{
 							DataRow MyRow1 = DataTable.Rows[i];
-							// Formats the previous row's area before it is overwritten below.
+							// Formats the previous group's area before it is overwritten below.
 							// 120.25 becomes "120.3", or "120,3" when the comma option is on.
 							strDienTich = String.Format("{0:0.0}",dbDienTich);
 							// Consecutive rows with the same purpose form a group. If the term
@@ -71,10 +71,9 @@ namespace LIS
 							{
 								if(strHanSuDung == MyRow1["HanSuDung"].ToString().Trim())
 								{
-									// dbDienTich1 is never assigned here and stays 0, so this sum
-									// is just the previous row's area. For example, rows of 100
-									// and 50 give 100, not 150.
-									dbDienTich = (dbDienTich1+dbDienTich);
+									// dbDienTich1 keeps the running sum of the group, and the
+									// current row's area is added to it once it is read below.
+									dbDienTich1 = dbDienTich;
 									flagPlus = true;
 									flagBoSung = false;
 									
@@ -116,6 +115,8 @@ namespace LIS
 							}
 							// A value that fails to parse gives 0 and does not stop the loop.
 							double.TryParse(MyRow1["DienTich"].ToString().Trim(),out dbDienTich);
+							if(flagPlus)
+								dbDienTich += dbDienTich1;
 							strMucDichSuDung = MyRow1["MucDichSuDung"].ToString().Trim();
 							strHanSuDung = MyRow1["HanSuDung"].ToString().Trim();
 							strLoaiDat = MyRow1["Ten_LD"].ToString().Trim();
@@ -172,13 +173,13 @@ namespace LIS
 			if(pHanSuDung=="")
 				pHanSuDung = "Lâu dài";
 			// sSoNha is read as fixed slots: chars 0-2 are the first purpose, 3 is a separator,
-			// 4-6 the second, and 8-10 the third. The input must be at least 7 characters long or
-			// Substring throws.
+			// 4-6 the second, and 8-10 the third. Slots past the end of a shorter input stay
+			// empty.
 			strSoNha = sSoNha.Substring(0,3);
-			sSoNha = sSoNha.Substring(4);
+			sSoNha = sSoNha.Length > 4 ? sSoNha.Substring(4) : "";
 			if (sSoNha.Length >= 3)
 				strSoNha1 = sSoNha.Substring(0,3);
-			sSoNha = sSoNha.Substring(3);
+			sSoNha = sSoNha.Length > 3 ? sSoNha.Substring(3) : "";
 			if (sSoNha.Length>3)
 				strPhuongXa =  sSoNha.Substring(1,3);
 			//
@@ -251,10 +252,10 @@ namespace LIS
 			if(pHanSuDung=="")
 				pHanSuDung = "Lâu dài";
 			strSoNha = sSoNha.Substring(0,3);
-			sSoNha = sSoNha.Substring(4);
+			sSoNha = sSoNha.Length > 4 ? sSoNha.Substring(4) : "";
 			if (sSoNha.Length >= 3)
 				strSoNha1 = sSoNha.Substring(0,3);
-			sSoNha = sSoNha.Substring(3);
+			sSoNha = sSoNha.Length > 3 ? sSoNha.Substring(3) : "";
 			if (sSoNha.Length>3)
 				strPhuongXa =  sSoNha.Substring(1,3);
 			//
@@ -325,9 +326,9 @@ namespace LIS
 
 					string strDiaChi="";
 					strTen = noteFormatter.ConvertToUnicode(myRow["Ho"].ToString() + " " + myRow["Ten"].ToString()).ToUpper();	
-					// Convert.ToBoolean throws on anything other than "True" or "False", including
-					// an empty gender value.
-					bool i = System.Convert.ToBoolean(myRow["GioiTinh"].ToString());
+					// An empty or null gender value is read as false.
+					bool i;
+					bool.TryParse(myRow["GioiTinh"].ToString(), out i);
 					string namsinh ="";
 					if(i)
 					{
@@ -457,7 +458,7 @@ namespace LIS
 				{
 					if(radioOptionTwo.Checked)
 					{
-						strTemp = "chồng là bà";
+						strTemp = "chồng là ông";
 					}
 					else
 					{
@@ -502,7 +503,7 @@ namespace LIS
 			RecreateLandUseTable();
 			try
 			{
-				dataProcessor.DoSQL("Delete from SoDiaChinh ");
+				dataProcessor.DoSQL("Delete from SoDiaChinh Where MSXa = '" + (LIS.Components.GlobalDefining.strMaXa ?? "").Replace("'", "''") + "'");
 			}
 			catch
 			{}
