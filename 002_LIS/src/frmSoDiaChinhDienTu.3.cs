@@ -708,7 +708,7 @@ namespace LIS
                             if (capitalizeAndCheck.Checked == true)
                             {
                                 SoCMND = " CMND số: " + rowOfTable["So_CMND"].ToString().Trim();
-                                NguoiThuNhat = NguoiThuNhat + "&#13;&#10            Giấy tờ pháp nhân hoặc nhân thân:" + SoCMND;
+                                NguoiThuNhat = NguoiThuNhat + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + SoCMND;
                             }
                             else
                             {
@@ -737,7 +737,7 @@ namespace LIS
                                     }
                                     SoCMND += s;
                                 }
-                                NguoiThuNhat = NguoiThuNhat + "&#13;&#10" + SoCMND;
+                                NguoiThuNhat = NguoiThuNhat + "&#13;&#10;" + SoCMND;
                             }
                         }
                     }
@@ -861,11 +861,11 @@ namespace LIS
                             }
                             if (capitalizeAndCheck.Checked == true)
                             {
-                                NguoiThuHai = NguoiThuHai + "&#13;&#10            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + rowOfTable["CMNDVC"].ToString().Trim();
+                                NguoiThuHai = NguoiThuHai + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + rowOfTable["CMNDVC"].ToString().Trim();
                             }
                             else
                             {
-                                NguoiThuHai = NguoiThuHai + "&#13;&#10" + SoCMND2;
+                                NguoiThuHai = NguoiThuHai + "&#13;&#10;" + SoCMND2;
                             }
                         }
                         else
@@ -1042,6 +1042,8 @@ namespace LIS
                         }
                     }
 
+                    strNghiaVu = "";
+                    strHanCheLK = "";
                     if (rowOfTable["NghiaVuTaiChinh"].ToString().Trim() != "")
                     {
                         strNghiaVu = noteFormatter.ConvertToUnicode(rowOfTable["NghiaVuTaiChinh"].ToString().Trim());
@@ -1268,6 +1270,7 @@ namespace LIS
                         if (capitalizeAndCheck.Checked == false) DiaChi2 = "Địa chỉ: " + DiaChi2;
                     }
                     if (DienTichPhapLy != 0) DienTich = DienTichPhapLy;
+                    System.Diagnostics.Process[] wordTruoc = System.Diagnostics.Process.GetProcessesByName("winword");
                     oWord = new Microsoft.Office.Interop.Word.Application();
                     oDoc = new Microsoft.Office.Interop.Word.Document();
                     oWord.Visible = false;
@@ -1299,6 +1302,11 @@ namespace LIS
                                                     printer = Application.StartupPath + "\\Template\\SoDiaChinh11.dot";
                                                     oDoc = oWord.Documents.Add(ref printer, ref oMissing, ref oMissing, ref oMissing);
                                                 }
+                                            }
+                                            else
+                                            {
+                                                printer = Application.StartupPath + "\\Template\\SoDiaChinh11.dot";
+                                                oDoc = oWord.Documents.Add(ref printer, ref oMissing, ref oMissing, ref oMissing);
                                             }
                                         }
                                         else
@@ -1597,6 +1605,7 @@ namespace LIS
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(oDoc);
                     foreach (System.Diagnostics.Process proc in System.Diagnostics.Process.GetProcessesByName("winword"))
                     {
+                        if (Array.Exists(wordTruoc, p => p.Id == proc.Id)) continue;
                         try
                         {
                             proc.Kill();
@@ -1720,6 +1729,7 @@ namespace LIS
                             {
                                 if (GlobalDefining.strMaTinh != "56")
                                 {
+                                    sw.WriteLine(" - Địa chỉ: " + DiaChi.Trim() + "&#13;&#10;");
                                     sw.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: </Data></Cell> ");
                                 }
                                 else
@@ -1729,6 +1739,7 @@ namespace LIS
                             }
                             else
                             {
+                                sw.WriteLine(" - Địa chỉ: " + DiaChi.Trim() + "&#13;&#10;");
                                 sw.WriteLine("2.2 Người thứ hai &#13;&#10;- Tên: " + TenNguoiTiepTheo.Trim() + "&#13;&#10;</Data></Cell> ");
                             }
                         }

@@ -52,6 +52,11 @@ namespace System.Diagnostics
             return found.Cast<object>().Select(p => new Process(p)).ToArray();
         }
 
+        public int Id
+        {
+            get { return (int)Real.GetProperty("Id").GetValue(inner, null); }
+        }
+
         public void Kill()
         {
             Real.GetMethod("Kill", Type.EmptyTypes).Invoke(inner, null);
