@@ -179,7 +179,7 @@ namespace LIS
             {
                 try
                 {
-                    dataProcessor.DoSQL("Delete from SoDiaChinh ");
+                    dataProcessor.DoSQL("Delete from SoDiaChinh Where MSXa  = '" + SqlText(GlobalDefining.strMaXa) + "' ");
                     selectedSheet = "";
                     LoadSheetList();
                     LoadDocumentGrid("", "");
@@ -274,8 +274,8 @@ namespace LIS
             else
             {
                 radioOptionThree.Enabled = true;
-                radioOptionTwo.Enabled = false;
-                radioOptionOne.Enabled = false;
+                radioOptionTwo.Enabled = true;
+                radioOptionOne.Enabled = true;
                 radioOptionTwo.Checked = false;
             }
         }
