@@ -106,17 +106,16 @@ namespace LIS
             string strNguonGocSoNo = "";
             string strTempNguonGoc = "Nguồn gốc sử dụng";
             string temp = "", temp1 = "", temp2 = "";
-            // strNguonGoc needs at least 7 characters. Substring(4) needs 4 or more, and
-            // Substring(3) on what is left needs 3 or more; otherwise ArgumentOutOfRangeException
-            // is thrown.
+            // strNguonGoc needs at least 3 characters. A remainder too short to hold a further
+            // code is read as empty, so a single code reaches the single-origin branch.
             temp = strNguonGoc.Substring(0, 3);
-            strNguonGoc = strNguonGoc.Substring(4);
+            strNguonGoc = strNguonGoc.Length >= 4 ? strNguonGoc.Substring(4) : "";
             if (strNguonGoc.Length >= 3)
                 temp1 = strNguonGoc.Substring(0, 3);
             // The separator before the third code stays at index 0 of the remainder, so the third
             // code is read from index 1. "AAA,BBB,CCC" gives temp1 "BBB" and remainder ",CCC", so
             // temp2 is "CCC".
-            strNguonGoc = strNguonGoc.Substring(3);
+            strNguonGoc = strNguonGoc.Length >= 3 ? strNguonGoc.Substring(3) : "";
             if (strNguonGoc.Length > 3)
                 temp2 = strNguonGoc.Substring(1, 3);
             // A single code prints strNguonGoc2, not strNguonGoc1. That slot is the text used for
@@ -214,10 +213,10 @@ namespace LIS
                 db31Text = db31.ToString();
             }
             temp = strNguonGoc.Substring(0, 3);
-            strNguonGoc = strNguonGoc.Substring(4);
+            strNguonGoc = strNguonGoc.Length >= 4 ? strNguonGoc.Substring(4) : "";
             if (strNguonGoc.Length >= 3)
                 temp1 = strNguonGoc.Substring(0, 3);
-            strNguonGoc = strNguonGoc.Substring(3);
+            strNguonGoc = strNguonGoc.Length >= 3 ? strNguonGoc.Substring(3) : "";
             if (strNguonGoc.Length > 3)
                 temp2 = strNguonGoc.Substring(1, 3);
             if (temp2 == "" && temp1 == "")
@@ -309,8 +308,8 @@ namespace LIS
             }
             strNguonGoc1 = strNguonGoc1.Trim();
             // A value under 4 characters after trimming is taken as a single bare code, and no
-            // area is printed for it. Values of 4 to 6 characters still reach Substring(3) and
-            // throw.
+            // area is printed for it. A remainder shorter than 3 characters after the first code
+            // is read as empty.
             if (strNguonGoc1.Length < 4)
             {
                 strReturn = GetTenNguonGoc(strNguonGoc1);
@@ -322,7 +321,7 @@ namespace LIS
                 strNguonGoc1 = strNguonGoc1.Substring(4);
                 if (strNguonGoc1.Length >= 3)
                     temp1 = strNguonGoc1.Substring(0, 3);
-                strNguonGoc1 = strNguonGoc1.Substring(3);
+                strNguonGoc1 = strNguonGoc1.Length >= 3 ? strNguonGoc1.Substring(3) : "";
                 if (strNguonGoc1.Length > 3)
                     temp2 = strNguonGoc1.Substring(1, 3);
                 if (temp2 == "" && temp1 == "")
