@@ -63,9 +63,8 @@ namespace LIS
                                 if (strHSD_Temp == itemRow["HanSuDung"].ToString().Trim())
                                 {
                                     // Only rows that repeat both the purpose and the term add
-                                    // their area to the running total; the total starts at zero
-                                    // and is never reset, so it keeps growing across the whole
-                                    // parcel.
+                                    // their area to the running total; the total starts again
+                                    // from the first row of each new entry.
                                     dblDienTich = dblGetArea + dblDienTich; bCheck = true;
                                 }
                                 else
@@ -81,12 +80,14 @@ namespace LIS
                                         if (strReturn != "")
                                             strReturn = strReturn + " (" + strArea + areaUnit + ")";
                                     }
+                                    dblDienTich = dblGetArea;
                                 }
                                 iNext = iNext + 1;
                             }
                             else
                             {
                                 bCheck = false;
+                                dblDienTich = dblGetArea;
                                 if (i > 0)
                                 {
                                     strReturn = strReturn + strLDNS + ": " + strHSD_Temp;
@@ -94,11 +95,11 @@ namespace LIS
                             }
 
                             // A separator goes in after every row but the first once any text
-                            // exists, so the text can end in "; " when the last row writes nothing
-                            // more.
+                            // exists, unless one is already there; the closing step writes the
+                            // last entry after it.
                             if (i > 0)
                             {
-                                if (strReturn != "")
+                                if (strReturn != "" && !strReturn.EndsWith("; "))
                                     strReturn += "; ";
                             }
                             strMDSD_Temp = itemRow["MucDichSuDung"].ToString().Trim();
@@ -106,8 +107,9 @@ namespace LIS
                             strLDNS = itemRow["Ten_LD"].ToString().Trim();
                         }
 
-                        // The closing area is written only when the last row continued the purpose
-                        // of the row before it.
+                        // The last entry is written; its area follows only when the last row
+                        // continued the purpose of the row before it.
+                        strReturn = strReturn + strLDNS + ": " + strHSD_Temp;
                         if (bCheck)
                         {
                             strArea = string.Format("{0:0.0}", dblDienTich);
@@ -177,8 +179,8 @@ namespace LIS
                             {
                                 if (strHSD_Temp == itemRow["HanSuDung"].ToString().Trim())
                                 {
-                                    // dblGetArea is never assigned in this method and stays 0, so
-                                    // this line leaves the area of the previous row as it is.
+                                    // This row's area is added to the total of the entry it joins.
+                                    double.TryParse(itemRow["DienTich"].ToString().Trim(), out dblGetArea);
                                     dblDienTich = dblGetArea + dblDienTich;
                                     bMerge = true;
                                     bCheck = false;
@@ -223,9 +225,11 @@ namespace LIS
                                     strReturn = strReturn + strLDNS + ": " + strHSD_Temp;
                             }
 
-                            // The area is read after the branches above, so it belongs to the row
-                            // that the next pass, or the closing step, will write.
-                            double.TryParse(itemRow["DienTich"].ToString().Trim(), out dblDienTich);
+                            // Unless the row was merged above, the area is read after the branches
+                            // above, so it belongs to the row that the next pass, or the closing
+                            // step, will write.
+                            if (!bMerge)
+                                double.TryParse(itemRow["DienTich"].ToString().Trim(), out dblDienTich);
 
                             strMDSD_Temp = itemRow["MucDichSuDung"].ToString().Trim();
                             strHSD_Temp = itemRow["HanSuDung"].ToString().Trim();
@@ -460,9 +464,9 @@ namespace LIS
                     string strNoiCapGiayTo = "";
 
                     string strHovaTen = formatter.ConvertToUnicode(itemRow["Ho"].ToString() + " " + itemRow["Ten"].ToString()).ToUpper();
-                    // Convert.ToBoolean accepts only "True" or "False", so an empty or null
-                    // GioiTinh throws here.
-                    bool gender = Convert.ToBoolean(itemRow["GioiTinh"].ToString());
+                    // An empty or null GioiTinh is read as false.
+                    bool gender;
+                    bool.TryParse(itemRow["GioiTinh"].ToString(), out gender);
                     string strNgaySinh = "";
 
                     if (gender)
@@ -489,7 +493,7 @@ namespace LIS
                     // is used in its place.
                     if (strTemp2 == "X©m canh" || strTemp2 == "X©m Canh" || strTemp2 == "x©m canh")
                     {
-                        strDiaChi = formatter.ConvertToUnicode(itemRow["DiaChiXamCanh"].ToString().Trim());
+                        strDiaChi = itemRow["DiaChiXamCanh"].ToString().Trim();
                     }
                     else
                     {
@@ -599,7 +603,7 @@ namespace LIS
                 {
                     if (radioButtonSingle.Checked)
                     {
-                        strReturn = "chồng là bà";
+                        strReturn = "chồng là ông";
                     }
                     else
                     {
