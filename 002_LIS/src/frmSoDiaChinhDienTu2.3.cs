@@ -754,7 +754,7 @@ namespace LIS
                                 if (capitalizeAndCheckBox.Checked)
                                 {
                                     giaytonhanthan = " CMND số: " + dr["So_CMND"].ToString().Trim();
-                                    tenchuky = tenchuky + "&#13;&#10            Giấy tờ pháp nhân hoặc nhân thân:" + giaytonhanthan;
+                                    tenchuky = tenchuky + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + giaytonhanthan;
 
                                 }
                                 else
@@ -782,7 +782,7 @@ namespace LIS
 
 
                                     }
-                                    tenchuky = tenchuky + "&#13;&#10" + giaytonhanthan;
+                                    tenchuky = tenchuky + "&#13;&#10;" + giaytonhanthan;
                                 }
                             }
 
@@ -922,11 +922,11 @@ namespace LIS
                                 }
                                 if (capitalizeAndCheckBox.Checked)
                                 {
-                                    tenvochong = tenvochong + "&#13;&#10            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + dr["CMNDVC"].ToString().Trim();
+                                    tenvochong = tenvochong + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + dr["CMNDVC"].ToString().Trim();
                                 }
                                 else
                                 {
-                                    tenvochong = tenvochong + "&#13;&#10" + chuvo1;
+                                    tenvochong = tenvochong + "&#13;&#10;" + chuvo1;
 
                                 }
                             }
@@ -1475,6 +1475,7 @@ namespace LIS
                         if (dientichphapluat != 0) dientich = dientichphapluat;
                         // A separate hidden Word instance is started for each owner row and quit
                         // again after export. A large range therefore starts Word once per parcel.
+                        System.Diagnostics.Process[] wordTruoc = System.Diagnostics.Process.GetProcessesByName("winword");
                         oWordApp = new Microsoft.Office.Interop.Word.Application();
                         oWordDoc = new Microsoft.Office.Interop.Word.Document();
                         oWordApp.Visible = false;
@@ -1495,10 +1496,6 @@ namespace LIS
                                     {
                                         if (GlobalDefining.strMaTinh == "68")
                                         {
-                                            // For province 68, a second-person entry with LoaiDon
-                                            // 1 and no old-certificate date opens no template
-                                            // here. Fields are then filled in the blank document
-                                            // added above.
                                             if (loaidonso == 1)
                                             {
                                                 if (NgayCapGiayCu != "")
@@ -1517,6 +1514,11 @@ namespace LIS
                                                         oWordDoc = oWordApp.Documents.Add(ref oTemplate, ref oMissing, ref oMissing, ref oMissing);
 
                                                     }
+                                                }
+                                                else
+                                                {
+                                                    object oTemplate = Application.StartupPath + "\\Template\\SoDiaChinh11.dot";
+                                                    oWordDoc = oWordApp.Documents.Add(ref oTemplate, ref oMissing, ref oMissing, ref oMissing);
                                                 }
                                             }
                                             else
@@ -1871,11 +1873,11 @@ namespace LIS
 
 
 
-                        // After quitting, every process named "winword" is killed. That includes
-                        // any Word window the user has open, and an instance left running by an
-                        // earlier row.
+                        // After quitting, the processes named "winword" that were not running before
+                        // this row's Word was started are killed.
                         foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcessesByName("winword"))
                         {
+                            if (Array.Exists(wordTruoc, q => q.Id == p.Id)) continue;
                             try
                             {
                                 p.Kill();
@@ -1962,7 +1964,7 @@ namespace LIS
                         // Line breaks inside a cell are written as character references. The
                         // square-metre unit uses an HTML Sup element, which the html namespace on
                         // the Data element allows.
-                        lv13.WriteLine(" " + "<Cell ss:MergeAcross='10' ss:MergeDown='3' ss:StyleID='m239576884'><ss:Data      ss:Type='String' xmlns='http://www.w3.org/TR/REC-html40'>1.1  Số thửa: " + dr["Ma_Thua"].ToString() + "      1.2 Số tờ: " + dr["SH_BD"].ToString() + " &#13;&#10;1.3  Địa chỉ thửa đất: " + diachithuadat.Trim() + " &#13;&#10;1.4  Diện tích: " + ttdientich + " &#13;m<Sup>2</Sup><Font>&#10;1.5  Tài liệu đo đạc sử dụng: " + chucdanhchukk.Trim() + "</Font></ss:Data></Cell> ");
+                        lv13.WriteLine(" " + "<Cell ss:MergeAcross='10' ss:MergeDown='3' ss:StyleID='m239576884'><ss:Data      ss:Type='String' xmlns='http://www.w3.org/TR/REC-html40'>1.1  Số thửa: " + dr["Ma_Thua"].ToString() + "      1.2 Số tờ: " + dr["SH_BD"].ToString() + " &#13;&#10;1.3  Địa chỉ thửa đất: " + System.Security.SecurityElement.Escape(diachithuadat.Trim()) + " &#13;&#10;1.4  Diện tích: " + ttdientich + " &#13;m<Sup>2</Sup><Font>&#10;1.5  Tài liệu đo đạc sử dụng: " + System.Security.SecurityElement.Escape(chucdanhchukk.Trim()) + "</Font></ss:Data></Cell> ");
                         lv13.WriteLine(" " + "</Row>  ");
                         lv13.WriteLine(" " + "<Row ss:AutoFitHeight='0' ss:Span='1'/> ");
                         lv13.WriteLine(" " + "<Row ss:AutoFitHeight='0' ss:Height='24.75'/> ");
@@ -2014,6 +2016,7 @@ namespace LIS
                                 {
                                     if (GlobalDefining.strMaTinh != "56")
                                     {
+                                        lv13.WriteLine(" - Địa chỉ: " + diachi1.Trim() + "&#13;&#10;");
                                         lv13.WriteLine("2.2 Người thứ hai &#13;&#10; - Tên: </Data></Cell> ");
                                     }
                                     else lv13.WriteLine(" - Địa chỉ: " + diachi1.Trim() + "</Data></Cell> ");
@@ -2021,6 +2024,7 @@ namespace LIS
                                 }
                                 else
                                 {
+                                    lv13.WriteLine(" - Địa chỉ: " + diachi1.Trim() + "&#13;&#10;");
                                     lv13.WriteLine("2.2 Người thứ hai &#13;&#10;- Tên: " + tenchuky3.Trim() + "&#13;&#10;</Data></Cell> ");
                                 }
 
