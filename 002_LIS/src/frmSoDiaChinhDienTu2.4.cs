@@ -335,6 +335,7 @@ namespace LIS
                     return;
 
                 }
+                bool allDeleted = true;
                 try
                 {
                     if (parcelToTextBox.Text.Trim() == "") iSoThuaDen = iSoThuaTu;
@@ -342,11 +343,13 @@ namespace LIS
                     {
                         sqlQuery = "Delete from SoDiaChinh Where  soToBanDo = " + iToBD + " and soThua = " + i + " and MSXa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
                         bool ok = dataProcessor.DoSQL(sqlQuery);
+                        if (!ok) allDeleted = false;
 
                     }
                 }
                 catch
                 {
+                    allDeleted = false;
                 }
                 // The sheet list and grid are rebuilt because the deleted records may have emptied
                 // a sheet.
@@ -354,7 +357,10 @@ namespace LIS
                 creatListItemView();
                 LoadRecords("", "");
 
-                   DialogResult dlr1 = MessageBox.Show("Đã xóa thông tin sổ địa chính điện tử của những thửa đã chọn !",LIS.Components.GlobalDefining.messCaption);
+                if (allDeleted)
+                   MessageBox.Show("Đã xóa thông tin sổ địa chính điện tử của những thửa đã chọn !",LIS.Components.GlobalDefining.messCaption);
+                else
+                   MessageBox.Show("Không xóa được thông tin sổ địa chính điện tử của một số thửa đã chọn, vui lòng kiểm tra lại !",LIS.Components.GlobalDefining.messCaption);
                   
             }
             catch
@@ -497,8 +503,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// Both branches apply the same states, so the range option is always the only enabled
-        /// choice.
+        /// Unticked, the range option is the only enabled choice; ticked, all three are.
         /// </summary>
         private void OnEnableRangeChanged(object sender, System.EventArgs e)
         {
@@ -513,8 +518,8 @@ namespace LIS
             else
             {
                 radioButtonRange.Enabled = true;
-                radioButtonSingle.Enabled = false;
-                radioButtonAll.Enabled = false;
+                radioButtonSingle.Enabled = true;
+                radioButtonAll.Enabled = true;
                 radioButtonSingle.Checked = false;
             }
             
