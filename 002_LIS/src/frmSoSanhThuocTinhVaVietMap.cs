@@ -839,7 +839,7 @@ namespace LIS
         }
         private void btnExportExcel_Click(object sender, System.EventArgs e)
         {
-            if (txtPath.Text.Trim() == "")
+            if (txtPath.Text.Trim() == "" || oConnect2 == null)
             {
                 MessageBox.Show("vui lòng chọn file VietMap để so sánh khác nhau với thuộc tính !", GlobalDefining.messCaption);
             }
