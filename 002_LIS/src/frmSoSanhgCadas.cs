@@ -784,26 +784,26 @@ namespace LIS
                                     s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'>" + rw["SH_BD"].ToString() + "</Data></Cell>");
                                     s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'>" + rw["Ma_Thua"].ToString() + "</Data></Cell>");
                                     if (!bool4)
-                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + ten + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(ten) + "</Data></Cell>");
                                     else
-                                        s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + ten + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(ten) + "</Data></Cell>");
                                     if (!bool3)
-                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + ms1 + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(ms1) + "</Data></Cell>");
                                     else
-                                        s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'>" + ms1 + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(ms1) + "</Data></Cell>");
 
                                     if (!bool2)
                                         s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dt2 + "</Data></Cell>");
                                     else
                                         s.WriteLine("    <Cell ss:StyleID='s65'><Data ss:Type='String'>" + dt2 + "</Data></Cell>");
                                     if (!bool4)
-                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + s_chu + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s_chu) + "</Data></Cell>");
                                     else
-                                        s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + s_chu + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(s_chu) + "</Data></Cell>");
                                     if (!bool3)
-                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + sMDSD + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sMDSD) + "</Data></Cell>");
                                     else
-                                        s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'>" + sMDSD + "</Data></Cell>");
+                                        s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(sMDSD) + "</Data></Cell>");
 
                                     if (!bool2)
                                         s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dt1 + "</Data></Cell>");
@@ -823,8 +823,8 @@ namespace LIS
                                 s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'></Data></Cell>");
                                 s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'></Data></Cell>");
                                 s.WriteLine("    <Cell ss:StyleID='s65'><Data ss:Type='String'></Data></Cell>");
-                                s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + dr["HoTen"].ToString().Trim() + "</Data></Cell>");
-                                s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["MucDichSuDungGhep"].ToString().Trim() + "</Data></Cell>");
+                                s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString().Trim()) + "</Data></Cell>");
+                                s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MucDichSuDungGhep"].ToString().Trim()) + "</Data></Cell>");
                                 s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["DienTich"].ToString() + "</Data></Cell>");
                                 s.WriteLine("    </Row>");
                                 STT++;
