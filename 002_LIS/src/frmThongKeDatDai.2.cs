@@ -335,10 +335,9 @@ namespace LIS
                     DataTable dt = (DataTable)processData.oDataSet.Tables[0];
                     if (dt.Rows.Count > 0)
                     {
-                        // If all summed values are NULL, giaTri becomes an empty string and the
-                        // update statement below is left without a value. Otherwise the value of
-                        // the previous column carries over only when no row is returned.
-                        giaTri = dt.Rows[0]["a"].ToString();
+                        // If all summed values are NULL, 0 is written. The value of the previous
+                        // column carries over only when no row is returned.
+                        giaTri = dt.Rows[0]["a"] == DBNull.Value ? "0" : dt.Rows[0]["a"].ToString();
                     }
                 }
 
@@ -376,9 +375,8 @@ namespace LIS
                             // TKChuSuDung2 updates only the columns it has.
                             if (dt.Columns.Count > i)
                             {
-                                // A DBNull cell yields an empty string, which leaves the update
-                                // statement without a value.
-                                giaTri = dr[(i-1)].ToString();
+                                // A DBNull cell is copied as NULL.
+                                giaTri = dr[(i-1)] == DBNull.Value ? "NULL" : dr[(i-1)].ToString();
                                 sqlText = "Update TKChuSuDung  set [" + i + "] = " + giaTri + " Where MDSuDung = '" + QuoteSafe(dr["MDSuDung"].ToString()) + "'";
                                 processData.DoSQL(sqlText);
                                 giaTri = "";
