@@ -47,17 +47,17 @@ namespace LIS
                             // table (empty name) leaves that table untouched.
                             if (GetAgriculturalColumn(intMaDTSD) != "" && dr["Ma_MDSD"].ToString() != "")
                             {
-                                sqlText = "Update TKDatNongNghiep set " + GetAgriculturalColumn(intMaDTSD) + " = " + dTich  + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
+                                sqlText = "Update TKDatNongNghiep set " + GetAgriculturalColumn(intMaDTSD) + " = " + dTich.ToString(System.Globalization.CultureInfo.InvariantCulture)  + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
                                 bool blnRun = processData.DoSQL(sqlText);
                             }
                             if (GetAgriculturalFeeColumn(intMaDTSD) != "" && dr["Ma_MDSD"].ToString() != "")
                             {
-                                sqlText = "Update TKDatPhiNongNghiep set " + GetAgriculturalFeeColumn(intMaDTSD) + " = " + dTich + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
+                                sqlText = "Update TKDatPhiNongNghiep set " + GetAgriculturalFeeColumn(intMaDTSD) + " = " + dTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
                                 bool blnRun = processData.DoSQL(sqlText);
                             }
                             if (GetLandColumn(intMaDTSD) != "" && dr["Ma_MDSD"].ToString() != "")
                             {
-                                sqlText = "Update TKDatDai set " + GetLandColumn(intMaDTSD) + " = " + dTich + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
+                                sqlText = "Update TKDatDai set " + GetLandColumn(intMaDTSD) + " = " + dTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
                                 processData.DoSQL(sqlText);
                             }
 
