@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace LIS
@@ -16,7 +17,7 @@ namespace LIS
 		{
 			// strTong is declared outside the loop. If a query returns no table or no row, the
 			// column keeps the previous column's sum. SUM over no matching rows gives NULL, which
-			// becomes an empty string and breaks the UPDATE.
+			// is written as 0.
 			string strTong="0";
 			for(columnIndex = 4; columnIndex < 19;columnIndex++)
 			{
@@ -28,7 +29,7 @@ namespace LIS
 					DataTable tb = processData.oDataSet.Tables[0];
 					if(tb.Rows.Count >0)
 					{
-						strTong = tb.Rows[0]["a"].ToString();
+						strTong = tb.Rows[0]["a"] == DBNull.Value ? "0" : Convert.ToString(tb.Rows[0]["a"], CultureInfo.InvariantCulture);
 					}
 				}
 				sqlText = "Update " + strTenTable + "   set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'CDG'";
@@ -51,7 +52,7 @@ namespace LIS
 					DataTable tb = processData.oDataSet.Tables[0];
 					if(tb.Rows.Count >0)
 					{
-						strTong = tb.Rows[0]["a"].ToString();
+						strTong = tb.Rows[0]["a"] == DBNull.Value ? "0" : Convert.ToString(tb.Rows[0]["a"], CultureInfo.InvariantCulture);
 					}
 				}
 				sqlText = "Update " + strTenTable + "  set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'PNN'";
@@ -71,7 +72,7 @@ namespace LIS
 					DataTable tb = processData.oDataSet.Tables[0];
 					if(tb.Rows.Count >0)
 					{
-						strTong = tb.Rows[0]["a"].ToString();
+						strTong = tb.Rows[0]["a"] == DBNull.Value ? "0" : Convert.ToString(tb.Rows[0]["a"], CultureInfo.InvariantCulture);
 					}
 				}
 				sqlText = "Update " + strTenTable + "   set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'CSD'";
@@ -91,7 +92,7 @@ namespace LIS
 					DataTable tb = processData.oDataSet.Tables[0];
 					if(tb.Rows.Count >0)
 					{
-						strTong = tb.Rows[0]["a"].ToString();
+						strTong = tb.Rows[0]["a"] == DBNull.Value ? "0" : Convert.ToString(tb.Rows[0]["a"], CultureInfo.InvariantCulture);
 					}
 				}
 				sqlText = "Update " + strTenTable + "   set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'MVB'";
@@ -116,7 +117,7 @@ namespace LIS
 					DataTable tb = processData.oDataSet.Tables[0];
 					if(tb.Rows.Count >0)
 					{
-						strTong = tb.Rows[0]["a"].ToString();
+						strTong = tb.Rows[0]["a"] == DBNull.Value ? "0" : Convert.ToString(tb.Rows[0]["a"], CultureInfo.InvariantCulture);
 					}
 				}
 				sqlText = "Update TKDatDai  set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'T'";
@@ -164,9 +165,8 @@ namespace LIS
 							if (tb.Columns.Count > i)
 							{
 								// The value goes into the SQL as raw text. An empty or null cell
-								// produces "set [n] =" with nothing after it, and that statement
-								// fails.
-								strTong = myDR[i - 1].ToString();
+								// is written as 0.
+								strTong = string.IsNullOrEmpty(myDR[i - 1].ToString()) ? "0" : Convert.ToString(myDR[i - 1], CultureInfo.InvariantCulture);
 								sqlText = "Update TKDatDai  set [" + i.ToString() + "] = " + strTong + " Where MDSuDung = '" + maMDSuDung + "'";
 								bool AA = processData.DoSQL(sqlText);
 								strTong = "";
@@ -179,7 +179,7 @@ namespace LIS
 						{
 							if (tb.Columns.Count > i)
 							{
-								strTong = myDR[i - 1].ToString();
+								strTong = string.IsNullOrEmpty(myDR[i - 1].ToString()) ? "0" : Convert.ToString(myDR[i - 1], CultureInfo.InvariantCulture);
 								int X = i + 1;
 								sqlText = "Update TKDatDai  set [" + X.ToString() + "] = " + strTong + " Where MDSuDung = '" + maMDSuDung + "'";
 								bool AA = processData.DoSQL(sqlText);
@@ -187,10 +187,10 @@ namespace LIS
 							}
 						}
 						//Cap cot 14 cot 13 trong bao cao dien bien
-						sqlText = "Update TKDatDai  set [13] = " + myDR["18"].ToString() + " Where MDSuDung = '" + maMDSuDung + "'";
+						sqlText = "Update TKDatDai  set [13] = " + (string.IsNullOrEmpty(myDR["18"].ToString()) ? "0" : Convert.ToString(myDR["18"], CultureInfo.InvariantCulture)) + " Where MDSuDung = '" + maMDSuDung + "'";
 						bool zzz = processData.DoSQL(sqlText);
 
-						sqlText = "Update TKDatDai  set [14] = " + myDR["13"].ToString() + " Where MDSuDung = '" + maMDSuDung + "'";
+						sqlText = "Update TKDatDai  set [14] = " + (string.IsNullOrEmpty(myDR["13"].ToString()) ? "0" : Convert.ToString(myDR["13"], CultureInfo.InvariantCulture)) + " Where MDSuDung = '" + maMDSuDung + "'";
 						bool abc = processData.DoSQL(sqlText);
 
 
@@ -217,7 +217,7 @@ namespace LIS
 						{
 							if (tb.Columns.Count > i)
 							{
-								strTong = myDR[i - 1].ToString();
+								strTong = string.IsNullOrEmpty(myDR[i - 1].ToString()) ? "0" : Convert.ToString(myDR[i - 1], CultureInfo.InvariantCulture);
 								sqlText = "Update TKDatDai  set [" + i.ToString() + "] = " + strTong + " Where MDSuDung = '" + maMDSuDung + "'";
 								bool AA = processData.DoSQL(sqlText);
 								strTong = "";
