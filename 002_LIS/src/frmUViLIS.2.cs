@@ -663,11 +663,11 @@ namespace LIS
                     str += " ,0 ";
                     str += " , 1 )";
                     // When chkDangKy is unchecked, only rows with DangKy true are inserted.
-                    // Convert.ToBoolean throws on text that is not a boolean, including an empty
-                    // cell.
+                    // Text that is not a boolean, including an empty cell, counts as false.
                     if (!chkDangKy.Checked)
                     {
-                         if (Convert.ToBoolean(error["DangKy"].ToString()))
+                         bool dangKy;
+                         if (bool.TryParse(error["DangKy"].ToString(), out dangKy) && dangKy)
                          {
                              DoSQLViLis(str);
                          }
