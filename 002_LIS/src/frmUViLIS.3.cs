@@ -216,9 +216,6 @@ namespace LIS {
 		private void soDiaChinhDienTu()
 		{
 			
-			str="Insert into quanLySoDienTu( XaID, TrangThai) ";
-			str=str+" Values( "+strMaXaMoi+", 1)";
-			DoSQLViLis(str);
 			if(getQuanLySoDienTuID()=="0")
 			{
 				str="Insert into quanLySoDienTu( XaID, TrangThai) ";
@@ -246,7 +243,7 @@ namespace LIS {
 					str += ",  fileName,  filePath, TrangThai )  ";
 					str = str + " Values("+getQuanLySoDienTuID()+", "+getThuaDatID(r["soToBanDo"].ToString(),r["soThua"].ToString());
 					str = str + ", "+r["soToBanDo"].ToString()+", "+r["soThua"].ToString();
-					str = str + " ,"+dSoDienTich;
+					str = str + " ,"+dSoDienTich.ToString(System.Globalization.CultureInfo.InvariantCulture);
 					if(r["diaChiThuaDat"].ToString()!="")
 						str=str+" ,N'"+r["diaChiThuaDat"].ToString().Replace("'","''")+"'";
 					else
