@@ -150,11 +150,11 @@ namespace LIS
                             string strSoGCNMoi = "", strSoKhacMoi = "";
                             strSoGCNMoi = dr["SoGiayChungNhan"].ToString();
                             strSoGCN = dr["SoGiayChungNhan"].ToString().Split('+');
-                            if (strSoGCN.Length < 1) strSoGCN = dr["SoGiayChungNhan"].ToString().Split(';');
+                            if (strSoGCN.Length < 2) strSoGCN = dr["SoGiayChungNhan"].ToString().Split(';');
                             if (strSoGCN.Length != 0) strSoGCNMoi = strSoGCN[0];
                             strSoKhacMoi = dr["SoVaoSo"].ToString();
                             strSoGCN = dr["SoVaoSo"].ToString().Split('+');
-                            if (strSoGCN.Length < 1) strSoGCN = dr["SoVaoSo"].ToString().Split(';');
+                            if (strSoGCN.Length < 2) strSoGCN = dr["SoVaoSo"].ToString().Split(';');
                             if (strSoGCN.Length != 0) strSoKhacMoi = strSoGCN[0];
 
                             if (strSoGCNMoi.Length > 25) strSoGCNMoi = strSoGCNMoi.Substring(0, 24);
@@ -563,7 +563,7 @@ namespace LIS
                             str += ", SoVaoSo = null ";
                         }
                         if (dr["SoHoSoGoc"].ToString().Trim() != "" && dr["SoHoSoGoc"].ToString().Trim() != "0")
-                        { str += ", SoHoSoGoc =  '" + dr["SoGCN"].ToString().Trim().Replace("'", "''") + "' "; }
+                        { str += ", SoHoSoGoc =  '" + dr["SoHoSoGoc"].ToString().Trim().Replace("'", "''") + "' "; }
                         else
                         {
                             str += ", SoHoSoGoc = null ";
