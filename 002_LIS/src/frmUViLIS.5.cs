@@ -84,8 +84,9 @@ namespace LIS
             str = " delete from DaMucDichSuDungPhapLy Where GiayChungNhanID in ";
             str = str + " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + strMaXaMoi + " ) ";
             DoSQLViLis(str);
-            str = " delete from GiayChungNhan Where XaID = " + strMaXaMoi + " ) ";
-            str = " delete from  SoVaoSoGiayChungNhan Where XaID = " + strMaXaMoi + " ) ";
+            str = " delete from GiayChungNhan Where XaID = " + strMaXaMoi + " ";
+            DoSQLViLis(str);
+            str = " delete from  SoVaoSoGiayChungNhan Where XaID = " + strMaXaMoi + " ";
             DoSQLViLis(str);
             str = " delete from SoHieuGiayChungNhan Where SoHieuGiayChungNhanID  in ";
             str = str + " (select Distinct SoHieuGiayChungNhanID from GiayChungNhan Where XaID = " + strMaXaMoi + " ) ";
@@ -298,7 +299,8 @@ namespace LIS
                         // xac nhan phap ly
                         if (GlobalDefining.strMaTinh != "68")
                         {
-                            if (Convert.ToBoolean(r["DuDieuKienCapGiay"].ToString()))
+                            bool duDieuKien = false;
+                            if (bool.TryParse(r["DuDieuKienCapGiay"].ToString(), out duDieuKien) && duDieuKien)
                             {
                                 strxx += " , 1 ";
                             }
@@ -527,7 +529,7 @@ namespace LIS
                         {
                             strxx += ", null";
                         }
-                        strxx += " , 1, 1 ";
+                        strxx += " , " + (sukyx.Equals("False", StringComparison.OrdinalIgnoreCase) ? "0" : "1") + ", 1 ";
                         strxx = strxx + ", '" + r["SH_BD"].ToString().Replace("'", "''");
                         strxx = strxx + "','" + r["Ma_Thua"].ToString().Replace("'", "''");
                         strxx += "' , 1 )";
