@@ -49,14 +49,17 @@ namespace LIS
         private static string sqlNumber(object value)
         {
             // A value that parses as an invariant-culture decimal is returned as its own text, not
-            // re-formatted. So "12" and "1.5e3" pass through exactly as read.
-            string s = value.ToString();
+            // re-formatted. So "12" and "1.5e3" pass through exactly as read; a number read from
+            // the database is written with the invariant culture, and a null one as NULL.
+            if (value == DBNull.Value)
+                return "NULL";
+            string s = Convert.ToString(value, CultureInfo.InvariantCulture);
             decimal d;
             if (decimal.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
             {
                 return s;
             }
-            // A value that does not parse, including an empty string from DBNull, is quoted with
+            // A value that does not parse, including an empty string, is quoted with
             // its single quotes doubled. For example O'Ha becomes 'O''Ha'.
             return "'" + s.Replace("'", "''") + "'";
         }

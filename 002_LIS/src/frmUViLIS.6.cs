@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 using LIS.Components;
@@ -25,9 +26,8 @@ namespace LIS
             {
                 //Thời điểm tổng hợp dữ liệu nvarchar(500)
                 str = "ALTER TABLE Xa add  ThoiDiem nvarchar(500) Null";
-                // All of the Xa columns share one try. Once ThoiDiem exists, the first statement
-                // fails and none of the later Xa columns are attempted. They are only added if
-                // this block runs against a table that does not yet have ThoiDiem.
+                // prd.DoSQL gives false for a column that already exists and does not throw, so
+                // the later Xa columns are still added.
                 prd.DoSQL(str);
 
                 //Tổng diện tích cấp GCN, double
@@ -207,9 +207,8 @@ namespace LIS
             {
                 //Tạm trú
                 str = "ALTER TABLE Nguoi  add  diaDanhO nvarchar(100) Null";
-                // These three statements share one try, so if diaDanhO already exists then DN and
-                // NguoiID are skipped. DN is tried again in the next block for that reason.
-                // NguoiID has no retry.
+                // DoSQLViLis gives false for a column that already exists and does not throw, so
+                // DN and NguoiID are still added. DN is also tried again in the next block.
                 DoSQLViLis(str);
 
                 //Doanh nghiep(DN)
@@ -1277,10 +1276,9 @@ namespace LIS
                     str += " , MaMDSD = N'" + dr["Ma_MDSD"].ToString().Replace("'", "''") + "' ";
                     str += " , MaLoaiDat = N'" + dr["Ma_LD"].ToString().Replace("'", "''") + "' ";
                     // The area is written as a quoted N'' string into DienTich, so the server must
-                    // convert the text to the column type. If the value is formatted with a
-                    // decimal comma under the current culture, that conversion can fail for this
-                    // row.
-                    str += " , DienTich = N'" + dr["Dien_Tich"].ToString().Replace("'", "''") + "'";
+                    // convert the text to the column type. The value is formatted with the
+                    // invariant culture so the decimal separator is a point.
+                    str += " , DienTich = N'" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture).Replace("'", "''") + "'";
                     // SH_BD, Ma_Thua and strMaXaMoi are put into the statement unquoted, so they
                     // must hold plain numbers. An empty value leaves "= and" in the SQL and that
                     // row's update fails.
@@ -1317,10 +1315,9 @@ namespace LIS
                     // residential and non-residential areas apart when one parcel has both.
                     if (dr["MucDichSuDung"].ToString() != "ONT" && dr["MucDichSuDung"].ToString() != "ODT")
                     {
-                        // DienTich is put into the statement without quotes, so a null area gives
-                        // "set DienTich =" and the statement fails for that row. A decimal comma
-                        // would also break the SQL.
-                        str = " Update daMucDichSuDung  set DienTich = " + dr["DienTich"].ToString();
+                        // DienTich is put into the statement without quotes, formatted with the
+                        // invariant culture; a null area is written as NULL.
+                        str = " Update daMucDichSuDung  set DienTich = " + sqlNumber(dr["DienTich"]);
                         str += " Where soHieuToBanDo = " + dr["soHieuToBanDo"].ToString();
                         str += " and soThuTuThua = " + dr["soThuTuThua"].ToString();
                         str += " and ( loaiMucDichSuDungId <> 191 and loaiMucDichSuDungId <> 192 ) ";
@@ -1329,7 +1326,7 @@ namespace LIS
                     }
                     else
                     {
-                        str = " Update daMucDichSuDung  set DienTich = " + dr["DienTich"].ToString();
+                        str = " Update daMucDichSuDung  set DienTich = " + sqlNumber(dr["DienTich"]);
                         str += " Where soHieuToBanDo = " + dr["soHieuToBanDo"].ToString();
                         str += " and soThuTuThua = " + dr["soThuTuThua"].ToString();
                         str += " and ( loaiMucDichSuDungId = 191 or loaiMucDichSuDungId = 192 ) ";
