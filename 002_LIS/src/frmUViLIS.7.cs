@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using LIS.Components;
@@ -159,7 +160,7 @@ namespace LIS
                     }
                     if (oRow["DienTich"].ToString() != "")
                     {
-                        str = str + " '" + sqlText(oRow["DienTich"].ToString()) + "',";
+                        str = str + " '" + sqlText(Convert.ToString(oRow["DienTich"], CultureInfo.InvariantCulture)) + "',";
                     }
                     else
                     {
@@ -229,7 +230,7 @@ namespace LIS
                     }
                     if (oRow["DienTichThoCu"].ToString() != "")
                     {
-                        str = str + " '" + sqlText(oRow["DienTichThoCu"].ToString()) + "',";
+                        str = str + " '" + sqlText(Convert.ToString(oRow["DienTichThoCu"], CultureInfo.InvariantCulture)) + "',";
                     }
                     else
                     {
@@ -337,11 +338,11 @@ namespace LIS
                     str = str + " , DiaChiChuCu = N'" + sqlText(oRow["DiaChiChuCu"].ToString()) + "'";
                     if (oRow["DienTichCu"].ToString() != "")
                     {
-                        str = str + " , DienTichCu = '" + sqlText(oRow["DienTichCu"].ToString()) + "'";
+                        str = str + " , DienTichCu = '" + sqlText(Convert.ToString(oRow["DienTichCu"], CultureInfo.InvariantCulture)) + "'";
                     }
                     if (oRow["DienTichThoCu"].ToString() != "")
                     {
-                        str = str + " , DienTichThoCu = '" + sqlText(oRow["DienTichThoCu"].ToString()) + "'";
+                        str = str + " , DienTichThoCu = '" + sqlText(Convert.ToString(oRow["DienTichThoCu"], CultureInfo.InvariantCulture)) + "'";
                     }
                     str = str + " , HanCheQSDD = N'" + sqlText(oRow["HanCheQSDD"].ToString()) + "'";
                     str = str + " , GhiChu = N'" + sqlText(oRow["GhiChu"].ToString()) + "'";
@@ -572,10 +573,10 @@ namespace LIS
                     str = " Update daMucDichSuDung  set thoiHanSuDung = ";
                     // This assignment replaces the one on the line before it.
                     str = " update DaMucDichSuDung set dienTich =  ";
-                    // The other purpose rows of the parcel each get the parcel's full total area,
-                    // and that total still includes the 291 row, which is deleted afterwards.
-                    str = str + " (select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " ) ";
-                    str = str + "  Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291 ";
+                    // One other purpose row of the parcel, the one with the lowest id, takes over
+                    // the area of the 291 row, which is deleted afterwards.
+                    str = str + " ISNULL(dienTich, 0) + ISNULL((select SUM(DienTich) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID = 291 ), 0) ";
+                    str = str + "  Where daMucDichSuDungId = (select MIN(daMucDichSuDungId) from DaMucDichSuDung Where thuaDatId = " + thuaDatId + " and LoaiMucDichSuDungKiemkeID <> 291) ";
                     DoSQLViLis(str);
                     // The child rows are deleted before the 291 purpose row they refer to. Each
                     // subquery must return at most one row, or SQL Server raises an error.
