@@ -169,10 +169,11 @@ namespace LIS
 
             str = " select a.Ma_CSD, a.MaCSD  ,b.MaCSD as masochu, c.MaCSD as masochu2, a.nguoiID ";
             str += "  from Nguoi a, DangKyThua b, ThuaDat c  ";
-            str += " a.NguoiID = b.NguoiID and b.ThuaDatID = c.ThuaDatID  and c.TrangThai = 1 and b.TrangThai = 1  ";
+            str += " Where a.NguoiID = b.NguoiID and b.ThuaDatID = c.ThuaDatID  and c.TrangThai = 1 and b.TrangThai = 1  ";
             str = str + "  and c.xaID = " + strMaXaMoi;
             str += "  group by  a.Ma_CSD, a.MaCSD,b.MaCSD, c.MaCSD , a.nguoiID  ";
             str += "   order by c.MaCSD, a.nguoiID, a.Ma_CSD ";
+            ConnectViLis(str);
             if (oDataSetViLis.Tables.Count > 0)
             {
                 t = oDataSetViLis.Tables[0];
@@ -183,7 +184,7 @@ namespace LIS
                         if (strNguoiIDOld != dr["nguoiID"].ToString())
                         {
                             strNew = "Update DangKyThua set NguoiID = " + masochu + " Where NguoiID = " + giaTriSo(dr["nguoiID"]);
-                            strNew = " and maCSD = " + giaTriSo(dr["masochu"]);
+                            strNew = strNew + " and maCSD = " + giaTriSo(dr["masochu"]);
                             strNew = strNew + "  and xaID = " + strMaXaMoi;
                             DoSQLViLis(strNew);
                             dem++;
@@ -204,9 +205,10 @@ namespace LIS
                         }
                         // dem restarts for each new parcel owner number.
                         dem = 0;
+                        masochu = giaTriSo(dr["nguoiID"]);
 
                     }
-                    masocu = dr["MaCSD "].ToString();
+                    masocu = dr["MaCSD"].ToString();
                     macSDOld = dr["masochu"].ToString();
                     strmasoChuOld = dr["masochu2"].ToString();
                     strNguoiIDOld = dr["nguoiID"].ToString();
