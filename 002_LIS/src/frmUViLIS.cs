@@ -1058,7 +1058,7 @@ namespace LIS
                 prd.DoSQL(strSQL);
                 strSQL = "Update ThuaDat set MDSDKiemKe = trim(MDSDKiemKe) ";
                 prd.DoSQL(strSQL);
-                strSQL = "Update ThuaDat set DienTichTho = 0 Where lan(Ma_MDSD) < 5 ";
+                strSQL = "Update ThuaDat set DienTichTho = 0 Where len(Ma_MDSD) < 5 ";
                 prd.DoSQL(strSQL);
 
             }
