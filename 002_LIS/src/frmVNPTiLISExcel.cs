@@ -1251,22 +1251,23 @@ namespace LIS
                     g = 1;
                     thaythuakoday = 1;
                     gioitinh = 1;
+                    iCC = 0;
                     if (s != row["Ma_CSD"].ToString()) m++;
-                    if ((bool.Parse(row["Gioi_Tinh"].ToString())) || (row["Gioi_Tinh"].ToString() == "false") || (row["Gioi_Tinh"].ToString() == "0"))
+                    if ((row["Gioi_Tinh"].ToString().Trim().ToLower() == "true") || (row["Gioi_Tinh"].ToString() == "false") || (row["Gioi_Tinh"].ToString() == "0"))
                     {
                         g = 0;
                     }
-                    if ((bool.Parse(row["UyQuyenKy"].ToString())) || (row["UyQuyenKy"].ToString() == "true") || (row["UyQuyenKy"].ToString() == "1") || (row["UyQuyenKy"].ToString() == "-1"))
+                    if ((row["UyQuyenKy"].ToString().Trim().ToLower() == "true") || (row["UyQuyenKy"].ToString() == "true") || (row["UyQuyenKy"].ToString() == "1") || (row["UyQuyenKy"].ToString() == "-1"))
                     {
                         iCC = 1;
                     }
                     // Status code for column 94. It is 1 by default, 3 when DangKy is set, and 4
                     // when DuDieuKienCapGiay is set as well. For these flags, "true", "1" and "-1"
                     // each count as set.
-                    if ((bool.Parse(row["DN"].ToString())) || (row["DangKy"].ToString() == "true") || (row["DangKy"].ToString() == "1") || (row["DangKy"].ToString() == "-1"))
+                    if ((row["DangKy"].ToString().Trim().ToLower() == "true") || (row["DangKy"].ToString() == "true") || (row["DangKy"].ToString() == "1") || (row["DangKy"].ToString() == "-1"))
                     {
                         thaythuakoday = 3;
-                        if ((bool.Parse(row["DuDieuKienCapGiay"].ToString())) || (row["DuDieuKienCapGiay"].ToString() == "true") || (row["DuDieuKienCapGiay"].ToString() == "1") || (row["DuDieuKienCapGiay"].ToString() == "-1"))
+                        if ((row["DuDieuKienCapGiay"].ToString().Trim().ToLower() == "true") || (row["DuDieuKienCapGiay"].ToString() == "true") || (row["DuDieuKienCapGiay"].ToString() == "1") || (row["DuDieuKienCapGiay"].ToString() == "-1"))
                         {
                             thaythuakoday = 4;
                         }
@@ -1362,9 +1363,9 @@ namespace LIS
                         diachi = row["TenTodanPho1"].ToString().Trim();
                         maxamoi = row["maxa1"].ToString().Trim();
                     }
-                    ten = ten.Replace("'", "");
-                    tang = tang.Replace("'", "");
-                    diachi = diachi.Replace("'", "");
+                    ten = System.Security.SecurityElement.Escape(ten.Replace("'", ""));
+                    tang = System.Security.SecurityElement.Escape(tang.Replace("'", ""));
+                    diachi = System.Security.SecurityElement.Escape(diachi.Replace("'", ""));
                     x = row["Cap_Tai"].ToString().Trim();
                     y = row["CapTaiVC"].ToString().Trim();
                     // Sets the holder's issuing place. A CCCD with an empty Cap_Tai gets the fixed
@@ -1457,8 +1458,8 @@ namespace LIS
                     // holder's full address.
                     string dct = dctt;
                     if (row["DiaChiVC"].ToString() != "") dct = row["DiaChiVC"].ToString();
-                    dct = dct.Replace("'", "");
-                    dctt = dctt.Replace("'", "");
+                    dct = System.Security.SecurityElement.Escape(dct.Replace("'", ""));
+                    dctt = System.Security.SecurityElement.Escape(dctt.Replace("'", ""));
                     #region DATA
                     // Each data row must put its cells in the same columns as the headers. A cell
                     // without ss:Index goes into the column after the previous cell, so each run
@@ -1498,8 +1499,8 @@ namespace LIS
                     sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + row["So_CMND"].ToString() + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + row["Ngay_Cap"].ToString() + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + x + "</Data></Cell> ");
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["SoNha"].ToString().Replace("'", "") + "</Data></Cell> ");
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["tenDuongPho1"].ToString().Replace("'", "") + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoNha"].ToString().Replace("'", "")) + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["tenDuongPho1"].ToString().Replace("'", "")) + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + diachi + "</Data></Cell> ");
                     // Column 20 differs from this commune's code only for "xâm canh" holders.
                     sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + maxamoi + "</Data></Cell> ");
@@ -1531,8 +1532,8 @@ namespace LIS
                         sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + row["NgayCapVC"].ToString() + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + y + "</Data></Cell> ");
 
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["SoNha"].ToString() + "</Data></Cell> ");
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["tenDuongPho1"].ToString().Replace("'", "") + "</Data></Cell> ");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoNha"].ToString()) + "</Data></Cell> ");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["tenDuongPho1"].ToString().Replace("'", "")) + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + diachi + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + maxamoi + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + strDC + "</Data></Cell> ");
@@ -1633,10 +1634,10 @@ namespace LIS
                     sw.WriteLine("<Cell ss:Index='86'><Data ss:Type='String' x:Ticked='1'></Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'></Data></Cell> ");
 
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["Dia_Danh"].ToString().Replace("'", "") + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Dia_Danh"].ToString().Replace("'", "")) + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + strDC + "</Data></Cell> ");
                     // Column 90 joins Dia_Danh and strDC with ", ".
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["Dia_Danh"].ToString().Replace("'", "") + ", " + strDC + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Dia_Danh"].ToString().Replace("'", "")) + ", " + strDC + "</Data></Cell> ");
                     // Index 92 skips Mã đơn in column 91. Column 93 gets 0 and column 94 gets
                     // thaythuakoday.
                     sw.WriteLine("<Cell ss:Index='92'><Data ss:Type='String' x:Ticked='1'>" + row["NgayDangKyLanDau"].ToString() + "</Data></Cell> ");
@@ -1666,7 +1667,7 @@ namespace LIS
                     sw.WriteLine(" <Cell><Data ss:Type='String'></Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["CanCuPhapLy"].ToString().Replace("'","") + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'></Data></Cell> ");
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["GhiChu"].ToString().Replace("'", "") + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["GhiChu"].ToString().Replace("'", "")) + "</Data></Cell> ");
                     // Columns 107 to 113 are the Hạn chế quyền block: type, area, content,
                     // document number, date, issuing body, and the partial flag.
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["loaiHanCheID"].ToString() + "</Data></Cell> ");
