@@ -397,27 +397,38 @@ namespace LIS
         }
 
         /// <summary>
-        /// Unlike stages 1 and all, this stage has no try/catch, so a connection or SQL error
-        /// escapes the handler and the progress bar is left visible.
+        /// Like stages 1 and all, a connection or SQL error is reported, the connection is closed
+        /// and the progress bar is hidden.
         /// </summary>
         private void OnMigrateStage2Click(object sender, EventArgs e)
         {
             this.progressBar.Visible = true;
             this.connectionString = this.GetConnectionString();
-            this.sqlConnection = new SqlConnection(this.connectionString);
-            this.sqlConnection.Open();
-            if (this.communeTextBox.Text != "")
+            try
             {
-                this.communeId = this.GetCommuneId(this.communeTextBox.Text);
+                this.sqlConnection = new SqlConnection(this.connectionString);
+                this.sqlConnection.Open();
+                if (this.communeTextBox.Text != "")
+                {
+                    this.communeId = this.GetCommuneId(this.communeTextBox.Text);
+                }
+                else
+                {
+                    this.communeId = this.GetCommuneId(GlobalDefining.strMaXa);
+                }
+                this.ImportRegistrations();
+                this.LinkCertificatesToRegistrations();
+                MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 lần 2, vui lòng chuyển tiếp lần 3 ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.sqlConnection.Close();
             }
-            else
+            catch
             {
-                this.communeId = this.GetCommuneId(GlobalDefining.strMaXa);
+                if (this.sqlConnection != null)
+                {
+                    this.sqlConnection.Close();
+                }
+                DialogResult dlr = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            this.ImportRegistrations();
-            this.LinkCertificatesToRegistrations();
-            MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 lần 2, vui lòng chuyển tiếp lần 3 ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            this.sqlConnection.Close();
             this.progressBar.Visible = false;
         }
 
@@ -425,29 +436,40 @@ namespace LIS
         {
             this.progressBar.Visible = true;
             this.connectionString = this.GetConnectionString();
-            this.sqlConnection = new SqlConnection(this.connectionString);
-            this.sqlConnection.Open();
-            if (this.communeTextBox.Text != "")
-            {
-                this.communeId = this.GetCommuneId(this.communeTextBox.Text);
-            }
-            else
-            {
-                this.communeId = this.GetCommuneId(GlobalDefining.strMaXa);
-            }
-            this.ImportLegalRecords();
-            this.ImportOriginsAndCertificates();
-            this.ImportDigitalRecords();
-            this.DropUsageTable();
             try
             {
-                this.ClearLandDocumentLinks();
+                this.sqlConnection = new SqlConnection(this.connectionString);
+                this.sqlConnection.Open();
+                if (this.communeTextBox.Text != "")
+                {
+                    this.communeId = this.GetCommuneId(this.communeTextBox.Text);
+                }
+                else
+                {
+                    this.communeId = this.GetCommuneId(GlobalDefining.strMaXa);
+                }
+                this.ImportLegalRecords();
+                this.ImportOriginsAndCertificates();
+                this.ImportDigitalRecords();
+                this.DropUsageTable();
+                try
+                {
+                    this.ClearLandDocumentLinks();
+                }
+                catch
+                {
+                }
+                MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.sqlConnection.Close();
             }
             catch
             {
+                if (this.sqlConnection != null)
+                {
+                    this.sqlConnection.Close();
+                }
+                DialogResult dlr = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            this.sqlConnection.Close();
             this.progressBar.Visible = false;
         }
 
