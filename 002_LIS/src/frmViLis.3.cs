@@ -459,7 +459,7 @@ namespace LIS
                             }
                         }
                     }
-                    if (dataRow["NamMat"].ToString() != "")
+                    if (dataRow["NamMat"].ToString() != "" && dataRow["NamMat"].ToString().Replace(" ", "") != "0")
                     {
                         this.sqlText += " 1, ";
                     }
@@ -467,7 +467,7 @@ namespace LIS
                     {
                         this.sqlText += " 0,";
                     }
-                    if (dataRow["NamMatVC"].ToString() != "")
+                    if (dataRow["NamMatVC"].ToString() != "" && dataRow["NamMatVC"].ToString().Replace(" ", "") != "0")
                     {
                         this.sqlText += " 1, ";
                     }
@@ -716,7 +716,7 @@ namespace LIS
                             this.sqlText += " null,";
                         }
                     }
-                    if (!bool.Parse(dataRow["GioiTinh"].ToString()))
+                    if (!this.ParseLegacyFlag(dataRow["GioiTinh"]))
                     {
                         this.sqlText += " 0 ,";
                     }
@@ -974,7 +974,7 @@ namespace LIS
                     }
                     if (dataRow["DIEN_TICH"].ToString() != "")
                     {
-                        this.sqlText = this.sqlText + " ,'" + dBH + "' ";
+                        this.sqlText = this.sqlText + " ,'" + dBH.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                     }
                     else
                     {
@@ -982,13 +982,13 @@ namespace LIS
                     }
                     if (legalArea != 0.0)
                     {
-                        this.sqlText = this.sqlText + " ,'" + legalArea + "' ";
+                        this.sqlText = this.sqlText + " ,'" + legalArea.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                     }
                     else
                     {
                         if (dC != 0.0)
                         {
-                            this.sqlText = this.sqlText + " ,'" + dC + "' ";
+                            this.sqlText = this.sqlText + " ,'" + dC.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' ";
                         }
                         else
                         {
@@ -1015,7 +1015,7 @@ namespace LIS
                     }
                     else
                     {
-                        if (Convert.ToBoolean(dataRow["DuDieuKienCapGiay"].ToString()))
+                        if (this.ParseLegacyFlag(dataRow["DuDieuKienCapGiay"]))
                         {
                             this.sqlText += " , 1 ";
                         }
@@ -1141,7 +1141,7 @@ namespace LIS
                     {
                         this.sqlText += ", null ";
                     }
-                    if (!Convert.ToBoolean(dataRow["DuDieuKienCapGiay"].ToString()))
+                    if (!this.ParseLegacyFlag(dataRow["DuDieuKienCapGiay"]))
                     {
                         this.sqlText += " ,0 ";
                     }
@@ -1245,7 +1245,7 @@ namespace LIS
                         }
                         if (GlobalDefining.strMaTinh != "68")
                         {
-                            if (Convert.ToBoolean(dataRow["DuDieuKienCapGiay"].ToString()))
+                            if (this.ParseLegacyFlag(dataRow["DuDieuKienCapGiay"]))
                             {
                                 certificateSql += " , 1 ";
                             }
@@ -1521,7 +1521,7 @@ namespace LIS
                     this.sqlText += " , 1 )";
                     if (!this.registrationCheckBox.Checked)
                     {
-                        if (Convert.ToBoolean(dataRow["DangKy"].ToString()))
+                        if (this.ParseLegacyFlag(dataRow["DangKy"]))
                         {
                             this.ExecuteSql(this.sqlText);
                         }
@@ -1553,7 +1553,7 @@ namespace LIS
                     {
                         double previousArea = 0.0;
                         double.TryParse(dataRow["DienTichCu2"].ToString(), out previousArea);
-                        if (Convert.ToBoolean(dataRow["DuDieuKienCapGiay"].ToString()))
+                        if (this.ParseLegacyFlag(dataRow["DuDieuKienCapGiay"]))
                         {
                             if (dataRow["SoPhatHanhGCN"].ToString() == "" || dataRow["SoPhatHanhGCN"].ToString().Trim() == "0")
                             {
@@ -1576,7 +1576,7 @@ namespace LIS
                     landUseSql += " LoaiMucDichSuDungID,LoaiMucDichSuDungQuyHoachID, LoaiMucDichSuDungKiemKeID, mucDichSuDungChiTiet, SuDungChung,ThoiHanSuDung,SoHieu, oid,TrangThai)";
                     landUseSql = landUseSql + " Values( " + this.communeId;
                     landUseSql = landUseSql + ", '" + dataRow["SoHieuToBanDo"].ToString().Replace("'", "''") + "', '" + dataRow["SoThuTuThua"].ToString().Replace("'", "''") + "'";
-                    landUseSql = landUseSql + " ," + dBH;
+                    landUseSql = landUseSql + " ," + dBH.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     landUseSql += ", 1   ";
                     string landUseTypeId = this.GetLandUseTypeId(dataRow["MucDichSuDungGCN"].ToString());
                     if (landUseTypeId != "")
@@ -1662,6 +1662,13 @@ namespace LIS
                 }
             }
             this.progressBar.Value = 0;
+        }
+
+        private bool ParseLegacyFlag(object value)
+        {
+            bool result;
+            bool.TryParse(value.ToString(), out result);
+            return result;
         }
     }
 }
