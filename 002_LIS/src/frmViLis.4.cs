@@ -215,6 +215,7 @@ namespace LIS
 			sqlText = "select giayChungNhanId, DaMucDichSuDungID " ; 
 			sqlText = sqlText + " from  DangKyThua  " ; 
 			sqlText = sqlText + " Where GiayChungNhanID is not null " ; 
+			sqlText = sqlText + " and XaID = " + communeId ; 
 			sqlText = sqlText + " Group by  giayChungNhanId, DaMucDichSuDungID " ; 
 			sqlText = sqlText + " order by  giayChungNhanId " ; 
 			createNewDataSet(sqlText);
