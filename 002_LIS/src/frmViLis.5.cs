@@ -499,7 +499,7 @@ namespace LIS
                     // by sheet and parcel number.
                     strSQL = strSQL + " Values(" + GetMaxQuanLySoDienTuId() + ", " + GetParcelId(dr["soToBanDo"].ToString(), dr["soThua"].ToString());
                     strSQL = strSQL + ", " + ToSqlNumber(dr["soToBanDo"].ToString()) + ", " + ToSqlNumber(dr["soThua"].ToString());
-                    strSQL += " ," + DienTich_TD;
+                    strSQL += " ," + DienTich_TD.ToString(CultureInfo.InvariantCulture);
                     // Empty text fields are stored as null. Others are stored as N'' literals so
                     // Unicode text is kept.
                     if (dr["diaChiThuaDat"].ToString() != "") { strSQL = strSQL + " ,N'" + dr["diaChiThuaDat"].ToString().Replace("'", "''") + "'"; } else { strSQL += ", null"; }
