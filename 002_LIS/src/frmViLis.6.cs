@@ -38,7 +38,7 @@ namespace LIS
 					bool bo=Execute(sqlText);
 
 					//Xóa ThongTinHoSoQuet 
-					sqlText = "Delete from ThongTinHoSoQuet ";
+					sqlText = "Delete from ThongTinHoSoQuet Where HoSoQuetID in (Select HoSoQuetID from HoSoQuet Where XaID = " + communeId + ")";
 					bool bo1=Execute(sqlText);
 
 					//Xóa HoSoQuet
@@ -46,7 +46,7 @@ namespace LIS
 					Execute(sqlText);      
 					
 					//Xóa DanhSachHoSoQuet
-					sqlText = "Delete from DanhSachHoSoQuet ";
+					sqlText = "Delete from DanhSachHoSoQuet Where DanhSachHoSoQuetID not in (Select DanhSachHoSoQuetID from HoSoQuet Where DanhSachHoSoQuetID is not null)";
 					Execute(sqlText);      
 					progressBar.Value = 0;			
 					DialogResult result = MessageBox.Show("Đã xóa thông tin Hồ sơ quét Vilis.",
@@ -276,10 +276,10 @@ namespace LIS
                         if (dr["loaiGiay"].ToString() != "")
                         {
                             loaiGiayId = 11;
-                            if (int.TryParse(dr["loaiGiay"].ToString(), out loaiGiayId))
+                            if (!int.TryParse(dr["loaiGiay"].ToString(), out loaiGiayId)
+                                || loaiGiayId == 8 || loaiGiayId == 9 || loaiGiayId == 10)
                             {
-                                if (loaiGiayId == 8 || loaiGiayId == 9 || loaiGiayId == 10)
-                                    loaiGiayId = 11;
+                                loaiGiayId = 11;
                             }
                             sqlText += ", " + loaiGiayId;
                         }
