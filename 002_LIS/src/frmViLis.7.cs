@@ -87,7 +87,7 @@ namespace LIS
             sqlText = " delete from DaMucDichSuDungPhapLy Where GiayChungNhanID in ";
             sqlText += " (select Distinct GiayChungNhanID from GiayChungNhan Where XaID = " + communeId + " ) ";
             bDel = this.DelItem(sqlText);
-            sqlText = " delete from  SoVaoSoGiayChungNhan Where XaID = " +  communeId  + " ) ";
+            sqlText = " delete from  SoVaoSoGiayChungNhan Where XaID = " +  communeId  + " ";
             bDel = this.DelItem(sqlText);
             sqlText = " delete from SoHieuGiayChungNhan Where SoHieuGiayChungNhanID  in ";
             sqlText += " (select Distinct SoHieuGiayChungNhanID from GiayChungNhan Where XaID = " + communeId + " ) ";
@@ -244,7 +244,7 @@ namespace LIS
                     String bCongNhanPhapLy = dr["UyQuyenKy"].ToString().Trim();
                     if (bCongNhanPhapLy == "") bCongNhanPhapLy = "True";
                     bool voidlocd = true;
-                    bool bUyQuyen = Boolean.TryParse(dr["UyQuyenKy"].ToString(), out voidlocd);
+                    bool bUyQuyen = Boolean.TryParse(bCongNhanPhapLy, out voidlocd);
                     sqlText = "ALTER TABLE GiayChungNhan ADD SoToTrinh INT NULL ";
                     try
                     {
@@ -275,7 +275,8 @@ namespace LIS
                         else strInsert += " 11 ";
                         if (GlobalDefining.strMaTinh != "68")
                         {
-                            if (Convert.ToBoolean(dr["DuDieuKienCapGiay"].ToString())) strInsert += " , 1 ";
+                            bool bDuDieuKien = false;
+                            if (Boolean.TryParse(dr["DuDieuKienCapGiay"].ToString().Trim(), out bDuDieuKien) && bDuDieuKien) strInsert += " , 1 ";
                             else strInsert += " , 0 ";
                         }
                         else
@@ -403,7 +404,7 @@ namespace LIS
                             strInsert = strInsert + ", N'" + textConverter.ConvertToUnicode(dr["NguoiKyGCN"].ToString().Replace("'", "''")) + "'";
                         }
                         else strInsert += ", null";
-                        strInsert += " , 1, 1 ";
+                        strInsert += " , " + (voidlocd ? "1" : "0") + ", 1 ";
                         strInsert = strInsert + ", '" + dr["SH_BD"].ToString().Replace("'", "''") + "','";
                         strInsert = strInsert + dr["Ma_Thua"].ToString().Replace("'", "''") + "'";
                         strInsert += " , 1 )";
