@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 using LIS.Components;
 
@@ -774,31 +775,30 @@ namespace LIS
                         {
                             sw.WriteLine(" <Row ss:Height='16.5'> ");
                             // Type Number cells must hold text that Excel reads as a number.
-                            // SH_BD, Ma_Thua and DienTich are written with the current culture's
-                            // ToString, so a comma decimal separator or an empty value makes Excel
-                            // reject or drop the cell.
+                            // The areas are written with the invariant culture, so the decimal
+                            // separator is a point; an empty value makes Excel drop the cell.
                             sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + i + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + rDataView["SH_BD"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + rDataView["Ma_Thua"].ToString() + "</Data></Cell> ");
-                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["DienTich"].ToString() + "</Data></Cell> ");
+                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ToCu"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["MucDichSuDung"].ToString() + "</Data></Cell> ");
                             // Under "Sử dụng riêng" this layout repeats the full component area
                             // DienTich and does not use HinhThucSuDungRieng.
-                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["DienTich"].ToString() + "</Data></Cell> ");
+                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocThanhPhan"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HanSuDungThanhPhan"].ToString()) + "</Data></Cell> ");
                             // Angle brackets are replaced with spaces so that free text cannot
-                            // open or close XML tags. Ampersands are not escaped, so an "&" in
-                            // this field or any other field still makes the workbook invalid XML.
-                            sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["QuaTrinhThayDoi"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                            // open or close XML tags, and ampersands are escaped; an "&" in a field
+                            // written without this still makes the workbook invalid XML.
+                            sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["QuaTrinhThayDoi"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell> ");  // DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                             sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Dia_Danh"].ToString()) + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["VietTat"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
-                            sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                            sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + iGioiTinh + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Nam_Sinh"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamMat"].ToString() + "</Data></Cell> ");
@@ -811,7 +811,7 @@ namespace LIS
                             sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell> "); // DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                             sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell> "); // DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                             sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + sDiadanh + "</Data></Cell> ");
-                            sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                            sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamSinhVC"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamMatVC"].ToString() + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'> CMND </Data></Cell> ");
@@ -874,8 +874,8 @@ namespace LIS
 
                             // The old area values are written as Number cells. An empty DienTichCu
                             // gives an empty Number cell.
-                            sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(rDataView["DienTichCu"].ToString()) + "</Data></Cell> ");
-                            sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(rDataView["DienTichThoCu"].ToString()) + "</Data></Cell> ");
+                            sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
+                            sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichThoCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
                             sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
 
                             sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoPhatHanhCu"].ToString()) + "</Data></Cell> ");
@@ -905,12 +905,12 @@ namespace LIS
                                     // residential area DienTichTho in this first row. The rest
                                     // goes to the second row.
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
-                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["DienTichTho"].ToString() + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                     else
-                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["Dien_Tich"].ToString() + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                 }
                                 else
-                                    sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["Dien_Tich"].ToString() + "</Data></Cell> ");
+                                    sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
 
                                 if (districtRadio.Checked)
                                 {
@@ -922,7 +922,7 @@ namespace LIS
                                         // layout 3 and in the second rows. Keep them all in step
                                         // if this is changed.
                                         if (rDataView["HinhThucSuDungRieng"].ToString() != "")
-                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["DienTichTho"].ToString() + "</Data></Cell> ");
+                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                         else
                                             sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["HinhThucSuDungRieng"].ToString() + "</Data></Cell> ");
                                     }
@@ -945,7 +945,7 @@ namespace LIS
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ToCu"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
-                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(rDataView["DienTichCu"].ToString()) + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
 
                                 if (districtRadio.Checked)
                                 {
@@ -992,7 +992,7 @@ namespace LIS
                                 // unparsable LoaiDon, leaves these four cells blank.
                                 if (iLD != 0)
                                 {
-                                    sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["NguoiSDCu"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                                    sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["NguoiSDCu"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + wardName + "</Data></Cell> ");
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + parcelArea + "</Data></Cell> ");
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + landUseType + "</Data></Cell> ");
@@ -1007,7 +1007,7 @@ namespace LIS
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["VietTat"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
 
-                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + iGioiTinh + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Nam_Sinh"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamMat"].ToString() + "</Data></Cell> ");
@@ -1042,7 +1042,7 @@ namespace LIS
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                 }
-                                sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamSinhVC"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamMatVC"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'> CMND </Data></Cell> ");
@@ -1106,17 +1106,17 @@ namespace LIS
 
                                         // The remaining area is the total minus the residential
                                         // part. Example: Dien_Tich 500 and DienTichTho 200 give
-                                        // 300. double.Parse uses the current culture and throws on
-                                        // an empty Dien_Tich or a value written with the other
-                                        // decimal separator.
-                                        double dDien_Tich = double.Parse(rDataView["Dien_Tich"].ToString());
+                                        // 300. ParseAreaValue accepts the current or the invariant
+                                        // decimal format and reads an empty value as 0; the result
+                                        // is written in invariant format.
+                                        double dDien_Tich = ParseAreaValue(rDataView["Dien_Tich"].ToString());
                                         if (rDataView["DienTichTho"].ToString() != "")
-                                            dDien_Tich = dDien_Tich - double.Parse(rDataView["DienTichTho"].ToString());
-                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich + "</Data></Cell> ");
+                                            dDien_Tich = dDien_Tich - ParseAreaValue(rDataView["DienTichTho"].ToString());
+                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
 
                                         if (rDataView["HinhThucSuDungRieng"].ToString() != "")
                                         {
-                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich + "</Data></Cell> ");
+                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                         }
                                         else
                                         {
@@ -1126,13 +1126,13 @@ namespace LIS
                                         // Substring(4, 3) takes the second code. It assumes a
                                         // combined code with a one-character separator such as
                                         // "ONT+LUK" (7 characters). A code of length 6 passes the
-                                        // > 5 check but throws ArgumentOutOfRangeException here.
-                                        sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Ma_MDSD"].ToString().Substring(4, 3) + "</Data></Cell> ");
+                                        // > 5 check and yields only the characters after index 4.
+                                        sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Ma_MDSD"].ToString().Substring(4, Math.Min(3, rDataView["Ma_MDSD"].ToString().Length - 4)) + "</Data></Cell> ");
 
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ToCu"].ToString() + "</Data></Cell> ");
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell> ");
                                         sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
-                                        sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(rDataView["DienTichCu"].ToString()) + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocTat"].ToString() + "</Data></Cell> ");
 
                                         sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HanSuDung"].ToString()) + "</Data></Cell> ");
@@ -1261,12 +1261,12 @@ namespace LIS
                                 if (districtRadio.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
-                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["DienTichTho"].ToString() + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                     else
-                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["Dien_Tich"].ToString() + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                 }
                                 else
-                                    sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["Dien_Tich"].ToString() + "</Data></Cell> ");
+                                    sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
 
                                 if (districtRadio.Checked)
                                 {
@@ -1281,13 +1281,13 @@ namespace LIS
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ToCu"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
-                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(rDataView["DienTichCu"].ToString()) + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
                                 if (districtRadio.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
                                         if (rDataView["HinhThucSuDungRieng"].ToString() != "")
-                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["DienTichTho"].ToString() + "</Data></Cell> ");
+                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                         else
                                             sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["HinhThucSuDungRieng"].ToString() + "</Data></Cell> ");
                                     }
@@ -1336,7 +1336,7 @@ namespace LIS
                                 // DotDK is always written as 1.
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>1</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>1</Data></Cell> ");
-                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Nam_Sinh"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + iGioiTinh + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>CMND</Data></Cell> "); // Loai giay to
@@ -1368,7 +1368,7 @@ namespace LIS
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + sDC_3 + "</Data></Cell> ");
                                     sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'>" + sDC_4 + "</Data></Cell> ");
                                 }
-                                sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
+                                sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NamSinhVC"].ToString() + "</Data></Cell> ");
                                 // Unlike layouts 1 and 2, layout 3 writes the co-owner's derived
                                 // sex iGioiTinh2 here instead of the death year.
@@ -1413,11 +1413,9 @@ namespace LIS
 
                                 // XamCanh is "1" for owners who are not xâm canh and blank for xâm
                                 // canh owners. The meaning is reversed compared with the 1/0 flag
-                                // in layout 1. sDiadanh has already been rewritten above, so this
-                                // test sees the converted address and not Dia_DanhO; check what it
-                                // compares before relying on it.
-                                if (sDiadanh != "x©m canh" && sDiadanh != "X©m canh"
-                                    && sDiadanh != "x©m Canh" && sDiadanh != "X©m Canh")
+                                // in layout 1. The test uses bTK, which was set from Dia_DanhO
+                                // above.
+                                if (bTK == false)
                                 {
                                     sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>1</Data></Cell> ");
                                 }
@@ -1495,18 +1493,18 @@ namespace LIS
                                         // Same split as in layout 2: the remaining area is
                                         // Dien_Tich minus DienTichTho, and the second code starts
                                         // at character index 4.
-                                        double dDien_Tich = double.Parse(rDataView["Dien_Tich"].ToString());
+                                        double dDien_Tich = ParseAreaValue(rDataView["Dien_Tich"].ToString());
                                         if (rDataView["DienTichTho"].ToString() != "")
-                                            dDien_Tich = dDien_Tich - double.Parse(rDataView["DienTichTho"].ToString());
-                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich + "</Data></Cell> ");
-                                        sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Ma_MDSD"].ToString().Substring(4, 3) + "</Data></Cell> ");
+                                            dDien_Tich = dDien_Tich - ParseAreaValue(rDataView["DienTichTho"].ToString());
+                                        sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Ma_MDSD"].ToString().Substring(4, Math.Min(3, rDataView["Ma_MDSD"].ToString().Length - 4)) + "</Data></Cell> ");
 
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ToCu"].ToString() + "</Data></Cell> ");
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell> ");
                                         sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
-                                        sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(rDataView["DienTichCu"].ToString()) + "</Data></Cell> ");
+                                        sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
                                         if (rDataView["HinhThucSuDungRieng"].ToString() != "")
-                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich + "</Data></Cell> ");
+                                            sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + dDien_Tich.ToString(CultureInfo.InvariantCulture) + "</Data></Cell> ");
                                         else
                                             sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["HinhThucSuDungRieng"].ToString() + "</Data></Cell> ");
 
@@ -1583,8 +1581,7 @@ namespace LIS
                                             sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                             sw.WriteLine(" <Cell ss:StyleID='s76'><Data ss:Type='String'></Data></Cell> ");
                                         }
-                                        if (sDiadanh != "x©m canh" && sDiadanh != "X©m canh"
-                                            && sDiadanh != "x©m Canh" && sDiadanh != "X©m Canh")
+                                        if (bTK == false)
                                         {
                                             sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>1</Data></Cell> ");
                                         }
@@ -2255,7 +2252,7 @@ namespace LIS
                         sw.WriteLine(" <Cell><Data ss:Type='Number'>" + ii + "</Data></Cell>");
                         sw.WriteLine(" <Cell><Data ss:Type='Number'>" + i + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + rDataView["VietTat"].ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Ho_CSD"].ToString() + " " + rDataView["Ten_CSD"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell>");// DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell>");// DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + sDiadanh + "</Data></Cell>");
@@ -2270,7 +2267,7 @@ namespace LIS
                             sw.WriteLine(" <Cell><Data ss:Type='String'>CA " + textConverter.UNICODE2TCVN(rDataView["Cap_Tai"].ToString()) + "</Data></Cell>");
                         else
                             sw.WriteLine(" <Cell><Data ss:Type='String'></Data></Cell>");
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HO_TEN(V/C)"].ToString()).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell>"); // DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoNha"].ToString()) + "</Data></Cell>"); // DC_KDC: hien Dia_DanhO, SoNha hien SoNha dia ban rieng
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + sDiachivc + "</Data></Cell>");
@@ -2288,7 +2285,7 @@ namespace LIS
 
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + rDataView["SH_BD"].ToString() + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + rDataView["Ma_Thua"].ToString() + "</Data></Cell>");
-                        sw.WriteLine(" <Cell><Data ss:Type='Number'>" + rDataView["Dien_Tich"].ToString() + "</Data></Cell>");
+                        sw.WriteLine(" <Cell><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["Dia_Danh"].ToString()) + "</Data></Cell>");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + rDataView["ToCu"].ToString() + "</Data></Cell>");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell>");
@@ -2311,17 +2308,16 @@ namespace LIS
                         // A residential area that is empty or exactly "0" gives an empty cell.
                         // "0.0" or "0,00" would still be written.
                         if (rDataView["DienTichTho"].ToString() != "" && rDataView["DienTichTho"].ToString() != "0" )
-                            sw.WriteLine(" <Cell><Data ss:Type='Number'>" + rDataView["DienTichTho"].ToString() + "</Data></Cell>");
+                            sw.WriteLine(" <Cell><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                         else
                             sw.WriteLine(" <Cell></Cell>");
 
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + rDataView["NguonGocTat"].ToString() + "</Data></Cell>");
 
-                        // The order here is process then duration, while the header says "Thời hạn
-                        // sử dụng" before "Quá trình sử dụng". The two cells appear under each
-                        // other's headings.
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["QuaTrinhThayDoi"].ToString()) + "</Data></Cell>");
+                        // The order here is duration then process, matching the header "Thời hạn
+                        // sử dụng" before "Quá trình sử dụng".
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["HanSuDung"].ToString()) + "</Data></Cell>");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["QuaTrinhThayDoi"].ToString()) + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + rDataView["VietTatLoaiGCN"].ToString() + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["SoPhatHanhGCN"].ToString()) + "</Data></Cell>");
                         sw.WriteLine(" <Cell ss:StyleID='s195'><Data ss:Type='String'>" + rDataView["MaVach"].ToString() + "</Data></Cell>");
@@ -2611,6 +2607,16 @@ namespace LIS
             // whether the update at the start succeeded or whether any rows were written.
             MessageBox.Show("Đã chuyển dữ liệu từ MELLAZA sang file Excel ViLis !", GlobalDefining.messCaption);
             progressBar.Visible = false;
+        }
+
+        private static double ParseAreaValue(string sValue)
+        {
+            double dValue;
+            if (double.TryParse(sValue, NumberStyles.Float, CultureInfo.CurrentCulture, out dValue))
+                return dValue;
+            if (double.TryParse(sValue, NumberStyles.Float, CultureInfo.InvariantCulture, out dValue))
+                return dValue;
+            return 0;
         }
     }
 }
