@@ -48,7 +48,7 @@ namespace LIS
 			// The middle slice gets what is left after the residential area and DienTich2 are
 			// taken out. For example, DIEN_TICH 500, DienTichTho 200 and DienTich2 100 give 200.
 			// If both are zero or null, it gets the whole 500.
-			SQL1 += "  , IIF(DienTichTho <>0 and DienTichTho is not null, IIF(DienTich2 <>0 and DienTich2 is not null, DIEN_TICH - DienTichTho - DienTich2,  DIEN_TICH - DienTichTho) ,  DIEN_TICH)  as DienTich, Ma_LD as MaLoaiDat, left(right(Ma_MDSD,3),3) as MucDichSuDung, left(right(MDSDKiemKe,3),3) as  MucDichSuDungGCN, ";
+			SQL1 += "  , IIF(DienTichTho <>0 and DienTichTho is not null, IIF(DienTich2 <>0 and DienTich2 is not null, DIEN_TICH - DienTichTho - DienTich2,  DIEN_TICH - DienTichTho) ,  IIF(DienTich2 <>0 and DienTich2 is not null, DIEN_TICH - DienTich2, DIEN_TICH))  as DienTich, Ma_LD as MaLoaiDat, left(right(Ma_MDSD,3),3) as MucDichSuDung, left(right(MDSDKiemKe,3),3) as  MucDichSuDungGCN, ";
             SQL1 += "  left(right(MDSDQuyHoach,3),3) as MucDichSuDungQuyHoach, MDSDChiTiet as MucDichSuDungChiTiet, HanSuDung,  NguonGocTat as NguonGoc    ";
             SQL1 += " , left(right(MucDichChinh,1),1) as MucDichChinh ";
             SQL1 += " , left(right(SuDungChung,1),1) as SuDungChung ";
@@ -91,13 +91,13 @@ namespace LIS
         }
 		
         /// <summary>
-        /// Only values longer than 5 characters change: the text from the last dash onward is
+        /// Only values longer than 5 characters that contain a dash change: the text from the last dash onward is
         /// replaced by "CTT". For example, "ABC-XY" becomes "ABCCTT".
         /// </summary>
         string Format_Date(string MaLoaiDat)
 		{
 			string str = MaLoaiDat;
-			if (MaLoaiDat.Length > 5)
+			if (MaLoaiDat.Length > 5 && MaLoaiDat.LastIndexOf("-") >= 0)
 			{
 				int i = MaLoaiDat.LastIndexOf("-");
 				string str3 = MaLoaiDat.Substring(i+1);
