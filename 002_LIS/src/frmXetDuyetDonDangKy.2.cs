@@ -139,9 +139,9 @@ namespace LIS
         {
             int result = 0;
             // Only rows with abs(DN) = 1 are counted. The abs() accepts 1 or -1, as stored for a
-            // true flag. Counting Ma_CSD over the join counts one per parcel row, so an owner with
-            // three matching parcels adds 3.
-            this.sqlQuery = "Select count(a.Ma_CSD) as a   From ChuSD a, ThuaDat b  Where  a.Ma_CSD = b.Ma_CSD and abs(DN) = 1 and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+            // true flag. Distinct Ma_CSD values over the join are counted, so an owner with
+            // three matching parcels adds 1.
+            this.sqlQuery = "Select distinct a.Ma_CSD   From ChuSD a, ThuaDat b  Where  a.Ma_CSD = b.Ma_CSD and abs(DN) = 1 and a.Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             // bCheckThon chooses between matching the village on Dia_DanhO and on Dia_Danh.
             // TenThon is placed into the query as given, so a caller must escape single quotes
             // beforehand.
@@ -159,6 +159,7 @@ namespace LIS
             {
                 this.sqlQuery = this.sqlQuery + " and DotXetDuyet = " + iDot.ToString();
             }
+            this.sqlQuery = "Select count(*) as a From (" + this.sqlQuery + ") t";
             this.dataAccess.ConnectDB(this.sqlQuery);
             if (this.dataAccess.oDataSet.Tables.Count > 0)
             {
@@ -237,8 +238,8 @@ namespace LIS
             int.TryParse(this.addressTextBox.Text, out iLanLuuTru);
             // Any parcel already stamped with this round number is reset to 0 first, so owners
             // removed from the approved list fall out of the round before the list is written
-            // back. The reset is not limited to Ma_Xa, while the re-stamp below is.
-            this.sqlQuery = "Update ThuaDat set DotXetDuyet = 0 Where DotXetDuyet = " + iLanLuuTru.ToString();
+            // back. The reset is limited to Ma_Xa, like the re-stamp below.
+            this.sqlQuery = "Update ThuaDat set DotXetDuyet = 0 Where DotXetDuyet = " + iLanLuuTru.ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bool bOk = this.dataAccess.DoSQL(this.sqlQuery);
             // Each approved row is saved with its own UPDATE, keyed on the owner code in the first
             // column. Every parcel of that owner in the current commune takes the round number. If
@@ -274,7 +275,7 @@ namespace LIS
                         // that into the "could not delete" message before any SQL runs. Deleting
                         // sets the column to null rather than 0, unlike the reset in
                         // SaveReviewRound.
-                        this.deleteSql = "Update ThuaDat set DotXetDuyet = null Where DotXetDuyet = " + int.Parse(this.batchComboBox.Text.Trim()).ToString();
+                        this.deleteSql = "Update ThuaDat set DotXetDuyet = null Where DotXetDuyet = " + int.Parse(this.batchComboBox.Text.Trim()).ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         dataAccess.DoSQL(this.deleteSql);
                         // The UI is cleared and the owner list reloaded for all villages, so the
                         // screen matches the database after the round is gone.
