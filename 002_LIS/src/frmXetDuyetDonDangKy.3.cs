@@ -37,7 +37,7 @@ namespace LIS
 			int sodon = 0;
 			int sodondudieukien = 0;
 			//lay so chu
-			deleteSql =" Select count(a.Ma_CSD) as soChu   ";
+			deleteSql =" Select count(*) as soChu From (Select distinct a.Ma_CSD   ";
 			deleteSql +=" From ChuSD a, ThuaDat b ";
 			deleteSql +=" Where a.Ma_CSD = b.Ma_CSD and  ";
             // abs() lets the eligibility flag match whether it is stored as 1 or as -1, which is
@@ -47,6 +47,7 @@ namespace LIS
 			// AddFilterParameters uses. If the two tests differ, the placeholder count no longer
 			// matches the parameter count.
 			if (batchComboBox.Text.Trim() != "") deleteSql += "  and DotXetDuyet = ?";			
+			deleteSql += " ) as t ";
 			command= new OleDbCommand(deleteSql,dataAccess.oConnect);
 			AddFilterParameters(command);
 			dataReader=command.ExecuteReader();	
@@ -141,7 +142,7 @@ namespace LIS
 			
 			//create new Microsoft.Office.Interop.Word document
 			wordApp =new Microsoft.Office.Interop.Word.Application();
-			wordDocument =new Microsoft.Office.Interop.Word.Document();
+			wordDocument =null;
 			wordApp.Visible=true;
 			//add word document with the word existing template
 			wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
@@ -355,7 +356,7 @@ namespace LIS
 			
 			//create new Microsoft.Office.Interop.Word document
 			wordApp =new Microsoft.Office.Interop.Word.Application();
-			wordDocument =new Microsoft.Office.Interop.Word.Document();
+			wordDocument =null;
 			wordApp.Visible=true;
 			//add word document with the word existing template
 			wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
