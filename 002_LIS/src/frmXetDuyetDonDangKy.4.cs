@@ -492,12 +492,12 @@ namespace LIS
                     w.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + dr["Ma_Thua"].ToString() + "</Data></Cell>  ");
                     // The area is written as a Number cell. A value that does not parse as a
                     // number in the spreadsheet's reader can make the file fail to open.
-                    w.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + dr["Dien_Tich"].ToString() + "</Data></Cell>  ");
+                    w.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(dr["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell>  ");
                     // A residential area that is blank or exactly "0" leaves the cell empty rather
                     // than showing 0.
                     if (dr["DienTichTho"].ToString() != "" && dr["DienTichTho"].ToString() != "0")
                     {
-                        w.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + dr["DienTichTho"].ToString() + "</Data></Cell>");
+                        w.WriteLine(" <Cell ss:StyleID='s86'><Data ss:Type='Number'>" + Convert.ToString(dr["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell>");
                     }
                     else
                     {
