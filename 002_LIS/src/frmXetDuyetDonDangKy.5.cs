@@ -47,7 +47,7 @@ namespace LIS
             if (endDateText == "") endDateText = "ngày . . . tháng . . . năm . . . . . ";
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = true;
 
             wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
