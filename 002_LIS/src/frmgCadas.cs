@@ -193,7 +193,7 @@ namespace LIS
                     {
                         myCommand = new SQLiteCommand(sql, oConnect); myCommand.CommandTimeout = 9999; myCommand.ExecuteNonQuery();
                     }
-                    catch (System.Data.OleDb.OleDbException expDataAccess)
+                    catch (System.Data.SQLite.SQLiteException expDataAccess)
                     {
                         MessageBox.Show(string.Format("Database Error: {0}", expDataAccess.Message), LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         boO = false;
@@ -205,7 +205,7 @@ namespace LIS
                     }
                 }
             }
-            catch (System.Data.OleDb.OleDbException expDataAccess)
+            catch (System.Data.SQLite.SQLiteException expDataAccess)
             {
                 boO = false;
                 MessageBox.Show(string.Format("Database Error: {0}", expDataAccess.Message), LIS.Components.GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1282,7 +1282,7 @@ namespace LIS
                                 {
                                     str = str + ",  LaMucDichChinh =  0 ";
                                 }
-                                str = str + " Where  daMucDichSuDungId = " + daMucDichSuDungId[0, 0];
+                                str = str + " Where  daMucDichSuDungId = " + daMucDichSuDungId[0, 1];
                                 DoSQLViLis(str);
 
                                 // nguon goc thua 2 
