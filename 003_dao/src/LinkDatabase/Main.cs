@@ -61,6 +61,18 @@ namespace LinkDatabase
 
         private void ChangeLinkPath()
         {
+            if (this.txtPath.Text == string.Empty)
+            {
+                return;
+            }
+            if (this.db == null)
+            {
+                if (!File.Exists(Application.StartupPath + @"\Database\Mellaza.mdb"))
+                {
+                    return;
+                }
+                this.db = this.da.OpenDatabase(Application.StartupPath + @"\Database\Mellaza.mdb", true, false, ";pwd=");
+            }
             this.prbar.Visible = true;
             // Count is a short, so the loop index stays well within range.
             for (int i = 0; i < this.db.TableDefs.Count; i++)
@@ -88,6 +100,7 @@ namespace LinkDatabase
             }
             MessageBox.Show("                 Đã cập nhật liên kết dữ liệu tới Server \n Chào mừng bạn sử dụng phần mềm MELLAZA chạy trên mạng !", "MELLAZA-NETWORK");
             this.db.Close();
+            this.db = null;
             this.prbar.Value = 0;
             this.prbar.Visible = false;
         }
