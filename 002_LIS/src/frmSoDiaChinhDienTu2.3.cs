@@ -99,7 +99,7 @@ namespace LIS
             // extension is .xls. Every element written below must stay well-formed XML.
             StreamWriter lv13 = new StreamWriter(THULINHCSDL);
 
-            lv13.WriteLine(" " + "<?xml version='1.0'?>");
+            lv13.WriteLine("<?xml version='1.0'?>");
             lv13.WriteLine(" " + "<?mso-application progid='Excel.Sheet'?>");
             lv13.WriteLine(" " + "<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'");
             lv13.WriteLine(" " + "xmlns:o='urn:schemas-microsoft-com:office:office'");
