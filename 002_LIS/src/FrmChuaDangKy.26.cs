@@ -67,7 +67,7 @@ namespace LIS
             string strDienTichRieng = " . . . . . . . . . . . . . . . . . . ";
                          
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
     
@@ -248,7 +248,7 @@ namespace LIS
             }
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
             object strFileName = System.Windows.Forms.Application.StartupPath + "\\Template\\TBCapDoi5c.dot";
@@ -410,7 +410,7 @@ namespace LIS
             }
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
             object strFileName = System.Windows.Forms.Application.StartupPath + "\\Template\\TBChuyenMD5b.dot";

@@ -66,7 +66,7 @@ namespace LIS
             }
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
 
             wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
@@ -293,7 +293,7 @@ namespace LIS
             processData.oConnect.Close();
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
 
             wordDocument = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);

@@ -273,7 +273,7 @@ namespace LIS
 				}
 
 				wordApp = new Word.Application();
-				wordDocument = new Word.Document();
+				wordDocument = null;
 				wordApp.Visible = false;
 				wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
 				// The template is loaded from the Template folder beside the executable.

@@ -48,7 +48,7 @@ namespace LIS
             }
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
 
@@ -212,7 +212,7 @@ namespace LIS
             }
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
 
@@ -326,7 +326,7 @@ namespace LIS
             }
 
             wordApp = new Microsoft.Office.Interop.Word.Application();
-            wordDocument = new Microsoft.Office.Interop.Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
 

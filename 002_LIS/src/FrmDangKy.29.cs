@@ -67,7 +67,7 @@ namespace LIS
             }
 
             wordApp = new Word.Application();
-            wordDocument = new Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             wordDocument = wordApp.Documents.Add(ref missingValue, ref missingValue, ref missingValue, ref missingValue);
             // The template must sit in a Template folder beside the executable. Documents.Add
@@ -255,7 +255,7 @@ namespace LIS
             dataProcessor.oConnect.Close();
             // luu file word
             wordApp = new Word.Application();
-            wordDocument = new Word.Document();
+            wordDocument = null;
             wordApp.Visible = false;
             // This blank document is not kept. The reference is replaced by the template-based
             // document on the next Add, and the blank one stays open in this Word instance until

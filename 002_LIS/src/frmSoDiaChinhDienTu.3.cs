@@ -1272,7 +1272,7 @@ namespace LIS
                     if (DienTichPhapLy != 0) DienTich = DienTichPhapLy;
                     System.Diagnostics.Process[] wordTruoc = System.Diagnostics.Process.GetProcessesByName("winword");
                     oWord = new Microsoft.Office.Interop.Word.Application();
-                    oDoc = new Microsoft.Office.Interop.Word.Document();
+                    oDoc = null;
                     oWord.Visible = false;
                     oDoc = oWord.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                     if (!VoChong)

@@ -1477,7 +1477,7 @@ namespace LIS
                         // again after export. A large range therefore starts Word once per parcel.
                         System.Diagnostics.Process[] wordTruoc = System.Diagnostics.Process.GetProcessesByName("winword");
                         oWordApp = new Microsoft.Office.Interop.Word.Application();
-                        oWordDoc = new Microsoft.Office.Interop.Word.Document();
+                        oWordDoc = null;
                         oWordApp.Visible = false;
                         // A blank document is always created first. It is the one that gets filled
                         // and saved when no template branch below applies.
