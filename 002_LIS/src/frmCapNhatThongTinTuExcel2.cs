@@ -136,10 +136,7 @@ namespace LIS
 		/// </summary>
 		public static DataTable GetDataTableExcel(string strFileName, string Table)
 		{
-			//Excel 8.0
-			string strConnectionString = "Provider=Microsoft.Jet.OleDb.4.0; "
-				   + "Data Source = " + strFileName + "; "
-				   + "Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
+			string strConnectionString = frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName);
 
 			OleDbConnection conn = new OleDbConnection(strConnectionString);
 
@@ -166,11 +163,7 @@ namespace LIS
 			ADOX.Table tbl = new ADOX.Table();
 
 			ADODB.Connection ADOCN = new ADODB.Connection();
-			ADOCN.Open(
-					"Provider=Microsoft.Jet.OleDb.4.0; "
-				   + "Data Source = " + strFileName + "; "
-					+ "Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";",
-				   "", "", 0);
+			ADOCN.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
 
 			acat.ActiveConnection = ADOCN;
 

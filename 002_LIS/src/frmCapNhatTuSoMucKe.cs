@@ -128,7 +128,7 @@ namespace LIS
 
 		public static System.Data.DataTable GetDataTableExcel(string strFileName, string Table)
 		{
-			OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
+			OleDbConnection conn = new OleDbConnection(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName));
 			conn.Open();
 			string strQuery = "SELECT * FROM [" + Table + "]";
 			OleDbDataAdapter adapter = new OleDbDataAdapter(strQuery, conn);
@@ -146,7 +146,7 @@ namespace LIS
 			ADODB.Connection conn = new ADODB.Connection();
 			// HDR=Yes makes the first sheet row the column header, which is why the form asks for
 			// an extra top row. IMEX=1 reads mixed-type columns as text.
-			conn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
+			conn.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
 			cat.ActiveConnection = conn;
 			if (cat.Tables.Count > 0)
 			{

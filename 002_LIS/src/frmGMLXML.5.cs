@@ -84,7 +84,7 @@ namespace LIS
             
             // HDR=Yes takes the first sheet row as column names; IMEX=1 reads mixed-type columns
             // as text.
-            cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
+            cnn.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
             cat.ActiveConnection = cnn;
             
             if (cat.Tables.Count > 0)
@@ -108,7 +108,7 @@ namespace LIS
         public static System.Data.DataTable GetDataTableExcel(string strFileName, string Table)
         {            
             //ket noi excel
-            System.Data.OleDb.OleDbConnection MyConnection = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
+            System.Data.OleDb.OleDbConnection MyConnection = new System.Data.OleDb.OleDbConnection(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName));
             //mo ket noi excel
             MyConnection.Open();
             // The sheet name is put in brackets so names with spaces or a trailing $ can be

@@ -81,13 +81,12 @@ namespace LIS
             }
         }
 
-        //Dùng support phiên bản từ excel 97-2003 (8.0)
         public static DataTable GetDataTableExcel(string strFileName, string Table)
         {
             // HDR=Yes treats the first sheet row as headers, so data starts on the second row.
             // IMEX=1 reads mixed-type columns as text, which is why every cell is handled as a
             // string later.
-            using (OleDbConnection OleDbCon = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
+            using (OleDbConnection OleDbCon = new OleDbConnection(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName)))
             {
                 OleDbCon.Open();
                 String strSQL = "SELECT * FROM [" + Table + "]";
@@ -106,7 +105,7 @@ namespace LIS
             ADOX.Catalog Cat = new ADOX.Catalog();
             ADOX.Table Tab = new ADOX.Table();
             ADODB.Connection cnn = new ADODB.Connection();
-            cnn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
+            cnn.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
             try
             {
                 Cat.ActiveConnection = cnn;

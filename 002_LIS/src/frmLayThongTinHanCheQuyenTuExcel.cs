@@ -79,7 +79,7 @@ namespace LIS
             }
         }
 
-        private static string GetExcelConnectionString(string strFileName)
+        internal static string GetExcelConnectionString(string strFileName)
         {
             if (Path.GetExtension(strFileName).ToLowerInvariant() == ".xlsx")
                 return "Provider=Microsoft.ACE.OLEDB.12.0; Data Source = " +

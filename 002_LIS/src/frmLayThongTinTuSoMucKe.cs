@@ -100,19 +100,13 @@ namespace LIS
                 }
             }
         }
-        private static string GetExcelConnectionString(string strFileName)
-        {
-            if (System.IO.Path.GetExtension(strFileName).ToLowerInvariant() == ".xlsx")
-                return "Provider=Microsoft.ACE.OLEDB.12.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 12.0 Xml;HDR=Yes;IMEX=1\";";
-            return "Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";";
-        }
         public static System.Data.DataTable GetDataTableExcel(string strFileName,string Table)
         {
             System.Data.OleDb.OleDbConnection MyConnection;
             System.Data.OleDb.OleDbDataAdapter MyCommand;
             // HDR=Yes consumes the first sheet row as column names. That is why the form asks for
             // an extra row at the top of each sheet. IMEX=1 reads mixed-type columns as text.
-            MyConnection = new System.Data.OleDb.OleDbConnection(GetExcelConnectionString(strFileName));
+            MyConnection = new System.Data.OleDb.OleDbConnection(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName));
             MyConnection.Open();
             string select = "SELECT * FROM [" + Table + "]";
             MyCommand = new System.Data.OleDb.OleDbDataAdapter(select, MyConnection);
@@ -132,7 +126,7 @@ namespace LIS
             ADOX.Catalog cat = new ADOX.Catalog();
             ADOX.Table table = new ADOX.Table();
             ADODB.Connection cn = new ADODB.Connection();
-            cn.Open(GetExcelConnectionString(strFileName), "", "", 0);
+            cn.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
             cat.ActiveConnection = cn;
             if (cat.Tables.Count > 0)
             {
