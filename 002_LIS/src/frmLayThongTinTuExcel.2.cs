@@ -941,7 +941,7 @@ namespace LIS
 						{
 							double DTSD = 0;
 							isNumber = double.TryParse(rowExcel[54].ToString().Trim(), out DTSD);
-							currentSql = currentSql + ", " + DTSD + " ";
+							currentSql = currentSql + ", " + DTSD.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
 						}
 						else
 						{
@@ -1421,7 +1421,7 @@ namespace LIS
 						}
 
 						// DienTichChuaCapGiay
-						currentSql = currentSql + ",  " + Ma_LDoTho;
+						currentSql = currentSql + ",  " + Ma_LDoTho.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 						// HanSuDung2
 						currentSql += ", 5 ";
