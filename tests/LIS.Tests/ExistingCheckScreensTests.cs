@@ -304,6 +304,8 @@ namespace LIS.Tests
             Parcel(2, "1", 1, 2);
             Parcel(3, "2", 1, 3);
             TestDatabase.Exec("Update ThuaDat set DuDieuKienCapGiay = ?, LoaiDon = 0", true);
+            // The listed parcel has no area entered yet.
+            TestDatabase.Exec("Update ThuaDat set Dien_Tich = null Where ThuaDatID = 3");
             TestDatabase.Exec("Insert into DangKy (MSChu, MSXa, SoHieuToBanDo, SoThuTuThua) values (?, ?, ?, ?)", "2", "12345", 1, 3);
             using (var form = new frmNhapSoPhatHanhTheoDiaDanh())
             {
@@ -333,12 +335,14 @@ namespace LIS.Tests
             Owner("-1", "Thùng", "rác");
             Parcel(1, "1", 1, 1);
             Parcel(2, "9", 1, 2);
+            // Another commune's parcel with the same sheet and number stays with its owner.
+            Parcel(3, "9", 1, 2, maXa: "99999");
             using (var form = new frmSaiThuaDatChuaCoChuSD())
             {
                 Ui.Click(form, "btnOpen");
                 Assert.Equal(new[] { "2" }, Column(form, "Ma_Thua"));
             }
-            Assert.Equal(new[] { "1", "-1" }, Values("Select Ma_CSD from ThuaDat order by ThuaDatID"));
+            Assert.Equal(new[] { "1", "-1", "9" }, Values("Select Ma_CSD from ThuaDat order by ThuaDatID"));
             using (var form = new frmDeleteChuKhongCoDat())
             {
                 Ui.Click(form, "btnDelete");

@@ -174,12 +174,22 @@ namespace LIS.Tests
         {
             ImportScreen.NewDatabase();
             string xlsx = Workbook.Mellaza(
-                new object[] { 1, 5, 10, 250, "Nguyen Van An", 20, "CCCD", 21, "079070000111", 79, 3 },
+                new object[] { 1, 5, 10, 250, "Nguyen Van An", 20, "CCCD", 21, "079070000111", 79, 3, 75, 12.5 },
                 new object[] { 2, 5, 11, 300, "Tran Thi Binh" },
                 new object[] { 3, null, 12, 100, "Thieu To Ban Do" });
             frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
-            Ui.Click(form, "btnChuyenThongTin");
+            // On a Vietnamese desktop, where 12.5 (column 75, the area without certificate) reads "12,5".
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                Ui.Click(form, "btnChuyenThongTin");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             Assert.Equal(new[] { "5/10", "5/11" }, ImportScreen.Parcels());
             DataTable owners = TestDatabase.Query("Select HO_CSD, TEN_CSD From CHUSD Where Ma_Xa = ? and Ma_CSD <> '-1' Order by Ma_CSD", GlobalDefining.strMaXa);
@@ -187,6 +197,60 @@ namespace LIS.Tests
             // The template's columns 20 and 21 (as the update from Excel reads them) and the ethnicity.
             DataRow first = TestDatabase.Query("Select LoaiGiayTo1, So_CMND, MSDanToc1 From CHUSD Where Ma_CSD = '1'").Rows[0];
             Assert.Equal("CCCD 079070000111 3", first["LoaiGiayTo1"] + " " + first["So_CMND"] + " " + first["MSDanToc1"]);
+        }
+
+        [Fact]
+        public void LayThongTinTuExcel_AddsTheParcelsOfTheSecondTemplateWithTheirFractionalArea()
+        {
+            ImportScreen.NewDatabase();
+            // Template 2: owner number, name in column 3, ethnicity in 7, map sheet and parcel in
+            // 33 and 34, area in 35; a Vietnamese desktop writes 250.5 as "250,5".
+            string xlsx = Workbook.Mellaza(
+                new object[] { 1, null, null, "Nguyen Van An", null, 7, "Chăm", 33, 5, 34, 10, 35, 250.5 });
+            frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
+            Ui.Find<RadioButton>(form, "optMau2").Checked = true;
+            ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                Ui.Click(form, "btnChuyenThongTin");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            DataTable t = TestDatabase.Query("Select a.SH_BD, a.Ma_Thua, a.Dien_Tich, b.MSDanToc1 From ThuaDat a, CHUSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa");
+            Assert.Equal(new[] { "5/10 250.5 17" }, t.Rows.Cast<DataRow>()
+                .Select(r => r["SH_BD"] + "/" + r["Ma_Thua"] + " " + Convert.ToString(r["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + " " + r["MSDanToc1"]).ToArray());
+        }
+
+        [Fact]
+        public void LayThongTinTuExcel_AddsTheParcelsOfTheThirdTemplateWithTheirAreaAndOrigin()
+        {
+            ImportScreen.NewDatabase();
+            TestDatabase.Exec("Insert into NguonGoc(MSNguonGoc, NguonGocTat, NguonGoc) Values (1, 'CNQ-CTT', 'Cong nhan co thu tien')");
+            // Template 3: as template 2, with the origin code in column 50.
+            string xlsx = Workbook.Mellaza(
+                new object[] { 1, null, null, "Nguyen Van An", null, 33, 5, 34, 10, 35, 250.5, 50, "CNQ-CTT" });
+            frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
+            Ui.Find<RadioButton>(form, "optMau3").Checked = true;
+            ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                Ui.Click(form, "btnChuyenThongTin");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            DataTable t = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, NguonGoc From ThuaDat Where Ma_Xa = ?", GlobalDefining.strMaXa);
+            Assert.Equal(new[] { "5/10 250.5 Cong nhan co thu tien" }, t.Rows.Cast<DataRow>()
+                .Select(r => r["SH_BD"] + "/" + r["Ma_Thua"] + " " + Convert.ToString(r["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + " " + r["NguonGoc"]).ToArray());
         }
 
         [Fact]
@@ -278,16 +342,24 @@ namespace LIS.Tests
                 t.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Dien_Tich"]) + " " + r["Ma_MDSD"] + " " + r["TEN_CSD"]).ToArray());
         }
 
-        [Fact]
-        public void LayThongTinTuPhanMemKhac_MovesTheRecordsOfTheTienGiangDatabase()
+        /// <summary>The Tien Giang program's database (tables HOSO, Old_HoSo, W_Don, W_InCN, DONGSOHUU) with the given HOSO rows.</summary>
+        static string TienGiangDatabase(params string[] hoSoRows)
         {
             string hoSo = "To_Anh Text(10), Thua_Anh Text(10), To_BD_CT Text(10), so_Thua_CT Text(10), LOAIQL Text(10), HO Text(50), ten Text(50), nam_Sinh Text(10), gioiTinh Text(10), DiaChi Text(100), Ho_VC Text(50), Ten_VC Text(50), nam_Sinh_VC Text(10), DIACHI_VC Text(100), LOAIHOSO Text(10), hoGiaDinh Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), CMND_VC Text(20), CMND_NGAYCAP_VC Text(20), CMND_NOICAP_VC Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DONG_SOHUU Text(10), XU_DONG Text(50), DIEN_TICH Text(20), DIEN_TICH_NHA Text(20), DIEN_TICH_LG Text(20), LRD Text(10), NGUONGOC_SD Text(10), Giay_CN Text(20), VaoSo Text(20), NgayKy_CN Text(20), GHI_CHU Text(100), GCN_GHI_CHU Text(100), LyDo Text(100)";
-            string gds = ImportScreen.Database(false,
+            return ImportScreen.Database(false, new[]
+            {
                 "CREATE TABLE HOSO (" + hoSo + ")",
                 "CREATE TABLE Old_HoSo (To_Anh Text(10), Thua_Anh Text(10), old_Ho Text(50), old_Ten Text(50), Old_DiaChi Text(100), Old_LRD Text(10), Old_To_BD_CT Text(10), Old_So_Thua_CT Text(10), Old_Dien_Tich Text(20), OLD_DIEN_TICH_NHA Text(20), Old_Giay_CN Text(20), Old_VaoSo Text(20), Old_NgayKy_CN Text(20))",
                 "CREATE TABLE W_Don (To_Anh Text(10), Thua_Anh Text(10), NG_SD Text(10), TH_SD Text(10), Old_LRD Text(10), Old_To_BD_CT Text(10), Old_So_Thua_CT Text(10), Old_Dien_Tich Text(20), OLD_DIEN_TICH_NHA Text(20), Old_Giay_CN Text(20), Old_VaoSo Text(20), Old_NgayKy_CN Text(20))",
                 "CREATE TABLE W_InCN (To_Anh Text(10), Thua_Anh Text(10), NG_SD Text(10), GCN_MaVach Text(20))",
                 "CREATE TABLE DONGSOHUU (To_Anh Text(10), Thua_Anh Text(10), HO Text(50), TEN Text(50), GIOITINH Text(10), NAM_SINH Text(10), CMND Text(20), CMND_NGAYCAP Text(20), CMND_NOICAP Text(50), SOHOKHAU Text(20), SOHOKHAU_NGAY Text(20), DIACHI Text(100), NG_NGHIEP Text(50))",
+            }.Concat(hoSoRows).ToArray());
+        }
+
+        [Fact]
+        public void LayThongTinTuPhanMemKhac_MovesTheRecordsOfTheTienGiangDatabase()
+        {
+            string gds = TienGiangDatabase(
                 "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '1', '7', '21', 'Nguyen Van', 'An', '1960', '250')",
                 "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '2', '7', '22', 'Tran Thi', 'Binh', '1965', '300')");
             ImportScreen.NewDatabase();
@@ -297,6 +369,37 @@ namespace LIS.Tests
 
             Assert.Equal(new[] { "7/21", "7/22" }, ImportScreen.Parcels());
             Assert.Equal(new[] { "An", "Binh" }, TestDatabase.Query("Select TEN_CSD From CHUSD Where Ma_CSD <> '-1' Order by TEN_CSD").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void LayThongTinTuPhanMemKhac_KeepsTheOtherCommunesRecords()
+        {
+            string gds = TienGiangDatabase(
+                "INSERT INTO HOSO (To_Anh, Thua_Anh, To_BD_CT, so_Thua_CT, HO, ten, nam_Sinh, DIEN_TICH) VALUES ('1', '1', '7', '21', 'Nguyen Van', 'An', '1960', '250')");
+            ImportScreen.NewDatabase();
+            // Commune 00002 in the same database: an owner who died in 1990, and a parcel with a term of ownership.
+            TestDatabase.Exec("Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, NamMat) Values ('00002', 'K1', 'Le Van', 'Cu', '1', '1990')");
+            TestDatabase.Exec("Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, ThoiHanSoHuu) Values ('00002', 'K1', 2, 5, 100, 'L©u dµi')");
+            frmLayThongTinTuPhanMemKhac form = new frmLayThongTinTuPhanMemKhac();
+            ImportScreen.Set(form, "pFile_Path", "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + gds + "; ");
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "7/21" }, ImportScreen.Parcels());
+            Assert.Equal("1990", TestDatabase.Query("Select NamMat From CHUSD Where Ma_Xa = '00002'").Rows[0][0].ToString());
+            Assert.Equal("L©u dµi", TestDatabase.Query("Select ThoiHanSoHuu From ThuaDat Where Ma_Xa = '00002'").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void CapNhatDiaChi_KeepsTheOtherCommunesPlaceNames()
+        {
+            ImportScreen.NewDatabase();
+            TestDatabase.Exec("Insert into CHUSD(Ma_Xa, Ma_CSD, HO_CSD, TEN_CSD, Ma_DTSD, Dia_DanhO, Dia_Chi) Values (?, '1', 'Nguyen Van', 'An', '1', 'Th«n 1', 'Th«n 1')", ImportScreen.Xa);
+            TestDatabase.Exec("Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) Values ('00002', 'Th«n 9', 1)");
+            frmLayThongTinTuPhanMemKhac form = new frmLayThongTinTuPhanMemKhac();
+            Ui.Click(form, "btnCapNhatDiaChi");
+
+            Assert.Equal(new[] { "Th«n 9" }, TestDatabase.Query("Select TEN_DD From Dia_Danh Where Ma_Xa = '00002'").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Contains("Th«n 1", TestDatabase.Query("Select TEN_DD From Dia_Danh Where Ma_Xa = ?", ImportScreen.Xa).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]

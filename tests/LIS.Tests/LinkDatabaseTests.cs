@@ -83,6 +83,9 @@ namespace LIS.Tests
             using (var form = new LinkDatabase.Main())
             {
                 Assert.Equal(oldFile, Ui.Find<TextBox>(form, "txtPath").Text);
+                // A first choice, then the right one: the second click links again.
+                Ui.Find<TextBox>(form, "txtPath").Text = this.DataFile("c.mdb", "C");
+                Ui.Click(form, "btnLink");
                 Ui.Find<TextBox>(form, "txtPath").Text = newFile;
                 Ui.Click(form, "btnLink");
             }

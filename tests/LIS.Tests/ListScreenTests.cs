@@ -216,6 +216,30 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LandStatistics_SumsTheGroupRowsOnACommaLocale()
+        {
+            // The shipped statistics rows of one group (CDG: TSC, ...) and a 250.5 m2 TSC parcel,
+            // recalculated where the decimal separator is a comma, as in Vietnamese settings.
+            TestDatabase.Exec("Insert into TKDatPhiNongNghiep (MDSuDung) values (?)", "TSC");
+            TestDatabase.Exec("Insert into TKDatPhiNongNghiep (MDSuDung) values (?)", "CDG");
+            TestDatabase.Exec("Update ThuaDat Set Ma_MDSD = ? Where Ma_Thua = 12", "TSC");
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                using (frmThongKeDatDai f = new frmThongKeDatDai())
+                    Ui.Click(f, "btnThongKeExcel");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(0.02505, Convert.ToDouble(Scalar("Select [6] From TKDatPhiNongNghiep Where MDSuDung = 'CDG'")), 6);
+            // The workbook's TSC row: a number Excel reads, not "0,02505".
+            Assert.Contains("<Data ss:Type='Number'>0.02505</Data>", File.ReadAllText(Output("TKDD123.xls")));
+        }
+
+        [Fact]
         public void CadastralBook_RecordsTheChosenParcel()
         {
             // Parcel 5/12's origin, from the origin catalog (TCVN3).
@@ -238,12 +262,67 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CadastralBook_WritesAWorkbookThatOpensForAnOwnerWithAnIdCardAndLeavesTheUsersWordRunning()
+        {
+            TestDatabase.Exec("Update CHUSD Set So_CMND = ? Where Ma_CSD = ?", "012345678", "T1");
+            TestDatabase.InstallTemplates();
+            Func<bool> wordRuns = UsersWord();
+            using (frmSoDiaChinhDienTu2 f = new frmSoDiaChinhDienTu2())
+            {
+                Ui.Find<TextBox>(f, "txtToBanDo").Text = "5";
+                Ui.Find<TextBox>(f, "txtTuThuaSo").Text = "12";
+                Ui.Click(f, "btnThongTinSoDiaChinh");
+            }
+            string xml = File.ReadAllText(Output("SDC\\" + MaXa + "-SoDCDienTu-ChonLoc.xls"));
+            Assert.Contains("012345678", xml);
+            new System.Xml.XmlDocument().LoadXml(xml);
+            Assert.True(wordRuns());
+        }
+
+        [Fact]
         public void CommuneCadastralBook_RecordsTheRegisteredParcels()
         {
             TestDatabase.InstallTemplates();
             using (frmSoDiaChinhDienTu f = new frmSoDiaChinhDienTu())
                 Ui.Click(f, "btnRebuild");
             Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ? and SoToBanDo = 5 and SoThua = 12", MaXa)));
+        }
+
+        /// <summary>
+        /// A Word the user has open: a program named winword, as Word's process is, run through the
+        /// real Process (LIS's shell stand-in takes its name here). Returns a check that it still
+        /// runs; the check ends it.
+        /// </summary>
+        static Func<bool> UsersWord()
+        {
+            string exe = Path.Combine(Path.GetTempPath(), "lis-test-" + Guid.NewGuid().ToString("N"), "winword");
+            Directory.CreateDirectory(Path.GetDirectoryName(exe));
+            File.Copy("/bin/sleep", exe);
+            Type process = typeof(System.Diagnostics.ProcessStartInfo).Assembly.GetType("System.Diagnostics.Process");
+            object word = process.GetMethod("Start", new[] { typeof(string), typeof(string) }).Invoke(null, new object[] { exe, "600" });
+            return delegate
+            {
+                bool running = !(bool)process.GetProperty("HasExited").GetValue(word, null);
+                if (running) process.GetMethod("Kill", Type.EmptyTypes).Invoke(word, null);
+                Directory.Delete(Path.GetDirectoryName(exe), true);
+                return running;
+            };
+        }
+
+        [Fact]
+        public void CommuneCadastralBook_KeepsOtherCommunesRegisterAndTheUsersWord()
+        {
+            TestDatabase.Exec("Insert into SoDiaChinh (MSXa, SoToBanDo, SoThua) values (?, ?, ?)", "27002", 1, 1);
+            TestDatabase.InstallTemplates();
+            Func<bool> wordRuns = UsersWord();
+            using (frmSoDiaChinhDienTu f = new frmSoDiaChinhDienTu())
+            {
+                Ui.Click(f, "btnRebuild");
+                Ui.Click(f, "btnDeleteAll");
+            }
+            Assert.True(wordRuns());
+            Assert.Equal(0, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ?", MaXa)));
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select Count(*) From SoDiaChinh Where MSXa = ?", "27002")));
         }
 
         [Fact]
@@ -253,6 +332,49 @@ namespace LIS.Tests
             using (frmViLisExcel f = new frmViLisExcel())
                 Ui.Click(f, "btnBackUp");
             Written("ViLis.xls");
+        }
+
+        [Fact]
+        public void ViLisWorkbook_SplitsAParcelWithASecondUseButNoHomeland()
+        {
+            TestDatabase.Exec("Insert into LoaiGiayCN (MSLoaiGCN, LoaiGCN, VietTatLoaiGCN) values (?, ?, ?)", 11, "GCN", "GCN");
+            // Parcel 5/14 (300 m2): 100 m2 of it is its second use, and none is homeland.
+            TestDatabase.Exec("Update ThuaDat Set DienTich2 = 100, Ma_MDSD = 'LUC*CLN*' Where Ma_Thua = 14");
+            Fresh("ViLis.xls");
+            using (frmViLisExcel f = new frmViLisExcel())
+                Ui.Click(f, "btnBackUp");
+            string xml = Written("ViLis.xls");
+            string row = "<Data ss:Type='Number'>14</Data></Cell> " + Environment.NewLine + " <Cell ss:StyleID='s81'><Data ss:Type='Number'>";
+            Assert.Equal(new[] { "100", "200" }, System.Text.RegularExpressions.Regex.Matches(xml, System.Text.RegularExpressions.Regex.Escape(row) + "([0-9.]+)<")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).OrderBy(v => v).ToArray());
+        }
+
+        [Fact]
+        public void ViLisWorkbook_PutsTheTermBeforeTheHistoryAsItsHeaderDoesAndAreasAsNumbers()
+        {
+            // The certificate type that the export gives parcels without one.
+            TestDatabase.Exec("Insert into LoaiGiayCN (MSLoaiGCN, LoaiGCN, VietTatLoaiGCN) values (?, ?, ?)", 11, "GCN", "GCN");
+            TestDatabase.Exec("Update ThuaDat Set HanSuDung = ?, QuaTrinhThayDoi = ? Where Ma_Thua = 12", "Den nam 2043", "Giao nam 1993");
+            Fresh("ViLis.xls");
+            // Where the decimal separator is a comma, as in Vietnamese settings.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                using (frmViLisExcel f = new frmViLisExcel())
+                {
+                    Ui.Find<CheckBox>(f, "chkMau1").Checked = false;   // none of the three layouts: the "Data" sheet
+                    Ui.Click(f, "btnBackUp");
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            string xml = Written("ViLis.xls");
+            Assert.Contains("<Data ss:Type='Number'>250.5</Data>", xml);
+            Assert.True(xml.IndexOf("Thời hạn sử dụng") < xml.IndexOf("Quá trình sử dụng"));
+            Assert.Contains("<Data ss:Type='String'>Den nam 2043</Data></Cell>" + Environment.NewLine + " <Cell><Data ss:Type='String'>Giao nam 1993</Data>", xml);
         }
 
         [Fact]
@@ -286,6 +408,60 @@ namespace LIS.Tests
                 Ui.Click(f, "btnDotXetDuyet");
             }
             Assert.Equal(1, Convert.ToInt32(Scalar("Select DotXetDuyet From ThuaDat Where Ma_Thua = 12")));
+        }
+
+        [Fact]
+        public void ReviewRound_LeavesAnotherCommunesRoundAlone()
+        {
+            // A parcel of a neighbouring commune, already in its own review round 1.
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DotXetDuyet) values (?, ?, ?, ?, ?, ?)", "27002", "N1", 3, 7, 80, 1);
+            using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
+            {
+                ListViewItem owner = new ListViewItem("T1");
+                owner.SubItems.Add("Thon 1");
+                owner.SubItems.Add("Nguyen An");
+                owner.SubItems.Add("1970");
+                Ui.Find<ListView>(f, "lvwCSD2").Items.Add(owner);
+                Ui.Find<TextBox>(f, "txtDotXetDuyet").Text = "1";
+                Ui.Click(f, "btnDotXetDuyet");
+            }
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select DotXetDuyet From ThuaDat Where Ma_Xa = '27002'")));
+        }
+
+        [Fact]
+        public void ReviewProposal_CountsAnOwnerOfTwoEligibleParcelsOnce()
+        {
+            // Owner T1 gets a second eligible parcel, 5/15.
+            Parcel(15, 120, "ONT", true, true);
+            TestDatabase.InstallTemplates();
+            string file = Application.StartupPath + "\\" + MaXa + "\\CongKhaiXetDuyet\\-CapGiay.doc";
+            if (File.Exists(file)) File.Delete(file);
+            using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
+                Ui.Click(f, "btnToTrinhCapGiay");
+            string page = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file),
+                "\\\\u(\\d+)\\?", m => ((char)int.Parse(m.Groups[1].Value)).ToString());
+            Assert.Contains("đã nhận 2 đơn đăng ký của 1 chủ sử dụng", page);
+        }
+
+        [Fact]
+        public void ReviewPublicList_WritesTheAreaAsANumberOnACommaLocale()
+        {
+            // The list of eligible parcels, written where the decimal separator is a comma.
+            string file = Application.StartupPath + "\\" + MaXa + "\\CongKhaiXetDuyet\\" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year + MaXa + "CongKhaiDDK6.xls";
+            if (File.Exists(file)) File.Delete(file);
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
+                    Ui.Click(f, "btnDanhSach06");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.True(File.Exists(file), file + " was not written");
+            Assert.Contains("<Data ss:Type='Number'>250.5</Data>", File.ReadAllText(file));
         }
 
         [Fact]

@@ -183,6 +183,87 @@ namespace LIS.Tests
             Assert.Equal("7", parcel.Rows[0]["XaID"].ToString());
             Assert.Equal("Nguyễn Văn An", ViLisQuery("Select HoTen from Nguoi").Rows[0]["HoTen"].ToString());
         }
+
+        [Fact]
+        public void ExportToViLisOfASecondCommuneUnderACommaDecimalCultureKeepsAreasAndTheFirstCommunesRecords()
+        {
+            CreateMellaza();
+            CreateViLis();
+            // Commune 12346 was exported before: its certificate 50 covers its land use 60.
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C');"
+                + "Insert into Xa(XaID, MaXa, TenXa) values (8, '12346', 'Xã D');"
+                + "Insert into DangKyThua(DaMucDichSuDungID, GiayChungNhanID, XaID, TrangThai) values (60, 50, 8, 1);"
+                + "Insert into DaMucDichSuDungPhapLy(XaID, DaMucDichSuDungID, GiayChungNhanID, DaCongNhanPhapLy, TrangThai) values (8, 60, 50, 1, 1);");
+            MellazaParcel();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
+                Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+                Ui.Click(form, "migrateAllButton");
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Da chuyen xong du lieu sang ViLis 2.0"));
+            Assert.Equal(250.5, Convert.ToDouble(ViLisQuery("Select DienTich from ThuaDat").Rows[0][0], System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(250.5, Convert.ToDouble(ViLisQuery("Select DienTich from DaMucDichSuDung").Rows[0][0], System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(1L, Convert.ToInt64(ViLisQuery("Select count(*) from DaMucDichSuDungPhapLy Where DaMucDichSuDungID = 60").Rows[0][0]));
+        }
+
+        [Fact]
+        public void UpdateToViLisKeepsACertificateThatIsNotDelegated()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C')");
+            MellazaParcel();
+            TestDatabase.Exec("Update ThuaDat set UyQuyenKy = ? Where Ma_Xa = ?", false, "12345");
+            var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
+            Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+            Ui.Click(form, "migrateAllButton");
+            Ui.Click(form, "updateButton");
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Da cập nhật xong du lieu sang ViLis 2.0"));
+            Assert.Equal("False", ViLisQuery("Select UyQuyenKy from GiayChungNhan order by GiayChungNhanID desc").Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void StageTwoWithAWrongDatabaseNameSaysSoAndHidesTheProgressBar()
+        {
+            CreateMellaza();
+            CreateViLis();
+            var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
+            Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+            Ui.Find<TextBox>(form, "databaseTextBox").Text = ViLisCatalog + "x";
+            int seen = Ui.Messages.Count;
+            Ui.Click(form, "stage2Button");
+            Assert.Contains(Ui.Messages.Skip(seen), m => m.StartsWith("Không kết nối được cơ sở dữ liệu"));
+            Assert.False(Ui.Find<ProgressBar>(form, "progressBar").Visible);
+        }
+
+        [Fact]
+        public void DeletingScanRecordsOfACommuneKeepsTheOtherCommunes()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C');"
+                + "Insert into Xa(XaID, MaXa, TenXa) values (8, '12346', 'Xã D');"
+                + "Insert into DanhSachHoSoQuet(DanhSachHoSoQuetID, TrangThai) values (1, 1);"
+                + "Insert into DanhSachHoSoQuet(DanhSachHoSoQuetID, TrangThai) values (2, 1);"
+                + "Insert into HoSoQuet(HoSoQuetID, DanhSachHoSoQuetID, XaID, TrangThai) values (1, 1, 7, 1);"
+                + "Insert into HoSoQuet(HoSoQuetID, DanhSachHoSoQuetID, XaID, TrangThai) values (2, 2, 8, 1);"
+                + "Insert into ThongTinHoSoQuet(hoSoQuetId, SoHieuToBanDo, SoThuTuThua, TrangThai) values (1, 3, 15, 1);"
+                + "Insert into ThongTinHoSoQuet(hoSoQuetId, SoHieuToBanDo, SoThuTuThua, TrangThai) values (2, 4, 1, 1);");
+            var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
+            Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+            Ui.Click(form, "deleteScansButton");
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã xóa thông tin Hồ sơ quét Vilis."));
+            Assert.Equal("2", ViLisQuery("Select group_concat(HoSoQuetID) from HoSoQuet").Rows[0][0].ToString());
+            Assert.Equal("2", ViLisQuery("Select group_concat(hoSoQuetId) from ThongTinHoSoQuet").Rows[0][0].ToString());
+            Assert.Equal("2", ViLisQuery("Select group_concat(DanhSachHoSoQuetID) from DanhSachHoSoQuet").Rows[0][0].ToString());
+        }
     
         /// <summary>The result grid's rows as "sheet/parcel: what".</summary>
         private static string[] Result(Form form)
@@ -333,8 +414,16 @@ namespace LIS.Tests
                     + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (1, 3, 15, 7, 1);"
                     + "Insert into Nguoi(NguoiID, XaID, TrangThai) values (1, 7, 1);"
                     + "Insert into DangKyThua(DangKyThuaID, NguoiID, ThuaDatID, XaID, TrangThai) values (1, 1, 1, 7, 1);"
-                    + "Insert into DaMucDichSuDung(ThuaDatID, XaID, TrangThai) values (1, 7, 1);", connection).ExecuteNonQuery();
+                    + "Insert into DaMucDichSuDung(ThuaDatID, XaID, TrangThai) values (1, 7, 1);"
+                    // Parcel 16 has two purposes, one record each.
+                    + "Insert into ThuaDat(ThuaDatID, SoHieuToBanDo, SoThuTuThua, XaID, TrangThai) values (2, 3, 16, 7, 1);"
+                    + "Insert into DangKyThua(DangKyThuaID, NguoiID, ThuaDatID, XaID, TrangThai) values (2, 1, 2, 7, 1);"
+                    + "Insert into DaMucDichSuDung(ThuaDatID, XaID, TrangThai) values (2, 7, 1);"
+                    + "Insert into DaMucDichSuDung(ThuaDatID, XaID, TrangThai) values (2, 7, 1);", connection).ExecuteNonQuery();
             }
+            TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, DuDieuKienCapGiay) values (?, ?, ?, ?, ?, ?, ?)", "12345", "1", 3, 16, 300, "ONT+CLN", true);
+            TestDatabase.Exec("Insert into LoaiDat (MDSuDung, LoaiMucDichSuDungID) values (?, ?)", "ONT", 11);
+            TestDatabase.Exec("Insert into LoaiDat (MDSuDung, LoaiMucDichSuDungID) values (?, ?)", "CLN", 12);
             using (var form = new frmgCadas())
             {
                 AnswerFileDialog(file);
@@ -348,6 +437,9 @@ namespace LIS.Tests
                 new SQLiteDataAdapter("Select t.DienTich, n.HoTen from ThuaDat t, Nguoi n", connection).Fill(table);
                 Assert.Equal(250.5, Convert.ToDouble(table.Rows[0]["DienTich"]));
                 Assert.Equal("Nguyễn Văn An", new Data.FontConverter().ConvertToUnicode(table.Rows[0]["HoTen"].ToString()));
+                var purposes = new DataTable();
+                new SQLiteDataAdapter("Select loaiMucDichSuDungKiemKeId from DaMucDichSuDung Where ThuaDatID = 2 order by DaMucDichSuDungID", connection).Fill(purposes);
+                Assert.Equal(new[] { "11", "12" }, purposes.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
             }
         }
     }
