@@ -149,6 +149,7 @@ namespace LIS
 			OleDbDataAdapter da = new OleDbDataAdapter(selectString, conn);
 			DataSet ds = new DataSet();
 			int recordCount = da.Fill(ds);
+			conn.Close();
 
 			DataTable dt = ds.Tables[0];
 			return dt;
@@ -181,6 +182,7 @@ namespace LIS
 					}
 				}
 			}
+			ADOCN.Close();
 			return sarTables;
 		}
 

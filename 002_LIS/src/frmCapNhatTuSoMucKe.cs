@@ -134,6 +134,7 @@ namespace LIS
 			OleDbDataAdapter adapter = new OleDbDataAdapter(strQuery, conn);
 			DataSet ds = new DataSet();
 			adapter.Fill(ds);
+			conn.Close();
 			return ds.Tables[0];
 		}
 
@@ -162,6 +163,7 @@ namespace LIS
 					}
 				}
 			}
+			conn.Close();
 			return arrTables;
 		}
 

@@ -101,6 +101,7 @@ namespace LIS
                     }
                 }
             }
+            cnn.Close();
             return strTbName;
         }
         
@@ -117,6 +118,7 @@ namespace LIS
             System.Data.OleDb.OleDbDataAdapter MyCommand = new System.Data.OleDb.OleDbDataAdapter(cmdTable, MyConnection);
             System.Data.DataSet ds = new System.Data.DataSet();
             MyCommand.Fill(ds);
+            MyConnection.Close();
             return ds.Tables[0];
         }
         
