@@ -180,16 +180,7 @@ namespace LIS.Tests
             frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
             // On a Vietnamese desktop, where 12.5 (column 75, the area without certificate) reads "12,5".
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
-            {
-                Ui.Click(form, "btnChuyenThongTin");
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            Ui.InVietnamese(() => Ui.Click(form, "btnChuyenThongTin"));
 
             Assert.Equal(new[] { "5/10", "5/11" }, ImportScreen.Parcels());
             DataTable owners = TestDatabase.Query("Select HO_CSD, TEN_CSD From CHUSD Where Ma_Xa = ? and Ma_CSD <> '-1' Order by Ma_CSD", GlobalDefining.strMaXa);
@@ -210,16 +201,7 @@ namespace LIS.Tests
             frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
             Ui.Find<RadioButton>(form, "optMau2").Checked = true;
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
-            {
-                Ui.Click(form, "btnChuyenThongTin");
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            Ui.InVietnamese(() => Ui.Click(form, "btnChuyenThongTin"));
 
             DataTable t = TestDatabase.Query("Select a.SH_BD, a.Ma_Thua, a.Dien_Tich, b.MSDanToc1 From ThuaDat a, CHUSD b Where a.Ma_CSD = b.Ma_CSD and a.Ma_Xa = b.Ma_Xa");
             Assert.Equal(new[] { "5/10 250.5 17" }, t.Rows.Cast<DataRow>()
@@ -237,16 +219,7 @@ namespace LIS.Tests
             frmLayThongTinTuExcel form = CatalogScreen.FromMenu<frmLayThongTinTuExcel>("MenuItemlayThongTinTuExcel");
             Ui.Find<RadioButton>(form, "optMau3").Checked = true;
             ImportScreen.Load(form, "txtFileName", xlsx, "LoadExcelTables");
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
-            {
-                Ui.Click(form, "btnChuyenThongTin");
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            Ui.InVietnamese(() => Ui.Click(form, "btnChuyenThongTin"));
 
             DataTable t = TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, NguonGoc From ThuaDat Where Ma_Xa = ?", GlobalDefining.strMaXa);
             Assert.Equal(new[] { "5/10 250.5 Cong nhan co thu tien" }, t.Rows.Cast<DataRow>()

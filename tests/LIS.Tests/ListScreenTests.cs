@@ -223,17 +223,11 @@ namespace LIS.Tests
             TestDatabase.Exec("Insert into TKDatPhiNongNghiep (MDSuDung) values (?)", "TSC");
             TestDatabase.Exec("Insert into TKDatPhiNongNghiep (MDSuDung) values (?)", "CDG");
             TestDatabase.Exec("Update ThuaDat Set Ma_MDSD = ? Where Ma_Thua = 12", "TSC");
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
+            Ui.InVietnamese(delegate
             {
                 using (frmThongKeDatDai f = new frmThongKeDatDai())
                     Ui.Click(f, "btnThongKeExcel");
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
             Assert.Equal(0.02505, Convert.ToDouble(Scalar("Select [6] From TKDatPhiNongNghiep Where MDSuDung = 'CDG'")), 6);
             // The workbook's TSC row: a number Excel reads, not "0,02505".
             Assert.Contains("<Data ss:Type='Number'>0.02505</Data>", File.ReadAllText(Output("TKDD123.xls")));
@@ -357,20 +351,14 @@ namespace LIS.Tests
             TestDatabase.Exec("Update ThuaDat Set HanSuDung = ?, QuaTrinhThayDoi = ? Where Ma_Thua = 12", "Den nam 2043", "Giao nam 1993");
             Fresh("ViLis.xls");
             // Where the decimal separator is a comma, as in Vietnamese settings.
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
+            Ui.InVietnamese(delegate
             {
                 using (frmViLisExcel f = new frmViLisExcel())
                 {
                     Ui.Find<CheckBox>(f, "chkMau1").Checked = false;   // none of the three layouts: the "Data" sheet
                     Ui.Click(f, "btnBackUp");
                 }
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
             string xml = Written("ViLis.xls");
             Assert.Contains("<Data ss:Type='Number'>250.5</Data>", xml);
             Assert.True(xml.IndexOf("Thời hạn sử dụng") < xml.IndexOf("Quá trình sử dụng"));
@@ -397,22 +385,6 @@ namespace LIS.Tests
         [Fact]
         public void ReviewRound_StampsTheApprovedOwnersParcels()
         {
-            using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
-            {
-                ListViewItem owner = new ListViewItem("T1");
-                owner.SubItems.Add("Thon 1");
-                owner.SubItems.Add("Nguyen An");
-                owner.SubItems.Add("1970");
-                Ui.Find<ListView>(f, "lvwCSD2").Items.Add(owner);
-                Ui.Find<TextBox>(f, "txtDotXetDuyet").Text = "1";
-                Ui.Click(f, "btnDotXetDuyet");
-            }
-            Assert.Equal(1, Convert.ToInt32(Scalar("Select DotXetDuyet From ThuaDat Where Ma_Thua = 12")));
-        }
-
-        [Fact]
-        public void ReviewRound_LeavesAnotherCommunesRoundAlone()
-        {
             // A parcel of a neighbouring commune, already in its own review round 1.
             TestDatabase.Exec("Insert into ThuaDat (Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Dien_Tich, DotXetDuyet) values (?, ?, ?, ?, ?, ?)", "27002", "N1", 3, 7, 80, 1);
             using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
@@ -425,6 +397,7 @@ namespace LIS.Tests
                 Ui.Find<TextBox>(f, "txtDotXetDuyet").Text = "1";
                 Ui.Click(f, "btnDotXetDuyet");
             }
+            Assert.Equal(1, Convert.ToInt32(Scalar("Select DotXetDuyet From ThuaDat Where Ma_Thua = 12")));
             Assert.Equal(1, Convert.ToInt32(Scalar("Select DotXetDuyet From ThuaDat Where Ma_Xa = '27002'")));
         }
 
@@ -449,17 +422,11 @@ namespace LIS.Tests
             // The list of eligible parcels, written where the decimal separator is a comma.
             string file = Application.StartupPath + "\\" + MaXa + "\\CongKhaiXetDuyet\\" + DateTime.Now.Day + "-" + DateTime.Now.Month + "-" + DateTime.Now.Year + MaXa + "CongKhaiDDK6.xls";
             if (File.Exists(file)) File.Delete(file);
-            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
+            Ui.InVietnamese(delegate
             {
                 using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
                     Ui.Click(f, "btnDanhSach06");
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
             Assert.True(File.Exists(file), file + " was not written");
             Assert.Contains("<Data ss:Type='Number'>250.5</Data>", File.ReadAllText(file));
         }

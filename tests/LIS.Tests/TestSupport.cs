@@ -120,6 +120,23 @@ namespace LIS.Tests
         }
 
         /// <summary>
+        /// Runs an action where the decimal separator is a comma, as in Vietnamese settings.
+        /// </summary>
+        public static void InVietnamese(Action action)
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
         /// Runs an action and answers every message box it shows, keeping its text in Messages. A
         /// modal box runs a message loop, which runs this timer.
         /// </summary>

@@ -195,18 +195,12 @@ namespace LIS.Tests
                 + "Insert into DangKyThua(DaMucDichSuDungID, GiayChungNhanID, XaID, TrangThai) values (60, 50, 8, 1);"
                 + "Insert into DaMucDichSuDungPhapLy(XaID, DaMucDichSuDungID, GiayChungNhanID, DaCongNhanPhapLy, TrangThai) values (8, 60, 50, 1, 1);");
             MellazaParcel();
-            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("vi-VN");
-            try
+            Ui.InVietnamese(delegate
             {
                 var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
                 Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
                 Ui.Click(form, "migrateAllButton");
-            }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
             Assert.Contains(Ui.Messages, m => m.StartsWith("Da chuyen xong du lieu sang ViLis 2.0"));
             Assert.Equal(250.5, Convert.ToDouble(ViLisQuery("Select DienTich from ThuaDat").Rows[0][0], System.Globalization.CultureInfo.InvariantCulture));
             Assert.Equal(250.5, Convert.ToDouble(ViLisQuery("Select DienTich from DaMucDichSuDung").Rows[0][0], System.Globalization.CultureInfo.InvariantCulture));
