@@ -62,7 +62,7 @@ namespace LIS
 
         public static DataTable GetDataTableExcel(string strFileName, string Table)
         {
-            using (var cn = new OleDbConnection(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName)))
+            using (var cn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";"))
             {
                 cn.Open();
 
@@ -106,7 +106,7 @@ namespace LIS
             ADOX.Table table = new ADOX.Table();
             ADODB.Connection cn = new ADODB.Connection();
 
-            cn.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
+            cn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
             try
             {
                 cat.ActiveConnection = cn;

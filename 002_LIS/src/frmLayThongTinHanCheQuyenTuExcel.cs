@@ -96,7 +96,6 @@ namespace LIS
             OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cn);
             DataSet ds = new DataSet();
             da.Fill(ds);
-            cn.Close();
             return ds.Tables[0];
         }
 
@@ -120,7 +119,6 @@ namespace LIS
                     }
                 }
             }
-            icnn.Close();
             return slSheets;
         }
 

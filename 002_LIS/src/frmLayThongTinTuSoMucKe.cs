@@ -106,13 +106,12 @@ namespace LIS
             System.Data.OleDb.OleDbDataAdapter MyCommand;
             // HDR=Yes consumes the first sheet row as column names. That is why the form asks for
             // an extra row at the top of each sheet. IMEX=1 reads mixed-type columns as text.
-            MyConnection = new System.Data.OleDb.OleDbConnection(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName));
+            MyConnection = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";");
             MyConnection.Open();
             string select = "SELECT * FROM [" + Table + "]";
             MyCommand = new System.Data.OleDb.OleDbDataAdapter(select, MyConnection);
             DataSet DtSet = new DataSet();            
             MyCommand.Fill(DtSet);
-            MyConnection.Close();
             
             return DtSet.Tables[0];
         }
@@ -126,7 +125,7 @@ namespace LIS
             ADOX.Catalog cat = new ADOX.Catalog();
             ADOX.Table table = new ADOX.Table();
             ADODB.Connection cn = new ADODB.Connection();
-            cn.Open(frmLayThongTinHanCheQuyenTuExcel.GetExcelConnectionString(strFileName), "", "", 0);
+            cn.Open("Provider=Microsoft.Jet.OleDb.4.0; Data Source = " + strFileName + "; Extended Properties = \"Excel 8.0;HDR=Yes;IMEX=1\";", "", "", 0);
             cat.ActiveConnection = cn;
             if (cat.Tables.Count > 0)
             {
@@ -140,7 +139,6 @@ namespace LIS
                     }
                 }
             }
-            cn.Close();
             return tables;
         }
         private void btnOpenFileDlg_Click(object sender, EventArgs e)

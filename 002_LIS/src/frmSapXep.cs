@@ -1274,7 +1274,7 @@ namespace LIS
                     {
                         if (k > 0)
                         {
-                            strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt.ToString(CultureInfo.InvariantCulture) + ", Ma_MDSD = '" + MaMS + "'";
+                            strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt + ", Ma_MDSD = '" + MaMS + "'";
                             strSQL = strSQL + " Where SH_BD = " + sSD + " and Ma_Thua = " + sMa;
                             cls.DoSQL(strSQL);
                         }
@@ -1294,7 +1294,7 @@ namespace LIS
                 }
                 if (k > 0)
                 {
-                    strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt.ToString(CultureInfo.InvariantCulture) + ", Ma_MDSD = '" + MaMS + "'";
+                    strSQL = "Update ThuaDat set Dien_Tich = " + Tongdt + ", Ma_MDSD = '" + MaMS + "'";
                     strSQL = strSQL + " Where SH_BD = " + sSD + " and Ma_Thua = " + sMa;
                     cls.DoSQL(strSQL);
                 }

@@ -823,8 +823,8 @@ namespace LIS
                                 s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'></Data></Cell>");
                                 s.WriteLine("    <Cell ss:StyleID='s64'><Data ss:Type='String'></Data></Cell>");
                                 s.WriteLine("    <Cell ss:StyleID='s65'><Data ss:Type='String'></Data></Cell>");
-                                s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["HoTen"].ToString().Trim()) + "</Data></Cell>");
-                                s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dr["MucDichSuDungGhep"].ToString().Trim()) + "</Data></Cell>");
+                                s.WriteLine("    <Cell ss:StyleID='s81'><Data ss:Type='String'>" + dr["HoTen"].ToString().Trim() + "</Data></Cell>");
+                                s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["MucDichSuDungGhep"].ToString().Trim() + "</Data></Cell>");
                                 s.WriteLine("    <Cell ss:StyleID='s98'><Data ss:Type='String'>" + dr["DienTich"].ToString() + "</Data></Cell>");
                                 s.WriteLine("    </Row>");
                                 STT++;

@@ -335,9 +335,10 @@ namespace LIS
                     DataTable dt = (DataTable)processData.oDataSet.Tables[0];
                     if (dt.Rows.Count > 0)
                     {
-                        // If all summed values are NULL, 0 is written. The value of the previous
-                        // column carries over only when no row is returned.
-                        giaTri = dt.Rows[0]["a"] == DBNull.Value ? "0" : dt.Rows[0]["a"].ToString();
+                        // If all summed values are NULL, giaTri becomes an empty string and the
+                        // update statement below is left without a value. Otherwise the value of
+                        // the previous column carries over only when no row is returned.
+                        giaTri = dt.Rows[0]["a"].ToString();
                     }
                 }
 

@@ -243,7 +243,7 @@ namespace LIS {
 					str += ",  fileName,  filePath, TrangThai )  ";
 					str = str + " Values("+getQuanLySoDienTuID()+", "+getThuaDatID(r["soToBanDo"].ToString(),r["soThua"].ToString());
 					str = str + ", "+r["soToBanDo"].ToString()+", "+r["soThua"].ToString();
-					str = str + " ,"+dSoDienTich.ToString(System.Globalization.CultureInfo.InvariantCulture);
+					str = str + " ,"+dSoDienTich;
 					if(r["diaChiThuaDat"].ToString()!="")
 						str=str+" ,N'"+r["diaChiThuaDat"].ToString().Replace("'","''")+"'";
 					else

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using LIS.Components;
@@ -160,7 +159,7 @@ namespace LIS
                     }
                     if (oRow["DienTich"].ToString() != "")
                     {
-                        str = str + " '" + sqlText(Convert.ToString(oRow["DienTich"], CultureInfo.InvariantCulture)) + "',";
+                        str = str + " '" + sqlText(oRow["DienTich"].ToString()) + "',";
                     }
                     else
                     {
@@ -230,7 +229,7 @@ namespace LIS
                     }
                     if (oRow["DienTichThoCu"].ToString() != "")
                     {
-                        str = str + " '" + sqlText(Convert.ToString(oRow["DienTichThoCu"], CultureInfo.InvariantCulture)) + "',";
+                        str = str + " '" + sqlText(oRow["DienTichThoCu"].ToString()) + "',";
                     }
                     else
                     {
@@ -338,11 +337,11 @@ namespace LIS
                     str = str + " , DiaChiChuCu = N'" + sqlText(oRow["DiaChiChuCu"].ToString()) + "'";
                     if (oRow["DienTichCu"].ToString() != "")
                     {
-                        str = str + " , DienTichCu = '" + sqlText(Convert.ToString(oRow["DienTichCu"], CultureInfo.InvariantCulture)) + "'";
+                        str = str + " , DienTichCu = '" + sqlText(oRow["DienTichCu"].ToString()) + "'";
                     }
                     if (oRow["DienTichThoCu"].ToString() != "")
                     {
-                        str = str + " , DienTichThoCu = '" + sqlText(Convert.ToString(oRow["DienTichThoCu"], CultureInfo.InvariantCulture)) + "'";
+                        str = str + " , DienTichThoCu = '" + sqlText(oRow["DienTichThoCu"].ToString()) + "'";
                     }
                     str = str + " , HanCheQSDD = N'" + sqlText(oRow["HanCheQSDD"].ToString()) + "'";
                     str = str + " , GhiChu = N'" + sqlText(oRow["GhiChu"].ToString()) + "'";

@@ -1267,7 +1267,7 @@ namespace LIS
                     if ((row["DangKy"].ToString().Trim().ToLower() == "true") || (row["DangKy"].ToString() == "true") || (row["DangKy"].ToString() == "1") || (row["DangKy"].ToString() == "-1"))
                     {
                         thaythuakoday = 3;
-                        if ((row["DuDieuKienCapGiay"].ToString().Trim().ToLower() == "true") || (row["DuDieuKienCapGiay"].ToString() == "true") || (row["DuDieuKienCapGiay"].ToString() == "1") || (row["DuDieuKienCapGiay"].ToString() == "-1"))
+                        if ((bool.Parse(row["DuDieuKienCapGiay"].ToString())) || (row["DuDieuKienCapGiay"].ToString() == "true") || (row["DuDieuKienCapGiay"].ToString() == "1") || (row["DuDieuKienCapGiay"].ToString() == "-1"))
                         {
                             thaythuakoday = 4;
                         }
@@ -1499,8 +1499,8 @@ namespace LIS
                     sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + row["So_CMND"].ToString() + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + row["Ngay_Cap"].ToString() + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + x + "</Data></Cell> ");
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoNha"].ToString().Replace("'", "")) + "</Data></Cell> ");
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["tenDuongPho1"].ToString().Replace("'", "")) + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["SoNha"].ToString().Replace("'", "") + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["tenDuongPho1"].ToString().Replace("'", "") + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + diachi + "</Data></Cell> ");
                     // Column 20 differs from this commune's code only for "xâm canh" holders.
                     sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + maxamoi + "</Data></Cell> ");
@@ -1532,8 +1532,8 @@ namespace LIS
                         sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + row["NgayCapVC"].ToString() + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + y + "</Data></Cell> ");
 
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["SoNha"].ToString()) + "</Data></Cell> ");
-                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["tenDuongPho1"].ToString().Replace("'", "")) + "</Data></Cell> ");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["SoNha"].ToString() + "</Data></Cell> ");
+                        sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["tenDuongPho1"].ToString().Replace("'", "") + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + diachi + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String' x:Ticked='1'>" + maxamoi + "</Data></Cell> ");
                         sw.WriteLine(" <Cell><Data ss:Type='String'>" + strDC + "</Data></Cell> ");
@@ -1634,10 +1634,10 @@ namespace LIS
                     sw.WriteLine("<Cell ss:Index='86'><Data ss:Type='String' x:Ticked='1'></Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'></Data></Cell> ");
 
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Dia_Danh"].ToString().Replace("'", "")) + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["Dia_Danh"].ToString().Replace("'", "") + "</Data></Cell> ");
                     sw.WriteLine(" <Cell><Data ss:Type='String'>" + strDC + "</Data></Cell> ");
                     // Column 90 joins Dia_Danh and strDC with ", ".
-                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(row["Dia_Danh"].ToString().Replace("'", "")) + ", " + strDC + "</Data></Cell> ");
+                    sw.WriteLine(" <Cell><Data ss:Type='String'>" + row["Dia_Danh"].ToString().Replace("'", "") + ", " + strDC + "</Data></Cell> ");
                     // Index 92 skips Mã đơn in column 91. Column 93 gets 0 and column 94 gets
                     // thaythuakoday.
                     sw.WriteLine("<Cell ss:Index='92'><Data ss:Type='String' x:Ticked='1'>" + row["NgayDangKyLanDau"].ToString() + "</Data></Cell> ");
