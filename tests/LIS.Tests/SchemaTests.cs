@@ -8,7 +8,7 @@ using Xunit;
 namespace LIS.Tests
 {
     /// <summary>
-    /// The database the build makes from 002_LIS/Database/mellaza.sql (build/Database/mellaza.mdb),
+    /// The database the build makes from LIS/Database/mellaza.sql (build/Database/mellaza.mdb),
     /// read with SQLite directly.
     /// </summary>
     public class SchemaTests : IDisposable

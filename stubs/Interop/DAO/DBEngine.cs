@@ -2,7 +2,7 @@
 // _DAO, _Collection, _DynaCollection), written from what LinkDatabase calls. A database file is a
 // SQLite file (as in the Jet stand-in, stubs/OleDb); its linked tables are the rows of the table
 // MSysLinkedTables(Name, SourceTableName, Connect), Connect like "MS Access; PWD=;DATABASE=<path>".
-// The interfaces Database, TableDefs and _DBEngine are the project's own (003_dao/src/dao).
+// The interfaces Database, TableDefs and _DBEngine are the project's own (LinkDatabase/src/dao).
 namespace dao
 {
     using System;
