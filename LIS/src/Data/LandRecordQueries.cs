@@ -398,8 +398,8 @@ namespace Data
 		public string GetOriginFromDataSet(string code, LIS.Components.ProcessData DatabaseHelper)
 		{
 			string result = "";
-			string text = "Select NguonGoc From NguonGoc Where NguonGocTat = '" + code.Trim().Replace("'", "''") + "'";
-			DatabaseHelper.ConnectDB(text);
+			string sql = "Select NguonGoc From NguonGoc Where NguonGocTat = '" + code.Trim().Replace("'", "''") + "'";
+			DatabaseHelper.ConnectDB(sql);
 			// ConnectDB may leave the DataSet with no tables. Only the first table and first row
 			// are read, and an empty NguonGoc value leaves the result as an empty string.
 			if (DatabaseHelper.oDataSet.Tables.Count > 0)
@@ -898,9 +898,9 @@ namespace Data
 		/// </summary>
 		public string GetFullAddress(OleDbConnection connection)
 		{
-			string text = GetCommuneName(connection);
-			text += ", " + GetDistrictName(connection);
-			return text + ", " + GetProvinceName(connection);
+			string address = GetCommuneName(connection);
+			address += ", " + GetDistrictName(connection);
+			return address + ", " + GetProvinceName(connection);
 		}
 		/// <summary>
 		/// Same pattern as GetFullAddress, but each part carries a unit title chosen by the admin
@@ -908,15 +908,15 @@ namespace Data
 		/// </summary>
 		public string GetFullAddressWithTitles(OleDbConnection connection)
 		{
-			string text = GetAdminUnitTitle(connection);
-			text += ", " + GetDistrictTitle(connection);
-			return text + ", " + GetProvinceTitle(connection);
+			string address = GetAdminUnitTitle(connection);
+			address += ", " + GetDistrictTitle(connection);
+			return address + ", " + GetProvinceTitle(connection);
 		}
 		public string GetFullAddressAlt(OleDbConnection connection)
 		{
-			string text = GetAdminUnitTitleShort(connection);
-			text += ", " + GetDistrictTitle(connection);
-			return text + ", " + GetProvinceTitle(connection);
+			string address = GetAdminUnitTitleShort(connection);
+			address += ", " + GetDistrictTitle(connection);
+			return address + ", " + GetProvinceTitle(connection);
 		}
 		/// <summary>
 		/// The admin level id picks three titles. Ids 1, 6, 7, 8 and 10 take the first commune
@@ -927,95 +927,95 @@ namespace Data
 		/// </summary>
 		public string GetFormattedAddress(OleDbConnection connection)
 		{
-			string text;
+			string address;
 			// Throws FormatException when the level id is empty or not numeric.
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 6 || num == 7 || num == 8 || num == 10)
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 6 || adminLevelId == 7 || adminLevelId == 8 || adminLevelId == 10)
 			{
-				text = "x· ";
+				address = "x· ";
 			}
-			else if (num == 5 || num == 9)
+			else if (adminLevelId == 5 || adminLevelId == 9)
 			{
-				text = "thÞ trÊn ";
-			}
-			else
-			{
-				text = "ph\u00ADêng ";
-			}
-			text += this.GetCommuneName(connection);
-			if (num == 1 || num == 5 || num == 8 || num == 9)
-			{
-				text += ", huyÖn ";
-			}
-			else if (num == 2 || num == 6)
-			{
-				text += ", quËn ";
-			}
-			else if (num == 3 || num == 7)
-			{
-				text += ", thµnh phè ";
+				address = "thÞ trÊn ";
 			}
 			else
 			{
-				text += ", thÞ x· ";
+				address = "ph\u00ADêng ";
 			}
-			text += this.GetDistrictName(connection);
-			if (num == 2 || num == 6 || num == 8 || num == 9)
+			address += this.GetCommuneName(connection);
+			if (adminLevelId == 1 || adminLevelId == 5 || adminLevelId == 8 || adminLevelId == 9)
 			{
-				text += ", thµnh phè ";
+				address += ", huyÖn ";
+			}
+			else if (adminLevelId == 2 || adminLevelId == 6)
+			{
+				address += ", quËn ";
+			}
+			else if (adminLevelId == 3 || adminLevelId == 7)
+			{
+				address += ", thµnh phè ";
 			}
 			else
 			{
-				text += ", tØnh ";
+				address += ", thÞ x· ";
 			}
-			return text + this.GetProvinceName(connection);
+			address += this.GetDistrictName(connection);
+			if (adminLevelId == 2 || adminLevelId == 6 || adminLevelId == 8 || adminLevelId == 9)
+			{
+				address += ", thµnh phè ";
+			}
+			else
+			{
+				address += ", tØnh ";
+			}
+			return address + this.GetProvinceName(connection);
 		}
 		public string GetFormattedAddressSpaced(OleDbConnection connection)
 		{
-			string text;
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 6 || num == 7 || num == 8 || num == 10)
+			string address;
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 6 || adminLevelId == 7 || adminLevelId == 8 || adminLevelId == 10)
 			{
-				text = " X· ";
+				address = " X· ";
 			}
-			else if (num == 5 || num == 9)
+			else if (adminLevelId == 5 || adminLevelId == 9)
 			{
-				text = " ThÞ trÊn ";
+				address = " ThÞ trÊn ";
 			}
 			else
 			{
-				text = " Ph\u00ADêng ";
+				address = " Ph\u00ADêng ";
 			}
 			// The next line replaces everything built so far with GetAdminUnitTitle's capitalized
 			// prefix plus the name. The prefix picked above therefore never reaches the result.
-			text += this.GetCommuneName(connection);
-			text = this.GetAdminUnitTitle(connection);
-			if (num == 1 || num == 5 || num == 8 || num == 9)
+			address += this.GetCommuneName(connection);
+			address = this.GetAdminUnitTitle(connection);
+			if (adminLevelId == 1 || adminLevelId == 5 || adminLevelId == 8 || adminLevelId == 9)
 			{
-				text += ", huyÖn ";
+				address += ", huyÖn ";
 			}
-			else if (num == 2 || num == 6)
+			else if (adminLevelId == 2 || adminLevelId == 6)
 			{
-				text += ", quËn ";
+				address += ", quËn ";
 			}
-			else if (num == 3 || num == 7)
+			else if (adminLevelId == 3 || adminLevelId == 7)
 			{
-				text += ", thµnh phè ";
-			}
-			else
-			{
-				text += ", thÞ x·  ";
-			}
-			text += this.GetDistrictName(connection);
-			if (num == 2 || num == 6 || num == 8 || num == 9)
-			{
-				text += ", thµnh phè ";
+				address += ", thµnh phè ";
 			}
 			else
 			{
-				text += ", tØnh ";
+				address += ", thÞ x·  ";
 			}
-			return text + this.GetProvinceName(connection);
+			address += this.GetDistrictName(connection);
+			if (adminLevelId == 2 || adminLevelId == 6 || adminLevelId == 8 || adminLevelId == 9)
+			{
+				address += ", thµnh phè ";
+			}
+			else
+			{
+				address += ", tØnh ";
+			}
+			return address + this.GetProvinceName(connection);
 		}
 		/// <summary>
 		/// Uses the same level sets as GetFormattedAddress, but returns only the commune-level
@@ -1024,12 +1024,12 @@ namespace Data
 		public string GetAdminUnitPrefix(OleDbConnection connection)
 		{
 			string result;
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 6 || num == 7 || num == 8 || num == 10)
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 6 || adminLevelId == 7 || adminLevelId == 8 || adminLevelId == 10)
 			{
 				result = "xã ";
 			}
-			else if (num == 5 || num == 9)
+			else if (adminLevelId == 5 || adminLevelId == 9)
 			{
 				result = "thị trấn ";
 			}
@@ -1041,79 +1041,79 @@ namespace Data
 		}
 		public string GetAdminUnitTitle(OleDbConnection connection)
 		{
-			string text;
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 6 || num == 7 || num == 8 || num == 10)
+			string title;
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 6 || adminLevelId == 7 || adminLevelId == 8 || adminLevelId == 10)
 			{
-				text = "X· ";
+				title = "X· ";
 			}
-			else if (num == 5 || num == 9)
+			else if (adminLevelId == 5 || adminLevelId == 9)
 			{
-				text = "ThÞ trÊn ";
+				title = "ThÞ trÊn ";
 			}
 			else
 			{
-				text = "Ph\u00ADêng ";
+				title = "Ph\u00ADêng ";
 			}
-			return text + this.GetCommuneName(connection);
+			return title + this.GetCommuneName(connection);
 		}
 		public string GetAdminUnitTitleShort(OleDbConnection connection)
 		{
-			string text;
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 6 || num == 7 || num == 8 || num == 10)
+			string title;
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 6 || adminLevelId == 7 || adminLevelId == 8 || adminLevelId == 10)
 			{
-				text = "x· ";
+				title = "x· ";
 			}
-			else if (num == 5 || num == 9)
+			else if (adminLevelId == 5 || adminLevelId == 9)
 			{
-				text = "thÞ trÊn ";
+				title = "thÞ trÊn ";
 			}
 			else
 			{
-				text = "ph\u00ADêng ";
+				title = "ph\u00ADêng ";
 			}
-			return text + this.GetCommuneName(connection);
+			return title + this.GetCommuneName(connection);
 		}
 		/// <summary>
-		/// The final branch assigns rather than appends. This is equivalent here, because text is
+		/// The final branch assigns rather than appends. This is equivalent here, because title is
 		/// still empty at that point.
 		/// </summary>
 		public string GetDistrictTitle(OleDbConnection connection)
 		{
-			string text = "";
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 5 || num == 8 || num == 9)
+			string title = "";
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 5 || adminLevelId == 8 || adminLevelId == 9)
 			{
-				text += "huyÖn ";
+				title += "huyÖn ";
 			}
-			else if (num == 2 || num == 6)
+			else if (adminLevelId == 2 || adminLevelId == 6)
 			{
-				text += "quËn ";
+				title += "quËn ";
 			}
-			else if (num == 3 || num == 7)
+			else if (adminLevelId == 3 || adminLevelId == 7)
 			{
-				text += "thµnh phè ";
+				title += "thµnh phè ";
 			}
 			else
 			{
-				text = "thÞ x· ";
+				title = "thÞ x· ";
 			}
-			return text + this.GetDistrictName(connection);
+			return title + this.GetDistrictName(connection);
 		}
 		public string GetProvinceTitle(OleDbConnection connection)
 		{
-			string text = "";
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 2 || num == 6 || num == 8 || num == 9)
+			string title = "";
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 2 || adminLevelId == 6 || adminLevelId == 8 || adminLevelId == 9)
 			{
-				text += "thµnh phè ";
+				title += "thµnh phè ";
 			}
 			else
 			{
-				text += "tØnh ";
+				title += "tØnh ";
 			}
-			return text + this.GetProvinceName(connection);
+			return title + this.GetProvinceName(connection);
 		}
 		/// <summary>
 		/// Returns only the province-level prefix in normal Unicode, with the same level sets as
@@ -1121,17 +1121,17 @@ namespace Data
 		/// </summary>
 		public string GetProvinceTypeTitle(OleDbConnection connection)
 		{
-			string text = "";
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 2 || num == 6 || num == 8 || num == 9)
+			string title = "";
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 2 || adminLevelId == 6 || adminLevelId == 8 || adminLevelId == 9)
 			{
-				text += "thành phố ";
+				title += "thành phố ";
 			}
 			else
 			{
-				text += "tỉnh ";
+				title += "tỉnh ";
 			}
-			return text;
+			return title;
 		}
 		/// <summary>
 		/// Same result as GetFormattedAddress, except that the commune title is capitalized and has
@@ -1139,47 +1139,47 @@ namespace Data
 		/// </summary>
 		public string GetFormattedAddressAlt(OleDbConnection connection)
 		{
-			string text = "";
-			int num = int.Parse(this.GetAdminLevelId(connection));
-			if (num == 1 || num == 6 || num == 7 || num == 8 || num == 10)
+			string address = "";
+			int adminLevelId = int.Parse(this.GetAdminLevelId(connection));
+			if (adminLevelId == 1 || adminLevelId == 6 || adminLevelId == 7 || adminLevelId == 8 || adminLevelId == 10)
 			{
-				text = " X· ";
+				address = " X· ";
 			}
-			else if (num == 5 || num == 9)
+			else if (adminLevelId == 5 || adminLevelId == 9)
 			{
-				text = " ThÞ trÊn ";
-			}
-			else
-			{
-				text = " Ph\u00ADêng ";
-			}
-			text += this.GetCommuneName(connection);
-			if (num == 1 || num == 5 || num == 8 || num == 9)
-			{
-				text += ", huyÖn ";
-			}
-			else if (num == 2 || num == 6)
-			{
-				text += ", quËn ";
-			}
-			else if (num == 3 || num == 7)
-			{
-				text += ", thµnh phè ";
+				address = " ThÞ trÊn ";
 			}
 			else
 			{
-				text += ", thÞ x· ";
+				address = " Ph\u00ADêng ";
 			}
-			text += this.GetDistrictName(connection);
-			if (num == 2 || num == 6 || num == 8 || num == 9)
+			address += this.GetCommuneName(connection);
+			if (adminLevelId == 1 || adminLevelId == 5 || adminLevelId == 8 || adminLevelId == 9)
 			{
-				text += ", thµnh phè ";
+				address += ", huyÖn ";
+			}
+			else if (adminLevelId == 2 || adminLevelId == 6)
+			{
+				address += ", quËn ";
+			}
+			else if (adminLevelId == 3 || adminLevelId == 7)
+			{
+				address += ", thµnh phè ";
 			}
 			else
 			{
-				text += ", tØnh ";
+				address += ", thÞ x· ";
 			}
-			return text + this.GetProvinceName(connection);
+			address += this.GetDistrictName(connection);
+			if (adminLevelId == 2 || adminLevelId == 6 || adminLevelId == 8 || adminLevelId == 9)
+			{
+				address += ", thµnh phè ";
+			}
+			else
+			{
+				address += ", tØnh ";
+			}
+			return address + this.GetProvinceName(connection);
 		}
 		/// <summary>
 		/// Returns a bare condition fragment with no leading WHERE or AND. The caller must join it
@@ -1187,38 +1187,38 @@ namespace Data
 		/// </summary>
 		public string GetExcludedPurposeFilter()
 		{
-			string str = " MucDichSuDung <> 'LUC' and MucDichSuDung <> 'LUK' and MucDichSuDung <> 'LUN'";
-			str += " and MucDichSuDung <> 'BHK' and MucDichSuDung <> 'NHK' ";
-			str += " and MucDichSuDung <> 'CLN'  ";
-			str += " and MucDichSuDung <> 'RSX' and MucDichSuDung <> 'RPH' ";
-			str += " and MucDichSuDung <> 'RDD'  ";
-			str += " and MucDichSuDung <> 'NTS'  ";
-			str += " and MucDichSuDung <> 'LMU' and MucDichSuDung <> 'NKH' ";
-			str += " and MucDichSuDung <> 'ONT' ";
-			str += " and MucDichSuDung <> 'ODT' ";
-			str += " and MucDichSuDung <> 'TSC' and MucDichSuDung <> 'DTS' ";
-			str += " and MucDichSuDung <> 'CQP' and MucDichSuDung <> 'CAN' ";
-			str += " and MucDichSuDung <> 'DVH' and MucDichSuDung <> 'DYT' ";
-			str += " and MucDichSuDung <> 'DGD' and MucDichSuDung <> 'DTT' ";
-			str += " and MucDichSuDung <> 'DKH' and MucDichSuDung <> 'DXH' ";
-			str += " and MucDichSuDung <> 'DNG' and MucDichSuDung <> 'DSK' ";
-			str += " and MucDichSuDung <> 'SKK' and MucDichSuDung <> 'SKT' ";
-			str += " and MucDichSuDung <> 'SKN' and MucDichSuDung <> 'SKC' ";
-			str += " and MucDichSuDung <> 'TMD' and MucDichSuDung <> 'SKS' ";
-			str += " and MucDichSuDung <> 'SKX' and MucDichSuDung <> 'DGT' ";
-			str += " and MucDichSuDung <> 'DTL' and MucDichSuDung <> 'DNL' ";
-			str += " and MucDichSuDung <> 'DBV' and MucDichSuDung <> 'DSH' ";
-			str += " and MucDichSuDung <> 'DKV' and MucDichSuDung <> 'DCH' ";
-			str += " and MucDichSuDung <> 'DDT' and MucDichSuDung <> 'DDL' ";
-			str += " and MucDichSuDung <> 'DRA' and MucDichSuDung <> 'DCK' ";
-			str += " and MucDichSuDung <> 'TON' and MucDichSuDung <> 'TIN' ";
-			str += " and MucDichSuDung <> 'NTD' ";
-			str += "  and MucDichSuDung <> 'SON' and MucDichSuDung <> 'MNC' ";
-			str += " and MucDichSuDung <> 'PNK' ";
-			str += " and MucDichSuDung <> 'BCS' and MucDichSuDung <> 'DCS' ";
-			str += " and MucDichSuDung <> 'NCS' and MucDichSuDung <> 'MVT' ";
-			str += " and MucDichSuDung <> 'MVR' and MucDichSuDung <> 'MVK' ";
-			return str;
+			string filter = " MucDichSuDung <> 'LUC' and MucDichSuDung <> 'LUK' and MucDichSuDung <> 'LUN'";
+			filter += " and MucDichSuDung <> 'BHK' and MucDichSuDung <> 'NHK' ";
+			filter += " and MucDichSuDung <> 'CLN'  ";
+			filter += " and MucDichSuDung <> 'RSX' and MucDichSuDung <> 'RPH' ";
+			filter += " and MucDichSuDung <> 'RDD'  ";
+			filter += " and MucDichSuDung <> 'NTS'  ";
+			filter += " and MucDichSuDung <> 'LMU' and MucDichSuDung <> 'NKH' ";
+			filter += " and MucDichSuDung <> 'ONT' ";
+			filter += " and MucDichSuDung <> 'ODT' ";
+			filter += " and MucDichSuDung <> 'TSC' and MucDichSuDung <> 'DTS' ";
+			filter += " and MucDichSuDung <> 'CQP' and MucDichSuDung <> 'CAN' ";
+			filter += " and MucDichSuDung <> 'DVH' and MucDichSuDung <> 'DYT' ";
+			filter += " and MucDichSuDung <> 'DGD' and MucDichSuDung <> 'DTT' ";
+			filter += " and MucDichSuDung <> 'DKH' and MucDichSuDung <> 'DXH' ";
+			filter += " and MucDichSuDung <> 'DNG' and MucDichSuDung <> 'DSK' ";
+			filter += " and MucDichSuDung <> 'SKK' and MucDichSuDung <> 'SKT' ";
+			filter += " and MucDichSuDung <> 'SKN' and MucDichSuDung <> 'SKC' ";
+			filter += " and MucDichSuDung <> 'TMD' and MucDichSuDung <> 'SKS' ";
+			filter += " and MucDichSuDung <> 'SKX' and MucDichSuDung <> 'DGT' ";
+			filter += " and MucDichSuDung <> 'DTL' and MucDichSuDung <> 'DNL' ";
+			filter += " and MucDichSuDung <> 'DBV' and MucDichSuDung <> 'DSH' ";
+			filter += " and MucDichSuDung <> 'DKV' and MucDichSuDung <> 'DCH' ";
+			filter += " and MucDichSuDung <> 'DDT' and MucDichSuDung <> 'DDL' ";
+			filter += " and MucDichSuDung <> 'DRA' and MucDichSuDung <> 'DCK' ";
+			filter += " and MucDichSuDung <> 'TON' and MucDichSuDung <> 'TIN' ";
+			filter += " and MucDichSuDung <> 'NTD' ";
+			filter += "  and MucDichSuDung <> 'SON' and MucDichSuDung <> 'MNC' ";
+			filter += " and MucDichSuDung <> 'PNK' ";
+			filter += " and MucDichSuDung <> 'BCS' and MucDichSuDung <> 'DCS' ";
+			filter += " and MucDichSuDung <> 'NCS' and MucDichSuDung <> 'MVT' ";
+			filter += " and MucDichSuDung <> 'MVR' and MucDichSuDung <> 'MVK' ";
+			return filter;
 		}
 		/// <summary>
 		/// Same code list as GetExcludedPurposeFilter, but tested against the Ma_MDSD column. The
@@ -1226,38 +1226,38 @@ namespace Data
 		/// </summary>
 		public string GetExcludedMaPurposeFilter()
 		{
-			string str = " Ma_MDSD <> 'LUC' and Ma_MDSD <> 'LUK' and Ma_MDSD <> 'LUN'";
-			str += " and Ma_MDSD <> 'BHK' and Ma_MDSD <> 'NHK' ";
-			str += " and Ma_MDSD <> 'CLN'  ";
-			str += " and Ma_MDSD <> 'RSX' and Ma_MDSD <> 'RPH' ";
-			str += " and Ma_MDSD <> 'RDD'  ";
-			str += " and Ma_MDSD <> 'NTS'  ";
-			str += " and Ma_MDSD <> 'LMU' and Ma_MDSD <> 'NKH' ";
-			str += " and Ma_MDSD <> 'ONT' ";
-			str += " and Ma_MDSD <> 'ODT' ";
-			str += " and Ma_MDSD <> 'TSC' and Ma_MDSD <> 'DTS' ";
-			str += " and Ma_MDSD <> 'CQP' and Ma_MDSD <> 'CAN' ";
-			str += " and Ma_MDSD <> 'DVH' and Ma_MDSD <> 'DYT' ";
-			str += " and Ma_MDSD <> 'DGD' and Ma_MDSD <> 'DTT' ";
-			str += " and Ma_MDSD <> 'DKH' and Ma_MDSD <> 'DXH' ";
-			str += " and Ma_MDSD <> 'DNG' and Ma_MDSD <> 'DSK' ";
-			str += " and Ma_MDSD <> 'SKK' and Ma_MDSD <> 'SKT' ";
-			str += " and Ma_MDSD <> 'SKN' and Ma_MDSD <> 'SKC' ";
-			str += " and Ma_MDSD <> 'TMD' and Ma_MDSD <> 'SKS' ";
-			str += " and Ma_MDSD <> 'SKX' and Ma_MDSD <> 'DGT' ";
-			str += " and Ma_MDSD <> 'DTL' and Ma_MDSD <> 'DNL' ";
-			str += " and Ma_MDSD <> 'DBV' and Ma_MDSD <> 'DSH' ";
-			str += " and Ma_MDSD <> 'DKV' and Ma_MDSD <> 'DCH' ";
-			str += " and Ma_MDSD <> 'DDT' and Ma_MDSD <> 'DDL' ";
-			str += " and Ma_MDSD <> 'DRA' and Ma_MDSD <> 'DCK' ";
-			str += " and Ma_MDSD <> 'TON' and Ma_MDSD <> 'TIN' ";
-			str += " and Ma_MDSD <> 'NTD' ";
-			str += "  and Ma_MDSD <> 'SON' and Ma_MDSD <> 'MNC' ";
-			str += " and Ma_MDSD <> 'PNK' ";
-			str += " and Ma_MDSD <> 'BCS' and Ma_MDSD <> 'DCS' ";
-			str += " and Ma_MDSD <> 'NCS' and Ma_MDSD <> 'MVT' ";
-			str += " and Ma_MDSD <> 'MVR' and Ma_MDSD <> 'MVK' ";
-			return str;
+			string filter = " Ma_MDSD <> 'LUC' and Ma_MDSD <> 'LUK' and Ma_MDSD <> 'LUN'";
+			filter += " and Ma_MDSD <> 'BHK' and Ma_MDSD <> 'NHK' ";
+			filter += " and Ma_MDSD <> 'CLN'  ";
+			filter += " and Ma_MDSD <> 'RSX' and Ma_MDSD <> 'RPH' ";
+			filter += " and Ma_MDSD <> 'RDD'  ";
+			filter += " and Ma_MDSD <> 'NTS'  ";
+			filter += " and Ma_MDSD <> 'LMU' and Ma_MDSD <> 'NKH' ";
+			filter += " and Ma_MDSD <> 'ONT' ";
+			filter += " and Ma_MDSD <> 'ODT' ";
+			filter += " and Ma_MDSD <> 'TSC' and Ma_MDSD <> 'DTS' ";
+			filter += " and Ma_MDSD <> 'CQP' and Ma_MDSD <> 'CAN' ";
+			filter += " and Ma_MDSD <> 'DVH' and Ma_MDSD <> 'DYT' ";
+			filter += " and Ma_MDSD <> 'DGD' and Ma_MDSD <> 'DTT' ";
+			filter += " and Ma_MDSD <> 'DKH' and Ma_MDSD <> 'DXH' ";
+			filter += " and Ma_MDSD <> 'DNG' and Ma_MDSD <> 'DSK' ";
+			filter += " and Ma_MDSD <> 'SKK' and Ma_MDSD <> 'SKT' ";
+			filter += " and Ma_MDSD <> 'SKN' and Ma_MDSD <> 'SKC' ";
+			filter += " and Ma_MDSD <> 'TMD' and Ma_MDSD <> 'SKS' ";
+			filter += " and Ma_MDSD <> 'SKX' and Ma_MDSD <> 'DGT' ";
+			filter += " and Ma_MDSD <> 'DTL' and Ma_MDSD <> 'DNL' ";
+			filter += " and Ma_MDSD <> 'DBV' and Ma_MDSD <> 'DSH' ";
+			filter += " and Ma_MDSD <> 'DKV' and Ma_MDSD <> 'DCH' ";
+			filter += " and Ma_MDSD <> 'DDT' and Ma_MDSD <> 'DDL' ";
+			filter += " and Ma_MDSD <> 'DRA' and Ma_MDSD <> 'DCK' ";
+			filter += " and Ma_MDSD <> 'TON' and Ma_MDSD <> 'TIN' ";
+			filter += " and Ma_MDSD <> 'NTD' ";
+			filter += "  and Ma_MDSD <> 'SON' and Ma_MDSD <> 'MNC' ";
+			filter += " and Ma_MDSD <> 'PNK' ";
+			filter += " and Ma_MDSD <> 'BCS' and Ma_MDSD <> 'DCS' ";
+			filter += " and Ma_MDSD <> 'NCS' and Ma_MDSD <> 'MVT' ";
+			filter += " and Ma_MDSD <> 'MVR' and Ma_MDSD <> 'MVK' ";
+			return filter;
 		}
 		/// <summary>
 		/// Turns a loosely typed day/month/year string into "month/day/year". Example: "13/5/2021"
@@ -1267,7 +1267,7 @@ namespace Data
 		/// </summary>
 		public string NormalizeDate(string date)
 		{
-			string text = "";
+			string normalizedDate = "";
 			if (date != "")
 			{
 				// A doubled slash is collapsed once, so "3//4/2020" splits into three parts. A run
@@ -1335,7 +1335,7 @@ namespace Data
 						{
 							year = "1990";
 						}
-						text = month + "/" + day + "/" + year;
+						normalizedDate = month + "/" + day + "/" + year;
 					}
 					else if (parts.Length == 2)
 					{
@@ -1360,15 +1360,15 @@ namespace Data
 						{
 							year = "20" + year;
 						}
-						text = month + "/01/" + year;
+						normalizedDate = month + "/01/" + year;
 					}
 					// This is the final guard for the slash forms. A single-part or unparsable
 					// date such as "31/2/2020" falls back to "01/01/1990". DateTime.Parse uses the
 					// current culture, so the month/day output is checked under that culture's
 					// order.
-					if (!this.IsValidDate(text))
+					if (!this.IsValidDate(normalizedDate))
 					{
-						text = "01/01/1990";
+						normalizedDate = "01/01/1990";
 					}
 				}
 				else
@@ -1382,14 +1382,14 @@ namespace Data
 					{
 						year = "20" + year;
 					}
-					text = "01/01/" + year;
+					normalizedDate = "01/01/" + year;
 				}
 			}
 			else
 			{
-				text = "01/01/1990";
+				normalizedDate = "01/01/1990";
 			}
-			return text;
+			return normalizedDate;
 		}
 		/// <summary>
 		/// Extracts only the year, with the same substitution rules as NormalizeDate. One
@@ -1496,7 +1496,7 @@ namespace Data
 		/// </summary>
 		public string NormalizeDateWithFallback(string date, string fallbackCode)
 		{
-			string text = "";
+			string normalizedDate = "";
 			string day;
 			string month;
 			string year;
@@ -1558,7 +1558,7 @@ namespace Data
 						{
 							year = "1990";
 						}
-						text = month + "/" + day + "/" + year;
+						normalizedDate = month + "/" + day + "/" + year;
 					}
 					else if (parts.Length == 2)
 					{
@@ -1583,11 +1583,11 @@ namespace Data
 						{
 							year = "20" + year;
 						}
-						text = month + "/01/" + year;
+						normalizedDate = month + "/01/" + year;
 					}
-					if (!this.IsValidDate(text))
+					if (!this.IsValidDate(normalizedDate))
 					{
-						text = "01/01/1990";
+						normalizedDate = "01/01/1990";
 					}
 				}
 				else
@@ -1601,7 +1601,7 @@ namespace Data
 					{
 						year = "20" + year;
 					}
-					text = "01/01/" + year;
+					normalizedDate = "01/01/" + year;
 				}
 			}
 			else if (fallbackCode != "")
@@ -1613,22 +1613,22 @@ namespace Data
 				{
 					year = fallbackCode.Substring(5, 2);
 					year = "20" + year;
-					text = "01/01/" + year;
-					if (!this.IsValidDate(text))
+					normalizedDate = "01/01/" + year;
+					if (!this.IsValidDate(normalizedDate))
 					{
-						text = "01/01/1990";
+						normalizedDate = "01/01/1990";
 					}
 				}
 				else
 				{
-					text = "01/01/1990";
+					normalizedDate = "01/01/1990";
 				}
 			}
 			else
 			{
-				text = "";
+				normalizedDate = "";
 			}
-			return text;
+			return normalizedDate;
 		}
 		/// <summary>
 		/// This is a parse check only. Because DateTime.Parse follows the current culture, the same
