@@ -185,7 +185,7 @@ namespace LIS.Components
         {
             OleDbConnection myDB;
             OleDbCommand cmdDB;
-            bool flag = true;
+            bool success = true;
 
             myDB = new OleDbConnection(GlobalDefining.sConn);
             myDB.Open();
@@ -196,13 +196,13 @@ namespace LIS.Components
                 myDB.Close();
                 myDB.Dispose();
             }
-            catch (OleDbException) { flag = false; }
+            catch (OleDbException) { success = false; }
             finally
             {
                 myDB.Close();
                 myDB.Dispose();                
             }
-            return flag;
+            return success;
         }
         /// <summary>
         /// Returns nothing and swallows OleDbException, so the caller cannot tell whether the

@@ -20,7 +20,7 @@ namespace Data
         {
             IneligibleForCertificateTable = new CLSXuLyBangQueryDSChuaDuDKCapGiay();
             LastPageEligibleTable = new CLSXuLyBangTrangCuoiDSDDKCG("select * from TrangCuoiDSCDDKCG");
-            Options = new FontConverter();
+            fontConverter = new FontConverter();
             IneligibleForCertificateTable.DefaultView.Sort = "Dia_danhO, ThuTuDSCDDKCG, SH_BD, Ma_Thua";
 
             StreamWriter writer = new StreamWriter(Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "DSChuaDuDkCapGiay.xls");
@@ -49,22 +49,22 @@ namespace Data
                 if (place != row["Dia_danhO"].ToString())
                 {
                     if (place != null)
-                        WriteRow(writer, "s3", "", "Cộng " + Options.ConvertToUnicode(place), "", "", placeParcels + " thửa", placeArea.ToString(), "", "", "");
+                        WriteRow(writer, "s3", "", "Cộng " + fontConverter.ConvertToUnicode(place), "", "", placeParcels + " thửa", placeArea.ToString(), "", "", "");
                     place = row["Dia_danhO"].ToString();
                     placeParcels = 0;
                     placeArea = 0;
-                    WriteRow(writer, "s3", "", Options.ConvertToUnicode(place), "", "", "", "", "", "", "");
+                    WriteRow(writer, "s3", "", fontConverter.ConvertToUnicode(place), "", "", "", "", "", "", "");
                 }
                 placeParcels++;
                 placeArea += row["Dien_Tich"] == DBNull.Value ? 0 : Convert.ToDecimal(row["Dien_Tich"]);
-                WriteRow(writer, "s2", row["ThuTuDSCDDKCG"].ToString(), Options.ConvertToUnicode(row["HoTen"].ToString()), Options.ConvertToUnicode(row["Dia_Chi"].ToString()),
+                WriteRow(writer, "s2", row["ThuTuDSCDDKCG"].ToString(), fontConverter.ConvertToUnicode(row["HoTen"].ToString()), fontConverter.ConvertToUnicode(row["Dia_Chi"].ToString()),
                     row["SH_BD"].ToString(), row["Ma_Thua"].ToString(), row["Dien_Tich"].ToString(), row["MDSuDung"].ToString(),
-                    Options.ConvertToUnicode(row["NguonGoc"].ToString()), row["TrangCDDKCG"].ToString());
+                    fontConverter.ConvertToUnicode(row["NguonGoc"].ToString()), row["TrangCDDKCG"].ToString());
                 if (progressBar.Value < progressBar.Maximum)
                     progressBar.PerformStep();
             }
             if (place != null)
-                WriteRow(writer, "s3", "", "Cộng " + Options.ConvertToUnicode(place), "", "", placeParcels + " thửa", placeArea.ToString(), "", "", "");
+                WriteRow(writer, "s3", "", "Cộng " + fontConverter.ConvertToUnicode(place), "", "", placeParcels + " thửa", placeArea.ToString(), "", "", "");
             writer.WriteLine("  </Table>");
             writer.WriteLine(" </Worksheet>");
 
@@ -77,7 +77,7 @@ namespace Data
             for (int i = 0; i < LastPageEligibleTable.So_dong; i++)
             {
                 System.Data.DataRowView row = LastPageEligibleTable.DefaultView[i];
-                WriteRow(writer, "s2", Options.ConvertToUnicode(row["Dia_DanhO"].ToString()), row["SoChu"].ToString(), row["SoThua"].ToString(), row["DienTich"].ToString());
+                WriteRow(writer, "s2", fontConverter.ConvertToUnicode(row["Dia_DanhO"].ToString()), row["SoChu"].ToString(), row["SoThua"].ToString(), row["DienTich"].ToString());
             }
             WriteRow(writer, "s3", "Tổng cộng",
                 LastPageEligibleTable.Compute("Sum(SoChu)", "SoThua <> 0 And DienTich <> 0").ToString(),
@@ -91,9 +91,9 @@ namespace Data
 
         private void WriteTitleRows(StreamWriter writer, string communeTitle, string districtTitle, string provinceTitle, string title)
         {
-            writer.WriteLine("   <Row><Cell ss:MergeAcross='3' ss:StyleID='s1'><Data ss:Type='String'>UBND " + System.Security.SecurityElement.Escape(Options.ConvertToUnicode(communeTitle)).ToUpper() + "</Data></Cell></Row>");
+            writer.WriteLine("   <Row><Cell ss:MergeAcross='3' ss:StyleID='s1'><Data ss:Type='String'>UBND " + System.Security.SecurityElement.Escape(fontConverter.ConvertToUnicode(communeTitle)).ToUpper() + "</Data></Cell></Row>");
             writer.WriteLine("   <Row><Cell ss:MergeAcross='8' ss:StyleID='s1'><Data ss:Type='String'>" + title + "</Data></Cell></Row>");
-            writer.WriteLine("   <Row><Cell ss:MergeAcross='8' ss:StyleID='s1'><Data ss:Type='String'>Tại " + System.Security.SecurityElement.Escape(Options.ConvertToUnicode(communeTitle + ", " + districtTitle + ", " + provinceTitle)) + "</Data></Cell></Row>");
+            writer.WriteLine("   <Row><Cell ss:MergeAcross='8' ss:StyleID='s1'><Data ss:Type='String'>Tại " + System.Security.SecurityElement.Escape(fontConverter.ConvertToUnicode(communeTitle + ", " + districtTitle + ", " + provinceTitle)) + "</Data></Cell></Row>");
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Data
             // call, so no filter or sort from an earlier export carries over.
             IndexPageTable = new CLSXuLyBangTrangSoMucKe();
             LandIndexTable = new clsTableSoMucKe();
-            Options = new FontConverter();
+            fontConverter = new FontConverter();
          
 
             if (IndexPageTable.So_dong > 0)
@@ -572,11 +572,11 @@ namespace Data
                                             File_Name = "";
                                             // Angle brackets are turned into spaces because the
                                             // name is written straight into the XML markup.
-                                            Ho_Ten = Options.ConvertToUnicode((LandIndexTable.DefaultView[j]["HO_CSD"] + " " + LandIndexTable.DefaultView[j]["TEN_CSD"])).Replace('<',' ').Replace('>',' ');
+                                            Ho_Ten = fontConverter.ConvertToUnicode((LandIndexTable.DefaultView[j]["HO_CSD"] + " " + LandIndexTable.DefaultView[j]["TEN_CSD"])).Replace('<',' ').Replace('>',' ');
                                             if (LandIndexTable.DefaultView[j]["HoTenVoChong"].ToString().Trim() == "")
                                                 hoTenVoChong = "";
                                             else
-                                                hoTenVoChong = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["HoTenVoChong"].ToString()).Replace('<',' ').Replace('>',' ').Trim();
+                                                hoTenVoChong = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["HoTenVoChong"].ToString()).Replace('<',' ').Replace('>',' ').Trim();
                                             // Convert.ToInt32 on this string throws if LoaiDon is
                                             // empty or not a number.
                                             LoaiDon = Convert.ToInt32(LandIndexTable.DefaultView[j]["LoaiDon"].ToString());
@@ -766,7 +766,7 @@ namespace Data
                                                         // A null TENTC leaves Ho_Ten as the personal name
                                                         // built earlier.
                                                         if (!LandIndexTable.DefaultView[j].Row.IsNull("TENTC"))
-                                                            Ho_Ten = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["TENTC"].ToString());
+                                                            Ho_Ten = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["TENTC"].ToString());
                                                     }
 
                                                 }
@@ -864,7 +864,7 @@ namespace Data
                                                             // TENTC values read in the other two branches are
                                                             // written as converted.
                                                             if (!LandIndexTable.DefaultView[j].Row.IsNull("TENTC"))
-                                                                Ho_Ten = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["TENTC"].ToString()).Replace('<',' ').Replace('>',' ');
+                                                                Ho_Ten = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["TENTC"].ToString()).Replace('<',' ').Replace('>',' ');
                                                         }
                                                     }
                                                     else
@@ -961,7 +961,7 @@ namespace Data
                                                     {
                                                         File_Name = "";
                                                         if (!LandIndexTable.DefaultView[j].Row.IsNull("TENTC"))
-                                                            Ho_Ten = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["TENTC"].ToString());
+                                                            Ho_Ten = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["TENTC"].ToString());
                                                     }
                                                 }
                                                 else
@@ -1004,7 +1004,7 @@ namespace Data
                                         Ho_Ten = "";
                                     if (so_tach_thua == 0)
                                     {
-                                        Cap_so_trong = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["GhiChu"].ToString().Trim());
+                                        Cap_so_trong = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["GhiChu"].ToString().Trim());
                                         #region Hien thi ghi chu tren 2 dong
                                         // A note longer than 96 characters is cut at the last
                                         // space found by FindLastSpace within the first 96
@@ -1181,7 +1181,7 @@ namespace Data
                                                     // The old land type is shown only while the current
                                                     // MDSuDung is filled in. Otherwise it is blanked
                                                     // before the marker check.
-                                                    Mau_sua_ten_MDSD = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["MDSDCu"].ToString().Trim());
+                                                    Mau_sua_ten_MDSD = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["MDSDCu"].ToString().Trim());
                                                     if (LandIndexTable.DefaultView[j]["MDSuDung"].ToString().Trim() == "")
                                                         Mau_sua_ten_MDSD = "";
                                                     if (Mau_sua_ten_MDSD != "")
@@ -1241,7 +1241,7 @@ namespace Data
                                     {
                                         if (LandIndexTable.DefaultView[j]["DienTichCu"].ToString() != "")
                                         {
-                                            String Mau_sua_ten_MDSD = Options.ConvertToUnicode(LandIndexTable.DefaultView[j]["MDSDCu"].ToString().Trim());
+                                            String Mau_sua_ten_MDSD = fontConverter.ConvertToUnicode(LandIndexTable.DefaultView[j]["MDSDCu"].ToString().Trim());
                                             if (LandIndexTable.DefaultView[j]["MDSuDung"].ToString().Trim() == "")
                                                 Mau_sua_ten_MDSD = "";
                                             if (Mau_sua_ten_MDSD != "")

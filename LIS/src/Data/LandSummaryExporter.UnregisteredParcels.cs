@@ -22,7 +22,7 @@ namespace Data
                 // A fresh table and converter are built on every call, so the data reflects the
                 // state at the moment of export.
                 UnregisteredTable = new CLSXuLyBangChuaDangKy();
-                Options = new FontConverter();
+                fontConverter = new FontConverter();
                 // The file is only created when there is at least one row, so an empty commune
                 // leaves any earlier export file untouched.
                 if (UnregisteredTable.So_dong > 0)
@@ -397,7 +397,7 @@ namespace Data
                     writer.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s143'><ss:Data ss:Type='String'");
                     // Names are passed through ConvertToUnicode before output. They are inserted
                     // without escaping, so a name containing '<' or '&' would break the XML.
-                    writer.WriteLine("      xmlns='http://www.w3.org/TR/REC-html40'><B>Tại " + Options.ConvertToUnicode(communeName) + "</B>, <B>" + Options.ConvertToUnicode(districtName) + "</B>, <B>" + Options.ConvertToUnicode(provinceName) + "</B></ss:Data></Cell>");
+                    writer.WriteLine("      xmlns='http://www.w3.org/TR/REC-html40'><B>Tại " + fontConverter.ConvertToUnicode(communeName) + "</B>, <B>" + fontConverter.ConvertToUnicode(districtName) + "</B>, <B>" + fontConverter.ConvertToUnicode(provinceName) + "</B></ss:Data></Cell>");
                     writer.WriteLine("   </Row>");
                     writer.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='42' ss:StyleID='s21'>");
                     writer.WriteLine("    <Cell ss:MergeAcross='6' ss:StyleID='s63'/>");
@@ -488,7 +488,7 @@ namespace Data
                                 // The surname and given name are joined with one space and
                                 // converted to Unicode. Angle brackets are then replaced by spaces
                                 // so they cannot open or close an XML tag inside the cell.
-                                writer.WriteLine("    <Cell ss:StyleID='s149'><Data ss:Type='String'>" + Options.ConvertToUnicode(UnregisteredTable.DefaultView[row]["Ho"] + " " + UnregisteredTable.DefaultView[row]["Ten"]).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
+                                writer.WriteLine("    <Cell ss:StyleID='s149'><Data ss:Type='String'>" + fontConverter.ConvertToUnicode(UnregisteredTable.DefaultView[row]["Ho"] + " " + UnregisteredTable.DefaultView[row]["Ten"]).Replace("&", "&amp;").Replace('<', ' ').Replace('>', ' ') + "</Data></Cell>");
                             }
                             else
                             {

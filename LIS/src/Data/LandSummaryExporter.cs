@@ -81,7 +81,7 @@ namespace Data
         private CLSXuLyBangQueryTrangSoDiaChinhChuyenTiep CadastrePageTransferTable;
         private CLSXuLyBangQueryTrangSoGiayChungNhan certificatePageData;
         private CLSXuLyBangQueryGiayChungNhan certificateData;
-        private FontConverter Options;
+        private FontConverter fontConverter;
         private FontConverter textFormatter;
 
         /// <summary>

@@ -12,10 +12,10 @@ namespace LIS.ExcelComponents
         /// </summary>
         private object getDiaDanhO(string strSoNha, string strDiaDanhO, string strDiaChi)
         {
-            string expected = "";
+            string result = "";
             if (strDiaChi != "")
             {
-                expected = strDiaChi.Trim();
+                result = strDiaChi.Trim();
             }
             else if (strDiaDanhO != "")
             {
@@ -23,24 +23,24 @@ namespace LIS.ExcelComponents
                 // spaces fails the first exact test and falls through.
                 if (((strDiaDanhO == "Xâm canh") && (strDiaDanhO.Trim() == "Xâm canh")) && (strDiaDanhO.Trim() == "Xâm canh".Trim()))
                 {
-                    expected = "";
+                    result = "";
                 }
                 else if (strSoNha != "")
                 {
                     // Example: house number " 12 " and place "Ben Thanh" give "12 Ben Thanh".
                     string[] strArray1 = new string[] { strSoNha.Trim(), " ", strDiaDanhO.Trim() };
-                    expected = string.Concat(strArray1);
+                    result = string.Concat(strArray1);
                 }
                 else
                 {
-                    expected = strDiaDanhO.Trim();
+                    result = strDiaDanhO.Trim();
                 }
             }
             else
             {
-                expected = "";
+                result = "";
             }
-            return expected;
+            return result;
         }
     }
 }

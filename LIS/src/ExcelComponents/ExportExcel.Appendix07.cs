@@ -469,28 +469,28 @@ namespace LIS.ExcelComponents
                     xls.WriteLine("   <Cell ss:StyleID='s52'><Data ss:Type='String'>DCS</Data></Cell> ");
                     xls.WriteLine("   <Cell ss:StyleID='s52'><Data ss:Type='String'>NCS</Data></Cell> ");
                     xls.WriteLine("  </Row>");
-                    // i is the 1-based running number in column 1. It always equals num + 1.
+                    // i is the 1-based running number in column 1. It always equals sheetIndex + 1.
                     int i = 0;
                     // One sheet row is written per row of the map-sheet query, in the order of its
                     // DefaultView.
-                    for (int num = 0; num <= bangQuery13B.So_dong - 1; num++)
+                    for (int sheetIndex = 0; sheetIndex <= bangQuery13B.So_dong - 1; sheetIndex++)
                     {
                         i = i + 1;
                         xls.WriteLine("   <Row ss:AutoFitHeight='0'>");
                         xls.WriteLine("    <Cell ss:StyleID='s92'><Data ss:Type='Number'>" + i + "</Data></Cell>");
                         // Column 2 holds the map sheet number. The same SH_BD value keys every
                         // lookup below for this row.
-                        xls.WriteLine("    <Cell ss:StyleID='s93'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[num]["SH_BD"] + "</Data></Cell>");
+                        xls.WriteLine("    <Cell ss:StyleID='s93'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + "</Data></Cell>");
                         // Column 3 holds the total area. Style s94 shows one decimal place, so
                         // 1234.56 displays as 1234.6 while the cell keeps the full value.
-                        xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[num]["DienTich"] + "</Data></Cell>");
+                        xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[sheetIndex]["DienTich"] + "</Data></Cell>");
                         // Column 4, under the "Tổng số thửa" heading, takes the SoTo field.
-                        xls.WriteLine("    <Cell ss:StyleID='s93'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[num]["SoTo"] + "</Data></Cell>");
+                        xls.WriteLine("    <Cell ss:StyleID='s93'><Data ss:Type='Number'>" + bangQuery13B.DefaultView[sheetIndex]["SoTo"] + "</Data></Cell>");
 
                         // Column 5 holds the number of land users for this sheet. Row 0 of the
                         // filtered view is read without checking So_dong, so this assumes the
                         // user-count query has a row for every SH_BD in the map-sheet query.
-                        bangQuery13BTongChuSuDung.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"]);
+                        bangQuery13BTongChuSuDung.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"]);
                         xls.WriteLine("    <Cell ss:StyleID='s93'><Data ss:Type='Number'>" + bangQuery13BTongChuSuDung.DefaultView[0]["TongChuSuDung"] + "</Data></Cell>");
 
 
@@ -498,7 +498,7 @@ namespace LIS.ExcelComponents
                         // land-use code, then writes exactly one cell. SH_BD goes into the filter
                         // unquoted, while the code is quoted. Only row 0 is read, so if a sheet
                         // had several rows for the same code, only the first would appear.
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'LUC'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'LUC'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -511,7 +511,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'LUK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'LUK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -521,7 +521,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'LUN'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'LUN'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -532,7 +532,7 @@ namespace LIS.ExcelComponents
                         }
 
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'BHK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'BHK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -542,7 +542,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'NHK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'NHK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -552,7 +552,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'CLN'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'CLN'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -562,7 +562,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'RSX'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'RSX'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -572,7 +572,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'RPH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'RPH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -582,7 +582,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'RDD'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'RDD'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -592,7 +592,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'NTS'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'NTS'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -602,7 +602,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'LMU'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'LMU'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -612,7 +612,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'NKH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'NKH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -624,7 +624,7 @@ namespace LIS.ExcelComponents
 
                         // ONT starts column 18. From here to PNK, the blocks fill the second
                         // group, columns 18 to 55.
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'ONT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'ONT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -634,7 +634,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'ODT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'ODT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -644,7 +644,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'TSC'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'TSC'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -654,7 +654,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'CQP'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'CQP'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -664,7 +664,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'CAN'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'CAN'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -674,7 +674,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DTS'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DTS'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -684,7 +684,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DVH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DVH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -694,7 +694,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DXH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DXH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -704,7 +704,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DYT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DYT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -714,7 +714,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DGD'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DGD'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -724,7 +724,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DTT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DTT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -734,7 +734,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DKH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DKH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -744,7 +744,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DNG'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DNG'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -754,7 +754,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DSK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DSK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -764,7 +764,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SKK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SKK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -774,7 +774,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SKN'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SKN'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -784,7 +784,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SKT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SKT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -794,7 +794,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'TMD'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'TMD'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -804,7 +804,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SKC'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SKC'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -814,7 +814,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SKS'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SKS'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -824,7 +824,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SKX'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SKX'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -834,7 +834,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DGT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DGT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -844,7 +844,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DTL'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DTL'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -854,7 +854,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DDT'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DDT'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -864,7 +864,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DDL'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DDL'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -874,7 +874,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DSH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DSH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -884,7 +884,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DKV'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DKV'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -894,7 +894,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DNL'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DNL'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -904,7 +904,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DBV'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DBV'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -914,7 +914,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DCH'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DCH'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -924,7 +924,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DRA'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DRA'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -934,7 +934,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DCK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DCK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -944,7 +944,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'TON'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'TON'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -954,7 +954,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'TIN'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'TIN'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -964,7 +964,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'NTD'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'NTD'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -974,7 +974,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'SON'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'SON'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -984,7 +984,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'MNC'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'MNC'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -994,7 +994,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'PNK'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'PNK'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -1005,7 +1005,7 @@ namespace LIS.ExcelComponents
                         }
 
                         // BCS starts column 56, the last group, which covers columns 56 to 58.
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'BCS'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'BCS'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -1015,7 +1015,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'DCS'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'DCS'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
@@ -1025,7 +1025,7 @@ namespace LIS.ExcelComponents
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'></Data></Cell>");
                         }
 
-                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[num]["SH_BD"] + " And Ma_MDSD = 'NCS'");
+                        bangQueryTongDienTichToThuaTheoMDSD.Loc_du_lieu("SH_BD = " + bangQuery13B.DefaultView[sheetIndex]["SH_BD"] + " And Ma_MDSD = 'NCS'");
                         if (bangQueryTongDienTichToThuaTheoMDSD.So_dong > 0)
                         {
                             xls.WriteLine("    <Cell ss:StyleID='s94'><Data ss:Type='Number'>" + bangQueryTongDienTichToThuaTheoMDSD.DefaultView[0]["TongDienTich"] + "</Data></Cell>");
