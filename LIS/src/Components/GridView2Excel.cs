@@ -53,10 +53,9 @@ namespace LIS.Components
                     stLine = stLine.ToString() + Convert.ToString(dGV.Rows[i].Cells[j].Value) + "\t";
                 stOutput = stOutput + stLine + "\r\n";
             }
-            // The variable is named utf16, but the text is encoded as ISO-8859-1. Characters
-            // outside Latin-1 become '?' in the file.
-            Encoding utf16 = Encoding.GetEncoding("ISO-8859-1");
-            byte[] output = utf16.GetBytes(stOutput);
+            // The text is encoded as ISO-8859-1. Characters outside Latin-1 become '?' in the file.
+            Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
+            byte[] output = latin1.GetBytes(stOutput);
             // FileMode.Create overwrites any existing file.
             FileStream fs = new FileStream(filename, FileMode.Create);
             BinaryWriter bw = new BinaryWriter(fs);
@@ -243,9 +242,9 @@ namespace LIS.Components
                     // Every cell is written as a String, so numbers are not numeric in Excel.
                     string serType = "String";
                     // A null cell value becomes an empty string.
-                    string aaa = Convert.ToString(dGV.Rows[i].Cells[j].Value);
+                    string cellText = Convert.ToString(dGV.Rows[i].Cells[j].Value);
 
-                    bw.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='" + serType + "'>" + aaa + "</Data></Cell> ");
+                    bw.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='" + serType + "'>" + cellText + "</Data></Cell> ");
                 }
 
                 // Empty, bordered notes cell that closes each data row.

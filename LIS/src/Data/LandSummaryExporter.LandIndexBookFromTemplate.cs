@@ -110,18 +110,18 @@ namespace Data
                     // and slots 33–65 the right pair, because printed row d reads slot d and slot
                     // d + 33. Both arrays have 101 slots.
                     int[] arrThua = new int[101];
-                    int testString = 0;
-                    int tstR = 0;
+                    int nextSlot = 0;
+                    int blockStart = 0;
                     string[] arrGhiChu = new string[101];
                     for (int m = 0; m <= ParcelSplitTable.So_dong - 1; m++)
                     {
 
-                        arrThua[testString] = Convert.ToInt32(ParcelSplitTable.DefaultView[m]["Ma_Thua"]);
+                        arrThua[nextSlot] = Convert.ToInt32(ParcelSplitTable.DefaultView[m]["Ma_Thua"]);
                         string p = (string)ParcelSplitTable.DefaultView[m]["GhiChu"];
                         int s = 0;
-                        // tstR remembers the slot where this parcel's note block starts. It is
+                        // blockStart remembers the slot where this parcel's note block starts. It is
                         // used to undo the block if the block crosses the column boundary.
-                        tstR = testString;
+                        blockStart = nextSlot;
                         // Notes longer than 37 characters are wrapped onto extra slots. s is the
                         // 1-based position of the last space within the first 37 characters, so
                         // the piece taken keeps that space. Example: a 50-character note whose
@@ -136,24 +136,24 @@ namespace Data
                             }
                             if (s == 0)
                                 s = 37;
-                            arrGhiChu[testString] = p.Substring(0, s);
-                            p = p.Replace(arrGhiChu[testString], "");
-                            testString = testString + 1;
+                            arrGhiChu[nextSlot] = p.Substring(0, s);
+                            p = p.Replace(arrGhiChu[nextSlot], "");
+                            nextSlot = nextSlot + 1;
                         }
-                        arrGhiChu[testString] = p;
-                        testString = testString + 1;
+                        arrGhiChu[nextSlot] = p;
+                        nextSlot = nextSlot + 1;
                         // A note block that starts in the left column (slot < 33) and would run
                         // past slot 33 is blanked. The same parcel is then handled again with m -
                         // 1, starting at slot 33, so that one note never straddles the two
                         // columns.
-                        if ((tstR < 33) && (testString > 33))
+                        if ((blockStart < 33) && (nextSlot > 33))
                         {
-                            for (int h = tstR; h <= testString; h++)
+                            for (int h = blockStart; h <= nextSlot; h++)
                             {
                                 arrGhiChu[h] = "";
                             }
                             m = m - 1;
-                            testString = 33;
+                            nextSlot = 33;
                         }
                     }
                     ParcelSplitTable.Loc_du_lieu("QuyenSoMucKe =" + k + " And  TrangMucKe = " + j + " And Ma_thua <> 0 And MDSuDung <> 'GT0' And MDSuDung <> 'GT1' And MDSuDung <> 'SON' And MDSuDung <> 'TL0' And MDSuDung <> 'TL1' ");
