@@ -42,15 +42,15 @@ namespace LIS.Components
             // Export titles:
             string sHeaders = "       " + strTieuDe.ToUpper() + "\r\n";
             for (int j = 0; j < dGV.Columns.Count; j++)
-                sHeaders = sHeaders.ToString() + Convert.ToString(dGV.Columns[j].HeaderText) + "\t";
-            sHeaders = sHeaders.ToString() + "Ghi chu\t";
+                sHeaders = sHeaders + Convert.ToString(dGV.Columns[j].HeaderText) + "\t";
+            sHeaders = sHeaders + "Ghi chu\t";
             stOutput = sHeaders + "\r\n";
             // Export data.
             for (int i = 0; i < dGV.RowCount - 1; i++)
             {
                 string stLine = "";
                 for (int j = 0; j < dGV.Rows[i].Cells.Count; j++)
-                    stLine = stLine.ToString() + Convert.ToString(dGV.Rows[i].Cells[j].Value) + "\t";
+                    stLine = stLine + Convert.ToString(dGV.Rows[i].Cells[j].Value) + "\t";
                 stOutput = stOutput + stLine + "\r\n";
             }
             // The text is encoded as ISO-8859-1. Characters outside Latin-1 become '?' in the file.

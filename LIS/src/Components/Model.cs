@@ -52,11 +52,11 @@ namespace LIS.Components
             }
             catch (OleDbException e)
             {
-                DialogResult r = MessageBox.Show(String.Format("Database Error: {0}", e.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format("Database Error: {0}", e.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception Err)
             {
-                DialogResult r = MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace LIS.Components
             }
             catch (Exception Err)
             {
-                DialogResult r = MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -122,7 +122,7 @@ namespace LIS.Components
             }
             catch (Exception Err)
             {
-                DialogResult r = MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -148,7 +148,7 @@ namespace LIS.Components
             }
             catch (Exception Err)
             {
-                DialogResult r = MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -173,7 +173,7 @@ namespace LIS.Components
             }
             catch (Exception Err)
             {
-                DialogResult r = MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format("Error: {0}", Err.Message), GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace LIS.Components
             try
             {
                 cmdDB = new OleDbCommand(sql, myDB);
-                int iRows = cmdDB.ExecuteNonQuery();
+                cmdDB.ExecuteNonQuery();
                 myDB.Close();
                 myDB.Dispose();
             }
@@ -218,7 +218,7 @@ namespace LIS.Components
                 myDB = new OleDbConnection(sConn);
                 myDB.Open();
                 cmdDB = new OleDbCommand(sql, myDB);
-                int iRows = cmdDB.ExecuteNonQuery();
+                cmdDB.ExecuteNonQuery();
                 myDB.Close();
                 myDB.Dispose();
             }

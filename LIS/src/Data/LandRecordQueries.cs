@@ -1655,7 +1655,7 @@ namespace Data
 		{
 			if (LIS.Components.GlobalDefining.strMaXa == string.Empty || LIS.Components.GlobalDefining.strMaXa == "")
 			{
-				DialogResult dialogResult = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn) làm việc !", LIS.Components.GlobalDefining.messCaption);
+				MessageBox.Show("Vui lòng chọn xã (phường, thị trấn) làm việc !", LIS.Components.GlobalDefining.messCaption);
 				form.Dispose();
 			}
 		}

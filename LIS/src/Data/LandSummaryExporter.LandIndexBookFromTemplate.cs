@@ -41,7 +41,7 @@ namespace Data
                 {
                     // A failed line write shows its message and the copy goes on with the next
                     // line. The export is not aborted.
-                    DialogResult dlr = MessageBox.Show(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
 
             } while (!(strHangdocSMC == null));

@@ -32,13 +32,13 @@ namespace Data
                             row[rw] = dt.Rows[i][rw].ToString();
                         }
                         ListViewItem item = new ListViewItem(row);
-                        ListViewItem idx = li.Items.Add(item);
+                        li.Items.Add(item);
                     }
                 }
             }
             catch (Exception er)
             {
-                DialogResult result = MessageBox.Show(er.ToString());
+                MessageBox.Show(er.ToString());
             }
         }
         /// <summary>
@@ -64,7 +64,7 @@ namespace Data
                         }
 
                         ListViewItem item = new ListViewItem(row);
-                        ListViewItem idx = li.Items.Add(item);
+                        li.Items.Add(item);
                     }
                     // After the loop, i equals dt.Rows.Count, so the closing row's number
                     // continues the sequence.
