@@ -28,8 +28,7 @@ namespace LIS.ExcelComponents
                 else if (strSoNha != "")
                 {
                     // Example: house number " 12 " and place "Ben Thanh" give "12 Ben Thanh".
-                    string[] strArray1 = new string[] { strSoNha.Trim(), " ", strDiaDanhO.Trim() };
-                    result = string.Concat(strArray1);
+                    result = strSoNha.Trim() + " " + strDiaDanhO.Trim();
                 }
                 else
                 {
