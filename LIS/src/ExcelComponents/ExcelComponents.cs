@@ -265,7 +265,7 @@ namespace LIS.ExcelComponents
 				// primary key and column constraints that the command builder and the row-updated
 				// handler rely on.
 				this.m_DataAdapter.Fill(this);
-				DataTable v_Bang = m_DataAdapter.FillSchema(this,SchemaType.Mapped);
+				m_DataAdapter.FillSchema(this,SchemaType.Mapped);
 				m_DataAdapter.SelectCommand.CommandText = m_ChuoiSQL;
 				// The builder attaches itself to the adapter and generates the insert, update and
 				// delete commands that Ghi needs, so it must be created even though the variable
@@ -286,7 +286,7 @@ namespace LIS.ExcelComponents
 			{
 				// Either the whole batch is accepted, or on any exception every pending change in
 				// memory is discarded, including rows that were not yet sent.
-				int v_Dem =  m_DataAdapter.Update(this);
+				m_DataAdapter.Update(this);
 				this.AcceptChanges() ; 
 				return true;
 			}
