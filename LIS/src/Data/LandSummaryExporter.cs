@@ -38,7 +38,7 @@ namespace Data
         private CLSXuLyBangQuery13B Statistics13BTable;
         private CLSXuLyBangQuery13BTongChuSuDung Statistics13BUserTotalTable;
         private CLSXuLyBangQuerySoGiayChungNhanExcel2 CertificateBookQuery2Table;
-        private CLSXuLyBangQueryDSDuDKCapDoiGCN DoubleCertificateEligibleTable;
+        private CLSXuLyBangQueryDSDuDKCapDoiGCN CertificateExchangeEligibleTable;
         private CLSXuLyBangThuaDat ParcelTable;
         /// <summary>
         /// GenericTable and SecondaryTable share the type clXu_ly_bang but are separate fields, so

@@ -27,9 +27,9 @@ namespace Data
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         string[] row = new string[dt.Columns.Count];
-                        for (int rw = 0; rw < dt.Columns.Count; rw++)
+                        for (int col = 0; col < dt.Columns.Count; col++)
                         {
-                            row[rw] = dt.Rows[i][rw].ToString();
+                            row[col] = dt.Rows[i][col].ToString();
                         }
                         ListViewItem item = new ListViewItem(row);
                         li.Items.Add(item);
