@@ -28,26 +28,26 @@ namespace Data
 
             if (IndexPageTable.So_dong > 0)
             {
-                String File;
+                String fileName;
                 if (officialCopy)
                 {
                     if (!portraitLayout)
-                        File = "SoMucKe.xls";
+                        fileName = "SoMucKe.xls";
                     else
-                        File = "SoMucKe2.xls";
+                        fileName = "SoMucKe2.xls";
                 }
                 else
                 {
                     if (!portraitLayout)
-                        File = "SoMucKeTam.xls";
+                        fileName = "SoMucKeTam.xls";
                     else
-                        File = "SoMucKeTam2.xls";
+                        fileName = "SoMucKeTam2.xls";
                 }
                 // The file goes into a subfolder named after the current commune code under the
                 // application folder, and the same code is put in front of the file name. The two
                 // flags select one of four file names, so an official copy and a draft never
                 // overwrite each other.
-                string path = Application.StartupPath.ToString() + @"\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + File;
+                string path = Application.StartupPath.ToString() + @"\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + fileName;
 
                 // StreamWriter replaces any existing file at this path and writes UTF-8. The XML
                 // declaration names no encoding, so Excel reads it as UTF-8 and the Vietnamese
