@@ -47,7 +47,7 @@ namespace Data
                 // application folder, and the same code is put in front of the file name. The two
                 // flags select one of four file names, so an official copy and a draft never
                 // overwrite each other.
-                string path = Application.StartupPath.ToString() + @"\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + fileName;
+                string path = Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + fileName;
 
                 // StreamWriter replaces any existing file at this path and writes UTF-8. The XML
                 // declaration names no encoding, so Excel reads it as UTF-8 and the Vietnamese
