@@ -80,9 +80,7 @@ namespace LIS.Reports
           )
         {
             // Returning null lets the report engine build its default cache key.
-            string key = null;
-
-            return (key);
+            return null;
         }
     }
 }

@@ -80,9 +80,7 @@ namespace LIS.Reports
           )
         {
             // A null key leaves the cache key to the report engine's default.
-            string key = null;
-
-            return (key);
+            return null;
         }
     }
 }

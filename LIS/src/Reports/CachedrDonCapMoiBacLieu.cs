@@ -80,9 +80,7 @@ namespace LIS.Reports
           )
         {
             // Null tells the report engine to use its default cache key.
-            string key = null;
-
-            return (key);
+            return null;
         }
     }
 }

@@ -79,9 +79,7 @@ namespace LIS.Reports
           )
         {
             // Returning null leaves the cache key to the report engine's default.
-            string key = null;
-
-            return (key);
+            return null;
         }
     }
 }

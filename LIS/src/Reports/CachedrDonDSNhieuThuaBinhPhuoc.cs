@@ -57,11 +57,8 @@ namespace LIS.Reports
 
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
-			String key = null;
-			
 			// Returning null from this method means the key will not be customized
-			
-			return key;
+			return null;
 		}
 	}
 }

@@ -145,8 +145,7 @@ namespace LIS.Reports {
         /// Returns null, so no custom cache key is supplied, and the request is never inspected.
         /// </summary>
         public virtual string GetCustomizedCacheKey(CrystalDecisions.Shared.RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

@@ -146,8 +146,7 @@ namespace LIS.Reports {
         /// Always null, so there is no custom key part. The request argument goes unused.
         /// </summary>
         public virtual string GetCustomizedCacheKey(CrystalDecisions.Shared.RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

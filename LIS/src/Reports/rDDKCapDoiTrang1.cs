@@ -214,8 +214,7 @@ namespace LIS.Reports {
         /// Returns null without reading the request, so no custom key part is added.
         /// </summary>
         public virtual string GetCustomizedCacheKey(CrystalDecisions.Shared.RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

@@ -298,8 +298,7 @@ namespace LIS.Reports
         /// </summary>
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

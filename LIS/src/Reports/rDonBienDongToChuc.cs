@@ -234,8 +234,7 @@ namespace LIS.Reports {
         /// Null means no custom key part, and the request is never read.
         /// </summary>
         public virtual string GetCustomizedCacheKey(CrystalDecisions.Shared.RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

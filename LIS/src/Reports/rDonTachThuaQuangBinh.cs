@@ -180,8 +180,7 @@ namespace LIS.Reports {
         /// No request data goes into the key, because null is always returned.
         /// </summary>
         public virtual string GetCustomizedCacheKey(CrystalDecisions.Shared.RequestContext request) {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }

@@ -162,9 +162,7 @@ namespace LIS.Reports
         /// </summary>
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string key = null;
-
-            return key;
+            return null;
         }
     }
 }
