@@ -218,7 +218,7 @@ namespace LIS.Tests
         [InlineData("xpButtonExportStop", "PhieuXetDuyet", "")]
         public void ExcelExport_WritesTheWorkbook(string button, string folder, string province)
         {
-            // Province 89 gets the land confirmation sheet (FrmChuaDangKy.19) instead of the handover one.
+            // Province 89 gets the land confirmation sheet (FrmChuaDangKy.ExportLandConfirmationXls) instead of the handover one.
             SeedOwnerAndParcel(province != "" ? province : "22");
             Open();
             Ui.Click(this.form, button);

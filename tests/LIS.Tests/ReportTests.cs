@@ -9,7 +9,8 @@ namespace LIS.Tests
 {
     /// <summary>
     /// The print jobs: a form applies the report's parameters by name, hands the report to a new
-    /// frmReport's viewer, refreshes and shows it (FrmDangKy.12, FrmChuaDangKy.12, frmThongKeDatDai.3).
+    /// frmReport's viewer, refreshes and shows it (FrmDangKy.ShowReports, FrmChuaDangKy.ShowReport,
+    /// frmThongKeDatDai.ShowReport).
     /// </summary>
     public class ReportTests
     {

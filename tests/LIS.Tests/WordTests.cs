@@ -11,7 +11,8 @@ namespace LIS.Tests
     /// <summary>
     /// The document jobs: a form opens a shipped template from Template\ through Word, types each
     /// value over its MERGEFIELD, saves the document under &lt;MaXa&gt;\... and (the land-register
-    /// book) exports a PDF, the way FrmDangKy.25 and frmSoDiaChinhDienTu2.3 do.
+    /// book) exports a PDF, the way FrmDangKy.ExportDocument and
+    /// frmSoDiaChinhDienTu2.ExportLandRegisterWorkbook do.
     /// </summary>
     public class WordTests : IDisposable
     {
