@@ -261,7 +261,7 @@ namespace System.Data.SqlClient
 
         public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery());
         public override object ExecuteScalar() => Run(c => c.ExecuteScalar());
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Run(c => (DbDataReader)c.ExecuteReader(behavior));
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Run(c => c.ExecuteReader(behavior));
     }
 
     public sealed class SqlDataAdapter : DbDataAdapter
