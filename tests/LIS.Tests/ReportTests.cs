@@ -17,9 +17,9 @@ namespace LIS.Tests
         private static void Apply(ReportClass report, string name, object value)
         {
             ParameterValues values = new ParameterValues();
-            ParameterDiscreteValue value1 = new ParameterDiscreteValue();
-            value1.Value = value;
-            values.Add(value1);
+            ParameterDiscreteValue discreteValue = new ParameterDiscreteValue();
+            discreteValue.Value = value;
+            values.Add(discreteValue);
             report.DataDefinition.ParameterFields[name].ApplyCurrentValues(values);
         }
 
