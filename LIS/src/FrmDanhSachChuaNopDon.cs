@@ -70,13 +70,13 @@ namespace LIS
 
         private void btnTaoThongTinChuaNopDon_Click(object sender, EventArgs e)
         {
-            int num;
-            int num2;
-            int num3;
-            int num4 = 0;
+            int rowOnPage;
+            int page;
+            int pageSize;
+            int visible = 0;
             if (this.chkHoTenVisible.Checked)
             {
-                num4 = 1;
+                visible = 1;
             }
             // SELECT INTO creates ChuaDangKy itself, so any earlier copy is dropped first;
             // otherwise the create step would find the table already there.
@@ -94,12 +94,12 @@ namespace LIS
             this.DatabaseHelper.ConnectDB(this.strSqlStr);
             // The name-visibility choice is stored in every row, so reopening the form restores
             // the checkbox through getVisibleCSD.
-            this.strSqlStr = "Update ChuaDangKy set Visible = " + num4;
+            this.strSqlStr = "Update ChuaDangKy set Visible = " + visible;
             this.DatabaseHelper.ConnectDB(this.strSqlStr);
             this.strSqlStr = "SELECT * from ChuaDangKy";
             this.strSqlStr = this.strSqlStr + " ORDER BY ToBanDo, ThuaSo ";
-            num = 0;
-            num2 = 1;
+            rowOnPage = 0;
+            page = 1;
             this.DatabaseHelper.ConnectDB(this.strSqlStr);
             // Rows come back in ToBanDo, ThuaSo order, so page numbers follow the order the list
             // is printed in. If the query returns no table, no page is set.
@@ -110,25 +110,25 @@ namespace LIS
                 {
                     // Page 1 holds 31 rows (0x1f) and every later page 39 (0x27). With 75 rows,
                     // rows 1–31 go to page 1, rows 32–70 to page 2 and rows 71–75 to page 3.
-                    if (num2 == 1)
+                    if (page == 1)
                     {
-                        num3 = 0x1f;
+                        pageSize = 0x1f;
                     }
                     else
                     {
-                        num3 = 0x27;
+                        pageSize = 0x27;
                     }
-                    num++;
+                    rowOnPage++;
                     // The counter passes the page limit only on the first row of a new page, so
                     // that row starts the count again at 1.
-                    if (num > num3)
+                    if (rowOnPage > pageSize)
                     {
-                        num = 1;
-                        num2++;
+                        rowOnPage = 1;
+                        page++;
                     }
                     // Each row is located by map sheet and parcel number. Rows that share both get
                     // the same page, namely the one set by the last of them.
-                    this.strSqlStr = "Update ChuaDangKy set Trang = " + num2;
+                    this.strSqlStr = "Update ChuaDangKy set Trang = " + page;
                     this.strSqlStr = this.strSqlStr + " Where ToBanDo = " + row1["ToBanDo"].ToString();
                     this.strSqlStr = this.strSqlStr + " and ThuaSo = " + row1["ThuaSo"].ToString();
                     this.DatabaseHelper.ConnectDB(this.strSqlStr);
