@@ -5,8 +5,8 @@ using System.Data.SqlClient;
 namespace LIS
 {
     /// <summary>
-    /// So sánh tờ bản đồ, thửa đất giữa không gian và thuộc tính của ViLIS 2.0. No map server
-    /// runs here: the spatial side is what the ViLIS database holds of the maps, the map sheets of
+    /// So sánh tờ bản đồ, thửa đất giữa không gian và thuộc tính của ViLIS 2.0. The spatial
+    /// side is what the ViLIS database holds of the maps, the map sheets of
     /// TaiLieuDoDac (SoBanVe) that its parcels point to through ThuaDat.TaiLieuDoDacID. Per sheet
     /// of the commune's parcels (the attribute side), the grid lists the sheet without a map
     /// sheet, and each parcel whose map sheet is missing or is another sheet.

@@ -9,8 +9,8 @@ namespace LIS
     /// <summary>
     /// Lấy thông tin từ LandData: đọc các thửa đất và chủ sử dụng của một file dữ liệu LandData
     /// (Access *.mdb) và thêm vào xã đang chọn những thửa mà MELLAZA chưa có, theo cách của
-    /// frmCapNhatThongTinTuMellaza. Mã nguồn không cho biết cấu trúc riêng của LandData: file
-    /// được đọc với hai bảng ChuSD và ThuaDat theo các cột của MELLAZA (Ma_CSD, HO_CSD, TEN_CSD,
+    /// frmCapNhatThongTinTuMellaza. File được đọc
+    /// với hai bảng ChuSD và ThuaDat theo các cột của MELLAZA (Ma_CSD, HO_CSD, TEN_CSD,
     /// NAM_SINH, Dia_Chi, Ma_DTSD; SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh).
     /// </summary>
     public class frmLayThongTinTuLandData : Form
