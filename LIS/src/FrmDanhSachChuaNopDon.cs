@@ -154,7 +154,7 @@ namespace LIS
         {
             // Without a stored value, names default to visible.
             string funVariable = "1";
-            bool flag = this.DatabaseHelper.DoSQL(this.strSqlStr);
+            this.DatabaseHelper.DoSQL(this.strSqlStr);
             this.strSqlStr = " Select DISTINCT Visible from ChuaDangKy";
             this.DatabaseHelper.ConnectDB(this.strSqlStr);
             if (this.DatabaseHelper.oDataSet.Tables.Count > 0)
