@@ -114,12 +114,12 @@ namespace LIS
                 if (r.RowState == DataRowState.Modified)
                 {
                     iSo += ParameterQuery.Execute("Update Paper set Num = ?, LoaiGiayTo = ?, FileName = ?, FilePath = ?, GhiChu = ?, LichSu = ? Where MSPaper = ?",
-                        r["Num"], r["LoaiGiayTo"], r["FileName"], r["FilePath"], r["GhiChu"], r["LichSu"] == DBNull.Value ? (object)false : r["LichSu"], r["MSPaper"]);
+                        r["Num"], r["LoaiGiayTo"], r["FileName"], r["FilePath"], r["GhiChu"], r["LichSu"] == DBNull.Value ? false : r["LichSu"], r["MSPaper"]);
                 }
                 else if (r.RowState == DataRowState.Added && strMSHoSoQuet != "")
                 {
                     iSo += ParameterQuery.Execute("Insert into Paper (MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath, GhiChu, LichSu) values (?, ?, ?, ?, ?, ?, ?, ?)",
-                        GlobalDefining.strMaXa, long.Parse(strMSHoSoQuet), r["Num"], r["LoaiGiayTo"], r["FileName"], r["FilePath"], r["GhiChu"], r["LichSu"] == DBNull.Value ? (object)false : r["LichSu"]);
+                        GlobalDefining.strMaXa, long.Parse(strMSHoSoQuet), r["Num"], r["LoaiGiayTo"], r["FileName"], r["FilePath"], r["GhiChu"], r["LichSu"] == DBNull.Value ? false : r["LichSu"]);
                 }
             }
             MessageBox.Show("Đã cập nhật " + iSo + " thông tin hồ sơ quét !", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
