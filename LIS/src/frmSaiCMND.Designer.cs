@@ -45,7 +45,7 @@ namespace LIS
             this.optSaiCMND.TabStop = true;
             this.optSaiCMND.Text = "Kiểm tra CMND ";
             this.optSaiCMND.UseVisualStyleBackColor = true;
-            this.optSaiCMND.CheckedChanged += new System.EventHandler(this.optSaiNgayCap_CheckedChanged);
+            this.optSaiCMND.CheckedChanged += new System.EventHandler(this.optSaiCMND_CheckedChanged);
             // 
             // optSaiNgayCap
             // 
@@ -58,7 +58,7 @@ namespace LIS
             this.optSaiNgayCap.TabIndex = 539;
             this.optSaiNgayCap.Text = "Kiểm tra ngày cấp Giấy tờ định danh cá nhân";
             this.optSaiNgayCap.UseVisualStyleBackColor = true;
-            this.optSaiNgayCap.CheckedChanged += new System.EventHandler(this.optSaiDSCMND2_CheckedChanged);
+            this.optSaiNgayCap.CheckedChanged += new System.EventHandler(this.optSaiNgayCap_CheckedChanged);
             // 
             // groupBox2
             // 
@@ -138,7 +138,7 @@ namespace LIS
             this.optDSSaiDauSoCMND2.TabIndex = 543;
             this.optDSSaiDauSoCMND2.Text = "Sai đầu số  hoặc nơi cấp CMND vợ hoặc chồng của CSD";
             this.optDSSaiDauSoCMND2.UseVisualStyleBackColor = true;
-            this.optDSSaiDauSoCMND2.CheckedChanged += new System.EventHandler(this.optSaiDSCMND2_CheckedChanged_1);
+            this.optDSSaiDauSoCMND2.CheckedChanged += new System.EventHandler(this.optSaiDSCMND2_CheckedChanged);
             // 
             // btnCancel
             // 
@@ -151,7 +151,7 @@ namespace LIS
             this.btnCancel.TabIndex = 537;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.optSaiCMND_CheckedChanged);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnUpdate
             // 

@@ -167,18 +167,18 @@ namespace LIS
             }
         }
 
-        private void optSaiCMND_CheckedChanged(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             CapNhatDanhSach();
         }
 
-        private void optSaiNgayCap_CheckedChanged(object sender, EventArgs e)
+        private void optSaiCMND_CheckedChanged(object sender, EventArgs e)
         {
             lblTieuDe.Text = "DANH SÁCH CHỦ SỬ DỤNG CẦN KIỂM TRA LẠI SỐ CMND";
             CapNhatDanhSach();
         }
 
-        private void optSaiDSCMND2_CheckedChanged(object sender, EventArgs e)
+        private void optSaiNgayCap_CheckedChanged(object sender, EventArgs e)
         {
             lblTieuDe.Text = "DANH SÁCH CHỦ SỬ DỤNG CẦN KIỂM TRA NGÀY CẤP CMND";
             CapNhatDanhSach();
@@ -190,7 +190,7 @@ namespace LIS
             CapNhatDanhSach();
         }
 
-        private void optSaiDSCMND2_CheckedChanged_1(object sender, EventArgs e)
+        private void optSaiDSCMND2_CheckedChanged(object sender, EventArgs e)
         {
             lblTieuDe.Text = "DANH SÁCH VỢ HOẶC CHỒNG CHỦ SỬ DỤNG CẦN KIỂM TRA LẠI ĐẦU SỐ CMND";
             CapNhatDanhSach();
