@@ -71,7 +71,7 @@ namespace LIS
         /// Merges owners on name plus birth year after a Yes/No confirmation. It is wired to
         /// btnGopChuSD2, whose caption describes this rule.
         /// </summary>
-        private void btnGopChuSD_Click(object sender, EventArgs e)
+        private void btnGopChuSD2_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Bạn muốn gộp những chủ sử dụng trùng họ tên và năm sinh không? " +
                 "Bạn nên cân nhắc trước khi sử dụng chức năng này. ", GlobalDefining.messCaption,
@@ -88,7 +88,7 @@ namespace LIS
         /// Merges owners on name plus ID number. It is wired to btnGopChuSD and, unlike the other
         /// two buttons, asks for no confirmation.
         /// </summary>
-        private void btnGopChuSD2_Click(object sender, EventArgs e)
+        private void btnGopChuSD_Click(object sender, EventArgs e)
         {
             prbar.Visible = true;
               frmGopChuCungCMND2();
@@ -616,7 +616,7 @@ namespace LIS
             this.btnGopChuSD2.TabIndex = 504;
             this.btnGopChuSD2.Text = "Gộp những chủ sử dụng cùng họ tên và năm sinh";
             this.btnGopChuSD2.UseVisualStyleBackColor = true;
-            this.btnGopChuSD2.Click += new System.EventHandler(this.btnGopChuSD_Click);
+            this.btnGopChuSD2.Click += new System.EventHandler(this.btnGopChuSD2_Click);
             // 
             // btnGopChuSD
             // 
@@ -630,7 +630,7 @@ namespace LIS
             this.btnGopChuSD.Text = "Gộp những chủ sử dụng cùng tên, số chứng minh nhân dân và cùng là hộ gia đình hoặc" +
                 " cùng là cá nhân ";
             this.btnGopChuSD.UseVisualStyleBackColor = true;
-            this.btnGopChuSD.Click += new System.EventHandler(this.btnGopChuSD2_Click);
+            this.btnGopChuSD.Click += new System.EventHandler(this.btnGopChuSD_Click);
             // 
             // panel2
             // 
