@@ -78,7 +78,7 @@ namespace LIS
                 MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
                 prbar.Visible = true;
-                frmGopChuCungCMND_AddChu();
+                GopChuCungNamSinh();
                 MessageBox.Show("Đã gộp những chủ sử dụng trùng họ tên và năm sinh !");
                 prbar.Visible = false;
             }
@@ -91,7 +91,7 @@ namespace LIS
         private void btnGopChuSD_Click(object sender, EventArgs e)
         {
             prbar.Visible = true;
-              frmGopChuCungCMND2();
+              GopChuCungCMND();
               DialogResult result = MessageBox.Show("Đã gộp những chủ sử dụng cùng tên, số chứng minh nhân dân và cùng là hộ gia đình hoặc cùng là cá nhân  !");
               prbar.Visible = false;
         }
@@ -100,7 +100,7 @@ namespace LIS
         /// ID-card merge. The candidates are the current commune's owners with a non-blank
         /// SO_CMND. Their matches are looked up within the same Ma_Xa.
         /// </summary>
-        private void frmGopChuCungCMND2()
+        private void GopChuCungCMND()
         {
             string oSQL;
             int den = 0;
@@ -263,7 +263,7 @@ namespace LIS
         /// Name and birth-year merge. It uses the same scan, repoint and cleanup pattern as the
         /// ID-card merge, and also repoints DangKy and MucDichSuDung.
         /// </summary>
-        private void frmGopChuCungCMND_AddChu()
+        private void GopChuCungNamSinh()
         {
             string oSQL;
             int den = 0;
@@ -386,7 +386,7 @@ namespace LIS
         /// Name and address merge. It has the same structure as the birth-year merge, with
         /// Dia_danhO replacing NAM_SINH in the match.
         /// </summary>
-        private void frmGopChuCungCMND3()
+        private void GopChuCungDiaChi()
         {
             string oSQL;
             int den = 0;
@@ -516,7 +516,7 @@ namespace LIS
                 MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
             {
                 prbar.Visible = true;
-                frmGopChuCungCMND3();
+                GopChuCungDiaChi();
                 DialogResult result = MessageBox.Show("Đã gộp những chủ sử dụng trùng họ tên và địa chỉ !");
                 prbar.Visible = false;
             }
