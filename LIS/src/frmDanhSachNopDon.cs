@@ -139,7 +139,7 @@ namespace LIS
             return s;
         }
 
-        private void btnTaoDanhSachChuaNopDon_Click(object sender, EventArgs e)
+        private void btnTaoThongTinNopDon_Click(object sender, EventArgs e)
         {
 
             prgBar.Visible = true;
@@ -605,7 +605,7 @@ namespace LIS
 
         /// <summary>
         /// Opens the workbook with its associated program. The path must match the folder created
-        /// in btnTaoDanhSachChuaNopDon_Click.
+        /// in btnTaoThongTinNopDon_Click.
         /// </summary>
         private void btnOpenDanhSach_Click(object sender, EventArgs e)
         {
@@ -820,7 +820,7 @@ namespace LIS
             this.btnTaoThongTinNopDon.TabIndex = 508;
             this.btnTaoThongTinNopDon.Text = "Tạo danh sách đã nộp đơn đăng ký";
             this.btnTaoThongTinNopDon.UseVisualStyleBackColor = true;
-            this.btnTaoThongTinNopDon.Click += new EventHandler(this.btnTaoDanhSachChuaNopDon_Click);
+            this.btnTaoThongTinNopDon.Click += new EventHandler(this.btnTaoThongTinNopDon_Click);
             // 
             // lblTieuDe
             // 
