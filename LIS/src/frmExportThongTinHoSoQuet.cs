@@ -567,7 +567,7 @@ namespace LIS
         /// Opens the generated workbook with the program Windows associates with .xls. The path
         /// must match the one used when the file is created.
         /// </summary>
-        private void exportFilePrints_Click(object sender, EventArgs e)
+        private void btnOpen_Click(object sender, EventArgs e)
         {
             if (System.IO.File.Exists(Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\DatTenFileQuet.xls") == true)
             {
@@ -767,7 +767,7 @@ namespace LIS
             this.btnOpen.TabIndex = 524;
             this.btnOpen.Text = "Mở fie Excel";
             this.btnOpen.UseVisualStyleBackColor = true;
-            this.btnOpen.Click += new System.EventHandler(this.exportFilePrints_Click);
+            this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
             // 
             // lbFile
             // 
