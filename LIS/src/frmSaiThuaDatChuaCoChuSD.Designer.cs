@@ -93,7 +93,7 @@ namespace LIS
             this.btnOpen.TabIndex = 466;
             this.btnOpen.Text = "Bấm vào đây để Xem danh sách thửa đất chưa có chủ sử dụng";
             this.btnOpen.UseVisualStyleBackColor = true;
-            this.btnOpen.Click += new System.EventHandler(this.btn7_Click);
+            this.btnOpen.Click += new System.EventHandler(this.XemThuaDatChuaCoChu_Click);
             // 
             // frmSaiThuaDatChuaCoChuSD
             // 

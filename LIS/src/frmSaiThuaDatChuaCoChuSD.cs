@@ -49,7 +49,7 @@ namespace LIS
 
         private void LoadData()
         {
-            // Runs whatever query btn7_Click last built, so that handler must set pstrSQLCommand
+            // Runs whatever query XemThuaDatChuaCoChu_Click last built, so that handler must set pstrSQLCommand
             // first.
             dtbProcessData.ConnectDB(pstrSQLCommand);
             if (dtbProcessData.oDataSet.Tables.Count > 0)
@@ -57,7 +57,7 @@ namespace LIS
                 dtbProcessData.oDataSet.Tables[0].TableName = "MDSD";
                 dgvThuaDat.DataSource = dtbProcessData.oDataSet.Tables["MDSD"];
 
-                // These column names must match the select in btn7_Click, or the indexer finds no
+                // These column names must match the select in XemThuaDatChuaCoChu_Click, or the indexer finds no
                 // column.
                 dgvThuaDat.Columns["SH_BD"].HeaderText = "Tờ";
                 dgvThuaDat.Columns["SH_BD"].Width = 65;
@@ -103,7 +103,7 @@ namespace LIS
             ooThuaDat = new Data.LandRecordQueries();
             dtbProcessData = new ProcessData();
         }
-        private void btn7_Click(object sender, EventArgs e)
+        private void XemThuaDatChuaCoChu_Click(object sender, EventArgs e)
         {
             // Single quotes are doubled so the commune code stays inside the string literal; a
             // null code becomes an empty one.
