@@ -254,7 +254,7 @@ namespace LIS
                 DialogResult result = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void MenuItemSaiDoiTuongSuDung_Click(object sender, EventArgs e)
+        private void MenuItemSaiMDSD_Click(object sender, EventArgs e)
         {
             frmSaiMucDichSuDung frm = new frmSaiMucDichSuDung();
             frm.MdiParent = this;
@@ -298,7 +298,7 @@ namespace LIS
                 MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void MenuItemVILIS20_Click(object sender, EventArgs e)
+        private void MenuItemVilisExcel_Click(object sender, EventArgs e)
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
@@ -311,7 +311,7 @@ namespace LIS
                 DialogResult result = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void MenuItemVILIS2_Click(object sender, EventArgs e)
+        private void MenuItemVILIS20_Click(object sender, EventArgs e)
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
@@ -530,7 +530,7 @@ namespace LIS
                 DialogResult result = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void MenuItemDSDuDieuKienCapGiay_Click(object sender, EventArgs e)
+        private void MenuItemDSChuaDuDieuKienCapGiay_Click(object sender, EventArgs e)
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
@@ -664,7 +664,7 @@ namespace LIS
                 DialogResult result = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void MenuItemThongTinToBanDo_Click(object sender, EventArgs e)
+        private void MenuItemThuaDat_Click(object sender, EventArgs e)
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
@@ -690,7 +690,7 @@ namespace LIS
                 DialogResult result = MessageBox.Show("Vui lòng chọn xã (phường, thị trấn)!", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
-        private void MenuItemThongTinToThua_Click(object sender, EventArgs e)
+        private void MenuItemThongTinToBanDo_Click(object sender, EventArgs e)
         {
             if (GlobalDefining.strMaXa != string.Empty)
             {
@@ -1767,7 +1767,7 @@ namespace LIS
             this.MenuItemThuaDat.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.MenuItemThuaDat.Size = new System.Drawing.Size(416, 22);
             this.MenuItemThuaDat.Text = "Thông tin tờ bản đồ và thửa đất";
-            this.MenuItemThuaDat.Click += new System.EventHandler(this.MenuItemThongTinToBanDo_Click);
+            this.MenuItemThuaDat.Click += new System.EventHandler(this.MenuItemThuaDat_Click);
             // 
             // MenuItemTaiLieuDoDac
             // 
@@ -1781,7 +1781,7 @@ namespace LIS
             this.MenuItemThongTinToBanDo.Name = "MenuItemThongTinToBanDo";
             this.MenuItemThongTinToBanDo.Size = new System.Drawing.Size(416, 22);
             this.MenuItemThongTinToBanDo.Text = "Thông tin tổng hợp tờ bản đồ";
-            this.MenuItemThongTinToBanDo.Click += new System.EventHandler(this.MenuItemThongTinToThua_Click);
+            this.MenuItemThongTinToBanDo.Click += new System.EventHandler(this.MenuItemThongTinToBanDo_Click);
             // 
             // toolStripSeparator6
             // 
@@ -1899,7 +1899,7 @@ namespace LIS
             this.MenuItemDSChuaDuDieuKienCapGiay.Name = "MenuItemDSChuaDuDieuKienCapGiay";
             this.MenuItemDSChuaDuDieuKienCapGiay.Size = new System.Drawing.Size(416, 22);
             this.MenuItemDSChuaDuDieuKienCapGiay.Text = "Dnh sách chưa đủ điều kiện cấp giấy theo địa danh chủ sử dụng";
-            this.MenuItemDSChuaDuDieuKienCapGiay.Click += new System.EventHandler(this.MenuItemDSDuDieuKienCapGiay_Click);
+            this.MenuItemDSChuaDuDieuKienCapGiay.Click += new System.EventHandler(this.MenuItemDSChuaDuDieuKienCapGiay_Click);
             // 
             // toolStripSeparator27
             // 
@@ -2055,7 +2055,7 @@ namespace LIS
             this.MenuItemSaiMDSD.Name = "MenuItemSaiMDSD";
             this.MenuItemSaiMDSD.Size = new System.Drawing.Size(552, 22);
             this.MenuItemSaiMDSD.Text = "Thông tin các thửa đất sai mục đích sử dụng";
-            this.MenuItemSaiMDSD.Click += new System.EventHandler(this.MenuItemSaiDoiTuongSuDung_Click);
+            this.MenuItemSaiMDSD.Click += new System.EventHandler(this.MenuItemSaiMDSD_Click);
             // 
             // MenuItemCapNhatMucDich
             // 
@@ -2352,14 +2352,14 @@ namespace LIS
             this.MenuItemVilisExcel.Name = "MenuItemVilisExcel";
             this.MenuItemVilisExcel.Size = new System.Drawing.Size(485, 22);
             this.MenuItemVilisExcel.Text = "Chuyển dữ liệu từ MELLAZA sang Excel ViLiS2.0 ";
-            this.MenuItemVilisExcel.Click += new System.EventHandler(this.MenuItemVILIS20_Click);
+            this.MenuItemVilisExcel.Click += new System.EventHandler(this.MenuItemVilisExcel_Click);
             // 
             // MenuItemVILIS20
             // 
             this.MenuItemVILIS20.Name = "MenuItemVILIS20";
             this.MenuItemVILIS20.Size = new System.Drawing.Size(485, 22);
             this.MenuItemVILIS20.Text = "Chuyển dữ liệu từ MELLAZA sang phần mềm ViLiS2.0";
-            this.MenuItemVILIS20.Click += new System.EventHandler(this.MenuItemVILIS2_Click);
+            this.MenuItemVILIS20.Click += new System.EventHandler(this.MenuItemVILIS20_Click);
             // 
             // MenuItemDongBoLisSDE
             // 
