@@ -714,7 +714,7 @@ namespace LIS
                                 strSqlData = strSqlData + " Where codeten8 = " + drData[1].ToString() + " and codeten9 = '" + drData[2].ToString() + "'";
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                                bool _ret_01 = p.DoSQL(strSqlData);
+                                p.DoSQL(strSqlData);
 
                                 // Cap nhat cho bang ThuaDat
                                 strSqlData = "Update ThuaDat Set ";
@@ -1163,7 +1163,7 @@ namespace LIS
                                 strSqlData = strSqlData + " Where SH_BD = " + drData[1].ToString().Trim() + " and Ma_Thua = " + drData[2].ToString().Trim();
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                                                         
-                                bool _ret_02 = p.DoSQL(strSqlData);
+                                p.DoSQL(strSqlData);
                             }
                             else
                             {
@@ -1411,7 +1411,7 @@ namespace LIS
                                    strSqlData += " and ABS(DN)=0 ";
                                 }                                
 
-                                bool _ret_01 = p.DoSQL(strSqlData);
+                                p.DoSQL(strSqlData);
 
 
 
@@ -1914,7 +1914,7 @@ namespace LIS
                                 strSqlData = strSqlData + " Where SH_BD = " + drData[1].ToString() + " and Ma_Thua = " + drData[2].ToString();
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                                bool _ret_02 = p.DoSQL(strSqlData);
+                                p.DoSQL(strSqlData);
                             }
 
                             if (prbar.Value < 100)
