@@ -8,7 +8,7 @@ namespace LIS
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeLayout()
+        private void InitializeComponent()
         {
             // Every control is created before any property is set or any control is parented, so
             // the setup blocks below can refer to one another in any order.

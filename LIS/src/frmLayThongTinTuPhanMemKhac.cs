@@ -89,7 +89,7 @@ namespace LIS
 
         public frmLayThongTinTuPhanMemKhac()
         {
-            InitializeLayout();
+            InitializeComponent();
             // The lookups below all take DatabaseHelper.oConnect, so OpenConnect must run before
             // them and the connection is closed only after the last one.
             DatabaseHelper = new  LIS.Components.ProcessData();
