@@ -26,287 +26,287 @@ namespace LIS
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmLayThongTinTuExcel));
-            this.searchGroupBox = new System.Windows.Forms.GroupBox();
-            this.browseButton = new LIS.Components.MyXPButton();
-            this.filePathTextBox = new System.Windows.Forms.TextBox();
-            this.filePathLabel = new System.Windows.Forms.Label();
-            this.helpLink = new System.Windows.Forms.LinkLabel();
-            this.formatNamesCheckBox = new System.Windows.Forms.CheckBox();
-            this.toolbarPanel = new System.Windows.Forms.Panel();
-            this.titleLabel = new System.Windows.Forms.Label();
-            this.dataGrid = new System.Windows.Forms.DataGridView();
-            this.progressPanel = new System.Windows.Forms.Panel();
-            this.progressBar = new System.Windows.Forms.ProgressBar();
-            this.statusLabel = new System.Windows.Forms.Label();
-            this.optionsGroupBox = new System.Windows.Forms.GroupBox();
-            this.sampleLink = new System.Windows.Forms.LinkLabel();
-            this.countLabel = new System.Windows.Forms.Label();
-            this.radioDefaultRegion = new System.Windows.Forms.RadioButton();
-            this.detailsLink = new System.Windows.Forms.LinkLabel();
-            this.headerLabel = new System.Windows.Forms.Label();
-            this.noteLabel = new System.Windows.Forms.Label();
-            this.radioProvince = new System.Windows.Forms.RadioButton();
-            this.radioDistrict = new System.Windows.Forms.RadioButton();
-            this.importButton = new LIS.Components.MyXPButton();
-            this.pathLabel = new System.Windows.Forms.Label();
-            this.infoLabel = new System.Windows.Forms.Label();
-            this.searchGroupBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
-            this.optionsGroupBox.SuspendLayout();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.btnOpenFileDlg = new LIS.Components.MyXPButton();
+            this.txtFileName = new System.Windows.Forms.TextBox();
+            this.lblFilename = new System.Windows.Forms.Label();
+            this.lnkExcel = new System.Windows.Forms.LinkLabel();
+            this.chkUnicode = new System.Windows.Forms.CheckBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.lblTieuDe = new System.Windows.Forms.Label();
+            this.dgvExcel = new System.Windows.Forms.DataGridView();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.prbar = new System.Windows.Forms.ProgressBar();
+            this.label5 = new System.Windows.Forms.Label();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.optMau3 = new System.Windows.Forms.RadioButton();
+            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.optMau1 = new System.Windows.Forms.RadioButton();
+            this.optMau2 = new System.Windows.Forms.RadioButton();
+            this.btnChuyenThongTin = new LIS.Components.MyXPButton();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvExcel)).BeginInit();
+            this.groupBox4.SuspendLayout();
             this.SuspendLayout();
             // 
-            // searchGroupBox
+            // groupBox1
             // 
-            this.searchGroupBox.Controls.Add(this.browseButton);
-            this.searchGroupBox.Controls.Add(this.filePathTextBox);
-            this.searchGroupBox.Controls.Add(this.filePathLabel);
-            this.searchGroupBox.Location = new System.Drawing.Point(2, 45);
-            this.searchGroupBox.Name = "groupBox1";
-            this.searchGroupBox.Size = new System.Drawing.Size(980, 58);
-            this.searchGroupBox.TabIndex = 0;
-            this.searchGroupBox.TabStop = false;
+            this.groupBox1.Controls.Add(this.btnOpenFileDlg);
+            this.groupBox1.Controls.Add(this.txtFileName);
+            this.groupBox1.Controls.Add(this.lblFilename);
+            this.groupBox1.Location = new System.Drawing.Point(2, 45);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(980, 58);
+            this.groupBox1.TabIndex = 0;
+            this.groupBox1.TabStop = false;
             // 
-            // browseButton
+            // btnOpenFileDlg
             // 
-            this.browseButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.browseButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.browseButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.browseButton.Location = new System.Drawing.Point(411, 18);
-            this.browseButton.Name = "btnOpenFileDlg";
-            this.browseButton.Size = new System.Drawing.Size(96, 26);
-            this.browseButton.TabIndex = 476;
-            this.browseButton.Text = "Chọn file excel";
-            this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.BrowseExcelFile);
+            this.btnOpenFileDlg.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnOpenFileDlg.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnOpenFileDlg.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnOpenFileDlg.Location = new System.Drawing.Point(411, 18);
+            this.btnOpenFileDlg.Name = "btnOpenFileDlg";
+            this.btnOpenFileDlg.Size = new System.Drawing.Size(96, 26);
+            this.btnOpenFileDlg.TabIndex = 476;
+            this.btnOpenFileDlg.Text = "Chọn file excel";
+            this.btnOpenFileDlg.UseVisualStyleBackColor = true;
+            this.btnOpenFileDlg.Click += new System.EventHandler(this.BrowseExcelFile);
             // 
-            // filePathTextBox
+            // txtFileName
             // 
-            this.filePathTextBox.Location = new System.Drawing.Point(44, 22);
-            this.filePathTextBox.Name = "txtFileName";
-            this.filePathTextBox.Size = new System.Drawing.Size(360, 20);
-            this.filePathTextBox.TabIndex = 385;
+            this.txtFileName.Location = new System.Drawing.Point(44, 22);
+            this.txtFileName.Name = "txtFileName";
+            this.txtFileName.Size = new System.Drawing.Size(360, 20);
+            this.txtFileName.TabIndex = 385;
             // 
-            // filePathLabel
+            // lblFilename
             // 
-            this.filePathLabel.Location = new System.Drawing.Point(12, 24);
-            this.filePathLabel.Name = "lblFilename";
-            this.filePathLabel.Size = new System.Drawing.Size(56, 16);
-            this.filePathLabel.TabIndex = 381;
-            this.filePathLabel.Text = "File";
+            this.lblFilename.Location = new System.Drawing.Point(12, 24);
+            this.lblFilename.Name = "lblFilename";
+            this.lblFilename.Size = new System.Drawing.Size(56, 16);
+            this.lblFilename.TabIndex = 381;
+            this.lblFilename.Text = "File";
             // 
-            // helpLink
+            // lnkExcel
             // 
-            this.helpLink.AutoSize = true;
-            this.helpLink.Location = new System.Drawing.Point(97, 16);
-            this.helpLink.Name = "lnkExcel";
-            this.helpLink.Size = new System.Drawing.Size(52, 13);
-            this.helpLink.TabIndex = 478;
-            this.helpLink.TabStop = true;
-            this.helpLink.Text = "file mẫu 1";
-            this.helpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnTemplateLinkClicked);
+            this.lnkExcel.AutoSize = true;
+            this.lnkExcel.Location = new System.Drawing.Point(97, 16);
+            this.lnkExcel.Name = "lnkExcel";
+            this.lnkExcel.Size = new System.Drawing.Size(52, 13);
+            this.lnkExcel.TabIndex = 478;
+            this.lnkExcel.TabStop = true;
+            this.lnkExcel.Text = "file mẫu 1";
+            this.lnkExcel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnTemplateLinkClicked);
             // 
-            // formatNamesCheckBox
+            // chkUnicode
             // 
-            this.formatNamesCheckBox.AutoSize = true;
-            this.formatNamesCheckBox.Checked = true;
-            this.formatNamesCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.formatNamesCheckBox.Location = new System.Drawing.Point(826, 495);
-            this.formatNamesCheckBox.Name = "chkUnicode";
-            this.formatNamesCheckBox.Size = new System.Drawing.Size(149, 17);
-            this.formatNamesCheckBox.TabIndex = 479;
-            this.formatNamesCheckBox.Text = "Font File Excel là Unicode";
-            this.formatNamesCheckBox.UseVisualStyleBackColor = true;
+            this.chkUnicode.AutoSize = true;
+            this.chkUnicode.Checked = true;
+            this.chkUnicode.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkUnicode.Location = new System.Drawing.Point(826, 495);
+            this.chkUnicode.Name = "chkUnicode";
+            this.chkUnicode.Size = new System.Drawing.Size(149, 17);
+            this.chkUnicode.TabIndex = 479;
+            this.chkUnicode.Text = "Font File Excel là Unicode";
+            this.chkUnicode.UseVisualStyleBackColor = true;
             // 
-            // toolbarPanel
+            // panel1
             // 
-            this.toolbarPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.toolbarPanel.Location = new System.Drawing.Point(-6, 43);
-            this.toolbarPanel.Name = "panel1";
-            this.toolbarPanel.Size = new System.Drawing.Size(988, 8);
-            this.toolbarPanel.TabIndex = 489;
+            this.panel1.BackColor = System.Drawing.Color.SteelBlue;
+            this.panel1.Location = new System.Drawing.Point(-6, 43);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(988, 8);
+            this.panel1.TabIndex = 489;
             // 
-            // titleLabel
+            // lblTieuDe
             // 
-            this.titleLabel.Font = new System.Drawing.Font(".VnTime", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.titleLabel.ForeColor = System.Drawing.Color.SteelBlue;
-            this.titleLabel.Location = new System.Drawing.Point(-2, -4);
-            this.titleLabel.Name = "lblTieuDe";
-            this.titleLabel.Size = new System.Drawing.Size(984, 46);
-            this.titleLabel.TabIndex = 488;
-            this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTieuDe.Font = new System.Drawing.Font(".VnTime", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTieuDe.ForeColor = System.Drawing.Color.SteelBlue;
+            this.lblTieuDe.Location = new System.Drawing.Point(-2, -4);
+            this.lblTieuDe.Name = "lblTieuDe";
+            this.lblTieuDe.Size = new System.Drawing.Size(984, 46);
+            this.lblTieuDe.TabIndex = 488;
+            this.lblTieuDe.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // dataGrid
+            // dgvExcel
             // 
-            this.dataGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGrid.Location = new System.Drawing.Point(7, 97);
-            this.dataGrid.Name = "dgvExcel";
-            this.dataGrid.Size = new System.Drawing.Size(968, 391);
-            this.dataGrid.TabIndex = 490;
+            this.dgvExcel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvExcel.Location = new System.Drawing.Point(7, 97);
+            this.dgvExcel.Name = "dgvExcel";
+            this.dgvExcel.Size = new System.Drawing.Size(968, 391);
+            this.dgvExcel.TabIndex = 490;
             // 
-            // progressPanel
+            // panel2
             // 
-            this.progressPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.progressPanel.Location = new System.Drawing.Point(-6, 569);
-            this.progressPanel.Name = "panel2";
-            this.progressPanel.Size = new System.Drawing.Size(988, 10);
-            this.progressPanel.TabIndex = 527;
+            this.panel2.BackColor = System.Drawing.Color.SteelBlue;
+            this.panel2.Location = new System.Drawing.Point(-6, 569);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(988, 10);
+            this.panel2.TabIndex = 527;
             // 
-            // progressBar
+            // prbar
             // 
-            this.progressBar.Location = new System.Drawing.Point(1, 555);
-            this.progressBar.Name = "prbar";
-            this.progressBar.Size = new System.Drawing.Size(981, 15);
-            this.progressBar.Step = 1;
-            this.progressBar.TabIndex = 528;
+            this.prbar.Location = new System.Drawing.Point(1, 555);
+            this.prbar.Name = "prbar";
+            this.prbar.Size = new System.Drawing.Size(981, 15);
+            this.prbar.Step = 1;
+            this.prbar.TabIndex = 528;
             // 
-            // statusLabel
+            // label5
             // 
-            this.statusLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.statusLabel.Location = new System.Drawing.Point(7, 495);
-            this.statusLabel.Name = "label5";
-            this.statusLabel.Size = new System.Drawing.Size(559, 17);
-            this.statusLabel.TabIndex = 529;
-            this.statusLabel.Text = "File Excel có ít nhất 85 cột với mẫu 1.  91 cột với mẫu 2 (cột nào không có dữ liệu" +
+            this.label5.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label5.Location = new System.Drawing.Point(7, 495);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(559, 17);
+            this.label5.TabIndex = 529;
+            this.label5.Text = "File Excel có ít nhất 85 cột với mẫu 1.  91 cột với mẫu 2 (cột nào không có dữ liệu" +
                 " thì để trống)";
             // 
-            // optionsGroupBox
+            // groupBox4
             // 
-            this.optionsGroupBox.Controls.Add(this.sampleLink);
-            this.optionsGroupBox.Controls.Add(this.countLabel);
-            this.optionsGroupBox.Controls.Add(this.radioDefaultRegion);
-            this.optionsGroupBox.Controls.Add(this.detailsLink);
-            this.optionsGroupBox.Controls.Add(this.helpLink);
-            this.optionsGroupBox.Controls.Add(this.headerLabel);
-            this.optionsGroupBox.Controls.Add(this.noteLabel);
-            this.optionsGroupBox.Controls.Add(this.radioProvince);
-            this.optionsGroupBox.Controls.Add(this.radioDistrict);
-            this.optionsGroupBox.Location = new System.Drawing.Point(515, 54);
-            this.optionsGroupBox.Name = "groupBox4";
-            this.optionsGroupBox.Size = new System.Drawing.Size(458, 39);
-            this.optionsGroupBox.TabIndex = 532;
-            this.optionsGroupBox.TabStop = false;
+            this.groupBox4.Controls.Add(this.linkLabel2);
+            this.groupBox4.Controls.Add(this.label1);
+            this.groupBox4.Controls.Add(this.optMau3);
+            this.groupBox4.Controls.Add(this.linkLabel1);
+            this.groupBox4.Controls.Add(this.lnkExcel);
+            this.groupBox4.Controls.Add(this.label10);
+            this.groupBox4.Controls.Add(this.label11);
+            this.groupBox4.Controls.Add(this.optMau1);
+            this.groupBox4.Controls.Add(this.optMau2);
+            this.groupBox4.Location = new System.Drawing.Point(515, 54);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(458, 39);
+            this.groupBox4.TabIndex = 532;
+            this.groupBox4.TabStop = false;
             // 
-            // sampleLink
+            // linkLabel2
             // 
-            this.sampleLink.AutoSize = true;
-            this.sampleLink.Location = new System.Drawing.Point(398, 16);
-            this.sampleLink.Name = "linkLabel2";
-            this.sampleLink.Size = new System.Drawing.Size(52, 13);
-            this.sampleLink.TabIndex = 532;
-            this.sampleLink.TabStop = true;
-            this.sampleLink.Text = "file mẫu 3";
-            this.sampleLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenSample3Link);
+            this.linkLabel2.AutoSize = true;
+            this.linkLabel2.Location = new System.Drawing.Point(398, 16);
+            this.linkLabel2.Name = "linkLabel2";
+            this.linkLabel2.Size = new System.Drawing.Size(52, 13);
+            this.linkLabel2.TabIndex = 532;
+            this.linkLabel2.TabStop = true;
+            this.linkLabel2.Text = "file mẫu 3";
+            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenSample3Link);
             // 
-            // countLabel
+            // label1
             // 
-            this.countLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.countLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.countLabel.Location = new System.Drawing.Point(331, 16);
-            this.countLabel.Name = "label1";
-            this.countLabel.Size = new System.Drawing.Size(78, 18);
-            this.countLabel.TabIndex = 530;
-            this.countLabel.Text = "Theo mẫu 3";
+            this.label1.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label1.Location = new System.Drawing.Point(331, 16);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(78, 18);
+            this.label1.TabIndex = 530;
+            this.label1.Text = "Theo mẫu 3";
             // 
-            // radioDefaultRegion
+            // optMau3
             // 
-            this.radioDefaultRegion.AutoSize = true;
-            this.radioDefaultRegion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioDefaultRegion.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.radioDefaultRegion.Location = new System.Drawing.Point(317, 16);
-            this.radioDefaultRegion.Name = "optMau3";
-            this.radioDefaultRegion.Size = new System.Drawing.Size(14, 13);
-            this.radioDefaultRegion.TabIndex = 531;
-            this.radioDefaultRegion.UseVisualStyleBackColor = true;
-            this.radioDefaultRegion.CheckedChanged += new System.EventHandler(this.OnSample3Checked);
+            this.optMau3.AutoSize = true;
+            this.optMau3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.optMau3.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.optMau3.Location = new System.Drawing.Point(317, 16);
+            this.optMau3.Name = "optMau3";
+            this.optMau3.Size = new System.Drawing.Size(14, 13);
+            this.optMau3.TabIndex = 531;
+            this.optMau3.UseVisualStyleBackColor = true;
+            this.optMau3.CheckedChanged += new System.EventHandler(this.OnSample3Checked);
             // 
-            // detailsLink
+            // linkLabel1
             // 
-            this.detailsLink.AutoSize = true;
-            this.detailsLink.Location = new System.Drawing.Point(247, 16);
-            this.detailsLink.Name = "linkLabel1";
-            this.detailsLink.Size = new System.Drawing.Size(52, 13);
-            this.detailsLink.TabIndex = 529;
-            this.detailsLink.TabStop = true;
-            this.detailsLink.Text = "file mẫu 2";
-            this.detailsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenSample2Link);
+            this.linkLabel1.AutoSize = true;
+            this.linkLabel1.Location = new System.Drawing.Point(247, 16);
+            this.linkLabel1.Name = "linkLabel1";
+            this.linkLabel1.Size = new System.Drawing.Size(52, 13);
+            this.linkLabel1.TabIndex = 529;
+            this.linkLabel1.TabStop = true;
+            this.linkLabel1.Text = "file mẫu 2";
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenSample2Link);
             // 
-            // headerLabel
+            // label10
             // 
-            this.headerLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.headerLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.headerLabel.Location = new System.Drawing.Point(180, 16);
-            this.headerLabel.Name = "label10";
-            this.headerLabel.Size = new System.Drawing.Size(78, 18);
-            this.headerLabel.TabIndex = 526;
-            this.headerLabel.Text = "Theo mẫu 2";
+            this.label10.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label10.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label10.Location = new System.Drawing.Point(180, 16);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(78, 18);
+            this.label10.TabIndex = 526;
+            this.label10.Text = "Theo mẫu 2";
             // 
-            // noteLabel
+            // label11
             // 
-            this.noteLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.noteLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.noteLabel.Location = new System.Drawing.Point(29, 16);
-            this.noteLabel.Name = "label11";
-            this.noteLabel.Size = new System.Drawing.Size(73, 21);
-            this.noteLabel.TabIndex = 524;
-            this.noteLabel.Text = "Theo mẫu 1";
+            this.label11.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label11.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label11.Location = new System.Drawing.Point(29, 16);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(73, 21);
+            this.label11.TabIndex = 524;
+            this.label11.Text = "Theo mẫu 1";
             // 
-            // radioProvince
+            // optMau1
             // 
-            this.radioProvince.AutoSize = true;
-            this.radioProvince.Checked = true;
-            this.radioProvince.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioProvince.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.radioProvince.Location = new System.Drawing.Point(7, 16);
-            this.radioProvince.Name = "optMau1";
-            this.radioProvince.Size = new System.Drawing.Size(14, 13);
-            this.radioProvince.TabIndex = 528;
-            this.radioProvince.TabStop = true;
-            this.radioProvince.UseVisualStyleBackColor = true;
-            this.radioProvince.CheckedChanged += new System.EventHandler(this.OnSample1Checked);
+            this.optMau1.AutoSize = true;
+            this.optMau1.Checked = true;
+            this.optMau1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.optMau1.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.optMau1.Location = new System.Drawing.Point(7, 16);
+            this.optMau1.Name = "optMau1";
+            this.optMau1.Size = new System.Drawing.Size(14, 13);
+            this.optMau1.TabIndex = 528;
+            this.optMau1.TabStop = true;
+            this.optMau1.UseVisualStyleBackColor = true;
+            this.optMau1.CheckedChanged += new System.EventHandler(this.OnSample1Checked);
             // 
-            // radioDistrict
+            // optMau2
             // 
-            this.radioDistrict.AutoSize = true;
-            this.radioDistrict.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.radioDistrict.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.radioDistrict.Location = new System.Drawing.Point(166, 16);
-            this.radioDistrict.Name = "optMau2";
-            this.radioDistrict.Size = new System.Drawing.Size(14, 13);
-            this.radioDistrict.TabIndex = 527;
-            this.radioDistrict.UseVisualStyleBackColor = true;
-            this.radioDistrict.CheckedChanged += new System.EventHandler(this.OnSample2Checked);
+            this.optMau2.AutoSize = true;
+            this.optMau2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.optMau2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.optMau2.Location = new System.Drawing.Point(166, 16);
+            this.optMau2.Name = "optMau2";
+            this.optMau2.Size = new System.Drawing.Size(14, 13);
+            this.optMau2.TabIndex = 527;
+            this.optMau2.UseVisualStyleBackColor = true;
+            this.optMau2.CheckedChanged += new System.EventHandler(this.OnSample2Checked);
             // 
-            // importButton
+            // btnChuyenThongTin
             // 
-            this.importButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.importButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.importButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.importButton.Location = new System.Drawing.Point(756, 525);
-            this.importButton.Name = "btnChuyenThongTin";
-            this.importButton.Size = new System.Drawing.Size(219, 26);
-            this.importButton.TabIndex = 491;
-            this.importButton.Text = "Chuyển dữ liệu từ file excel vào phần mềm";
-            this.importButton.UseVisualStyleBackColor = true;
-            this.importButton.Click += new System.EventHandler(this.OnTransferButtonClick);
+            this.btnChuyenThongTin.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnChuyenThongTin.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnChuyenThongTin.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnChuyenThongTin.Location = new System.Drawing.Point(756, 525);
+            this.btnChuyenThongTin.Name = "btnChuyenThongTin";
+            this.btnChuyenThongTin.Size = new System.Drawing.Size(219, 26);
+            this.btnChuyenThongTin.TabIndex = 491;
+            this.btnChuyenThongTin.Text = "Chuyển dữ liệu từ file excel vào phần mềm";
+            this.btnChuyenThongTin.UseVisualStyleBackColor = true;
+            this.btnChuyenThongTin.Click += new System.EventHandler(this.OnTransferButtonClick);
             // 
-            // pathLabel
+            // label2
             // 
-            this.pathLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.pathLabel.Location = new System.Drawing.Point(7, 515);
-            this.pathLabel.Name = "label2";
-            this.pathLabel.Size = new System.Drawing.Size(666, 17);
-            this.pathLabel.TabIndex = 533;
-            this.pathLabel.Text = "Cột Số thứ thự không được để trống. Những  thửa đất có cùng số thứ thự sẽ là cùng" +
+            this.label2.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Location = new System.Drawing.Point(7, 515);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(666, 17);
+            this.label2.TabIndex = 533;
+            this.label2.Text = "Cột Số thứ thự không được để trống. Những  thửa đất có cùng số thứ thự sẽ là cùng" +
                 " một chủ (Mã số Chủ là Số thứ tự luôn)";
             // 
-            // infoLabel
+            // label3
             // 
-            this.infoLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.infoLabel.Location = new System.Drawing.Point(7, 533);
-            this.infoLabel.Name = "label3";
-            this.infoLabel.Size = new System.Drawing.Size(750, 17);
-            this.infoLabel.TabIndex = 534;
-            this.infoLabel.Text = "Cột Số CMND, Số Mã vạch, cột có ngày/tháng/năm nên để kiểu dữ liệu của cột là Tex" +
+            this.label3.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Location = new System.Drawing.Point(7, 533);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(750, 17);
+            this.label3.TabIndex = 534;
+            this.label3.Text = "Cột Số CMND, Số Mã vạch, cột có ngày/tháng/năm nên để kiểu dữ liệu của cột là Tex" +
                 "t hoặc khi nhập thêm dấu một nháy \' phía đằng trước.";
             // 
             // frmLayThongTinTuExcel
@@ -314,26 +314,26 @@ namespace LIS
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(983, 580);
-            this.Controls.Add(this.infoLabel);
-            this.Controls.Add(this.pathLabel);
-            this.Controls.Add(this.optionsGroupBox);
-            this.Controls.Add(this.statusLabel);
-            this.Controls.Add(this.formatNamesCheckBox);
-            this.Controls.Add(this.progressBar);
-            this.Controls.Add(this.progressPanel);
-            this.Controls.Add(this.importButton);
-            this.Controls.Add(this.dataGrid);
-            this.Controls.Add(this.toolbarPanel);
-            this.Controls.Add(this.titleLabel);
-            this.Controls.Add(this.searchGroupBox);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.chkUnicode);
+            this.Controls.Add(this.prbar);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.btnChuyenThongTin);
+            this.Controls.Add(this.dgvExcel);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.lblTieuDe);
+            this.Controls.Add(this.groupBox1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmLayThongTinTuExcel";
             this.Text = "Lấy thông tin từ Excel";
-            this.searchGroupBox.ResumeLayout(false);
-            this.searchGroupBox.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
-            this.optionsGroupBox.ResumeLayout(false);
-            this.optionsGroupBox.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvExcel)).EndInit();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -341,29 +341,29 @@ namespace LIS
         #endregion
 
 
-        private GroupBox searchGroupBox;
-        private TextBox filePathTextBox;
-        private Label filePathLabel;
-        private MyXPButton browseButton;
-        private LinkLabel helpLink;
-        private CheckBox formatNamesCheckBox;
-        private Panel toolbarPanel;
-        private Label titleLabel;
-        private DataGridView dataGrid;
-        private MyXPButton importButton;
-        private Panel progressPanel;
-        private ProgressBar progressBar;
-        private Label statusLabel;
-        private GroupBox optionsGroupBox;
-        private Label countLabel;
-        private RadioButton radioDefaultRegion;
-        private Label headerLabel;
-        private Label noteLabel;
-        private RadioButton radioProvince;
-        private RadioButton radioDistrict;
-        private LinkLabel sampleLink;
-        private LinkLabel detailsLink;
-        private Label pathLabel;
-        private Label infoLabel;
+        private GroupBox groupBox1;
+        private TextBox txtFileName;
+        private Label lblFilename;
+        private MyXPButton btnOpenFileDlg;
+        private LinkLabel lnkExcel;
+        private CheckBox chkUnicode;
+        private Panel panel1;
+        private Label lblTieuDe;
+        private DataGridView dgvExcel;
+        private MyXPButton btnChuyenThongTin;
+        private Panel panel2;
+        private ProgressBar prbar;
+        private Label label5;
+        private GroupBox groupBox4;
+        private Label label1;
+        private RadioButton optMau3;
+        private Label label10;
+        private Label label11;
+        private RadioButton optMau1;
+        private RadioButton optMau2;
+        private LinkLabel linkLabel2;
+        private LinkLabel linkLabel1;
+        private Label label2;
+        private Label label3;
     }
 }

@@ -16,9 +16,9 @@ namespace LIS
         /// </summary>
         private void ImportExcelData3()
         {
-            if (dataGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 String HoTen="";
                 String Ten="";
                 long ma=0;
@@ -64,7 +64,7 @@ namespace LIS
                             Ten = Ten.Substring(0, 48);
                         if (HoTen.Length >= 10)
                             HoTen = HoTen.Substring(0, 9);
-                        if (formatNamesCheckBox.Checked == true)
+                        if (chkUnicode.Checked == true)
                         {
                             Ten = nameFormatter.Translation(Ten);
                             HoTen = nameFormatter.Translation(HoTen);
@@ -189,7 +189,7 @@ namespace LIS
                                 // left half stripped. Places of 20 or more characters keep only
                                 // their last 20 characters, which keeps the end of the place name.
                                 string CA = oDong[26].ToString().Trim().Replace("CA tỉnh","").Replace("CA","").Trim();
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     if (CA.Length < 20)
                                     {
@@ -249,7 +249,7 @@ namespace LIS
                             else
                             {
                                 // Same-commune address text is capped below 150 characters. It is
-                                // translated here whether or not formatNamesCheckBox is checked.
+                                // translated here whether or not chkUnicode is checked.
                                 if (oDong[29].ToString().Trim().Length < 150)
                                 {
                                     pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[29].ToString().Trim()).Replace("'", "''") + "'";
@@ -272,7 +272,7 @@ namespace LIS
                             // HoTenVoChong.
                             if (oDong[33].ToString().Trim() != "")
                             {
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[33].ToString().Trim()).Replace("'", "''") + "'";
                                 }
@@ -287,7 +287,7 @@ namespace LIS
                             }
                             if (oDong[33].ToString().Trim() != "")
                             {
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[33].ToString().Trim()).Replace("'", "''") + "'";
                                 }
@@ -359,7 +359,7 @@ namespace LIS
                             {
                                 string CA1 = oDong[40].ToString().Trim().Replace("CA tỉnh", "").Replace("CA", "").Trim();
 
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     if (CA1.Length < 20)
                                     {
@@ -411,7 +411,7 @@ namespace LIS
                             {
                                 strVC = strVC + oDong[41].ToString().Trim() + " " + oDong[42].ToString().Trim();
                             }
-                            if (formatNamesCheckBox.Checked == true)
+                            if (chkUnicode.Checked == true)
                             {
                                 strVC = nameFormatter.Translation(strVC);
                             }
@@ -444,7 +444,7 @@ namespace LIS
                             // and link steps are skipped.
                             if (bThanhCong == false)
                             {
-                                filePathTextBox.Text = abc;
+                                txtFileName.Text = abc;
                                 DialogResult mess = MessageBox.Show(pendingSql);
                                 return;
 
@@ -481,7 +481,7 @@ namespace LIS
                             currentSql = currentSql + ",'" + ma + "'"; //MA_CSD
                             if (oDong[15].ToString().Trim() != "")  // Địa danh
                             {
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     if (oDong[15].ToString().Trim().Length < 50)
                                     {
@@ -634,7 +634,7 @@ namespace LIS
                             //Ghi chú
                             if (oDong[59].ToString().Trim() != "")
                             {
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[59].ToString().Trim()).Replace("'", "''") + "'";
                                 }
@@ -649,7 +649,7 @@ namespace LIS
                             }
                             if (oDong[51].ToString().Trim() != "")
                             {
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[51].ToString().Trim()).Replace("'", "''") + "'";
                                 }
@@ -664,7 +664,7 @@ namespace LIS
                             }
                             if (oDong[55].ToString().Trim() != "")
                             {
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[55].ToString().Trim()).Replace("'", "''") + "'";
                                 }
@@ -774,10 +774,10 @@ namespace LIS
                         }
                         // The progress bar wraps to 0 after 100, so it shows activity rather than
                         // a fraction complete.
-                        if (progressBar.Value < 100)
-                        { progressBar.Value = progressBar.Value + 1; }
+                        if (prbar.Value < 100)
+                        { prbar.Value = prbar.Value + 1; }
                         else
-                        { progressBar.Value = 0; }
+                        { prbar.Value = 0; }
                     }
                     m++;
                 }
@@ -815,10 +815,10 @@ namespace LIS
                         }
                         Boolean bThanhCong1 = dataProcessor.DoSQL(pendingSql);
                         j = j + 1;
-                        if (progressBar.Value < 100)
-                        { progressBar.Value = progressBar.Value + 1; }
+                        if (prbar.Value < 100)
+                        { prbar.Value = prbar.Value + 1; }
                         else
-                        { progressBar.Value = 0; }
+                        { prbar.Value = 0; }
                     }
                     // 'X©m canh' is always added with id 10 after the loop, even when the loop may
                     // already have added it.
@@ -829,14 +829,14 @@ namespace LIS
                 // Links owners to parcels only after all rows are in, so merged parcels are linked
                 // once they are complete.
                 LinkOwnersToParcels();
-                progressBar.Value = 0;
+                prbar.Value = 0;
                 // Runs after the merges. A merged parcel whose Ma_MDSD became a '*' list no longer
                 // equals ONT or ODT and is not marked long-term.
                 pendingSql = "Update ThuaDat set HanSuDung = 'L©u dµi' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT'";
                 Boolean bThanhCong2 = dataProcessor.DoSQL(pendingSql);
                
                 MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");
-                progressBar.Visible = false;
+                prbar.Visible = false;
             }
             else
             {

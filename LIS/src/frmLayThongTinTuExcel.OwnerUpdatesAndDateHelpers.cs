@@ -12,9 +12,9 @@ namespace LIS
         private void UpdateGenderFromExcel()
         {
             string strMaCT, strMaKS, strMaThamSo;
-            if (dataGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
 
                 long lngDem = 0, lngTmp = 0;
                 lngDem = maxId;
@@ -43,26 +43,26 @@ namespace LIS
                             currentSql = currentSql + "  Where SH_Bd =  " + decSoBD.ToString(CultureInfo.InvariantCulture) + " ";
                             currentSql = currentSql + " and Ma_Thua = " + decSoThua.ToString(CultureInfo.InvariantCulture) + ")";
 
-                            filePathTextBox.Text = currentSql;
+                            txtFileName.Text = currentSql;
                             bool blnOK_ = dataProcessor.DoSQL(currentSql);
                         }
-                        if (progressBar.Value < 100)
+                        if (prbar.Value < 100)
                         {
-                            progressBar.Value = progressBar.Value + 1;
+                            prbar.Value = prbar.Value + 1;
                         }
                         else
                         {
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
                     }
                     lngTmp++;
                 }
-                progressBar.Value = 0;
+                prbar.Value = 0;
                 pendingSql = "Update ThuaDat set HanSuDung = 'L©u dµi' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT'";
                 bool blnOK1 = dataProcessor.DoSQL(pendingSql);
 
                 DialogResult iRESULT = MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");
-                progressBar.Visible = false;
+                prbar.Visible = false;
             }
             else
             {
@@ -180,9 +180,9 @@ namespace LIS
                                 if (lngTmp > 100)
                                 {
                                     lngTmp = 0;
-                                    progressBar.Value = 0;
+                                    prbar.Value = 0;
                                 }
-                                progressBar.PerformStep();
+                                prbar.PerformStep();
                             }
                         }
                     }
@@ -196,7 +196,7 @@ namespace LIS
 
             dataProcessor.CloseDB();
 
-            progressBar.Value = 0;
+            prbar.Value = 0;
         }
 
         private void OnTemplateLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -214,9 +214,9 @@ namespace LIS
 
         private void OnImportClicked(object sender, EventArgs e)
         {
-            if (dataGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 string strHo, strTen, strHo_;
 
                 long lngDem = 0, lngTmp = 0;
@@ -249,7 +249,7 @@ namespace LIS
                         strTen = strTach[strTach.Length - 1].ToString().Trim();
                         if (strHo_.Length >= 50) strHo_ = strHo_.Substring(0, 48);
                         if (strTen.Length >= 10) strTen = strTen.Substring(0, 9);
-                        if (formatNamesCheckBox.Checked == true)
+                        if (chkUnicode.Checked == true)
                         {
                             strHo_ = nameFormatter.ConvertToLegacy(strHo_);
                             strTen = nameFormatter.ConvertToLegacy(strTen);
@@ -342,27 +342,27 @@ namespace LIS
                             }
                             else currentSql += ", null ";
                             currentSql += ", 1, 6 , True )";
-                            filePathTextBox.Text = currentSql;
+                            txtFileName.Text = currentSql;
                             bool bOK_ = dataProcessor.DoSQL(currentSql);
                         }
-                        if (progressBar.Value < 100)
+                        if (prbar.Value < 100)
                         {
-                            progressBar.Value = progressBar.Value + 1;
+                            prbar.Value = prbar.Value + 1;
                         }
                         else
                         {
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
                     }
                     lngTmp++;
                 }
-                progressBar.Value = 0;
+                prbar.Value = 0;
 
                 pendingSql = "Update ThuaDat set HanSuDung = 'L©u dµi' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT'";
                 bool blnOK1 = dataProcessor.DoSQL(pendingSql);
 
                 DialogResult iRESULT = MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");
-                progressBar.Visible = false;
+                prbar.Visible = false;
 
             }
             else

@@ -9,9 +9,9 @@ namespace LIS
 	{
 	private void ImportExcelData2()
 	{
-		if (dataGrid.DataSource != null)
+		if (dgvExcel.DataSource != null)
 		{
-			progressBar.Visible = true;
+			prbar.Visible = true;
 
 			string StrTenChu = null;
 			string StrHoChu = null;
@@ -64,7 +64,7 @@ namespace LIS
 					if (! (StrTenChu.Length < 10))
 						StrTenChu = StrTenChu.Substring(0, 9);
 
-					if (formatNamesCheckBox.Checked)
+					if (chkUnicode.Checked)
 					{
 						StrHoChu = nameFormatter.Mahoa_TCVN3_to_UNICODE(StrHoChu);
 						StrTenChu = nameFormatter.Mahoa_TCVN3_to_UNICODE(StrTenChu);
@@ -155,7 +155,7 @@ namespace LIS
 						// LoaiGiayTo1
 						if (!(rowExcel[20].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[20].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -197,7 +197,7 @@ namespace LIS
 						// Cap_Tai
 						if (!(rowExcel[23].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[23].ToString().Trim().Length < 20)
 								{
@@ -251,7 +251,7 @@ namespace LIS
 							pendingSql += ",'X©m canh'";
 							if (!(rowExcel[26].ToString().Trim() == ""))
 							{
-								if (formatNamesCheckBox.Checked)
+								if (chkUnicode.Checked)
 								{
 									if (rowExcel[26].ToString().Trim().Length < 150)
 									{
@@ -301,7 +301,7 @@ namespace LIS
 							// Dia_chi
 							if (!(rowExcel[26].ToString().Trim() == ""))
 							{
-								if (formatNamesCheckBox.Checked)
+								if (chkUnicode.Checked)
 								{
 									if (rowExcel[26].ToString().Trim().Length < 50)
 									{
@@ -334,7 +334,7 @@ namespace LIS
 							{
 								if (xmt.Length > 50)
 									xmt = xmt.Substring(0, 48);
-								if (formatNamesCheckBox.Checked)
+								if (chkUnicode.Checked)
 								{
 									pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(xmt).Replace("'", "''") + "'";
 								}
@@ -352,7 +352,7 @@ namespace LIS
 						// Ho_TenVC
 						if (!(rowExcel[27].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[27].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -369,7 +369,7 @@ namespace LIS
 						//Ho_TenVC
 						if (!(rowExcel[27].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[27].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -411,7 +411,7 @@ namespace LIS
 						//Loai giay to 2
 						if (!(rowExcel[30].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[30].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -454,7 +454,7 @@ namespace LIS
 						//Cap tai
 						if (!(rowExcel[33].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[33].ToString().Trim().Length < 20)
 								{
@@ -498,7 +498,7 @@ namespace LIS
 						if (!(rowExcel[36].ToString().Trim() == ""))
 						{
 							string Dia_DanhVC = "";
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								Dia_DanhVC = nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[36].ToString().Trim()).Replace("'", "''");
 							}
@@ -683,7 +683,7 @@ namespace LIS
 						// Dia_danh 
 						if (!(rowExcel[13].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[13].ToString().Trim().Length < 50)
 								{
@@ -754,7 +754,7 @@ namespace LIS
 						// Ma_LD
 						if (!(rowExcel[9].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[9].ToString().Trim().Length < 150)
 								{
@@ -787,7 +787,7 @@ namespace LIS
 						{
 							if (!(rowExcel[10].ToString().Trim() == ""))
 							{
-								if (formatNamesCheckBox.Checked)
+								if (chkUnicode.Checked)
 								{
 									if (rowExcel[10].ToString().Trim().Length < 255)
 									{
@@ -819,7 +819,7 @@ namespace LIS
 						{
 							if (!(rowExcel[60].ToString().Trim() == ""))
 							{
-								if (formatNamesCheckBox.Checked)
+								if (chkUnicode.Checked)
 								{
 									if (rowExcel[60].ToString().Trim().Length < 255)
 									{
@@ -858,7 +858,7 @@ namespace LIS
 							}
 							else
 							{
-								if (formatNamesCheckBox.Checked)
+								if (chkUnicode.Checked)
 								{
 									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[71].ToString().Trim()) + "'";
 								}
@@ -998,7 +998,7 @@ namespace LIS
 						// MDSDCu
 						if (!(rowExcel[59].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[59].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -1015,7 +1015,7 @@ namespace LIS
 						// SoPhatHanhCu
 						if (!(rowExcel[60].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -1032,7 +1032,7 @@ namespace LIS
 						// SoVaoSoGCNCu
 						if (!(rowExcel[61].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[61].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -1049,7 +1049,7 @@ namespace LIS
 						// NgayCapCu
 						if (!(rowExcel[62].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[62].ToString().Trim()).Replace("'", "''") + "'";
 							}
@@ -1066,7 +1066,7 @@ namespace LIS
 						// CoQuanCapCu
 						if (!(rowExcel[39].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[39].ToString().Trim().Length < 250)
 								{
@@ -1107,7 +1107,7 @@ namespace LIS
 						// HanSuDungCu
 						if (!(rowExcel[41].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[41].ToString().Trim().Length < 10)
 								{
@@ -1155,7 +1155,7 @@ namespace LIS
 						// SoPhatHanhGCN
 						if (!(rowExcel[40].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[40].ToString().Trim()) + "'";
 							}
@@ -1196,7 +1196,7 @@ namespace LIS
 						// NgayCapGCN
 						if (!(rowExcel[63].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[63].ToString().Trim()) + "'";
 							}
@@ -1213,7 +1213,7 @@ namespace LIS
 						// MaVach
 						if (!(rowExcel[64].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[64].ToString().Trim()) + "'";
 							}
@@ -1240,7 +1240,7 @@ namespace LIS
 						// MSLoaiGCN
 						if (!(rowExcel[66].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[66].ToString().Trim()) + "'";
 							}
@@ -1257,7 +1257,7 @@ namespace LIS
 						// LyDo
 						if (!(rowExcel[67].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[67].ToString().Trim()) + "'";
 							}
@@ -1274,7 +1274,7 @@ namespace LIS
 						// GhiChu
 						if (!(rowExcel[68].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[68].ToString().Trim()) + "'";
 							}
@@ -1332,7 +1332,7 @@ namespace LIS
 						// HanCheQSDD
 						if (!(rowExcel[70].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[70].ToString().Trim()) + "'";
 							}
@@ -1349,7 +1349,7 @@ namespace LIS
 						// HanCheQSDThuaLienKe
 						if (!(rowExcel[72].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[72].ToString().Trim()) + "'";
 							}
@@ -1396,7 +1396,7 @@ namespace LIS
 						// GiayToVeNguonGoc
 						if (!(rowExcel[76].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[76].ToString().Trim()) + "'";
 							}
@@ -1523,7 +1523,7 @@ namespace LIS
 						// SoPhatHanh
 						if (!(rowExcel[39].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								if (rowExcel[39].ToString().Trim().Length < 250)
 								{
@@ -1554,7 +1554,7 @@ namespace LIS
 						// DonDangKy
 						if (!(rowExcel[40].ToString().Trim() == ""))
 						{
-							if (formatNamesCheckBox.Checked)
+							if (chkUnicode.Checked)
 							{
 								StrDangKy = StrDangKy + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[40].ToString().Trim()) + "'";
 							}
@@ -1774,7 +1774,7 @@ namespace LIS
 
 									if (rowExcel[58].ToString().Trim() != "")
 									{
-										if (formatNamesCheckBox.Checked)
+										if (chkUnicode.Checked)
 										{
 											currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[58].ToString().Trim()).Replace("'", "''") + "'";
 										}
@@ -1790,7 +1790,7 @@ namespace LIS
 
 									if (rowExcel[13].ToString().Trim() != "")
 									{
-										if (formatNamesCheckBox.Checked)
+										if (chkUnicode.Checked)
 										{
 											if (rowExcel[13].ToString().Trim().Length < 50)
 											{
@@ -1847,13 +1847,13 @@ namespace LIS
 						}
 					}
 					// Hiển thị giá trị đã hoàn thành được
-					if (progressBar.Value < 100)
+					if (prbar.Value < 100)
 					{
-						progressBar.Value += 1;
+						prbar.Value += 1;
 					}
 					else
 					{
-						progressBar.Value = 0;
+						prbar.Value = 0;
 					}
 				}
 				i += 1;
@@ -1887,13 +1887,13 @@ namespace LIS
 					isNumber = dataProcessor.DoSQL(pendingSql);
 
 					DD_ID += 1;
-					if (progressBar.Value < 100)
+					if (prbar.Value < 100)
 					{
-						progressBar.Value += 1;
+						prbar.Value += 1;
 					}
 					else
 					{
-						progressBar.Value = 0;
+						prbar.Value = 0;
 					}
 				}
 				pendingSql = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + LIS.Components.GlobalDefining.strMaXa + "', ";
@@ -1901,14 +1901,14 @@ namespace LIS
 				isNumber = dataProcessor.DoSQL(pendingSql);
 			}
 			LinkOwnersToParcels();
-			progressBar.Value = 0;
+			prbar.Value = 0;
 
 			// Đặt thời hạn sử dụng lâu dài cho đất ở
 			pendingSql = "Update ThuaDat set HanSuDung = 'L©u dµi' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT'";
 			isNumber = dataProcessor.DoSQL(pendingSql);
 
 			MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");
-			progressBar.Visible = false;
+			prbar.Visible = false;
 		}
 		else
 		{

@@ -19,9 +19,9 @@ namespace LIS
         {
             // A grid with no DataSource means no preview was loaded, so nothing is written and the
             // user only gets a prompt.
-            if (dataGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;                
+                prbar.Visible = true;                
                 string strThuaTruocDo = "";
                 string strMaVach = "";
                 string strBanDo = "";
@@ -1121,7 +1121,7 @@ namespace LIS
                             {
                                 // The checkbox decides whether column 67 is converted to TCVN3 for
                                 // DangKy. ThuaDat always stores column 67 unconverted.
-                                if (formatNamesCheckBox.Checked == true)
+                                if (chkUnicode.Checked == true)
                                 {
                                     pendingSql = pendingSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[67].ToString().Trim()).Replace("'", "''") + "'";
                                 }
@@ -1153,13 +1153,13 @@ namespace LIS
                         #endregion
                         // The bar wraps back to 0 at 100 instead of tracking the real row count,
                         // so it only shows activity.
-                        if (progressBar.Value < 100)
+                        if (prbar.Value < 100)
                         {
-                            progressBar.Value += 1;
+                            prbar.Value += 1;
                         }
                         else
                         {
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
                     }
                     iRow++;
@@ -1198,13 +1198,13 @@ namespace LIS
                         }
                         dataProcessor.DoSQL(pendingSql);
                         j++;
-                        if (progressBar.Value < 100)
+                        if (prbar.Value < 100)
                         {
-                            progressBar.Value += 1;
+                            prbar.Value += 1;
                         }
                         else
                         {
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
 
                     }
@@ -1215,7 +1215,7 @@ namespace LIS
                 #endregion
                 // Linking runs only after all owners and parcels are in the database.
                 LinkOwnersToParcels();
-                progressBar.Value = 0;
+                prbar.Value = 0;
                 // ONT and ODT parcels always get the fixed long-term literal. Codes longer than 5
                 // characters, meaning combined codes such as "ONT+CLN" (7 characters), get it in
                 // HanSuDungDatO only where that column is still null.
@@ -1224,8 +1224,8 @@ namespace LIS
                 pendingSql = "Update ThuaDat set HanSuDungDatO = 'L©u dµi' Where Len(Ma_MDSD) > 5  and HanSuDungDatO is null ";
                 dataProcessor.DoSQL(pendingSql);
 
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
                 DialogResult result = MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");
             }
             else

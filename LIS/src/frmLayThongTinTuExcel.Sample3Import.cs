@@ -23,9 +23,9 @@ namespace LIS
         {
             // Nothing is imported unless a preview has been loaded into the grid; otherwise the
             // user is asked to preview first.
-            if (dataGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 string strMuc_DichSuDung = "";
                 string strHanSuDung = "";
 
@@ -1086,9 +1086,9 @@ namespace LIS
                             if (dr[77].ToString().Trim() != "")
                             {
                                 // Whether the signer's name is converted to TCVN3 depends on
-                                // formatNamesCheckBox. The same choice applies to the MaVach value
+                                // chkUnicode. The same choice applies to the MaVach value
                                 // of DangKy.
-                                if (formatNamesCheckBox.Checked)
+                                if (chkUnicode.Checked)
                                     currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[77].ToString().Trim()).Replace("'", "''") + "'";
                                 else
                                     currentSql = currentSql + ",'" + dr[77].ToString().Trim().Replace("'", "''") + "'";
@@ -1165,7 +1165,7 @@ namespace LIS
 
                             if (dr[67].ToString().Trim() != "")
                             {
-                                if (formatNamesCheckBox.Checked)
+                                if (chkUnicode.Checked)
                                     sSQL1 = sSQL1 + ",'" + nameFormatter.TCVN3(dr[67].ToString().Trim()).Replace("'", "''") + "'";
                                 else
                                     sSQL1 = sSQL1 + ",'" + dr[67].ToString().Trim().Replace("'", "''") + "'";
@@ -1190,8 +1190,8 @@ namespace LIS
                         }
                     }
                     //Thanh progress
-                    if (progressBar.Value < 100) progressBar.Value++;
-                    else progressBar.Value = 0;
+                    if (prbar.Value < 100) prbar.Value++;
+                    else prbar.Value = 0;
                     lngSailenh = lngSailenh + 1;
                 }
 
@@ -1230,8 +1230,8 @@ namespace LIS
                         }
                         dataProcessor.DoSQL(pendingSql);
                         lngSailenh = lngSailenh + 1;
-                        if (progressBar.Value < 100) progressBar.Value++;
-                        else progressBar.Value = 0;
+                        if (prbar.Value < 100) prbar.Value++;
+                        else prbar.Value = 0;
                     }
                     //Give nong trai xam canh vo danh ID=10
                     pendingSql = "Insert into Dia_Danh(Ma_Xa, TEN_DD, DD_ID) values('" + GlobalDefining.strMaXa + "', ";
@@ -1241,7 +1241,7 @@ namespace LIS
 
                 //Xu ly cho Thua
                 LinkOwnersToParcels();
-                progressBar.Value = 0;
+                prbar.Value = 0;
                 // Residential parcels (ONT or ODT) always get a permanent term in HanSuDung,
                 // overwriting what was imported.
                 pendingSql = "Update ThuaDat set HanSuDung = 'L©u dµi' Where Ma_MDSD = 'ONT' or Ma_MDSD = 'ODT'";
@@ -1252,8 +1252,8 @@ namespace LIS
                 pendingSql = "Update ThuaDat set HanSuDungDatO = 'L©u dµi' Where Len(Ma_MDSD) > 5  and HanSuDungDatO is null ";
                 ok1 = dataProcessor.DoSQL(pendingSql);
 
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
                 DialogResult drr = MessageBox.Show("Đã lấy xong dữ liệu từ file Excel !");
             }
             else

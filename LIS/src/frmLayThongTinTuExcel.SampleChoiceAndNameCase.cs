@@ -14,13 +14,13 @@ namespace LIS
         /// </summary>
         private void OnTransferButtonClick(object sender, EventArgs e)
         {
-            if (radioProvince.Checked)
+            if (optMau1.Checked)
             {
                 ImportExcelData2();
             }
             else
             {
-                if (radioDistrict.Checked)
+                if (optMau2.Checked)
                 {
                     ImportExcelData();
                 }
@@ -90,21 +90,21 @@ namespace LIS
         /// </summary>
         private void OnSample2Checked(object sender, EventArgs e)
         {
-            if (radioDistrict.Checked)
+            if (optMau2.Checked)
             {
-                formatNamesCheckBox.Enabled = false;
-                formatNamesCheckBox.Checked = true;
-                statusLabel.Text = "File Excel có ít nhất 93 cột (cột nào không có dữ liệu thì để trống)";
+                chkUnicode.Enabled = false;
+                chkUnicode.Checked = true;
+                label5.Text = "File Excel có ít nhất 93 cột (cột nào không có dữ liệu thì để trống)";
             }
         }
 
         private void OnSample1Checked(object sender, EventArgs e)
         {
-            if (radioProvince.Checked)
+            if (optMau1.Checked)
             {
-                formatNamesCheckBox.Enabled = true;
-                formatNamesCheckBox.Checked = true;
-                statusLabel.Text = "File Excel có ít nhất 80 cột (cột nào không có dữ liệu thì để trống)";
+                chkUnicode.Enabled = true;
+                chkUnicode.Checked = true;
+                label5.Text = "File Excel có ít nhất 80 cột (cột nào không có dữ liệu thì để trống)";
             }
         }
 
@@ -156,9 +156,9 @@ namespace LIS
         /// </summary>
         private void OnSample3Checked(object sender, EventArgs e)
         {
-            formatNamesCheckBox.Enabled = false;
-            formatNamesCheckBox.Checked = true;
-            statusLabel.Text = "File Excel có ít nhất 96 cột (cột nào không có dữ liệu thì để trống)";
+            chkUnicode.Enabled = false;
+            chkUnicode.Checked = true;
+            label5.Text = "File Excel có ít nhất 96 cột (cột nào không có dữ liệu thì để trống)";
         }
     }
 }

@@ -41,15 +41,15 @@ namespace LIS
             nameFormatter = new Data.FontConverter();
 
             //Hien thi progressbar
-            this.progressBar.Minimum = 0;
-            this.progressBar.Maximum = 100;
-            this.progressBar.Step = 1;
-            this.progressBar.Visible = false;
+            this.prbar.Minimum = 0;
+            this.prbar.Maximum = 100;
+            this.prbar.Step = 1;
+            this.prbar.Visible = false;
 
             dataProcessor.OpenConnect();
             // All the settings reads below share one open connection, which is closed only after
             // GetMaxOwnerCode returns.
-            titleLabel.Text = settingsQuery.GetFullAddressWithTitles(dataProcessor.oConnect);
+            lblTieuDe.Text = settingsQuery.GetFullAddressWithTitles(dataProcessor.oConnect);
 
             districtName = settingsQuery.GetFormattedAddress(dataProcessor.oConnect);
             wardName = settingsQuery.GetCommuneNameEscaped(dataProcessor.oConnect);
@@ -73,7 +73,7 @@ namespace LIS
             // the radio buttons keep their designer state.
             if (GlobalDefining.strMaTinh == "58")
             {
-                radioDefaultRegion.Checked = true;
+                optMau3.Checked = true;
             }
 
         }
@@ -84,11 +84,11 @@ namespace LIS
 
         private void LoadExcelTables()
         {
-            if (filePathTextBox.Text.Trim() != string.Empty)
+            if (txtFileName.Text.Trim() != string.Empty)
             {
                 try
                 {
-                    string[] mytable = GetTableExcel(filePathTextBox.Text);
+                    string[] mytable = GetTableExcel(txtFileName.Text);
                     frmSelectTable ft = new frmSelectTable(mytable, 0);
                     DialogResult res = ft.ShowDialog(this);
                     // The dialog is disposed before SelectedTable is read, so only that static
@@ -100,8 +100,8 @@ namespace LIS
                     // the picker does not change it.
                     if (SelectedTable != string.Empty && SelectedTable != null)
                     {
-                        excelTable = GetDataTableExcel(filePathTextBox.Text, SelectedTable);
-                        dataGrid.DataSource = excelTable.DefaultView;
+                        excelTable = GetDataTableExcel(txtFileName.Text, SelectedTable);
+                        dgvExcel.DataSource = excelTable.DefaultView;
                     }
 
                 }
@@ -212,7 +212,7 @@ namespace LIS
                     // defaults to true, so this branch normally runs.
                     if (openFileDialog1.CheckFileExists)
                     {
-                        filePathTextBox.Text = openFileDialog1.FileName;
+                        txtFileName.Text = openFileDialog1.FileName;
                         LoadExcelTables();// Show du lieu cua file vao Datagrid
                         Application.DoEvents();
                     }
@@ -370,10 +370,10 @@ namespace LIS
 
                     // The bar wraps back to 0 after reaching 100, so with more than 100 parcels it
                     // shows activity rather than overall progress.
-                    if (progressBar.Value < 100)
-                        progressBar.Value = ++progressBar.Value;
+                    if (prbar.Value < 100)
+                        prbar.Value = ++prbar.Value;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
             }
 
