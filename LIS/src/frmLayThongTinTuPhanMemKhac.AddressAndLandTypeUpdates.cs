@@ -14,14 +14,14 @@ namespace LIS {
         private void ImportAddressData(object sender, EventArgs e)
         {
             #region Code to xu ly Event ImportAddressData
-            progressBar.Visible = true;
+            prbar.Visible = true;
             string strOld = "";
             string strDiaChi = "";
             string strDD = "";
             string strDiaChiMoi = "";
             string strSoNha = "";
             string strSoNhoKhong = "";
-            strOld = statusLabel.Text;
+            strOld = lblTieuDe.Text;
             strOld = ", "+strOld+".";
             sqlText = "SELECT * from chusd where Ma_Xa = '"+EscapeSql(GlobalDefining.strMaXa)+"' ";
             processData.ConnectDB(sqlText);
@@ -83,7 +83,7 @@ namespace LIS {
                         }
                         // The bar counts one step per row and wraps to zero at 100, so it shows
                         // activity rather than a percentage of rows done.
-                        if (progressBar.Value < 100) progressBar.Value++; else progressBar.Value = 0;
+                        if (prbar.Value < 100) prbar.Value++; else prbar.Value = 0;
                     }
                 }
                 dtTemp.Dispose();
@@ -121,7 +121,7 @@ namespace LIS {
                         }
                         processData.DoSQL(sqlText);
                         ++batchCount;
-                        if (progressBar.Value < 100) progressBar.Value++; else progressBar.Value = 0;
+                        if (prbar.Value < 100) prbar.Value++; else prbar.Value = 0;
                     }
                     dtTemp1.Dispose();
                     // "X©m canh" is added after the loop only when the query did not already
@@ -132,7 +132,7 @@ namespace LIS {
                         processData.DoSQL(sqlText);
                     }
                 }
-                progressBar.Visible = false;
+                prbar.Visible = false;
                 DialogResult iResult = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
             #endregion
@@ -141,7 +141,7 @@ namespace LIS {
         private void UpdateLandUseCodes(object sender, EventArgs e)
         {
             #region Code to xu ly Event UpdateLandUseCodes
-            progressBar.Visible = true;
+            prbar.Visible = true;
             string strOldLD = "";
             string strOldMD = "";
             // Only parcels with a land-use code other than a single blank are read. Empty or
@@ -203,11 +203,11 @@ namespace LIS {
                                 processData.DoSQL(sqlText);
                             }
                         }
-                        if (progressBar.Value < 100) progressBar.Value++; else progressBar.Value = 0;
+                        if (prbar.Value < 100) prbar.Value++; else prbar.Value = 0;
                     }
                 }
                 dtTemp.Dispose();
-                progressBar.Visible = false;
+                prbar.Visible = false;
                 DialogResult iResult = MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
             #endregion

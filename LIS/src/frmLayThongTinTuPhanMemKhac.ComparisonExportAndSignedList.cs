@@ -234,10 +234,10 @@ namespace LIS
 
                     newTask.WriteLine(" </Row>");
                     // Progress wraps at 100 and is not tied to the row count.
-                    if (progressBar.Value < 100)
-                        progressBar.Value++;
+                    if (prbar.Value < 100)
+                        prbar.Value++;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                     iSTT++;
                 }
             }
@@ -312,10 +312,10 @@ namespace LIS
                     newTask.WriteLine(" <Cell ss:StyleID='s143'/>");
             
                     newTask.WriteLine(" </Row>");
-                    if (progressBar.Value < 100)
-                            progressBar.Value++;
+                    if (prbar.Value < 100)
+                            prbar.Value++;
                         else
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                     iSTT++;
                 }
             }
@@ -366,7 +366,7 @@ namespace LIS
             newTask.Close();
 
  
-            progressBar.Value = 0;
+            prbar.Value = 0;
 
            
 //***********end dua ket qua ra excel********//
@@ -402,9 +402,9 @@ namespace LIS
         {
             // This checks only that the grid has a data source. It does not check that sourceTable
             // matches what the grid shows.
-            if (previewGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
 
                 // Resets the registration mark on every parcel in the table, not only in the
                 // current commune, before the loop marks the ones listed in the sheet. Any parcel
@@ -439,19 +439,19 @@ namespace LIS
                            bResult = processData.DoSQL(sqlText) && bResult;
                        }
 
-                       if (progressBar.Value < 100)
+                       if (prbar.Value < 100)
                        {
-                           progressBar.Value++;
+                           prbar.Value++;
                        }
                        else
-                           progressBar.Value = 0;
+                           prbar.Value = 0;
                 }
 
                 if (!bResult)
                 {
                     MessageBox.Show("Cập nhật dữ liệu từ file Excel không thành công !");
-                    progressBar.Value = 0;
-                    progressBar.Visible = false;
+                    prbar.Value = 0;
+                    prbar.Visible = false;
                     return;
                 }
 
@@ -488,21 +488,21 @@ namespace LIS
                         // The bar counts up to 100 and then wraps back to 0, so on long runs it
                         // cycles rather than showing true progress. PerformStep below adds another
                         // step on each row beyond the manual increment.
-                        if (progressBar.Value < 100)
+                        if (prbar.Value < 100)
                         {
-                            progressBar.Value++;
+                            prbar.Value++;
                         }
                         else
-                            progressBar.Value = 0;
-                        progressBar.PerformStep();
+                            prbar.Value = 0;
+                        prbar.PerformStep();
                     }
                 }
 
                 // The message appears once the loop ends and reports whether every DoSQL call
                 // succeeded.
                 DialogResult result1 = MessageBox.Show(bResult ? "Đã cập nhật xong dữ liệu từ file Excel !" : "Cập nhật dữ liệu từ file Excel không thành công !");
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {

@@ -20,7 +20,7 @@ namespace LIS
 
         private void ImportSourceOrigins(object sender, EventArgs e)
         {
-            progressBar.Visible = true;
+            prbar.Visible = true;
          
             //Thêm trường nguồn gốc đơn
             sqlText = "alter table ThuaDat ADD COLUMN NguonGocDon Memo";
@@ -56,27 +56,27 @@ namespace LIS
                     processData.DoSQL(sqlText);
                     // The bar counts one step per row and wraps to 0 after 100, so with more than
                     // 100 rows it cycles rather than showing the share done.
-                    if (this.progressBar.Value < 100)
+                    if (this.prbar.Value < 100)
                     {
-                        this.progressBar.Value++;
+                        this.prbar.Value++;
                     }
                     else
                     {
-                        this.progressBar.Value = 0;
+                        this.prbar.Value = 0;
                     }
                 }
             }
               
-            progressBar.Visible = false;
+            prbar.Visible = false;
             MessageBox.Show("Đã cập nhật xong thông tin nguồn gốc từ phần mềm Tiền Giang vào Mellaza !", GlobalDefining.messCaption);
         }
         private void ImportEligibilityFromExcel(object sender, EventArgs e)
         {
             // The preview must have been loaded first, because the loop reads sourceTable, which
             // the preview fills.
-            if (this.previewGrid.DataSource != null)
+            if (this.dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 int i = 0;
                
                 //Điều kiện cấp GCN
@@ -94,13 +94,13 @@ namespace LIS
                             sqlText += " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                             processData.DoSQL(sqlText);
 
-                            if (this.progressBar.Value < 100)
+                            if (this.prbar.Value < 100)
                             {
-                                this.progressBar.Value++;
+                                this.prbar.Value++;
                             }
                             else
                             {
-                                this.progressBar.Value = 0;
+                                this.prbar.Value = 0;
                             }
                             i++;
                         }
@@ -108,8 +108,8 @@ namespace LIS
             
                 DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 // The bar is reset so the next import starts from 0.
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {
@@ -121,9 +121,9 @@ namespace LIS
 
         private void ReplaceParcelsFromExcel(object sender, EventArgs e)
         {
-            if (this.previewGrid.DataSource != null)
+            if (this.dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 int i = 0;
                 int ISTT = 0;
                 //Xoa du lieu trong CSDL
@@ -176,19 +176,19 @@ namespace LIS
                     processData.DoSQL(insertSql);
 
 
-                    if (this.progressBar.Value < 100)
+                    if (this.prbar.Value < 100)
                     {
-                        this.progressBar.Value++;
+                        this.prbar.Value++;
                     }
                     else
                     {
-                        this.progressBar.Value = 0;
+                        this.prbar.Value = 0;
                     }
                     i++;
                 } 
                 DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {
@@ -200,9 +200,9 @@ namespace LIS
 
         private void ImportOldBuildingDataFromExcel(object sender, EventArgs e)
         {
-            if (this.previewGrid.DataSource != null)
+            if (this.dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 int i = 0;
 
                 //Xoa du lieu cu
@@ -291,19 +291,19 @@ namespace LIS
                         bool kt = processData.DoSQL(sqlText);
                     }
 
-                    if (this.progressBar.Value < 100)
+                    if (this.prbar.Value < 100)
                     {
-                        this.progressBar.Value++;
+                        this.prbar.Value++;
                     }
                     else
                     {
-                        this.progressBar.Value = 0;
+                        this.prbar.Value = 0;
                     }
                     i++;
                 }
                 DialogResult rs = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {

@@ -23,19 +23,19 @@ namespace LIS
         private DataTable currentTable;
         private Data.FontConverter certificateFormatter;
         private DataTable sourceTable;
-        private ProgressBar progressBar;
-        private TextBox excelPathTextBox;
-        private DataGridView previewGrid;
-        private TextBox filterTextBox;
+        private ProgressBar prbar;
+        private TextBox txtFileNameEXCEL;
+        private DataGridView dgvExcel;
+        private TextBox txtFileNameBanDo;
         private string connectionString = "";
         #endregion
 
         #region Sự kiện
         private void UpdateParcelsFromExcel(object sender, EventArgs e)
         {
-            if (previewGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 int i = 0;
 
                 //ghi giá trị vào thửa đất
@@ -100,13 +100,13 @@ namespace LIS
                     sqlText += " Where SH_BD = " + shBd + " and Ma_Thua = " + maThua;
                     sqlText += " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                     bool saveIsOK = rowIsValid && processData.DoSQL(sqlText);
-                    if (progressBar.Value < 100)
+                    if (prbar.Value < 100)
                     {
-                        progressBar.Value += 1;
+                        prbar.Value += 1;
                     }
                     else
                     {
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                     }
 
                     i++;
@@ -114,8 +114,8 @@ namespace LIS
                 
                 NormalizeCertificateNumbers();
                 DialogResult d1 = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {
@@ -134,7 +134,7 @@ namespace LIS
             {
                 if ((dialog.FileName != null) && dialog.CheckFileExists == true)
                 {
-                    filterTextBox.Text = dialog.FileName;
+                    txtFileNameBanDo.Text = dialog.FileName;
 
                     connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + dialog.FileName + "; ";
                 }
@@ -151,7 +151,7 @@ namespace LIS
         /// <param name="e"></param>
         private void BuildComparisonTable(object sender, EventArgs e)
         {
-            progressBar.Visible = true;
+            prbar.Visible = true;
             string diachi = "";
             string diachi1 = "";
             int k = 0;
@@ -314,13 +314,13 @@ namespace LIS
                         processData.DoSQL(sqlText);
                     }
 
-                    if (progressBar.Value < 100)
+                    if (prbar.Value < 100)
                     {
-                        progressBar.Value += 1;
+                        prbar.Value += 1;
                     }
                     else
                     {
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                     }
                 }
             }
@@ -384,16 +384,16 @@ namespace LIS
                         if (batchCount > 1000)
                         {
                             batchCount = 0;
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
 
-                        progressBar.PerformStep();
+                        prbar.PerformStep();
                     }
                 }
                 mydt.Dispose();
             }
 
-            progressBar.Visible = false;
+            prbar.Visible = false;
 
             DialogResult dr = MessageBox.Show("Đã Tạo xong So sánh thông tin từ phần mềm Tiền Giang GDS và dữ liệu Bản đồ!", GlobalDefining.messCaption);
         }
@@ -439,19 +439,19 @@ namespace LIS
 
         private void LoadExcelSheet()
         {
-            if (excelPathTextBox.Text.Trim() != "")
+            if (txtFileNameEXCEL.Text.Trim() != "")
             {
                 try
                 {
-                    string[] SheetNames = GetTableExcel(excelPathTextBox.Text);
+                    string[] SheetNames = GetTableExcel(txtFileNameEXCEL.Text);
                     frmSelectTable f = new frmSelectTable(SheetNames, 4);
 
                     var result = f.ShowDialog(this);
                     f.Dispose();
                     if ((SelectedTable != string.Empty) && (SelectedTable != null))
                     {
-                        sourceTable = GetDataTableExcel(excelPathTextBox.Text, SelectedTable);
-                        previewGrid.DataSource = sourceTable.DefaultView;
+                        sourceTable = GetDataTableExcel(txtFileNameEXCEL.Text, SelectedTable);
+                        dgvExcel.DataSource = sourceTable.DefaultView;
                     }
                 }
                 catch (Exception ex)

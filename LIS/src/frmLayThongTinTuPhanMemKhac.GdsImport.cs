@@ -13,7 +13,7 @@ namespace LIS
     {
         private void ImportFromOtherSoftwareClick(object sender, EventArgs e)
         {
-            progressBar.Visible = true;
+            prbar.Visible = true;
 
             long iValue = 0;
             sqlText = "Insert into CHUSD(Ma_Xa,MSCSDSH, HO_CSD, Ten_CSD, Ma_CSD, Ma_DTSD) Values ('"
@@ -260,10 +260,10 @@ namespace LIS
 
                     bExec = processData.DoSQL(sqlText);
 
-                    if (progressBar.Value < 100)
-                        progressBar.Value++;
+                    if (prbar.Value < 100)
+                        prbar.Value++;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
             }
             //Chuyen cap nhat thua thay doi Loai Hinh Thua
@@ -350,10 +350,10 @@ namespace LIS
                     sqlText += " Where ThoiHanSoHuu = '" + dr["TO_Anh"].ToString().Replace("'", "''") + "' and TenCongTrinhCu = '" + dr["Thua_Anh"].ToString().Replace("'", "''") + "'";
                     bExec = processData.DoSQL(sqlText);
 
-                    if (progressBar.Value < 100)
-                        progressBar.Value++;
+                    if (prbar.Value < 100)
+                        prbar.Value++;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
             }
             sqlText = "select b.* from HOSO a, W_Don b Where a.TO_Anh  = b.To_Anh and a.Thua_Anh = b.Thua_Anh";
@@ -367,7 +367,7 @@ namespace LIS
                 foreach (DataRow r in currentTable.Rows)
                 {
                     dr = r;
-                    if (selectAllCheckBox.Checked == true)
+                    if (chkCapNhatDaDk.Checked == true)
                     {
                         sqlText = "Update ChuSD set ";
                         sqlText += " DN = true ";
@@ -421,10 +421,10 @@ namespace LIS
                     sqlText += " Where ThoiHanSoHuu = '" + dr["TO_Anh"].ToString().Replace("'", "''") + "' and TenCongTrinhCu = '" + dr["Thua_Anh"].ToString().Replace("'", "''") + "'";
                     bExec = processData.DoSQL(sqlText);
 
-                    if (progressBar.Value < 100)
-                        progressBar.Value++;
+                    if (prbar.Value < 100)
+                        prbar.Value++;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
             }
             sqlText = "select b.* from HOSO a, W_InCN b Where a.TO_Anh  = b.To_Anh and a.Thua_Anh = b.Thua_Anh";
@@ -448,10 +448,10 @@ namespace LIS
                     sqlText += " Where ThoiHanSoHuu = '" + dr["TO_Anh"].ToString().Replace("'", "''") + "' and TenCongTrinhCu = '" + dr["Thua_Anh"].ToString().Replace("'", "''") + "'";
                     bExec = processData.DoSQL(sqlText);
 
-                    if (progressBar.Value < 100)
-                        progressBar.Value++;
+                    if (prbar.Value < 100)
+                        prbar.Value++;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
             }
 
@@ -518,10 +518,10 @@ namespace LIS
                     sqlText += ",  'ViÖt Nam')";
                     bExec = processData.DoSQL(sqlText);
 
-                    if (progressBar.Value < 100)
-                        progressBar.Value++;
+                    if (prbar.Value < 100)
+                        prbar.Value++;
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
             }
             sqlText = "Update ChuSD set NamMat = null, NamMatVC = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
@@ -529,7 +529,7 @@ namespace LIS
             sqlText = "Update thuadat set ThoiHanSoHuu = null, TenCongTrinhCu = null Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
             bExec = processData.DoSQL(sqlText);
             MergeDuplicateOwners();
-            progressBar.Visible = false;
+            prbar.Visible = false;
             MessageBox.Show("Đã chuyển xong thông tin từ phần mềm Tiền Giang vào Mellaza !", GlobalDefining.messCaption);
             
         }

@@ -13,174 +13,171 @@ namespace LIS
             // Every control is created before any property is set or any control is parented, so
             // the setup blocks below can refer to one another in any order.
             this.headerPanel = new System.Windows.Forms.Panel();
-            this.noFeeCheckBox = new System.Windows.Forms.CheckBox();
-            this.startButton = new System.Windows.Forms.Button();
-            this.stopButton = new System.Windows.Forms.Button();
-            this.statusPanel = new System.Windows.Forms.Panel();
+            this.chkCapNhatNNChiTiet = new System.Windows.Forms.CheckBox();
+            this.btnCapNhatNguonGocTT24 = new System.Windows.Forms.Button();
+            this.btnCapNhatNguonGocTT17 = new System.Windows.Forms.Button();
+            this.panel10 = new System.Windows.Forms.Panel();
             this.contentPanel = new System.Windows.Forms.Panel();
-            this.closeDialogButton = new System.Windows.Forms.Button();
-            this.landUseCheckBox = new System.Windows.Forms.CheckBox();
-            this.autoRefreshCheckBox = new System.Windows.Forms.CheckBox();
-            this.loadButton = new System.Windows.Forms.Button();
-            this.copyButton = new System.Windows.Forms.Button();
+            this.btnCapNhatDLMELLAZA = new System.Windows.Forms.Button();
+            this.chkCapNhatNguonGocTat = new System.Windows.Forms.CheckBox();
+            this.chkCapNhatSoPH = new System.Windows.Forms.CheckBox();
+            this.btnCapNhatDSDaTrinhKy = new System.Windows.Forms.Button();
+            this.btnCapNhatDSInGCN = new System.Windows.Forms.Button();
             this.sidePanel = new System.Windows.Forms.Panel();
-            this.resetButton = new System.Windows.Forms.Button();
-            this.saveButton = new System.Windows.Forms.Button();
-            this.helpButton = new System.Windows.Forms.Button();
+            this.btnSSChenhLech = new System.Windows.Forms.Button();
+            this.btnInsertDSExcel = new System.Windows.Forms.Button();
+            this.btnSoSanhChenhLech = new System.Windows.Forms.Button();
             this.countLabel = new System.Windows.Forms.Label();
-            this.zoomOutButton = new System.Windows.Forms.Button();
-            this.zoomInButton = new System.Windows.Forms.Button();
-            this.lastPageButton = new System.Windows.Forms.Button();
-            this.previousButton = new System.Windows.Forms.Button();
-            this.firstPageButton = new System.Windows.Forms.Button();
+            this.btnCapNhatDSDuDKCG = new System.Windows.Forms.Button();
+            this.btnCapNhatNguonGocDon = new System.Windows.Forms.Button();
+            this.btnSoSanhDSDaDK = new System.Windows.Forms.Button();
+            this.btnCapNhatDiaChi = new System.Windows.Forms.Button();
+            this.btnCapNhatMaLD = new System.Windows.Forms.Button();
             this.navigationPanel = new System.Windows.Forms.Panel();
-            this.clearTypeCheckBox = new System.Windows.Forms.CheckBox();
+            this.chkCapNhatLoaiDon = new System.Windows.Forms.CheckBox();
             this.footerPanel = new System.Windows.Forms.Panel();
-            this.nextButton = new System.Windows.Forms.Button();
-            this.printButton = new System.Windows.Forms.Button();
-            this.searchTextBox = new System.Windows.Forms.TextBox();
-            this.deleteButton = new System.Windows.Forms.Button();
-            this.editButton = new System.Windows.Forms.Button();
-            this.createButton = new System.Windows.Forms.Button();
-            this.okButton = new System.Windows.Forms.Button();
-            this.cancelButton = new System.Windows.Forms.Button();
-            this.filterTextBox = new System.Windows.Forms.TextBox();
+            this.btnCapNhatSoPHGCN = new System.Windows.Forms.Button();
+            this.btnCapNhatDaDK = new System.Windows.Forms.Button();
+            this.txtMa_CSD = new System.Windows.Forms.TextBox();
+            this.btnThemThuaTuBD = new System.Windows.Forms.Button();
+            this.btnCapNhatTuBD = new System.Windows.Forms.Button();
+            this.btnXuatExcel = new System.Windows.Forms.Button();
+            this.btnChuyenThongTinBanDo = new System.Windows.Forms.Button();
+            this.btnOpenFileDlgBanDo = new System.Windows.Forms.Button();
+            this.txtFileNameBanDo = new System.Windows.Forms.TextBox();
             this.filterLabel = new System.Windows.Forms.Label();
             this.buttonPanel = new System.Windows.Forms.Panel();
-            this.selectAllCheckBox = new System.Windows.Forms.CheckBox();
+            this.chkCapNhatDaDk = new System.Windows.Forms.CheckBox();
             this.messageLabel = new System.Windows.Forms.Label();
-            this.previewGrid = new System.Windows.Forms.DataGridView();
-            this.closeButton = new LIS.Components.MyXPButton();
-            this.selectButton = new LIS.Components.MyXPButton();
-            this.excelPathTextBox = new System.Windows.Forms.TextBox();
+            this.dgvExcel = new System.Windows.Forms.DataGridView();
+            this.btnChuyenThongTinEXCEL = new LIS.Components.MyXPButton();
+            this.btnOpenFileDlgEXCEL = new LIS.Components.MyXPButton();
+            this.txtFileNameEXCEL = new System.Windows.Forms.TextBox();
             this.pathLabel = new System.Windows.Forms.Label();
-            this.optionButton = new System.Windows.Forms.Button();
-            this.refreshButton = new LIS.Components.MyXPButton();
-            this.progressBar = new System.Windows.Forms.ProgressBar();
+            this.btnCapNhatHOSO = new System.Windows.Forms.Button();
+            this.btnChuyenThongTin = new LIS.Components.MyXPButton();
+            this.prbar = new System.Windows.Forms.ProgressBar();
             this.topPanel = new System.Windows.Forms.Panel();
             this.bottomPanel = new System.Windows.Forms.Panel();
-            this.statusLabel = new System.Windows.Forms.Label();
-            this.browseButton = new LIS.Components.MyXPButton();
-            this.databasePathTextBox = new System.Windows.Forms.TextBox();
-            this.connectionLabel = new System.Windows.Forms.Label();
+            this.lblTieuDe = new System.Windows.Forms.Label();
+            this.btnOpenFileDlg = new LIS.Components.MyXPButton();
+            this.txtFileName = new System.Windows.Forms.TextBox();
+            this.lblFilename = new System.Windows.Forms.Label();
             // Layout of the host panel and the form is suspended until every child has been added
             // and placed, so it is arranged once at the end rather than once per Add call.
             this.headerPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.previewGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvExcel)).BeginInit();
             this.SuspendLayout();
             // 
             // headerPanel
             // 
-            this.headerPanel.Controls.Add(this.noFeeCheckBox);
-            this.headerPanel.Controls.Add(this.startButton);
-            this.headerPanel.Controls.Add(this.stopButton);
-            this.headerPanel.Controls.Add(this.statusPanel);
+            this.headerPanel.Controls.Add(this.chkCapNhatNNChiTiet);
+            this.headerPanel.Controls.Add(this.btnCapNhatNguonGocTT24);
+            this.headerPanel.Controls.Add(this.btnCapNhatNguonGocTT17);
+            this.headerPanel.Controls.Add(this.panel10);
             this.headerPanel.Controls.Add(this.contentPanel);
-            this.headerPanel.Controls.Add(this.closeDialogButton);
-            this.headerPanel.Controls.Add(this.landUseCheckBox);
-            this.headerPanel.Controls.Add(this.autoRefreshCheckBox);
-            this.headerPanel.Controls.Add(this.loadButton);
-            this.headerPanel.Controls.Add(this.copyButton);
+            this.headerPanel.Controls.Add(this.btnCapNhatDLMELLAZA);
+            this.headerPanel.Controls.Add(this.chkCapNhatNguonGocTat);
+            this.headerPanel.Controls.Add(this.chkCapNhatSoPH);
+            this.headerPanel.Controls.Add(this.btnCapNhatDSDaTrinhKy);
+            this.headerPanel.Controls.Add(this.btnCapNhatDSInGCN);
             this.headerPanel.Controls.Add(this.sidePanel);
-            this.headerPanel.Controls.Add(this.resetButton);
-            this.headerPanel.Controls.Add(this.saveButton);
-            this.headerPanel.Controls.Add(this.helpButton);
+            this.headerPanel.Controls.Add(this.btnSSChenhLech);
+            this.headerPanel.Controls.Add(this.btnInsertDSExcel);
+            this.headerPanel.Controls.Add(this.btnSoSanhChenhLech);
             this.headerPanel.Controls.Add(this.countLabel);
-            this.headerPanel.Controls.Add(this.zoomOutButton);
-            this.headerPanel.Controls.Add(this.zoomInButton);
-            this.headerPanel.Controls.Add(this.lastPageButton);
-            this.headerPanel.Controls.Add(this.previousButton);
-            this.headerPanel.Controls.Add(this.firstPageButton);
+            this.headerPanel.Controls.Add(this.btnCapNhatDSDuDKCG);
+            this.headerPanel.Controls.Add(this.btnCapNhatNguonGocDon);
+            this.headerPanel.Controls.Add(this.btnSoSanhDSDaDK);
+            this.headerPanel.Controls.Add(this.btnCapNhatDiaChi);
+            this.headerPanel.Controls.Add(this.btnCapNhatMaLD);
             this.headerPanel.Controls.Add(this.navigationPanel);
-            this.headerPanel.Controls.Add(this.clearTypeCheckBox);
+            this.headerPanel.Controls.Add(this.chkCapNhatLoaiDon);
             this.headerPanel.Controls.Add(this.footerPanel);
-            this.headerPanel.Controls.Add(this.nextButton);
-            this.headerPanel.Controls.Add(this.printButton);
-            this.headerPanel.Controls.Add(this.searchTextBox);
-            this.headerPanel.Controls.Add(this.deleteButton);
-            this.headerPanel.Controls.Add(this.editButton);
-            this.headerPanel.Controls.Add(this.createButton);
-            this.headerPanel.Controls.Add(this.okButton);
-            this.headerPanel.Controls.Add(this.cancelButton);
-            this.headerPanel.Controls.Add(this.filterTextBox);
+            this.headerPanel.Controls.Add(this.btnCapNhatSoPHGCN);
+            this.headerPanel.Controls.Add(this.btnCapNhatDaDK);
+            this.headerPanel.Controls.Add(this.txtMa_CSD);
+            this.headerPanel.Controls.Add(this.btnThemThuaTuBD);
+            this.headerPanel.Controls.Add(this.btnCapNhatTuBD);
+            this.headerPanel.Controls.Add(this.btnXuatExcel);
+            this.headerPanel.Controls.Add(this.btnChuyenThongTinBanDo);
+            this.headerPanel.Controls.Add(this.btnOpenFileDlgBanDo);
+            this.headerPanel.Controls.Add(this.txtFileNameBanDo);
             this.headerPanel.Controls.Add(this.filterLabel);
             this.headerPanel.Controls.Add(this.buttonPanel);
-            this.headerPanel.Controls.Add(this.selectAllCheckBox);
+            this.headerPanel.Controls.Add(this.chkCapNhatDaDk);
             this.headerPanel.Controls.Add(this.messageLabel);
-            this.headerPanel.Controls.Add(this.previewGrid);
-            this.headerPanel.Controls.Add(this.closeButton);
-            this.headerPanel.Controls.Add(this.selectButton);
-            this.headerPanel.Controls.Add(this.excelPathTextBox);
+            this.headerPanel.Controls.Add(this.dgvExcel);
+            this.headerPanel.Controls.Add(this.btnChuyenThongTinEXCEL);
+            this.headerPanel.Controls.Add(this.btnOpenFileDlgEXCEL);
+            this.headerPanel.Controls.Add(this.txtFileNameEXCEL);
             this.headerPanel.Controls.Add(this.pathLabel);
-            this.headerPanel.Controls.Add(this.optionButton);
-            this.headerPanel.Controls.Add(this.refreshButton);
-            this.headerPanel.Controls.Add(this.progressBar);
+            this.headerPanel.Controls.Add(this.btnCapNhatHOSO);
+            this.headerPanel.Controls.Add(this.btnChuyenThongTin);
+            this.headerPanel.Controls.Add(this.prbar);
             this.headerPanel.Controls.Add(this.topPanel);
             this.headerPanel.Controls.Add(this.bottomPanel);
-            this.headerPanel.Controls.Add(this.statusLabel);
-            this.headerPanel.Controls.Add(this.browseButton);
-            this.headerPanel.Controls.Add(this.databasePathTextBox);
-            this.headerPanel.Controls.Add(this.connectionLabel);
+            this.headerPanel.Controls.Add(this.lblTieuDe);
+            this.headerPanel.Controls.Add(this.btnOpenFileDlg);
+            this.headerPanel.Controls.Add(this.txtFileName);
+            this.headerPanel.Controls.Add(this.lblFilename);
             // Fill docking keeps this panel the size of the client area (888 x 635). Several
             // buttons further down sit at X positions beyond 888, so they lie outside the visible
             // area and cannot be clicked unless the form is widened.
             this.headerPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.headerPanel.Location = new System.Drawing.Point(0, 0);
             // The Name string differs from the field name. Code that looks controls up by Name
-            // must use "panel1", not "headerPanel". The same mismatch holds for every control
-            // below.
+            // must use "panel1", not "headerPanel". The same holds for the other panels and for
+            // the labels below.
             this.headerPanel.Name = "panel1";
             this.headerPanel.Size = new System.Drawing.Size(888, 635);
             this.headerPanel.TabIndex = 0;
             // 
-            // noFeeCheckBox
+            // chkCapNhatNNChiTiet
             // 
-            this.noFeeCheckBox.AutoSize = true;
+            this.chkCapNhatNNChiTiet.AutoSize = true;
             // The box starts checked, and CheckState is set to match. Setting only one of the two
             // would leave the designer and the runtime showing different initial states.
-            this.noFeeCheckBox.Checked = true;
-            this.noFeeCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.noFeeCheckBox.Location = new System.Drawing.Point(225, 343);
-            this.noFeeCheckBox.Name = "chkCapNhatNNChiTiet";
-            this.noFeeCheckBox.Size = new System.Drawing.Size(189, 17);
-            this.noFeeCheckBox.TabIndex = 561;
-            this.noFeeCheckBox.Text = "Cập nhật N.gốc Chi tiết (Đất vườn)";
-            this.noFeeCheckBox.UseVisualStyleBackColor = true;
+            this.chkCapNhatNNChiTiet.Checked = true;
+            this.chkCapNhatNNChiTiet.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkCapNhatNNChiTiet.Location = new System.Drawing.Point(225, 343);
+            this.chkCapNhatNNChiTiet.Name = "chkCapNhatNNChiTiet";
+            this.chkCapNhatNNChiTiet.Size = new System.Drawing.Size(189, 17);
+            this.chkCapNhatNNChiTiet.TabIndex = 561;
+            this.chkCapNhatNNChiTiet.Text = "Cập nhật N.gốc Chi tiết (Đất vườn)";
+            this.chkCapNhatNNChiTiet.UseVisualStyleBackColor = true;
             // 
-            // startButton
+            // btnCapNhatNguonGocTT24
             // 
-            this.startButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.startButton.Location = new System.Drawing.Point(679, 351);
-            this.startButton.Name = "btnCapNhatNguonGocTT24";
-            this.startButton.Size = new System.Drawing.Size(185, 27);
-            this.startButton.TabIndex = 560;
-            this.startButton.Text = "Cập nhật Nguồn gốc TT24";
-            this.startButton.UseVisualStyleBackColor = true;
-            // The field is called startButton, but its caption and Name refer to the TT24 origin
-            // update. The handler wired here is the one that runs, whatever the field name
-            // suggests.
-            this.startButton.Click += new System.EventHandler(this.UpdateOriginFromPreview);
+            this.btnCapNhatNguonGocTT24.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatNguonGocTT24.Location = new System.Drawing.Point(679, 351);
+            this.btnCapNhatNguonGocTT24.Name = "btnCapNhatNguonGocTT24";
+            this.btnCapNhatNguonGocTT24.Size = new System.Drawing.Size(185, 27);
+            this.btnCapNhatNguonGocTT24.TabIndex = 560;
+            this.btnCapNhatNguonGocTT24.Text = "Cập nhật Nguồn gốc TT24";
+            this.btnCapNhatNguonGocTT24.UseVisualStyleBackColor = true;
+            this.btnCapNhatNguonGocTT24.Click += new System.EventHandler(this.UpdateOriginFromPreview);
             // 
-            // stopButton
+            // btnCapNhatNguonGocTT17
             // 
-            this.stopButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.stopButton.Location = new System.Drawing.Point(679, 313);
-            this.stopButton.Name = "btnCapNhatNguonGocTT17";
-            this.stopButton.Size = new System.Drawing.Size(185, 27);
-            this.stopButton.TabIndex = 559;
-            this.stopButton.Text = "Cập nhật Nguồn gốc TT17";
-            this.stopButton.UseVisualStyleBackColor = true;
+            this.btnCapNhatNguonGocTT17.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatNguonGocTT17.Location = new System.Drawing.Point(679, 313);
+            this.btnCapNhatNguonGocTT17.Name = "btnCapNhatNguonGocTT17";
+            this.btnCapNhatNguonGocTT17.Size = new System.Drawing.Size(185, 27);
+            this.btnCapNhatNguonGocTT17.TabIndex = 559;
+            this.btnCapNhatNguonGocTT17.Text = "Cập nhật Nguồn gốc TT17";
+            this.btnCapNhatNguonGocTT17.UseVisualStyleBackColor = true;
             // This button sits 38 pixels above the TT24 button and is wired to a different
             // handler. The two must not be swapped when the layout is edited.
-            this.stopButton.Click += new System.EventHandler(this.UpdateOriginFromDatabase);
+            this.btnCapNhatNguonGocTT17.Click += new System.EventHandler(this.UpdateOriginFromDatabase);
             // 
-            // statusPanel
+            // panel10
             // 
-            this.statusPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.statusPanel.Location = new System.Drawing.Point(648, 296);
-            this.statusPanel.Name = "panel10";
-            this.statusPanel.Size = new System.Drawing.Size(10, 97);
-            this.statusPanel.TabIndex = 558;
+            this.panel10.BackColor = System.Drawing.Color.SteelBlue;
+            this.panel10.Location = new System.Drawing.Point(648, 296);
+            this.panel10.Name = "panel10";
+            this.panel10.Size = new System.Drawing.Size(10, 97);
+            this.panel10.TabIndex = 558;
             // 
             // contentPanel
             // 
@@ -190,71 +187,68 @@ namespace LIS
             this.contentPanel.Size = new System.Drawing.Size(10, 97);
             this.contentPanel.TabIndex = 557;
             // 
-            // closeDialogButton
+            // btnCapNhatDLMELLAZA
             // 
-            this.closeDialogButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            // The field name suggests a dialog close, but the Click event is wired to
-            // RefreshLandRecords and the caption describes a data update. Go by the wiring, not
-            // the name.
-            this.closeDialogButton.ForeColor = System.Drawing.Color.Olive;
-            this.closeDialogButton.Location = new System.Drawing.Point(225, 360);
-            this.closeDialogButton.Name = "btnCapNhatDLMELLAZA";
-            this.closeDialogButton.Size = new System.Drawing.Size(182, 27);
-            this.closeDialogButton.TabIndex = 556;
-            this.closeDialogButton.Text = "Cập nhật dữ liệu MELLAZA";
-            this.closeDialogButton.UseVisualStyleBackColor = true;
-            this.closeDialogButton.Click += new System.EventHandler(this.RefreshLandRecords);
+            this.btnCapNhatDLMELLAZA.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatDLMELLAZA.ForeColor = System.Drawing.Color.Olive;
+            this.btnCapNhatDLMELLAZA.Location = new System.Drawing.Point(225, 360);
+            this.btnCapNhatDLMELLAZA.Name = "btnCapNhatDLMELLAZA";
+            this.btnCapNhatDLMELLAZA.Size = new System.Drawing.Size(182, 27);
+            this.btnCapNhatDLMELLAZA.TabIndex = 556;
+            this.btnCapNhatDLMELLAZA.Text = "Cập nhật dữ liệu MELLAZA";
+            this.btnCapNhatDLMELLAZA.UseVisualStyleBackColor = true;
+            this.btnCapNhatDLMELLAZA.Click += new System.EventHandler(this.RefreshLandRecords);
             // 
-            // landUseCheckBox
+            // chkCapNhatNguonGocTat
             // 
-            this.landUseCheckBox.AutoSize = true;
-            // Checked by default, like noFeeCheckBox. An option read at run time is on unless the
+            this.chkCapNhatNguonGocTat.AutoSize = true;
+            // Checked by default, like chkCapNhatNNChiTiet. An option read at run time is on unless the
             // user clears it before pressing a button.
-            this.landUseCheckBox.Checked = true;
-            this.landUseCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.landUseCheckBox.Location = new System.Drawing.Point(225, 323);
-            this.landUseCheckBox.Name = "chkCapNhatNguonGocTat";
-            this.landUseCheckBox.Size = new System.Drawing.Size(138, 17);
-            this.landUseCheckBox.TabIndex = 555;
-            this.landUseCheckBox.Text = "Cập nhật nguồn gốc tắt";
-            this.landUseCheckBox.UseVisualStyleBackColor = true;
+            this.chkCapNhatNguonGocTat.Checked = true;
+            this.chkCapNhatNguonGocTat.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkCapNhatNguonGocTat.Location = new System.Drawing.Point(225, 323);
+            this.chkCapNhatNguonGocTat.Name = "chkCapNhatNguonGocTat";
+            this.chkCapNhatNguonGocTat.Size = new System.Drawing.Size(138, 17);
+            this.chkCapNhatNguonGocTat.TabIndex = 555;
+            this.chkCapNhatNguonGocTat.Text = "Cập nhật nguồn gốc tắt";
+            this.chkCapNhatNguonGocTat.UseVisualStyleBackColor = true;
             // 
-            // autoRefreshCheckBox
+            // chkCapNhatSoPH
             // 
-            this.autoRefreshCheckBox.AutoSize = true;
-            this.autoRefreshCheckBox.Location = new System.Drawing.Point(225, 303);
-            this.autoRefreshCheckBox.Name = "chkCapNhatSoPH";
-            this.autoRefreshCheckBox.Size = new System.Drawing.Size(191, 17);
-            this.autoRefreshCheckBox.TabIndex = 554;
-            this.autoRefreshCheckBox.Text = "Cập nhật Khoảng trắng số PHGCN";
-            this.autoRefreshCheckBox.UseVisualStyleBackColor = true;
+            this.chkCapNhatSoPH.AutoSize = true;
+            this.chkCapNhatSoPH.Location = new System.Drawing.Point(225, 303);
+            this.chkCapNhatSoPH.Name = "chkCapNhatSoPH";
+            this.chkCapNhatSoPH.Size = new System.Drawing.Size(191, 17);
+            this.chkCapNhatSoPH.TabIndex = 554;
+            this.chkCapNhatSoPH.Text = "Cập nhật Khoảng trắng số PHGCN";
+            this.chkCapNhatSoPH.UseVisualStyleBackColor = true;
             // 
-            // loadButton
+            // btnCapNhatDSDaTrinhKy
             // 
-            this.loadButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.loadButton.ForeColor = System.Drawing.Color.DarkSlateGray;
-            this.loadButton.Location = new System.Drawing.Point(430, 306);
-            this.loadButton.Name = "btnCapNhatDSDaTrinhKy";
-            this.loadButton.Size = new System.Drawing.Size(95, 39);
-            this.loadButton.TabIndex = 553;
-            this.loadButton.Text = "Cập nhật DS đã trình ký";
-            this.loadButton.UseVisualStyleBackColor = true;
-            // The caption here and the caption on copyButton both describe list updates, but they
+            this.btnCapNhatDSDaTrinhKy.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatDSDaTrinhKy.ForeColor = System.Drawing.Color.DarkSlateGray;
+            this.btnCapNhatDSDaTrinhKy.Location = new System.Drawing.Point(430, 306);
+            this.btnCapNhatDSDaTrinhKy.Name = "btnCapNhatDSDaTrinhKy";
+            this.btnCapNhatDSDaTrinhKy.Size = new System.Drawing.Size(95, 39);
+            this.btnCapNhatDSDaTrinhKy.TabIndex = 553;
+            this.btnCapNhatDSDaTrinhKy.Text = "Cập nhật DS đã trình ký";
+            this.btnCapNhatDSDaTrinhKy.UseVisualStyleBackColor = true;
+            // The caption here and the caption on btnCapNhatDSInGCN both describe list updates, but they
             // are wired to different handlers (ImportFromExcel and UpdateParcelsFromPreview). Keep
             // each caption with its own handler if the buttons are moved.
-            this.loadButton.Click += new System.EventHandler(this.ImportFromExcel);
+            this.btnCapNhatDSDaTrinhKy.Click += new System.EventHandler(this.ImportFromExcel);
             // 
-            // copyButton
+            // btnCapNhatDSInGCN
             // 
-            this.copyButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.copyButton.ForeColor = System.Drawing.Color.ForestGreen;
-            this.copyButton.Location = new System.Drawing.Point(430, 351);
-            this.copyButton.Name = "btnCapNhatDSInGCN";
-            this.copyButton.Size = new System.Drawing.Size(95, 39);
-            this.copyButton.TabIndex = 552;
-            this.copyButton.Text = "Cập nhật DS In GCN";
-            this.copyButton.UseVisualStyleBackColor = true;
-            this.copyButton.Click += new System.EventHandler(this.UpdateParcelsFromPreview);
+            this.btnCapNhatDSInGCN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatDSInGCN.ForeColor = System.Drawing.Color.ForestGreen;
+            this.btnCapNhatDSInGCN.Location = new System.Drawing.Point(430, 351);
+            this.btnCapNhatDSInGCN.Name = "btnCapNhatDSInGCN";
+            this.btnCapNhatDSInGCN.Size = new System.Drawing.Size(95, 39);
+            this.btnCapNhatDSInGCN.TabIndex = 552;
+            this.btnCapNhatDSInGCN.Text = "Cập nhật DS In GCN";
+            this.btnCapNhatDSInGCN.UseVisualStyleBackColor = true;
+            this.btnCapNhatDSInGCN.Click += new System.EventHandler(this.UpdateParcelsFromPreview);
             // 
             // sidePanel
             // 
@@ -264,41 +258,41 @@ namespace LIS
             this.sidePanel.Size = new System.Drawing.Size(10, 95);
             this.sidePanel.TabIndex = 551;
             // 
-            // resetButton
+            // btnSSChenhLech
             // 
-            this.resetButton.Location = new System.Drawing.Point(62, 364);
-            this.resetButton.Name = "btnSSChenhLech";
-            this.resetButton.Size = new System.Drawing.Size(57, 23);
-            this.resetButton.TabIndex = 550;
-            this.resetButton.Text = "Mở file EXCEL";
-            this.resetButton.UseVisualStyleBackColor = true;
-            this.resetButton.Click += new System.EventHandler(this.ExportToExcel);
+            this.btnSSChenhLech.Location = new System.Drawing.Point(62, 364);
+            this.btnSSChenhLech.Name = "btnSSChenhLech";
+            this.btnSSChenhLech.Size = new System.Drawing.Size(57, 23);
+            this.btnSSChenhLech.TabIndex = 550;
+            this.btnSSChenhLech.Text = "Mở file EXCEL";
+            this.btnSSChenhLech.UseVisualStyleBackColor = true;
+            this.btnSSChenhLech.Click += new System.EventHandler(this.ExportToExcel);
             // 
-            // saveButton
+            // btnInsertDSExcel
             // 
-            this.saveButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.saveButton.Location = new System.Drawing.Point(3, 303);
-            this.saveButton.Name = "btnInsertDSExcel";
-            this.saveButton.Size = new System.Drawing.Size(197, 25);
-            this.saveButton.TabIndex = 549;
-            this.saveButton.Text = "Lấy Thông tin từ Excel";
-            this.saveButton.UseVisualStyleBackColor = true;
-            // saveButton and helpButton sit one above the other, and their field names do not
+            this.btnInsertDSExcel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnInsertDSExcel.Location = new System.Drawing.Point(3, 303);
+            this.btnInsertDSExcel.Name = "btnInsertDSExcel";
+            this.btnInsertDSExcel.Size = new System.Drawing.Size(197, 25);
+            this.btnInsertDSExcel.TabIndex = 549;
+            this.btnInsertDSExcel.Text = "Lấy Thông tin từ Excel";
+            this.btnInsertDSExcel.UseVisualStyleBackColor = true;
+            // btnInsertDSExcel and btnSoSanhChenhLech sit one above the other, and their field names do not
             // match their Excel import handlers. Edit them by handler name to avoid wiring
             // mix-ups.
-            this.saveButton.Click += new System.EventHandler(this.ReplaceParcelsFromExcel);
+            this.btnInsertDSExcel.Click += new System.EventHandler(this.ReplaceParcelsFromExcel);
             // 
-            // helpButton
+            // btnSoSanhChenhLech
             // 
-            this.helpButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.helpButton.ForeColor = System.Drawing.Color.OrangeRed;
-            this.helpButton.Location = new System.Drawing.Point(6, 334);
-            this.helpButton.Name = "btnSoSanhChenhLech";
-            this.helpButton.Size = new System.Drawing.Size(197, 26);
-            this.helpButton.TabIndex = 548;
-            this.helpButton.Text = "Lấy Excel SS Chênh lệch";
-            this.helpButton.UseVisualStyleBackColor = true;
-            this.helpButton.Click += new System.EventHandler(this.ImportOldBuildingDataFromExcel);
+            this.btnSoSanhChenhLech.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSoSanhChenhLech.ForeColor = System.Drawing.Color.OrangeRed;
+            this.btnSoSanhChenhLech.Location = new System.Drawing.Point(6, 334);
+            this.btnSoSanhChenhLech.Name = "btnSoSanhChenhLech";
+            this.btnSoSanhChenhLech.Size = new System.Drawing.Size(197, 26);
+            this.btnSoSanhChenhLech.TabIndex = 548;
+            this.btnSoSanhChenhLech.Text = "Lấy Excel SS Chênh lệch";
+            this.btnSoSanhChenhLech.UseVisualStyleBackColor = true;
+            this.btnSoSanhChenhLech.Click += new System.EventHandler(this.ImportOldBuildingDataFromExcel);
             // 
             // countLabel
             // 
@@ -312,70 +306,70 @@ namespace LIS
             this.countLabel.Text = "label4";
             this.countLabel.Visible = false;
             // 
-            // zoomOutButton
+            // btnCapNhatDSDuDKCG
             // 
-            this.zoomOutButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zoomOutButton.ForeColor = System.Drawing.Color.Indigo;
-            this.zoomOutButton.Location = new System.Drawing.Point(6, 257);
-            this.zoomOutButton.Name = "btnCapNhatDSDuDKCG";
-            this.zoomOutButton.Size = new System.Drawing.Size(197, 28);
-            this.zoomOutButton.TabIndex = 546;
-            this.zoomOutButton.Text = "Cập nhật Danh sách Đủ ĐKCG";
-            this.zoomOutButton.UseVisualStyleBackColor = true;
-            this.zoomOutButton.Click += new System.EventHandler(this.ImportEligibilityFromExcel);
+            this.btnCapNhatDSDuDKCG.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatDSDuDKCG.ForeColor = System.Drawing.Color.Indigo;
+            this.btnCapNhatDSDuDKCG.Location = new System.Drawing.Point(6, 257);
+            this.btnCapNhatDSDuDKCG.Name = "btnCapNhatDSDuDKCG";
+            this.btnCapNhatDSDuDKCG.Size = new System.Drawing.Size(197, 28);
+            this.btnCapNhatDSDuDKCG.TabIndex = 546;
+            this.btnCapNhatDSDuDKCG.Text = "Cập nhật Danh sách Đủ ĐKCG";
+            this.btnCapNhatDSDuDKCG.UseVisualStyleBackColor = true;
+            this.btnCapNhatDSDuDKCG.Click += new System.EventHandler(this.ImportEligibilityFromExcel);
             // 
-            // zoomInButton
+            // btnCapNhatNguonGocDon
             // 
-            this.zoomInButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.zoomInButton.ForeColor = System.Drawing.Color.Crimson;
+            this.btnCapNhatNguonGocDon.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatNguonGocDon.ForeColor = System.Drawing.Color.Crimson;
             // X = 1109 is outside the 888-pixel client width, so this button is not reachable at
             // the form's default size.
-            this.zoomInButton.Location = new System.Drawing.Point(1109, 57);
-            this.zoomInButton.Name = "btnCapNhatNguonGocDon";
-            this.zoomInButton.Size = new System.Drawing.Size(45, 35);
-            this.zoomInButton.TabIndex = 544;
-            this.zoomInButton.Text = "Cập nhật nguồn gốc trong W_DON";
-            this.zoomInButton.UseVisualStyleBackColor = true;
-            this.zoomInButton.Click += new System.EventHandler(this.ImportSourceOrigins);
+            this.btnCapNhatNguonGocDon.Location = new System.Drawing.Point(1109, 57);
+            this.btnCapNhatNguonGocDon.Name = "btnCapNhatNguonGocDon";
+            this.btnCapNhatNguonGocDon.Size = new System.Drawing.Size(45, 35);
+            this.btnCapNhatNguonGocDon.TabIndex = 544;
+            this.btnCapNhatNguonGocDon.Text = "Cập nhật nguồn gốc trong W_DON";
+            this.btnCapNhatNguonGocDon.UseVisualStyleBackColor = true;
+            this.btnCapNhatNguonGocDon.Click += new System.EventHandler(this.ImportSourceOrigins);
             // 
-            // lastPageButton
+            // btnSoSanhDSDaDK
             // 
-            this.lastPageButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lastPageButton.Location = new System.Drawing.Point(658, 256);
-            this.lastPageButton.Name = "btnSoSanhDSDaDK";
-            this.lastPageButton.Size = new System.Drawing.Size(221, 28);
-            this.lastPageButton.TabIndex = 542;
-            this.lastPageButton.Text = "So sánh Danh sách đã đăng ký";
-            this.lastPageButton.UseVisualStyleBackColor = true;
-            this.lastPageButton.Click += new System.EventHandler(this.ExportToExcel);
+            this.btnSoSanhDSDaDK.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSoSanhDSDaDK.Location = new System.Drawing.Point(658, 256);
+            this.btnSoSanhDSDaDK.Name = "btnSoSanhDSDaDK";
+            this.btnSoSanhDSDaDK.Size = new System.Drawing.Size(221, 28);
+            this.btnSoSanhDSDaDK.TabIndex = 542;
+            this.btnSoSanhDSDaDK.Text = "So sánh Danh sách đã đăng ký";
+            this.btnSoSanhDSDaDK.UseVisualStyleBackColor = true;
+            this.btnSoSanhDSDaDK.Click += new System.EventHandler(this.ExportToExcel);
             // 
-            // previousButton
+            // btnCapNhatDiaChi
             // 
-            this.previousButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.previousButton.ForeColor = System.Drawing.Color.DarkMagenta;
-            this.previousButton.Location = new System.Drawing.Point(547, 351);
-            this.previousButton.Name = "btnCapNhatDiaChi";
-            this.previousButton.Size = new System.Drawing.Size(95, 39);
-            this.previousButton.TabIndex = 541;
-            this.previousButton.Text = "Cập nhật Địa chỉ ";
-            this.previousButton.UseVisualStyleBackColor = true;
-            this.previousButton.Click += new System.EventHandler(this.ImportAddressData);
+            this.btnCapNhatDiaChi.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatDiaChi.ForeColor = System.Drawing.Color.DarkMagenta;
+            this.btnCapNhatDiaChi.Location = new System.Drawing.Point(547, 351);
+            this.btnCapNhatDiaChi.Name = "btnCapNhatDiaChi";
+            this.btnCapNhatDiaChi.Size = new System.Drawing.Size(95, 39);
+            this.btnCapNhatDiaChi.TabIndex = 541;
+            this.btnCapNhatDiaChi.Text = "Cập nhật Địa chỉ ";
+            this.btnCapNhatDiaChi.UseVisualStyleBackColor = true;
+            this.btnCapNhatDiaChi.Click += new System.EventHandler(this.ImportAddressData);
             // 
-            // firstPageButton
+            // btnCapNhatMaLD
             // 
-            this.firstPageButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatMaLD.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             // The colour is given as an RGB value of 192, 0, 0 rather than a named colour. It
             // appears only here on the form.
-            this.firstPageButton.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.firstPageButton.Location = new System.Drawing.Point(547, 306);
-            this.firstPageButton.Name = "btnCapNhatMaLD";
-            this.firstPageButton.Size = new System.Drawing.Size(95, 39);
-            // TabIndex 541 is shared with previousButton. When two controls have equal TabIndex
+            this.btnCapNhatMaLD.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.btnCapNhatMaLD.Location = new System.Drawing.Point(547, 306);
+            this.btnCapNhatMaLD.Name = "btnCapNhatMaLD";
+            this.btnCapNhatMaLD.Size = new System.Drawing.Size(95, 39);
+            // TabIndex 541 is shared with btnCapNhatDiaChi. When two controls have equal TabIndex
             // values, the tab order between them follows their order in the Controls collection.
-            this.firstPageButton.TabIndex = 541;
-            this.firstPageButton.Text = "Cập nhật Mã loại đất";
-            this.firstPageButton.UseVisualStyleBackColor = true;
-            this.firstPageButton.Click += new System.EventHandler(this.UpdateLandUseCodes);
+            this.btnCapNhatMaLD.TabIndex = 541;
+            this.btnCapNhatMaLD.Text = "Cập nhật Mã loại đất";
+            this.btnCapNhatMaLD.UseVisualStyleBackColor = true;
+            this.btnCapNhatMaLD.Click += new System.EventHandler(this.UpdateLandUseCodes);
             // 
             // navigationPanel
             // 
@@ -387,18 +381,18 @@ namespace LIS
             this.navigationPanel.Size = new System.Drawing.Size(892, 10);
             this.navigationPanel.TabIndex = 540;
             // 
-            // clearTypeCheckBox
+            // chkCapNhatLoaiDon
             // 
-            this.clearTypeCheckBox.AutoSize = true;
-            this.clearTypeCheckBox.ForeColor = System.Drawing.Color.DarkViolet;
-            this.clearTypeCheckBox.Location = new System.Drawing.Point(8, 183);
+            this.chkCapNhatLoaiDon.AutoSize = true;
+            this.chkCapNhatLoaiDon.ForeColor = System.Drawing.Color.DarkViolet;
+            this.chkCapNhatLoaiDon.Location = new System.Drawing.Point(8, 183);
             // This box starts unchecked. It sits in the upper area, away from the Excel update
             // buttons at Y 300 and below.
-            this.clearTypeCheckBox.Name = "chkCapNhatLoaiDon";
-            this.clearTypeCheckBox.Size = new System.Drawing.Size(228, 17);
-            this.clearTypeCheckBox.TabIndex = 539;
-            this.clearTypeCheckBox.Text = "Cập nhật Loại đơn cho thửa chưa đăng ký";
-            this.clearTypeCheckBox.UseVisualStyleBackColor = true;
+            this.chkCapNhatLoaiDon.Name = "chkCapNhatLoaiDon";
+            this.chkCapNhatLoaiDon.Size = new System.Drawing.Size(228, 17);
+            this.chkCapNhatLoaiDon.TabIndex = 539;
+            this.chkCapNhatLoaiDon.Text = "Cập nhật Loại đơn cho thửa chưa đăng ký";
+            this.chkCapNhatLoaiDon.UseVisualStyleBackColor = true;
             // 
             // footerPanel
             // 
@@ -408,100 +402,99 @@ namespace LIS
             this.footerPanel.Size = new System.Drawing.Size(10, 188);
             this.footerPanel.TabIndex = 538;
             // 
-            // nextButton
+            // btnCapNhatSoPHGCN
             // 
-            this.nextButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.nextButton.ForeColor = System.Drawing.Color.MediumVioletRed;
-            this.nextButton.Location = new System.Drawing.Point(6, 217);
-            this.nextButton.Name = "btnCapNhatSoPHGCN";
-            this.nextButton.Size = new System.Drawing.Size(197, 34);
-            this.nextButton.TabIndex = 537;
+            this.btnCapNhatSoPHGCN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatSoPHGCN.ForeColor = System.Drawing.Color.MediumVioletRed;
+            this.btnCapNhatSoPHGCN.Location = new System.Drawing.Point(6, 217);
+            this.btnCapNhatSoPHGCN.Name = "btnCapNhatSoPHGCN";
+            this.btnCapNhatSoPHGCN.Size = new System.Drawing.Size(197, 34);
+            this.btnCapNhatSoPHGCN.TabIndex = 537;
             // The extra spaces in the caption push "(từ file Excel)" onto a second line within the
             // 197 x 34 button. Trimming them changes the wrapping.
-            this.nextButton.Text = "Cập nhật số phát hành GCN       (từ file Excel)";
-            this.nextButton.UseVisualStyleBackColor = true;
-            this.nextButton.Click += new System.EventHandler(this.ImportCertificateNumbers);
+            this.btnCapNhatSoPHGCN.Text = "Cập nhật số phát hành GCN       (từ file Excel)";
+            this.btnCapNhatSoPHGCN.UseVisualStyleBackColor = true;
+            this.btnCapNhatSoPHGCN.Click += new System.EventHandler(this.ImportCertificateNumbers);
             // 
-            // printButton
+            // btnCapNhatDaDK
             // 
-            this.printButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.printButton.ForeColor = System.Drawing.Color.Crimson;
-            this.printButton.Location = new System.Drawing.Point(255, 255);
-            this.printButton.Name = "btnCapNhatDaDK";
-            this.printButton.Size = new System.Drawing.Size(351, 29);
-            this.printButton.TabIndex = 536;
-            this.printButton.Text = "Cập nhật Danh sách đã đăng ký và Loại đơn";
-            this.printButton.UseVisualStyleBackColor = true;
-            this.printButton.Click += new System.EventHandler(this.ImportFromExcel2);
+            this.btnCapNhatDaDK.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCapNhatDaDK.ForeColor = System.Drawing.Color.Crimson;
+            this.btnCapNhatDaDK.Location = new System.Drawing.Point(255, 255);
+            this.btnCapNhatDaDK.Name = "btnCapNhatDaDK";
+            this.btnCapNhatDaDK.Size = new System.Drawing.Size(351, 29);
+            this.btnCapNhatDaDK.TabIndex = 536;
+            this.btnCapNhatDaDK.Text = "Cập nhật Danh sách đã đăng ký và Loại đơn";
+            this.btnCapNhatDaDK.UseVisualStyleBackColor = true;
+            this.btnCapNhatDaDK.Click += new System.EventHandler(this.ImportFromExcel2);
             // 
-            // searchTextBox
+            // txtMa_CSD
             // 
-            this.searchTextBox.Location = new System.Drawing.Point(817, 61);
+            this.txtMa_CSD.Location = new System.Drawing.Point(817, 61);
             // The text box is hidden and placed at X 817, near the right edge. Any value in it can
             // only be set from code.
-            this.searchTextBox.Name = "txtMa_CSD";
-            this.searchTextBox.Size = new System.Drawing.Size(61, 20);
-            this.searchTextBox.TabIndex = 535;
-            this.searchTextBox.Visible = false;
+            this.txtMa_CSD.Name = "txtMa_CSD";
+            this.txtMa_CSD.Size = new System.Drawing.Size(61, 20);
+            this.txtMa_CSD.TabIndex = 535;
+            this.txtMa_CSD.Visible = false;
             // 
-            // deleteButton
+            // btnThemThuaTuBD
             // 
-            this.deleteButton.Location = new System.Drawing.Point(476, 87);
-            this.deleteButton.Name = "btnThemThuaTuBD";
-            this.deleteButton.Size = new System.Drawing.Size(238, 35);
-            this.deleteButton.TabIndex = 534;
-            this.deleteButton.Text = "Thêm thửa thiếu từ Bản đồ vào MELLAZA";
-            this.deleteButton.UseVisualStyleBackColor = true;
-            this.deleteButton.Click += new System.EventHandler(this.ImportNewOwners);
+            this.btnThemThuaTuBD.Location = new System.Drawing.Point(476, 87);
+            this.btnThemThuaTuBD.Name = "btnThemThuaTuBD";
+            this.btnThemThuaTuBD.Size = new System.Drawing.Size(238, 35);
+            this.btnThemThuaTuBD.TabIndex = 534;
+            this.btnThemThuaTuBD.Text = "Thêm thửa thiếu từ Bản đồ vào MELLAZA";
+            this.btnThemThuaTuBD.UseVisualStyleBackColor = true;
+            this.btnThemThuaTuBD.Click += new System.EventHandler(this.ImportNewOwners);
             // 
-            // editButton
+            // btnCapNhatTuBD
             // 
-            this.editButton.Location = new System.Drawing.Point(77, 86);
-            this.editButton.Name = "btnCapNhatTuBD";
-            this.editButton.Size = new System.Drawing.Size(263, 35);
-            this.editButton.TabIndex = 533;
-            this.editButton.Text = "Cập nhật Diện tích từ Bản đồ vào dữ liệu MELLAZA";
-            this.editButton.UseVisualStyleBackColor = true;
-            this.editButton.Click += new System.EventHandler(this.UpdateAreaFromMap);
+            this.btnCapNhatTuBD.Location = new System.Drawing.Point(77, 86);
+            this.btnCapNhatTuBD.Name = "btnCapNhatTuBD";
+            this.btnCapNhatTuBD.Size = new System.Drawing.Size(263, 35);
+            this.btnCapNhatTuBD.TabIndex = 533;
+            this.btnCapNhatTuBD.Text = "Cập nhật Diện tích từ Bản đồ vào dữ liệu MELLAZA";
+            this.btnCapNhatTuBD.UseVisualStyleBackColor = true;
+            this.btnCapNhatTuBD.Click += new System.EventHandler(this.UpdateAreaFromMap);
             // 
-            // createButton
+            // btnXuatExcel
             // 
-            this.createButton.Location = new System.Drawing.Point(1061, 148);
-            this.createButton.Name = "btnXuatExcel";
-            this.createButton.Size = new System.Drawing.Size(72, 35);
-            this.createButton.TabIndex = 532;
-            this.createButton.Text = "Mở file EXCEL";
-            this.createButton.UseVisualStyleBackColor = true;
-            this.createButton.Click += new System.EventHandler(this.ExportToExcel);
+            this.btnXuatExcel.Location = new System.Drawing.Point(1061, 148);
+            this.btnXuatExcel.Name = "btnXuatExcel";
+            this.btnXuatExcel.Size = new System.Drawing.Size(72, 35);
+            this.btnXuatExcel.TabIndex = 532;
+            this.btnXuatExcel.Text = "Mở file EXCEL";
+            this.btnXuatExcel.UseVisualStyleBackColor = true;
+            this.btnXuatExcel.Click += new System.EventHandler(this.ExportToExcel);
             // 
-            // okButton
+            // btnChuyenThongTinBanDo
             // 
-            this.okButton.Location = new System.Drawing.Point(968, 148);
-            this.okButton.Name = "btnChuyenThongTinBanDo";
-            this.okButton.Size = new System.Drawing.Size(69, 35);
-            this.okButton.TabIndex = 531;
-            this.okButton.Text = "So sánh Dữ liệu GDS và Bản đồ";
-            this.okButton.UseVisualStyleBackColor = true;
-            this.okButton.Click += new System.EventHandler(this.BuildComparisonTable);
+            this.btnChuyenThongTinBanDo.Location = new System.Drawing.Point(968, 148);
+            this.btnChuyenThongTinBanDo.Name = "btnChuyenThongTinBanDo";
+            this.btnChuyenThongTinBanDo.Size = new System.Drawing.Size(69, 35);
+            this.btnChuyenThongTinBanDo.TabIndex = 531;
+            this.btnChuyenThongTinBanDo.Text = "So sánh Dữ liệu GDS và Bản đồ";
+            this.btnChuyenThongTinBanDo.UseVisualStyleBackColor = true;
+            this.btnChuyenThongTinBanDo.Click += new System.EventHandler(this.BuildComparisonTable);
             // 
-            // cancelButton
+            // btnOpenFileDlgBanDo
             // 
-            this.cancelButton.Location = new System.Drawing.Point(609, 57);
-            this.cancelButton.Name = "btnOpenFileDlgBanDo";
-            this.cancelButton.Size = new System.Drawing.Size(202, 26);
-            this.cancelButton.TabIndex = 530;
-            this.cancelButton.Text = "Chọn file *.mdb (Dữ liệu Bản đồ)";
-            this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.Click += new System.EventHandler(this.BrowseMdbFile);
+            this.btnOpenFileDlgBanDo.Location = new System.Drawing.Point(609, 57);
+            this.btnOpenFileDlgBanDo.Name = "btnOpenFileDlgBanDo";
+            this.btnOpenFileDlgBanDo.Size = new System.Drawing.Size(202, 26);
+            this.btnOpenFileDlgBanDo.TabIndex = 530;
+            this.btnOpenFileDlgBanDo.Text = "Chọn file *.mdb (Dữ liệu Bản đồ)";
+            this.btnOpenFileDlgBanDo.UseVisualStyleBackColor = true;
+            this.btnOpenFileDlgBanDo.Click += new System.EventHandler(this.BrowseMdbFile);
             // 
-            // filterTextBox
+            // txtFileNameBanDo
             // 
-            this.filterTextBox.Location = new System.Drawing.Point(32, 60);
-            // This box holds the map .mdb path chosen through cancelButton. Its Name,
-            // txtFileNameBanDo, differs from the field name filterTextBox.
-            this.filterTextBox.Name = "txtFileNameBanDo";
-            this.filterTextBox.Size = new System.Drawing.Size(571, 20);
-            this.filterTextBox.TabIndex = 529;
+            this.txtFileNameBanDo.Location = new System.Drawing.Point(32, 60);
+            // This box holds the map .mdb path chosen through btnOpenFileDlgBanDo.
+            this.txtFileNameBanDo.Name = "txtFileNameBanDo";
+            this.txtFileNameBanDo.Size = new System.Drawing.Size(571, 20);
+            this.txtFileNameBanDo.TabIndex = 529;
             // 
             // filterLabel
             // 
@@ -519,14 +512,14 @@ namespace LIS
             this.buttonPanel.Size = new System.Drawing.Size(887, 10);
             this.buttonPanel.TabIndex = 527;
             // 
-            // selectAllCheckBox
+            // chkCapNhatDaDk
             // 
-            this.selectAllCheckBox.Location = new System.Drawing.Point(968, 77);
-            this.selectAllCheckBox.Name = "chkCapNhatDaDk";
-            this.selectAllCheckBox.Size = new System.Drawing.Size(53, 17);
-            this.selectAllCheckBox.TabIndex = 526;
-            this.selectAllCheckBox.Text = "Cập nhật Đã ĐK theo bảng W_DON";
-            this.selectAllCheckBox.UseVisualStyleBackColor = true;
+            this.chkCapNhatDaDk.Location = new System.Drawing.Point(968, 77);
+            this.chkCapNhatDaDk.Name = "chkCapNhatDaDk";
+            this.chkCapNhatDaDk.Size = new System.Drawing.Size(53, 17);
+            this.chkCapNhatDaDk.TabIndex = 526;
+            this.chkCapNhatDaDk.Text = "Cập nhật Đã ĐK theo bảng W_DON";
+            this.chkCapNhatDaDk.UseVisualStyleBackColor = true;
             // 
             // messageLabel
             // 
@@ -542,56 +535,56 @@ namespace LIS
             this.messageLabel.Text = "Chú ý: File EXCEL phải xóa các dòng tiêu đề. Để lại 1 dòng trắng và 1 dòng tiêu đề" +
     " bảng ";
             // 
-            // previewGrid
+            // dgvExcel
             // 
-            this.previewGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvExcel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             // The grid starts at Y 393, just below the bottom of the tallest divider (296 + 97 =
             // 393), so it does not overlap the button area.
-            this.previewGrid.Location = new System.Drawing.Point(-2, 393);
-            this.previewGrid.Name = "dgvExcel";
-            this.previewGrid.Size = new System.Drawing.Size(879, 206);
-            this.previewGrid.TabIndex = 524;
+            this.dgvExcel.Location = new System.Drawing.Point(-2, 393);
+            this.dgvExcel.Name = "dgvExcel";
+            this.dgvExcel.Size = new System.Drawing.Size(879, 206);
+            this.dgvExcel.TabIndex = 524;
             // 
-            // closeButton
+            // btnChuyenThongTinEXCEL
             // 
-            this.closeButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnChuyenThongTinEXCEL.AdjustImageLocation = new System.Drawing.Point(0, 0);
             // The shape and style properties belong to the MyXPButton component. The standard
             // Button fields on this form do not have them.
-            this.closeButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.closeButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.closeButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.closeButton.ForeColor = System.Drawing.Color.SteelBlue;
-            this.closeButton.Location = new System.Drawing.Point(255, 208);
-            this.closeButton.Name = "btnChuyenThongTinEXCEL";
-            this.closeButton.Size = new System.Drawing.Size(351, 35);
-            this.closeButton.TabIndex = 523;
-            this.closeButton.Text = "Cập nhật dữ liệu từ file excel (Đủ ĐKCG, Số PH GCN,Số vào sổ)";
-            this.closeButton.UseVisualStyleBackColor = true;
-            // This button and printButton share X 255 and width 351, which lines them up as one
+            this.btnChuyenThongTinEXCEL.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnChuyenThongTinEXCEL.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnChuyenThongTinEXCEL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnChuyenThongTinEXCEL.ForeColor = System.Drawing.Color.SteelBlue;
+            this.btnChuyenThongTinEXCEL.Location = new System.Drawing.Point(255, 208);
+            this.btnChuyenThongTinEXCEL.Name = "btnChuyenThongTinEXCEL";
+            this.btnChuyenThongTinEXCEL.Size = new System.Drawing.Size(351, 35);
+            this.btnChuyenThongTinEXCEL.TabIndex = 523;
+            this.btnChuyenThongTinEXCEL.Text = "Cập nhật dữ liệu từ file excel (Đủ ĐKCG, Số PH GCN,Số vào sổ)";
+            this.btnChuyenThongTinEXCEL.UseVisualStyleBackColor = true;
+            // This button and btnCapNhatDaDK share X 255 and width 351, which lines them up as one
             // column. They are 47 pixels apart vertically (208 and 255).
-            this.closeButton.Click += new System.EventHandler(this.UpdateParcelsFromExcel);
+            this.btnChuyenThongTinEXCEL.Click += new System.EventHandler(this.UpdateParcelsFromExcel);
             // 
-            // selectButton
+            // btnOpenFileDlgEXCEL
             // 
-            this.selectButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.selectButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.selectButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.selectButton.Location = new System.Drawing.Point(609, 145);
-            this.selectButton.Name = "btnOpenFileDlgEXCEL";
-            this.selectButton.Size = new System.Drawing.Size(105, 26);
-            this.selectButton.TabIndex = 522;
-            this.selectButton.Text = "Chọn file excel";
-            this.selectButton.UseVisualStyleBackColor = true;
-            this.selectButton.Click += new System.EventHandler(this.BrowseExcelFile);
+            this.btnOpenFileDlgEXCEL.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnOpenFileDlgEXCEL.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnOpenFileDlgEXCEL.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnOpenFileDlgEXCEL.Location = new System.Drawing.Point(609, 145);
+            this.btnOpenFileDlgEXCEL.Name = "btnOpenFileDlgEXCEL";
+            this.btnOpenFileDlgEXCEL.Size = new System.Drawing.Size(105, 26);
+            this.btnOpenFileDlgEXCEL.TabIndex = 522;
+            this.btnOpenFileDlgEXCEL.Text = "Chọn file excel";
+            this.btnOpenFileDlgEXCEL.UseVisualStyleBackColor = true;
+            this.btnOpenFileDlgEXCEL.Click += new System.EventHandler(this.BrowseExcelFile);
             // 
-            // excelPathTextBox
+            // txtFileNameEXCEL
             // 
-            this.excelPathTextBox.Location = new System.Drawing.Point(32, 149);
-            // This box holds the Excel path chosen through selectButton. It is separate from the
+            this.txtFileNameEXCEL.Location = new System.Drawing.Point(32, 149);
+            // This box holds the Excel path chosen through btnOpenFileDlgEXCEL. It is separate from the
             // map path box at Y 60.
-            this.excelPathTextBox.Name = "txtFileNameEXCEL";
-            this.excelPathTextBox.Size = new System.Drawing.Size(571, 20);
-            this.excelPathTextBox.TabIndex = 521;
+            this.txtFileNameEXCEL.Name = "txtFileNameEXCEL";
+            this.txtFileNameEXCEL.Size = new System.Drawing.Size(571, 20);
+            this.txtFileNameEXCEL.TabIndex = 521;
             // 
             // pathLabel
             // 
@@ -601,44 +594,44 @@ namespace LIS
             this.pathLabel.TabIndex = 520;
             this.pathLabel.Text = "File";
             // 
-            // optionButton
+            // btnCapNhatHOSO
             // 
-            this.optionButton.Location = new System.Drawing.Point(1060, 59);
-            this.optionButton.Name = "btnCapNhatHOSO";
-            this.optionButton.Size = new System.Drawing.Size(43, 35);
-            this.optionButton.TabIndex = 518;
-            this.optionButton.Text = "Cập nhật HOSO vào HOSO_LUU";
-            this.optionButton.UseVisualStyleBackColor = true;
+            this.btnCapNhatHOSO.Location = new System.Drawing.Point(1060, 59);
+            this.btnCapNhatHOSO.Name = "btnCapNhatHOSO";
+            this.btnCapNhatHOSO.Size = new System.Drawing.Size(43, 35);
+            this.btnCapNhatHOSO.TabIndex = 518;
+            this.btnCapNhatHOSO.Text = "Cập nhật HOSO vào HOSO_LUU";
+            this.btnCapNhatHOSO.UseVisualStyleBackColor = true;
             // This button is both hidden and placed off-screen, yet still wired to
             // ImportMdbRecords. Only code that makes it visible, or calls PerformClick, can
             // trigger it.
-            this.optionButton.Visible = false;
-            this.optionButton.Click += new System.EventHandler(this.ImportMdbRecords);
+            this.btnCapNhatHOSO.Visible = false;
+            this.btnCapNhatHOSO.Click += new System.EventHandler(this.ImportMdbRecords);
             // 
-            // refreshButton
+            // btnChuyenThongTin
             // 
-            this.refreshButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.refreshButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.refreshButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.refreshButton.Location = new System.Drawing.Point(1008, 59);
-            this.refreshButton.Name = "btnChuyenThongTin";
-            this.refreshButton.Size = new System.Drawing.Size(46, 35);
-            this.refreshButton.TabIndex = 517;
-            this.refreshButton.Text = "Chuyển dữ liệu từ phần mềm Tỉnh Mẫu vào Mellaza";
-            this.refreshButton.UseVisualStyleBackColor = true;
+            this.btnChuyenThongTin.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnChuyenThongTin.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnChuyenThongTin.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnChuyenThongTin.Location = new System.Drawing.Point(1008, 59);
+            this.btnChuyenThongTin.Name = "btnChuyenThongTin";
+            this.btnChuyenThongTin.Size = new System.Drawing.Size(46, 35);
+            this.btnChuyenThongTin.TabIndex = 517;
+            this.btnChuyenThongTin.Text = "Chuyển dữ liệu từ phần mềm Tỉnh Mẫu vào Mellaza";
+            this.btnChuyenThongTin.UseVisualStyleBackColor = true;
             // This button is off-screen at X 1008. Its handler runs only if the form is widened or
             // the button is moved.
-            this.refreshButton.Click += new System.EventHandler(this.ImportFromOtherSoftwareClick);
+            this.btnChuyenThongTin.Click += new System.EventHandler(this.ImportFromOtherSoftwareClick);
             // 
-            // progressBar
+            // prbar
             // 
-            this.progressBar.Location = new System.Drawing.Point(-2, 605);
-            this.progressBar.Name = "prbar";
-            this.progressBar.Size = new System.Drawing.Size(879, 18);
+            this.prbar.Location = new System.Drawing.Point(-2, 605);
+            this.prbar.Name = "prbar";
+            this.prbar.Size = new System.Drawing.Size(879, 18);
             // A Step of 1 means each PerformStep call moves the bar by exactly one unit, so the
             // Maximum set at run time should equal the number of steps to be done.
-            this.progressBar.Step = 1;
-            this.progressBar.TabIndex = 516;
+            this.prbar.Step = 1;
+            this.prbar.TabIndex = 516;
             // 
             // topPanel
             // 
@@ -658,46 +651,46 @@ namespace LIS
             this.bottomPanel.Size = new System.Drawing.Size(890, 10);
             this.bottomPanel.TabIndex = 514;
             // 
-            // statusLabel
+            // lblTieuDe
             // 
-            this.statusLabel.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.statusLabel.ForeColor = System.Drawing.Color.SteelBlue;
-            this.statusLabel.Location = new System.Drawing.Point(3, 0);
-            this.statusLabel.Name = "lblTieuDe";
-            this.statusLabel.Size = new System.Drawing.Size(811, 32);
-            this.statusLabel.TabIndex = 513;
-            this.statusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTieuDe.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTieuDe.ForeColor = System.Drawing.Color.SteelBlue;
+            this.lblTieuDe.Location = new System.Drawing.Point(3, 0);
+            this.lblTieuDe.Name = "lblTieuDe";
+            this.lblTieuDe.Size = new System.Drawing.Size(811, 32);
+            this.lblTieuDe.TabIndex = 513;
+            this.lblTieuDe.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // browseButton
+            // btnOpenFileDlg
             // 
-            this.browseButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.browseButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.browseButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnOpenFileDlg.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnOpenFileDlg.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnOpenFileDlg.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             // The GDS database file picker and its path box are at X 984 to 1180, outside the
             // default client width, so they are out of view like the other controls placed on the
             // far right.
-            this.browseButton.Location = new System.Drawing.Point(1084, 29);
-            this.browseButton.Name = "btnOpenFileDlg";
-            this.browseButton.Size = new System.Drawing.Size(96, 26);
-            this.browseButton.TabIndex = 479;
-            this.browseButton.Text = "Chọn file *.mdb (Phần mềm GDS)";
-            this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.btnBrowse_Click);
+            this.btnOpenFileDlg.Location = new System.Drawing.Point(1084, 29);
+            this.btnOpenFileDlg.Name = "btnOpenFileDlg";
+            this.btnOpenFileDlg.Size = new System.Drawing.Size(96, 26);
+            this.btnOpenFileDlg.TabIndex = 479;
+            this.btnOpenFileDlg.Text = "Chọn file *.mdb (Phần mềm GDS)";
+            this.btnOpenFileDlg.UseVisualStyleBackColor = true;
+            this.btnOpenFileDlg.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
-            // databasePathTextBox
+            // txtFileName
             // 
-            this.databasePathTextBox.Location = new System.Drawing.Point(994, 33);
-            this.databasePathTextBox.Name = "txtFileName";
-            this.databasePathTextBox.Size = new System.Drawing.Size(84, 20);
-            this.databasePathTextBox.TabIndex = 478;
+            this.txtFileName.Location = new System.Drawing.Point(994, 33);
+            this.txtFileName.Name = "txtFileName";
+            this.txtFileName.Size = new System.Drawing.Size(84, 20);
+            this.txtFileName.TabIndex = 478;
             // 
-            // connectionLabel
+            // lblFilename
             // 
-            this.connectionLabel.Location = new System.Drawing.Point(965, 35);
-            this.connectionLabel.Name = "lblFilename";
-            this.connectionLabel.Size = new System.Drawing.Size(56, 16);
-            this.connectionLabel.TabIndex = 477;
-            this.connectionLabel.Text = "File";
+            this.lblFilename.Location = new System.Drawing.Point(965, 35);
+            this.lblFilename.Name = "lblFilename";
+            this.lblFilename.Size = new System.Drawing.Size(56, 16);
+            this.lblFilename.TabIndex = 477;
+            this.lblFilename.Text = "File";
             // 
             // frmLayThongTinTuPhanMemKhac
             // 
@@ -713,58 +706,58 @@ namespace LIS
             // after all children are in place.
             this.headerPanel.ResumeLayout(false);
             this.headerPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.previewGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvExcel)).EndInit();
             this.ResumeLayout(false);
 
         }
         #endregion
 
         private System.Windows.Forms.Panel headerPanel;
-        private System.Windows.Forms.CheckBox noFeeCheckBox;
-        private System.Windows.Forms.Button startButton;
-        private System.Windows.Forms.Button stopButton;
-        private System.Windows.Forms.Panel statusPanel;
+        private System.Windows.Forms.CheckBox chkCapNhatNNChiTiet;
+        private System.Windows.Forms.Button btnCapNhatNguonGocTT24;
+        private System.Windows.Forms.Button btnCapNhatNguonGocTT17;
+        private System.Windows.Forms.Panel panel10;
         private System.Windows.Forms.Panel contentPanel;
-        private System.Windows.Forms.Button closeDialogButton;
-        private System.Windows.Forms.CheckBox landUseCheckBox;
-        private System.Windows.Forms.CheckBox autoRefreshCheckBox;
-        private System.Windows.Forms.Button loadButton;
-        private System.Windows.Forms.Button copyButton;
+        private System.Windows.Forms.Button btnCapNhatDLMELLAZA;
+        private System.Windows.Forms.CheckBox chkCapNhatNguonGocTat;
+        private System.Windows.Forms.CheckBox chkCapNhatSoPH;
+        private System.Windows.Forms.Button btnCapNhatDSDaTrinhKy;
+        private System.Windows.Forms.Button btnCapNhatDSInGCN;
         private System.Windows.Forms.Panel sidePanel;
-        private System.Windows.Forms.Button resetButton;
-        private System.Windows.Forms.Button saveButton;
-        private System.Windows.Forms.Button helpButton;
+        private System.Windows.Forms.Button btnSSChenhLech;
+        private System.Windows.Forms.Button btnInsertDSExcel;
+        private System.Windows.Forms.Button btnSoSanhChenhLech;
         private System.Windows.Forms.Label countLabel;
-        private System.Windows.Forms.Button zoomOutButton;
-        private System.Windows.Forms.Button zoomInButton;
-        private System.Windows.Forms.Button lastPageButton;
-        private System.Windows.Forms.Button previousButton;
-        private System.Windows.Forms.Button firstPageButton;
+        private System.Windows.Forms.Button btnCapNhatDSDuDKCG;
+        private System.Windows.Forms.Button btnCapNhatNguonGocDon;
+        private System.Windows.Forms.Button btnSoSanhDSDaDK;
+        private System.Windows.Forms.Button btnCapNhatDiaChi;
+        private System.Windows.Forms.Button btnCapNhatMaLD;
         private System.Windows.Forms.Panel navigationPanel;
-        private System.Windows.Forms.CheckBox clearTypeCheckBox;
+        private System.Windows.Forms.CheckBox chkCapNhatLoaiDon;
         private System.Windows.Forms.Panel footerPanel;
-        private System.Windows.Forms.Button nextButton;
-        private System.Windows.Forms.Button printButton;
-        private System.Windows.Forms.TextBox searchTextBox;
-        private System.Windows.Forms.Button deleteButton;
-        private System.Windows.Forms.Button editButton;
-        private System.Windows.Forms.Button createButton;
-        private System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.Button cancelButton;
+        private System.Windows.Forms.Button btnCapNhatSoPHGCN;
+        private System.Windows.Forms.Button btnCapNhatDaDK;
+        private System.Windows.Forms.TextBox txtMa_CSD;
+        private System.Windows.Forms.Button btnThemThuaTuBD;
+        private System.Windows.Forms.Button btnCapNhatTuBD;
+        private System.Windows.Forms.Button btnXuatExcel;
+        private System.Windows.Forms.Button btnChuyenThongTinBanDo;
+        private System.Windows.Forms.Button btnOpenFileDlgBanDo;
         private System.Windows.Forms.Label filterLabel;
         private System.Windows.Forms.Panel buttonPanel;
-        private System.Windows.Forms.CheckBox selectAllCheckBox;
+        private System.Windows.Forms.CheckBox chkCapNhatDaDk;
         private System.Windows.Forms.Label messageLabel;
-        private LIS.Components.MyXPButton closeButton;
-        private LIS.Components.MyXPButton selectButton;
+        private LIS.Components.MyXPButton btnChuyenThongTinEXCEL;
+        private LIS.Components.MyXPButton btnOpenFileDlgEXCEL;
         private System.Windows.Forms.Label pathLabel;
-        private System.Windows.Forms.Button optionButton;
-        private LIS.Components.MyXPButton refreshButton;
+        private System.Windows.Forms.Button btnCapNhatHOSO;
+        private LIS.Components.MyXPButton btnChuyenThongTin;
         private System.Windows.Forms.Panel topPanel;
         private System.Windows.Forms.Panel bottomPanel;
-        private System.Windows.Forms.Label statusLabel;
-        private LIS.Components.MyXPButton browseButton;
-        private System.Windows.Forms.TextBox databasePathTextBox;
-        private System.Windows.Forms.Label connectionLabel;
+        private System.Windows.Forms.Label lblTieuDe;
+        private LIS.Components.MyXPButton btnOpenFileDlg;
+        private System.Windows.Forms.TextBox txtFileName;
+        private System.Windows.Forms.Label lblFilename;
     }
 }

@@ -25,7 +25,7 @@ namespace LIS
         /// </summary>
         private void UpdateAreaFromMap(object sender, EventArgs e)
         {
-            progressBar.Visible = true;
+            prbar.Visible = true;
             // Only rows tagged by the last Excel import have DienTichXayDungCu set, because
             // ImportFromExcel2 clears these columns before it fills them.
             sqlText = "SELECT * from THUADAT Where DienTichXayDungCu is not null and Ma_Xa = '" + GlobalDefining.strMaXa +"' order by SH_BD,Ma_Thua";
@@ -49,14 +49,14 @@ namespace LIS
                         processData.DoSQL(sqlText);
                         // The bar counts 0 to 100 and then wraps to 0, so it shows activity rather
                         // than the share of work done.
-                        if (progressBar.Value < 100)
-                            progressBar.Value++;
+                        if (prbar.Value < 100)
+                            prbar.Value++;
                         else
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                     }
                 }
                 dtbThua.Dispose();
-                progressBar.Visible = false;
+                prbar.Visible = false;
                 DialogResult iResult = MessageBox.Show("Đã Cập nhật xong Diện tích từ dữ liệu Bản đồ vào dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }
@@ -67,7 +67,7 @@ namespace LIS
         /// </summary>
         private void ImportNewOwners(object sender, EventArgs e)
         {
-            progressBar.Visible = true;
+            prbar.Visible = true;
             string sql1 = "";
             string sql2 = "";
             string MaDoiTuong = "";
@@ -93,9 +93,9 @@ namespace LIS
                         lComboValue++;
                         // The text box carries the new code into both inserts below. The owner row
                         // and the parcel row are linked only by this Ma_CSD value.
-                        searchTextBox.Text = lComboValue.ToString();
+                        txtMa_CSD.Text = lComboValue.ToString();
                         strCha = "";
-                        if (searchTextBox.Text != string.Empty)
+                        if (txtMa_CSD.Text != string.Empty)
                         {
                             ///  thua số moi  >>> tự động thêm
                             sql1 = " INSERT INTO CHUSD ( Ma_Xa, MSCSDSH, MA_DTSD, HO_CSD, TEN_CSD, Dia_danho,DIA_CHI, ";
@@ -128,7 +128,7 @@ namespace LIS
                             sql1 += " False, ";
                             // Ma_CSD for the new owner is the same code that the parcel insert
                             // below uses.
-                            sql1 += "'" + searchTextBox.Text.Trim() + "'";
+                            sql1 += "'" + txtMa_CSD.Text.Trim() + "'";
                             sql1 += ",  False,  'ViÖt Nam')";
                             bool kq1 = processData.DoSQL(sql1);
                             // Thua Dat
@@ -136,7 +136,7 @@ namespace LIS
                             sql2 = " INSERT INTO THUADAT ( Ma_Xa, Ma_CSD, SH_BD, Ma_thua,  Dia_Danh, DIEN_TICH,HinhThucSuDungRieng, NguonGocTat, NguonGoc,LoaiDon,DuDieuKienCapGiay,MSLoaiGCN, MA_MDSD,MDSDKiemKe,Ma_LD )";
                             // ToBanDo and ThuaSo are int columns in the comparison table, so no
                             // escaping is needed here.
-                            sql2 = sql2 + " Values ('" + GlobalDefining.strMaXa + "','" + searchTextBox.Text.Trim() + "','" + dr["ToBanDo"].ToString() + "','" + dr["ThuaSo"].ToString() + "'" ;
+                            sql2 = sql2 + " Values ('" + GlobalDefining.strMaXa + "','" + txtMa_CSD.Text.Trim() + "','" + dr["ToBanDo"].ToString() + "','" + dr["ThuaSo"].ToString() + "'" ;
                             if (dr["DiaChiDat"].ToString().Trim() != "")
                                 sql2 = sql2 + ", '" + dr["DiaChiDat"].ToString().Trim().Replace("'","''") + "'";
                              else
@@ -193,14 +193,14 @@ namespace LIS
                         {
                             MessageBox.Show("Chua them duoc Chu su dung moi, vui long lam lai ! (To BD = " + dr["ToBanDo"].ToString() + ", Thua = " + dr["ThuaSo"].ToString(), GlobalDefining.messCaption);
                         }
-                        if (progressBar.Value < 100)
-                            progressBar.Value++;
+                        if (prbar.Value < 100)
+                            prbar.Value++;
                         else
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                     }
                 }
                 dtResult.Dispose();
-                progressBar.Visible = false;
+                prbar.Visible = false;
                 DialogResult iResult = MessageBox.Show("Đã Thêm xong dữ liệu từ dữ liệu Bản đồ vào dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }
@@ -213,9 +213,9 @@ namespace LIS
         /// </summary>
         private void ImportFromExcel2(object sender, EventArgs e)
         {
-            if (previewGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 int i = 0;
                 string strMaCSD = "";
 
@@ -365,12 +365,12 @@ namespace LIS
                         { return; }
                     }
 
-                    if (progressBar.Value < 100)
+                    if (prbar.Value < 100)
                     {
-                        progressBar.Value++;
+                        prbar.Value++;
                     }
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
 
 
@@ -379,8 +379,8 @@ namespace LIS
                 sqlText = "UPDATE ThuaDat set LoaiDon = 3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa + "'";
                 bool kqx = processData.DoSQL(sqlText);
                 MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {
@@ -396,12 +396,12 @@ namespace LIS
         /// </summary>
         private void ImportCertificateNumbers(object sender, EventArgs e)
         {
-            if (previewGrid.DataSource != null)
+            if (dgvExcel.DataSource != null)
             {
-                progressBar.Visible = true;
+                prbar.Visible = true;
                 // This optional step gives LoaiDon 3 to parcels left without it, as
                 // ImportFromExcel2 does at its end.
-                if (clearTypeCheckBox.Checked)
+                if (chkCapNhatLoaiDon.Checked)
                 {
                     sqlText = "UPDATE ThuaDat set LoaiDon=3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa + "'";
                     processData.DoSQL(sqlText);
@@ -420,17 +420,17 @@ namespace LIS
                         bool kq2 = processData.DoSQL(sqlText);
                       }
 
-                    if (progressBar.Value < 100)
+                    if (prbar.Value < 100)
                     {
-                        progressBar.Value++;
+                        prbar.Value++;
                     }
                     else
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                 }
 
                 DialogResult iResult = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                progressBar.Value = 0;
-                progressBar.Visible = false;
+                prbar.Value = 0;
+                prbar.Visible = false;
             }
             else
             {

@@ -40,9 +40,9 @@ namespace LIS
         {
             // The check is on the grid's data source, but the loop reads sourceTable, so both are
             // expected to be filled together by the preview step.
-            if (this.previewGrid.DataSource != null)
+            if (this.dgvExcel.DataSource != null)
             {
-                this.progressBar.Visible = true;
+                this.prbar.Visible = true;
                 int num = 0;
                 string sOSTHGCN = "";
                 foreach (DataRow row in this.sourceTable.Rows)
@@ -79,19 +79,19 @@ namespace LIS
                     bool flag = this.processData.DoSQL(this.sqlText);
                     // The bar wraps back to 0 after 100 steps, so it shows activity rather than
                     // the fraction of rows done.
-                    if (this.progressBar.Value < 100)
+                    if (this.prbar.Value < 100)
                     {
-                        this.progressBar.Value++;
+                        this.prbar.Value++;
                     }
                     else
                     {
-                        this.progressBar.Value = 0;
+                        this.prbar.Value = 0;
                     }
                     num++;
                 }
                 DialogResult result = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                this.progressBar.Value = 0;
-                this.progressBar.Visible = false;
+                this.prbar.Value = 0;
+                this.prbar.Visible = false;
             }
             else
             {
@@ -106,7 +106,7 @@ namespace LIS
         /// </summary>
         private void RefreshLandRecords(object sender, EventArgs e)
         {
-            this.progressBar.Visible = true;
+            this.prbar.Visible = true;
             string str = "";
             string str2 = "";
             string str3 = "";
@@ -124,7 +124,7 @@ namespace LIS
                     {
                         // The issue number is only rewritten when it contains a space. Values that
                         // are already compact cause no update.
-                        if (this.autoRefreshCheckBox.Checked && (row["SoPhatHanhGCN"].ToString().Trim() != string.Empty))
+                        if (this.chkCapNhatSoPH.Checked && (row["SoPhatHanhGCN"].ToString().Trim() != string.Empty))
                         {
                             str = row["SoPhatHanhGCN"].ToString().Trim();
                             if (str.Contains<char>(' '))
@@ -136,12 +136,12 @@ namespace LIS
                                 this.processData.DoSQL(this.sqlText);
                             }
                         }
-                        if (this.landUseCheckBox.Checked && (row["Ma_MDSD"].ToString().Trim() != string.Empty))
+                        if (this.chkCapNhatNguonGocTat.Checked && (row["Ma_MDSD"].ToString().Trim() != string.Empty))
                         {
                             str2 = row["Ma_MDSD"].ToString().Trim();
                             this.sqlText = "Update ThuaDat set ";
                             // A land-use code longer than three characters gets both short origin
-                            // codes. The description columns are written only when noFeeCheckBox
+                            // codes. The description columns are written only when chkCapNhatNNChiTiet
                             // is checked; otherwise NguonGoc and YKienCuaVPDKQSDD keep their
                             // current values.
                             if (str2.Length > 3)
@@ -152,7 +152,7 @@ namespace LIS
                                 str6 = "";
                                 this.sqlText = this.sqlText + " NguonGocTat = '" + str3 + "'";
                                 this.sqlText = this.sqlText + " , NguonGocDatO = '" + str4 + "'";
-                                if (this.noFeeCheckBox.Checked)
+                                if (this.chkCapNhatNNChiTiet.Checked)
                                 {
                                     str5 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
                                     str6 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
@@ -164,7 +164,7 @@ namespace LIS
                             {
                                 // ONT and ODT receive identical values: one origin code,
                                 // NguonGocDatO cleared, and the fee-paying description, regardless
-                                // of noFeeCheckBox.
+                                // of chkCapNhatNNChiTiet.
                                 if (str2 == "ONT")
                                 {
                                     str3 = "CN-CTT";
@@ -187,14 +187,14 @@ namespace LIS
                                 {
                                     // Any other three-character-or-shorter code gets the other
                                     // origin code. Its description is written, and
-                                    // YKienCuaVPDKQSDD cleared, only when noFeeCheckBox is
+                                    // YKienCuaVPDKQSDD cleared, only when chkCapNhatNNChiTiet is
                                     // checked.
                                     str3 = "CN-KTT";
                                     str5 = "";
                                     str4 = "";
                                     this.sqlText = this.sqlText + " NguonGocTat = '" + str3 + "'";
                                     this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
-                                    if (this.noFeeCheckBox.Checked)
+                                    if (this.chkCapNhatNNChiTiet.Checked)
                                     {
                                         str5 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
                                         this.sqlText = this.sqlText + " , NguonGoc = '" + str5 + "'";
@@ -207,20 +207,20 @@ namespace LIS
                         }
                         // Ticks once per parcel, including parcels that were skipped, and wraps
                         // like the other handlers.
-                        if (this.progressBar.Value < 100)
+                        if (this.prbar.Value < 100)
                         {
-                            this.progressBar.Value++;
+                            this.prbar.Value++;
                         }
                         else
                         {
-                            this.progressBar.Value = 0;
+                            this.prbar.Value = 0;
                         }
                     }
                 }
                 // The completion message and hiding of the bar only happen when the query returned
                 // a table. With no table the bar stays visible.
                 table.Dispose();
-                this.progressBar.Visible = false;
+                this.prbar.Visible = false;
                 MessageBox.Show("Đã Cập nhật xong dữ liệu MELLAZA!", GlobalDefining.messCaption);
             }
         }
@@ -228,13 +228,13 @@ namespace LIS
         /// <summary>
         /// For each sheet row, looks up the parcel by columns 1 (SH_BD) and 2 (Ma_Thua) and sets
         /// origin fields from that parcel's stored land-use code. Unlike RefreshLandRecords, the
-        /// descriptions are always written and do not depend on noFeeCheckBox.
+        /// descriptions are always written and do not depend on chkCapNhatNNChiTiet.
         /// </summary>
         private void UpdateOriginFromDatabase(object sender, EventArgs e)
         {
-            if (this.previewGrid.DataSource != null)
+            if (this.dgvExcel.DataSource != null)
             {
-                this.progressBar.Visible = true;
+                this.prbar.Visible = true;
                 int num = 0;
                 string sOSH_BD = "";
                 string sOSTHGCN = "";
@@ -332,19 +332,19 @@ namespace LIS
                             table.Dispose();
                         }
                     }
-                    if (this.progressBar.Value < 100)
+                    if (this.prbar.Value < 100)
                     {
-                        this.progressBar.Value++;
+                        this.prbar.Value++;
                     }
                     else
                     {
-                        this.progressBar.Value = 0;
+                        this.prbar.Value = 0;
                     }
                     num++;
                 }
                 DialogResult result = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                this.progressBar.Value = 0;
-                this.progressBar.Visible = false;
+                this.prbar.Value = 0;
+                this.prbar.Visible = false;
             }
             else
             {
@@ -359,9 +359,9 @@ namespace LIS
         /// </summary>
         private void UpdateOriginFromPreview(object sender, EventArgs e)
         {
-            if (this.previewGrid.DataSource != null)
+            if (this.dgvExcel.DataSource != null)
             {
-                this.progressBar.Visible = true;
+                this.prbar.Visible = true;
                 int num = 0;
                 string sOSH_BD = "";
                 string sOSTHGCN = "";
@@ -419,19 +419,19 @@ namespace LIS
                     }
                     // The comparison with 100.0 promotes the int Value to double and behaves the
                     // same as the integer checks elsewhere.
-                    if (this.progressBar.Value < 100.0)
+                    if (this.prbar.Value < 100.0)
                     {
-                        this.progressBar.Value++;
+                        this.prbar.Value++;
                     }
                     else
                     {
-                        this.progressBar.Value = 0;
+                        this.prbar.Value = 0;
                     }
                     num++;
                 }
                 DialogResult result = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
-                this.progressBar.Value = 0;
-                this.progressBar.Visible = false;
+                this.prbar.Value = 0;
+                this.prbar.Visible = false;
             }
             else
             {

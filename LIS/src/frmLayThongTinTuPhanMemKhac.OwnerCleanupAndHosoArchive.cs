@@ -60,13 +60,13 @@ namespace LIS
                     if (intT > 100)
                     {
                         intT = 0;
-                        progressBar.Value = 0;
+                        prbar.Value = 0;
                     }
                     
-                    progressBar.PerformStep();
+                    prbar.PerformStep();
                 }
             }
-            progressBar.Value = 0;
+            prbar.Value = 0;
 
             processData.CloseDB();
         }
@@ -146,9 +146,9 @@ namespace LIS
                                 if (intStep > 100)
                                 {
                                     intStep = 0;
-                                    progressBar.Value = 0;
+                                    prbar.Value = 0;
                                 }
-                                progressBar.PerformStep();
+                                prbar.PerformStep();
                             }
                         }
                     }
@@ -161,12 +161,12 @@ namespace LIS
             sqlText += "   Group by MA_CSD)";
             bool xx = processData.DoSQL(sqlText);
             processData.CloseDB();
-            progressBar.Value = 0;
+            prbar.Value = 0;
         }
 
         private void ImportMdbRecords(object sender, EventArgs e)
         {
-            progressBar.Visible = true;
+            prbar.Visible = true;
 
             long iSuccess = 0;
             sqlText = "select * from HOSO where GIAY_CN <> \" \"  and GIAY_CN  is not null ";
@@ -319,9 +319,9 @@ namespace LIS
 
                     bool bl = processData.DoSQL(strThuaDat);
                     iSuccess++;
-                    if (progressBar.Value < 100)
-                        progressBar.Value +=1;
-                    else progressBar.Value = 0;
+                    if (prbar.Value < 100)
+                        prbar.Value +=1;
+                    else prbar.Value = 0;
                 }
             }
            
@@ -336,7 +336,7 @@ namespace LIS
             if (ofd.ShowDialog() == DialogResult.OK)
                 if (ofd.FileName != null && ofd.CheckFileExists == true)
                 {
-                    excelPathTextBox.Text = ofd.FileName;
+                    txtFileNameEXCEL.Text = ofd.FileName;
                     LoadExcelSheet();
                     Application.DoEvents();
                 }

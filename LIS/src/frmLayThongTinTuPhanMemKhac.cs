@@ -98,15 +98,15 @@ namespace LIS
             CodeLookup = new LandRecordQueries();
             TextConverter = new Data.FontConverter();
             certificateFormatter = TextConverter;
-            progressBar.Minimum = 0;
-            progressBar.Maximum = 100;
-            progressBar.Step = 1;
-            progressBar.Visible = false;
+            prbar.Minimum = 0;
+            prbar.Maximum = 100;
+            prbar.Step = 1;
+            prbar.Visible = false;
             DatabaseHelper.OpenConnect();
             // The commune, district and province names are read once here and kept for the life of
             // the form. Only the three display names go through ConvertToUnicode; the escaped
             // commune name and the level id are kept exactly as returned.
-            statusLabel.Text = CodeLookup.GetFullAddressAlt(DatabaseHelper.oConnect);
+            lblTieuDe.Text = CodeLookup.GetFullAddressAlt(DatabaseHelper.oConnect);
             pTenXa_Sql = CodeLookup.GetCommuneNameEscaped(DatabaseHelper.oConnect);
             pTenXa = TextConverter.ConvertToUnicode(CodeLookup.GetCommuneName(DatabaseHelper.oConnect));
             pTenHuyen = TextConverter.ConvertToUnicode(CodeLookup.GetDistrictName(DatabaseHelper.oConnect));
@@ -131,7 +131,7 @@ namespace LIS
             {
                 if (open_file.FileName != null && open_file.CheckFileExists)
                 {
-                    databasePathTextBox.Text = open_file.FileName;
+                    txtFileName.Text = open_file.FileName;
                     // Builds a Jet 4.0 OLE DB connection string around the chosen .mdb path;
                     // DoSQLMDB and ConnectMDB open new connections from this string.
                     pFile_Path = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + open_file.FileName + "; ";
