@@ -13,8 +13,8 @@ namespace LIS
         /// <summary>
         /// Exports every parcel and owner of the current commune (GlobalDefining.strMaXa) to an
         /// Excel 2003 XML workbook under StartupPath\&lt;commune code&gt;\&lt;commune
-        /// code&gt;ViLis.xls. The layout is chosen by checkRural, then checkAquatic, then
-        /// checkForest; with none of them checked the shorter "Data" plus "Giai thich" layout is
+        /// code&gt;ViLis.xls. The layout is chosen by chkMau1, then chkMau3, then
+        /// chkMau32; with none of them checked the shorter "Data" plus "Giai thich" layout is
         /// written. Any existing file of that name is overwritten.
         /// </summary>
         private void ExportViLisExcel(object sender, System.EventArgs e)
@@ -36,12 +36,12 @@ namespace LIS
             {
                 DirectoryInfo di1 = Directory.CreateDirectory(dir);
             }
-            progressBar.Visible = true;
+            prbar.Visible = true;
 
             // The extension is .xls but the content is SpreadsheetML text. The processing
             // instruction on the second line is what makes Excel open it as a workbook.
             string filename = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "ViLis.xls";
-            fileStatusLabel.Text = filename;
+            lbFile.Text = filename;
 
             // The writer uses the StreamWriter default of UTF-8, which agrees with the XML
             // declaration having no encoding attribute. It is closed only at the end of the
@@ -82,7 +82,7 @@ namespace LIS
 
             // The three column layouts share one style table. Every ss:StyleID used by the rows
             // below (s63 to s81) must be declared here, or Excel refuses to open the file.
-            if (checkRural.Checked || checkAquatic.Checked || checkForest.Checked)
+            if (chkMau1.Checked || chkMau3.Checked || chkMau32.Checked)
             {
                 sw.WriteLine(" <Styles>");
                 sw.WriteLine(" <Style ss:ID='Default' ss:Name='Normal'>");
@@ -195,9 +195,9 @@ namespace LIS
                 sw.WriteLine(" </Style>");
                 sw.WriteLine(" </Styles>");
 
-                if (checkRural.Checked)
+                if (chkMau1.Checked)
                 {
-                    // Layout 1 (checkRural): one title row, one header row, then one data row per
+                    // Layout 1 (chkMau1): one title row, one header row, then one data row per
                     // query row with 63 columns.
                     sw.WriteLine(" <Worksheet ss:Name='Sheet1'>");
                     // ExpandedColumnCount and ExpandedRowCount must not be smaller than the
@@ -346,10 +346,10 @@ namespace LIS
                 }
                 else
                 {
-                    // Layout 2 (checkAquatic): its header uses a different column order from
+                    // Layout 2 (chkMau3): its header uses a different column order from
                     // layout 1, and it also writes address columns split into hamlet, commune,
                     // district and province.
-                    if (checkAquatic.Checked) 
+                    if (chkMau3.Checked) 
                     {
                         sw.WriteLine(" <Worksheet ss:Name='Sheet1'>");
                         // The header row has 59 cells. An owner whose land-use code is longer than
@@ -486,7 +486,7 @@ namespace LIS
                     }
                     else
                     {
-                        // Layout 3 (checkForest): the headers are field names instead of display
+                        // Layout 3 (chkMau32): the headers are field names instead of display
                         // captions. Each data row has 71 cells, within the declared 86 columns.
                         sw.WriteLine(" <Worksheet ss:Name='Sheet1'>");
                         sw.WriteLine(" <Table ss:ExpandedColumnCount='86' ss:ExpandedRowCount='99999' x:FullColumns='1'   x:FullRows='1' ss:DefaultRowHeight='15'>");
@@ -770,8 +770,8 @@ namespace LIS
                             sDiachivc = textConverter.UNICODE2TCVN(rDataView["DiaChiVC"].ToString());
 
                         // Layout 1 writes exactly one row per query row. Its cells follow the
-                        // rural header order written above.
-                        if (checkRural.Checked)
+                        // layout 1 header order written above.
+                        if (chkMau1.Checked)
                         {
                             sw.WriteLine(" <Row ss:Height='16.5'> ");
                             // Type Number cells must hold text that Excel reads as a number.
@@ -890,18 +890,18 @@ namespace LIS
                         else
                         {
                             // Layout 2. A parcel whose Ma_MDSD is longer than 5 characters is a
-                            // combined land use. In district mode (districtRadio) it is written as
+                            // combined land use. In split-row mode (optTachHang) it is written as
                             // two rows: the residential part here and the remaining part in a
                             // second row below.
-                            if (checkAquatic.Checked)
+                            if (chkMau3.Checked)
                             {
                                 sw.WriteLine(" <Row ss:Height='16.5'> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + i + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + rDataView["SH_BD"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + rDataView["Ma_Thua"].ToString() + "</Data></Cell> ");
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
-                                    // In district mode a combined-use parcel shows only its
+                                    // In split-row mode a combined-use parcel shows only its
                                     // residential area DienTichTho in this first row. The rest
                                     // goes to the second row.
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
@@ -912,7 +912,7 @@ namespace LIS
                                 else
                                     sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
@@ -932,7 +932,7 @@ namespace LIS
                                 else
                                     sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["HinhThucSuDungRieng"].ToString() + "</Data></Cell> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Ma_MDSD"].ToString().Substring(0, 3) + "</Data></Cell> ");
@@ -947,7 +947,7 @@ namespace LIS
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
@@ -965,9 +965,9 @@ namespace LIS
                                 else
                                     sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocTat"].ToString() + "</Data></Cell> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
-                                    // In district mode the residential part always gets the
+                                    // In split-row mode the residential part always gets the
                                     // duration "Lâu dài" (long-term). In commune mode a combined
                                     // code has its duration worked out by GetGhiChu
                                     // from the code and HanSuDung.
@@ -1092,10 +1092,10 @@ namespace LIS
 
                                 sw.WriteLine(" </Row> ");
                                 
-                                // Second row for a combined-use parcel in district mode. It
+                                // Second row for a combined-use parcel in split-row mode. It
                                 // repeats the same row number i, sheet and parcel, and carries the
                                 // non-residential part.
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
@@ -1253,12 +1253,12 @@ namespace LIS
 
                                 // Layout 3 (default branch). Its cells must follow the field-name
                                 // header order written above. As in layout 2, a combined-use
-                                // parcel in district mode gets a second row below.
+                                // parcel in split-row mode gets a second row below.
                                 sw.WriteLine(" <Row ss:Height='16.5'> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + i + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + rDataView["SH_BD"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='Number'>" + rDataView["Ma_Thua"].ToString() + "</Data></Cell> ");
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                         sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["DienTichTho"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
@@ -1268,7 +1268,7 @@ namespace LIS
                                 else
                                     sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + Convert.ToString(rDataView["Dien_Tich"], CultureInfo.InvariantCulture) + "</Data></Cell> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                         sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["Ma_MDSD"].ToString().Substring(0, 3) + "</Data></Cell> ");
@@ -1282,7 +1282,7 @@ namespace LIS
                                 sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["ThuaCu"].ToString() + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["MDSDCu"].ToString()) + "</Data></Cell> ");
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='Number'>" + textConverter.UNICODE2TCVN(Convert.ToString(rDataView["DienTichCu"], CultureInfo.InvariantCulture)) + "</Data></Cell> ");
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
@@ -1298,7 +1298,7 @@ namespace LIS
                                     sw.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='Number'>" + rDataView["HinhThucSuDungRieng"].ToString() + "</Data></Cell> ");
 
                                
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
@@ -1313,7 +1313,7 @@ namespace LIS
                                 else
                                     sw.WriteLine(" <Cell ss:StyleID='s69'><Data ss:Type='String'>" + rDataView["NguonGocTat"].ToString() + "</Data></Cell> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                         sw.WriteLine(" <Cell ss:StyleID='s66'><Data ss:Type='String'>Lâu dài</Data></Cell> ");
@@ -1482,7 +1482,7 @@ namespace LIS
                                 sw.WriteLine(" <Cell ss:StyleID='s79'><Data ss:Type='String'>" + textConverter.UNICODE2TCVN(rDataView["NamThanhLapBDCu"].ToString()) + "</Data></Cell> ");
                                 sw.WriteLine(" </Row> ");
 
-                                if (districtRadio.Checked)
+                                if (optTachHang.Checked)
                                 {
                                     if (rDataView["Ma_MDSD"].ToString().Length > 5)
                                     {
@@ -1654,9 +1654,9 @@ namespace LIS
                         if (j > 1000)
                         {
                             j = 0;
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
-                        progressBar.PerformStep();
+                        prbar.PerformStep();
                     }
                 }
 
@@ -2348,9 +2348,9 @@ namespace LIS
                         if (j > 1000)
                         {
                             j = 0;
-                            progressBar.Value = 0;
+                            prbar.Value = 0;
                         }
-                        progressBar.PerformStep();
+                        prbar.PerformStep();
                     }
                 }
                 sw.WriteLine(" </Table>");
@@ -2601,12 +2601,12 @@ namespace LIS
             // Drop_MucDichSuDung runs after the file is written, so whatever it changes does
             // not appear in this export.
             Drop_MucDichSuDung();
-            progressBar.Value = 0;
+            prbar.Value = 0;
 
             // The success message is shown whenever the method gets this far. It does not reflect
             // whether the update at the start succeeded or whether any rows were written.
             MessageBox.Show("Đã chuyển dữ liệu từ MELLAZA sang file Excel ViLis !", GlobalDefining.messCaption);
-            progressBar.Visible = false;
+            prbar.Visible = false;
         }
 
         private static double ParseAreaValue(string sValue)

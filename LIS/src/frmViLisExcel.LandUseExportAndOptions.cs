@@ -211,44 +211,44 @@ namespace LIS
         /// </summary>
         private void chkLaxk_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkRural.Checked)
+            if (chkMau1.Checked)
             {
-                checkUrban.Checked = false;
-                checkAquatic.Checked = false;
+                chkMau2.Checked = false;
+                chkMau3.Checked = false;
             }
         }
 
         /// <summary>
-        /// Choosing urban also forces the no-split option.
+        /// Choosing layout 2 also forces the no-split option.
         /// </summary>
         private void chkXskx_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkUrban.Checked)
+            if (chkMau2.Checked)
             {
-                checkRural.Checked = false;
-                checkAquatic.Checked = false;
-                checkForest.Checked = false;
-                noSplitRadio.Checked = true ; 
+                chkMau1.Checked = false;
+                chkMau3.Checked = false;
+                chkMau32.Checked = false;
+                optKhongTachHang.Checked = true ; 
             }
         }
 
         private void chkLaDk_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkAquatic.Checked)
+            if (chkMau3.Checked)
             {
-                checkRural.Checked = false;
-                checkUrban.Checked = false;
-                checkForest.Checked = false;
+                chkMau1.Checked = false;
+                chkMau2.Checked = false;
+                chkMau32.Checked = false;
             }
         }
 
         private void chkLxkVN_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkForest.Checked)
+            if (chkMau32.Checked)
             {
-                checkRural.Checked = false;
-                checkUrban.Checked = false;
-                checkAquatic.Checked = false;
+                chkMau1.Checked = false;
+                chkMau2.Checked = false;
+                chkMau3.Checked = false;
             }
         }
 

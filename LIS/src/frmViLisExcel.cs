@@ -30,12 +30,12 @@ namespace LIS
             textConverter = new FontConverter();
             // With the range 0 to 1000 and a step of 1, PerformStep advances the bar by a tenth of
             // a percent.
-            progressBar.Minimum = 0;
-            progressBar.Maximum = 1000;
-            progressBar.Step = 1;
-            progressBar.Visible = false;
+            prbar.Minimum = 0;
+            prbar.Maximum = 1000;
+            prbar.Step = 1;
+            prbar.Visible = false;
             dataAccess.OpenConnect();
-            connectionLabel.Text = lookupService.GetFullAddressWithTitles(dataAccess.oConnect);
+            lblTieuDe.Text = lookupService.GetFullAddressWithTitles(dataAccess.oConnect);
             districtName = textConverter.ConvertToUnicode(lookupService.GetCommuneName(dataAccess.oConnect));
             wardName = textConverter.ConvertToUnicode(lookupService.GetAdminUnitTitleShort(dataAccess.oConnect));
             landCode = lookupService.GetFormattedAddress(dataAccess.oConnect);
@@ -52,9 +52,9 @@ namespace LIS
             // follow it.
             if (GlobalDefining.strMaTinh == "68")
             {
-                checkUrban.Checked = true;
-                checkRural.Checked = false;
-                noSplitRadio.Checked = true;
+                chkMau2.Checked = true;
+                chkMau1.Checked = false;
+                optKhongTachHang.Checked = true;
             }
         }
 
