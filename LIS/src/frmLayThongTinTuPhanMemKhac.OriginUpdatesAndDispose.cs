@@ -107,12 +107,12 @@ namespace LIS
         private void RefreshLandRecords(object sender, EventArgs e)
         {
             this.prbar.Visible = true;
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
+            string soPhatHanh = "";
+            string maMDSD = "";
+            string tGOC = "";
+            string nguonGocDatO = "";
+            string goc = "";
+            string yKienVPDK = "";
             this.sqlText = "SELECT * from THUADAT Where  Ma_Xa = '" + GlobalDefining.strMaXa + "' order by SH_BD,Ma_Thua";
             this.processData.ConnectDB(this.sqlText);
             if (this.processData.oDataSet.Tables.Count > 0)
@@ -126,38 +126,38 @@ namespace LIS
                         // are already compact cause no update.
                         if (this.chkCapNhatSoPH.Checked && (row["SoPhatHanhGCN"].ToString().Trim() != string.Empty))
                         {
-                            str = row["SoPhatHanhGCN"].ToString().Trim();
-                            if (str.Contains<char>(' '))
+                            soPhatHanh = row["SoPhatHanhGCN"].ToString().Trim();
+                            if (soPhatHanh.Contains<char>(' '))
                             {
-                                str = str.Replace(" ", "");
+                                soPhatHanh = soPhatHanh.Replace(" ", "");
                                 this.sqlText = "Update ThuaDat set ";
-                                this.sqlText = this.sqlText + " SoPhatHanhGCN = '" + EscapeSql(str) + "'";
+                                this.sqlText = this.sqlText + " SoPhatHanhGCN = '" + EscapeSql(soPhatHanh) + "'";
                                 this.sqlText = this.sqlText + " Where SH_BD = " + row["SH_BD"] + " and Ma_Thua = " + row["Ma_Thua"] + " And Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
                                 this.processData.DoSQL(this.sqlText);
                             }
                         }
                         if (this.chkCapNhatNguonGocTat.Checked && (row["Ma_MDSD"].ToString().Trim() != string.Empty))
                         {
-                            str2 = row["Ma_MDSD"].ToString().Trim();
+                            maMDSD = row["Ma_MDSD"].ToString().Trim();
                             this.sqlText = "Update ThuaDat set ";
                             // A land-use code longer than three characters gets both short origin
                             // codes. The description columns are written only when chkCapNhatNNChiTiet
                             // is checked; otherwise NguonGoc and YKienCuaVPDKQSDD keep their
                             // current values.
-                            if (str2.Length > 3)
+                            if (maMDSD.Length > 3)
                             {
-                                str3 = "CN-KTT";
-                                str4 = "CN-CTT";
-                                str5 = "";
-                                str6 = "";
-                                this.sqlText = this.sqlText + " NguonGocTat = '" + str3 + "'";
-                                this.sqlText = this.sqlText + " , NguonGocDatO = '" + str4 + "'";
+                                tGOC = "CN-KTT";
+                                nguonGocDatO = "CN-CTT";
+                                goc = "";
+                                yKienVPDK = "";
+                                this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
+                                this.sqlText = this.sqlText + " , NguonGocDatO = '" + nguonGocDatO + "'";
                                 if (this.chkCapNhatNNChiTiet.Checked)
                                 {
-                                    str5 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
-                                    str6 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-                                    this.sqlText = this.sqlText + " , NguonGoc = '" + str5 + "'";
-                                    this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD = '" + str6 + "'";
+                                    goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
+                                    yKienVPDK = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
+                                    this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
+                                    this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD = '" + yKienVPDK + "'";
                                 }
                             }
                             else
@@ -165,23 +165,23 @@ namespace LIS
                                 // ONT and ODT receive identical values: one origin code,
                                 // NguonGocDatO cleared, and the fee-paying description, regardless
                                 // of chkCapNhatNNChiTiet.
-                                if (str2 == "ONT")
+                                if (maMDSD == "ONT")
                                 {
-                                    str3 = "CN-CTT";
-                                    str5 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-                                    str4 = "";
-                                    this.sqlText = this.sqlText + " NguonGocTat = '" + str3 + "'";
+                                    tGOC = "CN-CTT";
+                                    goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
+                                    nguonGocDatO = "";
+                                    this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
                                     this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
-                                    this.sqlText = this.sqlText + " , NguonGoc = '" + str5 + "'";
+                                    this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
                                 }
-                                else if (str2 == "ODT")
+                                else if (maMDSD == "ODT")
                                 {
-                                    str3 = "CN-CTT";
-                                    str5 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-                                    str4 = "";
-                                    this.sqlText = this.sqlText + " NguonGocTat = '" + str3 + "'";
+                                    tGOC = "CN-CTT";
+                                    goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
+                                    nguonGocDatO = "";
+                                    this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
                                     this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
-                                    this.sqlText = this.sqlText + " , NguonGoc = '" + str5 + "'";
+                                    this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
                                 }
                                 else
                                 {
@@ -189,15 +189,15 @@ namespace LIS
                                     // origin code. Its description is written, and
                                     // YKienCuaVPDKQSDD cleared, only when chkCapNhatNNChiTiet is
                                     // checked.
-                                    str3 = "CN-KTT";
-                                    str5 = "";
-                                    str4 = "";
-                                    this.sqlText = this.sqlText + " NguonGocTat = '" + str3 + "'";
+                                    tGOC = "CN-KTT";
+                                    goc = "";
+                                    nguonGocDatO = "";
+                                    this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
                                     this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
                                     if (this.chkCapNhatNNChiTiet.Checked)
                                     {
-                                        str5 = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
-                                        this.sqlText = this.sqlText + " , NguonGoc = '" + str5 + "'";
+                                        goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
+                                        this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
                                         this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD =  null ";
                                     }
                                 }
@@ -241,8 +241,8 @@ namespace LIS
                 string sMDSD = "";
                 string tGOC = "";
                 string goc = "";
-                string s_NguonGocTat = "";
-                string s_NguonGocDatO = "";
+                string nguonGocDatO = "";
+                string yKienVPDK = "";
                 foreach (DataRow row in this.sourceTable.Rows)
                 {
                     // Rows with an empty SH_BD cell are skipped but still advance the progress
@@ -276,12 +276,12 @@ namespace LIS
                                         {
                                             tGOC = "CN-KTT";
                                             goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
-                                            s_NguonGocTat = "CN-CTT";
-                                            s_NguonGocDatO = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
+                                            nguonGocDatO = "CN-CTT";
+                                            yKienVPDK = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
                                             this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
-                                            this.sqlText = this.sqlText + " , NguonGocDatO = '" + s_NguonGocTat + "'";
+                                            this.sqlText = this.sqlText + " , NguonGocDatO = '" + nguonGocDatO + "'";
                                             this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
-                                            this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD = '" + s_NguonGocDatO + "'";
+                                            this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD = '" + yKienVPDK + "'";
                                         }
                                         else
                                         {
@@ -292,8 +292,8 @@ namespace LIS
                                             {
                                                 tGOC = "CN-CTT";
                                                 goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-                                                s_NguonGocDatO = "";
-                                                s_NguonGocTat = "";
+                                                yKienVPDK = "";
+                                                nguonGocDatO = "";
                                                 this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
                                                 this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
                                                 this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
@@ -303,7 +303,7 @@ namespace LIS
                                             {
                                                 tGOC = "CN-CTT";
                                                 goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-                                                s_NguonGocDatO = "";
+                                                yKienVPDK = "";
                                                 this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
                                                 this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
                                                 this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
@@ -312,7 +312,7 @@ namespace LIS
                                             {
                                                 tGOC = "CN-KTT";
                                                 goc = "C«ng nhËn QSD§ nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
-                                                s_NguonGocDatO = "";
+                                                yKienVPDK = "";
                                                 this.sqlText = this.sqlText + " NguonGocTat = '" + tGOC + "'";
                                                 this.sqlText = this.sqlText + " , NguonGocDatO =  null ";
                                                 this.sqlText = this.sqlText + " , NguonGoc = '" + goc + "'";
@@ -367,8 +367,8 @@ namespace LIS
                 string sOSTHGCN = "";
                 string tGOC = "";
                 string goc = "";
-                string hamxuly = "";
-                string sONGUYENNHAN_CHENHLECH = "";
+                string nguonGocDatO = "";
+                string yKienVPDK = "";
                 foreach (DataRow row in this.sourceTable.Rows)
                 {
                     if (row[1].ToString().Trim() != "")
@@ -398,8 +398,8 @@ namespace LIS
                         }
                         if (row[7].ToString().Trim() != "")
                         {
-                            hamxuly = row[7].ToString().Trim();
-                            this.sqlText = this.sqlText + " , NguonGocDatO = '" + EscapeSql(hamxuly) + "'";
+                            nguonGocDatO = row[7].ToString().Trim();
+                            this.sqlText = this.sqlText + " , NguonGocDatO = '" + EscapeSql(nguonGocDatO) + "'";
                         }
                         else
                         {
@@ -407,8 +407,8 @@ namespace LIS
                         }
                         if (row[8].ToString().Trim() != "")
                         {
-                            sONGUYENNHAN_CHENHLECH = row[8].ToString().Trim();
-                            this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD = '" + EscapeSql(sONGUYENNHAN_CHENHLECH) + "'";
+                            yKienVPDK = row[8].ToString().Trim();
+                            this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD = '" + EscapeSql(yKienVPDK) + "'";
                         }
                         else
                         {
