@@ -517,14 +517,14 @@ namespace LIS
                                 string[] arr = strMaXa.Split('+');
                                 if (arr.Length > 1)
                                 {
-                                    bool flag = double.TryParse(arr[0], out f);
-                                    bool flag1 = double.TryParse(arr[1], out fA);
+                                    double.TryParse(arr[0], out f);
+                                    double.TryParse(arr[1], out fA);
                                     fLand = f + fA;
                                 }
                             }
                             else
                             {
-                                bool flag = double.TryParse(dtrExcel[35].ToString().Trim(), out fLand);
+                                double.TryParse(dtrExcel[35].ToString().Trim(), out fLand);
                             }
                             #endregion
 
@@ -640,14 +640,14 @@ namespace LIS
                                 string[] arr = strMaXa.Split('+');
                                 if (arr.Length > 1)
                                 {
-                                    bool flag = double.TryParse(arr[0], out fB1);
-                                    bool flag1 = double.TryParse(arr[1], out fA1);
+                                    double.TryParse(arr[0], out fB1);
+                                    double.TryParse(arr[1], out fA1);
                                     fTypeUse = fB1 + fA1;
                                 }
                             }
                             else
                             {
-                                bool flag = double.TryParse(strMaXa, out fTypeUse);
+                                double.TryParse(strMaXa, out fTypeUse);
                             }
                             #endregion
                             // Areas are rounded to one decimal before they are written. fTypeUse
@@ -910,7 +910,7 @@ namespace LIS
                                 // Column 58 sets MSLoaiGCN. A blank, unparsable or zero value
                                 // stores 11.
                                 iii = 0;
-                                bool flag = int.TryParse(dtrExcel[58].ToString().Trim(), out iii);
+                                int.TryParse(dtrExcel[58].ToString().Trim(), out iii);
                                 if (iii == 0) iii = 11;
                                 currentSql = currentSql + ",'" + iii + "'";
                             }

@@ -43,7 +43,6 @@ namespace LIS
             if (this.dgvExcel.DataSource != null)
             {
                 this.prbar.Visible = true;
-                int num = 0;
                 string sOSTHGCN = "";
                 foreach (DataRow row in this.sourceTable.Rows)
                 {
@@ -76,7 +75,7 @@ namespace LIS
                     }
                     this.sqlText = this.sqlText + " Where SH_BD = " + SqlNumber(row[5].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[6].ToString().Trim());
                     this.sqlText = this.sqlText + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                    bool flag = this.processData.DoSQL(this.sqlText);
+                    this.processData.DoSQL(this.sqlText);
                     // The bar wraps back to 0 after 100 steps, so it shows activity rather than
                     // the fraction of rows done.
                     if (this.prbar.Value < 100)
@@ -87,15 +86,14 @@ namespace LIS
                     {
                         this.prbar.Value = 0;
                     }
-                    num++;
                 }
-                DialogResult result = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 this.prbar.Value = 0;
                 this.prbar.Visible = false;
             }
             else
             {
-                DialogResult result2 = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
@@ -203,7 +201,7 @@ namespace LIS
                                 }
                             }
                             this.sqlText = this.sqlText + " Where SH_BD = " + row["SH_BD"] + " and Ma_Thua = " + row["Ma_Thua"] + " And Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                            bool flag = this.processData.DoSQL(this.sqlText);
+                            this.processData.DoSQL(this.sqlText);
                         }
                         // Ticks once per parcel, including parcels that were skipped, and wraps
                         // like the other handlers.
@@ -235,7 +233,6 @@ namespace LIS
             if (this.dgvExcel.DataSource != null)
             {
                 this.prbar.Visible = true;
-                int num = 0;
                 string sOSH_BD = "";
                 string sOSTHGCN = "";
                 string sMDSD = "";
@@ -323,7 +320,7 @@ namespace LIS
                                         // so the update targets exactly the rows found by the
                                         // lookup.
                                         this.sqlText = this.sqlText + " Where SH_BD = " + row2["SH_BD"] + " and Ma_Thua = " + row2["Ma_Thua"] + " And Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                                        bool flag = this.processData.DoSQL(this.sqlText);
+                                        this.processData.DoSQL(this.sqlText);
                                     }
                                 }
                             }
@@ -340,9 +337,8 @@ namespace LIS
                     {
                         this.prbar.Value = 0;
                     }
-                    num++;
                 }
-                DialogResult result = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 this.prbar.Value = 0;
                 this.prbar.Visible = false;
             }
@@ -362,7 +358,6 @@ namespace LIS
             if (this.dgvExcel.DataSource != null)
             {
                 this.prbar.Visible = true;
-                int num = 0;
                 string sOSH_BD = "";
                 string sOSTHGCN = "";
                 string tGOC = "";
@@ -415,7 +410,7 @@ namespace LIS
                             this.sqlText = this.sqlText + " , YKienCuaVPDKQSDD =  null ";
                         }
                         this.sqlText = this.sqlText + " Where SH_BD = " + SqlNumber(row[1].ToString().Trim()) + " and Ma_Thua = " + SqlNumber(row[2].ToString().Trim()) + " And Ma_Xa = '" + GlobalDefining.strMaXa + "' ";
-                        bool flag = this.processData.DoSQL(this.sqlText);
+                        this.processData.DoSQL(this.sqlText);
                     }
                     // The comparison with 100.0 promotes the int Value to double and behaves the
                     // same as the integer checks elsewhere.
@@ -427,15 +422,14 @@ namespace LIS
                     {
                         this.prbar.Value = 0;
                     }
-                    num++;
                 }
-                DialogResult result = MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
+                MessageBox.Show("Đã cập nhật xong dữ liệu từ file Excel !");
                 this.prbar.Value = 0;
                 this.prbar.Visible = false;
             }
             else
             {
-                DialogResult result2 = MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
+                MessageBox.Show("Vui lòng chọn và xem trước thông tin file excel trước khi chuyển vào phần mềm !");
             }
         }
 
