@@ -27,7 +27,7 @@ namespace LIS
             this.communeLabel = new System.Windows.Forms.Label();
             this.communeTextBox = new System.Windows.Forms.TextBox();
             this.issuerPanel = new System.Windows.Forms.Panel();
-            this.radioButton = new System.Windows.Forms.RadioButton();
+            this.issuerCodeRadio = new System.Windows.Forms.RadioButton();
             this.areaRadio = new System.Windows.Forms.RadioButton();
             this.datePanel = new System.Windows.Forms.Panel();
             this.useRegistryDateRadio = new System.Windows.Forms.RadioButton();
@@ -234,23 +234,23 @@ namespace LIS
             // 
             // issuerPanel
             // 
-            this.issuerPanel.Controls.Add(this.radioButton);
+            this.issuerPanel.Controls.Add(this.issuerCodeRadio);
             this.issuerPanel.Controls.Add(this.areaRadio);
             this.issuerPanel.Location = new System.Drawing.Point(8, 46);
             this.issuerPanel.Name = "issuerPanel";
             this.issuerPanel.Size = new System.Drawing.Size(260, 46);
             this.issuerPanel.TabIndex = 18;
             // 
-            // radioButton
+            // issuerCodeRadio
             // 
-            this.radioButton.Location = new System.Drawing.Point(0, 0);
-            this.radioButton.Name = "radioButton";
-            this.radioButton.Size = new System.Drawing.Size(260, 20);
-            this.radioButton.TabIndex = 19;
-            this.radioButton.Text = "Đã nhập nơi cấp GCN (CH, CS, CT)";
-            this.radioButton.UseVisualStyleBackColor = true;
-            this.radioButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.radioButton.ForeColor = System.Drawing.Color.Black;
+            this.issuerCodeRadio.Location = new System.Drawing.Point(0, 0);
+            this.issuerCodeRadio.Name = "issuerCodeRadio";
+            this.issuerCodeRadio.Size = new System.Drawing.Size(260, 20);
+            this.issuerCodeRadio.TabIndex = 19;
+            this.issuerCodeRadio.Text = "Đã nhập nơi cấp GCN (CH, CS, CT)";
+            this.issuerCodeRadio.UseVisualStyleBackColor = true;
+            this.issuerCodeRadio.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.issuerCodeRadio.ForeColor = System.Drawing.Color.Black;
             // 
             // areaRadio
             // 
@@ -483,7 +483,7 @@ namespace LIS
         private System.Windows.Forms.Label communeLabel;
         private System.Windows.Forms.TextBox communeTextBox;
         private System.Windows.Forms.Panel issuerPanel;
-        private System.Windows.Forms.RadioButton radioButton;
+        private System.Windows.Forms.RadioButton issuerCodeRadio;
         private System.Windows.Forms.RadioButton areaRadio;
         private System.Windows.Forms.Panel datePanel;
         private System.Windows.Forms.RadioButton useRegistryDateRadio;

@@ -84,7 +84,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// Maps a certificate origin to a code. With the radio button checked, CH gives 0, CS gives
+        /// Maps a certificate origin to a code. With issuerCodeRadio checked, CH gives 0, CS gives
         /// 2 and CT gives 1, and any other value keeps 0. Otherwise Area "1" gives 0 and any other
         /// area gives 1. A blank origin always gives 0. HoSo must not be null because Trim is
         /// called on it.
@@ -94,7 +94,7 @@ namespace LIS
             string tmp = "0";
             if (HoSo.Trim() != "")
             {
-                if (this.radioButton.Checked)
+                if (this.issuerCodeRadio.Checked)
                 {
                     switch (HoSo)
                     {
@@ -131,7 +131,7 @@ namespace LIS
             string tmp = "0";
             if (HoSo.Trim() != "")
             {
-                if (this.radioButton.Checked)
+                if (this.issuerCodeRadio.Checked)
                 {
                     switch (HoSo)
                     {
@@ -170,7 +170,7 @@ namespace LIS
             string tmp = "UBND " + this.provinceName;
             if (HoSo.Trim() != "")
             {
-                if (this.radioButton.Checked)
+                if (this.issuerCodeRadio.Checked)
                 {
                     switch (HoSo)
                     {
