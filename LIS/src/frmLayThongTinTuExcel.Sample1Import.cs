@@ -7,7 +7,7 @@ namespace LIS
 {
 	public partial class frmLayThongTinTuExcel : System.Windows.Forms.Form
 	{
-	private void ImportExcelData2()
+	private void ImportSample1()
 	{
 		if (dgvExcel.DataSource != null)
 		{

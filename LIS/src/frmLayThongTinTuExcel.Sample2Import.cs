@@ -15,7 +15,7 @@ namespace LIS
         /// links owners to parcels and fills in default land-use terms. Column positions in
         /// excelTable are fixed, so a sheet with a different layout lands data in the wrong fields.
         /// </summary>
-        void ImportExcelData()
+        void ImportSample2()
         {
             // A grid with no DataSource means no preview was loaded, so nothing is written and the
             // user only gets a prompt.

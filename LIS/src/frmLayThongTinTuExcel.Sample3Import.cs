@@ -19,7 +19,7 @@ namespace LIS
         /// parcels and fills in default land-use terms. All reads go by fixed column positions (0
         /// to 92), so the spreadsheet layout must match those indexes exactly.
         /// </summary>
-        private void ImportParcelsFromExcel()
+        private void ImportSample3()
         {
             // Nothing is imported unless a preview has been loaded into the grid; otherwise the
             // user is asked to preview first.

@@ -9,24 +9,24 @@ namespace LIS
     public partial class frmLayThongTinTuExcel : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Chooses the import routine from the selected layout: option 1 runs ImportExcelData2,
-        /// option 2 runs ImportExcelData, and anything else runs ImportParcelsFromExcel.
+        /// Chooses the import routine from the selected layout: option 1 runs ImportSample1,
+        /// option 2 runs ImportSample2, and anything else runs ImportSample3.
         /// </summary>
         private void OnTransferButtonClick(object sender, EventArgs e)
         {
             if (optMau1.Checked)
             {
-                ImportExcelData2();
+                ImportSample1();
             }
             else
             {
                 if (optMau2.Checked)
                 {
-                    ImportExcelData();
+                    ImportSample2();
                 }
                 else
                 {
-                    ImportParcelsFromExcel();
+                    ImportSample3();
                 }
             }
         }
