@@ -103,7 +103,7 @@ namespace LIS
             this.lnkExcel.TabIndex = 478;
             this.lnkExcel.TabStop = true;
             this.lnkExcel.Text = "file mẫu 1";
-            this.lnkExcel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnTemplateLinkClicked);
+            this.lnkExcel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OpenSample1Link);
             // 
             // chkUnicode
             // 

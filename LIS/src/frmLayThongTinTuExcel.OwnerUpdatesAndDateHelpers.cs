@@ -199,7 +199,7 @@ namespace LIS
             prbar.Value = 0;
         }
 
-        private void OnTemplateLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void OpenSample1Link(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
