@@ -66,8 +66,8 @@ namespace LIS
                             HoTen = HoTen.Substring(0, 9);
                         if (chkUnicode.Checked == true)
                         {
-                            Ten = nameFormatter.Translation(Ten);
-                            HoTen = nameFormatter.Translation(HoTen);
+                            Ten = fontConverter.Translation(Ten);
+                            HoTen = fontConverter.Translation(HoTen);
                         }
                         // ma is bumped before the column 1 check, so a row with an empty map sheet
                         // number still uses up an id.
@@ -193,7 +193,7 @@ namespace LIS
                                 {
                                     if (CA.Length < 20)
                                     {
-                                        pendingSql = pendingSql + ",'" + EscapeSqlText(nameFormatter.Translation(CA)) + "'";
+                                        pendingSql = pendingSql + ",'" + EscapeSqlText(fontConverter.Translation(CA)) + "'";
                                     }
                                     else
                                     {
@@ -201,7 +201,7 @@ namespace LIS
                                         // Substring(i) assumes Translation keeps the length of the
                                         // text.
                                         int i = CA.Length - 20;
-                                        pendingSql = pendingSql + ",'" + EscapeSqlText(nameFormatter.Translation(CA).Substring(i)) + "'";
+                                        pendingSql = pendingSql + ",'" + EscapeSqlText(fontConverter.Translation(CA).Substring(i)) + "'";
                                     }
                                 }
                                 else
@@ -230,16 +230,16 @@ namespace LIS
                             // columns 27 and 29–32. Either branch appends exactly three values:
                             // Dia_DanhO, Dia_Chi and SoNha.
                             strXa = strXa.Replace("Xã", "").Replace("xã", "").Replace("Phường", "").Replace("phường", "").Trim();
-                            if (strXa.ToUpper() != nameFormatter.ConvertCheckBox(wardName).ToUpper())
+                            if (strXa.ToUpper() != fontConverter.ConvertCheckBox(communeNameEscaped).ToUpper())
                             {
                                 pendingSql += ",'X©m canh'";
                                 string strHoKhauThuongTru = oDong[29].ToString().Trim() + ", " + oDong[30].ToString().Trim() + ", " + oDong[31].ToString().Trim();
                                 strHoKhauThuongTru = strHoKhauThuongTru + ", " + oDong[32].ToString().Trim();
-                                strHoKhauThuongTru = nameFormatter.Translation(strHoKhauThuongTru);
+                                strHoKhauThuongTru = fontConverter.Translation(strHoKhauThuongTru);
                                 if (oDong[27].ToString().Trim() != "")
                                 {
-                                    strHoKhauThuongTru = nameFormatter.Translation(oDong[27].ToString().Trim()) + ", " + strHoKhauThuongTru;
-                                    pendingSql = pendingSql + ", '" + EscapeSqlText(strHoKhauThuongTru) + "', '" + EscapeSqlText(nameFormatter.Translation(oDong[27].ToString().Trim())) + "'";
+                                    strHoKhauThuongTru = fontConverter.Translation(oDong[27].ToString().Trim()) + ", " + strHoKhauThuongTru;
+                                    pendingSql = pendingSql + ", '" + EscapeSqlText(strHoKhauThuongTru) + "', '" + EscapeSqlText(fontConverter.Translation(oDong[27].ToString().Trim())) + "'";
                                 }
                                 else
                                 {
@@ -252,11 +252,11 @@ namespace LIS
                                 // translated here whether or not chkUnicode is checked.
                                 if (oDong[29].ToString().Trim().Length < 150)
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[29].ToString().Trim()).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.Translation(oDong[29].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[29].ToString().Trim().Substring(0, 149)).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.Translation(oDong[29].ToString().Trim().Substring(0, 149)).Replace("'", "''") + "'";
                                 }
                                 pendingSql += ", null ";
                                 if (oDong[27].ToString().Trim() != "")
@@ -274,7 +274,7 @@ namespace LIS
                             {
                                 if (chkUnicode.Checked == true)
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[33].ToString().Trim()).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.Translation(oDong[33].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
@@ -289,7 +289,7 @@ namespace LIS
                             {
                                 if (chkUnicode.Checked == true)
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.Translation(oDong[33].ToString().Trim()).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.Translation(oDong[33].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
@@ -363,12 +363,12 @@ namespace LIS
                                 {
                                     if (CA1.Length < 20)
                                     {
-                                        pendingSql = pendingSql + ",'" + EscapeSqlText(nameFormatter.Translation(CA1)) + "'";
+                                        pendingSql = pendingSql + ",'" + EscapeSqlText(fontConverter.Translation(CA1)) + "'";
                                     }
                                     else
                                     {
                                         int i = CA1.Length - 20;
-                                        pendingSql = pendingSql + ",'" + EscapeSqlText(nameFormatter.Translation(CA1).Substring(i)) + "'";
+                                        pendingSql = pendingSql + ",'" + EscapeSqlText(fontConverter.Translation(CA1).Substring(i)) + "'";
                                     }
                                 }
                                 else
@@ -413,7 +413,7 @@ namespace LIS
                             }
                             if (chkUnicode.Checked == true)
                             {
-                                strVC = nameFormatter.Translation(strVC);
+                                strVC = fontConverter.Translation(strVC);
                             }
                             if (strVC.Length > 255)
                                 strVC = strVC.Substring(0, 252);
@@ -485,11 +485,11 @@ namespace LIS
                                 {
                                     if (oDong[15].ToString().Trim().Length < 50)
                                     {
-                                        currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[15].ToString().Trim()).Replace("'", "''") + "'";
+                                        currentSql = currentSql + ",'" + fontConverter.Translation(oDong[15].ToString().Trim()).Replace("'", "''") + "'";
                                     }
                                     else
                                     {
-                                        currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[15].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
+                                        currentSql = currentSql + ",'" + fontConverter.Translation(oDong[15].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
                                     }
                                 }
                                 else
@@ -636,7 +636,7 @@ namespace LIS
                             {
                                 if (chkUnicode.Checked == true)
                                 {
-                                    currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[59].ToString().Trim()).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ",'" + fontConverter.Translation(oDong[59].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
@@ -651,7 +651,7 @@ namespace LIS
                             {
                                 if (chkUnicode.Checked == true)
                                 {
-                                    currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[51].ToString().Trim()).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ",'" + fontConverter.Translation(oDong[51].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
@@ -666,7 +666,7 @@ namespace LIS
                             {
                                 if (chkUnicode.Checked == true)
                                 {
-                                    currentSql = currentSql + ",'" + nameFormatter.Translation(oDong[55].ToString().Trim()).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ",'" + fontConverter.Translation(oDong[55].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {

@@ -251,8 +251,8 @@ namespace LIS
                         if (strTen.Length >= 10) strTen = strTen.Substring(0, 9);
                         if (chkUnicode.Checked == true)
                         {
-                            strHo_ = nameFormatter.ConvertToLegacy(strHo_);
-                            strTen = nameFormatter.ConvertToLegacy(strTen);
+                            strHo_ = fontConverter.ConvertToLegacy(strHo_);
+                            strTen = fontConverter.ConvertToLegacy(strTen);
                         }
                         lngDem++;
                         if (oRow[3].ToString().Trim() != "" && (oRow[4].ToString().Trim() != ""))

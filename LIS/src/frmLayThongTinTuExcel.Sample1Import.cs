@@ -66,8 +66,8 @@ namespace LIS
 
 					if (chkUnicode.Checked)
 					{
-						StrHoChu = nameFormatter.Mahoa_TCVN3_to_UNICODE(StrHoChu);
-						StrTenChu = nameFormatter.Mahoa_TCVN3_to_UNICODE(StrTenChu);
+						StrHoChu = fontConverter.Mahoa_TCVN3_to_UNICODE(StrHoChu);
+						StrTenChu = fontConverter.Mahoa_TCVN3_to_UNICODE(StrTenChu);
 					}
 
 					isNumber = long.TryParse(rowExcel[0].ToString().Trim(), out soCSD);
@@ -157,7 +157,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[20].ToString().Trim()).Replace("'", "''") + "'";
+								pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[20].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -201,12 +201,12 @@ namespace LIS
 							{
 								if (rowExcel[23].ToString().Trim().Length < 20)
 								{
-									pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[23].ToString().Trim()) + "'";
+									pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[23].ToString().Trim()) + "'";
 								}
 								else
 								{
 									int Vitri = rowExcel[23].ToString().Trim().Length - 20;
-									pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[23].ToString().Trim()).Substring(Vitri) + "'";
+									pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[23].ToString().Trim()).Substring(Vitri) + "'";
 								}
 							}
 							else
@@ -255,11 +255,11 @@ namespace LIS
 								{
 									if (rowExcel[26].ToString().Trim().Length < 150)
 									{
-										pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim()).Replace("'", "''") + "'";
+										pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim()).Replace("'", "''") + "'";
 									}
 									else
 									{
-										pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim().Substring(0, 149)).Replace("'", "''") + "'";
+										pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim().Substring(0, 149)).Replace("'", "''") + "'";
 									}
 								}
 								else
@@ -305,11 +305,11 @@ namespace LIS
 								{
 									if (rowExcel[26].ToString().Trim().Length < 50)
 									{
-										pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim()).Replace("'", "''") + "'";
+										pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim()).Replace("'", "''") + "'";
 									}
 									else
 									{
-										pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
+										pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[26].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
 									}
 								}
 								else
@@ -336,7 +336,7 @@ namespace LIS
 									xmt = xmt.Substring(0, 48);
 								if (chkUnicode.Checked)
 								{
-									pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(xmt).Replace("'", "''") + "'";
+									pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(xmt).Replace("'", "''") + "'";
 								}
 								else
 								{
@@ -354,7 +354,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[27].ToString().Trim()).Replace("'", "''") + "'";
+								pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[27].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -371,7 +371,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[27].ToString().Trim()).Replace("'", "''") + "'";
+								pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[27].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -413,7 +413,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[30].ToString().Trim()).Replace("'", "''") + "'";
+								pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[30].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -458,12 +458,12 @@ namespace LIS
 							{
 								if (rowExcel[33].ToString().Trim().Length < 20)
 								{
-									pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[33].ToString().Trim()) + "'";
+									pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[33].ToString().Trim()) + "'";
 								}
 								else
 								{
 									int Vitri = rowExcel[33].ToString().Trim().Length - 20;
-									pendingSql = pendingSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[33].ToString().Trim()).Substring(Vitri) + "'";
+									pendingSql = pendingSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[33].ToString().Trim()).Substring(Vitri) + "'";
 								}
 							}
 							else
@@ -500,7 +500,7 @@ namespace LIS
 							string Dia_DanhVC = "";
 							if (chkUnicode.Checked)
 							{
-								Dia_DanhVC = nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[36].ToString().Trim()).Replace("'", "''");
+								Dia_DanhVC = fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[36].ToString().Trim()).Replace("'", "''");
 							}
 							else
 							{
@@ -687,11 +687,11 @@ namespace LIS
 							{
 								if (rowExcel[13].ToString().Trim().Length < 50)
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim()).Replace("'", "''") + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim()).Replace("'", "''") + "'";
 								}
 								else
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
 								}
 							}
 							else
@@ -758,11 +758,11 @@ namespace LIS
 							{
 								if (rowExcel[9].ToString().Trim().Length < 150)
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[9].ToString().Trim()) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[9].ToString().Trim()) + "'";
 								}
 								else
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[9].ToString().Trim()).Substring(0, 148) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[9].ToString().Trim()).Substring(0, 148) + "'";
 								}
 							}
 							else
@@ -791,11 +791,11 @@ namespace LIS
 								{
 									if (rowExcel[10].ToString().Trim().Length < 255)
 									{
-										currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[10].ToString().Trim().Replace("'", "''")) + "'";
+										currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[10].ToString().Trim().Replace("'", "''")) + "'";
 									}
 									else
 									{
-										currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[10].ToString().Trim().Substring(0, 252).Replace("'", "''")) + "'";
+										currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[10].ToString().Trim().Substring(0, 252).Replace("'", "''")) + "'";
 									}
 								}
 								else
@@ -823,11 +823,11 @@ namespace LIS
 								{
 									if (rowExcel[60].ToString().Trim().Length < 255)
 									{
-										currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim()).Replace("'", "''") + "'";
+										currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim()).Replace("'", "''") + "'";
 									}
 									else
 									{
-										currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim().Substring(0, 252).Replace("'", "''")) + "'";
+										currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim().Substring(0, 252).Replace("'", "''")) + "'";
 									}
 								}
 								else
@@ -860,7 +860,7 @@ namespace LIS
 							{
 								if (chkUnicode.Checked)
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[71].ToString().Trim()) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[71].ToString().Trim()) + "'";
 								}
 								else
 								{
@@ -1000,7 +1000,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[59].ToString().Trim()).Replace("'", "''") + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[59].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -1017,7 +1017,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim()).Replace("'", "''") + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[60].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -1034,7 +1034,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[61].ToString().Trim()).Replace("'", "''") + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[61].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -1051,7 +1051,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[62].ToString().Trim()).Replace("'", "''") + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[62].ToString().Trim()).Replace("'", "''") + "'";
 							}
 							else
 							{
@@ -1070,11 +1070,11 @@ namespace LIS
 							{
 								if (rowExcel[39].ToString().Trim().Length < 250)
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim()) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim()) + "'";
 								}
 								else
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim().Substring(0, 248)) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim().Substring(0, 248)) + "'";
 								}
 							}
 							else
@@ -1111,11 +1111,11 @@ namespace LIS
 							{
 								if (rowExcel[41].ToString().Trim().Length < 10)
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[41].ToString().Trim()) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[41].ToString().Trim()) + "'";
 								}
 								else
 								{
-									currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[41].ToString().Trim().Substring(0, 9)) + "'";
+									currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[41].ToString().Trim().Substring(0, 9)) + "'";
 								}
 							}
 							else
@@ -1157,7 +1157,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[40].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[40].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1198,7 +1198,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[63].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[63].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1215,7 +1215,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[64].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[64].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1242,7 +1242,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[66].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[66].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1259,7 +1259,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[67].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[67].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1276,7 +1276,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[68].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[68].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1334,7 +1334,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[70].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[70].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1351,7 +1351,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[72].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[72].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1398,7 +1398,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[76].ToString().Trim()) + "'";
+								currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[76].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1413,7 +1413,7 @@ namespace LIS
 						// NgayDangKyLanDau
 						if (!(rowExcel[77].ToString().Trim() == ""))
 						{
-							currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[77].ToString().Trim()) + "'";
+							currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[77].ToString().Trim()) + "'";
 						}
 						else
 						{
@@ -1438,7 +1438,7 @@ namespace LIS
 						// HinhThucSD
 						if (!(rowExcel[81].ToString().Trim() == ""))
 						{
-							currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[81].ToString().Trim()) + "'";
+							currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[81].ToString().Trim()) + "'";
 						}
 						else
 						{
@@ -1527,11 +1527,11 @@ namespace LIS
 							{
 								if (rowExcel[39].ToString().Trim().Length < 250)
 								{
-									StrDangKy = StrDangKy + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim()) + "'";
+									StrDangKy = StrDangKy + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim()) + "'";
 								}
 								else
 								{
-									StrDangKy = StrDangKy + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim().Substring(0, 248)) + "'";
+									StrDangKy = StrDangKy + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[39].ToString().Trim().Substring(0, 248)) + "'";
 								}
 							}
 							else
@@ -1556,7 +1556,7 @@ namespace LIS
 						{
 							if (chkUnicode.Checked)
 							{
-								StrDangKy = StrDangKy + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[40].ToString().Trim()) + "'";
+								StrDangKy = StrDangKy + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[40].ToString().Trim()) + "'";
 							}
 							else
 							{
@@ -1776,7 +1776,7 @@ namespace LIS
 									{
 										if (chkUnicode.Checked)
 										{
-											currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[58].ToString().Trim()).Replace("'", "''") + "'";
+											currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[58].ToString().Trim()).Replace("'", "''") + "'";
 										}
 										else
 										{
@@ -1794,11 +1794,11 @@ namespace LIS
 										{
 											if (rowExcel[13].ToString().Trim().Length < 50)
 											{
-												currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim()).Replace("'", "''") + "'";
+												currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim()).Replace("'", "''") + "'";
 											}
 											else
 											{
-												currentSql = currentSql + ",'" + nameFormatter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
+												currentSql = currentSql + ",'" + fontConverter.Mahoa_TCVN3_to_UNICODE(rowExcel[13].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
 											}
 										}
 										else

@@ -100,9 +100,9 @@ namespace LIS
                             strTenNguoiSD = ToTitleCase(strTenNguoiSD);
 
                             if (strHoNguoiSD != "")
-                                strHoNguoiSD = nameFormatter.UniToTCVN3(strHoNguoiSD);
+                                strHoNguoiSD = fontConverter.UniToTCVN3(strHoNguoiSD);
                             if (strTenNguoiSD != "")
-                                strTenNguoiSD = nameFormatter.UniToTCVN3(strTenNguoiSD);
+                                strTenNguoiSD = fontConverter.UniToTCVN3(strTenNguoiSD);
                             #endregion
 
 
@@ -138,17 +138,17 @@ namespace LIS
                             if (strDanToc2 == "" || !long.TryParse(strDanToc2, out iDanToc))
                                 strDanToc2 = "1";
 
-                            string strTenCSD = nameFormatter.UniToTCVN3(LowercaseFirstChar(dtrExcel[14].ToString().Trim()));
+                            string strTenCSD = fontConverter.UniToTCVN3(LowercaseFirstChar(dtrExcel[14].ToString().Trim()));
 
                             string strTenNguoi = "";
                             string strTenGoi = "";
 
-                            // The sheet holds Unicode while wardName is TCVN3, so wardName is
+                            // The sheet holds Unicode while communeNameEscaped is TCVN3, so communeNameEscaped is
                             // converted back to Unicode before the case-insensitive comparison. On
                             // a match, column 14 alone becomes the place name.
-                            if (dtrExcel[15].ToString().Trim().ToLower().Trim() == nameFormatter.TCVN3ToUnicode(wardName).ToLower().Trim())
+                            if (dtrExcel[15].ToString().Trim().ToLower().Trim() == fontConverter.TCVN3ToUnicode(communeNameEscaped).ToLower().Trim())
                             {
-                                strTenCSD = nameFormatter.UniToTCVN3(LowercaseFirstChar(dtrExcel[14].ToString().Trim()));
+                                strTenCSD = fontConverter.UniToTCVN3(LowercaseFirstChar(dtrExcel[14].ToString().Trim()));
                             }
                             else
                             {
@@ -219,7 +219,7 @@ namespace LIS
                                     }
                                 }
 
-                                strTenNguoi = nameFormatter.UniToTCVN3(strTenNguoi);
+                                strTenNguoi = fontConverter.UniToTCVN3(strTenNguoi);
                             }
                             strTenGoi = "";
                             #endregion
@@ -302,7 +302,7 @@ namespace LIS
                             pendingSql = pendingSql + " ,   " + strDanToc1;
                             if (dtrExcel[8].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(dtrExcel[8].ToString().Trim()).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(dtrExcel[8].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -331,7 +331,7 @@ namespace LIS
 
                             if (dtrExcel[11].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(ToTitleCase(dtrExcel[11].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(ToTitleCase(dtrExcel[11].ToString().Trim())).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -342,8 +342,8 @@ namespace LIS
                             // blank it has to add two nulls to keep the value count aligned.
                             if (dtrExcel[18].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(ToTitleCase(dtrExcel[18].ToString().Trim())).Replace("'", "''") + "'";
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(ToTitleCase(dtrExcel[18].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(ToTitleCase(dtrExcel[18].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(ToTitleCase(dtrExcel[18].ToString().Trim())).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -372,7 +372,7 @@ namespace LIS
                             pendingSql = pendingSql + " ,   " + strDanToc2;
                             if (dtrExcel[23].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(dtrExcel[23].ToString().Trim()).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(dtrExcel[23].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -399,7 +399,7 @@ namespace LIS
 
                             if (dtrExcel[26].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(ToTitleCase(dtrExcel[26].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(ToTitleCase(dtrExcel[26].ToString().Trim())).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -430,7 +430,7 @@ namespace LIS
                             }
                             if (dtrExcel[12].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.UniToTCVN3(dtrExcel[12].ToString().Trim()).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.UniToTCVN3(dtrExcel[12].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -571,13 +571,13 @@ namespace LIS
                                 string[] arr = strMaVach.Split('+');
                                 if (arr.Length > 1)
                                 {
-                                    strLoaiDat21 = nameFormatter.UniToTCVN3(arr[0]);
-                                    strLoaiDat22 = nameFormatter.UniToTCVN3(arr[1]);
+                                    strLoaiDat21 = fontConverter.UniToTCVN3(arr[0]);
+                                    strLoaiDat22 = fontConverter.UniToTCVN3(arr[1]);
                                 }
                                 else
                                 {
                                     strLoaiDat21 = "L©u dµi";
-                                    strLoaiDat22 = nameFormatter.UniToTCVN3(arr[0]);
+                                    strLoaiDat22 = fontConverter.UniToTCVN3(arr[0]);
                                 }
                             }
 
@@ -618,13 +618,13 @@ namespace LIS
                                 string[] arr = strGhiChu.Split('+');
                                 if (arr.Length > 1)
                                 {
-                                    strNote1 = nameFormatter.UniToTCVN3(arr[0]);
-                                    strNote2 = nameFormatter.UniToTCVN3(arr[1]);
+                                    strNote1 = fontConverter.UniToTCVN3(arr[0]);
+                                    strNote2 = fontConverter.UniToTCVN3(arr[1]);
                                 }
                             }
                             else
                             {
-                                strGhiChu = nameFormatter.UniToTCVN3(strGhiChu);
+                                strGhiChu = fontConverter.UniToTCVN3(strGhiChu);
                             }
 
                             // Column 54 "a+b" gives the ThoiDiemSuDungDat column the sum and the
@@ -681,7 +681,7 @@ namespace LIS
                             currentSql = currentSql + ",'" + iNguoiSuDung + "'";
                             if (dtrExcel[42].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[42].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[42].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -724,7 +724,7 @@ namespace LIS
                                 }
                                 else
                                 {
-                                    currentSql = currentSql + ", null, '" + nameFormatter.UniToTCVN3(strMaVach).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ", null, '" + fontConverter.UniToTCVN3(strMaVach).Replace("'", "''") + "'";
                                 }
                             }
                             else
@@ -734,7 +734,7 @@ namespace LIS
 
                             if (dtrExcel[39].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[39].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[39].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -745,12 +745,12 @@ namespace LIS
                             {
                                 if (strDonDangKy.Contains('+'))
                                 {
-                                    currentSql = currentSql + ", '" + nameFormatter.UniToTCVN3(strMDSD1).Replace("'", "''") + "', '" + nameFormatter.UniToTCVN3(strMDSD2).Replace("'", "''") + "' ";
+                                    currentSql = currentSql + ", '" + fontConverter.UniToTCVN3(strMDSD1).Replace("'", "''") + "', '" + fontConverter.UniToTCVN3(strMDSD2).Replace("'", "''") + "' ";
                                     currentSql = currentSql + ", '" + strMucDich.Replace("'", "''") + "'";
                                 }
                                 else
                                 {
-                                    currentSql = currentSql + ", null, '" + nameFormatter.UniToTCVN3(strDonDangKy).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ", null, '" + fontConverter.UniToTCVN3(strDonDangKy).Replace("'", "''") + "'";
                                     currentSql = currentSql + ", '" + strMucDich.Replace("'", "''") + "'";
                                 }
 
@@ -763,7 +763,7 @@ namespace LIS
                             }
                             if (dtrExcel[52].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[52].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[52].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -771,7 +771,7 @@ namespace LIS
                             }
                             if (dtrExcel[53].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[53].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[53].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -805,7 +805,7 @@ namespace LIS
 
                             if (dtrExcel[87].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[87].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[87].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -814,7 +814,7 @@ namespace LIS
 
                             if (dtrExcel[65].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[65].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[65].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -822,7 +822,7 @@ namespace LIS
                             }
                             if (dtrExcel[66].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[66].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[66].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -835,7 +835,7 @@ namespace LIS
 
                             if (dtrExcel[57].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[57].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[57].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -852,11 +852,11 @@ namespace LIS
                                 // For DangKy below, the limit is 248 when it has 250 or more.
                                 if (dtrExcel[59].ToString().Trim().Length < 50)
                                 {
-                                    currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[59].ToString().Trim()).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[59].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
-                                    currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[59].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[59].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";
                                 }
                             }
                             else
@@ -865,7 +865,7 @@ namespace LIS
                             }
                             if (dtrExcel[70].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[70].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[70].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -923,7 +923,7 @@ namespace LIS
 
                             if (dtrExcel[72].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[72].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[72].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -931,7 +931,7 @@ namespace LIS
                             }
                             if (dtrExcel[82].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[82].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[82].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -939,7 +939,7 @@ namespace LIS
                             }
                             if (dtrExcel[83].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[83].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[83].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -947,7 +947,7 @@ namespace LIS
                             }
                             if (dtrExcel[85].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[85].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[85].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -995,7 +995,7 @@ namespace LIS
 
                             if (dtrExcel[84].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[84].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[84].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1004,7 +1004,7 @@ namespace LIS
 
                             if (dtrExcel[86].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[86].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[86].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1013,7 +1013,7 @@ namespace LIS
 
                             if (dtrExcel[62].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[62].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[62].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1022,7 +1022,7 @@ namespace LIS
 
                             if (dtrExcel[90].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[90].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[90].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1033,7 +1033,7 @@ namespace LIS
                             currentSql += ", 5 ";
                             if (dtrExcel[63].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[63].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[63].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1041,7 +1041,7 @@ namespace LIS
                             }
                             if (dtrExcel[88].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[88].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[88].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1105,11 +1105,11 @@ namespace LIS
                             {
                                 if (dtrExcel[59].ToString().Trim().Length < 250)
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[59].ToString().Trim()).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[59].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[59].ToString().Trim().Substring(0, 248)).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[59].ToString().Trim().Substring(0, 248)).Replace("'", "''") + "'";
                                 }
                             }
                             else
@@ -1123,7 +1123,7 @@ namespace LIS
                                 // DangKy. ThuaDat always stores column 67 unconverted.
                                 if (chkUnicode.Checked == true)
                                 {
-                                    pendingSql = pendingSql + ",'" + nameFormatter.UniToTCVN3(dtrExcel[67].ToString().Trim()).Replace("'", "''") + "'";
+                                    pendingSql = pendingSql + ",'" + fontConverter.UniToTCVN3(dtrExcel[67].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {

@@ -106,16 +106,16 @@ namespace LIS
                             if (strTenC.Length >= 50) strTenC = strTenC.Substring(0, 48);
                             if (strDemDon.Length >= 10) strDemDon = strDemDon.Substring(0, 9);
 
-                            // Title casing runs on the Unicode text before nameFormatter.TCVN3
+                            // Title casing runs on the Unicode text before fontConverter.TCVN3
                             // converts it. Reversing the order would case the converted text
                             // instead.
                             strTenC = ToTitleCase(strTenC); strDemDon = ToTitleCase(strDemDon);
                             if (strDemDon != "")
-                                strDemDon = nameFormatter.TCVN3(strDemDon);
+                                strDemDon = fontConverter.TCVN3(strDemDon);
                             else
                                 strDemDon = "";
                             if (strTenC != "")
-                                strTenC = nameFormatter.TCVN3(strTenC);
+                                strTenC = fontConverter.TCVN3(strTenC);
                             else
                                 strTenC = "";
 
@@ -152,15 +152,15 @@ namespace LIS
                             if (s == "Ra-glai" || s == "Raglai") voMSDT = "21";
                             if (int.TryParse(s, out maDanToc)) voMSDT = s;
 
-                            string hTen = nameFormatter.TCVN3(LowercaseFirstChar(dr[14].ToString().Trim()));
+                            string hTen = fontConverter.TCVN3(LowercaseFirstChar(dr[14].ToString().Trim()));
                             string strTenVoChong = "";
                             string titleVC = "";
                             // If column 15 matches the ward name (case-insensitive, after
-                            // converting wardName to Unicode), the owner lives in the commune. In
+                            // converting communeNameEscaped to Unicode), the owner lives in the commune. In
                             // that case the place name is taken from column 14.
-                            if (dr[15].ToString().Trim().ToLower().Trim() == nameFormatter.ToUnicode(wardName).ToLower().Trim())
+                            if (dr[15].ToString().Trim().ToLower().Trim() == fontConverter.ToUnicode(communeNameEscaped).ToLower().Trim())
                             {
-                                hTen = nameFormatter.TCVN3(LowercaseFirstChar(dr[14].ToString().Trim()));
+                                hTen = fontConverter.TCVN3(LowercaseFirstChar(dr[14].ToString().Trim()));
                             }
                             else
                             {
@@ -230,7 +230,7 @@ namespace LIS
                                 // The address is converted to TCVN3 only on this branch. Owners in
                                 // the commune keep an empty strTenVoChong, so their Dia_Chi is
                                 // null.
-                                strTenVoChong = nameFormatter.TCVN3(strTenVoChong);
+                                strTenVoChong = fontConverter.TCVN3(strTenVoChong);
                             }
 
                             titleVC = "";
@@ -320,7 +320,7 @@ namespace LIS
                             // and the spouse further down.
                             if (dr[8].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(dr[8].ToString().Trim()).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(dr[8].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -349,7 +349,7 @@ namespace LIS
 
                             if (dr[11].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(ToTitleCase(dr[11].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(ToTitleCase(dr[11].ToString().Trim())).Replace("'", "''") + "'";
                                 //FIELD "Cap_tai";
                             }
                             else
@@ -361,9 +361,9 @@ namespace LIS
                             // converted value, so the two columns always stay equal.
                             if (dr[18].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(ToTitleCase(dr[18].ToString().Trim() )).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(ToTitleCase(dr[18].ToString().Trim() )).Replace("'", "''") + "'";
                                 //FIELD "[HO_TEN(V/C)]";
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(ToTitleCase(dr[18].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(ToTitleCase(dr[18].ToString().Trim())).Replace("'", "''") + "'";
                                 //FIELD  "HoTenVoChong" ;
                             }
                             else
@@ -400,7 +400,7 @@ namespace LIS
 
                             if (dr[23].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(dr[23].ToString().Trim()).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(dr[23].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -431,7 +431,7 @@ namespace LIS
 
                             if (dr[26].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(ToTitleCase(dr[26].ToString().Trim())).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(ToTitleCase(dr[26].ToString().Trim())).Replace("'", "''") + "'";
                                 //FIELD CapTaiVC;
                             }
                             else
@@ -468,7 +468,7 @@ namespace LIS
                             //FIELD "SoNha"
                             if (dr[12].ToString().Trim() != "")
                             {
-                                pendingSql = pendingSql + " ,  '" + nameFormatter.TCVN3(dr[12].ToString().Trim()).Replace("'", "''") + "'";
+                                pendingSql = pendingSql + " ,  '" + fontConverter.TCVN3(dr[12].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                                 pendingSql += " ,  null ";
@@ -588,13 +588,13 @@ namespace LIS
                                 string[] ds = strHanSuDung.Split('+');
                                 if (ds.Length > 1)
                                 {
-                                    thsdCo = nameFormatter.TCVN3(ds[0]);
-                                    thsdDo = nameFormatter.TCVN3(ds[1]);
+                                    thsdCo = fontConverter.TCVN3(ds[0]);
+                                    thsdDo = fontConverter.TCVN3(ds[1]);
                                 }
                                 else
                                 {
                                     thsdCo = "L©u dµi";
-                                    thsdDo = nameFormatter.TCVN3(ds[0]);
+                                    thsdDo = fontConverter.TCVN3(ds[0]);
                                 }
                             }
 
@@ -631,13 +631,13 @@ namespace LIS
                                 string[] ds = strMDSDCu.Split('+');
                                 if (ds.Length > 1)
                                 {
-                                    sophatco = nameFormatter.TCVN3(ds[0]);
-                                    sophatdo = nameFormatter.TCVN3(ds[1]);
+                                    sophatco = fontConverter.TCVN3(ds[0]);
+                                    sophatdo = fontConverter.TCVN3(ds[1]);
                                 }
                             }
                             else
                             {
-                                strMDSDCu = nameFormatter.TCVN3(strMDSDCu);
+                                strMDSDCu = fontConverter.TCVN3(strMDSDCu);
                             }
 
                             // Column 54 is the earlier area, with the same '+' rule as column 35:
@@ -685,7 +685,7 @@ namespace LIS
                             currentSql = currentSql + ",'" + Ma_CSD_DTSD + "'";
                             if (dr[42].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3( dr[42].ToString().Trim()).Replace("'", "''") +"'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3( dr[42].ToString().Trim()).Replace("'", "''") +"'";
                                 //FIELD "Dia_Danh";
                             }
                             else
@@ -733,7 +733,7 @@ namespace LIS
                                 }
                                 else
                                 {
-                                    currentSql = currentSql + ", null, '" + nameFormatter.TCVN3(strHanSuDung).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ", null, '" + fontConverter.TCVN3(strHanSuDung).Replace("'", "''") + "'";
                                 }
                             }
                             else
@@ -743,7 +743,7 @@ namespace LIS
 
                             if (dr[39].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[39].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[39].ToString().Trim()).Replace("'", "''") + "'";
                                 //Field "QuaTrinhThayDoi";
                             }
                             else
@@ -755,12 +755,12 @@ namespace LIS
                             {
                                 if (strMucDichChinh.Contains('+'))
                                 {
-                                    currentSql = currentSql + ", '" + nameFormatter.TCVN3(ncqsdCo).Replace("'", "''") + "', '" + nameFormatter.TCVN3(ncqsdDo).Replace("'", "''") + "' ";
+                                    currentSql = currentSql + ", '" + fontConverter.TCVN3(ncqsdCo).Replace("'", "''") + "', '" + fontConverter.TCVN3(ncqsdDo).Replace("'", "''") + "' ";
                                     currentSql = currentSql + ", '" + QuoteSqlText(ncqsdCu) + "'";
                                 }
                                 else
                                 {
-                                    currentSql = currentSql + ", null, '" + nameFormatter.TCVN3(strMucDichChinh).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ", null, '" + fontConverter.TCVN3(strMucDichChinh).Replace("'", "''") + "'";
                                     currentSql = currentSql + ", '" + QuoteSqlText(ncqsdCu) + "'";
                                 }
                             }
@@ -773,7 +773,7 @@ namespace LIS
 
                             if (dr[52].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[52].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "ToCu"; 
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[52].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "ToCu"; 
                             }
                             else
                             {
@@ -782,7 +782,7 @@ namespace LIS
 
                             if (dr[53].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[53].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "ThuaCu";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[53].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "ThuaCu";
                             }
                             else
                             {
@@ -822,7 +822,7 @@ namespace LIS
                             // Column 87 fills both SoPhatHanhCu here and CanCuPhapLy below.
                             if (dr[87].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[87].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "SoPhatHanhCu";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[87].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "SoPhatHanhCu";
                             }
                             else
                             {
@@ -831,7 +831,7 @@ namespace LIS
 
                             if (dr[82].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[82].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "SoVaoSoGCNCu";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[82].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "SoVaoSoGCNCu";
                             }
                             else
                             {
@@ -840,7 +840,7 @@ namespace LIS
 
                             if (dr[83].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[83].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "NgayCapCu";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[83].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "NgayCapCu";
                             }
                             else
                             {
@@ -852,7 +852,7 @@ namespace LIS
 
                             if (dr[57].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[57].ToString().Trim()).Replace("'", "''") + "'";     //AddNew "DiaChiCu";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[57].ToString().Trim()).Replace("'", "''") + "'";     //AddNew "DiaChiCu";
                             }
                             else
                             {
@@ -868,9 +868,9 @@ namespace LIS
                             if (dr[69].ToString().Trim() != "")
                             {
                                 if (dr[69].ToString().Trim().Length < 50)
-                                    currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[69].ToString().Trim()).Replace("'", "''") + "'"; //AddNew "SoPhatHanhGCN";
+                                    currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[69].ToString().Trim()).Replace("'", "''") + "'"; //AddNew "SoPhatHanhGCN";
                                 else
-                                    currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[69].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";  //AddNew "SoPhatHanhGCN";
+                                    currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[69].ToString().Trim().Substring(0, 48)).Replace("'", "''") + "'";  //AddNew "SoPhatHanhGCN";
                             }
                             else
                             {
@@ -879,7 +879,7 @@ namespace LIS
 
                             if (dr[87].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[87].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "CanCuPhapLy";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[87].ToString().Trim()).Replace("'", "''") + "'";   //AddNew "CanCuPhapLy";
                             }
                             else
                             {
@@ -941,7 +941,7 @@ namespace LIS
 
                             if (dr[72].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[72].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[72].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -950,7 +950,7 @@ namespace LIS
 
                             if (dr[91].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[91].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[91].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -959,7 +959,7 @@ namespace LIS
 
                             if (dr[92].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[92].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[92].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -968,7 +968,7 @@ namespace LIS
 
                             if (dr[59].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[59].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[59].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1013,7 +1013,7 @@ namespace LIS
                             //FIELD  "GiayToVeNguonGoc";
                             if (dr[58].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[58].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[58].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1023,7 +1023,7 @@ namespace LIS
                             //FIELD "NgayDangKyLanDau", "NgayVaoSoDiaChinh", "NghiaVuTaiChinh";
                             if (dr[60].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[60].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[60].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1034,7 +1034,7 @@ namespace LIS
                             // NgayCapGCN above.
                             if (dr[73].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[73].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[73].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1044,7 +1044,7 @@ namespace LIS
 
                             if (dr[67].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[67].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[67].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1055,7 +1055,7 @@ namespace LIS
                             currentSql += ", 5 ";
                             if (dr[75].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[75].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[75].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1064,7 +1064,7 @@ namespace LIS
 
                             if (dr[80].ToString().Trim() != "")
                             {
-                                currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[80].ToString().Trim()).Replace("'", "''") + "'";
+                                currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[80].ToString().Trim()).Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -1089,7 +1089,7 @@ namespace LIS
                                 // chkUnicode. The same choice applies to the MaVach value
                                 // of DangKy.
                                 if (chkUnicode.Checked)
-                                    currentSql = currentSql + ",'" + nameFormatter.TCVN3(dr[77].ToString().Trim()).Replace("'", "''") + "'";
+                                    currentSql = currentSql + ",'" + fontConverter.TCVN3(dr[77].ToString().Trim()).Replace("'", "''") + "'";
                                 else
                                     currentSql = currentSql + ",'" + dr[77].ToString().Trim().Replace("'", "''") + "'";
                             }
@@ -1151,11 +1151,11 @@ namespace LIS
                                 // Column 59 is cut to 248 characters when it is 250 or longer.
                                 if (dr[59].ToString().Trim().Length < 250)
                                 {
-                                    sSQL1 = sSQL1 + ",'" + nameFormatter.TCVN3(dr[59].ToString().Trim()).Replace("'", "''") + "'";
+                                    sSQL1 = sSQL1 + ",'" + fontConverter.TCVN3(dr[59].ToString().Trim()).Replace("'", "''") + "'";
                                 }
                                 else
                                 {
-                                    sSQL1 = sSQL1 + ",'" + nameFormatter.TCVN3(dr[59].ToString().Trim().Substring(0, 248)).Replace("'", "''") + "'";
+                                    sSQL1 = sSQL1 + ",'" + fontConverter.TCVN3(dr[59].ToString().Trim().Substring(0, 248)).Replace("'", "''") + "'";
                                 }
                             }
                             else
@@ -1166,7 +1166,7 @@ namespace LIS
                             if (dr[67].ToString().Trim() != "")
                             {
                                 if (chkUnicode.Checked)
-                                    sSQL1 = sSQL1 + ",'" + nameFormatter.TCVN3(dr[67].ToString().Trim()).Replace("'", "''") + "'";
+                                    sSQL1 = sSQL1 + ",'" + fontConverter.TCVN3(dr[67].ToString().Trim()).Replace("'", "''") + "'";
                                 else
                                     sSQL1 = sSQL1 + ",'" + dr[67].ToString().Trim().Replace("'", "''") + "'";
                             }

@@ -16,14 +16,14 @@ namespace LIS
         private System.Data.OleDb.OleDbCommand oleCommand;
         private Data.LandRecordQueries settingsQuery;
         private DataTable excelTable;
-        private Data.FontConverter nameFormatter;
-        private string wardName;
-        private string provinceCodeText;
-        private string communeName;
+        private Data.FontConverter fontConverter;
+        private string communeNameEscaped;
+        private string adminUnitTitle;
+        private string districtTitle;
         private string provinceName;
-        private string districtName;
-        private string regionName;
-        private Data.CharCodeMapper importState;
+        private string formattedAddress;
+        private string adminLevelId;
+        private Data.CharCodeMapper charCodeMapper;
         private string maxIdText = "0";
         private int maxId = 0;
 
@@ -37,8 +37,8 @@ namespace LIS
             dataProcessor = new ProcessData();
             oleCommand = new System.Data.OleDb.OleDbCommand();
             settingsQuery = new Data.LandRecordQueries();
-            importState = new Data.CharCodeMapper();
-            nameFormatter = new Data.FontConverter();
+            charCodeMapper = new Data.CharCodeMapper();
+            fontConverter = new Data.FontConverter();
 
             //Hien thi progressbar
             this.prbar.Minimum = 0;
@@ -51,12 +51,12 @@ namespace LIS
             // GetMaxOwnerCode returns.
             lblTieuDe.Text = settingsQuery.GetFullAddressWithTitles(dataProcessor.oConnect);
 
-            districtName = settingsQuery.GetFormattedAddress(dataProcessor.oConnect);
-            wardName = settingsQuery.GetCommuneNameEscaped(dataProcessor.oConnect);
-            communeName = settingsQuery.GetDistrictTitle(dataProcessor.oConnect);
+            formattedAddress = settingsQuery.GetFormattedAddress(dataProcessor.oConnect);
+            communeNameEscaped = settingsQuery.GetCommuneNameEscaped(dataProcessor.oConnect);
+            districtTitle = settingsQuery.GetDistrictTitle(dataProcessor.oConnect);
             provinceName = settingsQuery.GetProvinceName(dataProcessor.oConnect);
-            regionName = settingsQuery.GetAdminLevelId(dataProcessor.oConnect);
-            provinceCodeText = nameFormatter.ConvertToUnicode(settingsQuery.GetAdminUnitTitle(dataProcessor.oConnect));
+            adminLevelId = settingsQuery.GetAdminLevelId(dataProcessor.oConnect);
+            adminUnitTitle = fontConverter.ConvertToUnicode(settingsQuery.GetAdminUnitTitle(dataProcessor.oConnect));
 
             GlobalDefining.strMaTinh = settingsQuery.GetProvinceCode(dataProcessor.oConnect);
 
