@@ -74,8 +74,7 @@ namespace LIS
             int Month = theDate.Month;
             int Day = theDate.Day;
             int Year = theDate.Year;
-            string strDate = Day + "/" + Month + "/" + Year;
-            return strDate;
+            return Day + "/" + Month + "/" + Year;
         }
         private string SwapDayAndMonth(string theDate)
         {
