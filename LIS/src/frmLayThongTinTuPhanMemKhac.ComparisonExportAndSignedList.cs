@@ -398,7 +398,7 @@ namespace LIS
         /// marking must finish before the clearing query runs, because the clearing query finds its
         /// parcels through the still-null mark.
         /// </summary>
-        private void ImportFromExcel(object sender, EventArgs e)
+        private void UpdateSignedList(object sender, EventArgs e)
         {
             // This checks only that the grid has a data source. It does not check that sourceTable
             // matches what the grid shows.

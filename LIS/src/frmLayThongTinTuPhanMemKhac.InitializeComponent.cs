@@ -234,9 +234,9 @@ namespace LIS
             this.btnCapNhatDSDaTrinhKy.Text = "Cập nhật DS đã trình ký";
             this.btnCapNhatDSDaTrinhKy.UseVisualStyleBackColor = true;
             // The caption here and the caption on btnCapNhatDSInGCN both describe list updates, but they
-            // are wired to different handlers (ImportFromExcel and UpdateParcelsFromPreview). Keep
+            // are wired to different handlers (UpdateSignedList and UpdateParcelsFromPreview). Keep
             // each caption with its own handler if the buttons are moved.
-            this.btnCapNhatDSDaTrinhKy.Click += new System.EventHandler(this.ImportFromExcel);
+            this.btnCapNhatDSDaTrinhKy.Click += new System.EventHandler(this.UpdateSignedList);
             // 
             // btnCapNhatDSInGCN
             // 
@@ -426,7 +426,7 @@ namespace LIS
             this.btnCapNhatDaDK.TabIndex = 536;
             this.btnCapNhatDaDK.Text = "Cập nhật Danh sách đã đăng ký và Loại đơn";
             this.btnCapNhatDaDK.UseVisualStyleBackColor = true;
-            this.btnCapNhatDaDK.Click += new System.EventHandler(this.ImportFromExcel2);
+            this.btnCapNhatDaDK.Click += new System.EventHandler(this.UpdateRegisteredList);
             // 
             // txtMa_CSD
             // 

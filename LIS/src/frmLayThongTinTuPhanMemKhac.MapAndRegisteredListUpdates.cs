@@ -19,15 +19,15 @@ namespace LIS
 
 
         /// <summary>
-        /// Copies areas that ImportFromExcel2 parked in the spare THUADAT columns.
+        /// Copies areas that UpdateRegisteredList parked in the spare THUADAT columns.
         /// DienTichXayDungCu holds the map sheet number, DienTichSanCu holds the parcel number and
-        /// HinhThucSoHuuChungCu holds the area. Run ImportFromExcel2 first, or this finds no rows.
+        /// HinhThucSoHuuChungCu holds the area. Run UpdateRegisteredList first, or this finds no rows.
         /// </summary>
         private void UpdateAreaFromMap(object sender, EventArgs e)
         {
             prbar.Visible = true;
             // Only rows tagged by the last Excel import have DienTichXayDungCu set, because
-            // ImportFromExcel2 clears these columns before it fills them.
+            // UpdateRegisteredList clears these columns before it fills them.
             sqlText = "SELECT * from THUADAT Where DienTichXayDungCu is not null and Ma_Xa = '" + GlobalDefining.strMaXa +"' order by SH_BD,Ma_Thua";
             processData.ConnectDB(sqlText);
             if (processData.oDataSet.Tables.Count > 0)
@@ -62,7 +62,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// Adds one owner and one parcel for each comparison row that ImportFromExcel2 wrote for
+        /// Adds one owner and one parcel for each comparison row that UpdateRegisteredList wrote for
         /// parcels missing from THUADAT.
         /// </summary>
         private void ImportNewOwners(object sender, EventArgs e)
@@ -211,7 +211,7 @@ namespace LIS
         /// for ImportNewOwners. The steps run in this order: reset flags, fill from the sheet, then
         /// mark leftovers.
         /// </summary>
-        private void ImportFromExcel2(object sender, EventArgs e)
+        private void UpdateRegisteredList(object sender, EventArgs e)
         {
             if (dgvExcel.DataSource != null)
             {
@@ -400,7 +400,7 @@ namespace LIS
             {
                 prbar.Visible = true;
                 // This optional step gives LoaiDon 3 to parcels left without it, as
-                // ImportFromExcel2 does at its end.
+                // UpdateRegisteredList does at its end.
                 if (chkCapNhatLoaiDon.Checked)
                 {
                     sqlText = "UPDATE ThuaDat set LoaiDon=3  where loaidon is null and Ma_Xa ='" + GlobalDefining.strMaXa + "'";
