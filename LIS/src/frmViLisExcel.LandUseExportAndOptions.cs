@@ -219,7 +219,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// Choosing layout 2 also forces the no-split option.
+        /// Choosing chkMau2 (template 2) also forces the no-split option.
         /// </summary>
         private void chkXskx_CheckedChanged(object sender, EventArgs e)
         {
