@@ -86,7 +86,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// The name option is forced on and locked for layout 2.
+        /// The Unicode option (chkUnicode) is forced on and locked for template 2.
         /// </summary>
         private void OnSample2Checked(object sender, EventArgs e)
         {

@@ -69,7 +69,7 @@ namespace LIS
             // leave it open.
             dataProcessor.oConnect.Close();
             maxId = int.Parse(maxIdText);
-            // Only province code "58" preselects the default-region option. For any other code,
+            // Only province code "58" preselects template 3 (optMau3). For any other code,
             // the radio buttons keep their designer state.
             if (GlobalDefining.strMaTinh == "58")
             {
