@@ -85,7 +85,7 @@ namespace LIS
         {
             return GetTenNguonGoc(code);
         }
-        // Word objects of the land-register book export (frmSoDiaChinhDienTu.3).
+        // Word objects of the land-register book export (frmSoDiaChinhDienTu.LandRegisterExport).
         private Microsoft.Office.Interop.Word.Application oWord;
         private Microsoft.Office.Interop.Word.Document oDoc;
         private object oMissing = System.Reflection.Missing.Value;
