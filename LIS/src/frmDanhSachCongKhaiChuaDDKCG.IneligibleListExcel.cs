@@ -507,7 +507,7 @@ namespace LIS
             streamWriter.WriteLine(" </Styles>");
             // This is the first half of the title. It continues on the row written after it, so
             // the two lines must stay in this order.
-            string text = "Các trường hợp chưa đủ điều kiện cấp Giấy chứng nhận quyền sử dụng đất,";
+            string title = "Các trường hợp chưa đủ điều kiện cấp Giấy chứng nhận quyền sử dụng đất,";
             streamWriter.WriteLine(" <Worksheet ss:Name='DSDuDKCapGiay'>");
             // ExpandedRowCount is set far above any real row count so the number of rows never has
             // to be known in advance. Excel rejects a file whose rows exceed the declared count.
@@ -579,7 +579,7 @@ namespace LIS
             streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s189'><Data ss:Type='String'>DANH SÁCH CÔNG KHAI</Data></Cell>");
             streamWriter.WriteLine(" </Row>");
             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.0625'>");
-            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s83'><Data ss:Type='String'>" + text + "</Data></Cell>");
+            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s83'><Data ss:Type='String'>" + title + "</Data></Cell>");
             streamWriter.WriteLine(" </Row>");
             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.75'>");
             streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s83'><Data ss:Type='String'>quyền sở hữu nhà ở và tài sản khác gắn liền với đất</Data></Cell>");
@@ -604,7 +604,7 @@ namespace LIS
             } else {
                 this.sqlText += " and a.Ma_DTSD <> '1' ";
             }
-            // Rows of one Ma_CSD must be adjacent in this order. The repeat check against text6 in
+            // Rows of one Ma_CSD must be adjacent in this order. The repeat check against previousOwnerCode in
             // the loop only compares each row with the one before it.
             this.sqlText += " order by codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8 , codeten89, Ho_CSD, a.Ma_CSD, b.Dia_danh ";
             this.dataProcessor.ConnectDB(this.sqlText);
@@ -613,42 +613,42 @@ namespace LIS
             if (this.dataProcessor.oDataSet.Tables.Count > 0) {
                 this.resultTable = this.dataProcessor.oDataSet.Tables[0];
                 rowCount = this.resultTable.Rows.Count;
-                string text2 = "";
-                string text3 = "";
-                string text4 = "";
-                string text5 = "";
-                // num3 is the number of records on page 1 and num2 the number on each later page.
+                string address = "";
+                string addressOverflow = "";
+                string origin = "";
+                string originOverflow = "";
+                // recordsOnFirstPage is the number of records on page 1 and recordsPerLaterPage the number on each later page.
                 // Page 1 holds fewer because the title rows also take space. With this box checked
                 // the values are 16 and 24. With it unchecked they are 12 and 16, since each
                 // record then uses two rows.
-                int num2 = 24;
-                int num3 = 16;
+                int recordsPerLaterPage = 24;
+                int recordsOnFirstPage = 16;
                 if (!this.checkBoxTwo.Checked) {
-                    num2 = 16;
-                    num3 = 12;
+                    recordsPerLaterPage = 16;
+                    recordsOnFirstPage = 12;
                 }
-                // result is the 1-based position of the current record on its page. num4 is the
-                // page number. result2 is the 0-based position in the whole result and is shown
-                // plus one as the serial number. text6 is the previous record's Ma_CSD.
-                int result = 1;
-                int num4 = 1;
-                string text6 = "";
-                bool flag = true;
-                int result2 = 0;
+                // positionOnPage is the 1-based position of the current record on its page. pageNumber is the
+                // page number. rowIndex is the 0-based position in the whole result and is shown
+                // plus one as the serial number. previousOwnerCode is the previous record's Ma_CSD.
+                int positionOnPage = 1;
+                int pageNumber = 1;
+                string previousOwnerCode = "";
+                bool isFirstRecordOfOwner = true;
+                int rowIndex = 0;
                 // In each iteration the page header is written if needed, then the record, then
                 // the closing rows if needed, then the counters move on. This order is what places
                 // the header before the first record of every page.
                 foreach (System.Data.DataRow dataRow in this.resultTable.Rows) {
-                    // result returns to 1 only after a page ends, so the header is written before
+                    // positionOnPage returns to 1 only after a page ends, so the header is written before
                     // the first record of every page. Example with the box checked: records 1–16
                     // go on page 1, and record 17 opens page 2 with "Trang số: 2".
-                    if (result == 1) {
+                    if (positionOnPage == 1) {
                         if (this.checkBoxTwo.Checked) {
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.1875' ss:StyleID='s81'>");
                             streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s85'/>");
                             streamWriter.WriteLine(" </Row>");
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.25' ss:StyleID='s81'>");
-                            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s87'><Data ss:Type='String'>Trang số: " + num4 + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s87'><Data ss:Type='String'>Trang số: " + pageNumber + "</Data></Cell>");
                             streamWriter.WriteLine(" </Row>");
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.75'>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s179'><Data ss:Type='String'>Số</Data></Cell>");
@@ -694,7 +694,7 @@ namespace LIS
                             streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s85'/>");
                             streamWriter.WriteLine(" </Row>");
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.25' ss:StyleID='s81'>");
-                            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s87'><Data ss:Type='String'>Trang số: " + num4 + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s87'><Data ss:Type='String'>Trang số: " + pageNumber + "</Data></Cell>");
                             streamWriter.WriteLine(" </Row>");
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.75'>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s179'><Data ss:Type='String'>Số</Data></Cell>");
@@ -730,117 +730,117 @@ namespace LIS
                             streamWriter.WriteLine(" </Row>");
                         }
                     }
-                    text3 = "";
-                    text2 = dataRow["Dia_danhO"].ToString().Trim();
+                    addressOverflow = "";
+                    address = dataRow["Dia_danhO"].ToString().Trim();
                     // Only the four capitalisations listed here take this branch. It replaces the
                     // place name with Dia_Chi converted to Unicode and splits long values over two
                     // lines. Any other spelling falls through to the branches below.
-                    if ((((text2 == "x©m canh") || (text2 == "X©m canh")) || (text2 == "X©m Canh")) || (text2 == "x©m Canh")) {
-                        text2 = this.fontConverter.ConvertToUnicode(dataRow["Dia_Chi"].ToString());
+                    if ((((address == "x©m canh") || (address == "X©m canh")) || (address == "X©m Canh")) || (address == "x©m Canh")) {
+                        address = this.fontConverter.ConvertToUnicode(dataRow["Dia_Chi"].ToString());
                         char[] separator = new char[]
                         {
                             ' '
                         };
-                        string[] array = new string[0];
-                        array = text2.Split(separator);
-                        // Addresses of 8 words or fewer stay whole on the first line, and text3
+                        string[] addressWords = new string[0];
+                        addressWords = address.Split(separator);
+                        // Addresses of 8 words or fewer stay whole on the first line, and addressOverflow
                         // stays empty. Longer ones start with their first 7 words and then adjust
                         // to fit roughly 33–40 characters.
-                        if (array.Length > 8) {
-                            text2 = array[0].Trim() + " " + array[1].Trim() + " " + array[2].Trim();
-                            text2 = text2 + " " + array[3].Trim() + " " + array[4].Trim();
-                            text2 = text2 + " " + array[5].Trim() + " " + array[6].Trim();
+                        if (addressWords.Length > 8) {
+                            address = addressWords[0].Trim() + " " + addressWords[1].Trim() + " " + addressWords[2].Trim();
+                            address = address + " " + addressWords[3].Trim() + " " + addressWords[4].Trim();
+                            address = address + " " + addressWords[5].Trim() + " " + addressWords[6].Trim();
                             // If 7 words still fit under 33 characters, the 8th word is added and
                             // the rest goes to line two. The 9th word is added only when the
                             // address has 10 or more words. For example, 10 short words give 9
                             // words on line one and 1 on line two.
-                            if (text2.Length < 33) {
-                                text2 = text2 + " " + array[7].Trim();
-                                if (text2.Length < 33) {
-                                    if (array.Length > 9) {
-                                        text2 = text2 + " " + array[8].Trim();
-                                        for (int i5 = 9; i5 < array.Length; i5++) {
-                                            text3 = text3 + " " + array[i5].Trim();
+                            if (address.Length < 33) {
+                                address = address + " " + addressWords[7].Trim();
+                                if (address.Length < 33) {
+                                    if (addressWords.Length > 9) {
+                                        address = address + " " + addressWords[8].Trim();
+                                        for (int i = 9; i < addressWords.Length; i++) {
+                                            addressOverflow = addressOverflow + " " + addressWords[i].Trim();
                                         }
                                     } else {
-                                        for (int i6 = 8; i6 < array.Length; i6++) {
-                                            text3 = text3 + " " + array[i6].Trim();
+                                        for (int i = 8; i < addressWords.Length; i++) {
+                                            addressOverflow = addressOverflow + " " + addressWords[i].Trim();
                                         }
                                     }
                                 } else {
-                                    for (int i7 = 8; i7 < array.Length; i7++) {
-                                        text3 = text3 + " " + array[i7].Trim();
+                                    for (int i = 8; i < addressWords.Length; i++) {
+                                        addressOverflow = addressOverflow + " " + addressWords[i].Trim();
                                     }
                                 }
-                            } else if (text2.Length > 40) {
-                                text2 = array[0].Trim() + " " + array[1].Trim() + " " + array[2].Trim();
-                                text2 = text2 + " " + array[3].Trim() + " " + array[4].Trim();
-                                text2 = text2 + " " + array[5].Trim();
-                                for (int i8 = 6; i8 < array.Length; i8++) {
-                                    text3 = text3 + " " + array[i8].Trim();
+                            } else if (address.Length > 40) {
+                                address = addressWords[0].Trim() + " " + addressWords[1].Trim() + " " + addressWords[2].Trim();
+                                address = address + " " + addressWords[3].Trim() + " " + addressWords[4].Trim();
+                                address = address + " " + addressWords[5].Trim();
+                                for (int i = 6; i < addressWords.Length; i++) {
+                                    addressOverflow = addressOverflow + " " + addressWords[i].Trim();
                                 }
                             } else {
-                                for (int i9 = 7; i9 < array.Length; i9++) {
-                                    text3 = text3 + " " + array[i9].Trim();
+                                for (int i = 7; i < addressWords.Length; i++) {
+                                    addressOverflow = addressOverflow + " " + addressWords[i].Trim();
                                 }
                             }
-                            // text3 is written only on the second row of the layout used when the
+                            // addressOverflow is written only on the second row of the layout used when the
                             // box is unchecked. The one-row layout drops it.
-                            text3 = text3.Trim();
+                            addressOverflow = addressOverflow.Trim();
                         }
                     } else if (dataRow["SoNha"].ToString().Trim() != "") {
                         if (this.checkBoxTwo.Checked) {
-                            text2 = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + text2 + ", " + this.ownerId);
+                            address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address + ", " + this.ownerId);
                         } else {
-                            text2 = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + text2);
+                            address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address);
                         }
                     } else {
                         if (this.checkBoxTwo.Checked) {
-                            text2 = this.fontConverter.ConvertToUnicode(text2 + ", " + this.ownerId);
+                            address = this.fontConverter.ConvertToUnicode(address + ", " + this.ownerId);
                         } else {
-                            text2 = this.fontConverter.ConvertToUnicode(text2);
+                            address = this.fontConverter.ConvertToUnicode(address);
                         }
                     }
-                    text5 = "";
+                    originOverflow = "";
                     // The long land-origin text is split only when this box is checked. Otherwise
                     // the short form NguonGocTat is written on the first row and the second row
                     // stays blank.
                     if (this.certificateCheck.Checked) {
-                        text4 = this.fontConverter.ConvertToUnicode(dataRow["NguonGoc"].ToString());
+                        origin = this.fontConverter.ConvertToUnicode(dataRow["NguonGoc"].ToString());
                         char[] separator2 = new char[]
                         {
                             ' '
                         };
-                        string[] array2 = new string[0];
-                        array2 = text4.Split(separator2);
+                        string[] originWords = new string[0];
+                        originWords = origin.Split(separator2);
                         // Origin text of more than five words is split: the first five words go on
-                        // the first row and the rest goes to text5 for the second row. Five words
-                        // or fewer stay whole, and text5 stays empty.
-                        if (array2.Length > 5) {
-                            text4 = array2[0].Trim() + " " + array2[1].Trim() + " " + array2[2].Trim();
-                            text4 = text4 + " " + array2[3].Trim() + " " + array2[4].Trim();
-                            for (int i10 = 5; i10 < array2.Length; i10++) {
-                                text5 = text5 + " " + array2[i10].Trim();
+                        // the first row and the rest goes to originOverflow for the second row. Five words
+                        // or fewer stay whole, and originOverflow stays empty.
+                        if (originWords.Length > 5) {
+                            origin = originWords[0].Trim() + " " + originWords[1].Trim() + " " + originWords[2].Trim();
+                            origin = origin + " " + originWords[3].Trim() + " " + originWords[4].Trim();
+                            for (int i = 5; i < originWords.Length; i++) {
+                                originOverflow = originOverflow + " " + originWords[i].Trim();
                             }
-                            text5 = text5.Trim();
+                            originOverflow = originOverflow.Trim();
                         }
                     }
-                    // flag is true for the first record of each Ma_CSD, and for the very first
-                    // record because text6 starts empty. The address overflow line is printed only
-                    // when flag is true, so an owner's repeated parcels do not repeat it.
-                    if (text6 != dataRow["Ma_CSD"].ToString().Trim()) {
-                        flag = true;
+                    // isFirstRecordOfOwner is true for the first record of each Ma_CSD, and for the very first
+                    // record because previousOwnerCode starts empty. The address overflow line is printed only
+                    // when isFirstRecordOfOwner is true, so an owner's repeated parcels do not repeat it.
+                    if (previousOwnerCode != dataRow["Ma_CSD"].ToString().Trim()) {
+                        isFirstRecordOfOwner = true;
                     } else {
-                        flag = false;
+                        isFirstRecordOfOwner = false;
                     }
                     // Each record writes exactly one row in this layout and two rows in the other.
-                    // The page sizes in num2 and num3 are counted in records, not rows.
+                    // The page sizes in recordsPerLaterPage and recordsOnFirstPage are counted in records, not rows.
                     if (this.checkBoxTwo.Checked) {
                         streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.1575'>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (result2 + 1) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (rowIndex + 1) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString())) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Nam_Sinh"].ToString()) + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text2) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(address) + "</Data></Cell>");
                         // Both an empty value and "0" count as no issue number, and the cell is
                         // left blank.
                         if (dataRow["SoPhatHanhGCN"].ToString() != "" && dataRow["SoPhatHanhGCN"].ToString() != "0") {
@@ -849,11 +849,11 @@ namespace LIS
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'></Cell>");
                         }
                         // For example, SoGCN 42 becomes "CH00042". If the text does not parse as
-                        // an integer, TryParse leaves num5 at 0, giving "CH00000".
+                        // an integer, TryParse leaves certificateNumber at 0, giving "CH00000".
                         if (dataRow["SoGCN"].ToString() != "" && dataRow["SoGCN"].ToString() != "0") {
-                            int num5;
-                            int.TryParse(dataRow["SoGCN"].ToString(), out num5);
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>CH" + string.Format("{0:00000}", num5) + "</Data></Cell>");
+                            int certificateNumber;
+                            int.TryParse(dataRow["SoGCN"].ToString(), out certificateNumber);
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>CH" + string.Format("{0:00000}", certificateNumber) + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'></Data></Cell>");
                         }
@@ -871,13 +871,13 @@ namespace LIS
                         streamWriter.WriteLine(" </Row>");
                     } else {
                         // The first row carries the data. The second row continues the address
-                        // (text3) and the land origin (text5). Both rows must keep eleven cells so
+                        // (addressOverflow) and the land origin (originOverflow). Both rows must keep eleven cells so
                         // the side borders stay continuous.
                         streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='13.7575'>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (result2 + 1) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (rowIndex + 1) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString())) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(dataRow["Nam_Sinh"].ToString()) + "</Data></Cell>");
-                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text2) + "</Data></Cell>");
+                        streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(address) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dataRow["SH_BD"].ToString() + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + dataRow["Ma_Thua"].ToString() + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s167'><Data ss:Type='Number'>" + System.Convert.ToString(dataRow["Dien_Tich"], System.Globalization.CultureInfo.InvariantCulture) + "</Data></Cell>");
@@ -889,7 +889,7 @@ namespace LIS
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dataRow["MDSuDung"].ToString() + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dataRow["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>");
                         if (this.certificateCheck.Checked) {
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + text4 + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + origin + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + this.fontConverter.ConvertToUnicode(dataRow["NguonGocTat"].ToString()) + "</Data></Cell>");
                         }
@@ -901,8 +901,8 @@ namespace LIS
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         // Only the first record of an owner shows the address overflow line.
-                        if (flag) {
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(text3) + "</Data></Cell>");
+                        if (isFirstRecordOfOwner) {
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s95'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(addressOverflow) + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s95'></Cell>");
                         }
@@ -913,16 +913,16 @@ namespace LIS
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         if (this.certificateCheck.Checked) {
-                            streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + text5 + "</Data></Cell>");
+                            streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + originOverflow + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         }
                         streamWriter.WriteLine(" </Row>");
                     }
-                    // A page closes after its num3 or num2 records, or at the last record of the
+                    // A page closes after its recordsOnFirstPage or recordsPerLaterPage records, or at the last record of the
                     // result. The last page therefore ends with the same closing border rows even
                     // when it is short.
-                    if ((result == num3 && num4 == 1) || (result == num2 && num4 > 1) || result2 == rowCount - 1) {
+                    if ((positionOnPage == recordsOnFirstPage && pageNumber == 1) || (positionOnPage == recordsPerLaterPage && pageNumber > 1) || rowIndex == rowCount - 1) {
                         if (this.checkBoxTwo.Checked) {
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.1575'>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'/>");
@@ -980,23 +980,23 @@ namespace LIS
                         }
                     }
                     // This check and the one below run after the closing rows, using the same
-                    // conditions. Setting result to 0 makes the increment below bring it to 1, so
+                    // conditions. Setting positionOnPage to 0 makes the increment below bring it to 1, so
                     // the next record opens a new page.
-                    if (result == num3 && num4 == 1) {
-                        result = 0;
-                        num4++;
+                    if (positionOnPage == recordsOnFirstPage && pageNumber == 1) {
+                        positionOnPage = 0;
+                        pageNumber++;
                     }
                     // This check cannot also fire on page 1, because the first check has already
-                    // moved num4 past 1 and set result to 0.
-                    if (result == num2 && num4 > 1) {
-                        result = 0;
-                        num4++;
+                    // moved pageNumber past 1 and set positionOnPage to 0.
+                    if (positionOnPage == recordsPerLaterPage && pageNumber > 1) {
+                        positionOnPage = 0;
+                        pageNumber++;
                     }
-                    result++;
-                    // text6 is stored after the row is written, so the repeat check compares each
+                    positionOnPage++;
+                    // previousOwnerCode is stored after the row is written, so the repeat check compares each
                     // record only with the one just before it.
-                    text6 = dataRow["Ma_CSD"].ToString().Trim();
-                    result2++;
+                    previousOwnerCode = dataRow["Ma_CSD"].ToString().Trim();
+                    rowIndex++;
                     // processedCount is a field, so its count carries over between calls. The bar
                     // is reset every 100 steps so PerformStep never runs past its maximum on long
                     // lists.
