@@ -11,22 +11,22 @@ namespace LIS
         private string FormatRequestCode(string SoSeri, string LoaiVanBan)
         {
             // Returns an empty string when the serial is zero, not a number, or too large for a
-            // long, since TryParse leaves num at 0 on failure.
+            // long, since TryParse leaves serialNumber at 0 on failure.
             string UID = "";
-            long num = 0;
-            bool numparse = long.TryParse(SoSeri, out num);
-            if (num != 0)
+            long serialNumber = 0;
+            bool numparse = long.TryParse(SoSeri, out serialNumber);
+            if (serialNumber != 0)
             {
                 if (LoaiVanBan == "1")//Bìa cứng
                 {
                     // Pads to at least five digits but never truncates: 42 gives "CH00042", while
                     // 123456 gives "CH123456".
-                    UID = "CH" + string.Format("{0:00000}", (num));
+                    UID = "CH" + string.Format("{0:00000}", (serialNumber));
                 }
                 else
                 {
                     // Any document type other than "1", including null, gets the "CT" prefix.
-                    UID = "CT" + string.Format("{0:00000}", (num));
+                    UID = "CT" + string.Format("{0:00000}", (serialNumber));
                 }
             }
             return UID;
