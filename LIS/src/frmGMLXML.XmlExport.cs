@@ -26,7 +26,7 @@ namespace LIS
         {
             string strMDSD = "";
             int stt = 1;
-            bool flag = false;
+            bool originWritten = false;
             // The change id is concatenated unquoted, so it must be a numeric string; an empty
             // value leaves the WHERE clause incomplete.
             str = " select * from daMucDichSuDungTruocBienDong Where bienDongID = " + biendongid;
@@ -48,7 +48,7 @@ namespace LIS
                         if (tmp.Rows.Count > 0)
                         {
                             DataRow row = ds.Tables[0].Rows[0];
-                            flag = false;
+                            originWritten = false;
                             strMDSD += "                     <DC_MucDichSuDung>\n";
                             strMDSD += "                        <mucDichSuDungId>" + row["daMucDichSuDungId"].ToString().Trim() + "</mucDichSuDungId>\n";
                             // stt only advances when a purpose is written, so the numbers stay
@@ -59,7 +59,7 @@ namespace LIS
                             strMDSD += "                        <dienTich>" + row["DienTich"].ToString().Trim() + "</dienTich>\n";
                             strMDSD += "                        <thoiHanSuDung>" + row["thoiHanSuDung"].ToString().Trim() + "</thoiHanSuDung>\n";
                             strMDSD += "                        <ThongTinNguonGocDat>\n";
-                            flag = false;
+                            originWritten = false;
                             // The query groups on the origin type, its code and the origin id, so
                             // an origin linked more than once is still written only once, in
                             // origin id order. Only rows whose status is 1 in all three tables
@@ -129,10 +129,10 @@ namespace LIS
                                             strMDSD += "                           </DC_NguonGocDat>\n";
                                         }
                                         
-                                        // flag records that at least one origin was written, so
+                                        // originWritten records that at least one origin was written, so
                                         // the empty placeholder element below is emitted only when
                                         // none was.
-                                        flag = true;
+                                        originWritten = true;
                                     }
 
                                     // The progress bar wraps back to 0 after reaching 100 instead
@@ -150,7 +150,7 @@ namespace LIS
                                 t.Dispose();
                             }
 
-                            if (!flag)
+                            if (!originWritten)
                             {
                                 strMDSD += "                           <DC_NguonGocDat />\n";
                             }
