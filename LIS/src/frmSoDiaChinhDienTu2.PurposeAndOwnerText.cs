@@ -722,17 +722,17 @@ namespace LIS
                 for (; index < listU.Count; index++)
                 {
                     // A dot at index 0 makes this Substring throw.
-                    string num1 = strNumber.Substring(listU[index] - 1, 1);
-                    if (num1 == "0" || num1 == "1" || num1 == "2" || num1 == "3" || num1 == "4" || num1 == "5" || num1 == "6" || num1 == "7" || num1 == "8" || num1 == "9")
+                    string digitBefore = strNumber.Substring(listU[index] - 1, 1);
+                    if (digitBefore == "0" || digitBefore == "1" || digitBefore == "2" || digitBefore == "3" || digitBefore == "4" || digitBefore == "5" || digitBefore == "6" || digitBefore == "7" || digitBefore == "8" || digitBefore == "9")
                     {
 
                         if (listU[index] + 1 < strNumber.Length)
                         {
-                            string num = strNumber.Substring(listU[index] + 1, 1);
-                            if (num == "0" || num == "1" || num == "2" || num == "3" || num == "4" || num == "5" || num == "6" || num == "7" || num == "8" || num == "9")
+                            string digitAfter = strNumber.Substring(listU[index] + 1, 1);
+                            if (digitAfter == "0" || digitAfter == "1" || digitAfter == "2" || digitAfter == "3" || digitAfter == "4" || digitAfter == "5" || digitAfter == "6" || digitAfter == "7" || digitAfter == "8" || digitAfter == "9")
                             {
-                                string temp = num1 + "." + num;
-                                string temp1 = num1 + "," + num;
+                                string temp = digitBefore + "." + digitAfter;
+                                string temp1 = digitBefore + "," + digitAfter;
 
                                 // Replace changes every matching digit-dot-digit pair in the
                                 // string, not only the one at this position; the positions were
