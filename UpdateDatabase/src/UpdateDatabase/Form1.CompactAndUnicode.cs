@@ -106,12 +106,12 @@ namespace UpdateDatabase {
                     Cdate = arrtmp[0];
                     cMonth = arrtmp[1];
                     cYes = arrtmp[2];
-                    int num1 = 0, num2 = 0, num3 = 0;
-                    int.TryParse(Cdate, out num1);
-                    int.TryParse(cMonth, out num2);
-                    int.TryParse(cYes, out num3);
+                    int day = 0, month = 0, year = 0;
+                    int.TryParse(Cdate, out day);
+                    int.TryParse(cMonth, out month);
+                    int.TryParse(cYes, out year);
                     if (cYes.Length != 4) cYes = "2010";
-                    if (num3 < 1900) cYes = "2010";
+                    if (year < 1900) cYes = "2010";
                     d1 = cMonth + "/" + Cdate+"/" + cYes;
                 }
             }

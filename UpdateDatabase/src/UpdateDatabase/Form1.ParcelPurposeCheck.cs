@@ -43,8 +43,8 @@ namespace UpdateDatabase
             double dtichTho = 0;
             double dtichVuonTap = 0;
             bool katVuon = false;
-            string s1 = "";
-            string s2 = "";
+            string firstPurposeCode = "";
+            string secondPurposeCode = "";
             #endregion
             // The comparison table is created on every run and then emptied below, so the export
             // only holds rows from this run.
@@ -63,7 +63,7 @@ namespace UpdateDatabase
                 foreach(DataRow dr in _dt.Rows)
                 {
                     sMaMDSD = dr["Ma_MDSD"].ToString().Trim();
-                    s1 = ""; s2 = "";
+                    firstPurposeCode = ""; secondPurposeCode = "";
                     sTo = dr["SH_BD"].ToString().Trim();
                     sThua = dr["Ma_Thua"].ToString().Trim();
                     double.TryParse(dr["Dien_Tich"].ToString().Trim(), out dtich);
@@ -87,13 +87,13 @@ namespace UpdateDatabase
                     {
                         if (sMaMDSD.Contains('+'))
                         {
-                            // The two halves are kept in s1 and s2, so the residential check below
+                            // The two halves are kept in firstPurposeCode and secondPurposeCode, so the residential check below
                             // can tell whether the recorded code names a residential part.
                             string[] arrString = sMaMDSD.Split('+');
                             if (arrString.Length > 1)
                             {
-                                s1 = arrString[0];
-                                s2 = arrString[1];
+                                firstPurposeCode = arrString[0];
+                                secondPurposeCode = arrString[1];
 
                             }                            
                         }
@@ -218,7 +218,7 @@ namespace UpdateDatabase
                                     // residential columns are then left untouched.
                                     if (sMDSDSoSanh != "ONT" && sMDSDSoSanh != "ODT")
                                     {
-                                        if (s1 == "ODT" || s1 == "ONT" || s2 == "ODT" || s2 == "ONT")
+                                        if (firstPurposeCode == "ODT" || firstPurposeCode == "ONT" || secondPurposeCode == "ODT" || secondPurposeCode == "ONT")
                                         {
                                             // katVuon suppresses the later MDSDKiemKe fill and the
                                             // type-2 row, so the parcel appears only once in the
