@@ -16,68 +16,68 @@ namespace LIS
         private void InitializeComponent()
         {
             this.topPanel = new System.Windows.Forms.Panel();
-            this.provinceLabel = new System.Windows.Forms.Label();
-            this.approveRadio = new System.Windows.Forms.RadioButton();
-            this.rejectRadio = new System.Windows.Forms.RadioButton();
+            this.lblTieuDe = new System.Windows.Forms.Label();
+            this.optTheoDiaChiChuSuDung = new System.Windows.Forms.RadioButton();
+            this.optTheoDiaChiDat = new System.Windows.Forms.RadioButton();
             this.optionsPanel = new System.Windows.Forms.Panel();
-            this.backButton = new LIS.Components.MyXPButton();
-            this.resetButton = new LIS.Components.MyXPButton();
-            this.importButton = new LIS.Components.MyXPButton();
-            this.exportButton = new LIS.Components.MyXPButton();
-            this.printAllCertificatesButton = new LIS.Components.MyXPButton();
-            this.closeAllButton = new LIS.Components.MyXPButton();
-            this.printAllButton = new LIS.Components.MyXPButton();
-            this.addButton = new LIS.Components.MyXPButton();
-            this.addressTextBox = new System.Windows.Forms.TextBox();
-            this.addressLabel = new System.Windows.Forms.Label();
+            this.btnDanhSach062 = new LIS.Components.MyXPButton();
+            this.btnDelete = new LIS.Components.MyXPButton();
+            this.btnDanhSach06 = new LIS.Components.MyXPButton();
+            this.btnThongBao = new LIS.Components.MyXPButton();
+            this.btnKetThucCongKhai = new LIS.Components.MyXPButton();
+            this.btnToTrinhCapGiay = new LIS.Components.MyXPButton();
+            this.btnBienBanXetDuyetDon = new LIS.Components.MyXPButton();
+            this.btnDotXetDuyet = new LIS.Components.MyXPButton();
+            this.txtDotXetDuyet = new System.Windows.Forms.TextBox();
+            this.label196 = new System.Windows.Forms.Label();
             this.decisionGroup = new System.Windows.Forms.GroupBox();
-            this.includeParcelCheck = new System.Windows.Forms.CheckBox();
-            this.includeOwnerCheck = new System.Windows.Forms.CheckBox();
+            this.chkNguonGocTat = new System.Windows.Forms.CheckBox();
+            this.chkNguonGoc = new System.Windows.Forms.CheckBox();
             this.filterGroup = new System.Windows.Forms.GroupBox();
             this.ownerNameBox = new System.Windows.Forms.TextBox();
-            this.headerLabel = new System.Windows.Forms.Label();
-            this.refreshButton = new LIS.Components.MyXPButton();
+            this.ownerSurnameLabel = new System.Windows.Forms.Label();
+            this.btnTimKiem = new LIS.Components.MyXPButton();
             this.ownerSurnameBox = new System.Windows.Forms.TextBox();
-            this.reportPanel = new System.Windows.Forms.Panel();
-            this.wordExportButton = new System.Windows.Forms.Button();
-            this.printPreviewButton = new System.Windows.Forms.Button();
-            this.closeButton = new System.Windows.Forms.Button();
-            this.saveDocumentButton = new System.Windows.Forms.Button();
-            this.printButton = new System.Windows.Forms.Button();
-            this.previewButton = new System.Windows.Forms.Button();
-            this.pageSetupButton = new System.Windows.Forms.Button();
-            this.firstPageButton = new System.Windows.Forms.Button();
-            this.lastPageButton = new System.Windows.Forms.Button();
-            this.nextPageButton = new System.Windows.Forms.Button();
-            this.previousPageButton = new System.Windows.Forms.Button();
-            this.zoomInButton = new System.Windows.Forms.Button();
-            this.zoomOutButton = new System.Windows.Forms.Button();
-            this.fitPageButton = new System.Windows.Forms.Button();
-            this.copyButton = new System.Windows.Forms.Button();
-            this.pasteButton = new System.Windows.Forms.Button();
-            this.undoButton = new System.Windows.Forms.Button();
-            this.redoButton = new System.Windows.Forms.Button();
-            this.mergeButton = new System.Windows.Forms.Button();
-            this.splitButton = new System.Windows.Forms.Button();
-            this.signButton = new System.Windows.Forms.Button();
-            this.stampButton = new System.Windows.Forms.Button();
-            this.sendButton = new System.Windows.Forms.Button();
-            this.archiveButton = new System.Windows.Forms.Button();
-            this.exportPdfButton = new System.Windows.Forms.Button();
-            this.helpButton = new System.Windows.Forms.Button();
-            this.certNumberBox = new System.Windows.Forms.TextBox();
-            this.dateLabel = new System.Windows.Forms.Label();
+            this.letterButtonPanel = new System.Windows.Forms.Panel();
+            this.cmdVan26 = new System.Windows.Forms.Button();
+            this.btnAllVan = new System.Windows.Forms.Button();
+            this.cmdVan25 = new System.Windows.Forms.Button();
+            this.cmdVan24 = new System.Windows.Forms.Button();
+            this.cmdVan23 = new System.Windows.Forms.Button();
+            this.cmdVan21 = new System.Windows.Forms.Button();
+            this.cmdVan20 = new System.Windows.Forms.Button();
+            this.cmdVan19 = new System.Windows.Forms.Button();
+            this.cmdVan18 = new System.Windows.Forms.Button();
+            this.cmdVan17 = new System.Windows.Forms.Button();
+            this.cmdVan16 = new System.Windows.Forms.Button();
+            this.cmdVan15 = new System.Windows.Forms.Button();
+            this.cmdVan14 = new System.Windows.Forms.Button();
+            this.cmdVan13 = new System.Windows.Forms.Button();
+            this.cmdVan11 = new System.Windows.Forms.Button();
+            this.cmdVan10 = new System.Windows.Forms.Button();
+            this.cmdVan9 = new System.Windows.Forms.Button();
+            this.cmdVan8 = new System.Windows.Forms.Button();
+            this.cmdVan7 = new System.Windows.Forms.Button();
+            this.cmdVan6 = new System.Windows.Forms.Button();
+            this.cmdVan5 = new System.Windows.Forms.Button();
+            this.cmdVan12 = new System.Windows.Forms.Button();
+            this.cmdVan4 = new System.Windows.Forms.Button();
+            this.cmdVan3 = new System.Windows.Forms.Button();
+            this.cmdVan2 = new System.Windows.Forms.Button();
+            this.cmdVan1 = new System.Windows.Forms.Button();
+            this.txtTToBD = new System.Windows.Forms.TextBox();
+            this.parcelLabel = new System.Windows.Forms.Label();
             this.parcelCodeBox = new System.Windows.Forms.TextBox();
-            this.numberLabel = new System.Windows.Forms.Label();
-            this.titleLabel = new System.Windows.Forms.Label();
-            this.allCasesRadio = new System.Windows.Forms.RadioButton();
-            this.pendingRadio = new System.Windows.Forms.RadioButton();
-            this.approvedOnlyRadio = new System.Windows.Forms.RadioButton();
-            this.statusLabel = new System.Windows.Forms.Label();
-            this.rejectedRadio = new System.Windows.Forms.RadioButton();
+            this.mapSheetLabel = new System.Windows.Forms.Label();
+            this.ownerNameLabel = new System.Windows.Forms.Label();
+            this.optBienDong = new System.Windows.Forms.RadioButton();
+            this.optCapDoi = new System.Windows.Forms.RadioButton();
+            this.optCapMoi = new System.Windows.Forms.RadioButton();
+            this.reviewRoundLabel = new System.Windows.Forms.Label();
+            this.optTatCa = new System.Windows.Forms.RadioButton();
             this.batchComboBox = new System.Windows.Forms.ComboBox();
-            this.rejectButton = new LIS.Components.MyXPButton();
-            this.approveButton = new LIS.Components.MyXPButton();
+            this.btnRemoveAll = new LIS.Components.MyXPButton();
+            this.btnAddAll = new LIS.Components.MyXPButton();
             this.approvedCountLabel = new System.Windows.Forms.Label();
             this.approvedList = new System.Windows.Forms.ListView();
             this.approvedCodeColumn = new System.Windows.Forms.ColumnHeader();
@@ -87,8 +87,8 @@ namespace LIS
             this.ownerCountLabel = new System.Windows.Forms.Label();
             this.villageCombo = new System.Windows.Forms.ComboBox();
             this.listPanel = new System.Windows.Forms.Panel();
-            this.searchButton = new LIS.Components.MyXPButton();
-            this.clearButton = new LIS.Components.MyXPButton();
+            this.btnRemove = new LIS.Components.MyXPButton();
+            this.btnAdd = new LIS.Components.MyXPButton();
             this.ownerListView = new System.Windows.Forms.ListView();
             this.ownerCodeColumn = new System.Windows.Forms.ColumnHeader();
             this.ownerNameColumn = new System.Windows.Forms.ColumnHeader();
@@ -98,7 +98,7 @@ namespace LIS
             this.optionsPanel.SuspendLayout();
             this.decisionGroup.SuspendLayout();
             this.filterGroup.SuspendLayout();
-            this.reportPanel.SuspendLayout();
+            this.letterButtonPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // topPanel
@@ -109,202 +109,202 @@ namespace LIS
             this.topPanel.Size = new System.Drawing.Size(804, 6);
             this.topPanel.TabIndex = 527;
             // 
-            // provinceLabel
+            // lblTieuDe
             // 
-            this.provinceLabel.Font = new System.Drawing.Font(".VnTime", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.provinceLabel.ForeColor = System.Drawing.Color.SteelBlue;
-            this.provinceLabel.Location = new System.Drawing.Point(0, 3);
-            this.provinceLabel.Name = "lblTieuDe";
-            this.provinceLabel.Size = new System.Drawing.Size(801, 47);
-            this.provinceLabel.TabIndex = 526;
-            this.provinceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTieuDe.Font = new System.Drawing.Font(".VnTime", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTieuDe.ForeColor = System.Drawing.Color.SteelBlue;
+            this.lblTieuDe.Location = new System.Drawing.Point(0, 3);
+            this.lblTieuDe.Name = "lblTieuDe";
+            this.lblTieuDe.Size = new System.Drawing.Size(801, 47);
+            this.lblTieuDe.TabIndex = 526;
+            this.lblTieuDe.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // approveRadio
+            // optTheoDiaChiChuSuDung
             // 
-            this.approveRadio.AutoSize = true;
-            this.approveRadio.Checked = true;
-            this.approveRadio.Location = new System.Drawing.Point(592, 9);
-            this.approveRadio.Name = "optTheoDiaChiChuSuDung";
-            this.approveRadio.Size = new System.Drawing.Size(198, 17);
-            this.approveRadio.TabIndex = 17;
-            this.approveRadio.TabStop = true;
-            this.approveRadio.Text = "Biên bản theo địa danh chủ sử dụng";
-            this.approveRadio.UseVisualStyleBackColor = true;
+            this.optTheoDiaChiChuSuDung.AutoSize = true;
+            this.optTheoDiaChiChuSuDung.Checked = true;
+            this.optTheoDiaChiChuSuDung.Location = new System.Drawing.Point(592, 9);
+            this.optTheoDiaChiChuSuDung.Name = "optTheoDiaChiChuSuDung";
+            this.optTheoDiaChiChuSuDung.Size = new System.Drawing.Size(198, 17);
+            this.optTheoDiaChiChuSuDung.TabIndex = 17;
+            this.optTheoDiaChiChuSuDung.TabStop = true;
+            this.optTheoDiaChiChuSuDung.Text = "Biên bản theo địa danh chủ sử dụng";
+            this.optTheoDiaChiChuSuDung.UseVisualStyleBackColor = true;
             // 
-            // rejectRadio
+            // optTheoDiaChiDat
             // 
-            this.rejectRadio.AutoSize = true;
-            this.rejectRadio.Location = new System.Drawing.Point(430, 9);
-            this.rejectRadio.Name = "optTheoDiaChiDat";
-            this.rejectRadio.Size = new System.Drawing.Size(155, 17);
-            this.rejectRadio.TabIndex = 16;
-            this.rejectRadio.Text = "Biên bản theo địa danh đất";
-            this.rejectRadio.UseVisualStyleBackColor = true;
+            this.optTheoDiaChiDat.AutoSize = true;
+            this.optTheoDiaChiDat.Location = new System.Drawing.Point(430, 9);
+            this.optTheoDiaChiDat.Name = "optTheoDiaChiDat";
+            this.optTheoDiaChiDat.Size = new System.Drawing.Size(155, 17);
+            this.optTheoDiaChiDat.TabIndex = 16;
+            this.optTheoDiaChiDat.Text = "Biên bản theo địa danh đất";
+            this.optTheoDiaChiDat.UseVisualStyleBackColor = true;
             // 
             // optionsPanel
             // 
             this.optionsPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.optionsPanel.Controls.Add(this.backButton);
-            this.optionsPanel.Controls.Add(this.resetButton);
-            this.optionsPanel.Controls.Add(this.importButton);
-            this.optionsPanel.Controls.Add(this.exportButton);
-            this.optionsPanel.Controls.Add(this.printAllCertificatesButton);
-            this.optionsPanel.Controls.Add(this.closeAllButton);
-            this.optionsPanel.Controls.Add(this.printAllButton);
-            this.optionsPanel.Controls.Add(this.addButton);
-            this.optionsPanel.Controls.Add(this.rejectRadio);
-            this.optionsPanel.Controls.Add(this.addressTextBox);
-            this.optionsPanel.Controls.Add(this.approveRadio);
-            this.optionsPanel.Controls.Add(this.addressLabel);
+            this.optionsPanel.Controls.Add(this.btnDanhSach062);
+            this.optionsPanel.Controls.Add(this.btnDelete);
+            this.optionsPanel.Controls.Add(this.btnDanhSach06);
+            this.optionsPanel.Controls.Add(this.btnThongBao);
+            this.optionsPanel.Controls.Add(this.btnKetThucCongKhai);
+            this.optionsPanel.Controls.Add(this.btnToTrinhCapGiay);
+            this.optionsPanel.Controls.Add(this.btnBienBanXetDuyetDon);
+            this.optionsPanel.Controls.Add(this.btnDotXetDuyet);
+            this.optionsPanel.Controls.Add(this.optTheoDiaChiDat);
+            this.optionsPanel.Controls.Add(this.txtDotXetDuyet);
+            this.optionsPanel.Controls.Add(this.optTheoDiaChiChuSuDung);
+            this.optionsPanel.Controls.Add(this.label196);
             this.optionsPanel.Location = new System.Drawing.Point(-3, 509);
             this.optionsPanel.Name = "panel2";
             this.optionsPanel.Size = new System.Drawing.Size(815, 69);
             this.optionsPanel.TabIndex = 533;
             // 
-            // backButton
+            // btnDanhSach062
             // 
-            this.backButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.backButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.backButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.backButton.Location = new System.Drawing.Point(387, 35);
-            this.backButton.Name = "btnDanhSach062";
-            this.backButton.Size = new System.Drawing.Size(111, 26);
-            this.backButton.TabIndex = 656;
-            this.backButton.Text = "Danh sách CK KDĐK";
-            this.backButton.UseVisualStyleBackColor = true;
-            this.backButton.Click += new System.EventHandler(this.DisableControls);
+            this.btnDanhSach062.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnDanhSach062.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnDanhSach062.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnDanhSach062.Location = new System.Drawing.Point(387, 35);
+            this.btnDanhSach062.Name = "btnDanhSach062";
+            this.btnDanhSach062.Size = new System.Drawing.Size(111, 26);
+            this.btnDanhSach062.TabIndex = 656;
+            this.btnDanhSach062.Text = "Danh sách CK KDĐK";
+            this.btnDanhSach062.UseVisualStyleBackColor = true;
+            this.btnDanhSach062.Click += new System.EventHandler(this.ExportIneligiblePublicList);
             // 
-            // resetButton
+            // btnDelete
             // 
-            this.resetButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.resetButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.resetButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.resetButton.ForeColor = System.Drawing.Color.Red;
-            this.resetButton.Location = new System.Drawing.Point(708, 35);
-            this.resetButton.Name = "btnDelete";
-            this.resetButton.Size = new System.Drawing.Size(90, 26);
-            this.resetButton.TabIndex = 655;
-            this.resetButton.Text = "Xóa đợt này";
-            this.resetButton.UseVisualStyleBackColor = true;
-            this.resetButton.Click += new System.EventHandler(this.DeleteReviewRound);
+            this.btnDelete.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnDelete.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnDelete.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnDelete.ForeColor = System.Drawing.Color.Red;
+            this.btnDelete.Location = new System.Drawing.Point(708, 35);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(90, 26);
+            this.btnDelete.TabIndex = 655;
+            this.btnDelete.Text = "Xóa đợt này";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new System.EventHandler(this.DeleteReviewRound);
             // 
-            // importButton
+            // btnDanhSach06
             // 
-            this.importButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.importButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.importButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.importButton.Location = new System.Drawing.Point(272, 35);
-            this.importButton.Name = "btnDanhSach06";
-            this.importButton.Size = new System.Drawing.Size(111, 26);
-            this.importButton.TabIndex = 654;
-            this.importButton.Text = "Danh sách CK DĐK";
-            this.importButton.UseVisualStyleBackColor = true;
-            this.importButton.Click += new System.EventHandler(this.EnableControls);
+            this.btnDanhSach06.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnDanhSach06.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnDanhSach06.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnDanhSach06.Location = new System.Drawing.Point(272, 35);
+            this.btnDanhSach06.Name = "btnDanhSach06";
+            this.btnDanhSach06.Size = new System.Drawing.Size(111, 26);
+            this.btnDanhSach06.TabIndex = 654;
+            this.btnDanhSach06.Text = "Danh sách CK DĐK";
+            this.btnDanhSach06.UseVisualStyleBackColor = true;
+            this.btnDanhSach06.Click += new System.EventHandler(this.ExportEligiblePublicList);
             // 
-            // exportButton
+            // btnThongBao
             // 
-            this.exportButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.exportButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.exportButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.exportButton.Location = new System.Drawing.Point(164, 35);
-            this.exportButton.Name = "btnThongBao";
-            this.exportButton.Size = new System.Drawing.Size(104, 26);
-            this.exportButton.TabIndex = 653;
-            this.exportButton.Text = "Thông báo";
-            this.exportButton.UseVisualStyleBackColor = true;
-            this.exportButton.Click += new System.EventHandler(this.ExportNoticeDocument);
+            this.btnThongBao.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnThongBao.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnThongBao.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnThongBao.Location = new System.Drawing.Point(164, 35);
+            this.btnThongBao.Name = "btnThongBao";
+            this.btnThongBao.Size = new System.Drawing.Size(104, 26);
+            this.btnThongBao.TabIndex = 653;
+            this.btnThongBao.Text = "Thông báo";
+            this.btnThongBao.UseVisualStyleBackColor = true;
+            this.btnThongBao.Click += new System.EventHandler(this.ExportNoticeDocument);
             // 
-            // printAllCertificatesButton
+            // btnKetThucCongKhai
             // 
-            this.printAllCertificatesButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.printAllCertificatesButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.printAllCertificatesButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.printAllCertificatesButton.Location = new System.Drawing.Point(502, 35);
-            this.printAllCertificatesButton.Name = "btnKetThucCongKhai";
-            this.printAllCertificatesButton.Size = new System.Drawing.Size(83, 26);
-            this.printAllCertificatesButton.TabIndex = 652;
-            this.printAllCertificatesButton.Text = "Kết thúc CK";
-            this.printAllCertificatesButton.UseVisualStyleBackColor = true;
-            this.printAllCertificatesButton.Click += new System.EventHandler(this.CreateEndNoticeDocument);
+            this.btnKetThucCongKhai.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnKetThucCongKhai.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnKetThucCongKhai.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnKetThucCongKhai.Location = new System.Drawing.Point(502, 35);
+            this.btnKetThucCongKhai.Name = "btnKetThucCongKhai";
+            this.btnKetThucCongKhai.Size = new System.Drawing.Size(83, 26);
+            this.btnKetThucCongKhai.TabIndex = 652;
+            this.btnKetThucCongKhai.Text = "Kết thúc CK";
+            this.btnKetThucCongKhai.UseVisualStyleBackColor = true;
+            this.btnKetThucCongKhai.Click += new System.EventHandler(this.CreateEndNoticeDocument);
             // 
-            // closeAllButton
+            // btnToTrinhCapGiay
             // 
-            this.closeAllButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.closeAllButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.closeAllButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.closeAllButton.Location = new System.Drawing.Point(589, 35);
-            this.closeAllButton.Name = "btnToTrinhCapGiay";
-            this.closeAllButton.Size = new System.Drawing.Size(115, 26);
-            this.closeAllButton.TabIndex = 649;
-            this.closeAllButton.Text = "TTr. đề nghị cấp giấy";
-            this.closeAllButton.UseVisualStyleBackColor = true;
-            this.closeAllButton.Click += new System.EventHandler(this.ExportCertificateDocument);
+            this.btnToTrinhCapGiay.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnToTrinhCapGiay.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnToTrinhCapGiay.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnToTrinhCapGiay.Location = new System.Drawing.Point(589, 35);
+            this.btnToTrinhCapGiay.Name = "btnToTrinhCapGiay";
+            this.btnToTrinhCapGiay.Size = new System.Drawing.Size(115, 26);
+            this.btnToTrinhCapGiay.TabIndex = 649;
+            this.btnToTrinhCapGiay.Text = "TTr. đề nghị cấp giấy";
+            this.btnToTrinhCapGiay.UseVisualStyleBackColor = true;
+            this.btnToTrinhCapGiay.Click += new System.EventHandler(this.ExportCertificateDocument);
             // 
-            // printAllButton
+            // btnBienBanXetDuyetDon
             // 
-            this.printAllButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.printAllButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.printAllButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.printAllButton.Location = new System.Drawing.Point(15, 35);
-            this.printAllButton.Name = "btnBienBanXetDuyetDon";
-            this.printAllButton.Size = new System.Drawing.Size(137, 26);
-            this.printAllButton.TabIndex = 18;
-            this.printAllButton.Text = "Biên bản xét duyệt ";
-            this.printAllButton.UseVisualStyleBackColor = true;
-            this.printAllButton.Click += new System.EventHandler(this.OnRefreshClick);
+            this.btnBienBanXetDuyetDon.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnBienBanXetDuyetDon.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnBienBanXetDuyetDon.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnBienBanXetDuyetDon.Location = new System.Drawing.Point(15, 35);
+            this.btnBienBanXetDuyetDon.Name = "btnBienBanXetDuyetDon";
+            this.btnBienBanXetDuyetDon.Size = new System.Drawing.Size(137, 26);
+            this.btnBienBanXetDuyetDon.TabIndex = 18;
+            this.btnBienBanXetDuyetDon.Text = "Biên bản xét duyệt ";
+            this.btnBienBanXetDuyetDon.UseVisualStyleBackColor = true;
+            this.btnBienBanXetDuyetDon.Click += new System.EventHandler(this.CreateReviewMinutesDocument);
             // 
-            // addButton
+            // btnDotXetDuyet
             // 
-            this.addButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.addButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.addButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.addButton.Location = new System.Drawing.Point(164, 5);
-            this.addButton.Name = "btnDotXetDuyet";
-            this.addButton.Size = new System.Drawing.Size(104, 26);
-            this.addButton.TabIndex = 14;
-            this.addButton.Text = "Lưu đợt xét duyệt ";
-            this.addButton.UseVisualStyleBackColor = true;
-            this.addButton.Click += new System.EventHandler(this.SaveReviewRound);
+            this.btnDotXetDuyet.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnDotXetDuyet.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnDotXetDuyet.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnDotXetDuyet.Location = new System.Drawing.Point(164, 5);
+            this.btnDotXetDuyet.Name = "btnDotXetDuyet";
+            this.btnDotXetDuyet.Size = new System.Drawing.Size(104, 26);
+            this.btnDotXetDuyet.TabIndex = 14;
+            this.btnDotXetDuyet.Text = "Lưu đợt xét duyệt ";
+            this.btnDotXetDuyet.UseVisualStyleBackColor = true;
+            this.btnDotXetDuyet.Click += new System.EventHandler(this.SaveReviewRound);
             // 
-            // addressTextBox
+            // txtDotXetDuyet
             // 
-            this.addressTextBox.Font = new System.Drawing.Font("Times New Roman", 9.75F);
-            this.addressTextBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.addressTextBox.Location = new System.Drawing.Point(97, 7);
-            this.addressTextBox.Name = "txtDotXetDuyet";
-            this.addressTextBox.Size = new System.Drawing.Size(55, 22);
-            this.addressTextBox.TabIndex = 13;
-            this.addressTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtDotXetDuyet.Font = new System.Drawing.Font("Times New Roman", 9.75F);
+            this.txtDotXetDuyet.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.txtDotXetDuyet.Location = new System.Drawing.Point(97, 7);
+            this.txtDotXetDuyet.Name = "txtDotXetDuyet";
+            this.txtDotXetDuyet.Size = new System.Drawing.Size(55, 22);
+            this.txtDotXetDuyet.TabIndex = 13;
+            this.txtDotXetDuyet.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // addressLabel
+            // label196
             // 
-            this.addressLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.addressLabel.Location = new System.Drawing.Point(11, 10);
-            this.addressLabel.Name = "label196";
-            this.addressLabel.Size = new System.Drawing.Size(80, 16);
-            this.addressLabel.TabIndex = 581;
-            this.addressLabel.Text = "Đợt xét duyệt";
+            this.label196.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.label196.Location = new System.Drawing.Point(11, 10);
+            this.label196.Name = "label196";
+            this.label196.Size = new System.Drawing.Size(80, 16);
+            this.label196.TabIndex = 581;
+            this.label196.Text = "Đợt xét duyệt";
             // 
             // decisionGroup
             // 
-            this.decisionGroup.Controls.Add(this.includeParcelCheck);
-            this.decisionGroup.Controls.Add(this.includeOwnerCheck);
+            this.decisionGroup.Controls.Add(this.chkNguonGocTat);
+            this.decisionGroup.Controls.Add(this.chkNguonGoc);
             this.decisionGroup.Controls.Add(this.filterGroup);
-            this.decisionGroup.Controls.Add(this.allCasesRadio);
-            this.decisionGroup.Controls.Add(this.pendingRadio);
-            this.decisionGroup.Controls.Add(this.approvedOnlyRadio);
-            this.decisionGroup.Controls.Add(this.statusLabel);
-            this.decisionGroup.Controls.Add(this.rejectedRadio);
+            this.decisionGroup.Controls.Add(this.optBienDong);
+            this.decisionGroup.Controls.Add(this.optCapDoi);
+            this.decisionGroup.Controls.Add(this.optCapMoi);
+            this.decisionGroup.Controls.Add(this.reviewRoundLabel);
+            this.decisionGroup.Controls.Add(this.optTatCa);
             this.decisionGroup.Controls.Add(this.batchComboBox);
-            this.decisionGroup.Controls.Add(this.rejectButton);
-            this.decisionGroup.Controls.Add(this.approveButton);
+            this.decisionGroup.Controls.Add(this.btnRemoveAll);
+            this.decisionGroup.Controls.Add(this.btnAddAll);
             this.decisionGroup.Controls.Add(this.approvedCountLabel);
             this.decisionGroup.Controls.Add(this.approvedList);
             this.decisionGroup.Controls.Add(this.ownerCountLabel);
             this.decisionGroup.Controls.Add(this.villageCombo);
             this.decisionGroup.Controls.Add(this.listPanel);
-            this.decisionGroup.Controls.Add(this.searchButton);
-            this.decisionGroup.Controls.Add(this.clearButton);
+            this.decisionGroup.Controls.Add(this.btnRemove);
+            this.decisionGroup.Controls.Add(this.btnAdd);
             this.decisionGroup.Controls.Add(this.ownerListView);
             this.decisionGroup.Location = new System.Drawing.Point(7, 60);
             this.decisionGroup.Name = "groupBox1";
@@ -312,40 +312,40 @@ namespace LIS
             this.decisionGroup.TabIndex = 534;
             this.decisionGroup.TabStop = false;
             // 
-            // includeParcelCheck
+            // chkNguonGocTat
             // 
-            this.includeParcelCheck.AutoSize = true;
-            this.includeParcelCheck.Location = new System.Drawing.Point(667, 349);
-            this.includeParcelCheck.Name = "chkNguonGocTat";
-            this.includeParcelCheck.Size = new System.Drawing.Size(114, 17);
-            this.includeParcelCheck.TabIndex = 660;
-            this.includeParcelCheck.Text = "Nguồn gốc viết tắt";
-            this.includeParcelCheck.UseVisualStyleBackColor = true;
+            this.chkNguonGocTat.AutoSize = true;
+            this.chkNguonGocTat.Location = new System.Drawing.Point(667, 349);
+            this.chkNguonGocTat.Name = "chkNguonGocTat";
+            this.chkNguonGocTat.Size = new System.Drawing.Size(114, 17);
+            this.chkNguonGocTat.TabIndex = 660;
+            this.chkNguonGocTat.Text = "Nguồn gốc viết tắt";
+            this.chkNguonGocTat.UseVisualStyleBackColor = true;
             // 
-            // includeOwnerCheck
+            // chkNguonGoc
             // 
-            this.includeOwnerCheck.AutoSize = true;
-            this.includeOwnerCheck.Checked = true;
-            this.includeOwnerCheck.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.includeOwnerCheck.Location = new System.Drawing.Point(445, 349);
-            this.includeOwnerCheck.Name = "chkNguonGoc";
-            this.includeOwnerCheck.Size = new System.Drawing.Size(136, 17);
-            this.includeOwnerCheck.TabIndex = 659;
-            this.includeOwnerCheck.Text = "Nguồn gốc viết đầy đủ";
-            this.includeOwnerCheck.UseVisualStyleBackColor = true;
+            this.chkNguonGoc.AutoSize = true;
+            this.chkNguonGoc.Checked = true;
+            this.chkNguonGoc.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkNguonGoc.Location = new System.Drawing.Point(445, 349);
+            this.chkNguonGoc.Name = "chkNguonGoc";
+            this.chkNguonGoc.Size = new System.Drawing.Size(136, 17);
+            this.chkNguonGoc.TabIndex = 659;
+            this.chkNguonGoc.Text = "Nguồn gốc viết đầy đủ";
+            this.chkNguonGoc.UseVisualStyleBackColor = true;
             // 
             // filterGroup
             // 
             this.filterGroup.Controls.Add(this.ownerNameBox);
-            this.filterGroup.Controls.Add(this.headerLabel);
-            this.filterGroup.Controls.Add(this.refreshButton);
+            this.filterGroup.Controls.Add(this.ownerSurnameLabel);
+            this.filterGroup.Controls.Add(this.btnTimKiem);
             this.filterGroup.Controls.Add(this.ownerSurnameBox);
-            this.filterGroup.Controls.Add(this.reportPanel);
-            this.filterGroup.Controls.Add(this.certNumberBox);
-            this.filterGroup.Controls.Add(this.dateLabel);
+            this.filterGroup.Controls.Add(this.letterButtonPanel);
+            this.filterGroup.Controls.Add(this.txtTToBD);
+            this.filterGroup.Controls.Add(this.parcelLabel);
             this.filterGroup.Controls.Add(this.parcelCodeBox);
-            this.filterGroup.Controls.Add(this.numberLabel);
-            this.filterGroup.Controls.Add(this.titleLabel);
+            this.filterGroup.Controls.Add(this.mapSheetLabel);
+            this.filterGroup.Controls.Add(this.ownerNameLabel);
             this.filterGroup.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.filterGroup.Location = new System.Drawing.Point(6, 374);
             this.filterGroup.Name = "groupBox2";
@@ -364,27 +364,27 @@ namespace LIS
             this.ownerNameBox.TabIndex = 9;
             this.ownerNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOwnerNameKeyDown);
             // 
-            // headerLabel
+            // ownerSurnameLabel
             // 
-            this.headerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.headerLabel.Location = new System.Drawing.Point(6, 16);
-            this.headerLabel.Name = "label4";
-            this.headerLabel.Size = new System.Drawing.Size(55, 16);
-            this.headerLabel.TabIndex = 591;
-            this.headerLabel.Text = "Họ CSD";
+            this.ownerSurnameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.ownerSurnameLabel.Location = new System.Drawing.Point(6, 16);
+            this.ownerSurnameLabel.Name = "label4";
+            this.ownerSurnameLabel.Size = new System.Drawing.Size(55, 16);
+            this.ownerSurnameLabel.TabIndex = 591;
+            this.ownerSurnameLabel.Text = "Họ CSD";
             // 
-            // refreshButton
+            // btnTimKiem
             // 
-            this.refreshButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.refreshButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.refreshButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.refreshButton.Location = new System.Drawing.Point(675, 9);
-            this.refreshButton.Name = "btnTimKiem";
-            this.refreshButton.Size = new System.Drawing.Size(104, 26);
-            this.refreshButton.TabIndex = 12;
-            this.refreshButton.Text = "Tìm kiếm";
-            this.refreshButton.UseVisualStyleBackColor = true;
-            this.refreshButton.Click += new System.EventHandler(this.SearchOwners);
+            this.btnTimKiem.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnTimKiem.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnTimKiem.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnTimKiem.Location = new System.Drawing.Point(675, 9);
+            this.btnTimKiem.Name = "btnTimKiem";
+            this.btnTimKiem.Size = new System.Drawing.Size(104, 26);
+            this.btnTimKiem.TabIndex = 12;
+            this.btnTimKiem.Text = "Tìm kiếm";
+            this.btnTimKiem.UseVisualStyleBackColor = true;
+            this.btnTimKiem.Click += new System.EventHandler(this.SearchOwners);
             // 
             // ownerSurnameBox
             // 
@@ -396,345 +396,345 @@ namespace LIS
             this.ownerSurnameBox.TabIndex = 8;
             this.ownerSurnameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSurnameKeyDown);
             // 
-            // reportPanel
+            // letterButtonPanel
             // 
-            this.reportPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.reportPanel.Controls.Add(this.wordExportButton);
-            this.reportPanel.Controls.Add(this.printPreviewButton);
-            this.reportPanel.Controls.Add(this.closeButton);
-            this.reportPanel.Controls.Add(this.saveDocumentButton);
-            this.reportPanel.Controls.Add(this.printButton);
-            this.reportPanel.Controls.Add(this.previewButton);
-            this.reportPanel.Controls.Add(this.pageSetupButton);
-            this.reportPanel.Controls.Add(this.firstPageButton);
-            this.reportPanel.Controls.Add(this.lastPageButton);
-            this.reportPanel.Controls.Add(this.nextPageButton);
-            this.reportPanel.Controls.Add(this.previousPageButton);
-            this.reportPanel.Controls.Add(this.zoomInButton);
-            this.reportPanel.Controls.Add(this.zoomOutButton);
-            this.reportPanel.Controls.Add(this.fitPageButton);
-            this.reportPanel.Controls.Add(this.copyButton);
-            this.reportPanel.Controls.Add(this.pasteButton);
-            this.reportPanel.Controls.Add(this.undoButton);
-            this.reportPanel.Controls.Add(this.redoButton);
-            this.reportPanel.Controls.Add(this.mergeButton);
-            this.reportPanel.Controls.Add(this.splitButton);
-            this.reportPanel.Controls.Add(this.signButton);
-            this.reportPanel.Controls.Add(this.stampButton);
-            this.reportPanel.Controls.Add(this.sendButton);
-            this.reportPanel.Controls.Add(this.archiveButton);
-            this.reportPanel.Controls.Add(this.exportPdfButton);
-            this.reportPanel.Controls.Add(this.helpButton);
-            this.reportPanel.Location = new System.Drawing.Point(9, 36);
-            this.reportPanel.Name = "panel4";
-            this.reportPanel.Size = new System.Drawing.Size(778, 30);
-            this.reportPanel.TabIndex = 592;
+            this.letterButtonPanel.BackColor = System.Drawing.Color.SteelBlue;
+            this.letterButtonPanel.Controls.Add(this.cmdVan26);
+            this.letterButtonPanel.Controls.Add(this.btnAllVan);
+            this.letterButtonPanel.Controls.Add(this.cmdVan25);
+            this.letterButtonPanel.Controls.Add(this.cmdVan24);
+            this.letterButtonPanel.Controls.Add(this.cmdVan23);
+            this.letterButtonPanel.Controls.Add(this.cmdVan21);
+            this.letterButtonPanel.Controls.Add(this.cmdVan20);
+            this.letterButtonPanel.Controls.Add(this.cmdVan19);
+            this.letterButtonPanel.Controls.Add(this.cmdVan18);
+            this.letterButtonPanel.Controls.Add(this.cmdVan17);
+            this.letterButtonPanel.Controls.Add(this.cmdVan16);
+            this.letterButtonPanel.Controls.Add(this.cmdVan15);
+            this.letterButtonPanel.Controls.Add(this.cmdVan14);
+            this.letterButtonPanel.Controls.Add(this.cmdVan13);
+            this.letterButtonPanel.Controls.Add(this.cmdVan11);
+            this.letterButtonPanel.Controls.Add(this.cmdVan10);
+            this.letterButtonPanel.Controls.Add(this.cmdVan9);
+            this.letterButtonPanel.Controls.Add(this.cmdVan8);
+            this.letterButtonPanel.Controls.Add(this.cmdVan7);
+            this.letterButtonPanel.Controls.Add(this.cmdVan6);
+            this.letterButtonPanel.Controls.Add(this.cmdVan5);
+            this.letterButtonPanel.Controls.Add(this.cmdVan12);
+            this.letterButtonPanel.Controls.Add(this.cmdVan4);
+            this.letterButtonPanel.Controls.Add(this.cmdVan3);
+            this.letterButtonPanel.Controls.Add(this.cmdVan2);
+            this.letterButtonPanel.Controls.Add(this.cmdVan1);
+            this.letterButtonPanel.Location = new System.Drawing.Point(9, 36);
+            this.letterButtonPanel.Name = "panel4";
+            this.letterButtonPanel.Size = new System.Drawing.Size(778, 30);
+            this.letterButtonPanel.TabIndex = 592;
             // 
-            // wordExportButton
+            // cmdVan26
             // 
-            this.wordExportButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.wordExportButton.Location = new System.Drawing.Point(583, 3);
-            this.wordExportButton.Name = "cmdVan26";
-            this.wordExportButton.Size = new System.Drawing.Size(25, 23);
-            this.wordExportButton.TabIndex = 77;
-            this.wordExportButton.Text = "Y";
-            this.wordExportButton.UseVisualStyleBackColor = true;
-            this.wordExportButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan26.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan26.Location = new System.Drawing.Point(583, 3);
+            this.cmdVan26.Name = "cmdVan26";
+            this.cmdVan26.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan26.TabIndex = 77;
+            this.cmdVan26.Text = "Y";
+            this.cmdVan26.UseVisualStyleBackColor = true;
+            this.cmdVan26.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // printPreviewButton
+            // btnAllVan
             // 
-            this.printPreviewButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.printPreviewButton.Location = new System.Drawing.Point(631, 4);
-            this.printPreviewButton.Name = "btnAllVan";
-            this.printPreviewButton.Size = new System.Drawing.Size(136, 23);
-            this.printPreviewButton.TabIndex = 79;
-            this.printPreviewButton.Text = "Tất cả các vần";
-            this.printPreviewButton.UseVisualStyleBackColor = true;
-            this.printPreviewButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.btnAllVan.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.btnAllVan.Location = new System.Drawing.Point(631, 4);
+            this.btnAllVan.Name = "btnAllVan";
+            this.btnAllVan.Size = new System.Drawing.Size(136, 23);
+            this.btnAllVan.TabIndex = 79;
+            this.btnAllVan.Text = "Tất cả các vần";
+            this.btnAllVan.UseVisualStyleBackColor = true;
+            this.btnAllVan.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // closeButton
+            // cmdVan25
             // 
-            this.closeButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.closeButton.Location = new System.Drawing.Point(608, 3);
-            this.closeButton.Name = "cmdVan25";
-            this.closeButton.Size = new System.Drawing.Size(25, 23);
-            this.closeButton.TabIndex = 78;
-            this.closeButton.Text = "Z";
-            this.closeButton.UseVisualStyleBackColor = true;
-            this.closeButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan25.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan25.Location = new System.Drawing.Point(608, 3);
+            this.cmdVan25.Name = "cmdVan25";
+            this.cmdVan25.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan25.TabIndex = 78;
+            this.cmdVan25.Text = "Z";
+            this.cmdVan25.UseVisualStyleBackColor = true;
+            this.cmdVan25.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // saveDocumentButton
+            // cmdVan24
             // 
-            this.saveDocumentButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.saveDocumentButton.Location = new System.Drawing.Point(559, 3);
-            this.saveDocumentButton.Name = "cmdVan24";
-            this.saveDocumentButton.Size = new System.Drawing.Size(25, 23);
-            this.saveDocumentButton.TabIndex = 76;
-            this.saveDocumentButton.Text = "X";
-            this.saveDocumentButton.UseVisualStyleBackColor = true;
-            this.saveDocumentButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan24.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan24.Location = new System.Drawing.Point(559, 3);
+            this.cmdVan24.Name = "cmdVan24";
+            this.cmdVan24.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan24.TabIndex = 76;
+            this.cmdVan24.Text = "X";
+            this.cmdVan24.UseVisualStyleBackColor = true;
+            this.cmdVan24.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // printButton
+            // cmdVan23
             // 
-            this.printButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.printButton.Location = new System.Drawing.Point(534, 3);
-            this.printButton.Name = "cmdVan23";
-            this.printButton.Size = new System.Drawing.Size(25, 23);
-            this.printButton.TabIndex = 75;
-            this.printButton.Text = "V";
-            this.printButton.UseVisualStyleBackColor = true;
-            this.printButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan23.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan23.Location = new System.Drawing.Point(534, 3);
+            this.cmdVan23.Name = "cmdVan23";
+            this.cmdVan23.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan23.TabIndex = 75;
+            this.cmdVan23.Text = "V";
+            this.cmdVan23.UseVisualStyleBackColor = true;
+            this.cmdVan23.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // previewButton
+            // cmdVan21
             // 
-            this.previewButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.previewButton.Location = new System.Drawing.Point(510, 3);
-            this.previewButton.Name = "cmdVan21";
-            this.previewButton.Size = new System.Drawing.Size(25, 23);
-            this.previewButton.TabIndex = 74;
-            this.previewButton.Text = "U";
-            this.previewButton.UseVisualStyleBackColor = true;
-            this.previewButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan21.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan21.Location = new System.Drawing.Point(510, 3);
+            this.cmdVan21.Name = "cmdVan21";
+            this.cmdVan21.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan21.TabIndex = 74;
+            this.cmdVan21.Text = "U";
+            this.cmdVan21.UseVisualStyleBackColor = true;
+            this.cmdVan21.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // pageSetupButton
+            // cmdVan20
             // 
-            this.pageSetupButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.pageSetupButton.Location = new System.Drawing.Point(486, 3);
-            this.pageSetupButton.Name = "cmdVan20";
-            this.pageSetupButton.Size = new System.Drawing.Size(25, 23);
-            this.pageSetupButton.TabIndex = 73;
-            this.pageSetupButton.Text = "T";
-            this.pageSetupButton.UseVisualStyleBackColor = true;
-            this.pageSetupButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan20.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan20.Location = new System.Drawing.Point(486, 3);
+            this.cmdVan20.Name = "cmdVan20";
+            this.cmdVan20.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan20.TabIndex = 73;
+            this.cmdVan20.Text = "T";
+            this.cmdVan20.UseVisualStyleBackColor = true;
+            this.cmdVan20.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // firstPageButton
+            // cmdVan19
             // 
-            this.firstPageButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.firstPageButton.Location = new System.Drawing.Point(462, 3);
-            this.firstPageButton.Name = "cmdVan19";
-            this.firstPageButton.Size = new System.Drawing.Size(25, 23);
-            this.firstPageButton.TabIndex = 72;
-            this.firstPageButton.Text = "S";
-            this.firstPageButton.UseVisualStyleBackColor = true;
-            this.firstPageButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan19.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan19.Location = new System.Drawing.Point(462, 3);
+            this.cmdVan19.Name = "cmdVan19";
+            this.cmdVan19.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan19.TabIndex = 72;
+            this.cmdVan19.Text = "S";
+            this.cmdVan19.UseVisualStyleBackColor = true;
+            this.cmdVan19.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // lastPageButton
+            // cmdVan18
             // 
-            this.lastPageButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.lastPageButton.Location = new System.Drawing.Point(437, 3);
-            this.lastPageButton.Name = "cmdVan18";
-            this.lastPageButton.Size = new System.Drawing.Size(25, 23);
-            this.lastPageButton.TabIndex = 71;
-            this.lastPageButton.Text = "R";
-            this.lastPageButton.UseVisualStyleBackColor = true;
-            this.lastPageButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan18.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan18.Location = new System.Drawing.Point(437, 3);
+            this.cmdVan18.Name = "cmdVan18";
+            this.cmdVan18.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan18.TabIndex = 71;
+            this.cmdVan18.Text = "R";
+            this.cmdVan18.UseVisualStyleBackColor = true;
+            this.cmdVan18.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // nextPageButton
+            // cmdVan17
             // 
-            this.nextPageButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.nextPageButton.Location = new System.Drawing.Point(412, 3);
-            this.nextPageButton.Name = "cmdVan17";
-            this.nextPageButton.Size = new System.Drawing.Size(25, 23);
-            this.nextPageButton.TabIndex = 70;
-            this.nextPageButton.Text = "Q";
-            this.nextPageButton.UseVisualStyleBackColor = true;
-            this.nextPageButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan17.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan17.Location = new System.Drawing.Point(412, 3);
+            this.cmdVan17.Name = "cmdVan17";
+            this.cmdVan17.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan17.TabIndex = 70;
+            this.cmdVan17.Text = "Q";
+            this.cmdVan17.UseVisualStyleBackColor = true;
+            this.cmdVan17.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // previousPageButton
+            // cmdVan16
             // 
-            this.previousPageButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.previousPageButton.Location = new System.Drawing.Point(387, 3);
-            this.previousPageButton.Name = "cmdVan16";
-            this.previousPageButton.Size = new System.Drawing.Size(25, 23);
-            this.previousPageButton.TabIndex = 69;
-            this.previousPageButton.Text = "P";
-            this.previousPageButton.UseVisualStyleBackColor = true;
-            this.previousPageButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan16.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan16.Location = new System.Drawing.Point(387, 3);
+            this.cmdVan16.Name = "cmdVan16";
+            this.cmdVan16.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan16.TabIndex = 69;
+            this.cmdVan16.Text = "P";
+            this.cmdVan16.UseVisualStyleBackColor = true;
+            this.cmdVan16.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // zoomInButton
+            // cmdVan15
             // 
-            this.zoomInButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.zoomInButton.Location = new System.Drawing.Point(362, 3);
-            this.zoomInButton.Name = "cmdVan15";
-            this.zoomInButton.Size = new System.Drawing.Size(25, 23);
-            this.zoomInButton.TabIndex = 68;
-            this.zoomInButton.Text = "O";
-            this.zoomInButton.UseVisualStyleBackColor = true;
-            this.zoomInButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan15.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan15.Location = new System.Drawing.Point(362, 3);
+            this.cmdVan15.Name = "cmdVan15";
+            this.cmdVan15.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan15.TabIndex = 68;
+            this.cmdVan15.Text = "O";
+            this.cmdVan15.UseVisualStyleBackColor = true;
+            this.cmdVan15.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // zoomOutButton
+            // cmdVan14
             // 
-            this.zoomOutButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.zoomOutButton.Location = new System.Drawing.Point(337, 3);
-            this.zoomOutButton.Name = "cmdVan14";
-            this.zoomOutButton.Size = new System.Drawing.Size(25, 23);
-            this.zoomOutButton.TabIndex = 67;
-            this.zoomOutButton.Text = "N";
-            this.zoomOutButton.UseVisualStyleBackColor = true;
-            this.zoomOutButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan14.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan14.Location = new System.Drawing.Point(337, 3);
+            this.cmdVan14.Name = "cmdVan14";
+            this.cmdVan14.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan14.TabIndex = 67;
+            this.cmdVan14.Text = "N";
+            this.cmdVan14.UseVisualStyleBackColor = true;
+            this.cmdVan14.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // fitPageButton
+            // cmdVan13
             // 
-            this.fitPageButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.fitPageButton.Location = new System.Drawing.Point(312, 3);
-            this.fitPageButton.Name = "cmdVan13";
-            this.fitPageButton.Size = new System.Drawing.Size(25, 23);
-            this.fitPageButton.TabIndex = 66;
-            this.fitPageButton.Text = "L";
-            this.fitPageButton.UseVisualStyleBackColor = true;
-            this.fitPageButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan13.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan13.Location = new System.Drawing.Point(312, 3);
+            this.cmdVan13.Name = "cmdVan13";
+            this.cmdVan13.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan13.TabIndex = 66;
+            this.cmdVan13.Text = "L";
+            this.cmdVan13.UseVisualStyleBackColor = true;
+            this.cmdVan13.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // copyButton
+            // cmdVan11
             // 
-            this.copyButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.copyButton.Location = new System.Drawing.Point(261, 3);
-            this.copyButton.Name = "cmdVan11";
-            this.copyButton.Size = new System.Drawing.Size(25, 23);
-            this.copyButton.TabIndex = 64;
-            this.copyButton.Text = "J";
-            this.copyButton.UseVisualStyleBackColor = true;
-            this.copyButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan11.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan11.Location = new System.Drawing.Point(261, 3);
+            this.cmdVan11.Name = "cmdVan11";
+            this.cmdVan11.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan11.TabIndex = 64;
+            this.cmdVan11.Text = "J";
+            this.cmdVan11.UseVisualStyleBackColor = true;
+            this.cmdVan11.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // pasteButton
+            // cmdVan10
             // 
-            this.pasteButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.pasteButton.Location = new System.Drawing.Point(234, 3);
-            this.pasteButton.Name = "cmdVan10";
-            this.pasteButton.Size = new System.Drawing.Size(25, 23);
-            this.pasteButton.TabIndex = 63;
-            this.pasteButton.Text = "I";
-            this.pasteButton.UseVisualStyleBackColor = true;
-            this.pasteButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan10.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan10.Location = new System.Drawing.Point(234, 3);
+            this.cmdVan10.Name = "cmdVan10";
+            this.cmdVan10.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan10.TabIndex = 63;
+            this.cmdVan10.Text = "I";
+            this.cmdVan10.UseVisualStyleBackColor = true;
+            this.cmdVan10.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // undoButton
+            // cmdVan9
             // 
-            this.undoButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.undoButton.Location = new System.Drawing.Point(208, 3);
-            this.undoButton.Name = "cmdVan9";
-            this.undoButton.Size = new System.Drawing.Size(25, 23);
-            this.undoButton.TabIndex = 62;
-            this.undoButton.Text = "H";
-            this.undoButton.UseVisualStyleBackColor = true;
-            this.undoButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan9.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan9.Location = new System.Drawing.Point(208, 3);
+            this.cmdVan9.Name = "cmdVan9";
+            this.cmdVan9.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan9.TabIndex = 62;
+            this.cmdVan9.Text = "H";
+            this.cmdVan9.UseVisualStyleBackColor = true;
+            this.cmdVan9.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // redoButton
+            // cmdVan8
             // 
-            this.redoButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.redoButton.Location = new System.Drawing.Point(181, 3);
-            this.redoButton.Name = "cmdVan8";
-            this.redoButton.Size = new System.Drawing.Size(25, 23);
-            this.redoButton.TabIndex = 61;
-            this.redoButton.Text = "G";
-            this.redoButton.UseVisualStyleBackColor = true;
-            this.redoButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan8.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan8.Location = new System.Drawing.Point(181, 3);
+            this.cmdVan8.Name = "cmdVan8";
+            this.cmdVan8.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan8.TabIndex = 61;
+            this.cmdVan8.Text = "G";
+            this.cmdVan8.UseVisualStyleBackColor = true;
+            this.cmdVan8.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // mergeButton
+            // cmdVan7
             // 
-            this.mergeButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.mergeButton.Location = new System.Drawing.Point(155, 3);
-            this.mergeButton.Name = "cmdVan7";
-            this.mergeButton.Size = new System.Drawing.Size(25, 23);
-            this.mergeButton.TabIndex = 60;
-            this.mergeButton.Text = "F";
-            this.mergeButton.UseVisualStyleBackColor = true;
-            this.mergeButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan7.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan7.Location = new System.Drawing.Point(155, 3);
+            this.cmdVan7.Name = "cmdVan7";
+            this.cmdVan7.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan7.TabIndex = 60;
+            this.cmdVan7.Text = "F";
+            this.cmdVan7.UseVisualStyleBackColor = true;
+            this.cmdVan7.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // splitButton
+            // cmdVan6
             // 
-            this.splitButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.splitButton.Location = new System.Drawing.Point(128, 3);
-            this.splitButton.Name = "cmdVan6";
-            this.splitButton.Size = new System.Drawing.Size(25, 23);
-            this.splitButton.TabIndex = 59;
-            this.splitButton.Text = "E";
-            this.splitButton.UseVisualStyleBackColor = true;
-            this.splitButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan6.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan6.Location = new System.Drawing.Point(128, 3);
+            this.cmdVan6.Name = "cmdVan6";
+            this.cmdVan6.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan6.TabIndex = 59;
+            this.cmdVan6.Text = "E";
+            this.cmdVan6.UseVisualStyleBackColor = true;
+            this.cmdVan6.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // signButton
+            // cmdVan5
             // 
-            this.signButton.Font = new System.Drawing.Font(".VnArialH", 9F);
-            this.signButton.Location = new System.Drawing.Point(102, 3);
-            this.signButton.Name = "cmdVan5";
-            this.signButton.Size = new System.Drawing.Size(25, 23);
-            this.signButton.TabIndex = 58;
-            this.signButton.Text = "§";
-            this.signButton.UseVisualStyleBackColor = true;
-            this.signButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan5.Font = new System.Drawing.Font(".VnArialH", 9F);
+            this.cmdVan5.Location = new System.Drawing.Point(102, 3);
+            this.cmdVan5.Name = "cmdVan5";
+            this.cmdVan5.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan5.TabIndex = 58;
+            this.cmdVan5.Text = "§";
+            this.cmdVan5.UseVisualStyleBackColor = true;
+            this.cmdVan5.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // stampButton
+            // cmdVan12
             // 
-            this.stampButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.stampButton.Location = new System.Drawing.Point(287, 3);
-            this.stampButton.Name = "cmdVan12";
-            this.stampButton.Size = new System.Drawing.Size(25, 23);
-            this.stampButton.TabIndex = 65;
-            this.stampButton.Text = "K";
-            this.stampButton.UseVisualStyleBackColor = true;
-            this.stampButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan12.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan12.Location = new System.Drawing.Point(287, 3);
+            this.cmdVan12.Name = "cmdVan12";
+            this.cmdVan12.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan12.TabIndex = 65;
+            this.cmdVan12.Text = "K";
+            this.cmdVan12.UseVisualStyleBackColor = true;
+            this.cmdVan12.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // sendButton
+            // cmdVan4
             // 
-            this.sendButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.sendButton.Location = new System.Drawing.Point(77, 3);
-            this.sendButton.Name = "cmdVan4";
-            this.sendButton.Size = new System.Drawing.Size(25, 23);
-            this.sendButton.TabIndex = 57;
-            this.sendButton.Text = "D";
-            this.sendButton.UseVisualStyleBackColor = true;
-            this.sendButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan4.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan4.Location = new System.Drawing.Point(77, 3);
+            this.cmdVan4.Name = "cmdVan4";
+            this.cmdVan4.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan4.TabIndex = 57;
+            this.cmdVan4.Text = "D";
+            this.cmdVan4.UseVisualStyleBackColor = true;
+            this.cmdVan4.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // archiveButton
+            // cmdVan3
             // 
-            this.archiveButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.archiveButton.Location = new System.Drawing.Point(52, 3);
-            this.archiveButton.Name = "cmdVan3";
-            this.archiveButton.Size = new System.Drawing.Size(25, 23);
-            this.archiveButton.TabIndex = 56;
-            this.archiveButton.Text = "C";
-            this.archiveButton.UseVisualStyleBackColor = true;
-            this.archiveButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan3.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan3.Location = new System.Drawing.Point(52, 3);
+            this.cmdVan3.Name = "cmdVan3";
+            this.cmdVan3.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan3.TabIndex = 56;
+            this.cmdVan3.Text = "C";
+            this.cmdVan3.UseVisualStyleBackColor = true;
+            this.cmdVan3.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // exportPdfButton
+            // cmdVan2
             // 
-            this.exportPdfButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.exportPdfButton.Location = new System.Drawing.Point(27, 3);
-            this.exportPdfButton.Name = "cmdVan2";
-            this.exportPdfButton.Size = new System.Drawing.Size(25, 23);
-            this.exportPdfButton.TabIndex = 54;
-            this.exportPdfButton.Text = "B";
-            this.exportPdfButton.UseVisualStyleBackColor = true;
-            this.exportPdfButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan2.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan2.Location = new System.Drawing.Point(27, 3);
+            this.cmdVan2.Name = "cmdVan2";
+            this.cmdVan2.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan2.TabIndex = 54;
+            this.cmdVan2.Text = "B";
+            this.cmdVan2.UseVisualStyleBackColor = true;
+            this.cmdVan2.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // helpButton
+            // cmdVan1
             // 
-            this.helpButton.Font = new System.Drawing.Font("Arial", 9.75F);
-            this.helpButton.Location = new System.Drawing.Point(1, 3);
-            this.helpButton.Name = "cmdVan1";
-            this.helpButton.Size = new System.Drawing.Size(25, 23);
-            this.helpButton.TabIndex = 53;
-            this.helpButton.Text = "A";
-            this.helpButton.UseVisualStyleBackColor = true;
-            this.helpButton.Click += new System.EventHandler(this.FilterByLetter);
+            this.cmdVan1.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.cmdVan1.Location = new System.Drawing.Point(1, 3);
+            this.cmdVan1.Name = "cmdVan1";
+            this.cmdVan1.Size = new System.Drawing.Size(25, 23);
+            this.cmdVan1.TabIndex = 53;
+            this.cmdVan1.Text = "A";
+            this.cmdVan1.UseVisualStyleBackColor = true;
+            this.cmdVan1.Click += new System.EventHandler(this.FilterByLetter);
             // 
-            // certNumberBox
+            // txtTToBD
             // 
-            this.certNumberBox.Font = new System.Drawing.Font(".VnTime", 9.75F);
-            this.certNumberBox.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.certNumberBox.Location = new System.Drawing.Point(444, 12);
-            this.certNumberBox.Name = "txtTToBD";
-            this.certNumberBox.Size = new System.Drawing.Size(50, 22);
-            this.certNumberBox.TabIndex = 10;
-            this.certNumberBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.certNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCertNumberKeyDown);
+            this.txtTToBD.Font = new System.Drawing.Font(".VnTime", 9.75F);
+            this.txtTToBD.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.txtTToBD.Location = new System.Drawing.Point(444, 12);
+            this.txtTToBD.Name = "txtTToBD";
+            this.txtTToBD.Size = new System.Drawing.Size(50, 22);
+            this.txtTToBD.TabIndex = 10;
+            this.txtTToBD.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtTToBD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCertNumberKeyDown);
             // 
-            // dateLabel
+            // parcelLabel
             // 
-            this.dateLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.dateLabel.Location = new System.Drawing.Point(500, 15);
-            this.dateLabel.Name = "label3";
-            this.dateLabel.Size = new System.Drawing.Size(59, 16);
-            this.dateLabel.TabIndex = 590;
-            this.dateLabel.Text = "Thửa đất";
+            this.parcelLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.parcelLabel.Location = new System.Drawing.Point(500, 15);
+            this.parcelLabel.Name = "label3";
+            this.parcelLabel.Size = new System.Drawing.Size(59, 16);
+            this.parcelLabel.TabIndex = 590;
+            this.parcelLabel.Text = "Thửa đất";
             // 
             // parcelCodeBox
             // 
@@ -747,79 +747,79 @@ namespace LIS
             this.parcelCodeBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.parcelCodeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnParcelCodeKeyDown);
             // 
-            // numberLabel
+            // mapSheetLabel
             // 
-            this.numberLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.numberLabel.Location = new System.Drawing.Point(368, 13);
-            this.numberLabel.Name = "label2";
-            this.numberLabel.Size = new System.Drawing.Size(70, 16);
-            this.numberLabel.TabIndex = 589;
-            this.numberLabel.Text = "Tờ bản đồ";
+            this.mapSheetLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.mapSheetLabel.Location = new System.Drawing.Point(368, 13);
+            this.mapSheetLabel.Name = "label2";
+            this.mapSheetLabel.Size = new System.Drawing.Size(70, 16);
+            this.mapSheetLabel.TabIndex = 589;
+            this.mapSheetLabel.Text = "Tờ bản đồ";
             // 
-            // titleLabel
+            // ownerNameLabel
             // 
-            this.titleLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.titleLabel.Location = new System.Drawing.Point(170, 16);
-            this.titleLabel.Name = "label1";
-            this.titleLabel.Size = new System.Drawing.Size(70, 16);
-            this.titleLabel.TabIndex = 588;
-            this.titleLabel.Text = "Tên CSD";
+            this.ownerNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.ownerNameLabel.Location = new System.Drawing.Point(170, 16);
+            this.ownerNameLabel.Name = "label1";
+            this.ownerNameLabel.Size = new System.Drawing.Size(70, 16);
+            this.ownerNameLabel.TabIndex = 588;
+            this.ownerNameLabel.Text = "Tên CSD";
             // 
-            // allCasesRadio
+            // optBienDong
             // 
-            this.allCasesRadio.AutoSize = true;
-            this.allCasesRadio.Location = new System.Drawing.Point(177, 349);
-            this.allCasesRadio.Name = "optBienDong";
-            this.allCasesRadio.Size = new System.Drawing.Size(95, 17);
-            this.allCasesRadio.TabIndex = 596;
-            this.allCasesRadio.Text = "Cấp biến động";
-            this.allCasesRadio.UseVisualStyleBackColor = true;
-            this.allCasesRadio.CheckedChanged += new System.EventHandler(this.ReloadByVillage3);
+            this.optBienDong.AutoSize = true;
+            this.optBienDong.Location = new System.Drawing.Point(177, 349);
+            this.optBienDong.Name = "optBienDong";
+            this.optBienDong.Size = new System.Drawing.Size(95, 17);
+            this.optBienDong.TabIndex = 596;
+            this.optBienDong.Text = "Cấp biến động";
+            this.optBienDong.UseVisualStyleBackColor = true;
+            this.optBienDong.CheckedChanged += new System.EventHandler(this.optBienDong_CheckedChanged);
             // 
-            // pendingRadio
+            // optCapDoi
             // 
-            this.pendingRadio.AutoSize = true;
-            this.pendingRadio.Location = new System.Drawing.Point(94, 349);
-            this.pendingRadio.Name = "optCapDoi";
-            this.pendingRadio.Size = new System.Drawing.Size(62, 17);
-            this.pendingRadio.TabIndex = 595;
-            this.pendingRadio.Text = "Cấp đổi";
-            this.pendingRadio.UseVisualStyleBackColor = true;
-            this.pendingRadio.CheckedChanged += new System.EventHandler(this.ReloadByVillage2);
+            this.optCapDoi.AutoSize = true;
+            this.optCapDoi.Location = new System.Drawing.Point(94, 349);
+            this.optCapDoi.Name = "optCapDoi";
+            this.optCapDoi.Size = new System.Drawing.Size(62, 17);
+            this.optCapDoi.TabIndex = 595;
+            this.optCapDoi.Text = "Cấp đổi";
+            this.optCapDoi.UseVisualStyleBackColor = true;
+            this.optCapDoi.CheckedChanged += new System.EventHandler(this.optCapDoi_CheckedChanged);
             // 
-            // approvedOnlyRadio
+            // optCapMoi
             // 
-            this.approvedOnlyRadio.AutoSize = true;
-            this.approvedOnlyRadio.Location = new System.Drawing.Point(9, 349);
-            this.approvedOnlyRadio.Name = "optCapMoi";
-            this.approvedOnlyRadio.Size = new System.Drawing.Size(63, 17);
-            this.approvedOnlyRadio.TabIndex = 594;
-            this.approvedOnlyRadio.Text = "Cấp mới";
-            this.approvedOnlyRadio.UseVisualStyleBackColor = true;
-            this.approvedOnlyRadio.CheckedChanged += new System.EventHandler(this.ReloadByVillage1);
+            this.optCapMoi.AutoSize = true;
+            this.optCapMoi.Location = new System.Drawing.Point(9, 349);
+            this.optCapMoi.Name = "optCapMoi";
+            this.optCapMoi.Size = new System.Drawing.Size(63, 17);
+            this.optCapMoi.TabIndex = 594;
+            this.optCapMoi.Text = "Cấp mới";
+            this.optCapMoi.UseVisualStyleBackColor = true;
+            this.optCapMoi.CheckedChanged += new System.EventHandler(this.optCapMoi_CheckedChanged);
             // 
-            // statusLabel
+            // reviewRoundLabel
             // 
-            this.statusLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.statusLabel.ForeColor = System.Drawing.Color.SteelBlue;
-            this.statusLabel.Location = new System.Drawing.Point(501, 324);
-            this.statusLabel.Name = "label5";
-            this.statusLabel.Size = new System.Drawing.Size(160, 16);
-            this.statusLabel.TabIndex = 583;
-            this.statusLabel.Text = "Chọn xem đợt xét duyệt";
+            this.reviewRoundLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.reviewRoundLabel.ForeColor = System.Drawing.Color.SteelBlue;
+            this.reviewRoundLabel.Location = new System.Drawing.Point(501, 324);
+            this.reviewRoundLabel.Name = "label5";
+            this.reviewRoundLabel.Size = new System.Drawing.Size(160, 16);
+            this.reviewRoundLabel.TabIndex = 583;
+            this.reviewRoundLabel.Text = "Chọn xem đợt xét duyệt";
             // 
-            // rejectedRadio
+            // optTatCa
             // 
-            this.rejectedRadio.AutoSize = true;
-            this.rejectedRadio.Checked = true;
-            this.rejectedRadio.Location = new System.Drawing.Point(286, 349);
-            this.rejectedRadio.Name = "optTatCa";
-            this.rejectedRadio.Size = new System.Drawing.Size(56, 17);
-            this.rejectedRadio.TabIndex = 593;
-            this.rejectedRadio.TabStop = true;
-            this.rejectedRadio.Text = "Tất cả";
-            this.rejectedRadio.UseVisualStyleBackColor = true;
-            this.rejectedRadio.CheckedChanged += new System.EventHandler(this.ReloadByVillage4);
+            this.optTatCa.AutoSize = true;
+            this.optTatCa.Checked = true;
+            this.optTatCa.Location = new System.Drawing.Point(286, 349);
+            this.optTatCa.Name = "optTatCa";
+            this.optTatCa.Size = new System.Drawing.Size(56, 17);
+            this.optTatCa.TabIndex = 593;
+            this.optTatCa.TabStop = true;
+            this.optTatCa.Text = "Tất cả";
+            this.optTatCa.UseVisualStyleBackColor = true;
+            this.optTatCa.CheckedChanged += new System.EventHandler(this.optTatCa_CheckedChanged);
             // 
             // batchComboBox
             // 
@@ -830,33 +830,33 @@ namespace LIS
             this.batchComboBox.TabIndex = 582;
             this.batchComboBox.SelectedIndexChanged += new System.EventHandler(this.RoundComboChanged);
             // 
-            // rejectButton
+            // btnRemoveAll
             // 
-            this.rejectButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.rejectButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.rejectButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.rejectButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.rejectButton.Location = new System.Drawing.Point(368, 228);
-            this.rejectButton.Name = "btnRemoveAll";
-            this.rejectButton.Size = new System.Drawing.Size(43, 26);
-            this.rejectButton.TabIndex = 6;
-            this.rejectButton.Text = "< <";
-            this.rejectButton.UseVisualStyleBackColor = true;
-            this.rejectButton.Click += new System.EventHandler(this.ClearApproved);
+            this.btnRemoveAll.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnRemoveAll.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnRemoveAll.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnRemoveAll.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRemoveAll.Location = new System.Drawing.Point(368, 228);
+            this.btnRemoveAll.Name = "btnRemoveAll";
+            this.btnRemoveAll.Size = new System.Drawing.Size(43, 26);
+            this.btnRemoveAll.TabIndex = 6;
+            this.btnRemoveAll.Text = "< <";
+            this.btnRemoveAll.UseVisualStyleBackColor = true;
+            this.btnRemoveAll.Click += new System.EventHandler(this.ClearApproved);
             // 
-            // approveButton
+            // btnAddAll
             // 
-            this.approveButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.approveButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.approveButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.approveButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.approveButton.Location = new System.Drawing.Point(368, 136);
-            this.approveButton.Name = "btnAddAll";
-            this.approveButton.Size = new System.Drawing.Size(43, 26);
-            this.approveButton.TabIndex = 4;
-            this.approveButton.Text = "> >";
-            this.approveButton.UseVisualStyleBackColor = true;
-            this.approveButton.Click += new System.EventHandler(this.ApproveAll);
+            this.btnAddAll.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnAddAll.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnAddAll.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnAddAll.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAddAll.Location = new System.Drawing.Point(368, 136);
+            this.btnAddAll.Name = "btnAddAll";
+            this.btnAddAll.Size = new System.Drawing.Size(43, 26);
+            this.btnAddAll.TabIndex = 4;
+            this.btnAddAll.Text = "> >";
+            this.btnAddAll.UseVisualStyleBackColor = true;
+            this.btnAddAll.Click += new System.EventHandler(this.ApproveAll);
             // 
             // approvedCountLabel
             // 
@@ -934,33 +934,33 @@ namespace LIS
             this.listPanel.Size = new System.Drawing.Size(785, 5);
             this.listPanel.TabIndex = 581;
             // 
-            // searchButton
+            // btnRemove
             // 
-            this.searchButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.searchButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.searchButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.searchButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.searchButton.Location = new System.Drawing.Point(368, 192);
-            this.searchButton.Name = "btnRemove";
-            this.searchButton.Size = new System.Drawing.Size(43, 26);
-            this.searchButton.TabIndex = 5;
-            this.searchButton.Text = "<";
-            this.searchButton.UseVisualStyleBackColor = true;
-            this.searchButton.Click += new System.EventHandler(this.UnapproveSelected);
+            this.btnRemove.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnRemove.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnRemove.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnRemove.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRemove.Location = new System.Drawing.Point(368, 192);
+            this.btnRemove.Name = "btnRemove";
+            this.btnRemove.Size = new System.Drawing.Size(43, 26);
+            this.btnRemove.TabIndex = 5;
+            this.btnRemove.Text = "<";
+            this.btnRemove.UseVisualStyleBackColor = true;
+            this.btnRemove.Click += new System.EventHandler(this.UnapproveSelected);
             // 
-            // clearButton
+            // btnAdd
             // 
-            this.clearButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.clearButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.clearButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.clearButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.clearButton.Location = new System.Drawing.Point(368, 101);
-            this.clearButton.Name = "btnAdd";
-            this.clearButton.Size = new System.Drawing.Size(43, 26);
-            this.clearButton.TabIndex = 3;
-            this.clearButton.Text = ">";
-            this.clearButton.UseVisualStyleBackColor = true;
-            this.clearButton.Click += new System.EventHandler(this.ApproveSelected);
+            this.btnAdd.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnAdd.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnAdd.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnAdd.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAdd.Location = new System.Drawing.Point(368, 101);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(43, 26);
+            this.btnAdd.TabIndex = 3;
+            this.btnAdd.Text = ">";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.ApproveSelected);
             // 
             // ownerListView
             // 
@@ -1018,7 +1018,7 @@ namespace LIS
             this.Controls.Add(this.decisionGroup);
             this.Controls.Add(this.optionsPanel);
             this.Controls.Add(this.topPanel);
-            this.Controls.Add(this.provinceLabel);
+            this.Controls.Add(this.lblTieuDe);
             this.Name = "frmXetDuyetDonDangKy";
             this.Text = "Xét duyệt đơn đăng ký";
             this.optionsPanel.ResumeLayout(false);
@@ -1027,74 +1027,74 @@ namespace LIS
             this.decisionGroup.PerformLayout();
             this.filterGroup.ResumeLayout(false);
             this.filterGroup.PerformLayout();
-            this.reportPanel.ResumeLayout(false);
+            this.letterButtonPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         private System.Windows.Forms.Panel topPanel;
-        private System.Windows.Forms.Label provinceLabel;
-        private System.Windows.Forms.RadioButton approveRadio;
-        private System.Windows.Forms.RadioButton rejectRadio;
+        private System.Windows.Forms.Label lblTieuDe;
+        private System.Windows.Forms.RadioButton optTheoDiaChiChuSuDung;
+        private System.Windows.Forms.RadioButton optTheoDiaChiDat;
         private System.Windows.Forms.Panel optionsPanel;
-        private LIS.Components.MyXPButton backButton;
-        private LIS.Components.MyXPButton resetButton;
-        private LIS.Components.MyXPButton importButton;
-        private LIS.Components.MyXPButton exportButton;
-        private LIS.Components.MyXPButton printAllCertificatesButton;
-        private LIS.Components.MyXPButton closeAllButton;
-        private LIS.Components.MyXPButton printAllButton;
-        private LIS.Components.MyXPButton addButton;
-        private System.Windows.Forms.TextBox addressTextBox;
-        private System.Windows.Forms.Label addressLabel;
+        private LIS.Components.MyXPButton btnDanhSach062;
+        private LIS.Components.MyXPButton btnDelete;
+        private LIS.Components.MyXPButton btnDanhSach06;
+        private LIS.Components.MyXPButton btnThongBao;
+        private LIS.Components.MyXPButton btnKetThucCongKhai;
+        private LIS.Components.MyXPButton btnToTrinhCapGiay;
+        private LIS.Components.MyXPButton btnBienBanXetDuyetDon;
+        private LIS.Components.MyXPButton btnDotXetDuyet;
+        private System.Windows.Forms.TextBox txtDotXetDuyet;
+        private System.Windows.Forms.Label label196;
         private System.Windows.Forms.GroupBox decisionGroup;
-        private System.Windows.Forms.CheckBox includeParcelCheck;
-        private System.Windows.Forms.CheckBox includeOwnerCheck;
+        private System.Windows.Forms.CheckBox chkNguonGocTat;
+        private System.Windows.Forms.CheckBox chkNguonGoc;
         private System.Windows.Forms.GroupBox filterGroup;
         private System.Windows.Forms.TextBox ownerNameBox;
-        private System.Windows.Forms.Label headerLabel;
-        private LIS.Components.MyXPButton refreshButton;
+        private System.Windows.Forms.Label ownerSurnameLabel;
+        private LIS.Components.MyXPButton btnTimKiem;
         private System.Windows.Forms.TextBox ownerSurnameBox;
-        private System.Windows.Forms.Panel reportPanel;
-        private System.Windows.Forms.Button wordExportButton;
-        private System.Windows.Forms.Button printPreviewButton;
-        private System.Windows.Forms.Button closeButton;
-        private System.Windows.Forms.Button saveDocumentButton;
-        private System.Windows.Forms.Button printButton;
-        private System.Windows.Forms.Button previewButton;
-        private System.Windows.Forms.Button pageSetupButton;
-        private System.Windows.Forms.Button firstPageButton;
-        private System.Windows.Forms.Button lastPageButton;
-        private System.Windows.Forms.Button nextPageButton;
-        private System.Windows.Forms.Button previousPageButton;
-        private System.Windows.Forms.Button zoomInButton;
-        private System.Windows.Forms.Button zoomOutButton;
-        private System.Windows.Forms.Button fitPageButton;
-        private System.Windows.Forms.Button copyButton;
-        private System.Windows.Forms.Button pasteButton;
-        private System.Windows.Forms.Button undoButton;
-        private System.Windows.Forms.Button redoButton;
-        private System.Windows.Forms.Button mergeButton;
-        private System.Windows.Forms.Button splitButton;
-        private System.Windows.Forms.Button signButton;
-        private System.Windows.Forms.Button stampButton;
-        private System.Windows.Forms.Button sendButton;
-        private System.Windows.Forms.Button archiveButton;
-        private System.Windows.Forms.Button exportPdfButton;
-        private System.Windows.Forms.Button helpButton;
-        private System.Windows.Forms.TextBox certNumberBox;
-        private System.Windows.Forms.Label dateLabel;
+        private System.Windows.Forms.Panel letterButtonPanel;
+        private System.Windows.Forms.Button cmdVan26;
+        private System.Windows.Forms.Button btnAllVan;
+        private System.Windows.Forms.Button cmdVan25;
+        private System.Windows.Forms.Button cmdVan24;
+        private System.Windows.Forms.Button cmdVan23;
+        private System.Windows.Forms.Button cmdVan21;
+        private System.Windows.Forms.Button cmdVan20;
+        private System.Windows.Forms.Button cmdVan19;
+        private System.Windows.Forms.Button cmdVan18;
+        private System.Windows.Forms.Button cmdVan17;
+        private System.Windows.Forms.Button cmdVan16;
+        private System.Windows.Forms.Button cmdVan15;
+        private System.Windows.Forms.Button cmdVan14;
+        private System.Windows.Forms.Button cmdVan13;
+        private System.Windows.Forms.Button cmdVan11;
+        private System.Windows.Forms.Button cmdVan10;
+        private System.Windows.Forms.Button cmdVan9;
+        private System.Windows.Forms.Button cmdVan8;
+        private System.Windows.Forms.Button cmdVan7;
+        private System.Windows.Forms.Button cmdVan6;
+        private System.Windows.Forms.Button cmdVan5;
+        private System.Windows.Forms.Button cmdVan12;
+        private System.Windows.Forms.Button cmdVan4;
+        private System.Windows.Forms.Button cmdVan3;
+        private System.Windows.Forms.Button cmdVan2;
+        private System.Windows.Forms.Button cmdVan1;
+        private System.Windows.Forms.TextBox txtTToBD;
+        private System.Windows.Forms.Label parcelLabel;
         private System.Windows.Forms.TextBox parcelCodeBox;
-        private System.Windows.Forms.Label numberLabel;
-        private System.Windows.Forms.Label titleLabel;
-        private System.Windows.Forms.RadioButton allCasesRadio;
-        private System.Windows.Forms.RadioButton pendingRadio;
-        private System.Windows.Forms.RadioButton approvedOnlyRadio;
-        private System.Windows.Forms.Label statusLabel;
-        private System.Windows.Forms.RadioButton rejectedRadio;
+        private System.Windows.Forms.Label mapSheetLabel;
+        private System.Windows.Forms.Label ownerNameLabel;
+        private System.Windows.Forms.RadioButton optBienDong;
+        private System.Windows.Forms.RadioButton optCapDoi;
+        private System.Windows.Forms.RadioButton optCapMoi;
+        private System.Windows.Forms.Label reviewRoundLabel;
+        private System.Windows.Forms.RadioButton optTatCa;
         private System.Windows.Forms.ComboBox batchComboBox;
-        private LIS.Components.MyXPButton rejectButton;
-        private LIS.Components.MyXPButton approveButton;
+        private LIS.Components.MyXPButton btnRemoveAll;
+        private LIS.Components.MyXPButton btnAddAll;
         private System.Windows.Forms.Label approvedCountLabel;
         private System.Windows.Forms.ListView approvedList;
         private System.Windows.Forms.ColumnHeader approvedCodeColumn;
@@ -1104,8 +1104,8 @@ namespace LIS
         private System.Windows.Forms.Label ownerCountLabel;
         private System.Windows.Forms.ComboBox villageCombo;
         private System.Windows.Forms.Panel listPanel;
-        private LIS.Components.MyXPButton searchButton;
-        private LIS.Components.MyXPButton clearButton;
+        private LIS.Components.MyXPButton btnRemove;
+        private LIS.Components.MyXPButton btnAdd;
         private System.Windows.Forms.ListView ownerListView;
         private System.Windows.Forms.ColumnHeader ownerCodeColumn;
         private System.Windows.Forms.ColumnHeader ownerNameColumn;

@@ -232,16 +232,16 @@ namespace LIS
 
             // With neither radio checked, the title names first issuance. Otherwise each checked
             // radio appends its own phrase.
-            if (!pendingRadio.Checked && !allCasesRadio.Checked)
+            if (!optCapDoi.Checked && !optBienDong.Checked)
             {
                 noidunggiayxetduyet = noidunggiayxetduyet + "cấp Giấy chứng nhận QSDĐ,";
             }
             else
             {
-                if (pendingRadio.Checked == true)
+                if (optCapDoi.Checked == true)
                     noidunggiayxetduyet = noidunggiayxetduyet + "cấp lại, cấp đổi Giấy chứng nhận QSDĐ,";
 
-                if (allCasesRadio.Checked == true)
+                if (optBienDong.Checked == true)
                     noidunggiayxetduyet = noidunggiayxetduyet + " đăng ký biến động về Giấy chứng nhận QSDĐ,";
             }
 
@@ -322,7 +322,7 @@ namespace LIS
             }
             // Only the rejected option drops the request-type filter. Every other choice narrows
             // the list to the type returned by GetRequestType.
-            if (rejectedRadio.Checked == false)
+            if (optTatCa.Checked == false)
             {
                 sqlQuery = sqlQuery + " and LoaiDon =  " + GetRequestType();
             }
@@ -450,7 +450,7 @@ namespace LIS
 
                     #region nguon goc
                     nguongoc1 = "";
-                    if (includeOwnerCheck.Checked)
+                    if (chkNguonGoc.Checked)
                     {
                         nguongoc = dr["NguonGoc"].ToString();
                         string[] cacTuNguonGoc = nguongoc.Split(new char[] { ' ' });
@@ -505,7 +505,7 @@ namespace LIS
                     }
                     w.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + mds3 + "</Data></Cell>  ");
                     w.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + textConverter.ConvertText(dr["ThoiDiemSuDungDat"].ToString()) + "</Data></Cell>  ");
-                    if (includeOwnerCheck.Checked)
+                    if (chkNguonGoc.Checked)
                         w.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + nguongoc + "</Data></Cell>  ");
                     else
                         w.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + nguongoc + "</Data></Cell>  ");
@@ -524,7 +524,7 @@ namespace LIS
                     ghiORong("s85", 2);
                     ghiORong("s86", 3);
                     ghiORong("s85", 1);
-                    if (includeOwnerCheck.Checked)
+                    if (chkNguonGoc.Checked)
                         w.WriteLine(" <Cell ss:StyleID='s84'><Data ss:Type='String'>" + nguongoc1 + "</Data></Cell>  ");
                     else
                         w.WriteLine(" <Cell ss:StyleID='s85'><Data ss:Type='String'>" + nguongoc1 + "</Data></Cell>  ");

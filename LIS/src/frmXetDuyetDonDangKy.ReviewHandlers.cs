@@ -15,19 +15,19 @@ namespace LIS
         private string GetRequestType()
         {
             string result = "";
-            if (this.approvedOnlyRadio.Checked)
+            if (this.optCapMoi.Checked)
             {
                 result = "0";
             }
             else
             {
-                if (this.pendingRadio.Checked)
+                if (this.optCapDoi.Checked)
                 {
                     result = "1";
                 }
                 else
                 {
-                    if (this.allCasesRadio.Checked)
+                    if (this.optBienDong.Checked)
                     {
                         result = "2";
                     }
@@ -235,7 +235,7 @@ namespace LIS
             // An empty or non-numeric round box parses to 0. The round then saves as number 0,
             // which is also the value the reset above writes, so those owners cannot be told apart
             // from reset ones.
-            int.TryParse(this.addressTextBox.Text, out iLanLuuTru);
+            int.TryParse(this.txtDotXetDuyet.Text, out iLanLuuTru);
             // Any parcel already stamped with this round number is reset to 0 first, so owners
             // removed from the approved list fall out of the round before the list is written
             // back. The reset is limited to Ma_Xa, like the re-stamp below.
@@ -259,7 +259,7 @@ namespace LIS
         {
             this.sqlQuery = "";
             int iLanXetDuyet = 0;
-            int.TryParse(this.addressTextBox.Text, out iLanXetDuyet);
+            int.TryParse(this.txtDotXetDuyet.Text, out iLanXetDuyet);
             this.LoadApprovedOwners(iLanXetDuyet.ToString());
         }
 
@@ -325,7 +325,7 @@ namespace LIS
             string SQLthua = "";
             // At least one search box must be filled, otherwise the search would return every
             // owner.
-            if (this.ownerSurnameBox.Text.Trim() == string.Empty && this.ownerNameBox.Text.Trim() == string.Empty && this.certNumberBox.Text.Trim() == string.Empty && this.parcelCodeBox.Text.Trim() == string.Empty)
+            if (this.ownerSurnameBox.Text.Trim() == string.Empty && this.ownerNameBox.Text.Trim() == string.Empty && this.txtTToBD.Text.Trim() == string.Empty && this.parcelCodeBox.Text.Trim() == string.Empty)
             {
                 System.Windows.Forms.MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
                 return;
@@ -334,13 +334,13 @@ namespace LIS
             long maThua = 0;
             // A non-numeric sheet or parcel number parses to 0. The box is still non-empty, so the
             // search then filters on SH_BD = 0 or Ma_Thua = 0.
-            long.TryParse(this.certNumberBox.Text.Trim(), out shBd);
+            long.TryParse(this.txtTToBD.Text.Trim(), out shBd);
             long.TryParse(this.parcelCodeBox.Text.Trim(), out maThua);
             if (this.ownerSurnameBox.Text.Trim() != string.Empty) this.sqlQuery = this.sqlQuery + " and  trim(Ho_CSD) Like '" + this.ownerSurnameBox.Text.Trim().Replace("'", "''") + "%'  ";
             if (this.ownerNameBox.Text.Trim() != string.Empty) this.sqlQuery = this.sqlQuery + " and  trim(Ten_CSD) Like '" + this.ownerNameBox.Text.Trim().Replace("'", "''") + "%'  ";
             // Sheet and parcel conditions are gathered separately from the owner-name conditions
             // because they go to the parcel side of the query.
-            if (this.certNumberBox.Text.Trim() != string.Empty) SQLthua = SQLthua + " and  SH_BD = " + shBd.ToString() + "  ";
+            if (this.txtTToBD.Text.Trim() != string.Empty) SQLthua = SQLthua + " and  SH_BD = " + shBd.ToString() + "  ";
             if (this.parcelCodeBox.Text.Trim() != string.Empty) SQLthua = SQLthua + " and  Ma_Thua = " + maThua.ToString() + "  ";
             LoadOwnersByFilters(this.sqlQuery, SQLthua);
         }
@@ -382,7 +382,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.certNumberBox.Focus();
+                this.txtTToBD.Focus();
             }
 
         }
@@ -400,11 +400,11 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.refreshButton.Focus();
+                this.btnTimKiem.Focus();
             }
         }
 
-        private void ReloadByVillage1(object sender, EventArgs e)
+        private void optCapMoi_CheckedChanged(object sender, EventArgs e)
         {
             string SQL = "";
             if (this.villageCombo.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
@@ -414,7 +414,7 @@ namespace LIS
             LoadOwnersByVillage(SQL);
         }
 
-        private void ReloadByVillage2(object sender, EventArgs e)
+        private void optCapDoi_CheckedChanged(object sender, EventArgs e)
         {
             string SQL = "";
             if (this.villageCombo.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
@@ -424,7 +424,7 @@ namespace LIS
             LoadOwnersByVillage(SQL);
         }
 
-        private void ReloadByVillage3(object sender, EventArgs e)
+        private void optBienDong_CheckedChanged(object sender, EventArgs e)
         {
             string SQL = "";
             if (this.villageCombo.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
@@ -434,7 +434,7 @@ namespace LIS
             LoadOwnersByVillage(SQL);
         }
 
-        private void ReloadByVillage4(object sender, EventArgs e)
+        private void optTatCa_CheckedChanged(object sender, EventArgs e)
         {
             string SQL = "";
             if (this.villageCombo.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")

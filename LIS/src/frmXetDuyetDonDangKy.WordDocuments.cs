@@ -505,13 +505,13 @@ namespace LIS
 			}
 		}
 		
-		private void DisableControls(object sender, System.EventArgs e)
+		private void ExportIneligiblePublicList(object sender, System.EventArgs e)
 		{
-			// Both handlers pass only a flag to ExportPublicListToExcel, true to enable and false
-			// to disable.
+			// Both handlers pass only a flag to ExportPublicListToExcel, true for the list of
+			// applicants who meet the conditions and false for those who do not.
 			ExportPublicListToExcel(false);
 		}
-		private void EnableControls(object sender, System.EventArgs e)
+		private void ExportEligiblePublicList(object sender, System.EventArgs e)
 		{
 			ExportPublicListToExcel(true);
 		}

@@ -134,7 +134,7 @@ namespace LIS
             progressBar.Maximum = 1000;
             progressBar.Step = 1;
             dataAccess.OpenConnect();
-            provinceLabel.Text = p_MLTTTL.GetFullAddressWithTitles(dataAccess.oConnect);
+            lblTieuDe.Text = p_MLTTTL.GetFullAddressWithTitles(dataAccess.oConnect);
             districtName = p_MLTTTL.GetFormattedAddress(dataAccess.oConnect);
             communeName2 = p_MLTTTL.GetDistrictTitle(dataAccess.oConnect);
             villageName = p_MLTTTL.GetCommuneNameEscaped(dataAccess.oConnect);
@@ -151,7 +151,7 @@ namespace LIS
 
             dataAccess.ConnectDB(SQL1);
             villageCombo.DataSource = dataAccess.oDataSet.Tables[0];
-            addressTextBox.Text = GetNextReviewRound();
+            txtDotXetDuyet.Text = GetNextReviewRound();
             LoadReviewRounds();
             pc_oMissing = System.Reflection.Missing.Value;
             pc_oTrue = true;
@@ -238,12 +238,12 @@ namespace LIS
         /// review round, ordered by the owner's place or by the parcel's place as the two radio
         /// buttons say, saves it as CongKhaiXetDuyet\&lt;round&gt;-BBXetDuyet.doc and opens it.
         /// </summary>
-        private void OnRefreshClick(object sender, EventArgs e)
+        private void CreateReviewMinutesDocument(object sender, EventArgs e)
         {
             int dot = 0;
             int.TryParse(batchComboBox.Text.Trim(), out dot);
             sqlQuery = "Select Ho_CSD & ' ' & Ten_CSD As HoTen, SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NguonGoc From CHUSD a, ThuaDat b Where a.Ma_CSD = b.Ma_CSD and b.Ma_Xa = ? and DotXetDuyet = ?";
-            sqlQuery += rejectRadio.Checked ? " Order by b.Dia_Danh, SH_BD, Ma_Thua" : " Order by a.Dia_DanhO, a.Ma_CSD, SH_BD, Ma_Thua";
+            sqlQuery += optTheoDiaChiDat.Checked ? " Order by b.Dia_Danh, SH_BD, Ma_Thua" : " Order by a.Dia_DanhO, a.Ma_CSD, SH_BD, Ma_Thua";
             command = new OleDbCommand(sqlQuery, new OleDbConnection(GlobalDefining.sConn));
             command.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
             command.Parameters.AddWithValue("@Dot", dot);
