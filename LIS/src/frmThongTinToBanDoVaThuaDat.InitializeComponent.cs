@@ -11,26 +11,26 @@ namespace LIS
     {
         private System.Windows.Forms.GroupBox parcelGridGroup;
         private System.Windows.Forms.DataGridView parcelGrid;
-        private System.Windows.Forms.GroupBox ownerGroupBox;
-        private System.Windows.Forms.ListView ownerList;
+        private System.Windows.Forms.GroupBox panel7;
+        private System.Windows.Forms.ListView lvwToBanDo;
         private System.Windows.Forms.ColumnHeader ownerColumn;
         private System.Windows.Forms.GroupBox summaryGroupBox;
         private System.Windows.Forms.TextBox areaBox;
         private System.Windows.Forms.TextBox parcelCountBox;
-        private System.Windows.Forms.TextBox ownerCodeBox;
-        private System.Windows.Forms.Label ownerLabel;
-        private System.Windows.Forms.Label areaLabel;
-        private System.Windows.Forms.Label parcelCountLabel;
+        private System.Windows.Forms.TextBox txtBanDo;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label9;
         private System.Windows.Forms.GroupBox detailGroupBox;
         private System.Windows.Forms.GroupBox summaryGroup;
         private System.Windows.Forms.Label landUseLabel;
         private System.Windows.Forms.Label summaryLabel;
         private System.Windows.Forms.Panel buttonPanel;
-        private MyXPButton refreshButton;
+        private MyXPButton btnUpdate;
         private MyXPButton cancelButton;
         private MyXPButton excelButton;
         private ProgressBar progressBar;
-        private MyXPButton closeButton;
+        private MyXPButton btnOpenKetQua;
         private System.Windows.Forms.Label communeLabel;
         private System.ComponentModel.IContainer components;
 
@@ -75,17 +75,17 @@ namespace LIS
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.parcelGridGroup = new System.Windows.Forms.GroupBox();
             this.parcelGrid = new System.Windows.Forms.DataGridView();
-            this.ownerGroupBox = new System.Windows.Forms.GroupBox();
+            this.panel7 = new System.Windows.Forms.GroupBox();
             this.progressBar = new System.Windows.Forms.ProgressBar();
-            this.ownerList = new System.Windows.Forms.ListView();
+            this.lvwToBanDo = new System.Windows.Forms.ListView();
             this.ownerColumn = new System.Windows.Forms.ColumnHeader();
             this.summaryGroupBox = new System.Windows.Forms.GroupBox();
             this.areaBox = new System.Windows.Forms.TextBox();
             this.parcelCountBox = new System.Windows.Forms.TextBox();
-            this.ownerCodeBox = new System.Windows.Forms.TextBox();
-            this.ownerLabel = new System.Windows.Forms.Label();
-            this.areaLabel = new System.Windows.Forms.Label();
-            this.parcelCountLabel = new System.Windows.Forms.Label();
+            this.txtBanDo = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
             this.detailGroupBox = new System.Windows.Forms.GroupBox();
             this.communeLabel = new System.Windows.Forms.Label();
             this.summaryGroup = new System.Windows.Forms.GroupBox();
@@ -94,11 +94,11 @@ namespace LIS
             this.buttonPanel = new System.Windows.Forms.Panel();
             this.excelButton = new LIS.Components.MyXPButton();
             this.cancelButton = new LIS.Components.MyXPButton();
-            this.refreshButton = new LIS.Components.MyXPButton();
-            this.closeButton = new LIS.Components.MyXPButton();
+            this.btnUpdate = new LIS.Components.MyXPButton();
+            this.btnOpenKetQua = new LIS.Components.MyXPButton();
             this.parcelGridGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.parcelGrid)).BeginInit();
-            this.ownerGroupBox.SuspendLayout();
+            this.panel7.SuspendLayout();
             this.summaryGroupBox.SuspendLayout();
             this.detailGroupBox.SuspendLayout();
             this.summaryGroup.SuspendLayout();
@@ -140,18 +140,18 @@ namespace LIS
             this.parcelGrid.Size = new System.Drawing.Size(814, 418);
             this.parcelGrid.TabIndex = 48;
             // 
-            // ownerGroupBox
+            // panel7
             // 
-            this.ownerGroupBox.Controls.Add(this.progressBar);
-            this.ownerGroupBox.Controls.Add(this.ownerList);
-            this.ownerGroupBox.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ownerGroupBox.ForeColor = System.Drawing.SystemColors.HotTrack;
-            this.ownerGroupBox.Location = new System.Drawing.Point(5, 76);
-            this.ownerGroupBox.Name = "panel7";
-            this.ownerGroupBox.Size = new System.Drawing.Size(139, 440);
-            this.ownerGroupBox.TabIndex = 460;
-            this.ownerGroupBox.TabStop = false;
-            this.ownerGroupBox.Tag = "";
+            this.panel7.Controls.Add(this.progressBar);
+            this.panel7.Controls.Add(this.lvwToBanDo);
+            this.panel7.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.panel7.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.panel7.Location = new System.Drawing.Point(5, 76);
+            this.panel7.Name = "panel7";
+            this.panel7.Size = new System.Drawing.Size(139, 440);
+            this.panel7.TabIndex = 460;
+            this.panel7.TabStop = false;
+            this.panel7.Tag = "";
             // 
             // progressBar
             // 
@@ -161,23 +161,23 @@ namespace LIS
             this.progressBar.Step = 1;
             this.progressBar.TabIndex = 533;
             // 
-            // ownerList
+            // lvwToBanDo
             // 
-            this.ownerList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvwToBanDo.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.ownerColumn});
-            this.ownerList.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ownerList.FullRowSelect = true;
-            this.ownerList.GridLines = true;
-            this.ownerList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-            this.ownerList.HoverSelection = true;
-            this.ownerList.Location = new System.Drawing.Point(6, 10);
-            this.ownerList.MultiSelect = false;
-            this.ownerList.Name = "lvwToBanDo";
-            this.ownerList.Size = new System.Drawing.Size(128, 420);
-            this.ownerList.TabIndex = 75;
-            this.ownerList.UseCompatibleStateImageBehavior = false;
-            this.ownerList.View = System.Windows.Forms.View.Details;
-            this.ownerList.SelectedIndexChanged += new System.EventHandler(this.OwnerSelected);
+            this.lvwToBanDo.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lvwToBanDo.FullRowSelect = true;
+            this.lvwToBanDo.GridLines = true;
+            this.lvwToBanDo.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.lvwToBanDo.HoverSelection = true;
+            this.lvwToBanDo.Location = new System.Drawing.Point(6, 10);
+            this.lvwToBanDo.MultiSelect = false;
+            this.lvwToBanDo.Name = "lvwToBanDo";
+            this.lvwToBanDo.Size = new System.Drawing.Size(128, 420);
+            this.lvwToBanDo.TabIndex = 75;
+            this.lvwToBanDo.UseCompatibleStateImageBehavior = false;
+            this.lvwToBanDo.View = System.Windows.Forms.View.Details;
+            this.lvwToBanDo.SelectedIndexChanged += new System.EventHandler(this.SheetSelected);
             // 
             // ownerColumn
             // 
@@ -189,10 +189,10 @@ namespace LIS
             // 
             this.summaryGroupBox.Controls.Add(this.areaBox);
             this.summaryGroupBox.Controls.Add(this.parcelCountBox);
-            this.summaryGroupBox.Controls.Add(this.ownerCodeBox);
-            this.summaryGroupBox.Controls.Add(this.ownerLabel);
-            this.summaryGroupBox.Controls.Add(this.areaLabel);
-            this.summaryGroupBox.Controls.Add(this.parcelCountLabel);
+            this.summaryGroupBox.Controls.Add(this.txtBanDo);
+            this.summaryGroupBox.Controls.Add(this.label11);
+            this.summaryGroupBox.Controls.Add(this.label10);
+            this.summaryGroupBox.Controls.Add(this.label9);
             this.summaryGroupBox.Location = new System.Drawing.Point(151, 42);
             this.summaryGroupBox.Name = "groupBox1";
             this.summaryGroupBox.Size = new System.Drawing.Size(828, 39);
@@ -219,45 +219,45 @@ namespace LIS
             this.parcelCountBox.TabIndex = 522;
             this.parcelCountBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // ownerCodeBox
+            // txtBanDo
             // 
-            this.ownerCodeBox.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ownerCodeBox.ForeColor = System.Drawing.Color.Red;
-            this.ownerCodeBox.Location = new System.Drawing.Point(419, 10);
-            this.ownerCodeBox.Name = "txtBanDo";
-            this.ownerCodeBox.Size = new System.Drawing.Size(71, 23);
-            this.ownerCodeBox.TabIndex = 521;
-            this.ownerCodeBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtBanDo.Font = new System.Drawing.Font(".VnTime", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtBanDo.ForeColor = System.Drawing.Color.Red;
+            this.txtBanDo.Location = new System.Drawing.Point(419, 10);
+            this.txtBanDo.Name = "txtBanDo";
+            this.txtBanDo.Size = new System.Drawing.Size(71, 23);
+            this.txtBanDo.TabIndex = 521;
+            this.txtBanDo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // ownerLabel
+            // label11
             // 
-            this.ownerLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ownerLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.ownerLabel.Location = new System.Drawing.Point(653, 13);
-            this.ownerLabel.Name = "label11";
-            this.ownerLabel.Size = new System.Drawing.Size(103, 22);
-            this.ownerLabel.TabIndex = 520;
-            this.ownerLabel.Text = "Tổng diện tích tờ";
+            this.label11.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label11.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label11.Location = new System.Drawing.Point(653, 13);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(103, 22);
+            this.label11.TabIndex = 520;
+            this.label11.Text = "Tổng diện tích tờ";
             // 
-            // areaLabel
+            // label10
             // 
-            this.areaLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.areaLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.areaLabel.Location = new System.Drawing.Point(491, 13);
-            this.areaLabel.Name = "label10";
-            this.areaLabel.Size = new System.Drawing.Size(90, 22);
-            this.areaLabel.TabIndex = 519;
-            this.areaLabel.Text = "Tổng số thửa";
+            this.label10.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label10.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label10.Location = new System.Drawing.Point(491, 13);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(90, 22);
+            this.label10.TabIndex = 519;
+            this.label10.Text = "Tổng số thửa";
             // 
-            // parcelCountLabel
+            // label9
             // 
-            this.parcelCountLabel.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.parcelCountLabel.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.parcelCountLabel.Location = new System.Drawing.Point(352, 14);
-            this.parcelCountLabel.Name = "label9";
-            this.parcelCountLabel.Size = new System.Drawing.Size(72, 22);
-            this.parcelCountLabel.TabIndex = 518;
-            this.parcelCountLabel.Text = "Tờ bản đồ";
+            this.label9.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label9.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label9.Location = new System.Drawing.Point(352, 14);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(72, 22);
+            this.label9.TabIndex = 518;
+            this.label9.Text = "Tờ bản đồ";
             // 
             // detailGroupBox
             // 
@@ -309,10 +309,10 @@ namespace LIS
             // buttonPanel
             // 
             this.buttonPanel.BackColor = System.Drawing.Color.SteelBlue;
-            this.buttonPanel.Controls.Add(this.closeButton);
+            this.buttonPanel.Controls.Add(this.btnOpenKetQua);
             this.buttonPanel.Controls.Add(this.excelButton);
             this.buttonPanel.Controls.Add(this.cancelButton);
-            this.buttonPanel.Controls.Add(this.refreshButton);
+            this.buttonPanel.Controls.Add(this.btnUpdate);
             this.buttonPanel.Location = new System.Drawing.Point(-5, 518);
             this.buttonPanel.Name = "panel1";
             this.buttonPanel.Size = new System.Drawing.Size(993, 37);
@@ -329,7 +329,7 @@ namespace LIS
             this.excelButton.TabIndex = 508;
             this.excelButton.Text = "Tạo thông tin Thống kê diện tích, số thửa theo tờ bản đồ và mục đích sử dụng";
             this.excelButton.UseVisualStyleBackColor = true;
-            this.excelButton.Click += new System.EventHandler(this.CloseClick);
+            this.excelButton.Click += new System.EventHandler(this.CreateStatisticsClick);
             // 
             // cancelButton
             // 
@@ -344,31 +344,31 @@ namespace LIS
             this.cancelButton.UseVisualStyleBackColor = true;
             this.cancelButton.Click += new System.EventHandler(this.RefreshClick);
             // 
-            // refreshButton
+            // btnUpdate
             // 
-            this.refreshButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.refreshButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.refreshButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.refreshButton.Location = new System.Drawing.Point(705, 5);
-            this.refreshButton.Name = "btnUpdate";
-            this.refreshButton.Size = new System.Drawing.Size(187, 26);
-            this.refreshButton.TabIndex = 44;
-            this.refreshButton.Text = "Cập nhật thông tin sau khi sửa chữa";
-            this.refreshButton.UseVisualStyleBackColor = true;
-            this.refreshButton.Click += new System.EventHandler(this.SaveClick);
+            this.btnUpdate.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnUpdate.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnUpdate.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnUpdate.Location = new System.Drawing.Point(705, 5);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new System.Drawing.Size(187, 26);
+            this.btnUpdate.TabIndex = 44;
+            this.btnUpdate.Text = "Cập nhật thông tin sau khi sửa chữa";
+            this.btnUpdate.UseVisualStyleBackColor = true;
+            this.btnUpdate.Click += new System.EventHandler(this.SaveClick);
             // 
-            // closeButton
+            // btnOpenKetQua
             // 
-            this.closeButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-            this.closeButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-            this.closeButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-            this.closeButton.Location = new System.Drawing.Point(417, 5);
-            this.closeButton.Name = "btnOpenKetQua";
-            this.closeButton.Size = new System.Drawing.Size(144, 26);
-            this.closeButton.TabIndex = 509;
-            this.closeButton.Text = "Mở xem kết quả thống kê";
-            this.closeButton.UseVisualStyleBackColor = true;
-            this.closeButton.Click += new System.EventHandler(this.OpenStatisticsResult);
+            this.btnOpenKetQua.AdjustImageLocation = new System.Drawing.Point(0, 0);
+            this.btnOpenKetQua.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+            this.btnOpenKetQua.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+            this.btnOpenKetQua.Location = new System.Drawing.Point(417, 5);
+            this.btnOpenKetQua.Name = "btnOpenKetQua";
+            this.btnOpenKetQua.Size = new System.Drawing.Size(144, 26);
+            this.btnOpenKetQua.TabIndex = 509;
+            this.btnOpenKetQua.Text = "Mở xem kết quả thống kê";
+            this.btnOpenKetQua.UseVisualStyleBackColor = true;
+            this.btnOpenKetQua.Click += new System.EventHandler(this.OpenStatisticsResult);
             // 
             // frmThongTinToBanDoVaThuaDat
             // 
@@ -380,13 +380,13 @@ namespace LIS
             this.Controls.Add(this.detailGroupBox);
             this.Controls.Add(this.summaryGroupBox);
             this.Controls.Add(this.parcelGridGroup);
-            this.Controls.Add(this.ownerGroupBox);
+            this.Controls.Add(this.panel7);
             this.MaximizeBox = false;
             this.Name = "frmThongTinToBanDoVaThuaDat";
             this.Text = "Thông tin tờ bản đồ và thửa đất";
             this.parcelGridGroup.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.parcelGrid)).EndInit();
-            this.ownerGroupBox.ResumeLayout(false);
+            this.panel7.ResumeLayout(false);
             this.summaryGroupBox.ResumeLayout(false);
             this.summaryGroupBox.PerformLayout();
             this.detailGroupBox.ResumeLayout(false);

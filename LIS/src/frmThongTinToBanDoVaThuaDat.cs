@@ -15,7 +15,7 @@ namespace LIS
 		private string sqlText;
 		private DataTable resultTable;
 		private Data.FontConverter areaFormatter;
-		private string selectedOwner=string.Empty;
+		private string selectedSheet=string.Empty;
 		
 		public frmThongTinToBanDoVaThuaDat()
 		{
@@ -27,7 +27,7 @@ namespace LIS
 			progressBar.Maximum=100;
 			progressBar.Step=1;
 			// The connection is opened only for the two name lookups and closed before ConnectDB
-			// calls. ShowAreaTotals and LoadOwners depend on ConnectDB handling its own
+			// calls. ShowAreaTotals and LoadSheets depend on ConnectDB handling its own
 			// connection.
 			database.OpenConnect();
 			communeLabel.Text=this.reportQueries.GetCommuneName(database.oConnect);
@@ -35,24 +35,24 @@ namespace LIS
 			database.oConnect.Close();
 			ShowAreaTotals();
 			this.gridQuery=this.BuildParcelQuery();
-			LoadOwners();
+			LoadSheets();
 		}
-		private void LoadOwners()
+		private void LoadSheets()
 		{	this.sqlText="Select SH_BD from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "' Group by SH_BD";
 			this.sqlText+=" order by SH_BD ";
 			database.ConnectDB(this.sqlText);
-			ownerList.Items.Clear();
+			lvwToBanDo.Items.Clear();
 			Data.ListViewLoader a=new Data.ListViewLoader();
-			a.FillListView(ownerList,database.oDataSet.Tables[0]);
-			if (ownerList.Items.Count>0)
+			a.FillListView(lvwToBanDo,database.oDataSet.Tables[0]);
+			if (lvwToBanDo.Items.Count>0)
 			{
 				// The first sheet is auto-selected only on the first load. A later reload keeps
 				// the user's earlier choice even if that sheet no longer appears in the list.
-				if (this.selectedOwner==string.Empty)
+				if (this.selectedSheet==string.Empty)
 				{
-					ownerList.Items[0].Selected=true;
-					this.selectedOwner=ownerList.Items[0].Text;
-					ownerCodeBox.Text=selectedOwner;
+					lvwToBanDo.Items[0].Selected=true;
+					this.selectedSheet=lvwToBanDo.Items[0].Text;
+					txtBanDo.Text=selectedSheet;
 				}
 				LoadParcels();
 			}
@@ -60,14 +60,14 @@ namespace LIS
 		private string BuildParcelQuery()
 		{	
 			// With no sheet selected the query spans the whole commune, ordered by sheet then
-			// parcel. LoadParcels never reaches this branch, because it checks selectedOwner
+			// parcel. LoadParcels never reaches this branch, because it checks selectedSheet
 			// first.
-			if (this.selectedOwner!=string.Empty)					
+			if (this.selectedSheet!=string.Empty)					
 			{	this.sqlText="Select Ma_Thua, Dien_Tich, DienTichTho, Ma_MDSD, NguonGocTat, HanSuDung, DuDieuKienCapGiay ";
 				this.sqlText+=",Dia_Danh, ToCu,ThuaCu,  DienTichCu,MDSDCu, SH_BD, Ma_Xa ";
 				// SH_BD is concatenated without quotes, so the sheet number taken from the list
 				// text must be numeric. A non-numeric entry makes the query fail.
-				this.sqlText+= " From ThuaDat Where SH_BD = " + this.selectedOwner + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' order by Ma_Thua ";
+				this.sqlText+= " From ThuaDat Where SH_BD = " + this.selectedSheet + " and Ma_Xa = '" + GlobalDefining.strMaXa + "' order by Ma_Thua ";
 			}
 			else
 			{	
@@ -168,15 +168,15 @@ namespace LIS
 		}
 		private void LoadParcels()
 		{parcelGrid.Refresh();	
-			if (this.selectedOwner!=string.Empty)					
+			if (this.selectedSheet!=string.Empty)					
 			{	// Tong so thua:
 				// DISTINCT counts each Ma_Thua once, so duplicate parcel rows on a sheet are not
 				// double counted.
-				this.sqlText="Select DISTINCT Ma_Thua from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + this.selectedOwner ;
+				this.sqlText="Select DISTINCT Ma_Thua from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + this.selectedSheet ;
 				database.ConnectDB(this.sqlText);
 				parcelCountBox.Text=database.oDataSet.Tables[0].Rows.Count.ToString();
 				// Tong dien tich:
-				this.sqlText="Select Sum(Dien_Tich) as a from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + this.selectedOwner  + " ";
+				this.sqlText="Select Sum(Dien_Tich) as a from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + this.selectedSheet  + " ";
 				database.ConnectDB(this.sqlText);
 				if (database.oDataSet.Tables.Count>0)
 				{	resultTable=database.oDataSet.Tables[0];
@@ -230,13 +230,13 @@ namespace LIS
 		
 		}
 	
-		private void CloseClick(object sender, System.EventArgs e)
+		private void CreateStatisticsClick(object sender, System.EventArgs e)
 		{
-			CloseForm();
+			ExportSheetStatistics();
 		}
 		/// <summary>
 		/// Writes back only when the DataSet has pending edits. The adapter is rebuilt from
-		/// BuildParcelQuery, so selectedOwner must still match the sheet the grid was loaded for.
+		/// BuildParcelQuery, so selectedSheet must still match the sheet the grid was loaded for.
 		/// If the user picks another sheet without saving, LoadParcels replaces the "BD" table and
 		/// the edits are dropped.
 		/// </summary>
@@ -247,11 +247,11 @@ namespace LIS
 				LoadParcels();
 			}
 		}
-		private void OwnerSelected(object sender, System.EventArgs e)
+		private void SheetSelected(object sender, System.EventArgs e)
 		{	this.ClearSelection();
-			if (ownerList.SelectedItems.Count>0)
-			{	this.selectedOwner=ownerList.Items[ownerList.SelectedIndices[0]].Text;
-				ownerCodeBox.Text=this.selectedOwner;
+			if (lvwToBanDo.SelectedItems.Count>0)
+			{	this.selectedSheet=lvwToBanDo.Items[lvwToBanDo.SelectedIndices[0]].Text;
+				txtBanDo.Text=this.selectedSheet;
 				LoadParcels();
 			}
 		}
@@ -259,7 +259,7 @@ namespace LIS
 		/// Writes the statistics workbook "&lt;MaXa&gt;THToThua.xls" (area and number of parcels by map
 		/// sheet and land-use purpose) into the commune folder, which OpenStatisticsResult opens.
 		/// </summary>
-		private void CloseForm()
+		private void ExportSheetStatistics()
 		{
 			string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
 			if (!System.IO.Directory.Exists(folder))
@@ -291,7 +291,7 @@ namespace LIS
 			MessageBox.Show("Đã tạo xong thông tin thống kê theo tờ bản đồ !", GlobalDefining.messCaption);
 		}
 		private void ClearSelection()
-		{	ownerCodeBox.Text="";
+		{	txtBanDo.Text="";
 			areaBox.Text="";
 			parcelCountBox.Text="";
 		}
