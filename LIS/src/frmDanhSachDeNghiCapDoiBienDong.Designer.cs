@@ -103,7 +103,7 @@ namespace LIS {
 			this.Template3CheckBox.TabIndex = 542;
 			this.Template3CheckBox.Text = "Mẫu Excel3";
 			this.Template3CheckBox.UseVisualStyleBackColor = true;
-			this.Template3CheckBox.CheckedChanged += new System.EventHandler(this.OptionFourCheckedChanged);
+			this.Template3CheckBox.CheckedChanged += new System.EventHandler(this.Template3CheckedChanged);
 			// 
 			// chkMau2
 			// 
@@ -114,7 +114,7 @@ namespace LIS {
 			this.Template2CheckBox.TabIndex = 541;
 			this.Template2CheckBox.Text = "Mẫu Excel2";
 			this.Template2CheckBox.UseVisualStyleBackColor = true;
-			this.Template2CheckBox.CheckedChanged += new System.EventHandler(this.OptionTwoCheckedChanged);
+			this.Template2CheckBox.CheckedChanged += new System.EventHandler(this.Template2CheckedChanged);
 			// 
 			// chkMau1
 			// 
@@ -127,7 +127,7 @@ namespace LIS {
 			this.Template1CheckBox.TabIndex = 540;
 			this.Template1CheckBox.Text = "Mẫu Excel1";
 			this.Template1CheckBox.UseVisualStyleBackColor = true;
-			this.Template1CheckBox.CheckedChanged += new System.EventHandler(this.OptionOneCheckedChanged);
+			this.Template1CheckBox.CheckedChanged += new System.EventHandler(this.Template1CheckedChanged);
             // 
             // chkMau4
             // 
@@ -138,7 +138,7 @@ namespace LIS {
             this.Template4CheckBox.TabIndex = 543;
             this.Template4CheckBox.Text = "Mẫu Excel4";
             this.Template4CheckBox.UseVisualStyleBackColor = true;
-            this.Template4CheckBox.CheckedChanged += new System.EventHandler(this.OptionThreeCheckedChanged);
+            this.Template4CheckBox.CheckedChanged += new System.EventHandler(this.Template4CheckedChanged);
 			// 
 			// btnDanhSach
 			// 
@@ -175,7 +175,7 @@ namespace LIS {
             this.Template5CheckBox.TabIndex = 545;
             this.Template5CheckBox.Text = "Mẫu Excel 5";
             this.Template5CheckBox.UseVisualStyleBackColor = true;
-            this.Template5CheckBox.CheckedChanged += new System.EventHandler(this.OnDeselectOthersChanged);
+            this.Template5CheckBox.CheckedChanged += new System.EventHandler(this.Template5CheckedChanged);
             // 
 			// frmDanhSachDeNghiCapDoiBienDong
 			// 

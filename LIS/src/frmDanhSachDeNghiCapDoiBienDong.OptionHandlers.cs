@@ -31,7 +31,7 @@ namespace LIS
             }
             return UID;
         }
-        private void OptionOneCheckedChanged(object sender, EventArgs e)
+        private void Template1CheckedChanged(object sender, EventArgs e)
         {
             if (Template1CheckBox.Checked)
             {
@@ -44,7 +44,7 @@ namespace LIS
             }
         }
 
-        private void OptionTwoCheckedChanged(object sender, EventArgs e)
+        private void Template2CheckedChanged(object sender, EventArgs e)
         {
             if (Template2CheckBox.Checked)
             {
@@ -55,7 +55,7 @@ namespace LIS
             }
         }
 
-        private void OptionThreeCheckedChanged(object sender, EventArgs e)
+        private void Template4CheckedChanged(object sender, EventArgs e)
         {
             if (Template4CheckBox.Checked)
             {
@@ -67,7 +67,7 @@ namespace LIS
             
         }
 
-        private void OptionFourCheckedChanged(object sender, EventArgs e)
+        private void Template3CheckedChanged(object sender, EventArgs e)
         {
             if (Template3CheckBox.Checked)
             {

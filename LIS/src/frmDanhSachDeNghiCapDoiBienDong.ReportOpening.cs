@@ -68,7 +68,7 @@ namespace LIS
         /// Only ticking Template5 clears the others; unticking it or ticking another template
         /// leaves the rest unchanged.
         /// </summary>
-        private void OnDeselectOthersChanged(object sender, EventArgs e)
+        private void Template5CheckedChanged(object sender, EventArgs e)
         {
             if (Template5CheckBox.Checked)
             {

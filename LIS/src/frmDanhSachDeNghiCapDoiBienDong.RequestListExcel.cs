@@ -858,10 +858,10 @@ namespace LIS
             file.WriteLine(" <Cell ss:MergeAcross='20' ss:StyleID='s65'><Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell> ");
             file.WriteLine(" </Row> ");
             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.75'> ");
-            // The second line of the left heading is reportStatus, converted and upper-cased,
+            // The second line of the left heading is adminUnitTitleShort, converted and upper-cased,
             // under the same three-column merge as the line above.
             file.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s65'><Data ss:Type='String'>" +
-                textConverter.strUCaseToHex(reportStatus).ToUpper() + "</Data></Cell> ");
+                textConverter.strUCaseToHex(adminUnitTitleShort).ToUpper() + "</Data></Cell> ");
             file.WriteLine(" <Cell ss:Index='5' ss:StyleID='s68'/> ");
             file.WriteLine(" <Cell ss:MergeAcross='20' ss:StyleID='s73'><Data ss:Type='String'>Độc lập - Tự do - Hạnh phúc</Data></Cell> ");
             file.WriteLine(" </Row> ");
@@ -899,9 +899,9 @@ namespace LIS
             file.WriteLine(" <Cell ss:MergeAcross='25' ss:StyleID='s839'><Data ss:Type='String'>DANH SÁCH XÉT DUYỆT</Data></Cell> ");
             file.WriteLine(" </Row> ");
             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='16.5'> ");
-            // The place name in reportTitle is converted with strUCaseToHex before it is written
+            // The place name in formattedAddress is converted with strUCaseToHex before it is written
             // into the cell.
-            file.WriteLine(" <Cell ss:MergeAcross='25' ss:StyleID='s65'><Data ss:Type='String'>Tại " + textConverter.strUCaseToHex(reportTitle) + "</Data></Cell> ");
+            file.WriteLine(" <Cell ss:MergeAcross='25' ss:StyleID='s65'><Data ss:Type='String'>Tại " + textConverter.strUCaseToHex(formattedAddress) + "</Data></Cell> ");
             file.WriteLine(" </Row> ");
             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='12'> ");
             file.WriteLine(" <Cell ss:StyleID='s65'/> ");
@@ -999,9 +999,9 @@ namespace LIS
             file.WriteLine(" <Cell ss:StyleID='s81'><Data ss:Type='String'>Số phát hành GCNQSDĐ</Data></Cell> ");
             file.WriteLine(" </Row> ");
             int iGT = 0;
-            lastPath = "Select Distinct Ho_CSD, Ten_CSD, a.Ma_CSD from ChuSD a, ThuaDat b ";
-            lastPath += " Where a.Ma_CSD = b.Ma_CSD and LoaiDon <> 0 ";
-            processData.ConnectDB(lastPath);
+            sqlQuery = "Select Distinct Ho_CSD, Ten_CSD, a.Ma_CSD from ChuSD a, ThuaDat b ";
+            sqlQuery += " Where a.Ma_CSD = b.Ma_CSD and LoaiDon <> 0 ";
+            processData.ConnectDB(sqlQuery);
             if (processData.oDataSet.Tables.Count > 0)
             {
                 iGT = processData.oDataSet.Tables[0].Rows.Count;
@@ -1010,35 +1010,35 @@ namespace LIS
             // The query uses Jet/Access syntax: & joins strings and [HO_TEN(V/C)] brackets a
             // column name that contains special characters. It needs a provider that accepts that
             // dialect.
-            lastPath = "SELECT a.Ma_CSD, a.TENTC, Ho_CSD & \"  \" & Ten_CSD AS HoTen, Gioi_Tinh, ChuHo,a.Ma_DTSD, SoNha, b.Dia_danh, a.Dia_danhO, a.Dia_Chi, b.SH_BD, SoPhatHanhGCN,  SoGCN, ";
+            sqlQuery = "SELECT a.Ma_CSD, a.TENTC, Ho_CSD & \"  \" & Ten_CSD AS HoTen, Gioi_Tinh, ChuHo,a.Ma_DTSD, SoNha, b.Dia_danh, a.Dia_danhO, a.Dia_Chi, b.SH_BD, SoPhatHanhGCN,  SoGCN, ";
 
-            lastPath += " Nam_Sinh, So_CMND, Ngay_Cap, Cap_Tai,NamSinhVC, CMNDVC, NgayCapVC, CapTaiVC, DiaChiVC,  ";
-            lastPath += " [HO_TEN(V/C)], Ma_MDSD, MDSDCu, b.Dien_Tich, b.DienTichTho, DienTichThoCu, QuaTrinhThayDoi,LyDo, " +
+            sqlQuery += " Nam_Sinh, So_CMND, Ngay_Cap, Cap_Tai,NamSinhVC, CMNDVC, NgayCapVC, CapTaiVC, DiaChiVC,  ";
+            sqlQuery += " [HO_TEN(V/C)], Ma_MDSD, MDSDCu, b.Dien_Tich, b.DienTichTho, DienTichThoCu, QuaTrinhThayDoi,LyDo, " +
                 " b.Ma_Thua, b.NguonGoc, b.NguonGocTat, a.Ma_Xa ";
-            lastPath += " , ToCu, ThuaCu, DienTichCu,NgayCapCu, " +
+            sqlQuery += " , ToCu, ThuaCu, DienTichCu,NgayCapCu, " +
                 " SoVaoSoGCNCu,SoPhatHanhCu, HanSuDung, HanSuDungCu" +
                 " FROM CHUSD AS a, ThuaDat AS b ";
             // Abs(DN)=1 matches DN stored either as 1 or as -1, so both ways of storing a true
             // flag are selected.
-            lastPath += " WHERE a.Ma_CSD=b.Ma_CSD AND " +
+            sqlQuery += " WHERE a.Ma_CSD=b.Ma_CSD AND " +
                 " Abs(DN)=1 and LoaiDon <> 0 ";
             if (DNCapQuyen)
             {
-                lastPath += " and a.Ma_DTSD = '1' ";
+                sqlQuery += " and a.Ma_DTSD = '1' ";
             }
             else
             {
-                lastPath += " and a.Ma_DTSD <> '1' ";
+                sqlQuery += " and a.Ma_DTSD <> '1' ";
             }
 
             // The loop below groups rows by a.Ma_CSD and detects a new holder only when the value
             // changes from the previous row. All rows of one holder must therefore arrive
             // together. The sort keys ahead of a.Ma_CSD must not split one holder's parcels apart.
-            lastPath += " ORDER BY  a.Dia_danhO, codetendc," +
+            sqlQuery += " ORDER BY  a.Dia_danhO, codetendc," +
                 " codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8, codeten89," +
                 " a.Ma_CSD , Ho_CSD, " +
                 " SH_BD, Ma_Thua ";
-            processData.ConnectDB(lastPath);
+            processData.ConnectDB(sqlQuery);
 
             // Stt is written in the first column of each holder's first row but is incremented for
             // every data row.

@@ -13,17 +13,17 @@ namespace LIS
 	public partial class frmDanhSachDeNghiCapDoiBienDong : System.Windows.Forms.Form
 	{
 		private LIS.Components.ProcessData		processData;
-		private string	lastPath;
+		private string	sqlQuery;
 		private System.Data.OleDb.OleDbCommand command;
 		private System.Data.OleDb.OleDbDataReader reader;
-        private string reportCode;
-        private string reportName;
-        private string reportStatus;
-        private string requestNumber;
-        private string requestDate;
-        private string requestType;
-        private string requestNote;
-        private string reportTitle;
+        private string communeNameEscaped;
+        private string communeName;
+        private string adminUnitTitleShort;
+        private string districtName;
+        private string provinceName;
+        private string provinceNameRaw;
+        private string adminLevelId;
+        private string formattedAddress;
         private Data.LandRecordQueries queryService;
         private int pageCount;
         private DataTable resultTable;
@@ -60,17 +60,17 @@ namespace LIS
 			processData.OpenConnect();
 			TitleLabel.Text = queryService.GetFullAddressWithTitles(processData.oConnect);
 			labelTextBackup = TitleLabel.Text;
-			reportTitle   = queryService.GetFormattedAddress(processData.oConnect);
-			reportCode    = queryService.GetCommuneNameEscaped(processData.oConnect);
+			formattedAddress   = queryService.GetFormattedAddress(processData.oConnect);
+			communeNameEscaped    = queryService.GetCommuneNameEscaped(processData.oConnect);
 			// The commune, district and province names pass through ConvertToUnicode, while other
 			// fields keep the raw query result, so both forms of the province name are held.
-			reportName    = textConverter.ConvertToUnicode(queryService.GetCommuneName(processData.oConnect));
-			reportStatus  = queryService.GetAdminUnitTitleShort(processData.oConnect);
-			requestNumber = textConverter.ConvertToUnicode(queryService.GetDistrictName(processData.oConnect));
-			requestDate   = textConverter.ConvertToUnicode(queryService.GetProvinceName(processData.oConnect));
-			// This stores the province name as returned, without conversion, unlike requestDate.
-			requestType   = queryService.GetProvinceName(processData.oConnect);
-			requestNote   = queryService.GetAdminLevelId(processData.oConnect);
+			communeName    = textConverter.ConvertToUnicode(queryService.GetCommuneName(processData.oConnect));
+			adminUnitTitleShort  = queryService.GetAdminUnitTitleShort(processData.oConnect);
+			districtName = textConverter.ConvertToUnicode(queryService.GetDistrictName(processData.oConnect));
+			provinceName   = textConverter.ConvertToUnicode(queryService.GetProvinceName(processData.oConnect));
+			// This stores the province name as returned, without conversion, unlike provinceName.
+			provinceNameRaw   = queryService.GetProvinceName(processData.oConnect);
+			adminLevelId   = queryService.GetAdminLevelId(processData.oConnect);
 			
 			processData.oConnect.Close();
         }
