@@ -12,36 +12,36 @@ namespace LIS
         /// CheckedChanged handler, but each handler acts only when its own box is ticked, so the
         /// clearing never cascades back.
         /// </summary>
-        private void FirstCheckBoxCheckedChanged(object sender, EventArgs e)
+        private void chkMau1_CheckedChanged(object sender, EventArgs e)
         {
            
                 // Unticking never touches the others, so all three may end up clear.
-                if (chkUseFolderBranch.Checked)
+                if (chkMau1.Checked)
                 {
-                    form3Check.Checked = false;
-                    cityAreaCheckBox.Checked = false;
+                    chkMau2.Checked = false;
+                    chkMau3.Checked = false;
                 }
             
         }
 
-        private void SecondCheckBoxCheckedChanged(object sender, EventArgs e)
+        private void chkMau2_CheckedChanged(object sender, EventArgs e)
         {
             
-                if (form3Check.Checked)
+                if (chkMau2.Checked)
                 {
-                    chkUseFolderBranch.Checked = false;
-                    cityAreaCheckBox.Checked = false;
+                    chkMau1.Checked = false;
+                    chkMau3.Checked = false;
                 }
 
         }
 
-        private void ThirdCheckBoxCheckedChanged(object sender, EventArgs e)
+        private void chkMau3_CheckedChanged(object sender, EventArgs e)
         {
             
-                if (cityAreaCheckBox.Checked)
+                if (chkMau3.Checked)
                 {
-                    form3Check.Checked = false;
-                    chkUseFolderBranch.Checked = false;
+                    chkMau2.Checked = false;
+                    chkMau1.Checked = false;
                 }
             
         }

@@ -24,25 +24,25 @@ namespace LIS
             string fileName = "";
             // The 06/ĐK template box wins over the other template boxes; they are only checked
             // when it is cleared.
-            if (chkUseFolderBranch.Checked)
+            if (chkMau1.Checked)
             {
-                if (chkOptionOne.Checked)
+                if (chkHoGiaDinh.Checked)
                     fileName = GlobalDefining.strMaXa + "CongKhaiDDK6.xls";
                 else
                     fileName = GlobalDefining.strMaXa + "CongKhaiToChucDDK6.xls";
             }
             else
             {
-                if (cityAreaCheckBox.Checked)
+                if (chkMau3.Checked)
                 {
-                    if (chkOptionOne.Checked)
+                    if (chkHoGiaDinh.Checked)
                         fileName = GlobalDefining.strMaXa + "DSDuDieuKien2.xls";
                     else
                         fileName = GlobalDefining.strMaXa + "ToChucDuDieuKien2.xls";
                 }
                 else
                 {
-                    if (chkOptionOne.Checked)
+                    if (chkHoGiaDinh.Checked)
                         fileName = GlobalDefining.strMaXa + "DSDuDieuKien3.xls";
                     else
                         fileName = GlobalDefining.strMaXa + "ToChucDuDieuKien3.xls";
@@ -84,13 +84,13 @@ namespace LIS
             this.headerPanel = new System.Windows.Forms.Panel();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.locationInfoLabel = new System.Windows.Forms.Label();
-            this.chkOptionOne = new System.Windows.Forms.CheckBox();
-            this.chkOptionTwo = new System.Windows.Forms.CheckBox();
-            this.chkOptionThree = new System.Windows.Forms.CheckBox();
-            this.certificateCheckBox = new System.Windows.Forms.CheckBox();
-            this.cityAreaCheckBox = new System.Windows.Forms.CheckBox();
-            this.form3Check = new System.Windows.Forms.CheckBox();
-            this.chkUseFolderBranch = new System.Windows.Forms.CheckBox();
+            this.chkHoGiaDinh = new System.Windows.Forms.CheckBox();
+            this.chkToChuc = new System.Windows.Forms.CheckBox();
+            this.chkNguonGoc = new System.Windows.Forms.CheckBox();
+            this.chkNguonGocTat = new System.Windows.Forms.CheckBox();
+            this.chkMau3 = new System.Windows.Forms.CheckBox();
+            this.chkMau2 = new System.Windows.Forms.CheckBox();
+            this.chkMau1 = new System.Windows.Forms.CheckBox();
             this.buttonPanel = new System.Windows.Forms.Panel();
             this.openListButton = new LIS.Components.MyXPButton();
             this.createListButton = new LIS.Components.MyXPButton();
@@ -165,88 +165,88 @@ namespace LIS
             this.locationInfoLabel.TabIndex = 522;
             this.locationInfoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // chkOptionOne
+            // chkHoGiaDinh
             // 
-            this.chkOptionOne.AutoSize = true;
-            this.chkOptionOne.Checked = true;
-            this.chkOptionOne.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkOptionOne.Location = new System.Drawing.Point(305, 81);
-            this.chkOptionOne.Name = "chkHoGiaDinh";
-            this.chkOptionOne.Size = new System.Drawing.Size(126, 17);
-            this.chkOptionOne.TabIndex = 535;
-            this.chkOptionOne.Text = "Hộ gia đình, cá nhân";
-            this.chkOptionOne.UseVisualStyleBackColor = true;
-            this.chkOptionOne.CheckedChanged += new System.EventHandler(this.ToggleOptionTwoFromOne);
+            this.chkHoGiaDinh.AutoSize = true;
+            this.chkHoGiaDinh.Checked = true;
+            this.chkHoGiaDinh.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkHoGiaDinh.Location = new System.Drawing.Point(305, 81);
+            this.chkHoGiaDinh.Name = "chkHoGiaDinh";
+            this.chkHoGiaDinh.Size = new System.Drawing.Size(126, 17);
+            this.chkHoGiaDinh.TabIndex = 535;
+            this.chkHoGiaDinh.Text = "Hộ gia đình, cá nhân";
+            this.chkHoGiaDinh.UseVisualStyleBackColor = true;
+            this.chkHoGiaDinh.CheckedChanged += new System.EventHandler(this.chkHoGiaDinh_CheckedChanged);
             // 
-            // chkOptionTwo
+            // chkToChuc
             // 
-            this.chkOptionTwo.AutoSize = true;
-            this.chkOptionTwo.Location = new System.Drawing.Point(305, 108);
-            this.chkOptionTwo.Name = "chkToChuc";
-            this.chkOptionTwo.Size = new System.Drawing.Size(66, 17);
-            this.chkOptionTwo.TabIndex = 536;
-            this.chkOptionTwo.Text = "Tổ chức";
-            this.chkOptionTwo.UseVisualStyleBackColor = true;
-            this.chkOptionTwo.CheckedChanged += new System.EventHandler(this.ToggleOptionOneFromTwo);
+            this.chkToChuc.AutoSize = true;
+            this.chkToChuc.Location = new System.Drawing.Point(305, 108);
+            this.chkToChuc.Name = "chkToChuc";
+            this.chkToChuc.Size = new System.Drawing.Size(66, 17);
+            this.chkToChuc.TabIndex = 536;
+            this.chkToChuc.Text = "Tổ chức";
+            this.chkToChuc.UseVisualStyleBackColor = true;
+            this.chkToChuc.CheckedChanged += new System.EventHandler(this.chkToChuc_CheckedChanged);
             // 
-            // chkOptionThree
+            // chkNguonGoc
             // 
-            this.chkOptionThree.AutoSize = true;
-            this.chkOptionThree.Checked = true;
-            this.chkOptionThree.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkOptionThree.Location = new System.Drawing.Point(305, 161);
-            this.chkOptionThree.Name = "chkNguonGoc";
-            this.chkOptionThree.Size = new System.Drawing.Size(136, 17);
-            this.chkOptionThree.TabIndex = 538;
-            this.chkOptionThree.Text = "Nguồn gốc viết đầy đủ";
-            this.chkOptionThree.UseVisualStyleBackColor = true;
-            this.chkOptionThree.CheckedChanged += new System.EventHandler(this.ToggleOptionFourFromThree);
+            this.chkNguonGoc.AutoSize = true;
+            this.chkNguonGoc.Checked = true;
+            this.chkNguonGoc.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkNguonGoc.Location = new System.Drawing.Point(305, 161);
+            this.chkNguonGoc.Name = "chkNguonGoc";
+            this.chkNguonGoc.Size = new System.Drawing.Size(136, 17);
+            this.chkNguonGoc.TabIndex = 538;
+            this.chkNguonGoc.Text = "Nguồn gốc viết đầy đủ";
+            this.chkNguonGoc.UseVisualStyleBackColor = true;
+            this.chkNguonGoc.CheckedChanged += new System.EventHandler(this.chkNguonGoc_CheckedChanged);
             // 
-            // certificateCheckBox
+            // chkNguonGocTat
             // 
-            this.certificateCheckBox.AutoSize = true;
-            this.certificateCheckBox.Location = new System.Drawing.Point(305, 135);
-            this.certificateCheckBox.Name = "chkNguonGocTat";
-            this.certificateCheckBox.Size = new System.Drawing.Size(114, 17);
-            this.certificateCheckBox.TabIndex = 539;
-            this.certificateCheckBox.Text = "Nguồn gốc viết tắt";
-            this.certificateCheckBox.UseVisualStyleBackColor = true;
-            this.certificateCheckBox.CheckedChanged += new System.EventHandler(this.ToggleOptionThreeFromFour);
+            this.chkNguonGocTat.AutoSize = true;
+            this.chkNguonGocTat.Location = new System.Drawing.Point(305, 135);
+            this.chkNguonGocTat.Name = "chkNguonGocTat";
+            this.chkNguonGocTat.Size = new System.Drawing.Size(114, 17);
+            this.chkNguonGocTat.TabIndex = 539;
+            this.chkNguonGocTat.Text = "Nguồn gốc viết tắt";
+            this.chkNguonGocTat.UseVisualStyleBackColor = true;
+            this.chkNguonGocTat.CheckedChanged += new System.EventHandler(this.chkNguonGocTat_CheckedChanged);
             // 
-            // cityAreaCheckBox
+            // chkMau3
             // 
-            this.cityAreaCheckBox.AutoSize = true;
-            this.cityAreaCheckBox.Location = new System.Drawing.Point(192, 204);
-            this.cityAreaCheckBox.Name = "chkMau3";
-            this.cityAreaCheckBox.Size = new System.Drawing.Size(56, 17);
-            this.cityAreaCheckBox.TabIndex = 543;
-            this.cityAreaCheckBox.Text = "Mẫu 2";
-            this.cityAreaCheckBox.UseVisualStyleBackColor = true;
-            this.cityAreaCheckBox.CheckedChanged += new System.EventHandler(this.ThirdCheckBoxCheckedChanged);
+            this.chkMau3.AutoSize = true;
+            this.chkMau3.Location = new System.Drawing.Point(192, 204);
+            this.chkMau3.Name = "chkMau3";
+            this.chkMau3.Size = new System.Drawing.Size(56, 17);
+            this.chkMau3.TabIndex = 543;
+            this.chkMau3.Text = "Mẫu 2";
+            this.chkMau3.UseVisualStyleBackColor = true;
+            this.chkMau3.CheckedChanged += new System.EventHandler(this.chkMau3_CheckedChanged);
             // 
-            // form3Check
+            // chkMau2
             // 
-            this.form3Check.AutoSize = true;
-            this.form3Check.Location = new System.Drawing.Point(305, 204);
-            this.form3Check.Name = "chkMau2";
-            this.form3Check.Size = new System.Drawing.Size(56, 17);
-            this.form3Check.TabIndex = 542;
-            this.form3Check.Text = "Mẫu 3";
-            this.form3Check.UseVisualStyleBackColor = true;
-            this.form3Check.CheckedChanged += new System.EventHandler(this.SecondCheckBoxCheckedChanged);
+            this.chkMau2.AutoSize = true;
+            this.chkMau2.Location = new System.Drawing.Point(305, 204);
+            this.chkMau2.Name = "chkMau2";
+            this.chkMau2.Size = new System.Drawing.Size(56, 17);
+            this.chkMau2.TabIndex = 542;
+            this.chkMau2.Text = "Mẫu 3";
+            this.chkMau2.UseVisualStyleBackColor = true;
+            this.chkMau2.CheckedChanged += new System.EventHandler(this.chkMau2_CheckedChanged);
             // 
-            // chkUseFolderBranch
+            // chkMau1
             // 
-            this.chkUseFolderBranch.AutoSize = true;
-            this.chkUseFolderBranch.Checked = true;
-            this.chkUseFolderBranch.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkUseFolderBranch.Location = new System.Drawing.Point(55, 204);
-            this.chkUseFolderBranch.Name = "chkMau1";
-            this.chkUseFolderBranch.Size = new System.Drawing.Size(82, 17);
-            this.chkUseFolderBranch.TabIndex = 541;
-            this.chkUseFolderBranch.Text = "Mẫu 06/ĐK";
-            this.chkUseFolderBranch.UseVisualStyleBackColor = true;
-            this.chkUseFolderBranch.CheckedChanged += new System.EventHandler(this.FirstCheckBoxCheckedChanged);
+            this.chkMau1.AutoSize = true;
+            this.chkMau1.Checked = true;
+            this.chkMau1.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkMau1.Location = new System.Drawing.Point(55, 204);
+            this.chkMau1.Name = "chkMau1";
+            this.chkMau1.Size = new System.Drawing.Size(82, 17);
+            this.chkMau1.TabIndex = 541;
+            this.chkMau1.Text = "Mẫu 06/ĐK";
+            this.chkMau1.UseVisualStyleBackColor = true;
+            this.chkMau1.CheckedChanged += new System.EventHandler(this.chkMau1_CheckedChanged);
             // 
             // buttonPanel
             // 
@@ -281,21 +281,21 @@ namespace LIS
             this.createListButton.TabIndex = 533;
             this.createListButton.Text = "Tạo thông tin danh sách công khai";
             this.createListButton.UseVisualStyleBackColor = true;
-            this.createListButton.Click += new System.EventHandler(this.PrepareFolderAndOpenList);
+            this.createListButton.Click += new System.EventHandler(this.CreatePublicListClick);
             // 
             // frmDanhSachCongKhaiDDKCG
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(450, 333);
-            this.Controls.Add(this.cityAreaCheckBox);
-            this.Controls.Add(this.form3Check);
-            this.Controls.Add(this.chkUseFolderBranch);
+            this.Controls.Add(this.chkMau3);
+            this.Controls.Add(this.chkMau2);
+            this.Controls.Add(this.chkMau1);
             this.Controls.Add(this.buttonPanel);
-            this.Controls.Add(this.certificateCheckBox);
-            this.Controls.Add(this.chkOptionThree);
-            this.Controls.Add(this.chkOptionTwo);
-            this.Controls.Add(this.chkOptionOne);
+            this.Controls.Add(this.chkNguonGocTat);
+            this.Controls.Add(this.chkNguonGoc);
+            this.Controls.Add(this.chkToChuc);
+            this.Controls.Add(this.chkHoGiaDinh);
             this.Controls.Add(this.createListButton);
             this.Controls.Add(this.radioChange);
             this.Controls.Add(this.radioReissue);

@@ -141,7 +141,7 @@ namespace LIS
             }
         }
 
-        private void ValidateIssueRadio(object sender, EventArgs e)
+        private void ValidateAllTypesRadio(object sender, EventArgs e)
         {
             if (allTypesRadio.Checked)
             {
@@ -156,7 +156,7 @@ namespace LIS
         /// <summary>
         /// The commune folder must exist before either export path runs.
         /// </summary>
-        private void PrepareFolderAndOpenList(object sender, EventArgs e)
+        private void CreatePublicListClick(object sender, EventArgs e)
         {
             string strFilePath = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
             // CreateDirectory would also accept an existing folder and creates any missing parent
@@ -166,7 +166,7 @@ namespace LIS
                 DirectoryInfo dir = Directory.CreateDirectory(strFilePath);
             }
 
-            if (chkUseFolderBranch.Checked)
+            if (chkMau1.Checked)
             {
                 FromExcelWorkShet_DSCC_TheoLanCap();
             }
@@ -183,51 +183,51 @@ namespace LIS
         /// value raises no CheckedChanged, so the partner handlers settle after one round instead
         /// of looping.
         /// </summary>
-        private void ToggleOptionTwoFromOne(object sender, EventArgs e)
+        private void chkHoGiaDinh_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkOptionOne.Checked)
+            if (chkHoGiaDinh.Checked)
             {
-                chkOptionTwo.Checked = false;
+                chkToChuc.Checked = false;
             }
             else
             {
-                chkOptionTwo.Checked = true;
+                chkToChuc.Checked = true;
             }
 
         }
-        private void ToggleOptionOneFromTwo(object sender, EventArgs e)
+        private void chkToChuc_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkOptionTwo.Checked)
+            if (chkToChuc.Checked)
             {
-                chkOptionOne.Checked = false;
+                chkHoGiaDinh.Checked = false;
             }
             else
             {
-                chkOptionOne.Checked = true;
+                chkHoGiaDinh.Checked = true;
             }
         }
 
-        private void ToggleOptionFourFromThree(object sender, EventArgs e)
+        private void chkNguonGoc_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkOptionThree.Checked)
+            if (chkNguonGoc.Checked)
             {
-                certificateCheckBox.Checked = false;
+                chkNguonGocTat.Checked = false;
             }
             else
             {
-                certificateCheckBox.Checked = true;
+                chkNguonGocTat.Checked = true;
             }
         }
 
-        private void ToggleOptionThreeFromFour(object sender, EventArgs e)
+        private void chkNguonGocTat_CheckedChanged(object sender, EventArgs e)
         {
-            if (certificateCheckBox.Checked)
+            if (chkNguonGocTat.Checked)
             {
-                chkOptionThree.Checked = false;
+                chkNguonGoc.Checked = false;
             }
             else
             {
-                chkOptionThree.Checked = true;
+                chkNguonGoc.Checked = true;
             }
         }
 

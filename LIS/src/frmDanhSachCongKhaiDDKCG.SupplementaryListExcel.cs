@@ -19,16 +19,16 @@ namespace LIS
             // The file name depends on two settings. The city-area box picks suffix 2 or 3, and
             // option one picks the individuals list over the organisations list, so each of the
             // four combinations keeps its own file.
-            if (cityAreaCheckBox.Checked)
+            if (chkMau3.Checked)
             {
-                if (chkOptionOne.Checked)
+                if (chkHoGiaDinh.Checked)
                     strPath = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "DSDuDieuKien2.xls";
                 else
                     strPath = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "ToChucDuDieuKien2.xls";
             }
             else
             {
-                if (chkOptionOne.Checked)
+                if (chkHoGiaDinh.Checked)
                     strPath = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "DSDuDieuKien3.xls";
                 else
                     strPath = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "ToChucDuDieuKien3.xls";
@@ -522,7 +522,7 @@ namespace LIS
             file.WriteLine("  x:FullRows='1' ss:DefaultRowHeight='15'>");
             // Layout 3 has no columns for start time or land origin. Its address column is wider
             // (258.75 against 165.75) because each address stays on one row.
-            if (form3Check.Checked)
+            if (chkMau2.Checked)
             {
                 file.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='27.75'/>");
                 file.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='99'/>");
@@ -606,7 +606,7 @@ namespace LIS
             sqlText += @" WHERE a.Ma_CSD=b.Ma_CSD AND b.MA_MDSD=c.MDSuDung AND Abs(DN)=1 AND Abs([DuDieuKienCapGiay])=1 ";
             // Option one keeps holders with Ma_DTSD '1' and leaves out everyone else. The header
             // texts below switch between personal fields and organisation fields on the same flag.
-            if (chkOptionOne.Checked)
+            if (chkHoGiaDinh.Checked)
             {
                 sqlText += " and a.Ma_DTSD = '1' ";
             }
@@ -636,7 +636,7 @@ namespace LIS
                 // layout writes two sheet rows per record, so it fits 12 and 16.
                 int hndong = 24;
                 int hngioihan = 16;
-                if (!form3Check.Checked)
+                if (!chkMau2.Checked)
                 {
                     hndong = 16;
                     hngioihan = 12;
@@ -654,7 +654,7 @@ namespace LIS
                     // spacer row, the page number, and a two-row column header.
                     if (ndong == 1)
                     {
-                        if (form3Check.Checked)
+                        if (chkMau2.Checked)
                         {
                             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.1875' ss:StyleID='s81'>");
                             file.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s85'/>");
@@ -667,7 +667,7 @@ namespace LIS
                             // 2 and 4 in both rows, so the second header row has to skip them
                             // using ss:Index.
                             file.WriteLine(" <Cell ss:StyleID='s179'><Data ss:Type='String'>Số</Data></Cell>");
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Họ và tên</Data></Cell>");
                             }
@@ -675,7 +675,7 @@ namespace LIS
                             {
                                 file.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Tên tổ chức</Data></Cell>");
                             }
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:StyleID='s181'><Data ss:Type='String'>Năm</Data></Cell>");
                             }
@@ -683,7 +683,7 @@ namespace LIS
                             {
                                 file.WriteLine(" <Cell ss:StyleID='s181'><Data ss:Type='String'>GP</Data></Cell>");
                             }
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044096'><Data ss:Type='String'>Địa chỉ thường trú</Data></Cell>");
                             }
@@ -701,7 +701,7 @@ namespace LIS
                             file.WriteLine(" </Row>");
                             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.75'>");
                             file.WriteLine(" <Cell ss:StyleID='s184'><Data ss:Type='String'>TT</Data></Cell>");
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 // Index 3 skips column 2, which is still covered by the merged
                                 // name cell from the row above.
@@ -738,7 +738,7 @@ namespace LIS
                             file.WriteLine(" </Row>");
                             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.75'>");
                             file.WriteLine(" <Cell ss:StyleID='s179'><Data ss:Type='String'>Số</Data></Cell>");
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Họ và tên</Data></Cell>");
                             }
@@ -746,7 +746,7 @@ namespace LIS
                             {
                                 file.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Tên tổ chức</Data></Cell>");
                             }
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:StyleID='s181'><Data ss:Type='String'>Năm</Data></Cell>");
                             }
@@ -754,7 +754,7 @@ namespace LIS
                             {
                                 file.WriteLine(" <Cell ss:StyleID='s181'><Data ss:Type='String'>GP</Data></Cell>");
                             }
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044096'><Data ss:Type='String'>Địa chỉ thường trú</Data></Cell>");
                             }
@@ -775,7 +775,7 @@ namespace LIS
                             file.WriteLine(" </Row>");
                             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.75'>");
                             file.WriteLine(" <Cell ss:StyleID='s184'><Data ss:Type='String'>TT</Data></Cell>");
-                            if (chkOptionOne.Checked)
+                            if (chkHoGiaDinh.Checked)
                             {
                                 file.WriteLine(" <Cell ss:Index='3' ss:StyleID='s186'><Data ss:Type='String'>sinh</Data></Cell>");
                             }
@@ -883,7 +883,7 @@ namespace LIS
                         // to carry it.
                         if (Convert.ToString(row["SoNha"]).Trim() != "")
                         {
-                            if (form3Check.Checked)
+                            if (chkMau2.Checked)
                             {
                                 diachi = textConverter.replaceFont(Convert.ToString(row["SoNha"]).Trim() + " " + diachi + ", " + wardCode);
                             }
@@ -894,7 +894,7 @@ namespace LIS
                         }
                         else
                         {
-                            if (form3Check.Checked)
+                            if (chkMau2.Checked)
                             {
                                 diachi = textConverter.replaceFont(diachi + ", " + wardCode);
                             }
@@ -908,7 +908,7 @@ namespace LIS
                     // Option three splits the land origin text. The first 5 words stay in the
                     // origin cell and the rest goes to the cell on the second row. Text of 5 words
                     // or fewer is never split.
-                    if (chkOptionThree.Checked)
+                    if (chkNguonGoc.Checked)
                     {
                         nguongoc = textConverter.replaceFont(Convert.ToString(row["NguonGoc"]));
                         char[] sep = { ' ' };
@@ -939,7 +939,7 @@ namespace LIS
                         kocomua = false;
                     }
                     //Detail
-                    if (form3Check.Checked)
+                    if (chkMau2.Checked)
                     {
                         file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.1575'>");
                         // The row number is counted across all pages (iSTT + 1), not restarted on
@@ -1008,7 +1008,7 @@ namespace LIS
                         }
                         file.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + row["MDSuDung"].ToString() + "</Data></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + row["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>");
-                        if (chkOptionThree.Checked)
+                        if (chkNguonGoc.Checked)
                         {
                             file.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + nguongoc + "</Data></Cell>");
                         }
@@ -1035,7 +1035,7 @@ namespace LIS
                         file.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         file.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
-                        if (chkOptionThree.Checked)
+                        if (chkNguonGoc.Checked)
                         {
                             file.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + chitiet + "</Data></Cell>");
                         }
@@ -1050,7 +1050,7 @@ namespace LIS
                     // bordered row and a top-border row close off the table.
                     if (((ndong == hngioihan) && (ntrang == 1)) || ((ndong == hndong) && (ntrang != 1)) || iSTT == nTo-1) // ket thuc mau in
                     {
-                        if (form3Check.Checked)
+                        if (chkMau2.Checked)
                         {
                             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.1575'>");
                             file.WriteLine(" <Cell ss:StyleID='s153'/>");

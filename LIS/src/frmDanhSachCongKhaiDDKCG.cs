@@ -26,13 +26,13 @@ namespace LIS
         private Panel headerPanel;
         private ProgressBar progressBar;
         private Label locationInfoLabel;
-        private CheckBox chkOptionOne;
-        private CheckBox chkOptionTwo;
-        private CheckBox chkOptionThree;
-        private CheckBox certificateCheckBox;
-        private CheckBox cityAreaCheckBox;
-        private CheckBox form3Check;
-        private CheckBox chkUseFolderBranch;
+        private CheckBox chkHoGiaDinh;
+        private CheckBox chkToChuc;
+        private CheckBox chkNguonGoc;
+        private CheckBox chkNguonGocTat;
+        private CheckBox chkMau3;
+        private CheckBox chkMau2;
+        private CheckBox chkMau1;
         private Panel buttonPanel;
         private LIS.Components.MyXPButton openListButton;
         int progressCounter = 0;
@@ -72,9 +72,9 @@ namespace LIS
             if (GetApplicationType() == "0") radioNewIssue.Checked = true;
             if (GlobalDefining.strMaTinh == "82")
             {
-                chkUseFolderBranch.Checked = false;
-                form3Check.Checked = true;
-                cityAreaCheckBox.Checked = false;
+                chkMau1.Checked = false;
+                chkMau2.Checked = true;
+                chkMau3.Checked = false;
             }
         }
         /// <summary>
@@ -107,9 +107,9 @@ namespace LIS
         {
             string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
             if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder);
-            string path = folder + "\\" + GlobalDefining.strMaXa + (chkOptionOne.Checked ? "CongKhaiDDK6.xls" : "CongKhaiToChucDDK6.xls");
+            string path = folder + "\\" + GlobalDefining.strMaXa + (chkHoGiaDinh.Checked ? "CongKhaiDDK6.xls" : "CongKhaiToChucDDK6.xls");
             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("SELECT Ho_CSD & \" \" & Ten_CSD AS HoTen, a.TENTC, a.Ma_DTSD, a.Dia_Chi, b.SH_BD, b.Ma_Thua, b.Dien_Tich, b.MA_MDSD, b.NguonGoc, b.ThoiDiemSuDungDat FROM CHUSD AS a, ThuaDat AS b "
-                + "WHERE a.Ma_CSD = b.Ma_CSD AND b.Ma_Xa = ? AND Abs(DN) = 1 AND Abs(DuDieuKienCapGiay) = ? AND " + (chkOptionOne.Checked ? "a.Ma_DTSD = '1'" : "a.Ma_DTSD <> '1'") + " ORDER BY Ho_CSD, a.Ma_CSD, b.SH_BD, b.Ma_Thua", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
+                + "WHERE a.Ma_CSD = b.Ma_CSD AND b.Ma_Xa = ? AND Abs(DN) = 1 AND Abs(DuDieuKienCapGiay) = ? AND " + (chkHoGiaDinh.Checked ? "a.Ma_DTSD = '1'" : "a.Ma_DTSD <> '1'") + " ORDER BY Ho_CSD, a.Ma_CSD, b.SH_BD, b.Ma_Thua", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
             cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
             cmd.Parameters.AddWithValue("@DuDieuKien", 1);
             DataTable rows = new DataTable();
