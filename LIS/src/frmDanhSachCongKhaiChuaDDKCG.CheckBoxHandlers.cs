@@ -9,30 +9,30 @@ namespace LIS
 		/// Only a check clears the others; unchecking changes nothing, so all three may end up
 		/// clear. The cleared boxes raise their own events but skip this block, so no loop.
 		/// </summary>
-		private void CheckBoxThree_CheckedChanged(object sender, EventArgs e)
+		private void chkMau1_CheckedChanged(object sender, EventArgs e)
 		{
-			if (checkBoxThree.Checked)
+			if (chkMau1.Checked)
 			{
-				checkBoxTwo.Checked = false;
-				checkBoxOne.Checked = false;
+				chkMau2.Checked = false;
+				chkMau3.Checked = false;
 			}
 		}
 
-		private void CheckBoxTwo_CheckedChanged(object sender, EventArgs e)
+		private void chkMau2_CheckedChanged(object sender, EventArgs e)
 		{
-			if (checkBoxTwo.Checked)
+			if (chkMau2.Checked)
 			{
-				checkBoxThree.Checked = false;
-				checkBoxOne.Checked = false;
+				chkMau1.Checked = false;
+				chkMau3.Checked = false;
 			}
 		}
 
-		private void CheckBoxOne_CheckedChanged(object sender, EventArgs e)
+		private void chkMau3_CheckedChanged(object sender, EventArgs e)
 		{
-			if (checkBoxOne.Checked)
+			if (chkMau3.Checked)
 			{
-				checkBoxTwo.Checked = false;
-				checkBoxThree.Checked = false;
+				chkMau2.Checked = false;
+				chkMau1.Checked = false;
 			}
 		}
 	}

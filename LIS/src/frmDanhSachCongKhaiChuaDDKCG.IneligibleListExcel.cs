@@ -17,14 +17,14 @@ namespace LIS
             // folder named after strMaXa under the startup path must already exist, because the
             // StreamWriter constructor does not create directories and throws if the folder is
             // missing.
-            if (this.checkBoxOne.Checked) {
-                if (this.chkRegistered.Checked) {
+            if (this.chkMau3.Checked) {
+                if (this.chkHoGiaDinh.Checked) {
                     path = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "DSChuaDuDieuKien2.xls";
                 } else {
                     path = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "ToChucChuaDuDieuKien2.xls";
                 }
             } else {
-                if (this.chkRegistered.Checked) {
+                if (this.chkHoGiaDinh.Checked) {
                     path = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "DSChuaDuDieuKien3.xls";
                 } else {
                     path = System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "ToChucChuaDuDieuKien3.xls";
@@ -517,7 +517,7 @@ namespace LIS
             // The two layouts have different column sets. When this box is checked, each record
             // gets one row with certificate columns. When it is unchecked, each record gets two
             // rows, with columns for the start date of land use and for land origin.
-            if (this.checkBoxTwo.Checked) {
+            if (this.chkMau2.Checked) {
                 streamWriter.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='27.75'/>");
                 streamWriter.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='99'/>");
                 streamWriter.WriteLine(" <Column ss:AutoFitWidth='0' ss:Width='29.25'/>");
@@ -599,7 +599,7 @@ namespace LIS
             // Ma_DTSD '1' selects the rows shown under the "Họ và tên" headings. Every other value
             // selects the rows shown under "Tên tổ chức". This choice must match the file name
             // chosen above and the header text written in the loop.
-            if (this.chkRegistered.Checked) {
+            if (this.chkHoGiaDinh.Checked) {
                 this.sqlText += " and a.Ma_DTSD = '1' ";
             } else {
                 this.sqlText += " and a.Ma_DTSD <> '1' ";
@@ -623,7 +623,7 @@ namespace LIS
                 // record then uses two rows.
                 int recordsPerLaterPage = 24;
                 int recordsOnFirstPage = 16;
-                if (!this.checkBoxTwo.Checked) {
+                if (!this.chkMau2.Checked) {
                     recordsPerLaterPage = 16;
                     recordsOnFirstPage = 12;
                 }
@@ -643,7 +643,7 @@ namespace LIS
                     // the first record of every page. Example with the box checked: records 1–16
                     // go on page 1, and record 17 opens page 2 with "Trang số: 2".
                     if (positionOnPage == 1) {
-                        if (this.checkBoxTwo.Checked) {
+                        if (this.chkMau2.Checked) {
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='15.1875' ss:StyleID='s81'>");
                             streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s85'/>");
                             streamWriter.WriteLine(" </Row>");
@@ -652,13 +652,13 @@ namespace LIS
                             streamWriter.WriteLine(" </Row>");
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.75'>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s179'><Data ss:Type='String'>Số</Data></Cell>");
-                            if (this.chkRegistered.Checked) {
+                            if (this.chkHoGiaDinh.Checked) {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Họ và tên</Data></Cell>");
                             } else {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Tên tổ chức</Data></Cell>");
                             }
                             streamWriter.WriteLine(" <Cell ss:StyleID='s181'><Data ss:Type='String'>Năm</Data></Cell>");
-                            if (this.chkRegistered.Checked) {
+                            if (this.chkHoGiaDinh.Checked) {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044096'><Data ss:Type='String'>Địa chỉ thường trú</Data></Cell>");
                             } else {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044096'><Data ss:Type='String'>Địa chỉ trụ sở</Data></Cell>");
@@ -698,13 +698,13 @@ namespace LIS
                             streamWriter.WriteLine(" </Row>");
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.75'>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s179'><Data ss:Type='String'>Số</Data></Cell>");
-                            if (this.chkRegistered.Checked) {
+                            if (this.chkHoGiaDinh.Checked) {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Họ và tên</Data></Cell>");
                             } else {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044196'><Data ss:Type='String'>Tên tổ chức</Data></Cell>");
                             }
                             streamWriter.WriteLine(" <Cell ss:StyleID='s181'><Data ss:Type='String'>Năm</Data></Cell>");
-                            if (this.chkRegistered.Checked) {
+                            if (this.chkHoGiaDinh.Checked) {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044096'><Data ss:Type='String'>Địa chỉ thường trú</Data></Cell>");
                             } else {
                                 streamWriter.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m38044096'><Data ss:Type='String'>Địa chỉ trụ sở</Data></Cell>");
@@ -789,13 +789,13 @@ namespace LIS
                             addressOverflow = addressOverflow.Trim();
                         }
                     } else if (dataRow["SoNha"].ToString().Trim() != "") {
-                        if (this.checkBoxTwo.Checked) {
+                        if (this.chkMau2.Checked) {
                             address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address + ", " + this.ownerId);
                         } else {
                             address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address);
                         }
                     } else {
-                        if (this.checkBoxTwo.Checked) {
+                        if (this.chkMau2.Checked) {
                             address = this.fontConverter.ConvertToUnicode(address + ", " + this.ownerId);
                         } else {
                             address = this.fontConverter.ConvertToUnicode(address);
@@ -805,7 +805,7 @@ namespace LIS
                     // The long land-origin text is split only when this box is checked. Otherwise
                     // the short form NguonGocTat is written on the first row and the second row
                     // stays blank.
-                    if (this.certificateCheck.Checked) {
+                    if (this.chkNguonGoc.Checked) {
                         origin = this.fontConverter.ConvertToUnicode(dataRow["NguonGoc"].ToString());
                         char[] separator2 = new char[]
                         {
@@ -835,7 +835,7 @@ namespace LIS
                     }
                     // Each record writes exactly one row in this layout and two rows in the other.
                     // The page sizes in recordsPerLaterPage and recordsOnFirstPage are counted in records, not rows.
-                    if (this.checkBoxTwo.Checked) {
+                    if (this.chkMau2.Checked) {
                         streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='18.1575'>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='Number'>" + (rowIndex + 1) + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s154'><Data ss:Type='String'>" + System.Security.SecurityElement.Escape(this.fontConverter.ConvertToUnicode(dataRow["HoTen"].ToString())) + "</Data></Cell>");
@@ -888,7 +888,7 @@ namespace LIS
                         }
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dataRow["MDSuDung"].ToString() + "</Data></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + dataRow["ThoiDiemSuDungDat"].ToString() + "</Data></Cell>");
-                        if (this.certificateCheck.Checked) {
+                        if (this.chkNguonGoc.Checked) {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + origin + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>" + this.fontConverter.ConvertToUnicode(dataRow["NguonGocTat"].ToString()) + "</Data></Cell>");
@@ -912,7 +912,7 @@ namespace LIS
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
                         streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
-                        if (this.certificateCheck.Checked) {
+                        if (this.chkNguonGoc.Checked) {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s168'><Data ss:Type='String'>" + originOverflow + "</Data></Cell>");
                         } else {
                             streamWriter.WriteLine(" <Cell ss:StyleID='s168'></Cell>");
@@ -923,7 +923,7 @@ namespace LIS
                     // result. The last page therefore ends with the same closing border rows even
                     // when it is short.
                     if ((positionOnPage == recordsOnFirstPage && pageNumber == 1) || (positionOnPage == recordsPerLaterPage && pageNumber > 1) || rowIndex == rowCount - 1) {
-                        if (this.checkBoxTwo.Checked) {
+                        if (this.chkMau2.Checked) {
                             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='19.1575'>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s153'/>");
                             streamWriter.WriteLine(" <Cell ss:StyleID='s154'/>");

@@ -9,9 +9,9 @@ namespace LIS
 {
 	public partial class frmDanhSachCongKhaiChuaDDKCG : Form
 	{
-		private CheckBox chkNotRegistered;
+		private CheckBox chkToChuc;
 
-		private CheckBox chkRegistered;
+		private CheckBox chkHoGiaDinh;
 
 		private MyXPButton createListButton;
 
@@ -25,43 +25,43 @@ namespace LIS
 
 		private RadioButton publicListRadioButton;
 
-		private CheckBox abbreviatedOriginCheckBox;
+		private CheckBox chkNguonGocTat;
 
-		private CheckBox certificateCheck;
+		private CheckBox chkNguonGoc;
 
-		private CheckBox checkBoxOne;
+		private CheckBox chkMau3;
 
-		private CheckBox checkBoxTwo;
+		private CheckBox chkMau2;
 
-		private CheckBox checkBoxThree;
+		private CheckBox chkMau1;
 
 		private Panel footerPanel;
 
-		private MyXPButton closeButton;
+		private MyXPButton btnOpenDanhSach;
 
 		private IContainer components;
 
 		/// <summary>
-		/// Opens the spreadsheet for the chosen template and owner type. checkBoxThree takes
-		/// precedence over checkBoxOne, and an unchecked chkRegistered selects the organisation
+		/// Opens the spreadsheet for the chosen template and owner type. chkMau1 takes
+		/// precedence over chkMau3, and an unchecked chkHoGiaDinh selects the organisation
 		/// file.
 		/// </summary>
 		private void OpenListFile(object sender, EventArgs e)
 		{
 			string str = "";
-			if (checkBoxThree.Checked)
+			if (chkMau1.Checked)
 			{
-				str = (!chkRegistered.Checked ? string.Concat(GlobalDefining.strMaXa, "CongKhaiToChucKDDK6.xls") : string.Concat(GlobalDefining.strMaXa, "CongKhaiKDDK6.xls"));
+				str = (!chkHoGiaDinh.Checked ? string.Concat(GlobalDefining.strMaXa, "CongKhaiToChucKDDK6.xls") : string.Concat(GlobalDefining.strMaXa, "CongKhaiKDDK6.xls"));
 			}
-			else if (!checkBoxOne.Checked)
+			else if (!chkMau3.Checked)
 			{
-				// When checkBoxOne is unchecked, household lists use the "3" file. Organisation
-				// lists use the same file whether or not checkBoxOne is checked.
-				str = (!chkRegistered.Checked ? string.Concat(GlobalDefining.strMaXa, "ToChucChuaDuDieuKien2.xls") : string.Concat(GlobalDefining.strMaXa, "DSChuaDuDieuKien3.xls"));
+				// When chkMau3 is unchecked, household lists use the "3" file. Organisation
+				// lists use the same file whether or not chkMau3 is checked.
+				str = (!chkHoGiaDinh.Checked ? string.Concat(GlobalDefining.strMaXa, "ToChucChuaDuDieuKien2.xls") : string.Concat(GlobalDefining.strMaXa, "DSChuaDuDieuKien3.xls"));
 			}
 			else
 			{
-				str = (!chkRegistered.Checked ? string.Concat(GlobalDefining.strMaXa, "ToChucChuaDuDieuKien2.xls") : string.Concat(GlobalDefining.strMaXa, "DSChuaDuDieuKien2.xls"));
+				str = (!chkHoGiaDinh.Checked ? string.Concat(GlobalDefining.strMaXa, "ToChucChuaDuDieuKien2.xls") : string.Concat(GlobalDefining.strMaXa, "DSChuaDuDieuKien2.xls"));
 			}
 			// The file sits in a per-commune folder under the startup path, and its name also
 			// starts with the commune code.
@@ -89,41 +89,41 @@ namespace LIS
 
 		private void InitializeComponent()
 		{
-			this.chkNotRegistered = new CheckBox();
-			this.chkRegistered = new CheckBox();
+			this.chkToChuc = new CheckBox();
+			this.chkHoGiaDinh = new CheckBox();
 			this.headerPanel = new Panel();
 			this.infoLabel = new Label();
 			this.loadProgress = new ProgressBar();
             this.allRecordsRadio = new RadioButton();
             this.publicListRadioButton = new RadioButton();
             this.createListButton = new MyXPButton();
-            this.abbreviatedOriginCheckBox = new CheckBox();
-			this.certificateCheck = new CheckBox();
-			this.checkBoxOne = new CheckBox();
-			this.checkBoxTwo = new CheckBox();
-			this.checkBoxThree = new CheckBox();
+            this.chkNguonGocTat = new CheckBox();
+			this.chkNguonGoc = new CheckBox();
+			this.chkMau3 = new CheckBox();
+			this.chkMau2 = new CheckBox();
+			this.chkMau1 = new CheckBox();
 			this.footerPanel = new Panel();
-            this.closeButton = new MyXPButton();
+            this.btnOpenDanhSach = new MyXPButton();
             this.footerPanel.SuspendLayout();
 			base.SuspendLayout();
-			this.chkNotRegistered.AutoSize = true;
-			this.chkNotRegistered.Location = new System.Drawing.Point(59, 119);
-			this.chkNotRegistered.Name = "chkToChuc";
-			this.chkNotRegistered.Size = new System.Drawing.Size(66, 17);
-			this.chkNotRegistered.TabIndex = 546;
-			this.chkNotRegistered.Text = "Tổ chức";
-			this.chkNotRegistered.UseVisualStyleBackColor = true;
-			this.chkNotRegistered.CheckedChanged += new EventHandler(this.OnNotRegisteredCheckedChanged);
-			this.chkRegistered.AutoSize = true;
-			this.chkRegistered.Checked = true;
-			this.chkRegistered.CheckState = CheckState.Checked;
-			this.chkRegistered.Location = new System.Drawing.Point(59, 96);
-			this.chkRegistered.Name = "chkHoGiaDinh";
-			this.chkRegistered.Size = new System.Drawing.Size(126, 17);
-			this.chkRegistered.TabIndex = 545;
-			this.chkRegistered.Text = "Hộ gia đình, cá nhân";
-			this.chkRegistered.UseVisualStyleBackColor = true;
-			this.chkRegistered.CheckedChanged += new EventHandler(this.OnRegisteredCheckedChanged);
+			this.chkToChuc.AutoSize = true;
+			this.chkToChuc.Location = new System.Drawing.Point(59, 119);
+			this.chkToChuc.Name = "chkToChuc";
+			this.chkToChuc.Size = new System.Drawing.Size(66, 17);
+			this.chkToChuc.TabIndex = 546;
+			this.chkToChuc.Text = "Tổ chức";
+			this.chkToChuc.UseVisualStyleBackColor = true;
+			this.chkToChuc.CheckedChanged += new EventHandler(this.chkToChuc_CheckedChanged);
+			this.chkHoGiaDinh.AutoSize = true;
+			this.chkHoGiaDinh.Checked = true;
+			this.chkHoGiaDinh.CheckState = CheckState.Checked;
+			this.chkHoGiaDinh.Location = new System.Drawing.Point(59, 96);
+			this.chkHoGiaDinh.Name = "chkHoGiaDinh";
+			this.chkHoGiaDinh.Size = new System.Drawing.Size(126, 17);
+			this.chkHoGiaDinh.TabIndex = 545;
+			this.chkHoGiaDinh.Text = "Hộ gia đình, cá nhân";
+			this.chkHoGiaDinh.UseVisualStyleBackColor = true;
+			this.chkHoGiaDinh.CheckedChanged += new EventHandler(this.chkHoGiaDinh_CheckedChanged);
 			this.headerPanel.BackColor = Color.SteelBlue;
 			this.headerPanel.Location = new System.Drawing.Point(-1, 53);
 			this.headerPanel.Name = "panel1";
@@ -168,81 +168,81 @@ namespace LIS
 			this.createListButton.TabIndex = 543;
 			this.createListButton.Text = "Tạo danh sách chưa đủ điều kiện cấp giấy";
 			this.createListButton.UseVisualStyleBackColor = true;
-            this.createListButton.Click += new EventHandler(this.OnUseFullReportChanged);
-			this.abbreviatedOriginCheckBox.AutoSize = true;
-			this.abbreviatedOriginCheckBox.Location = new System.Drawing.Point(268, 96);
-			this.abbreviatedOriginCheckBox.Name = "chkNguonGocTat";
-			this.abbreviatedOriginCheckBox.Size = new System.Drawing.Size(114, 17);
-			this.abbreviatedOriginCheckBox.TabIndex = 552;
-			this.abbreviatedOriginCheckBox.Text = "Nguồn gốc viết tắt";
-			this.abbreviatedOriginCheckBox.UseVisualStyleBackColor = true;
-			this.abbreviatedOriginCheckBox.CheckedChanged += new EventHandler(this.OnOptionBCheckedChanged);
-			this.certificateCheck.AutoSize = true;
-			this.certificateCheck.Checked = true;
-			this.certificateCheck.CheckState = CheckState.Checked;
-			this.certificateCheck.Location = new System.Drawing.Point(268, 119);
-			this.certificateCheck.Name = "chkNguonGoc";
-			this.certificateCheck.Size = new System.Drawing.Size(136, 17);
-			this.certificateCheck.TabIndex = 551;
-			this.certificateCheck.Text = "Nguồn gốc viết đầy đủ";
-			this.certificateCheck.UseVisualStyleBackColor = true;
-			this.certificateCheck.CheckedChanged += new EventHandler(this.OnOptionACheckedChanged);
-			this.checkBoxOne.AutoSize = true;
-			this.checkBoxOne.Location = new System.Drawing.Point(173, 163);
-			this.checkBoxOne.Name = "chkMau3";
-			this.checkBoxOne.Size = new System.Drawing.Size(56, 17);
-			this.checkBoxOne.TabIndex = 556;
-			this.checkBoxOne.Text = "Mẫu 2";
-			this.checkBoxOne.UseVisualStyleBackColor = true;
-			this.checkBoxOne.CheckedChanged += new EventHandler(this.CheckBoxOne_CheckedChanged);
-			this.checkBoxTwo.AutoSize = true;
-			this.checkBoxTwo.Location = new System.Drawing.Point(268, 162);
-			this.checkBoxTwo.Name = "chkMau2";
-			this.checkBoxTwo.Size = new System.Drawing.Size(56, 17);
-			this.checkBoxTwo.TabIndex = 555;
-			this.checkBoxTwo.Text = "Mẫu 3";
-			this.checkBoxTwo.UseVisualStyleBackColor = true;
-			this.checkBoxTwo.CheckedChanged += new EventHandler(this.CheckBoxTwo_CheckedChanged);
-			this.checkBoxThree.AutoSize = true;
-			this.checkBoxThree.Checked = true;
-			this.checkBoxThree.CheckState = CheckState.Checked;
-			this.checkBoxThree.Location = new System.Drawing.Point(59, 163);
-			this.checkBoxThree.Name = "chkMau1";
-			this.checkBoxThree.Size = new System.Drawing.Size(82, 17);
-			this.checkBoxThree.TabIndex = 554;
-			this.checkBoxThree.Text = "Mẫu 06/ĐK";
-			this.checkBoxThree.UseVisualStyleBackColor = true;
-			this.checkBoxThree.CheckedChanged += new EventHandler(this.CheckBoxThree_CheckedChanged);
+            this.createListButton.Click += new EventHandler(this.CreateListClick);
+			this.chkNguonGocTat.AutoSize = true;
+			this.chkNguonGocTat.Location = new System.Drawing.Point(268, 96);
+			this.chkNguonGocTat.Name = "chkNguonGocTat";
+			this.chkNguonGocTat.Size = new System.Drawing.Size(114, 17);
+			this.chkNguonGocTat.TabIndex = 552;
+			this.chkNguonGocTat.Text = "Nguồn gốc viết tắt";
+			this.chkNguonGocTat.UseVisualStyleBackColor = true;
+			this.chkNguonGocTat.CheckedChanged += new EventHandler(this.chkNguonGocTat_CheckedChanged);
+			this.chkNguonGoc.AutoSize = true;
+			this.chkNguonGoc.Checked = true;
+			this.chkNguonGoc.CheckState = CheckState.Checked;
+			this.chkNguonGoc.Location = new System.Drawing.Point(268, 119);
+			this.chkNguonGoc.Name = "chkNguonGoc";
+			this.chkNguonGoc.Size = new System.Drawing.Size(136, 17);
+			this.chkNguonGoc.TabIndex = 551;
+			this.chkNguonGoc.Text = "Nguồn gốc viết đầy đủ";
+			this.chkNguonGoc.UseVisualStyleBackColor = true;
+			this.chkNguonGoc.CheckedChanged += new EventHandler(this.chkNguonGoc_CheckedChanged);
+			this.chkMau3.AutoSize = true;
+			this.chkMau3.Location = new System.Drawing.Point(173, 163);
+			this.chkMau3.Name = "chkMau3";
+			this.chkMau3.Size = new System.Drawing.Size(56, 17);
+			this.chkMau3.TabIndex = 556;
+			this.chkMau3.Text = "Mẫu 2";
+			this.chkMau3.UseVisualStyleBackColor = true;
+			this.chkMau3.CheckedChanged += new EventHandler(this.chkMau3_CheckedChanged);
+			this.chkMau2.AutoSize = true;
+			this.chkMau2.Location = new System.Drawing.Point(268, 162);
+			this.chkMau2.Name = "chkMau2";
+			this.chkMau2.Size = new System.Drawing.Size(56, 17);
+			this.chkMau2.TabIndex = 555;
+			this.chkMau2.Text = "Mẫu 3";
+			this.chkMau2.UseVisualStyleBackColor = true;
+			this.chkMau2.CheckedChanged += new EventHandler(this.chkMau2_CheckedChanged);
+			this.chkMau1.AutoSize = true;
+			this.chkMau1.Checked = true;
+			this.chkMau1.CheckState = CheckState.Checked;
+			this.chkMau1.Location = new System.Drawing.Point(59, 163);
+			this.chkMau1.Name = "chkMau1";
+			this.chkMau1.Size = new System.Drawing.Size(82, 17);
+			this.chkMau1.TabIndex = 554;
+			this.chkMau1.Text = "Mẫu 06/ĐK";
+			this.chkMau1.UseVisualStyleBackColor = true;
+			this.chkMau1.CheckedChanged += new EventHandler(this.chkMau1_CheckedChanged);
 			this.footerPanel.BackColor = Color.SteelBlue;
-			this.footerPanel.Controls.Add(this.closeButton);
+			this.footerPanel.Controls.Add(this.btnOpenDanhSach);
 			this.footerPanel.Location = new System.Drawing.Point(6, 247);
 			this.footerPanel.Name = "panel2";
 			this.footerPanel.Size = new System.Drawing.Size(413, 51);
 			this.footerPanel.TabIndex = 553;
-			this.closeButton.AdjustImageLocation = new System.Drawing.Point(0, 0);
-			this.closeButton.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
-			this.closeButton.BtnStyle = LIS.Components.emunType.XPStyle.Default;
-			this.closeButton.Location = new System.Drawing.Point(41, 12);
-			this.closeButton.Name = "btnOpenDanhSach";
-			this.closeButton.Size = new System.Drawing.Size(315, 26);
-			this.closeButton.TabIndex = 544;
-			this.closeButton.Text = "Mở danh sách chưa đủ điều kiện cấp giấy";
-			this.closeButton.UseVisualStyleBackColor = true;
-            this.closeButton.Click += new EventHandler(this.OpenListFile);
+			this.btnOpenDanhSach.AdjustImageLocation = new System.Drawing.Point(0, 0);
+			this.btnOpenDanhSach.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
+			this.btnOpenDanhSach.BtnStyle = LIS.Components.emunType.XPStyle.Default;
+			this.btnOpenDanhSach.Location = new System.Drawing.Point(41, 12);
+			this.btnOpenDanhSach.Name = "btnOpenDanhSach";
+			this.btnOpenDanhSach.Size = new System.Drawing.Size(315, 26);
+			this.btnOpenDanhSach.TabIndex = 544;
+			this.btnOpenDanhSach.Text = "Mở danh sách chưa đủ điều kiện cấp giấy";
+			this.btnOpenDanhSach.UseVisualStyleBackColor = true;
+            this.btnOpenDanhSach.Click += new EventHandler(this.OpenListFile);
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			base.ClientSize = new System.Drawing.Size(409, 300);
 			base.Controls.Add(this.loadProgress);
-			base.Controls.Add(this.checkBoxOne);
-			base.Controls.Add(this.checkBoxTwo);
-			base.Controls.Add(this.checkBoxThree);
+			base.Controls.Add(this.chkMau3);
+			base.Controls.Add(this.chkMau2);
+			base.Controls.Add(this.chkMau1);
 			base.Controls.Add(this.footerPanel);
-			base.Controls.Add(this.abbreviatedOriginCheckBox);
-			base.Controls.Add(this.certificateCheck);
+			base.Controls.Add(this.chkNguonGocTat);
+			base.Controls.Add(this.chkNguonGoc);
 			base.Controls.Add(this.allRecordsRadio);
 			base.Controls.Add(this.publicListRadioButton);
-			base.Controls.Add(this.chkNotRegistered);
-			base.Controls.Add(this.chkRegistered);
+			base.Controls.Add(this.chkToChuc);
+			base.Controls.Add(this.chkHoGiaDinh);
 			base.Controls.Add(this.createListButton);
 			base.Controls.Add(this.headerPanel);
 			base.Controls.Add(this.infoLabel);

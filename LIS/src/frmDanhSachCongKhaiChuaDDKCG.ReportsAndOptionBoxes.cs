@@ -121,12 +121,12 @@ namespace LIS
         }
 
         /// <summary>
-        /// Runs an export on every change of the box, whether it is being checked or unchecked. The
-        /// checked state decides which list is written.
+        /// Writes the list when the button is clicked. The 06/ĐK template box (chkMau1) decides
+        /// which list is written.
         /// </summary>
-        void OnUseFullReportChanged(object sender, EventArgs e)
+        void CreateListClick(object sender, EventArgs e)
         {
-            if (checkBoxThree.Checked)
+            if (chkMau1.Checked)
             {
                 ExportListToExcelXml();
             }
@@ -141,55 +141,55 @@ namespace LIS
         /// the other. The other box's handler then sets this box to the value it already has, so
         /// CheckedChanged does not fire again and there is no loop.
         /// </summary>
-        void OnRegisteredCheckedChanged(object sender, EventArgs e)
+        void chkHoGiaDinh_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkRegistered.Checked)
+            if (chkHoGiaDinh.Checked)
             {
-                chkNotRegistered.Checked = false;
+                chkToChuc.Checked = false;
             }
             else
             {
-                chkNotRegistered.Checked = true;
+                chkToChuc.Checked = true;
             }
         }
 
-        void OnNotRegisteredCheckedChanged(object sender, EventArgs e)
+        void chkToChuc_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkNotRegistered.Checked)
+            if (chkToChuc.Checked)
             {
-                chkRegistered.Checked = false;
+                chkHoGiaDinh.Checked = false;
             }
             else
             {
-                chkRegistered.Checked = true;
+                chkHoGiaDinh.Checked = true;
             }
         }
 
         /// <summary>
-        /// Same pairing for certificateCheck and abbreviatedOriginCheckBox: one is always checked,
+        /// Same pairing for chkNguonGoc and chkNguonGocTat: one is always checked,
         /// and the echo from the partner's handler stops at once because the value does not change.
         /// </summary>
-        void OnOptionACheckedChanged(object sender, EventArgs e)
+        void chkNguonGoc_CheckedChanged(object sender, EventArgs e)
         {
-            if (certificateCheck.Checked)
+            if (chkNguonGoc.Checked)
             {
-                abbreviatedOriginCheckBox.Checked = false;
+                chkNguonGocTat.Checked = false;
             }
             else
             {
-                abbreviatedOriginCheckBox.Checked = true;
+                chkNguonGocTat.Checked = true;
             }
         }
 
-        void OnOptionBCheckedChanged(object sender, EventArgs e)
+        void chkNguonGocTat_CheckedChanged(object sender, EventArgs e)
         {
-            if (abbreviatedOriginCheckBox.Checked)
+            if (chkNguonGocTat.Checked)
             {
-                certificateCheck.Checked = false;
+                chkNguonGoc.Checked = false;
             }
             else
             {
-                certificateCheck.Checked = true;
+                chkNguonGoc.Checked = true;
             }
         }
     }

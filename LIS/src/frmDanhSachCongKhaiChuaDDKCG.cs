@@ -66,9 +66,9 @@ namespace LIS
             // Only for province code "82", the checkbox defaults change to the second option.
             if (GlobalDefining.strMaTinh == "82")
             {
-                checkBoxThree.Checked = false;
-                checkBoxTwo.Checked = true;
-                checkBoxOne.Checked = false;
+                chkMau1.Checked = false;
+                chkMau2.Checked = true;
+                chkMau3.Checked = false;
             }
         }
         /// <summary>
@@ -80,9 +80,9 @@ namespace LIS
         {
             string folder = Application.StartupPath + "\\" + GlobalDefining.strMaXa;
             if (!System.IO.Directory.Exists(folder)) System.IO.Directory.CreateDirectory(folder);
-            string path = folder + "\\" + GlobalDefining.strMaXa + (chkRegistered.Checked ? "CongKhaiKDDK6.xls" : "CongKhaiToChucKDDK6.xls");
+            string path = folder + "\\" + GlobalDefining.strMaXa + (chkHoGiaDinh.Checked ? "CongKhaiKDDK6.xls" : "CongKhaiToChucKDDK6.xls");
             System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("SELECT Ho_CSD & \" \" & Ten_CSD AS HoTen, a.TENTC, a.Ma_DTSD, a.Dia_Chi, b.SH_BD, b.Ma_Thua, b.Dien_Tich, b.MA_MDSD, b.NguonGoc, b.ThoiDiemSuDungDat FROM CHUSD AS a, ThuaDat AS b "
-                + "WHERE a.Ma_CSD = b.Ma_CSD AND b.Ma_Xa = ? AND Abs(DN) = 1 AND Abs(DuDieuKienCapGiay) = ? AND " + (chkRegistered.Checked ? "a.Ma_DTSD = '1'" : "a.Ma_DTSD <> '1'") + " ORDER BY Ho_CSD, a.Ma_CSD, b.SH_BD, b.Ma_Thua", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
+                + "WHERE a.Ma_CSD = b.Ma_CSD AND b.Ma_Xa = ? AND Abs(DN) = 1 AND Abs(DuDieuKienCapGiay) = ? AND " + (chkHoGiaDinh.Checked ? "a.Ma_DTSD = '1'" : "a.Ma_DTSD <> '1'") + " ORDER BY Ho_CSD, a.Ma_CSD, b.SH_BD, b.Ma_Thua", new System.Data.OleDb.OleDbConnection(GlobalDefining.sConn));
             cmd.Parameters.AddWithValue("@MaXa", GlobalDefining.strMaXa);
             cmd.Parameters.AddWithValue("@DuDieuKien", 0);
             DataTable rows = new DataTable();
