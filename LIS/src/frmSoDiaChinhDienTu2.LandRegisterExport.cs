@@ -748,10 +748,10 @@ namespace LIS
                         {
                             if (dr["So_CMND"].ToString().Trim() != "")
                             {
-                                // With capitalizeAndCheckBox ticked, the ID line is shortened to
+                                // With chkMau1 ticked, the ID line is shortened to
                                 // the number under a fixed heading. Without it, the issue date and
                                 // the issuing police office are added when present.
-                                if (capitalizeAndCheckBox.Checked)
+                                if (chkMau1.Checked)
                                 {
                                     giaytonhanthan = " CMND số: " + dr["So_CMND"].ToString().Trim();
                                     tenchuky = tenchuky + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + giaytonhanthan;
@@ -843,10 +843,10 @@ namespace LIS
                             if (mdsdatodo == "1")
                             {
                                 tenvochong = tenchuky2.ToUpper();
-                                // Without checkBoxEnableRange the spouse name carries its Ông or
+                                // Without chkVoChongChung21 the spouse name carries its Ông or
                                 // Bà prefix. With it ticked, the prefix comes from the
                                 // TieuDeVoChong heading instead.
-                                if (!checkBoxEnableRange.Checked) tenvochong = hovatenchukk + tenchuky2.ToUpper();
+                                if (!chkVoChongChung21.Checked) tenvochong = hovatenchukk + tenchuky2.ToUpper();
                                 if (dr["NamSinhVC"].ToString().Trim() != "")
                                 {
                                     namsinh2 = ", năm sinh " + dr["NamSinhVC"].ToString().Trim();
@@ -871,11 +871,11 @@ namespace LIS
                                 if (!ghepho)
                                 {
 
-                                    if (checkBoxEnableRange.Checked)
+                                    if (chkVoChongChung21.Checked)
                                     {
                                         if (dr["NamMatVC"].ToString().Trim() == "")
                                         {
-                                            if (capitalizeAndCheckBox.Checked)
+                                            if (chkMau1.Checked)
                                             {
                                                 chuvo1 = "Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + dr["CMNDVC"].ToString().Trim();
                                             }
@@ -905,7 +905,7 @@ namespace LIS
                                         else
                                         {
                                             // A spouse with a death year gets no ID line when
-                                            // checkBoxEnableRange is ticked.
+                                            // chkVoChongChung21 is ticked.
                                             chuvo1 = " ";
                                         }
                                     }
@@ -920,7 +920,7 @@ namespace LIS
                                     chuvo1 = " CMND số: " + dr["CMNDVC"].ToString().Trim();
 
                                 }
-                                if (capitalizeAndCheckBox.Checked)
+                                if (chkMau1.Checked)
                                 {
                                     tenvochong = tenvochong + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + dr["CMNDVC"].ToString().Trim();
                                 }
@@ -934,11 +934,11 @@ namespace LIS
                             {
                                 // With no spouse ID stored, the ID label may still be written with
                                 // an empty number, so the blank appears in the document.
-                                if (checkBoxEnableRange.Checked)
+                                if (chkVoChongChung21.Checked)
                                 {
                                     if (dr["NamMatVC"].ToString().Trim() == "")
                                     {
-                                        if (capitalizeAndCheckBox.Checked)
+                                        if (chkMau1.Checked)
                                         {
                                             chuvo1 = "Giấy tờ pháp nhân hoặc nhân thân: ";
                                         }
@@ -1467,7 +1467,7 @@ namespace LIS
                         {
                             // The address label is added after the database insert, so the stored
                             // DiaChi2 has no label.
-                            if (!capitalizeAndCheckBox.Checked)
+                            if (!chkMau1.Checked)
                                 diachi2 = "Địa chỉ: " + diachi2;
                         }
                         // A nonzero legal area takes precedence in both the document and the
@@ -1482,15 +1482,15 @@ namespace LIS
                         // A blank document is always created first. It is the one that gets filled
                         // and saved when no template branch below applies.
                         oWordDoc = oWordApp.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
-                        // The template depends on co-ownership, checkBoxEnableRange,
-                        // capitalizeAndCheckBox, whether a second person exists, the province and,
+                        // The template depends on co-ownership, chkVoChongChung21,
+                        // chkMau1, whether a second person exists, the province and,
                         // for province 68, the old certificate year. Template files are expected
                         // under Template in the startup folder.
                         if (!ghepho)
                         {
-                            if (checkBoxEnableRange.Checked)
+                            if (chkVoChongChung21.Checked)
                             {
-                                if (capitalizeAndCheckBox.Checked)
+                                if (chkMau1.Checked)
                                 {
                                     if (tenchuky2.Trim() != "")
                                     {
@@ -1972,10 +1972,10 @@ namespace LIS
                         lv13.WriteLine(" " + "<Cell ss:MergeAcross='10' ss:StyleID='m239576904'><Data ss:Type='String'>II - " + chuvo.Trim() + " </Data></Cell> ");
                         lv13.WriteLine(" " + "</Row>  ");
                         lv13.WriteLine(" " + "<Row ss:AutoFitHeight='0'> ");
-                        // Without checkBoxEnableRange, the second person gets a separate "2.2"
+                        // Without chkVoChongChung21, the second person gets a separate "2.2"
                         // entry. With it ticked, the spouse is listed under the first person with
                         // one shared address.
-                        if (!checkBoxEnableRange.Checked)
+                        if (!chkVoChongChung21.Checked)
                         {
                             lv13.WriteLine(" " + "<Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239579656'><Data      ss:Type='String'>2.1  Người thứ nhất &#13;&#10;  - Tên: " + tenchuky + "&#13;&#10;");
                             lv13.WriteLine(" - Địa chỉ: " + diachi1.Trim() + "&#13;&#10;");

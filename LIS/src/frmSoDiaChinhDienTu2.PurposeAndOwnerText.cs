@@ -572,18 +572,18 @@ namespace LIS
             string strAnd = "và";
 
             // The word is capitalized when the box is not checked.
-            if (!capitalizeAndCheckBox.Checked)
+            if (!chkMau1.Checked)
                 strAnd = "Và";
 
             if (bCheckSex)
             {
-                if (radioButtonAll.Checked)
+                if (optVaVoChong.Checked)
                 {
                     strReturn = "vợ";
                 }
                 else
                 {
-                    if (radioButtonSingle.Checked)
+                    if (optHienThiVoChong.Checked)
                     {
                         strReturn = "vợ là bà";
                     }
@@ -595,13 +595,13 @@ namespace LIS
             }
             else
             {
-                if (radioButtonAll.Checked)
+                if (optVaVoChong.Checked)
                 {
                     strReturn = "chồng";
                 }
                 else
                 {
-                    if (radioButtonSingle.Checked)
+                    if (optHienThiVoChong.Checked)
                     {
                         strReturn = "chồng là ông";
                     }

@@ -23,17 +23,17 @@ namespace LIS
         private TextBox searchOwnerNameTextBox;
         private ListView sheetListView;
         private DataGridView recordsGridView;
-        private CheckBox checkBoxMainRecord;
-        private CheckBox checkBoxSecondaryRecord;
+        private CheckBox chkHoGDCN;
+        private CheckBox chkToChuc;
         private TextBox parcelFromTextBox;
         private TextBox mapSheetTextBox;
         private TextBox parcelToTextBox;
-        private RadioButton radioButtonAll;
-        private RadioButton radioButtonSingle;
-        private RadioButton radioButtonRange;
-        private CheckBox checkBoxEnableRange;
-        private CheckBox checkBoxOptionTwo;
-        private CheckBox capitalizeAndCheckBox;
+        private RadioButton optVaVoChong;
+        private RadioButton optHienThiVoChong;
+        private RadioButton optHienThiBaOng;
+        private CheckBox chkVoChongChung21;
+        private CheckBox chkMau2;
+        private CheckBox chkMau1;
         private string selectedSheetName;
         private Microsoft.Office.Interop.Word.Application oWordApp;
         private Microsoft.Office.Interop.Word.Document oWordDoc;
@@ -99,33 +99,33 @@ namespace LIS
         /// Main and secondary checkboxes are kept exclusive and never both clear; each toggle also
         /// rebuilds the list view.
         /// </summary>
-        private void OnMainRecordCheckedChanged(object sender, System.EventArgs e)
+        private void chkHoGDCN_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (checkBoxMainRecord.Checked)
+            if (chkHoGDCN.Checked)
             {
-                checkBoxSecondaryRecord.Checked = false;
+                chkToChuc.Checked = false;
             }
             else
             {
-                checkBoxSecondaryRecord.Checked = true;
+                chkToChuc.Checked = true;
             }
             showAllListItemView();  
         }
    
         
         /// <summary>
-        /// Mirror of OnMainRecordCheckedChanged. Setting the other box fires its handler too, which
+        /// Mirror of chkHoGDCN_CheckedChanged. Setting the other box fires its handler too, which
         /// sets this box back consistently.
         /// </summary>
-        private void OnSecondaryRecordCheckedChanged(object sender, System.EventArgs e)
+        private void chkToChuc_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (checkBoxSecondaryRecord.Checked)
+            if (chkToChuc.Checked)
             {
-                checkBoxMainRecord.Checked = false;
+                chkHoGDCN.Checked = false;
             }
             else
             {
-                checkBoxMainRecord.Checked = true;
+                chkHoGDCN.Checked = true;
             }
             showAllListItemView();
            
@@ -484,43 +484,43 @@ namespace LIS
         }
 
         /// <summary>
-        /// This option and option two are mutually exclusive; clearing one does not set the other.
+        /// chkMau1 and chkMau2 are mutually exclusive; clearing one does not set the other.
         /// </summary>
-        private void OnCheckBoxOptionOneChanged(object sender, System.EventArgs e)
+        private void chkMau1_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (capitalizeAndCheckBox.Checked)
+            if (chkMau1.Checked)
             {
-                checkBoxOptionTwo.Checked = false;
+                chkMau2.Checked = false;
             }
         }
 
-        private void OnCheckBoxOptionTwoChanged(object sender, System.EventArgs e)
+        private void chkMau2_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (checkBoxOptionTwo.Checked)
+            if (chkMau2.Checked)
             {
-                capitalizeAndCheckBox.Checked = false;
+                chkMau1.Checked = false;
             }
         }
 
         /// <summary>
-        /// Unticked, the range option is the only enabled choice; ticked, all three are.
+        /// Unticked, optHienThiBaOng is the only enabled choice; ticked, all three are.
         /// </summary>
-        private void OnEnableRangeChanged(object sender, System.EventArgs e)
+        private void chkVoChongChung21_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (!checkBoxEnableRange.Checked)
+            if (!chkVoChongChung21.Checked)
             {
-                radioButtonRange.Enabled = true;
-                radioButtonSingle.Enabled = false;
-                radioButtonAll.Enabled = false;
-                radioButtonSingle.Checked = false;
+                optHienThiBaOng.Enabled = true;
+                optHienThiVoChong.Enabled = false;
+                optVaVoChong.Enabled = false;
+                optHienThiVoChong.Checked = false;
                 
             }
             else
             {
-                radioButtonRange.Enabled = true;
-                radioButtonSingle.Enabled = true;
-                radioButtonAll.Enabled = true;
-                radioButtonSingle.Checked = false;
+                optHienThiBaOng.Enabled = true;
+                optHienThiVoChong.Enabled = true;
+                optVaVoChong.Enabled = true;
+                optHienThiVoChong.Checked = false;
             }
             
         }
