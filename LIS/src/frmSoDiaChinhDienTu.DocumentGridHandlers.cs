@@ -14,15 +14,15 @@ namespace LIS
         {
         }
 
-        private void OnFirstOptionToggled(object sender, EventArgs e)
+        private void chkHoGDCN_CheckedChanged(object sender, EventArgs e)
         {
-            chkPairSecond.Checked = !chkPairFirst.Checked;
+            chkToChuc.Checked = !chkHoGDCN.Checked;
             UpdateSheetView();
         }
 
-        private void OnSecondOptionToggled(object sender, EventArgs e)
+        private void chkToChuc_CheckedChanged(object sender, EventArgs e)
         {
-            chkPairFirst.Checked = !chkPairSecond.Checked;
+            chkHoGDCN.Checked = !chkToChuc.Checked;
             UpdateSheetView();
         }
 
@@ -246,37 +246,37 @@ namespace LIS
             LoadDocumentGrid("", filter);
         }
 
-        private void OnPairSecondCheckedChanged(object sender, EventArgs e)
+        private void chkMau1_CheckedChanged(object sender, EventArgs e)
         {
-            if (capitalizeAndCheck.Checked)
+            if (chkMau1.Checked)
             {
-                chkPairFirstAlt.Checked = false;
+                chkMau2.Checked = false;
             }
         }
 
-        private void OnPairFirstCheckedChanged(object sender, EventArgs e)
+        private void chkMau2_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkPairFirstAlt.Checked)
+            if (chkMau2.Checked)
             {
-                capitalizeAndCheck.Checked = false;
+                chkMau1.Checked = false;
             }
         }
 
-        private void OnEnableOptionsChanged(object sender, EventArgs e)
+        private void chkVoChongChung21_CheckedChanged(object sender, EventArgs e)
         {
-            if (!chkEnableOptions.Checked)
+            if (!chkVoChongChung21.Checked)
             {
-                radioOptionThree.Enabled = true;
-                radioOptionTwo.Enabled = false;
-                radioOptionOne.Enabled = false;
-                radioOptionTwo.Checked = false;
+                optHienThiBaOng.Enabled = true;
+                optHienThiVoChong.Enabled = false;
+                optVaVoChong.Enabled = false;
+                optHienThiVoChong.Checked = false;
             }
             else
             {
-                radioOptionThree.Enabled = true;
-                radioOptionTwo.Enabled = true;
-                radioOptionOne.Enabled = true;
-                radioOptionTwo.Checked = false;
+                optHienThiBaOng.Enabled = true;
+                optHienThiVoChong.Enabled = true;
+                optVaVoChong.Enabled = true;
+                optHienThiVoChong.Checked = false;
             }
         }
 

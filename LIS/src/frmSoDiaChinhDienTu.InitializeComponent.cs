@@ -28,15 +28,15 @@ namespace LIS
             this.grpParcels = new System.Windows.Forms.GroupBox();
             this.rdoDaNhan = new System.Windows.Forms.RadioButton();
             this.rdoTatCa = new System.Windows.Forms.RadioButton();
-            this.chkPairFirst = new System.Windows.Forms.CheckBox();
-            this.chkPairSecond = new System.Windows.Forms.CheckBox();
+            this.chkHoGDCN = new System.Windows.Forms.CheckBox();
+            this.chkToChuc = new System.Windows.Forms.CheckBox();
             this.grpSpouse = new System.Windows.Forms.GroupBox();
-            this.chkEnableOptions = new System.Windows.Forms.CheckBox();
-            this.radioOptionOne = new System.Windows.Forms.RadioButton();
-            this.radioOptionTwo = new System.Windows.Forms.RadioButton();
-            this.radioOptionThree = new System.Windows.Forms.RadioButton();
-            this.capitalizeAndCheck = new System.Windows.Forms.CheckBox();
-            this.chkPairFirstAlt = new System.Windows.Forms.CheckBox();
+            this.chkVoChongChung21 = new System.Windows.Forms.CheckBox();
+            this.optVaVoChong = new System.Windows.Forms.RadioButton();
+            this.optHienThiVoChong = new System.Windows.Forms.RadioButton();
+            this.optHienThiBaOng = new System.Windows.Forms.RadioButton();
+            this.chkMau1 = new System.Windows.Forms.CheckBox();
+            this.chkMau2 = new System.Windows.Forms.CheckBox();
             this.grpFormat = new System.Windows.Forms.GroupBox();
             this.lineBreakCheck = new System.Windows.Forms.CheckBox();
             this.chkTieuNgang = new System.Windows.Forms.CheckBox();
@@ -143,8 +143,8 @@ namespace LIS
             // 
             this.grpParcels.Controls.Add(this.rdoDaNhan);
             this.grpParcels.Controls.Add(this.rdoTatCa);
-            this.grpParcels.Controls.Add(this.chkPairFirst);
-            this.grpParcels.Controls.Add(this.chkPairSecond);
+            this.grpParcels.Controls.Add(this.chkHoGDCN);
+            this.grpParcels.Controls.Add(this.chkToChuc);
             this.grpParcels.Location = new System.Drawing.Point(10, 74);
             this.grpParcels.Name = "grpParcels";
             this.grpParcels.Size = new System.Drawing.Size(300, 70);
@@ -168,91 +168,91 @@ namespace LIS
             this.rdoTatCa.TabIndex = 1;
             this.rdoTatCa.Text = "Tất cả thửa";
             // 
-            // chkPairFirst
+            // chkHoGDCN
             // 
-            this.chkPairFirst.Location = new System.Drawing.Point(10, 42);
-            this.chkPairFirst.Name = "chkPairFirst";
-            this.chkPairFirst.Size = new System.Drawing.Size(140, 20);
-            this.chkPairFirst.TabIndex = 2;
-            this.chkPairFirst.Text = "Hộ gia đình, cá nhân";
-            this.chkPairFirst.Checked = true;
-            this.chkPairFirst.CheckedChanged += new System.EventHandler(this.OnFirstOptionToggled);
+            this.chkHoGDCN.Location = new System.Drawing.Point(10, 42);
+            this.chkHoGDCN.Name = "chkHoGDCN";
+            this.chkHoGDCN.Size = new System.Drawing.Size(140, 20);
+            this.chkHoGDCN.TabIndex = 2;
+            this.chkHoGDCN.Text = "Hộ gia đình, cá nhân";
+            this.chkHoGDCN.Checked = true;
+            this.chkHoGDCN.CheckedChanged += new System.EventHandler(this.chkHoGDCN_CheckedChanged);
             // 
-            // chkPairSecond
+            // chkToChuc
             // 
-            this.chkPairSecond.Location = new System.Drawing.Point(150, 42);
-            this.chkPairSecond.Name = "chkPairSecond";
-            this.chkPairSecond.Size = new System.Drawing.Size(140, 20);
-            this.chkPairSecond.TabIndex = 3;
-            this.chkPairSecond.Text = "Tổ chức";
-            this.chkPairSecond.CheckedChanged += new System.EventHandler(this.OnSecondOptionToggled);
+            this.chkToChuc.Location = new System.Drawing.Point(150, 42);
+            this.chkToChuc.Name = "chkToChuc";
+            this.chkToChuc.Size = new System.Drawing.Size(140, 20);
+            this.chkToChuc.TabIndex = 3;
+            this.chkToChuc.Text = "Tổ chức";
+            this.chkToChuc.CheckedChanged += new System.EventHandler(this.chkToChuc_CheckedChanged);
             // 
             // grpSpouse
             // 
-            this.grpSpouse.Controls.Add(this.chkEnableOptions);
-            this.grpSpouse.Controls.Add(this.radioOptionOne);
-            this.grpSpouse.Controls.Add(this.radioOptionTwo);
-            this.grpSpouse.Controls.Add(this.radioOptionThree);
-            this.grpSpouse.Controls.Add(this.capitalizeAndCheck);
-            this.grpSpouse.Controls.Add(this.chkPairFirstAlt);
+            this.grpSpouse.Controls.Add(this.chkVoChongChung21);
+            this.grpSpouse.Controls.Add(this.optVaVoChong);
+            this.grpSpouse.Controls.Add(this.optHienThiVoChong);
+            this.grpSpouse.Controls.Add(this.optHienThiBaOng);
+            this.grpSpouse.Controls.Add(this.chkMau1);
+            this.grpSpouse.Controls.Add(this.chkMau2);
             this.grpSpouse.Location = new System.Drawing.Point(320, 12);
             this.grpSpouse.Name = "grpSpouse";
             this.grpSpouse.Size = new System.Drawing.Size(330, 132);
             this.grpSpouse.TabIndex = 6;
             this.grpSpouse.Text = "Hiển thị vợ (hoặc chồng)";
             // 
-            // chkEnableOptions
+            // chkVoChongChung21
             // 
-            this.chkEnableOptions.Location = new System.Drawing.Point(10, 18);
-            this.chkEnableOptions.Name = "chkEnableOptions";
-            this.chkEnableOptions.Size = new System.Drawing.Size(310, 20);
-            this.chkEnableOptions.TabIndex = 0;
-            this.chkEnableOptions.Text = "Thông tin hai vợ chồng chung một mục 2.1 (Người thứ nhất)";
-            this.chkEnableOptions.CheckedChanged += new System.EventHandler(this.OnEnableOptionsChanged);
+            this.chkVoChongChung21.Location = new System.Drawing.Point(10, 18);
+            this.chkVoChongChung21.Name = "chkVoChongChung21";
+            this.chkVoChongChung21.Size = new System.Drawing.Size(310, 20);
+            this.chkVoChongChung21.TabIndex = 0;
+            this.chkVoChongChung21.Text = "Thông tin hai vợ chồng chung một mục 2.1 (Người thứ nhất)";
+            this.chkVoChongChung21.CheckedChanged += new System.EventHandler(this.chkVoChongChung21_CheckedChanged);
             // 
-            // radioOptionOne
+            // optVaVoChong
             // 
-            this.radioOptionOne.Location = new System.Drawing.Point(10, 40);
-            this.radioOptionOne.Name = "radioOptionOne";
-            this.radioOptionOne.Size = new System.Drawing.Size(310, 20);
-            this.radioOptionOne.TabIndex = 1;
-            this.radioOptionOne.Text = "Và vợ: ... (hoặc Và chồng: ...)";
+            this.optVaVoChong.Location = new System.Drawing.Point(10, 40);
+            this.optVaVoChong.Name = "optVaVoChong";
+            this.optVaVoChong.Size = new System.Drawing.Size(310, 20);
+            this.optVaVoChong.TabIndex = 1;
+            this.optVaVoChong.Text = "Và vợ: ... (hoặc Và chồng: ...)";
             // 
-            // radioOptionTwo
+            // optHienThiVoChong
             // 
-            this.radioOptionTwo.Location = new System.Drawing.Point(10, 60);
-            this.radioOptionTwo.Name = "radioOptionTwo";
-            this.radioOptionTwo.Size = new System.Drawing.Size(310, 20);
-            this.radioOptionTwo.TabIndex = 2;
-            this.radioOptionTwo.Text = "Và vợ là bà: ... (hoặc Và chồng là ông: ....)";
+            this.optHienThiVoChong.Location = new System.Drawing.Point(10, 60);
+            this.optHienThiVoChong.Name = "optHienThiVoChong";
+            this.optHienThiVoChong.Size = new System.Drawing.Size(310, 20);
+            this.optHienThiVoChong.TabIndex = 2;
+            this.optHienThiVoChong.Text = "Và vợ là bà: ... (hoặc Và chồng là ông: ....)";
             // 
-            // radioOptionThree
+            // optHienThiBaOng
             // 
-            this.radioOptionThree.Location = new System.Drawing.Point(10, 80);
-            this.radioOptionThree.Name = "radioOptionThree";
-            this.radioOptionThree.Size = new System.Drawing.Size(310, 20);
-            this.radioOptionThree.TabIndex = 3;
-            this.radioOptionThree.Text = "Và bà: ... (hoặc Và ông: ...)";
-            this.radioOptionThree.Checked = true;
+            this.optHienThiBaOng.Location = new System.Drawing.Point(10, 80);
+            this.optHienThiBaOng.Name = "optHienThiBaOng";
+            this.optHienThiBaOng.Size = new System.Drawing.Size(310, 20);
+            this.optHienThiBaOng.TabIndex = 3;
+            this.optHienThiBaOng.Text = "Và bà: ... (hoặc Và ông: ...)";
+            this.optHienThiBaOng.Checked = true;
             // 
-            // capitalizeAndCheck
+            // chkMau1
             // 
-            this.capitalizeAndCheck.Location = new System.Drawing.Point(10, 104);
-            this.capitalizeAndCheck.Name = "capitalizeAndCheck";
-            this.capitalizeAndCheck.Size = new System.Drawing.Size(150, 20);
-            this.capitalizeAndCheck.TabIndex = 4;
-            this.capitalizeAndCheck.Text = "Mẫu 1";
-            this.capitalizeAndCheck.Checked = true;
-            this.capitalizeAndCheck.CheckedChanged += new System.EventHandler(this.OnPairSecondCheckedChanged);
+            this.chkMau1.Location = new System.Drawing.Point(10, 104);
+            this.chkMau1.Name = "chkMau1";
+            this.chkMau1.Size = new System.Drawing.Size(150, 20);
+            this.chkMau1.TabIndex = 4;
+            this.chkMau1.Text = "Mẫu 1";
+            this.chkMau1.Checked = true;
+            this.chkMau1.CheckedChanged += new System.EventHandler(this.chkMau1_CheckedChanged);
             // 
-            // chkPairFirstAlt
+            // chkMau2
             // 
-            this.chkPairFirstAlt.Location = new System.Drawing.Point(170, 104);
-            this.chkPairFirstAlt.Name = "chkPairFirstAlt";
-            this.chkPairFirstAlt.Size = new System.Drawing.Size(150, 20);
-            this.chkPairFirstAlt.TabIndex = 5;
-            this.chkPairFirstAlt.Text = "Mẫu 2";
-            this.chkPairFirstAlt.CheckedChanged += new System.EventHandler(this.OnPairFirstCheckedChanged);
+            this.chkMau2.Location = new System.Drawing.Point(170, 104);
+            this.chkMau2.Name = "chkMau2";
+            this.chkMau2.Size = new System.Drawing.Size(150, 20);
+            this.chkMau2.TabIndex = 5;
+            this.chkMau2.Text = "Mẫu 2";
+            this.chkMau2.CheckedChanged += new System.EventHandler(this.chkMau2_CheckedChanged);
             // 
             // grpFormat
             // 
@@ -508,15 +508,15 @@ namespace LIS
         private System.Windows.Forms.GroupBox grpParcels;
         private System.Windows.Forms.RadioButton rdoDaNhan;
         private System.Windows.Forms.RadioButton rdoTatCa;
-        private System.Windows.Forms.CheckBox chkPairFirst;
-        private System.Windows.Forms.CheckBox chkPairSecond;
+        private System.Windows.Forms.CheckBox chkHoGDCN;
+        private System.Windows.Forms.CheckBox chkToChuc;
         private System.Windows.Forms.GroupBox grpSpouse;
-        private System.Windows.Forms.CheckBox chkEnableOptions;
-        private System.Windows.Forms.RadioButton radioOptionOne;
-        private System.Windows.Forms.RadioButton radioOptionTwo;
-        private System.Windows.Forms.RadioButton radioOptionThree;
-        private System.Windows.Forms.CheckBox capitalizeAndCheck;
-        private System.Windows.Forms.CheckBox chkPairFirstAlt;
+        private System.Windows.Forms.CheckBox chkVoChongChung21;
+        private System.Windows.Forms.RadioButton optVaVoChong;
+        private System.Windows.Forms.RadioButton optHienThiVoChong;
+        private System.Windows.Forms.RadioButton optHienThiBaOng;
+        private System.Windows.Forms.CheckBox chkMau1;
+        private System.Windows.Forms.CheckBox chkMau2;
         private System.Windows.Forms.GroupBox grpFormat;
         private System.Windows.Forms.CheckBox lineBreakCheck;
         private System.Windows.Forms.CheckBox chkTieuNgang;

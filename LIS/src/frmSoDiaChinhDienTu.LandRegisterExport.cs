@@ -705,7 +705,7 @@ namespace LIS
                     {
                         if (rowOfTable["So_CMND"].ToString().Trim() != "")
                         {
-                            if (capitalizeAndCheck.Checked == true)
+                            if (chkMau1.Checked == true)
                             {
                                 SoCMND = " CMND số: " + rowOfTable["So_CMND"].ToString().Trim();
                                 NguoiThuNhat = NguoiThuNhat + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân:" + SoCMND;
@@ -785,7 +785,7 @@ namespace LIS
                         if (TenLoaiDat == "1")
                         {
                             NguoiThuHai = HoVaTen2.ToUpper();
-                            if (!chkEnableOptions.Checked) NguoiThuHai = TieuDe + HoVaTen2.ToUpper();
+                            if (!chkVoChongChung21.Checked) NguoiThuHai = TieuDe + HoVaTen2.ToUpper();
 
                             if (rowOfTable["NamSinhVC"].ToString().Trim() != "")
                             {
@@ -807,11 +807,11 @@ namespace LIS
                         {
                             if (!VoChong)
                             {
-                                if (chkEnableOptions.Checked == true)
+                                if (chkVoChongChung21.Checked == true)
                                 {
                                     if (rowOfTable["NamMatVC"].ToString().Trim() == "")
                                     {
-                                        if (capitalizeAndCheck.Checked == true)
+                                        if (chkMau1.Checked == true)
                                         {
                                             SoCMND2 = "Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + rowOfTable["CMNDVC"].ToString().Trim();
                                         }
@@ -859,7 +859,7 @@ namespace LIS
                             {
                                 SoCMND2 = " CMND số: " + rowOfTable["CMNDVC"].ToString().Trim();
                             }
-                            if (capitalizeAndCheck.Checked == true)
+                            if (chkMau1.Checked == true)
                             {
                                 NguoiThuHai = NguoiThuHai + "&#13;&#10;            Giấy tờ pháp nhân hoặc nhân thân: CMND số: " + rowOfTable["CMNDVC"].ToString().Trim();
                             }
@@ -870,11 +870,11 @@ namespace LIS
                         }
                         else
                         {
-                            if (chkEnableOptions.Checked == true)
+                            if (chkVoChongChung21.Checked == true)
                             {
                                 if (rowOfTable["NamMatVC"].ToString().Trim() == "")
                                 {
-                                    if (capitalizeAndCheck.Checked == true)
+                                    if (chkMau1.Checked == true)
                                     {
                                         SoCMND2 = "Giấy tờ pháp nhân hoặc nhân thân: ";
                                     }
@@ -1267,7 +1267,7 @@ namespace LIS
                     if (strHanCheLK == "") strHanCheLK = "-/-";
                     if (HoVaTen2.Trim() != "")
                     {
-                        if (capitalizeAndCheck.Checked == false) DiaChi2 = "Địa chỉ: " + DiaChi2;
+                        if (chkMau1.Checked == false) DiaChi2 = "Địa chỉ: " + DiaChi2;
                     }
                     if (DienTichPhapLy != 0) DienTich = DienTichPhapLy;
                     System.Diagnostics.Process[] wordTruoc = System.Diagnostics.Process.GetProcessesByName("winword");
@@ -1277,9 +1277,9 @@ namespace LIS
                     oDoc = oWord.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
                     if (!VoChong)
                     {
-                        if (chkEnableOptions.Checked == true)
+                        if (chkVoChongChung21.Checked == true)
                         {
-                            if (capitalizeAndCheck.Checked == true)
+                            if (chkMau1.Checked == true)
                             {
                                 if (HoVaTen2.Trim() != "")
                                 {
@@ -1687,7 +1687,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='m239576904'><Data ss:Type='String'>II - " + strNguoisudungquanly.Trim() + " </Data></Cell> ");
                     sw.WriteLine(" </Row>  ");
                     sw.WriteLine(" <Row ss:AutoFitHeight='0'> ");
-                    if (chkEnableOptions.Checked == false)
+                    if (chkVoChongChung21.Checked == false)
                     {
                         sw.WriteLine(" <Cell ss:MergeAcross='10' ss:MergeDown='4' ss:StyleID='m239579656'><Data      ss:Type='String'>2.1  Người thứ nhất &#13;&#10;  - Tên: " + NguoiThuNhat + "&#13;&#10;");
                         sw.WriteLine(" - Địa chỉ: " + DiaChi.Trim() + "&#13;&#10;");

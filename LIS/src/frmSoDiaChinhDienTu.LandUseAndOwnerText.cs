@@ -427,17 +427,17 @@ namespace LIS
 			string strTemp = "bà";
 			string strNoi = "và";
 			// The capital "Và" is used when the option is unchecked.
-			if(!capitalizeAndCheck.Checked)
+			if(!chkMau1.Checked)
 				strNoi = "Và";
 			if(IsMale)
 			{
-				if(radioOptionOne.Checked)
+				if(optVaVoChong.Checked)
 				{
 					strTemp = "vợ";
 				}
 				else
 				{
-					if(radioOptionTwo.Checked)
+					if(optHienThiVoChong.Checked)
 					{
 						strTemp = "vợ là bà";
 					}
@@ -450,13 +450,13 @@ namespace LIS
 			}
 			else
 			{
-				if(radioOptionOne.Checked)
+				if(optVaVoChong.Checked)
 				{
 					strTemp = "chồng";
 				}
 				else
 				{
-					if(radioOptionTwo.Checked)
+					if(optHienThiVoChong.Checked)
 					{
 						strTemp = "chồng là ông";
 					}
