@@ -10,20 +10,20 @@ namespace LinkDatabase
     public class Main : Form
     {
         private System.ComponentModel.IContainer components = null;
-        private dao.DBEngine da;
+        private dao.DBEngine dbEngine;
         private dao.Database db;
         private Button btnLink;
         private TextBox txtPath;
         private Button btnOpen;
         private Label label6;
         private ProgressBar prbar;
-        private OpenFileDialog f;
+        private OpenFileDialog openFileDialog;
 
         public Main()
         {
             this.InitializeComponent();
-            this.f = new OpenFileDialog();
-            this.da = new dao.DBEngine();
+            this.openFileDialog = new OpenFileDialog();
+            this.dbEngine = new dao.DBEngine();
             this.prbar.Minimum = 0;
             this.prbar.Maximum = 50;
             this.prbar.Step = 1;
@@ -31,7 +31,7 @@ namespace LinkDatabase
 
             if (File.Exists(Application.StartupPath + @"\Database\Mellaza.mdb"))
             {
-                this.db = this.da.OpenDatabase(Application.StartupPath + @"\Database\Mellaza.mdb", true, false, ";pwd=");
+                this.db = this.dbEngine.OpenDatabase(Application.StartupPath + @"\Database\Mellaza.mdb", true, false, ";pwd=");
                 // Only the first table definition is inspected; if it is a local table, the path
                 // box stays empty even when other tables are linked.
                 if (this.db.TableDefs[0].SourceTableName.ToString() != string.Empty)
@@ -71,7 +71,7 @@ namespace LinkDatabase
                 {
                     return;
                 }
-                this.db = this.da.OpenDatabase(Application.StartupPath + @"\Database\Mellaza.mdb", true, false, ";pwd=");
+                this.db = this.dbEngine.OpenDatabase(Application.StartupPath + @"\Database\Mellaza.mdb", true, false, ";pwd=");
             }
             this.prbar.Visible = true;
             // Count is a short, so the loop index stays well within range.
@@ -112,11 +112,11 @@ namespace LinkDatabase
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            this.f.Filter = "Microsoft Access Driver (*.MDB) | *.mdb";
-            this.f.InitialDirectory = "::{208D2C60-3AEA-1069-A2D7-08002B30309D}"; 
-            if ((this.f.ShowDialog() == DialogResult.OK) && ((this.f.FileName != null) && this.f.CheckFileExists))
+            this.openFileDialog.Filter = "Microsoft Access Driver (*.MDB) | *.mdb";
+            this.openFileDialog.InitialDirectory = "::{208D2C60-3AEA-1069-A2D7-08002B30309D}"; 
+            if ((this.openFileDialog.ShowDialog() == DialogResult.OK) && ((this.openFileDialog.FileName != null) && this.openFileDialog.CheckFileExists))
             {
-                this.txtPath.Text = this.f.FileName;
+                this.txtPath.Text = this.openFileDialog.FileName;
             }
         }
 
