@@ -244,7 +244,7 @@ namespace LIS
                     }
                     sqlText = "Update Thuadat set TrangCDDKCG = " + i + " , ThuTuDSCDDKCG = " + J;
                     sqlText = sqlText + "   Where  SH_BD = " + a["SH_BD"].ToString() + "  and Ma_Thua = " + a["Ma_Thua"].ToString() + " and Ma_Xa = '" + EscapeSql(GlobalDefining.strMaXa) + "'";
-                    bool oB = dataProcessor.DoSQL(sqlText);
+                    dataProcessor.DoSQL(sqlText);
                     processedCount++;
                     if (processedCount > 100)
                     {
@@ -319,7 +319,7 @@ namespace LIS
                     // The update matches on Dia_Danh alone, so every row with that name is
                     // updated, whatever its Ma_Xa.
                     sqlText = sqlText + "  Where Dia_Danh = '" + EscapeSql(a["Dia_Danh"].ToString()) + "'";
-                    bool iB = dataProcessor.DoSQL(sqlText);
+                    dataProcessor.DoSQL(sqlText);
                     processedCount++;
                     I++;
                     if (processedCount > 100)
@@ -348,7 +348,7 @@ namespace LIS
                     sqlText = sqlText + ", '" + a["sc"].ToString() + "'";
                     sqlText = sqlText + ",'3'";
                     sqlText = sqlText + ", '" + a["dt"].ToString() + "')";
-                    bool oB1 = dataProcessor.DoSQL(sqlText);
+                    dataProcessor.DoSQL(sqlText);
                 }
             }
         }

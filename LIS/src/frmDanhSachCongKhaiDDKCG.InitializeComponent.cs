@@ -53,13 +53,13 @@ namespace LIS
             FileInfo testFile = new FileInfo(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + fileName);
             if (testFile.Exists)
             {
-                Process process = System.Diagnostics.Process.Start(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + fileName);
+                System.Diagnostics.Process.Start(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + fileName);
                 
             }
             else
             {
                 // A missing file is only reported, asking staff to create the list first.
-                DialogResult ret = MessageBox.Show("vui lòng tạo danh sách công khai !", GlobalDefining.messCaption);
+                MessageBox.Show("vui lòng tạo danh sách công khai !", GlobalDefining.messCaption);
                 
             }
         }

@@ -113,7 +113,7 @@ namespace LIS
             {
                 if (GetApplicationType() != "0")
                 {
-                    System.Windows.Forms.DialogResult traloi = System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp mới giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
+                    System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp mới giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace LIS
             {
                 if (GetApplicationType() != "1")
                 {
-                    System.Windows.Forms.DialogResult traloi = System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp lại, cấp đổi giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
+                    System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp lại, cấp đổi giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace LIS
             {
                 if (GetApplicationType() != "2")
                 {
-                    System.Windows.Forms.DialogResult traloi = System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp biến động giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
+                    System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp biến động giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
                 }
             }
         }
@@ -147,7 +147,7 @@ namespace LIS
             {
                 if (GetApplicationType() != "3")
                 {
-                    System.Windows.Forms.DialogResult traloi = System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
+                    System.Windows.Forms.MessageBox.Show("Vui lòng tạo thông tin đủ điều kiện cấp giấy chứng nhận trước khi mở danh sách !", GlobalDefining.messCaption);
                 }
             }
         }
@@ -163,7 +163,7 @@ namespace LIS
             // folders. If the commune code is empty, the path is the startup folder itself.
             if (!Directory.Exists(strFilePath))
             {
-                DirectoryInfo dir = Directory.CreateDirectory(strFilePath);
+                Directory.CreateDirectory(strFilePath);
             }
 
             if (chkMau1.Checked)

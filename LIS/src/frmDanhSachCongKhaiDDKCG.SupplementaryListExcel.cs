@@ -961,7 +961,7 @@ namespace LIS
                         if ((Convert.ToString(row["SoGCN"]) != "") && (Convert.ToString(row["SoGCN"]) != "0"))
                         {
                             int SSoGCN;
-                            bool lSoGCN = Int32.TryParse(Convert.ToString(row["SoGCN"]), out SSoGCN);
+                            Int32.TryParse(Convert.ToString(row["SoGCN"]), out SSoGCN);
                             // The number is zero-padded to five digits after the prefix. For
                             // example, 123 becomes CH00123.
                             file.WriteLine(" <Cell ss:StyleID='s153'><Data ss:Type='String'>CH" + string.Format("{0:00000}", SSoGCN) + "</Data></Cell>");

@@ -183,7 +183,7 @@ namespace LIS
            // Clears every page and sequence of the commune first. Parcels that are no longer
            // eligible then keep 0 instead of a stale number from an earlier run.
            sqlText = "Update Thuadat set TrangDDKCG = 0 , ThuTuDSDDKCG = 0 Where Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-         bool kiemtra = processData.DoSQL(sqlText);
+         processData.DoSQL(sqlText);
             // The "all types" choice leaves out the LoaiDon filter. Any other choice limits the
             // first pass to the selected application type. The second pass below applies the same
             // LoaiDon filter.
@@ -270,7 +270,7 @@ namespace LIS
 
                     sqlText = "Update Thuadat set TrangDDKCG = " + j + " , ThuTuDSDDKCG = " + z;
                     sqlText = sqlText + "   Where  SH_BD = " + _dr["SH_BD"].ToString() + "  and Ma_Thua = " + _dr["Ma_Thua"].ToString() + " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                    bool kt = processData.DoSQL(sqlText);
+                    processData.DoSQL(sqlText);
                     progressCounter += 1;
                     if (progressCounter > 100)
                     {
@@ -291,7 +291,7 @@ namespace LIS
             // SELECT INTO cannot create a table that already exists, so the old table is dropped
             // first. The result is not checked, so the first run, when there is no table yet,
             // still goes on.
-            bool kt = processData.DoSQL("Drop table TrangCuoiDSDDKCG2");
+            processData.DoSQL("Drop table TrangCuoiDSDDKCG2");
             // Owners with Ma_DTSD other than '1' are counted together under one fixed label.
             // Owners with Ma_DTSD '1' are counted per place name. SoThua starts at 0 and is filled
             // in by the loop below.
@@ -311,19 +311,19 @@ namespace LIS
                 sqlText +=" GROUP BY Dia_Danh, a.Ma_CSD, a.Ma_Xa";
                 sqlText +=" ORDER BY Dia_Danh )";
                 sqlText +=" GROUP BY Dia_Danh, Ma_Xa )";
-            bool tao1 = processData.DoSQL(sqlText);
+            processData.DoSQL(sqlText);
                 // SELECT INTO only creates the selected columns. LoaiDon, DienTich and SoThuTu
                 // must be added before any update or insert refers to them.
                 sqlText = "alter table TrangCuoiDSDDKCG2  add LoaiDon Number null";
-                bool them1 = processData.DoSQL(sqlText);
+                processData.DoSQL(sqlText);
                 sqlText = "alter table TrangCuoiDSDDKCG2  add DienTich Double null";
-                bool them2 = processData.DoSQL(sqlText);
+                processData.DoSQL(sqlText);
                 sqlText = "alter table TrangCuoiDSDDKCG2  add SoThuTu Number null";
-                bool them3 = processData.DoSQL(sqlText);
+                processData.DoSQL(sqlText);
                 // Under "all types", GetSelectedType returns "3". That value is stored here and
                 // read back by GetApplicationType on the next opening.
                 sqlText = "Update TrangCuoiDSDDKCG2 set LoaiDon = " + GetSelectedType();
-                bool them4 = processData.DoSQL(sqlText);               
+                processData.DoSQL(sqlText);
             // Parcel counts and area are grouped the same way as the owner counts above. The
             // organisation group's label must match exactly, or its Dia_Danh update below finds no
             // row.
@@ -383,7 +383,7 @@ namespace LIS
                         sqlText = sqlText + ", '" + _dr["sc"].ToString() + "'";
                         sqlText = sqlText + ",'" + GetSelectedType() + "'";
                         sqlText = sqlText + ", '" + _dr["dt"].ToString() + "')";
-                        bool kk = processData.DoSQL(sqlText);
+                        processData.DoSQL(sqlText);
                     }
                 }
 

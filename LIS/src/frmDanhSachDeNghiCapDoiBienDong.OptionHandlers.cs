@@ -14,7 +14,7 @@ namespace LIS
             // long, since TryParse leaves serialNumber at 0 on failure.
             string UID = "";
             long serialNumber = 0;
-            bool numparse = long.TryParse(SoSeri, out serialNumber);
+            long.TryParse(SoSeri, out serialNumber);
             if (serialNumber != 0)
             {
                 if (LoaiVanBan == "1")//Bìa cứng

@@ -1469,7 +1469,7 @@ namespace LIS
 
             // The progress bar resets so the next run starts from 0.
             ImportProgressBar.Value = 0;
-            DialogResult result = MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
+            MessageBox.Show("Da tao xong ket qua cap giay chung nhan, vui long xem file excel !", GlobalDefining.messCaption);
         }
 
         // Returns Number data written with a '.' decimal point, String data for other text,

@@ -82,7 +82,7 @@ namespace LIS
             string sFolder = Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa;
             if (!Directory.Exists(sFolder))
             {
-                DirectoryInfo di = Directory.CreateDirectory(sFolder);
+                Directory.CreateDirectory(sFolder);
             }
            
             // Template 1 takes precedence over Template 4, then Template 3, then Template 2; only

@@ -891,10 +891,10 @@ namespace LIS
                         }
                     }
 
-                    bool bDTPhapLy = Double.TryParse(rowOfTable["Dien_Tich"].ToString(), out DienTich);
-                    bool bDienTichTho = Double.TryParse(rowOfTable["DienTichTho"].ToString(), out DienTichTho);
-                    bool bDienTichChuaCapGiay = Double.TryParse(rowOfTable["DienTichChuaCapGiay"].ToString(), out DienTichChuaCapGiay);
-                    bool bDienTichPhapLy = Double.TryParse(rowOfTable["DienTichPhapLy"].ToString(), out DienTichPhapLy);
+                    Double.TryParse(rowOfTable["Dien_Tich"].ToString(), out DienTich);
+                    Double.TryParse(rowOfTable["DienTichTho"].ToString(), out DienTichTho);
+                    Double.TryParse(rowOfTable["DienTichChuaCapGiay"].ToString(), out DienTichChuaCapGiay);
+                    Double.TryParse(rowOfTable["DienTichPhapLy"].ToString(), out DienTichPhapLy);
                     DienTichVuon = SumAreasBySharing(rowOfTable["SH_BD"].ToString(), rowOfTable["Ma_Thua"].ToString())[0];
                     DienTichDCDC = SumAreasBySharing(rowOfTable["SH_BD"].ToString(), rowOfTable["Ma_Thua"].ToString())[1];
                     DienTich = System.Math.Round(DienTich, 1);
@@ -1072,7 +1072,7 @@ namespace LIS
 
                     if (!Directory.Exists(tPath))
                     {
-                        DirectoryInfo di = Directory.CreateDirectory(tPath);
+                        Directory.CreateDirectory(tPath);
                     }
                     #region save vao database sodiachinhdientu
 
@@ -1227,7 +1227,7 @@ namespace LIS
                     sqlQuery = sqlQuery + ", '" + strTrich + "','" + strDuongdan + "')";
                     bool b = dataProcessor.DoSQL(sqlQuery);
                     int nsoCap = 0;
-                    bool bsoCap = int.TryParse(SoVaoSoGCN, out nsoCap);
+                    int.TryParse(SoVaoSoGCN, out nsoCap);
                     if (dudieukiencapgiay)
                     {
                         if (nsoCap != 0)
@@ -1291,7 +1291,7 @@ namespace LIS
                                             if (strNgayCap != "")
                                             {
                                                 nres = 0;
-                                                bool kqCapGiay = int.TryParse(strNgayCap, out nres);
+                                                int.TryParse(strNgayCap, out nres);
                                                 if (nres > 2008)
                                                 {
                                                     printer = Application.StartupPath + "\\Template\\SoDiaChinh01.dot";
@@ -1601,7 +1601,7 @@ namespace LIS
                     oWord.Visible = false;
                     ((Microsoft.Office.Interop.Word._Application)oWord).Quit(ref oMissing, ref oMissing, ref oMissing);
 
-                    int releaseObject = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWord);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oWord);
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(oDoc);
                     foreach (System.Diagnostics.Process proc in System.Diagnostics.Process.GetProcessesByName("winword"))
                     {

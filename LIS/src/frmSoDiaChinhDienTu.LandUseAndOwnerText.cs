@@ -526,10 +526,10 @@ namespace LIS
 			{
 				// Failures are ignored so a missing table does not stop the create step.
 				string strSQL ="Drop Table MucDichSuDung";
-				bool flag = dataProcessor.DoSQL(strSQL);
+				dataProcessor.DoSQL(strSQL);
 			}
 			catch{}
-			bool flag1 = dataProcessor.DoSQL(LIS.Components.GlobalDefining.strCreateTableMDSD);
+			dataProcessor.DoSQL(LIS.Components.GlobalDefining.strCreateTableMDSD);
 			
 		}
 		//
@@ -589,7 +589,7 @@ namespace LIS
 			}
 			//
 			int temp =0;
-			bool flag = int.TryParse(strRes,out temp);
+			int.TryParse(strRes,out temp);
 			// Empty, non-numeric or zero remainders are replaced by a single space.
 			if(temp == 0)
 				strRes =" ";
@@ -607,7 +607,7 @@ namespace LIS
 			}
 			//
 			long temp =0;
-			bool flag = long.TryParse(strRes,out temp);
+			long.TryParse(strRes,out temp);
 			if(temp == 0)
 				strRes =" ";
 			return strRes;

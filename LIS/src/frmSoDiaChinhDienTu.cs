@@ -468,7 +468,7 @@ namespace LIS
                             double myData = 0;
                             // A DienTich that fails to parse counts as 0. Each row is rounded to
                             // one decimal before it is added.
-                            bool myResult = Double.TryParse(dr["DienTich"].ToString().Trim(), out myData);
+                            Double.TryParse(dr["DienTich"].ToString().Trim(), out myData);
                             myData = Math.Round(myData, 1);
                             // When the use code changes, the group that just ended is written out
                             // with the name and total from the earlier rows. The new row's area
@@ -585,7 +585,7 @@ namespace LIS
                         for (int i = 0; i < intrownumber; i++)
                         {
                             DataRow dr = dt.Rows[i];
-                            bool myResult = Double.TryParse(dr["DienTich"].ToString().Trim(), out myData);
+                            Double.TryParse(dr["DienTich"].ToString().Trim(), out myData);
                             myData = Math.Round(myData, 1);
                             if (temp1 != dr["NguonGoc"].ToString().Trim() && i > 0)
                             {
@@ -754,8 +754,8 @@ namespace LIS
                         DataRow dr = dt.Rows[i];
                         // TryParse sets blnReturn to false on failure, so a value that is not
                         // "True" or "False" is counted as private. A failed area parse adds 0.
-                        bool my1 = Boolean.TryParse(dr["SuDungChung"].ToString().Trim(), out blnReturn);
-                        bool my2 = Double.TryParse(dr["DienTich"].ToString().Trim(), out dbData);
+                        Boolean.TryParse(dr["SuDungChung"].ToString().Trim(), out blnReturn);
+                        Double.TryParse(dr["DienTich"].ToString().Trim(), out dbData);
                         if (blnReturn)
                         {
                             db1 = db1 + dbData;

@@ -81,8 +81,8 @@ namespace LIS
             int ma_thuacuoi = 0;
             // A non-numeric sheet or "from" value leaves 0. The success flags are not checked, so
             // sheet 0 or parcel 0 is queried.
-            bool success = int.TryParse(mapSheetTextBox.Text, out sh_bdden);
-            bool success1 = int.TryParse(parcelFromTextBox.Text, out ma_thuadau);
+            int.TryParse(mapSheetTextBox.Text, out sh_bdden);
+            int.TryParse(parcelFromTextBox.Text, out ma_thuadau);
             int.TryParse(parcelToTextBox.Text, out ma_thuacuoi);
             // An empty "to" box exports just the single "from" parcel. A non-numeric "to" box
             // parses as 0, and then the loop below runs no times unless "from" is also 0.
@@ -1420,7 +1420,7 @@ namespace LIS
                         int lvso = 0;
                         // SoVaoSoGCN may hold text here, such as "Không đủ điều kiện cấp GCN" or
                         // blanks. TryParse then leaves lvso at 0.
-                        bool success9 = int.TryParse(SoVaoSoGCN, out lvso);
+                        int.TryParse(SoVaoSoGCN, out lvso);
                         if (dudksd == true)
                         {
                             // When the entry number is numeric and nonzero, it is padded to five
@@ -1868,8 +1868,8 @@ namespace LIS
 
                         // The COM references are released after Quit. The return values are not
                         // used.
-                        int i1 = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordApp);
-                        int i2 = System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordDoc);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordApp);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(oWordDoc);
 
 
 

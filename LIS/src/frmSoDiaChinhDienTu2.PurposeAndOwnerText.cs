@@ -280,8 +280,8 @@ namespace LIS
 
             // A value that will not parse gives 0, which the checks below treat as not entered. A
             // blank end parcel means only the start parcel is used.
-            bool isTotal = int.TryParse(mapSheetTextBox.Text, out iTotal);
-            bool isLSo = int.TryParse(parcelFromTextBox.Text, out lSo);
+            int.TryParse(mapSheetTextBox.Text, out iTotal);
+            int.TryParse(parcelFromTextBox.Text, out lSo);
             int.TryParse(parcelToTextBox.Text, out dSo);
 
             if (iTotal == 0)
@@ -319,7 +319,7 @@ namespace LIS
                 {
                     sqlQuery = "Delete from SoDiaChinh Where  soToBanDo = " + iTotal + " and soThua = " + i + " and MSXa = '"
                         + LIS.Components.GlobalDefining.strMaXa + "'";
-                    bool bReturn = dataProcessor.DoSQL(sqlQuery);
+                    dataProcessor.DoSQL(sqlQuery);
                 }
             }
             catch
@@ -363,7 +363,7 @@ namespace LIS
 
                 string strsqlmdhsd = "Drop Table MucDichSuDung";
 
-                bool bReturn = dataProcessor.DoSQL(strsqlmdhsd);
+                dataProcessor.DoSQL(strsqlmdhsd);
             }
             catch
             { }
@@ -431,7 +431,7 @@ namespace LIS
             }
 
             long lSo = 0;
-            bool bReturn = long.TryParse(strReturn, out lSo);
+            long.TryParse(strReturn, out lSo);
             if (lSo == 0)
                 strReturn = " ";
 

@@ -166,7 +166,7 @@ namespace LIS
                 txtColumn0.HeaderText = "MS";
                 txtColumn0.Width = 30;
                 txtColumn0.DataPropertyName = "MSSoDiaChinh";
-                int k = recordsGridView.Columns.Add(txtColumn0);
+                recordsGridView.Columns.Add(txtColumn0);
                 // The record key column is kept for binding but hidden.
                 recordsGridView.Columns[0].Visible = false;
 
@@ -187,7 +187,7 @@ namespace LIS
                 txtColumn3.HeaderText = "Diện tích";
                 txtColumn3.Width = 68;
                 txtColumn3.DataPropertyName = "DienTich";
-                int i = recordsGridView.Columns.Add(txtColumn3);
+                recordsGridView.Columns.Add(txtColumn3);
                 recordsGridView.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
 
@@ -195,7 +195,7 @@ namespace LIS
                 txtColumn4.HeaderText = "MDSD";
                 txtColumn4.Width = 90;
                 txtColumn4.DataPropertyName = "MDSuDung";
-                int j = recordsGridView.Columns.Add(txtColumn4);
+                recordsGridView.Columns.Add(txtColumn4);
                 recordsGridView.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
 
@@ -203,13 +203,13 @@ namespace LIS
                 txtColumn5.HeaderText = "ĐC đất";
                 txtColumn5.Width = 80;
                 txtColumn5.DataPropertyName = "DiaChiThuaDat";
-                int m = recordsGridView.Columns.Add(txtColumn5);
+                recordsGridView.Columns.Add(txtColumn5);
 
                 DataGridViewTextBoxColumn txtColumn6 = new DataGridViewTextBoxColumn();
                 txtColumn6.HeaderText = "Họ và tên";
                 txtColumn6.Width = 99;
                 txtColumn6.DataPropertyName = "HoTen";
-                int n = recordsGridView.Columns.Add(txtColumn6);
+                recordsGridView.Columns.Add(txtColumn6);
 
                 DataGridViewTextBoxColumn txtColumn61 = new DataGridViewTextBoxColumn();
                 txtColumn61.HeaderText = "Họ và tên VC";
@@ -223,7 +223,7 @@ namespace LIS
                 txtColumn7.HeaderText = "File sổ điện tử";
                 txtColumn7.Width = 115;
                 txtColumn7.DataPropertyName = "FileName";
-                int l = recordsGridView.Columns.Add(txtColumn7);
+                recordsGridView.Columns.Add(txtColumn7);
               
 
                 DataGridViewCheckBoxColumn chkColumn8 = new DataGridViewCheckBoxColumn();
@@ -242,7 +242,7 @@ namespace LIS
                 btnColumn.CellTemplate.Style.BackColor = System.Drawing.Color.Blue;
                 btnColumn.UseColumnTextForButtonValue = true;
 
-                int w = recordsGridView.Columns.Add(btnColumn);
+                recordsGridView.Columns.Add(btnColumn);
 
             
         }
@@ -275,7 +275,7 @@ namespace LIS
                 }
                 else
                 {
-                       DialogResult dlr = MessageBox.Show("File ảnh giấy tờ này không tồn tại, vui lòng kiểm tra lại !",LIS.Components.GlobalDefining.messCaption);
+                       MessageBox.Show("File ảnh giấy tờ này không tồn tại, vui lòng kiểm tra lại !",LIS.Components.GlobalDefining.messCaption);
                    
                 }
                
@@ -331,7 +331,7 @@ namespace LIS
                 // positive.
                 if (iSoThuaTu > iSoThuaDen && parcelToTextBox.Text.Trim() != "")
                 {
-                    DialogResult dlr = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !",LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !",LIS.Components.GlobalDefining.messCaption);
                     return;
 
                 }
@@ -398,7 +398,7 @@ namespace LIS
 
             if (iSoThuaTu > iSoThuaDen && parcelToTextBox.Text.Trim() != "")
             {
-                DialogResult dlr = MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng xem nhập lại thông tin Từ thửa số Đến thửa số !", LIS.Components.GlobalDefining.messCaption);
                 return;
 
             }
@@ -413,7 +413,7 @@ namespace LIS
                         // one SQL string literal.
                         strSQL = "Update ThuaDat set NgayVaoSoDiaChinh = '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "' where Ma_Xa = '"+LIS.Components.GlobalDefining.strMaXa+"' ";
                         strSQL = strSQL + " and soToBanDo = " + iToBD + " and soThua = " + i;
-                        bool ok = dataProcessor.DoSQL(strSQL);
+                        dataProcessor.DoSQL(strSQL);
 
                     }
                     MessageBox.Show("Đã lưu ngày vào sổ địa chính cho các thửa đất đã chọn !", LIS.Components.GlobalDefining.messCaption);

@@ -502,7 +502,7 @@ namespace LIS
                             double diensn = 0;
                             // A non-numeric DienTich leaves 0. Each row is rounded to one decimal
                             // before summing. For example, 10.04 + 10.04 sums to 20.0, not 20.1.
-                            bool bolnn = Double.TryParse(mrow["DienTich"].ToString().Trim(), out diensn);
+                            Double.TryParse(mrow["DienTich"].ToString().Trim(), out diensn);
                             diensn = Math.Round(diensn, 1);
                             // A group is written only when the next row starts a different
                             // purpose. The last group is written after the loop. Example: rows A
@@ -618,7 +618,7 @@ namespace LIS
                         for (int n = 0; n < mycount; n++)
                         {
                             DataRow mrow = myTable.Rows[n];
-                            bool bolnn = Double.TryParse(mrow["DienTich"].ToString().Trim(), out diensn);
+                            Double.TryParse(mrow["DienTich"].ToString().Trim(), out diensn);
                             diensn = Math.Round(diensn, 1);
                             // Works the same way as the purpose grouping. A group's total is
                             // written when the origin changes, and the last group after the loop.
@@ -729,10 +729,10 @@ namespace LIS
                         // Boolean.TryParse accepts only "True" or "False" text, ignoring case.
                         // Values such as "1" or an empty string fail, set bolnf to false, and
                         // count the row as private.
-                        bool bolnn = Boolean.TryParse(mrow["SuDungChung"].ToString().Trim(), out bolnf);
+                        Boolean.TryParse(mrow["SuDungChung"].ToString().Trim(), out bolnf);
                         // An unparsable DienTich sets diensnn to 0, so the row adds nothing to
                         // either total.
-                        bool bolDT = Double.TryParse(mrow["DienTich"].ToString().Trim(), out diensnn);
+                        Double.TryParse(mrow["DienTich"].ToString().Trim(), out diensnn);
                         if (bolnf == true)
                         {
                             tongdientinggiao += diensnn;

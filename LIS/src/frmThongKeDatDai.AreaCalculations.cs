@@ -343,7 +343,7 @@ namespace LIS
                 }
 
                 sqlText = "Update TKChuSuDung  set [" + columnIndex + "] = " + giaTri + " Where MDSuDung = 'T'";
-                bool kt = processData.DoSQL(sqlText);                    
+                processData.DoSQL(sqlText);
                 
             }            
 

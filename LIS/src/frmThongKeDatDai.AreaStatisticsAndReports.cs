@@ -142,7 +142,7 @@ namespace LIS
                                 // Only codes longer than three characters reach here, so
                                 // Substring(0, 3) cannot go out of range.
                                 sqlText += EscapeSql(dr["Ma_MDSD"].ToString().Substring(0, 3)) + "'";
-                                bool blnRun = processData.DoSQL(sqlText);
+                                processData.DoSQL(sqlText);
                                 stepCounter++;
                                 if (stepCounter > 100) { stepCounter = 0; Progress.Value = 0; }
                                 Progress.PerformStep();
@@ -467,11 +467,11 @@ namespace LIS
             try
             {
                 string strSql = "Drop Table MucDichSuDung";
-                bool isRun = processData.DoSQL(strSql);
+                processData.DoSQL(strSql);
             }
             catch (Exception) { }
             // The create statement comes from GlobalDefining, and its result is not checked.
-            bool blnR = processData.DoSQL(GlobalDefining.strCreateTableMDSD);
+            processData.DoSQL(GlobalDefining.strCreateTableMDSD);
         }
         private void DropMucDichSuDungTable()
         {
@@ -480,7 +480,7 @@ namespace LIS
             try
             {
                 string strSql = "Drop Table MucDichSuDung";
-                bool isRun = processData.DoSQL(strSql);
+                processData.DoSQL(strSql);
             }
             catch (Exception) { }
         }

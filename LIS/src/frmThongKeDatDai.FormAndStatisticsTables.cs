@@ -75,11 +75,11 @@ namespace LIS
             // When the file is missing, the user is asked to create the statistics first.
             if (excelFile.Exists)
             {
-                System.Diagnostics.Process excelApp = System.Diagnostics.Process.Start(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "TKDD123.xls");
+                System.Diagnostics.Process.Start(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "TKDD123.xls");
             }
             else
             {
-                DialogResult r = MessageBox.Show("Vui lòng tạo thông tin thống kê, kiểm kê đất đai trước khi mở xem !", GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng tạo thông tin thống kê, kiểm kê đất đai trước khi mở xem !", GlobalDefining.messCaption);
             }
         }
         /// <summary>

@@ -1967,7 +1967,7 @@ namespace LIS
             {
                 // Every failure ends here with the same message. The exception detail is not
                 // shown, and the dialog result is not examined.
-                DialogResult dhs = MessageBox.Show("Biểu thống kê 01, 02, 03 rút gọn chưa tạo được !", GlobalDefining.messCaption);
+                MessageBox.Show("Biểu thống kê 01, 02, 03 rút gọn chưa tạo được !", GlobalDefining.messCaption);
             }
 
 

@@ -33,7 +33,7 @@ namespace LIS
 					}
 				}
 				sqlText = "Update " + strTenTable + "   set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'CDG'";
-				bool AA = processData.DoSQL(sqlText);
+				processData.DoSQL(sqlText);
 			}
 		}
 
@@ -96,7 +96,7 @@ namespace LIS
 					}
 				}
 				sqlText = "Update " + strTenTable + "   set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'MVB'";
-				bool AA =processData.DoSQL(sqlText);
+				processData.DoSQL(sqlText);
 			}
 		}
 
@@ -121,7 +121,7 @@ namespace LIS
 					}
 				}
 				sqlText = "Update TKDatDai  set [" + columnIndex.ToString()+ "] = " + strTong + " Where MDSuDung = 'T'";
-				bool AA =processData.DoSQL(sqlText);
+				processData.DoSQL(sqlText);
 			}
 		}
 
@@ -132,9 +132,9 @@ namespace LIS
 		{
 			//Cap nhat nhom dat phi nong nghiep
 			sqlText = "Update TKDatPhiNongNghiep Set [5] = [6]+[7] + [8]+[9]+[10]+[11]+[12]+[13]+[14]";
-			bool AA = processData.DoSQL(sqlText);
+			processData.DoSQL(sqlText);
 			sqlText = "Update TKDatPhiNongNghiep Set [15] = [16]+[17] + [18] ";
-			bool BB = processData.DoSQL(sqlText);
+			processData.DoSQL(sqlText);
 			sqlText = "Update TKDatPhiNongNghiep Set [4] = [5]+[15]";
 			processData.DoSQL(sqlText);
 		}
@@ -188,10 +188,10 @@ namespace LIS
 						}
 						//Cap cot 14 cot 13 trong bao cao dien bien
 						sqlText = "Update TKDatDai  set [13] = " + (string.IsNullOrEmpty(myDR["18"].ToString()) ? "0" : Convert.ToString(myDR["18"], CultureInfo.InvariantCulture)) + " Where MDSuDung = '" + maMDSuDung + "'";
-						bool zzz = processData.DoSQL(sqlText);
+						processData.DoSQL(sqlText);
 
 						sqlText = "Update TKDatDai  set [14] = " + (string.IsNullOrEmpty(myDR["13"].ToString()) ? "0" : Convert.ToString(myDR["13"], CultureInfo.InvariantCulture)) + " Where MDSuDung = '" + maMDSuDung + "'";
-						bool abc = processData.DoSQL(sqlText);
+						processData.DoSQL(sqlText);
 
 
 					}
@@ -219,7 +219,7 @@ namespace LIS
 							{
 								strTong = string.IsNullOrEmpty(myDR[i - 1].ToString()) ? "0" : Convert.ToString(myDR[i - 1], CultureInfo.InvariantCulture);
 								sqlText = "Update TKDatDai  set [" + i.ToString() + "] = " + strTong + " Where MDSuDung = '" + maMDSuDung + "'";
-								bool AA = processData.DoSQL(sqlText);
+								processData.DoSQL(sqlText);
 								strTong = "";
 							}
 						}
@@ -236,11 +236,11 @@ namespace LIS
 		private void UpdateLandTotals()
 		{
 			sqlText = "Update TKDatDai Set [5] = [6]+[7] + [8]+[9]+[10]+[11]+[12]+[13]+[14]";
-			bool AA = processData.DoSQL(sqlText);
+			processData.DoSQL(sqlText);
 			sqlText = "Update TKDatdai Set [15] = [16]+[17] + [18]";
 			processData.DoSQL(sqlText);
 			sqlText = "Update TKDatDai Set [4] = [5]+[15]";
-			bool BB = processData.DoSQL(sqlText);
+			processData.DoSQL(sqlText);
 		}
 
 		/// <summary>

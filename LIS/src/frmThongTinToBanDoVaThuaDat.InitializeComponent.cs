@@ -54,7 +54,7 @@ namespace LIS
             }
             else
             {
-                DialogResult resurt = System.Windows.Forms.MessageBox.Show("Vui long Tao thong tin thong hop to thua theo muc dich su dung !", LIS.Components.GlobalDefining.messCaption);
+                System.Windows.Forms.MessageBox.Show("Vui long Tao thong tin thong hop to thua theo muc dich su dung !", LIS.Components.GlobalDefining.messCaption);
             }
         }
 

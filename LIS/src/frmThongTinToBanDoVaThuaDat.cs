@@ -243,7 +243,7 @@ namespace LIS
 		private void SaveClick(object sender, System.EventArgs e)
 		{	if (this.database.oDataSet.HasChanges())
 			{	database.UpdateDB(database.oDataSet,"BD",this.BuildParcelQuery());
-				DialogResult result=MessageBox.Show("Cập nhật dữ liệu thành công",LIS.Components.GlobalDefining.messCaption,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				MessageBox.Show("Cập nhật dữ liệu thành công",LIS.Components.GlobalDefining.messCaption,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				LoadParcels();
 			}
 		}

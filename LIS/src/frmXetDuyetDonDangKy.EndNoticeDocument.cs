@@ -151,11 +151,11 @@ namespace LIS
 
             if (!System.IO.Directory.Exists(path))
             {
-                System.IO.DirectoryInfo f1 = System.IO.Directory.CreateDirectory(path);
+                System.IO.Directory.CreateDirectory(path);
             }
             if (!System.IO.Directory.Exists(path))
             {
-                System.IO.DirectoryInfo f2 = System.IO.Directory.CreateDirectory(path);
+                System.IO.Directory.CreateDirectory(path);
             }
 
             // The file name comes straight from the batch combo box text, so a batch name that

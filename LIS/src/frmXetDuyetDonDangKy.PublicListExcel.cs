@@ -47,7 +47,7 @@ namespace LIS
             }
             if (!Directory.Exists(nameFolder))
             {
-                DirectoryInfo di = Directory.CreateDirectory(nameFolder);
+                Directory.CreateDirectory(nameFolder);
             }
             string filepath = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\CongKhaiXetDuyet\\" + ngayKetXuat + nameFile;
             // Every write below goes straight to this stream. Element order must follow the

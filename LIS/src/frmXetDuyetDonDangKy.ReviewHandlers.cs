@@ -240,7 +240,7 @@ namespace LIS
             // removed from the approved list fall out of the round before the list is written
             // back. The reset is limited to Ma_Xa, like the re-stamp below.
             this.sqlQuery = "Update ThuaDat set DotXetDuyet = 0 Where DotXetDuyet = " + iLanLuuTru.ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            bool bOk = this.dataAccess.DoSQL(this.sqlQuery);
+            this.dataAccess.DoSQL(this.sqlQuery);
             // Each approved row is saved with its own UPDATE, keyed on the owner code in the first
             // column. Every parcel of that owner in the current commune takes the round number. If
             // a statement fails partway, the earlier ones stay applied.
@@ -249,10 +249,10 @@ namespace LIS
                 ListViewItem lv = this.approvedList.Items[i];
                 this.sqlQuery = "Update ThuaDat set DotXetDuyet = " + iLanLuuTru + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 this.sqlQuery = this.sqlQuery + " and Ma_CSD = '" + lv.SubItems[0].Text.Replace("'", "''") + "'";
-                bool bOk1 = this.dataAccess.DoSQL(this.sqlQuery);
+                this.dataAccess.DoSQL(this.sqlQuery);
             }
             this.LoadReviewRounds();
-            DialogResult result = System.Windows.Forms.MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
+            System.Windows.Forms.MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
         }
 
         private void LoadApprovedForRound(object sender, EventArgs e)
@@ -294,7 +294,7 @@ namespace LIS
             }
             else
             {
-                DialogResult result = System.Windows.Forms.MessageBox.Show("Vui lòng chọn đợt xét duyệt !", GlobalDefining.messCaption);
+                System.Windows.Forms.MessageBox.Show("Vui lòng chọn đợt xét duyệt !", GlobalDefining.messCaption);
             }
         }
 

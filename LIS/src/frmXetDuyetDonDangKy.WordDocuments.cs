@@ -133,7 +133,7 @@ namespace LIS
 				thang = arrN[1];
 				nam = arrN[2];
 				DateTime dtt;
-				bool kq = DateTime.TryParse(thang + "/" + ngay + "/" + nam, out dtt);
+				DateTime.TryParse(thang + "/" + ngay + "/" + nam, out dtt);
 				ngay = dtt.Day.ToString();
 				thang = dtt.Month.ToString();
 				nam = dtt.Year.ToString();
@@ -254,7 +254,7 @@ namespace LIS
 			string Path = System.Windows.Forms.Application.StartupPath +"\\"+GlobalDefining.strMaXa+@"\CongKhaiXetDuyet";		
 			if (!System.IO.Directory.Exists(Path))
 			{
-				System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(Path);
+				System.IO.Directory.CreateDirectory(Path);
 			}
 			
             // With an empty batch the file is named "-CapGiay.doc", and each new run overwrites
@@ -452,7 +452,7 @@ namespace LIS
 			string Path = System.Windows.Forms.Application.StartupPath +"\\"+GlobalDefining.strMaXa+@"\CongKhaiXetDuyet";		
 			if (!System.IO.Directory.Exists(Path))
 			{
-				System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(Path);
+				System.IO.Directory.CreateDirectory(Path);
 			}
             saveAsFile = Path + @"\" + p1 + "-ThongBao.doc";
 			wordDocument.SaveAs(ref saveAsFile,
