@@ -1232,7 +1232,7 @@ namespace LIS
                     {
                         if (nsoCap != 0)
                         {
-                            SoVaoSoGCN = string.Format("{0:00000}", nsoCap).ToString();
+                            SoVaoSoGCN = string.Format("{0:00000}", nsoCap);
                             SoVaoSoGCN = rowOfTable["NoiCapGCN"].ToString() + SoVaoSoGCN;
                         }
                         else
