@@ -256,7 +256,7 @@ namespace LIS
             #region header
             w.WriteLine(" <Row ss:AutoFitHeight='0'> ");
             // The merge spans of 3 and 7 cover 4 and 8 columns, and the form code takes the 13th.
-            w.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s63'><Data ss:Type='String'>UBND " + textConverter.ConvertText(communeName2).ToUpper() + "</Data></Cell>  ");
+            w.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s63'><Data ss:Type='String'>UBND " + textConverter.ConvertText(districtTitle).ToUpper() + "</Data></Cell>  ");
             w.WriteLine(" <Cell ss:MergeAcross='7' ss:StyleID='s99'><Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell>  ");
             w.WriteLine(" <Cell ss:StyleID='s110'><Data ss:Type='String'>Mẫu số 06/ĐK</Data></Cell>  ");
             w.WriteLine(" </Row> ");
@@ -286,7 +286,7 @@ namespace LIS
             w.WriteLine(" </Row> ");
 
             w.WriteLine(" <Row ss:Height='15.00'> ");
-            w.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s105'><Data ss:Type='String'>Tại " + textConverter.ConvertText(districtName) + "</Data></Cell>  ");
+            w.WriteLine(" <Cell ss:MergeAcross='12' ss:StyleID='s105'><Data ss:Type='String'>Tại " + textConverter.ConvertText(formattedAddress) + "</Data></Cell>  ");
             w.WriteLine(" </Row> ");
 
             w.WriteLine(" <Row ss:Height='10.75'> ");
@@ -586,7 +586,7 @@ namespace LIS
             // leaves the final columns empty.
             w.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s104'><Data ss:Type='String'>Xác nhận của đại diện những người sử dụng đất </Data></Cell>  ");
             ghiORong("s62", 3);
-            w.WriteLine(" <Cell ss:MergeAcross='5' ss:StyleID='s94'><Data ss:Type='String'>" + textConverter.ConvertText(villageName) + ", ngày …...  tháng …...  năm ……</Data></Cell>  ");
+            w.WriteLine(" <Cell ss:MergeAcross='5' ss:StyleID='s94'><Data ss:Type='String'>" + textConverter.ConvertText(communeNameEscaped) + ", ngày …...  tháng …...  năm ……</Data></Cell>  ");
             w.WriteLine(" </Row> ");
             w.WriteLine(" <Row ss:Height='15.75'> ");
             w.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s104'><Data ss:Type='String'>về việc đã công khai danh sách này</Data></Cell>  ");

@@ -275,8 +275,8 @@ namespace LIS
                         // that into the "could not delete" message before any SQL runs. Deleting
                         // sets the column to null rather than 0, unlike the reset in
                         // SaveReviewRound.
-                        this.deleteSql = "Update ThuaDat set DotXetDuyet = null Where DotXetDuyet = " + int.Parse(this.batchComboBox.Text.Trim()).ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                        dataAccess.DoSQL(this.deleteSql);
+                        this.sqlText = "Update ThuaDat set DotXetDuyet = null Where DotXetDuyet = " + int.Parse(this.batchComboBox.Text.Trim()).ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                        dataAccess.DoSQL(this.sqlText);
                         // The UI is cleared and the owner list reloaded for all villages, so the
                         // screen matches the database after the round is gone.
                         this.approvedList.Items.Clear();

@@ -37,18 +37,18 @@ namespace LIS
 			int sodon = 0;
 			int sodondudieukien = 0;
 			//lay so chu
-			deleteSql =" Select count(*) as soChu From (Select distinct a.Ma_CSD   ";
-			deleteSql +=" From ChuSD a, ThuaDat b ";
-			deleteSql +=" Where a.Ma_CSD = b.Ma_CSD and  ";
+			sqlText =" Select count(*) as soChu From (Select distinct a.Ma_CSD   ";
+			sqlText +=" From ChuSD a, ThuaDat b ";
+			sqlText +=" Where a.Ma_CSD = b.Ma_CSD and  ";
             // abs() lets the eligibility flag match whether it is stored as 1 or as -1, which is
             // how a true boolean can come back from the database.
-            deleteSql += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
+            sqlText += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
 			// The batch condition is appended under the same non-blank test that
 			// AddFilterParameters uses. If the two tests differ, the placeholder count no longer
 			// matches the parameter count.
-			if (batchComboBox.Text.Trim() != "") deleteSql += "  and DotXetDuyet = ?";			
-			deleteSql += " ) as t ";
-			command= new OleDbCommand(deleteSql,dataAccess.oConnect);
+			if (batchComboBox.Text.Trim() != "") sqlText += "  and DotXetDuyet = ?";			
+			sqlText += " ) as t ";
+			command= new OleDbCommand(sqlText,dataAccess.oConnect);
 			AddFilterParameters(command);
 			dataReader=command.ExecuteReader();	
 			if (dataReader.Read())
@@ -61,12 +61,12 @@ namespace LIS
 			command.Dispose();
 			dataReader.Close();
 			//lay so don
-			deleteSql =" Select count(Ma_Thua) as soDon   ";
-			deleteSql +=" From ChuSD a, ThuaDat b ";
-			deleteSql +=" Where a.Ma_CSD = b.Ma_CSD and  ";
-            deleteSql += "  a.Ma_Xa = ? and abs(DuDieuKienCapGiay) = 1 ";
-			if (batchComboBox.Text.Trim() != "") deleteSql += "  and DotXetDuyet = ?";		
-			command= new OleDbCommand(deleteSql,dataAccess.oConnect);
+			sqlText =" Select count(Ma_Thua) as soDon   ";
+			sqlText +=" From ChuSD a, ThuaDat b ";
+			sqlText +=" Where a.Ma_CSD = b.Ma_CSD and  ";
+            sqlText += "  a.Ma_Xa = ? and abs(DuDieuKienCapGiay) = 1 ";
+			if (batchComboBox.Text.Trim() != "") sqlText += "  and DotXetDuyet = ?";		
+			command= new OleDbCommand(sqlText,dataAccess.oConnect);
 			AddFilterParameters(command);
 			dataReader=command.ExecuteReader();	
 			if (dataReader.Read())
@@ -82,12 +82,12 @@ namespace LIS
 			command.Dispose();
 			dataReader.Close();
 			//lay dien tich du rong
-			deleteSql = " Select sum(Dien_Tich) as DienTich, sum(DienTichTho) as DatO  ";
-			deleteSql +=" From ChuSD a, ThuaDat b ";
-			deleteSql +=" Where a.Ma_CSD = b.Ma_CSD and  ";
-            deleteSql += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
-			if (batchComboBox.Text.Trim() != "") deleteSql += "  and DotXetDuyet = ?";			
-			command= new OleDbCommand(deleteSql,dataAccess.oConnect);
+			sqlText = " Select sum(Dien_Tich) as DienTich, sum(DienTichTho) as DatO  ";
+			sqlText +=" From ChuSD a, ThuaDat b ";
+			sqlText +=" Where a.Ma_CSD = b.Ma_CSD and  ";
+            sqlText += "  a.Ma_Xa = ?  and abs(DuDieuKienCapGiay) = 1 ";
+			if (batchComboBox.Text.Trim() != "") sqlText += "  and DotXetDuyet = ?";			
+			command= new OleDbCommand(sqlText,dataAccess.oConnect);
 			AddFilterParameters(command);
 			dataReader=command.ExecuteReader();	
 			
@@ -177,7 +177,7 @@ namespace LIS
 						f.Select();
 						// Only some names pass through ConvertToUnicode. communeName is typed as
 						// it stands, so it must already be Unicode.
-						wordApp.Selection.TypeText(textConverter.ConvertToUnicode(villageName));//populate the fields with the record values
+						wordApp.Selection.TypeText(textConverter.ConvertToUnicode(communeNameEscaped));//populate the fields with the record values
 					}
 					if(fieldName == "TenXa2") 
 					{
@@ -192,7 +192,7 @@ namespace LIS
 					if(fieldName == "TenHuyen") 
 					{
 						f.Select();
-						wordApp.Selection.TypeText(textConverter.ConvertToUnicode(communeName2));//populate the fields with the record values
+						wordApp.Selection.TypeText(textConverter.ConvertToUnicode(districtTitle));//populate the fields with the record values
 					}
 					if(fieldName == "SoChu") 
 					{
@@ -308,12 +308,12 @@ namespace LIS
 			string ngaykhai = "";
 			string ngayket = " . . . . . ";
 			//lay dia danh
-			deleteSql =" Select distinct Dia_Danh ";
-			deleteSql +=" From  ThuaDat ";
-			deleteSql +=" Where  ";
-			deleteSql +="  Ma_Xa = ? and Dia_Danh is not null ";
-			if (batchComboBox.Text.Trim() != "") deleteSql += "  and DotXetDuyet = ?";
-			command= new OleDbCommand(deleteSql,dataAccess.oConnect);
+			sqlText =" Select distinct Dia_Danh ";
+			sqlText +=" From  ThuaDat ";
+			sqlText +=" Where  ";
+			sqlText +="  Ma_Xa = ? and Dia_Danh is not null ";
+			if (batchComboBox.Text.Trim() != "") sqlText += "  and DotXetDuyet = ?";
+			command= new OleDbCommand(sqlText,dataAccess.oConnect);
 			AddFilterParameters(command);
 			dataReader=command.ExecuteReader();	
 			int i = 0;
@@ -384,7 +384,7 @@ namespace LIS
 					if(fieldName == "TenXa") 
 					{
 						f.Select();
-						wordApp.Selection.TypeText(textConverter.ConvertToUnicode(villageName));//populate the fields with the record values
+						wordApp.Selection.TypeText(textConverter.ConvertToUnicode(communeNameEscaped));//populate the fields with the record values
 					}
 					if(fieldName == "TenXa3") 
 					{

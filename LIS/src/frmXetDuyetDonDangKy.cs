@@ -14,14 +14,14 @@ namespace LIS
         private LIS.Components.ProcessData dataAccess;
         private LandRecordQueries p_MLTTTL;
         #region khai báo dữ liệu
-        string villageName;
+        string communeNameEscaped;
         string communeName;
         string p_Ten_Huyen_Unicode;
         string p_Ten_Tinh;
         string p_Cap_ID;
-        string districtName;
-        string communeName2;
-        string deleteSql;
+        string formattedAddress;
+        string districtTitle;
+        string sqlText;
         string p_Nguoi_Ky;
 
         System.Data.DataTable p_dtbBienBan;
@@ -135,9 +135,9 @@ namespace LIS
             progressBar.Step = 1;
             dataAccess.OpenConnect();
             lblTieuDe.Text = p_MLTTTL.GetFullAddressWithTitles(dataAccess.oConnect);
-            districtName = p_MLTTTL.GetFormattedAddress(dataAccess.oConnect);
-            communeName2 = p_MLTTTL.GetDistrictTitle(dataAccess.oConnect);
-            villageName = p_MLTTTL.GetCommuneNameEscaped(dataAccess.oConnect);
+            formattedAddress = p_MLTTTL.GetFormattedAddress(dataAccess.oConnect);
+            districtTitle = p_MLTTTL.GetDistrictTitle(dataAccess.oConnect);
+            communeNameEscaped = p_MLTTTL.GetCommuneNameEscaped(dataAccess.oConnect);
             communeName = textConverter.ConvertToUnicode(p_MLTTTL.GetAdminUnitTitleShort(dataAccess.oConnect));
             p_Ten_Huyen_Unicode = textConverter.ConvertToUnicode(p_MLTTTL.GetDistrictTitle(dataAccess.oConnect));
             p_Ten_Tinh = textConverter.ConvertToUnicode(p_MLTTTL.GetProvinceTitle(dataAccess.oConnect));
@@ -167,21 +167,21 @@ namespace LIS
 
         private void LoadOwnersByVillage(string DiaChi)
         {
-            deleteSql = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            deleteSql += " Where  a.Ma_CSD = b.Ma_CSD and ";
-            deleteSql = deleteSql + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
+            sqlText = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
+            sqlText += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            sqlText = sqlText + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
             if (DiaChi != "")
             {
-                deleteSql = deleteSql + " and Dia_DanhO = '" + (DiaChi ?? "").Replace("'", "''") + "'";
+                sqlText = sqlText + " and Dia_DanhO = '" + (DiaChi ?? "").Replace("'", "''") + "'";
             }
-            deleteSql += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
+            sqlText += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
             if (GetRequestType() != "")
             {
-                deleteSql = deleteSql + " and LoaiDon = " + GetRequestType();
+                sqlText = sqlText + " and LoaiDon = " + GetRequestType();
             }
-            deleteSql += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
-            deleteSql += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
-            dataAccess.ConnectDB(deleteSql);
+            sqlText += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
+            sqlText += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
+            dataAccess.ConnectDB(sqlText);
             ownerListView.Items.Clear();
             ListViewLoader main_object = new ListViewLoader();
             main_object.FillListView(ownerListView, dataAccess.oDataSet.Tables[0]);
@@ -190,25 +190,25 @@ namespace LIS
 
         private void LoadOwnersByFilters(string DiaChi, string ngquan)
         {
-            deleteSql = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            deleteSql += " Where  a.Ma_CSD = b.Ma_CSD and ";
-            deleteSql = deleteSql + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1   ";
+            sqlText = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
+            sqlText += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            sqlText = sqlText + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1   ";
             if (DiaChi != "")
             {
-                deleteSql += DiaChi;
+                sqlText += DiaChi;
             }
             if (ngquan != "")
             {
-                deleteSql += ngquan;
+                sqlText += ngquan;
             }
-            deleteSql += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
+            sqlText += " and (DotXetDuyet is null or DotXetDuyet = 0 ) ";
             if (GetRequestType() != "")
             {
-                deleteSql = deleteSql + " and LoaiDon = " + GetRequestType();
+                sqlText = sqlText + " and LoaiDon = " + GetRequestType();
             }
-            deleteSql += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
-            deleteSql += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
-            dataAccess.ConnectDB(deleteSql);
+            sqlText += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
+            sqlText += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
+            dataAccess.ConnectDB(sqlText);
             ownerListView.Items.Clear();
             ListViewLoader main_object = new ListViewLoader();
             main_object.FillListView(ownerListView, dataAccess.oDataSet.Tables[0]);
@@ -217,17 +217,17 @@ namespace LIS
 
         private void LoadApprovedOwners(string DotXdv)
         {
-            deleteSql = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
-            deleteSql += " Where  a.Ma_CSD = b.Ma_CSD and ";
-            deleteSql = deleteSql + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
+            sqlText = "Select  a.Ma_CSD, Dia_DanhO, Ho_CSD & \" \" & Ten_CSD, Nam_Sinh  From CHUSD a, ThuaDat b ";
+            sqlText += " Where  a.Ma_CSD = b.Ma_CSD and ";
+            sqlText = sqlText + " a.Ma_Xa = '" + GlobalDefining.strMaXa + "'  and abs(DN) = 1 ";
             if (DotXdv != "")
             {
                 long dotXetDuyet = long.Parse(DotXdv.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
-                deleteSql = deleteSql + " and DotXetDuyet = " + dotXetDuyet.ToString(CultureInfo.InvariantCulture);
+                sqlText = sqlText + " and DotXetDuyet = " + dotXetDuyet.ToString(CultureInfo.InvariantCulture);
             }
-            deleteSql += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
-            deleteSql += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
-            dataAccess.ConnectDB(deleteSql);
+            sqlText += " group by a.Ma_CSD, Dia_DanhO, Ho_CSD, Ten_CSD, Nam_Sinh, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 ";
+            sqlText += " Order by Dia_DanhO, codetendc , codeten, codeten2, codeten3, codeten4, codeten5, codeten6, codeten7, codeten8,codeten89 , Ho_CSD";
+            dataAccess.ConnectDB(sqlText);
             approvedList.Items.Clear();
             ListViewLoader main_object = new ListViewLoader();
             main_object.FillListView(approvedList, dataAccess.oDataSet.Tables[0]);
