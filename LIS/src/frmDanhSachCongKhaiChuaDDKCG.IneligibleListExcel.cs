@@ -549,7 +549,7 @@ namespace LIS
             // MergeAcross counts the extra columns to join. A value of 3 covers four columns and 6
             // covers seven, so each header row spans eleven columns plus three trailing styled
             // cells.
-            streamWriter.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s62'><Data ss:Type='String'>ỦY BAN NHÂN DÂN " + this.fontConverter.ConvertToUnicode(this.parcelCode).ToUpper() + "</Data></Cell>");
+            streamWriter.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s62'><Data ss:Type='String'>ỦY BAN NHÂN DÂN " + this.fontConverter.ConvertToUnicode(this.districtTitle).ToUpper() + "</Data></Cell>");
             streamWriter.WriteLine(" <Cell ss:MergeAcross='6' ss:StyleID='s65'><Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell>");
             streamWriter.WriteLine(" <Cell ss:StyleID='s66'/>");
             streamWriter.WriteLine(" <Cell ss:StyleID='s66'/>");
@@ -585,7 +585,7 @@ namespace LIS
             streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s83'><Data ss:Type='String'>quyền sở hữu nhà ở và tài sản khác gắn liền với đất</Data></Cell>");
             streamWriter.WriteLine(" </Row>");
             streamWriter.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.0875' ss:StyleID='s81'>");
-            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s145'><Data ss:Type='String'>Tại " + this.fontConverter.ConvertToUnicode(this.ownerId) + "</Data></Cell>");
+            streamWriter.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s145'><Data ss:Type='String'>Tại " + this.fontConverter.ConvertToUnicode(this.formattedAddress) + "</Data></Cell>");
             streamWriter.WriteLine(" </Row>");
             // The query uses Access-style SQL: & joins strings and square brackets quote names.
             // HoTen is the family name and given name joined by two spaces.
@@ -790,13 +790,13 @@ namespace LIS
                         }
                     } else if (dataRow["SoNha"].ToString().Trim() != "") {
                         if (this.chkMau2.Checked) {
-                            address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address + ", " + this.ownerId);
+                            address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address + ", " + this.formattedAddress);
                         } else {
                             address = this.fontConverter.ConvertToUnicode(dataRow["SoNha"].ToString().Trim() + " " + address);
                         }
                     } else {
                         if (this.chkMau2.Checked) {
-                            address = this.fontConverter.ConvertToUnicode(address + ", " + this.ownerId);
+                            address = this.fontConverter.ConvertToUnicode(address + ", " + this.formattedAddress);
                         } else {
                             address = this.fontConverter.ConvertToUnicode(address);
                         }

@@ -15,13 +15,13 @@ namespace LIS
         #region Khai bao
         private LIS.Components.ProcessData dataProcessor;
         private LandRecordQueries recordReader;
-        string ownerAddress;
+        string communeNameEscaped;
         string WardName;
         string DistrictName;
         string ProvinceName;
         string AdminLevel;
-        string ownerId;
-        string parcelCode;
+        string formattedAddress;
+        string districtTitle;
         string sqlText;
         DataTable resultTable;
         private Data.FontConverter fontConverter;
@@ -47,9 +47,9 @@ namespace LIS
             // Hien thi cac thong tin chung
             dataProcessor.OpenConnect();
             infoLabel.Text = recordReader.GetFullAddressWithTitles(dataProcessor.oConnect);
-            ownerId = recordReader.GetFormattedAddress(dataProcessor.oConnect);
-            parcelCode = recordReader.GetDistrictTitle(dataProcessor.oConnect);
-            ownerAddress = recordReader.GetCommuneNameEscaped(dataProcessor.oConnect);
+            formattedAddress = recordReader.GetFormattedAddress(dataProcessor.oConnect);
+            districtTitle = recordReader.GetDistrictTitle(dataProcessor.oConnect);
+            communeNameEscaped = recordReader.GetCommuneNameEscaped(dataProcessor.oConnect);
             // The commune, district and province names are passed through ConvertToUnicode for the
             // report parameters. The other lookups keep their stored form.
             WardName = fontConverter.ConvertToUnicode(recordReader.GetAdminUnitTitleShort(dataProcessor.oConnect));
