@@ -555,7 +555,7 @@ namespace LIS
             // The left block merges columns 1 to 4 (MergeAcross 3), and the right block merges
             // columns 5 to 11 (MergeAcross 6). Together with the three cells after them, they fill
             // the title row.
-            file.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s62'><Data ss:Type='String'>ỦY BAN NHÂN DÂN " + textConverter.replaceFont(districtCode).ToUpper() + "</Data></Cell>");
+            file.WriteLine(" <Cell ss:MergeAcross='3' ss:StyleID='s62'><Data ss:Type='String'>ỦY BAN NHÂN DÂN " + textConverter.replaceFont(districtTitle).ToUpper() + "</Data></Cell>");
             file.WriteLine(" <Cell ss:MergeAcross='6' ss:StyleID='s65'><Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell>");
             file.WriteLine(" <Cell ss:StyleID='s66'/>");
             file.WriteLine(" <Cell ss:StyleID='s66'/>");
@@ -592,7 +592,7 @@ namespace LIS
             file.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s83'><Data ss:Type='String'>quyền sở hữu nhà ở và tài sản khác gắn liền với đất</Data></Cell>");
             file.WriteLine(" </Row>");
             file.WriteLine(" <Row ss:AutoFitHeight='0' ss:Height='17.0875' ss:StyleID='s81'>");
-            file.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s145'><Data ss:Type='String'>Tại " + textConverter.replaceFont(wardCode) + "</Data></Cell>");
+            file.WriteLine(" <Cell ss:MergeAcross='10' ss:StyleID='s145'><Data ss:Type='String'>Tại " + textConverter.replaceFont(formattedAddress) + "</Data></Cell>");
             file.WriteLine(" </Row>");
 
             // Surname and given name are joined in the query as HoTen, with two spaces between
@@ -885,7 +885,7 @@ namespace LIS
                         {
                             if (chkMau2.Checked)
                             {
-                                diachi = textConverter.replaceFont(Convert.ToString(row["SoNha"]).Trim() + " " + diachi + ", " + wardCode);
+                                diachi = textConverter.replaceFont(Convert.ToString(row["SoNha"]).Trim() + " " + diachi + ", " + formattedAddress);
                             }
                             else
                             {
@@ -896,7 +896,7 @@ namespace LIS
                         {
                             if (chkMau2.Checked)
                             {
-                                diachi = textConverter.replaceFont(diachi + ", " + wardCode);
+                                diachi = textConverter.replaceFont(diachi + ", " + formattedAddress);
                             }
                             else
                             {

@@ -13,7 +13,7 @@ namespace LIS
     {
         private ProcessData processData;
         private LandRecordQueries landDataService;
-        string provinceCode, communeName, districtName, provinceName, administrativeLevel, wardCode, districtCode;
+        string communeNameEscaped, communeName, districtName, provinceName, administrativeLevel, formattedAddress, districtTitle;
         string sqlText;
         private DataTable resultTable;
         private FontConverter textConverter;
@@ -52,9 +52,9 @@ namespace LIS
             progressBar.Step = 1;
             processData.OpenConnect();
             locationInfoLabel.Text = landDataService.GetFullAddressWithTitles(processData.oConnect);
-            wardCode = landDataService.GetFormattedAddress(processData.oConnect);
-            districtCode = landDataService.GetDistrictTitle(processData.oConnect);
-            provinceCode = landDataService.GetCommuneNameEscaped(processData.oConnect);
+            formattedAddress = landDataService.GetFormattedAddress(processData.oConnect);
+            districtTitle = landDataService.GetDistrictTitle(processData.oConnect);
+            communeNameEscaped = landDataService.GetCommuneNameEscaped(processData.oConnect);
             communeName = textConverter.ConvertToUnicode(landDataService.GetAdminUnitTitleShort(processData.oConnect));
             districtName = textConverter.ConvertToUnicode(landDataService.GetDistrictTitle(processData.oConnect));
             provinceName = textConverter.ConvertToUnicode(landDataService.GetProvinceTitle(processData.oConnect));
