@@ -28,9 +28,9 @@ namespace LIS
             AdvanceProgress(progressBar);
             FillAgriculturalDetailTwo("TKDatNongNghiep");
             AdvanceProgress(progressBar);
-            UpdateAgriculturalGroupOne("TKDatNongNghiep");
+            UpdateAgriculturalSubgroups("TKDatNongNghiep");
             AdvanceProgress(progressBar);
-            UpdateAgriculturalGroupTwo("TKDatNongNghiep");
+            UpdateAgriculturalGroups("TKDatNongNghiep");
             AdvanceProgress(progressBar);
             // The agricultural totals come only after both group updates, so that they add up rows
             // the group steps have already written.
@@ -45,17 +45,17 @@ namespace LIS
             AdvanceProgress(progressBar);
             FillNonAgriculturalDetailTwo("TKDatPhiNongNghiep");
             AdvanceProgress(progressBar);
-            UpdateSummaryGroupOne("TKDatPhiNongNghiep");
+            UpdateCdgRow("TKDatPhiNongNghiep");
             AdvanceProgress(progressBar);
-            UpdateSummaryGroupTwo("TKDatPhiNongNghiep");
+            UpdatePnnRow("TKDatPhiNongNghiep");
             AdvanceProgress(progressBar);
             // The non-agricultural totals come after their group updates, for the same reason as
             // the agricultural totals.
             UpdateAgriculturalFeeTotals();
 
             //Dat dai
-            UpdateSummaryGroupThree("TKDatDai");
-            UpdateSummaryGroupFour("TKDatDai");
+            UpdateCsdRow("TKDatDai");
+            UpdateMvbRow("TKDatDai");
             // The agricultural rows are copied into the overall table only after the agricultural
             // totals are complete, so the copy carries final values.
             CopyAgriculturalLandRows();
@@ -521,7 +521,7 @@ namespace LIS
         }
 
         /// <summary>Subgroups of agricultural land: rice, annual crops, perennial crops, the three forests, aquaculture.</summary>
-        private void UpdateAgriculturalGroupOne(string table)
+        private void UpdateAgriculturalSubgroups(string table)
         {
             SumRows(table, "LUA", "LUC", "LUK", "LUN");
             SumRows(table, "HNK", "BHK", "NHK", "COC");
@@ -533,7 +533,7 @@ namespace LIS
         }
 
         /// <summary>Groups of agricultural land, built on the subgroups: annual crops, production, forestry, all agricultural land.</summary>
-        private void UpdateAgriculturalGroupTwo(string table)
+        private void UpdateAgriculturalGroups(string table)
         {
             SumRows(table, "CHN", "LUA", "HNK");
             SumRows(table, "SXN", "CHN", "CLN");

@@ -13,7 +13,7 @@ namespace LIS
 		/// Each group method sums columns 4 to 18 of the member rows into one parent row. Column by
 		/// column, the parent row takes the sum of its members.
 		/// </summary>
-		private void UpdateSummaryGroupOne(string strTenTable)
+		private void UpdateCdgRow(string strTenTable)
 		{
 			// strTong is declared outside the loop. If a query returns no table or no row, the
 			// column keeps the previous column's sum. SUM over no matching rows gives NULL, which
@@ -37,12 +37,12 @@ namespace LIS
 			}
 		}
 
-		private void UpdateSummaryGroupTwo(string strTenTable)
+		private void UpdatePnnRow(string strTenTable)
 		{
 			string strTong="0";
 			for(columnIndex = 4; columnIndex < 19;columnIndex++)
 			{
-				// CDG is the total written by UpdateSummaryGroupOne, so that method must run
+				// CDG is the total written by UpdateCdgRow, so that method must run
 				// before this one.
 				sqlText ="select sum(["+ columnIndex.ToString()+"]) as a from " + strTenTable + "  where MDSuDung = 'OCT' or MDSuDung = 'CDG' or MDSuDung = 'TON' ";
 				sqlText+= " or MDSuDung = 'TIN' or MDSuDung = 'NTD'  or MDSuDung = 'SON' or MDSuDung = 'MNC' or MDSuDung = 'PNK'   ";
@@ -60,7 +60,7 @@ namespace LIS
 			}
 		}
 
-		private void UpdateSummaryGroupThree(string strTenTable)
+		private void UpdateCsdRow(string strTenTable)
 		{
 			string strTong="0";
 			for(columnIndex = 4; columnIndex < 19;columnIndex++)
@@ -80,7 +80,7 @@ namespace LIS
 			}
 		}
 
-		private void UpdateSummaryGroupFour(string strTenTable)
+		private void UpdateMvbRow(string strTenTable)
 		{
 			string strTong="0";
 			for(columnIndex = 4; columnIndex < 19;columnIndex++)
