@@ -25,7 +25,7 @@ namespace LIS
         /// </summary>
         private void ExportPublicListToExcel(bool dudieukien)
         {
-            int z = 0;
+            int recordCount = 0;
             string dotXD = batchComboBox.Text;
 
             // The date has no zero padding, in day-month-year order. A second export on the same
@@ -334,9 +334,9 @@ namespace LIS
             if (dataAccess.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = dataAccess.oDataSet.Tables[0];
-                // z is the total record count, used to detect the last record so the final page
+                // recordCount is used to detect the last record so the final page
                 // gets its closing border.
-                z = dt.Rows.Count;
+                recordCount = dt.Rows.Count;
 
                 string diaChi = "";
                 string diaChi1 = "";
@@ -534,7 +534,7 @@ namespace LIS
                     #endregion
 
                     // dong ket thuc trang
-                    if ((soday == nhomdau && songoaido == 1) || (soday == nhom && songoaido != 1) || sodong == z - 1)
+                    if ((soday == nhomdau && songoaido == 1) || (soday == nhom && songoaido != 1) || sodong == recordCount - 1)
                     {
                         w.WriteLine(" <Row ss:Height='15.75'> ");
                         ghiORong("s89", 1);
