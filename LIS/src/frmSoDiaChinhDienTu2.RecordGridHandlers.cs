@@ -135,7 +135,7 @@ namespace LIS
         /// straight into the SQL, or empty for every sheet; the second is extra SQL text that must
         /// begin with " and ", as built by SearchRecords.
         /// </summary>
-        private void LoadRecords(string dpTempTemple, string dpKhacTemple)
+        private void LoadRecords(string sheetNo, string filter)
         {
             // The source is detached and the columns cleared first so that each reload does not
             // stack a second set of columns onto the grid.
@@ -145,10 +145,10 @@ namespace LIS
 
             sqlQuery = " SELECT * ";
             sqlQuery = sqlQuery + " FROM  SoDiaChinh Where MSXa  = '" + LIS.Components.GlobalDefining.strMaXa + "' ";
-            if (dpTempTemple!= "")
-             sqlQuery = sqlQuery + " and SoToBanDo = " + dpTempTemple;
+            if (sheetNo!= "")
+             sqlQuery = sqlQuery + " and SoToBanDo = " + sheetNo;
 
-            if (dpKhacTemple != "") sqlQuery +=dpKhacTemple;
+            if (filter != "") sqlQuery +=filter;
 
                 sqlQuery += "  order by SoToBanDo, SoThua ";
                 dataProcessor.ConnectDB(sqlQuery);
