@@ -725,7 +725,7 @@ namespace LIS
             this.txtTToBD.Size = new System.Drawing.Size(50, 22);
             this.txtTToBD.TabIndex = 10;
             this.txtTToBD.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtTToBD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCertNumberKeyDown);
+            this.txtTToBD.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnMapSheetKeyDown);
             // 
             // parcelLabel
             // 

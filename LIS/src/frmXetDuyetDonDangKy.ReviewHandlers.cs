@@ -368,7 +368,7 @@ namespace LIS
 
         /// <summary>
         /// Pressing Enter moves through surname, name, sheet and parcel number, and then to the
-        /// refresh button.
+        /// search button.
         /// </summary>
         private void OnSurnameKeyDown(object sender, KeyEventArgs e)
         {
@@ -387,7 +387,7 @@ namespace LIS
 
         }
 
-        private void OnCertNumberKeyDown(object sender, KeyEventArgs e)
+        private void OnMapSheetKeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
