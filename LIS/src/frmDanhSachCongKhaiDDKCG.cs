@@ -232,7 +232,7 @@ namespace LIS
                     // shares those keys gets the same page and sequence.
                     sqlText = "Update Thuadat set TrangDDKCG = " + j + " , ThuTuDSDDKCG = " + z;
                     sqlText = sqlText + "   Where  SH_BD = " + _dr["SH_BD"].ToString() + "  and Ma_Thua = " + _dr["Ma_Thua"].ToString() + " and Ma_Xa = '" + LIS.Components.GlobalDefining.strMaXa + "'";
-                    bool kt = processData.DoSQL(sqlText);
+                    processData.DoSQL(sqlText);
                     progressCounter += 1;
                     // The bar's Maximum is 100 and Step is 1. It is rewound every 101 rows, so
                     // long lists cycle the bar instead of stopping at full. progressCounter is a

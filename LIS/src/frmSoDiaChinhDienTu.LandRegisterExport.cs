@@ -84,7 +84,7 @@ namespace LIS
             string path = Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\" + LIS.Components.GlobalDefining.strMaXa + "SDC";
             if (!Directory.Exists(path))
             {
-                DirectoryInfo di = Directory.CreateDirectory(path);
+                Directory.CreateDirectory(path);
             }
             path = path + "\\" + LIS.Components.GlobalDefining.strMaXa + "-" + "SoDiaChinhDienTu.xls";
             StreamWriter sw = new StreamWriter(path);

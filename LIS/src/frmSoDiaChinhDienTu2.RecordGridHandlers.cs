@@ -316,13 +316,13 @@ namespace LIS
                 bSuccessed = int.TryParse(parcelToTextBox.Text, out iSoThuaDen);
                 if (iToBD == 0)
                 {
-                    DialogResult dlr = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !",LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !",LIS.Components.GlobalDefining.messCaption);
                     return;
 
                 }
                 if (iSoThuaTu == 0)
                 {
-                    DialogResult dlr = MessageBox.Show("Vui lòng nhập số thứ tự thửa đất !",LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng nhập số thứ tự thửa đất !",LIS.Components.GlobalDefining.messCaption);
                     return;
 
                 }
@@ -385,13 +385,13 @@ namespace LIS
 
             if (iToBD == 0)
             {
-                DialogResult dlr = MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng nhập số hiệu tờ bản đồ !", LIS.Components.GlobalDefining.messCaption);
                 return;
 
             }
             if (iSoThuaTu == 0)
             {
-                DialogResult dlr = MessageBox.Show("Vui lòng nhập số thứ tự thửa đất !", LIS.Components.GlobalDefining.messCaption);
+                MessageBox.Show("Vui lòng nhập số thứ tự thửa đất !", LIS.Components.GlobalDefining.messCaption);
                 return;
 
             }

@@ -48,12 +48,12 @@ namespace LIS
                             if (GetAgriculturalColumn(intMaDTSD) != "" && dr["Ma_MDSD"].ToString() != "")
                             {
                                 sqlText = "Update TKDatNongNghiep set " + GetAgriculturalColumn(intMaDTSD) + " = " + dTich.ToString(System.Globalization.CultureInfo.InvariantCulture)  + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
-                                bool blnRun = processData.DoSQL(sqlText);
+                                processData.DoSQL(sqlText);
                             }
                             if (GetAgriculturalFeeColumn(intMaDTSD) != "" && dr["Ma_MDSD"].ToString() != "")
                             {
                                 sqlText = "Update TKDatPhiNongNghiep set " + GetAgriculturalFeeColumn(intMaDTSD) + " = " + dTich.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where MDSuDung = '" + EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
-                                bool blnRun = processData.DoSQL(sqlText);
+                                processData.DoSQL(sqlText);
                             }
                             if (GetLandColumn(intMaDTSD) != "" && dr["Ma_MDSD"].ToString() != "")
                             {
@@ -116,7 +116,7 @@ namespace LIS
                                     // before.
                                     sqlText = "Update TKChuSuDung2 set [" + GetUserCountColumn(intMaDTSD) + "] = " + intCountThua + " Where MDSuDung = '";
                                     sqlText += EscapeSql(dr["Ma_MDSD"].ToString()) + "'";
-                                    bool blnRun = processData.DoSQL(sqlText);
+                                    processData.DoSQL(sqlText);
                                     stepCounter++;
                                     if (stepCounter > 100) { stepCounter = 0; Progress.Value = 0; }
                                     Progress.PerformStep();

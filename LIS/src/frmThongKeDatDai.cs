@@ -168,7 +168,7 @@ namespace LIS
 								// is written as 0.
 								strTong = string.IsNullOrEmpty(myDR[i - 1].ToString()) ? "0" : Convert.ToString(myDR[i - 1], CultureInfo.InvariantCulture);
 								sqlText = "Update TKDatDai  set [" + i.ToString() + "] = " + strTong + " Where MDSuDung = '" + maMDSuDung + "'";
-								bool AA = processData.DoSQL(sqlText);
+								processData.DoSQL(sqlText);
 								strTong = "";
 							}
 						}
@@ -182,7 +182,7 @@ namespace LIS
 								strTong = string.IsNullOrEmpty(myDR[i - 1].ToString()) ? "0" : Convert.ToString(myDR[i - 1], CultureInfo.InvariantCulture);
 								int X = i + 1;
 								sqlText = "Update TKDatDai  set [" + X.ToString() + "] = " + strTong + " Where MDSuDung = '" + maMDSuDung + "'";
-								bool AA = processData.DoSQL(sqlText);
+								processData.DoSQL(sqlText);
 								strTong = "";
 							}
 						}

@@ -34,7 +34,7 @@ namespace LIS
             string nameFolder = Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\CongKhaiXetDuyet";
             if (!Directory.Exists(nameFolder))
             {
-                DirectoryInfo di = Directory.CreateDirectory(nameFolder);
+                Directory.CreateDirectory(nameFolder);
             }
             string nameFile = "";
             if (dudieukien == true)

@@ -57,10 +57,10 @@ namespace LIS
                 {
                     ListViewItem lv = this.ownerListView.Items[i];
                     ListViewItem lvItem = new ListViewItem(lv.SubItems[0].Text);
-                    ListViewItem.ListViewSubItem oItem = lvItem.SubItems.Add(lv.SubItems[1].Text);
+                    lvItem.SubItems.Add(lv.SubItems[1].Text);
                     lvItem.SubItems.Add(lv.SubItems[2].Text);
-                    ListViewItem.ListViewSubItem oItem1 = lvItem.SubItems.Add(lv.SubItems[3].Text);
-                    ListViewItem lvItem1 = this.approvedList.Items.Add(lvItem);
+                    lvItem.SubItems.Add(lv.SubItems[3].Text);
+                    this.approvedList.Items.Add(lvItem);
                 }
             }
             // Removal walks backwards so that deleting an item does not shift the indexes still to
@@ -87,9 +87,9 @@ namespace LIS
                 {
                     ListViewItem lv = this.approvedList.Items[i];
                     ListViewItem lvItem = new ListViewItem(lv.SubItems[0].Text);
-                    ListViewItem.ListViewSubItem oItem = lvItem.SubItems.Add(lv.SubItems[1].Text);
-                    ListViewItem.ListViewSubItem oItem1 = lvItem.SubItems.Add(lv.SubItems[2].Text);
-                    ListViewItem.ListViewSubItem oItem2 = lvItem.SubItems.Add(lv.SubItems[3].Text);
+                    lvItem.SubItems.Add(lv.SubItems[1].Text);
+                    lvItem.SubItems.Add(lv.SubItems[2].Text);
+                    lvItem.SubItems.Add(lv.SubItems[3].Text);
                     this.approvedList.Items[i].Remove();
                 }
             }
@@ -284,7 +284,7 @@ namespace LIS
                         this.LoadOwnersByVillage("");
                         this.batchComboBox.Text = "";
                         this.LoadReviewRounds();
-                        DialogResult result = System.Windows.Forms.MessageBox.Show("Đã xóa đợt xét duyệt này !", GlobalDefining.messCaption);
+                        System.Windows.Forms.MessageBox.Show("Đã xóa đợt xét duyệt này !", GlobalDefining.messCaption);
                     }
                     catch
                     {
@@ -304,10 +304,10 @@ namespace LIS
             {
                 ListViewItem lv = this.ownerListView.Items[i];
                 ListViewItem lvItem = new ListViewItem(lv.SubItems[0].Text);
-                ListViewItem.ListViewSubItem oItem = lvItem.SubItems.Add(lv.SubItems[1].Text);
-                ListViewItem.ListViewSubItem oItem1 = lvItem.SubItems.Add(lv.SubItems[2].Text);
-                ListViewItem.ListViewSubItem oItem2 = lvItem.SubItems.Add(lv.SubItems[3].Text);
-                ListViewItem lvItem1 = this.approvedList.Items.Add(lvItem);
+                lvItem.SubItems.Add(lv.SubItems[1].Text);
+                lvItem.SubItems.Add(lv.SubItems[2].Text);
+                lvItem.SubItems.Add(lv.SubItems[3].Text);
+                this.approvedList.Items.Add(lvItem);
             }
             this.ownerListView.Items.Clear();
             this.approvedCountLabel.Text = "Có " + this.approvedList.Items.Count.ToString() + " Chủ sử dụng được xét duyệt";

@@ -55,7 +55,7 @@ namespace LIS
 			{
 				if (dataReader["soChu"].ToString() != "")
 				{
-					bool kq = int.TryParse(dataReader["soChu"].ToString(), out sochu);
+					int.TryParse(dataReader["soChu"].ToString(), out sochu);
 				}
 			}
 			command.Dispose();
@@ -95,11 +95,11 @@ namespace LIS
 			{
 				if (dataReader["DienTich"].ToString() != "")
 				{
-					bool kq = double.TryParse(dataReader["DienTich"].ToString(), out d);
+					double.TryParse(dataReader["DienTich"].ToString(), out d);
 				}
 				if (dataReader["DatO"].ToString() != "")
 				{
-					bool kq = double.TryParse(dataReader["DatO"].ToString(), out dct);
+					double.TryParse(dataReader["DatO"].ToString(), out dct);
 				}
 			}
 			// The remaining area is the total eligible area minus the residential area. For
