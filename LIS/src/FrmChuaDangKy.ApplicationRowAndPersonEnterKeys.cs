@@ -44,26 +44,26 @@ namespace LIS
                 // An empty owner field is replaced by 13 spaces so the labels keep their printed
                 // positions. For example, a missing ID number still leaves "CMND số: " followed by
                 // a blank gap.
-                if (emergencyTextBox.Text.Trim() != string.Empty)
-                {   birthYear += emergencyTextBox.Text.Trim();
+                if (birthYearTextBox.Text.Trim() != string.Empty)
+                {   birthYear += birthYearTextBox.Text.Trim();
                 }
                 else
                     birthYear += "             ";
                 birthYear += "     CMND số: ";
-                if (CodeTextBox.Text.Trim() != string.Empty)
-                { birthYear += CodeTextBox.Text.Trim();
+                if (idNumberTextBox.Text.Trim() != string.Empty)
+                { birthYear += idNumberTextBox.Text.Trim();
                 }
                 else
                     birthYear += "             ";
                 birthYear += "    cấp ngày: ";
-                if (zipTextBox.Text.Trim() != string.Empty)
-                { birthYear += zipTextBox.Text.Trim();
+                if (idIssueDateTextBox.Text.Trim() != string.Empty)
+                { birthYear += idIssueDateTextBox.Text.Trim();
                 }
                 else
                     birthYear += "             ";
                 birthYear += "     tại Công an ";
-                if (insuranceNoTextBox.Text.Trim() != string.Empty)
-                { birthYear += textFormatter.Caseinput(insuranceNoTextBox.Text.Trim());
+                if (idIssuePlaceTextBox.Text.Trim() != string.Empty)
+                { birthYear += textFormatter.Caseinput(idIssuePlaceTextBox.Text.Trim());
                     
                 }
                 else
@@ -71,7 +71,7 @@ namespace LIS
                 selectedRow["ThongTinChu1"] = birthYear ;
                 // When the spouse name is empty, the spouse title is blank. The spouse detail line
                 // below is still built with blank padding.
-                if (insuranceTextBox.Text.Trim() != string.Empty)
+                if (spouseNameTextBox.Text.Trim() != string.Empty)
                 {
                     // For a household, the spouse title takes the gender opposite to the owner's.
                     // An owner marked male gets "Bà ".
@@ -85,7 +85,7 @@ namespace LIS
                     }
                     else
                     {
-                        if (cardCheckBox.Checked)
+                        if (hasSpouseCheckBox.Checked)
                         {
                             birthYear = "Họ tên vợ hoặc chồng: ";
                             if(maleCheck.Checked)
@@ -96,7 +96,7 @@ namespace LIS
                         else
                         {
                         birthYear = "";
-                        if(agreeCheckBox.Checked)
+                        if(coOwnerFemaleCheckBox.Checked)
                             birthYear += "Ông ";
                         else
                             birthYear += "Bà ";
@@ -106,32 +106,32 @@ namespace LIS
                 else
                     birthYear = "" ;
                 selectedRow["TieuDeHoTen2"] = birthYear;
-                selectedRow["HoTen2"] = textFormatter.Caseinput(insuranceTextBox.Text).ToUpper();
+                selectedRow["HoTen2"] = textFormatter.Caseinput(spouseNameTextBox.Text).ToUpper();
                 birthYear = "Sinh năm: ";
-                if (jobTitleTextBox.Text.Trim() != string.Empty)
+                if (spouseBirthYearTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += jobTitleTextBox.Text.Trim();
+                    birthYear += spouseBirthYearTextBox.Text.Trim();
                 }
                 else
                     birthYear += "             ";
                 birthYear += "     CMND số: ";
-                if (ItemTextBox.Text.Trim() != string.Empty)
+                if (spouseIdNumberTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += ItemTextBox.Text.Trim();
+                    birthYear += spouseIdNumberTextBox.Text.Trim();
                 }
                 else
                     birthYear += "             ";
                 birthYear += "    cấp ngày: ";
-                if (reportCommentTextBox.Text.Trim() != string.Empty)
+                if (spouseIdIssueDateTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += reportCommentTextBox.Text.Trim();
+                    birthYear += spouseIdIssueDateTextBox.Text.Trim();
                 }
                 else
                     birthYear += "             ";
                 birthYear += "     tại Công an ";
-                if (reportSubtitleTextBox.Text.Trim() != string.Empty)
+                if (spouseIdIssuePlaceTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear +=  textFormatter.Caseinput(reportSubtitleTextBox.Text.Trim());
+                    birthYear +=  textFormatter.Caseinput(spouseIdIssuePlaceTextBox.Text.Trim());
                 }
                 else
                     birthYear += "             ";
@@ -140,28 +140,28 @@ namespace LIS
                 // The address text is compared against three fixed spellings. A match means the
                 // typed hamlet text is used as it stands, with no appended address. Any other
                 // value gets the optional house/street prefix and the address suffix.
-                if (bloodTypeComboBox.Text== "X©m canh" || bloodTypeComboBox.Text== "x©m canh" || bloodTypeComboBox.Text== "X©m Canh")
-                    birthYear = relativeTextBox.Text;
+                if (placeNameComboBox.Text== "X©m canh" || placeNameComboBox.Text== "x©m canh" || placeNameComboBox.Text== "X©m Canh")
+                    birthYear = ownerAddressTextBox.Text;
                 else
-                { if (relativeNameTextBox.Text.Trim() != string.Empty)
-                    birthYear = relativeNameTextBox.Text.Trim() + " ";
+                { if (houseNumberTextBox.Text.Trim() != string.Empty)
+                    birthYear = houseNumberTextBox.Text.Trim() + " ";
                 else
                     birthYear = "";
-                birthYear = birthYear + bloodTypeComboBox.Text + " " + address;
+                birthYear = birthYear + placeNameComboBox.Text + " " + address;
                 }
                 selectedRow["DiaChi1"] =   textFormatter.Caseinput(birthYear);
-                selectedRow["DiaChiDat"] = textFormatter.Caseinput(contactTypeComboBox.Text + " " + address);
+                selectedRow["DiaChiDat"] = textFormatter.Caseinput(parcelPlaceNameComboBox.Text + " " + address);
                 // A typed address 2 wins. Otherwise DiaChi2 reuses the same text that was just
                 // stored in DiaChi1.
-                if (weightTextBox.Text.Trim()!=string.Empty)
-                    selectedRow["DiaChi2"] = textFormatter.Caseinput(weightTextBox.Text.Trim()); 
+                if (spouseAddressTextBox.Text.Trim()!=string.Empty)
+                    selectedRow["DiaChi2"] = textFormatter.Caseinput(spouseAddressTextBox.Text.Trim()); 
                 else
                     selectedRow["DiaChi2"] = textFormatter.Caseinput(birthYear);
                 // The certificate name defaults to the owner's full name when its own box is
                 // empty. Unlike other checks, this one does not trim, so a box holding only spaces
                 // counts as filled.
-                if (reportSubjectTextBox.Text != string.Empty)
-                    birthYear = textFormatter.Caseinput(reportSubjectTextBox.Text);
+                if (organisationNameTextBox.Text != string.Empty)
+                    birthYear = textFormatter.Caseinput(organisationNameTextBox.Text);
                 else
                     birthYear = textFormatter.Caseinput(surnameBox.Text + " " + givenNameBox.Text);
                 selectedRow["TENTC"] = textFormatter.Caseinput(birthYear.ToUpper());
@@ -174,43 +174,43 @@ namespace LIS
                 selectedRow["DienTich"] = double.Parse(areaBox.Text.Trim());
                 else
                     selectedRow["DienTich"] = 0;
-                selectedRow["NguonGoc"] = textFormatter.Caseinput(exportCellTextBox.Text);
+                selectedRow["NguonGoc"] = textFormatter.Caseinput(landUseOriginTextBox.Text);
                 selectedRow["MDSuDung"] = textFormatter.Caseinput(birthYear);
                 // A selected value of "0" forces an empty usage term, even when the term box has
                 // text.
-                if (miscComboBox.SelectedValue.ToString() == "0")
+                if (applicationTypeComboBox.SelectedValue.ToString() == "0")
                 {
                         selectedRow["HanSuDung"] = "" ;
                 }
                 else
-                {if (exportSuffixTextBox.Text.Trim() != string.Empty)
-                    selectedRow["HanSuDung"] = textFormatter.Caseinput(exportSuffixTextBox.Text);
+                {if (usePeriodTextBox.Text.Trim() != string.Empty)
+                    selectedRow["HanSuDung"] = textFormatter.Caseinput(usePeriodTextBox.Text);
                 else
                     selectedRow["HanSuDung"] = "";
                 }
-                selectedRow["HanCheQSD"] = textFormatter.Caseinput(billingDateTextBox.Text);
+                selectedRow["HanCheQSD"] = textFormatter.Caseinput(useRightLimitTextBox.Text);
                 
-                selectedRow["ToCu"] = notesTextBox.Text;
-                selectedRow["ThuaCu"] = balanceTextBox.Text;
+                selectedRow["ToCu"] = oldMapSheetTextBox.Text;
+                selectedRow["ThuaCu"] = oldParcelTextBox.Text;
 
                 // Same empty-to-zero rule as the current area. The previous land area and previous
                 // residential area are parsed independently.
-                if (discountTextBox.Text.Trim() != string.Empty)
-                    selectedRow["DienTichCu"] = double.Parse(discountTextBox.Text.Trim());
+                if (oldAreaTextBox.Text.Trim() != string.Empty)
+                    selectedRow["DienTichCu"] = double.Parse(oldAreaTextBox.Text.Trim());
                 else
                     selectedRow["DienTichCu"] = 0;
-                if (priceTextBox.Text.Trim() != string.Empty)
-                    selectedRow["DienTichThoCu"] = double.Parse(priceTextBox.Text.Trim());
+                if (oldResidentialAreaTextBox.Text.Trim() != string.Empty)
+                    selectedRow["DienTichThoCu"] = double.Parse(oldResidentialAreaTextBox.Text.Trim());
                 else
                     selectedRow["DienTichThoCu"] = 0;
-                selectedRow["MDSDCu"] = unitTextBox.Text;
-                selectedRow["SoPhatHanhCu"] = paidTextBox.Text;
-                selectedRow["SoVaoSoGCNCu"] = totalTextBox.Text;
-                selectedRow["CoQuanCapCu"] = textFormatter.Caseinput(routeTextBox.Text);
-                selectedRow["NgayCapCu"] = instructionTextBox.Text;
-                selectedRow["HanSuDungCu"] = quantityTextBox.Text;
-                selectedRow["LyDo"] = textFormatter.Caseinput(exportRowTextBox.Text);
-                selectedRow["GiayToKemTheo"] = textFormatter.Caseinput(dosageTextBox.Text);
+                selectedRow["MDSDCu"] = oldPurposeTextBox.Text;
+                selectedRow["SoPhatHanhCu"] = oldSerialNumberTextBox.Text;
+                selectedRow["SoVaoSoGCNCu"] = oldRegisterNumberTextBox.Text;
+                selectedRow["CoQuanCapCu"] = textFormatter.Caseinput(oldIssuerTextBox.Text);
+                selectedRow["NgayCapCu"] = oldIssueDateTextBox.Text;
+                selectedRow["HanSuDungCu"] = oldUsePeriodTextBox.Text;
+                selectedRow["LyDo"] = textFormatter.Caseinput(changeReasonTextBox.Text);
+                selectedRow["GiayToKemTheo"] = textFormatter.Caseinput(attachedPapersTextBox.Text);
                  // The three administrative names are read through DatabaseHelper.oConnect each
                  // time a row is built. The district and province names are upper-cased, and the
                  // commune name is not.
@@ -249,77 +249,77 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                emergencyTextBox.Focus();
+                birthYearTextBox.Focus();
             }
         }
         private void OnBirthYearOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                miscOtherTextBox.Focus();
+                deathYearTextBox.Focus();
             }
         }
         private void OnIdCardPlaceOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                reportLayoutComboBox.Focus();
+                idTypeComboBox.Focus();
             }
         }
         private void OnIdCardNumberOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                CodeTextBox.Focus();
+                idNumberTextBox.Focus();
             }
         }
         private void OnIssueDateOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                zipTextBox.Focus();
+                idIssueDateTextBox.Focus();
             }
         }
         private void OnIssuePlaceOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                insuranceNoTextBox.Focus();
+                idIssuePlaceTextBox.Focus();
             }
         }
         private void OnSpouseNameOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                prescriptionTypeComboBox.Focus();
+                ethnicityComboBox.Focus();
             }
         }
         private void OnAddressOneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                relativeNameTextBox.Focus();
+                houseNumberTextBox.Focus();
             }
         }
         private void OnAddressTwoEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                weightTextBox.Focus();
+                spouseAddressTextBox.Focus();
             }
         }
         private void OnAddressNoteEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                relativeTextBox.Focus();
+                ownerAddressTextBox.Focus();
             }
         }
         private void OnCommuneEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                heightTextBox.Focus();
+                placeCodeTextBox.Focus();
             }
         }
         private void OnCommuneCodeEnterKey(object sender, KeyEventArgs e)
@@ -328,44 +328,44 @@ namespace LIS
             {
                 // Focus moves before the lookup. If the code is rejected, the catch sends focus
                 // back to the code box.
-                commentTextBox.Focus();
-                if (heightTextBox.Text != string.Empty)
+                nationalityTextBox.Focus();
+                if (placeCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // Assigning SelectedValue runs inside the try. If anything in this block
                         // throws, the catch shows the "no such place code" message and returns
                         // focus to the code box. Nothing that was already assigned is rolled back.
-                        bloodTypeComboBox.SelectedValue = heightTextBox.Text;
-                        if (insuranceTextBox.Text != "")
+                        placeNameComboBox.SelectedValue = placeCodeTextBox.Text;
+                        if (spouseNameTextBox.Text != "")
                         {
                             // Address 2 is only prefilled when a spouse name has been entered. For
                             // the three fixed spellings the field is cleared so the hamlet handler
                             // can fill it later.
-                            if (bloodTypeComboBox.Text != "x©m canh" && bloodTypeComboBox.Text != "X©m canh" && bloodTypeComboBox.Text != "X©m Canh")
+                            if (placeNameComboBox.Text != "x©m canh" && placeNameComboBox.Text != "X©m canh" && placeNameComboBox.Text != "X©m Canh")
                             {
-                                if (relativeNameTextBox.Text != "")
-                                    weightTextBox.Text = relativeNameTextBox.Text + "," + bloodTypeComboBox.Text + ", " + provinceName;
+                                if (houseNumberTextBox.Text != "")
+                                    spouseAddressTextBox.Text = houseNumberTextBox.Text + "," + placeNameComboBox.Text + ", " + provinceName;
                                 else
-                                    weightTextBox.Text = bloodTypeComboBox.Text + ", " + provinceName;
+                                    spouseAddressTextBox.Text = placeNameComboBox.Text + ", " + provinceName;
                             }
                             else
                             {
-                                weightTextBox.Text = "";
+                                spouseAddressTextBox.Text = "";
                             }
                         }
                         // This runs whether or not a spouse name exists. Any value other than the
                         // three spellings clears the hamlet text, so stale hamlet input never
                         // reaches DiaChi1 or DiaChi2.
-                        if (bloodTypeComboBox.Text.Trim() != "X©m canh" && bloodTypeComboBox.Text.Trim() != "x©m canh" && bloodTypeComboBox.Text.Trim() != "X©m Canh")
+                        if (placeNameComboBox.Text.Trim() != "X©m canh" && placeNameComboBox.Text.Trim() != "x©m canh" && placeNameComboBox.Text.Trim() != "X©m Canh")
                         {
-                            relativeTextBox.Text = "";
+                            ownerAddressTextBox.Text = "";
                         }
                     }
                     catch
                     {
                         DialogResult dlr = MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!",LIS.Components.GlobalDefining.messCaption);
-                        heightTextBox.Focus();
+                        placeCodeTextBox.Focus();
                     }
                 }
             }
@@ -374,39 +374,39 @@ namespace LIS
         {
             if (e.KeyChar == (char)13)
             {
-                if (heightTextBox.Text != string.Empty)
+                if (placeCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // This mirrors the KeyDown handler, but it also moves focus according to
                         // the branch taken. If both handlers are wired, the lookup runs twice on
                         // one Enter press. The focus set here is applied last.
-                        bloodTypeComboBox.SelectedValue = heightTextBox.Text;
-                        if (insuranceTextBox.Text != "")
+                        placeNameComboBox.SelectedValue = placeCodeTextBox.Text;
+                        if (spouseNameTextBox.Text != "")
                         {
-                            if (bloodTypeComboBox.Text != "x©m canh" && bloodTypeComboBox.Text != "X©m canh" && bloodTypeComboBox.Text != "X©m Canh")
+                            if (placeNameComboBox.Text != "x©m canh" && placeNameComboBox.Text != "X©m canh" && placeNameComboBox.Text != "X©m Canh")
                             {
-                                if (relativeNameTextBox.Text != "")
-                                    weightTextBox.Text = relativeNameTextBox.Text + "," + bloodTypeComboBox.Text + ", " + provinceName;
+                                if (houseNumberTextBox.Text != "")
+                                    spouseAddressTextBox.Text = houseNumberTextBox.Text + "," + placeNameComboBox.Text + ", " + provinceName;
                                 else
-                                    weightTextBox.Text = bloodTypeComboBox.Text + ", " + provinceName;
-                                weightTextBox.Focus() ;
+                                    spouseAddressTextBox.Text = placeNameComboBox.Text + ", " + provinceName;
+                                spouseAddressTextBox.Focus() ;
                             }
                             else
                             {
-                                relativeTextBox.Focus();
-                                weightTextBox.Text = "";
+                                ownerAddressTextBox.Focus();
+                                spouseAddressTextBox.Text = "";
                             }
                         }
-                        if (bloodTypeComboBox.Text.Trim() != "X©m canh" && bloodTypeComboBox.Text.Trim() != "x©m canh" && bloodTypeComboBox.Text.Trim() != "X©m Canh")
+                        if (placeNameComboBox.Text.Trim() != "X©m canh" && placeNameComboBox.Text.Trim() != "x©m canh" && placeNameComboBox.Text.Trim() != "X©m Canh")
                         {
-                            relativeTextBox.Text = "";
+                            ownerAddressTextBox.Text = "";
                         }
                     }
                     catch
                     {
                         MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-                        heightTextBox.Focus();
+                        placeCodeTextBox.Focus();
                     }
                 }
             } 
@@ -415,19 +415,19 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                commentTextBox.Focus();
+                nationalityTextBox.Focus();
             }
         }
         private void OnHamletEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                refundStatusTextBox.Focus();
+                telephoneTextBox.Focus();
                 // For the three fixed spellings, address 2 copies the hamlet text as typed. This
                 // is the same rule BuildApplicationRow applies when building DiaChi1.
-                if (bloodTypeComboBox.Text == "x©m canh" || bloodTypeComboBox.Text == "X©m canh" || bloodTypeComboBox.Text == "X©m Canh")
+                if (placeNameComboBox.Text == "x©m canh" || placeNameComboBox.Text == "X©m canh" || placeNameComboBox.Text == "X©m Canh")
                 {
-                    weightTextBox.Text = relativeTextBox.Text;
+                    spouseAddressTextBox.Text = ownerAddressTextBox.Text;
                 }
             }
         }
@@ -435,42 +435,42 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                reportRecipientTextBox.Focus();
+                householdBookTextBox.Focus();
             }
         }
         private void OnOldLandAreaEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                districtTextBox.Focus();
+                householdBookDateTextBox.Focus();
             }
         }
         private void OnLandCodeEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                cityTextBox.Focus();
+                ownerOccupationTextBox.Focus();
             }
         }
         private void OnSecondOwnerNameEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                insuranceTextBox.Focus();
+                spouseNameTextBox.Focus();
             }
         }
         private void OnBirthYearTwoEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                jobTitleTextBox.Focus();
+                spouseBirthYearTextBox.Focus();
             }
         }
         private void OnIdCardTwoEnterKey(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                miscFlagTextBox.Focus();
+                spouseDeathYearTextBox.Focus();
             }
         }
     }

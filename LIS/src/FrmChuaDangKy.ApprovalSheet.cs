@@ -15,9 +15,9 @@ namespace LIS
 
             string strNameFile = strCSD;
             string Lb_ChuSH_Temp = "CHỦ HỘ";
-            string Vc = "sinh năm " + emergencyTextBox.Text + ", CMND số " + CodeTextBox.Text;
-            string Vo = "sinh năm " + jobTitleTextBox.Text + ", CMND số " + ItemTextBox.Text;
-            string HUH = System.Security.SecurityElement.Escape(textFormatter.Chuyen_Lib(insuranceTextBox.Text));
+            string Vc = "sinh năm " + birthYearTextBox.Text + ", CMND số " + idNumberTextBox.Text;
+            string Vo = "sinh năm " + spouseBirthYearTextBox.Text + ", CMND số " + spouseIdNumberTextBox.Text;
+            string HUH = System.Security.SecurityElement.Escape(textFormatter.Chuyen_Lib(spouseNameTextBox.Text));
             // With no spouse name, the spouse's birth year and ID text is blanked, so the spouse
             // row does not show a dangling "sinh năm , CMND số".
             if (HUH.Trim() == "")
@@ -27,8 +27,8 @@ namespace LIS
             int Stt = 0;
 
             string strTinh_Thanh_Pho, StrDC;
-            strTinh_Thanh_Pho = bloodTypeComboBox.Text.Trim();
-            StrDC  = bloodTypeComboBox.Text;
+            strTinh_Thanh_Pho = placeNameComboBox.Text.Trim();
+            StrDC  = placeNameComboBox.Text;
             // An empty selection falls back to "CN", so the per-address folder name below is never
             // empty.
             if (StrDC == "") StrDC = "CN";
@@ -60,16 +60,16 @@ namespace LIS
             // remarks.
             if (strAddress == "X©m canh" || strAddress == "X©m Canh" || strAddress == "x©m canh")
             {
-                strAddress = relativeTextBox.Text;
+                strAddress = ownerAddressTextBox.Text;
             }
             else
             {
                 // For all other selections the address reads selection, then remarks, prefixed by
                 // the relative-name text when that field is not blank.
                 strAddress = strAddress + ", " + remarks;
-                if (relativeNameTextBox.Text.Trim() != "")
+                if (houseNumberTextBox.Text.Trim() != "")
                 {
-                    strAddress = relativeNameTextBox.Text + " " + strAddress;
+                    strAddress = houseNumberTextBox.Text + " " + strAddress;
                 }
             }
             // The address is converted after it has been assembled, so every piece goes through
@@ -884,7 +884,7 @@ namespace LIS
                 birthYear = birthYear + " from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 // Single quotes in the owner code are doubled before the value goes into the SQL
                 // literal, so a quote in the text cannot end the string early.
-                birthYear = birthYear + " and Ma_CSD = '" + emergencyPhoneTextBox.Text.Replace("'", "''") + "'";
+                birthYear = birthYear + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
                 // ConnectDB runs the query and fills processData.oDataSet, and the first table of
                 // that dataset is read.
                 processData.ConnectDB(birthYear);

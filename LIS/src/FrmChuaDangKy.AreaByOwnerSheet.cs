@@ -35,11 +35,11 @@ namespace LIS
             int n = 0;
             // The combo text serves three purposes: the sub-folder name, the unit line under the
             // owner's name, and the title of the first signature block.
-            string tendv = bloodTypeComboBox.Text.Trim();
+            string tendv = placeNameComboBox.Text.Trim();
             // This keeps the untouched combo text for the signature title, because tendv is
             // rewritten below.
             string diadanh = tendv;
-            string tendm = bloodTypeComboBox.Text;
+            string tendm = placeNameComboBox.Text;
             // An empty combo still gives a non-empty sub-folder name, so the path never ends in a
             // bare separator.
             if(tendm=="") tendm="CN";
@@ -69,16 +69,16 @@ namespace LIS
                 {
                     // For these values, the unit line is just the relative text box, with no
                     // remarks and no prefix.
-                    tendv=relativeTextBox.Text;
+                    tendv=ownerAddressTextBox.Text;
                 }
                 else{
                     // Otherwise the unit line is the combo text followed by ", " and the remarks.
                     tendv=tendv+", "+remarks;
                         // When a relative name is given, it goes in front, separated by one space.
                         // An empty or blank box adds nothing.
-                        if(relativeNameTextBox.Text.Trim()!="")
+                        if(houseNumberTextBox.Text.Trim()!="")
                         {
-                            tendv=relativeNameTextBox.Text+" "+tendv;
+                            tendv=houseNumberTextBox.Text+" "+tendv;
                         }
                 }
                 tendv=System.Security.SecurityElement.Escape(textFormatter.removeAccent(tendv));
@@ -823,7 +823,7 @@ FileTK.WriteLine(" </Row> ");
 birthYear=" Select SH_BD, Ma_Thua, Dien_Tich,DienTichTho,  Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '"+LIS.Components.GlobalDefining.strMaXa+"'";
 // The owner code comes from this text box, with each single quote doubled so a name containing an
 // apostrophe stays inside the string literal.
-birthYear=birthYear+" and Ma_CSD = '"+emergencyPhoneTextBox.Text.Replace("'","''")+"'";
+birthYear=birthYear+" and Ma_CSD = '"+ownerCodeTextBox.Text.Replace("'","''")+"'";
 // The results land in processData.oDataSet. The check below guards against the call leaving no
 // table, in which case no parcel rows are written.
 processData.ConnectDB(birthYear);

@@ -31,9 +31,9 @@ namespace LIS
             double kekhai = 0;
             double dtchung = 0;
             bool dt1 = double.TryParse(areaBox.Text.Trim(), out dt);
-            bool dt2 = double.TryParse(PaidTextBox.Text.Trim(), out dthuc);
-            bool dt3 = double.TryParse(BalanceTextBox.Text.Trim(), out kekhai);
-            bool dt4 = double.TryParse(DiscountTextBox.Text.Trim(), out dtchung);
+            bool dt2 = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dthuc);
+            bool dt3 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out kekhai);
+            bool dt4 = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dtchung);
             // The check is strictly greater than zero, so an area of exactly 0 is rejected and the
             // error box is shown.
             if (dt > 0)
@@ -58,9 +58,9 @@ namespace LIS
             double kekhai = 0;
             double dtchung = 0;
             bool dt1 = double.TryParse(areaBox.Text.Trim(), out dt);
-            bool dt2 = double.TryParse(PaidTextBox.Text.Trim(), out dthuc);
-            bool dt3 = double.TryParse(BalanceTextBox.Text.Trim(), out kekhai);
-            bool dt4 = double.TryParse(DiscountTextBox.Text.Trim(), out dtchung);
+            bool dt2 = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dthuc);
+            bool dt3 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out kekhai);
+            bool dt4 = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dtchung);
             if (dt > 0)
             {
             }
@@ -77,24 +77,24 @@ namespace LIS
         /// </summary>
         string BuildUpdateSqlOne()
         {
-            // The area comes from PaidTextBox when DeductionGroupBox is shown, and from areaBox
+            // The area comes from purpose1AreaTextBox when purpose2GroupBox is shown, and from areaBox
             // otherwise. If parsing fails, the area stays 0.
             double Chung = 0;
-            if (!DeductionGroupBox.Visible)
+            if (!purpose2GroupBox.Visible)
                 double.TryParse(areaBox.Text.Trim(), out Chung);
             else
-                double.TryParse(PaidTextBox.Text.Trim(), out Chung);
+                double.TryParse(purpose1AreaTextBox.Text.Trim(), out Chung);
             this.birthYear = "Update MucDichSuDung Set ";
             this.birthYear += " DienTich = " + Chung.ToString(CultureInfo.InvariantCulture) + " ";
             // If this throws, birthYear keeps the partial statement built so far.
-            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(contactNoteTextBox.Text);
-            if (exportDelimiterTextBox.Text != "")
+            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
+            if (purposeCodeTextBox.Text != "")
             {
                 // Single quotes are doubled so the text stays inside the SQL string literal.
-                this.birthYear += ",  MucDichSuDung = '" + exportDelimiterTextBox.Text.Replace("'", "''") + "'";
+                this.birthYear += ",  MucDichSuDung = '" + purposeCodeTextBox.Text.Replace("'", "''") + "'";
                 // GetLandTypeCode receives the text before quotes are doubled, and its result is
                 // inserted between quotes as returned.
-                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(exportDelimiterTextBox.Text) + "'";
+                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(purposeCodeTextBox.Text) + "'";
             }
             else this.birthYear += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             // The certificate purpose is chosen in this order: the explicit entry first, then a
@@ -103,125 +103,125 @@ namespace LIS
                 this.birthYear += ",  MucDichSuDungGCN = '" + certUseBoxOne.Text.Replace("'", "''") + "'";
             else
             {
-                if (exportDelimiterTextBox.Text != "")
-                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(exportDelimiterTextBox.Text.Replace("'", "''")) + "'";
+                if (purposeCodeTextBox.Text != "")
+                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purposeCodeTextBox.Text.Replace("'", "''")) + "'";
                 else this.birthYear += ",  MucDichSuDungGCN = 'BCS' ";
             }
-            if (exportTemplateTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungQuyHoach = '" + exportTemplateTextBox.Text.Replace("'", "''") + "'";
+            if (plannedPurposeTextBox.Text != "")
+                this.birthYear += ",  MucDichSuDungQuyHoach = '" + plannedPurposeTextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  MucDichSuDungQuyHoach = null ";
             if (detailedPurposeTextBox.Text != "")
                 this.birthYear += ",  MucDichSuDungChiTiet = '" + detailedPurposeTextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  MucDichSuDungChiTiet = null ";
-            if (exportSuffixTextBox.Text != "")
-                this.birthYear += ",  HanSuDung = '" + exportSuffixTextBox.Text.Replace("'", "''") + "'";
+            if (usePeriodTextBox.Text != "")
+                this.birthYear += ",  HanSuDung = '" + usePeriodTextBox.Text.Replace("'", "''") + "'";
             else
             {
                 // The comparison is exact and case-sensitive. Only ONT or ODT with no usage term
                 // entered get the fixed term; any other purpose gets null.
-                if (exportDelimiterTextBox.Text != "ONT" && exportDelimiterTextBox.Text != "ODT")
+                if (purposeCodeTextBox.Text != "ONT" && purposeCodeTextBox.Text != "ODT")
                     this.birthYear += ",  HanSuDung = null ";
                 else
                     this.birthYear += ", HanSuDung = 'L©u dµi' ";
             }
-            if (exportHeaderTextBox.Text != "")
-                this.birthYear += ",  NguonGoc = '" + exportHeaderTextBox.Text.Replace("'", "''") + "'";
+            if (originCodeTextBox.Text != "")
+                this.birthYear += ",  NguonGoc = '" + originCodeTextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  NguonGoc = null ";
             // bool.ToString yields True or False, which is written unquoted into the statement.
-            this.birthYear += ",  SuDungChung =  " + exportFooterCheckBox.Checked.ToString();
+            this.birthYear += ",  SuDungChung =  " + sharedUseCheckBox.Checked.ToString();
             this.birthYear += ",  MucDichChinh =  " + mainPurposeCheckBox.Checked.ToString();
             // The row key must parse as a number, or a FormatException is thrown.
-            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(jobNoteTextBox.Text);
+            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber3TextBox.Text);
             return this.birthYear;
         }
         /// <summary>
         /// This is the second group. Unlike the first, the area is written as a quoted string from
-        /// BalanceTextBox with no numeric parsing.
+        /// purpose2AreaTextBox with no numeric parsing.
         /// </summary>
         string BuildUpdateSqlTwo()
         {
-            this.birthYear = "Update MucDichSuDung Set DienTich = '" + BalanceTextBox.Text.Trim().Replace("'", "''") + "'";
-            // All three groups take the parcel order number from the same contactNoteTextBox.
-            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(contactNoteTextBox.Text);
-            if (FirstLookupComboBox.Text != "")
+            this.birthYear = "Update MucDichSuDung Set DienTich = '" + purpose2AreaTextBox.Text.Trim().Replace("'", "''") + "'";
+            // All three groups take the parcel order number from the same parcelCodeTextBox.
+            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
+            if (purpose2ComboBox.Text != "")
             {
-                this.birthYear += ",  MucDichSuDung = '" + FirstLookupComboBox.Text.Replace("'", "''") + "'";
-                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(FirstLookupComboBox.Text) + "'";
+                this.birthYear += ",  MucDichSuDung = '" + purpose2ComboBox.Text.Replace("'", "''") + "'";
+                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(purpose2ComboBox.Text) + "'";
             }
             else this.birthYear += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
-            if (FirstResultTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungGCN = '" + FirstResultTextBox.Text.Replace("'", "''") + "'";
+            if (certUse2TextBox.Text != "")
+                this.birthYear += ",  MucDichSuDungGCN = '" + certUse2TextBox.Text.Replace("'", "''") + "'";
             else
             {
-                if (FirstLookupComboBox.Text != "")
-                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(FirstLookupComboBox.Text.Replace("'", "''")) + "'";
+                if (purpose2ComboBox.Text != "")
+                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purpose2ComboBox.Text.Replace("'", "''")) + "'";
                 else this.birthYear += ",  MucDichSuDungGCN = 'BCS' ";
             }
-            if (patientLookupPhoneTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungQuyHoach = '" + patientLookupPhoneTextBox.Text.Replace("'", "''") + "'";
+            if (plannedPurpose2TextBox.Text != "")
+                this.birthYear += ",  MucDichSuDungQuyHoach = '" + plannedPurpose2TextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  MucDichSuDungQuyHoach = null ";
-            if (detailBox.Text != "")
-                this.birthYear += ",  MucDichSuDungChiTiet = '" + detailBox.Text.Replace("'", "''") + "'";
+            if (detailedPurpose2TextBox.Text != "")
+                this.birthYear += ",  MucDichSuDungChiTiet = '" + detailedPurpose2TextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  MucDichSuDungChiTiet = null ";
-            if (patientLookupFilterTextBox.Text != "")
-                this.birthYear += ",  HanSuDung = '" + patientLookupFilterTextBox.Text.Replace("'", "''") + "'";
+            if (usePeriod2TextBox.Text != "")
+                this.birthYear += ",  HanSuDung = '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
             else
             {
-                if (FirstLookupComboBox.Text != "ONT" && FirstLookupComboBox.Text != "ODT")
+                if (purpose2ComboBox.Text != "ONT" && purpose2ComboBox.Text != "ODT")
                     this.birthYear += ",  HanSuDung = null ";
                 else this.birthYear += ", HanSuDung = 'L©u dµi' ";
             }
             if (origin2ComboBox.Text != "")
                 this.birthYear += ",  NguonGoc = '" + origin2ComboBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  NguonGoc = null ";
-            this.birthYear += ",  SuDungChung =  " + areaVisibleCheck.Checked.ToString();
+            this.birthYear += ",  SuDungChung =  " + sharedUse2CheckBox.Checked.ToString();
             this.birthYear += ",  MucDichChinh =  " + mainPurpose2CheckBox.Checked.ToString();
-            // The second group's row key comes from jobTextBox, not jobNoteTextBox.
-            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(jobTextBox.Text);
+            // The second group's row key comes from purposeNumber2TextBox, not purposeNumber3TextBox.
+            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber2TextBox.Text);
             return this.birthYear;
         }
         /// <summary>
-        /// This is the third group. The area is taken as a quoted string from DiscountTextBox.
+        /// This is the third group. The area is taken as a quoted string from purpose3AreaTextBox.
         /// </summary>
         string BuildUpdateSqlThree()
         {
-            this.birthYear = "Update MucDichSuDung Set DienTich = '" + DiscountTextBox.Text.Trim().Replace("'", "''") + "'";
-            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(contactNoteTextBox.Text);
-            if (SecondLookupComboBox.Text != "")
+            this.birthYear = "Update MucDichSuDung Set DienTich = '" + purpose3AreaTextBox.Text.Trim().Replace("'", "''") + "'";
+            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
+            if (purpose3ComboBox.Text != "")
             {
-                this.birthYear += ",  MucDichSuDung = '" + SecondLookupComboBox.Text.Replace("'", "''") + "'";
-                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(SecondLookupComboBox.Text) + "'";
+                this.birthYear += ",  MucDichSuDung = '" + purpose3ComboBox.Text.Replace("'", "''") + "'";
+                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(purpose3ComboBox.Text) + "'";
             }
             else this.birthYear += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
-            if (SecondResultTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungGCN = '" + SecondResultTextBox.Text.Replace("'", "''") + "'";
+            if (certUse3TextBox.Text != "")
+                this.birthYear += ",  MucDichSuDungGCN = '" + certUse3TextBox.Text.Replace("'", "''") + "'";
             else
             {
-                if (SecondLookupComboBox.Text != "")
-                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(SecondLookupComboBox.Text.Replace("'", "''")) + "'";
+                if (purpose3ComboBox.Text != "")
+                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purpose3ComboBox.Text.Replace("'", "''")) + "'";
                 else this.birthYear += ",  MucDichSuDungGCN = 'BCS' ";
             }
-            if (doctorLookupPhoneTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungQuyHoach = '" + doctorLookupPhoneTextBox.Text.Replace("'", "''") + "'";
+            if (plannedPurpose3TextBox.Text != "")
+                this.birthYear += ",  MucDichSuDungQuyHoach = '" + plannedPurpose3TextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  MucDichSuDungQuyHoach = null ";
             if (detailedPurpose3TextBox.Text != "")
                 this.birthYear += ",  MucDichSuDungChiTiet = '" + detailedPurpose3TextBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  MucDichSuDungChiTiet = null ";
-            if (doctorLookupCodeTextBox.Text != "")
-                this.birthYear += ",  HanSuDung = '" + doctorLookupCodeTextBox.Text.Replace("'", "''") + "'";
+            if (usePeriod3TextBox.Text != "")
+                this.birthYear += ",  HanSuDung = '" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
             else
             {
-                if (SecondLookupComboBox.Text != "ONT" && SecondLookupComboBox.Text != "ODT")
+                if (purpose3ComboBox.Text != "ONT" && purpose3ComboBox.Text != "ODT")
                     this.birthYear += ",  HanSuDung = null ";
                 else this.birthYear += ", HanSuDung = 'L©u dµi' ";
             }
-            if (doctorLookupCombo.Text != "")
-                this.birthYear += ",  NguonGoc = '" + doctorLookupCombo.Text.Replace("'", "''") + "'";
+            if (origin3ComboBox.Text != "")
+                this.birthYear += ",  NguonGoc = '" + origin3ComboBox.Text.Replace("'", "''") + "'";
             else this.birthYear += ",  NguonGoc = null ";
-            this.birthYear += ",  SuDungChung =  " + doctorLookupFlagCheckBox.Checked.ToString();
-            this.birthYear += ",  MucDichChinh =  " + gcnSharedCheck.Checked.ToString();
-            // The third group's row key comes from ethnicTextBox.
-            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(ethnicTextBox.Text);
+            this.birthYear += ",  SuDungChung =  " + sharedUse3CheckBox.Checked.ToString();
+            this.birthYear += ",  MucDichChinh =  " + mainPurpose3CheckBox.Checked.ToString();
+            // The third group's row key comes from purposeNumber1TextBox.
+            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber1TextBox.Text);
             return this.birthYear;
         }
     }

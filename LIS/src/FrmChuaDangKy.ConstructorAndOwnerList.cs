@@ -41,16 +41,16 @@ namespace LIS
             processData = new ProcessData();
             processData.oConnect = new OleDbConnection(GlobalDefining.sConn);
             textFormatter = new FontConverter();
-            resultTextBox.Text = GlobalDefining.strPaperPath;
+            scanFolderTextBox.Text = GlobalDefining.strPaperPath;
             if (GlobalDefining.strSubFolder != "" && GlobalDefining.strSubFolder != "0")
             {
-                activeRadioButton.Checked = true;
-                inactiveRadioButton.Checked = false;
+                subFolderYesRadioButton.Checked = true;
+                subFolderNoRadioButton.Checked = false;
             }
             else
             {
-                activeRadioButton.Checked = false;
-                inactiveRadioButton.Checked = true;
+                subFolderYesRadioButton.Checked = false;
+                subFolderNoRadioButton.Checked = true;
             }
         }
 
@@ -85,50 +85,50 @@ namespace LIS
 
             foreach (string s in new string[] { "CMND", "CCCD", "CMQ§", "GKS", "Hé chiÕu" })
             {
-                reportLayoutComboBox.Items.Add(s);
-                reportFormatComboBox.Items.Add(s);
+                idTypeComboBox.Items.Add(s);
+                spouseIdTypeComboBox.Items.Add(s);
             }
             foreach (string s in new string[] { "", "Q§TL", "GPKD", "GP§T" })
-                DepartmentComboBox.Items.Add(s);
+                orgPaperTypeComboBox.Items.Add(s);
             foreach (string s in new string[] { "CH", "CS", "CT" })
-                reportStyleComboBox.Items.Add(s);
+                certificateIssuerComboBox.Items.Add(s);
 
-            BindLookupList(TypeComboBox, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");
-            BindLookupList(CodeComboBox, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");
+            BindLookupList(userTypeComboBox, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");
+            BindLookupList(orgUserTypeComboBox, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");
 
-            BindLookupList(prescriptionTypeComboBox, "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ");
-            BindLookupList(prescriptionFlagComboBox, "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ");
+            BindLookupList(ethnicityComboBox, "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ");
+            BindLookupList(spouseEthnicityComboBox, "Select MSDanToc, TenDanToc  From DanToc order by MSDanToc ");
 
-            BindLookupList(bloodTypeComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
-            BindLookupList(prescriptionRouteComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
-            BindLookupList(contactTypeComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ? "
+            BindLookupList(placeNameComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
+            BindLookupList(orgPlaceNameComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ", GlobalDefining.strMaXa);
+            BindLookupList(parcelPlaceNameComboBox, "Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ? "
                 + " and Ten_DD <> 'X©m canh' and Ten_DD <> 'x©m canh' and Ten_DD <> 'X©m Canh'  order by Ten_DD ", GlobalDefining.strMaXa);
 
-            BindLookupList(ethnicComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
-            BindLookupList(FirstLookupComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
-            BindLookupList(SecondLookupComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(purposeComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(purpose2ComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(purpose3ComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
 
-            BindLookupList(genderComboBox, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
+            BindLookupList(originComboBox, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
             BindLookupList(origin2ComboBox, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
-            BindLookupList(doctorLookupCombo, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
+            BindLookupList(origin3ComboBox, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
 
-            BindLookupList(miscComboBox, "Select LoaiDon, TenLoaiDon  From LoaiDon order by LoaiDon ");
-            BindLookupList(miscStatusComboBox, "Select MSLoaiGCN, LoaiGCN  From LoaiGiayCN order by ThuTu ");
-            BindLookupList(exportCaptionComboBox, "Select MSLoaiBienDong, TenLoaiBienDong  From LoaiBienDong order by ThuTu ");
-            BindLookupList(exportEncodingComboBox, "Select MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu From LoaiHinhThucSoHuu order by ThuTu ");
+            BindLookupList(applicationTypeComboBox, "Select LoaiDon, TenLoaiDon  From LoaiDon order by LoaiDon ");
+            BindLookupList(certificateTypeComboBox, "Select MSLoaiGCN, LoaiGCN  From LoaiGiayCN order by ThuTu ");
+            BindLookupList(changeTypeComboBox, "Select MSLoaiBienDong, TenLoaiBienDong  From LoaiBienDong order by ThuTu ");
+            BindLookupList(ownershipFormComboBox, "Select MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu From LoaiHinhThucSoHuu order by ThuTu ");
 
             BindLookupList(houseTypeCombo, "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ");
             BindLookupList(oldHouseTypeCombo, "Select MSLoaiNha, LoaiNha  From LoaiNha order by MSLoaiNha ");
-            BindLookupList(miscFooterComboBox, "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ");
+            BindLookupList(structureCombo, "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ");
             BindLookupList(oldStructureCombo, "Select MSLoaiKetCau, LoaiKetCau  From LoaiKetCau order by MSLoaiKetCau ");
 
-            BindLookupList(exportFormatComboBox, "Select MSLoaiQuyetDinh, TenLoaiQuyetDinh  From LoaiQuyetDinh order by MSLoaiQuyetDinh ");
-            BindLookupList(sortComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
-            BindLookupList(filterComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
-            BindLookupList(dateModeComboBox, "Select MSTaiLieuDodac, TaiLieuDodac  From TaiLieuDoDac order by MSTaiLieuDoDac ");
-            BindLookupList(reportTypeComboBox, "Select MSDonViDoVe, TenDonViDoVe  From DonViDoVe order by MSDonViDoVe ");
-            BindLookupList(exportTypeComboBox, "Select MSCoQuanKiemDinh, TenCoQuanKiemDinh  From CoQuanKiemDinh order by MSCoQuanKiemDinh ");
-            BindLookupList(summaryTypeComboBox, "Select MSTrangThaiRung, TenTrangThaiRung  From TrangThaiRung order by MSTrangThaiRung ");
+            BindLookupList(decisionTypeComboBox, "Select MSLoaiQuyetDinh, TenLoaiQuyetDinh  From LoaiQuyetDinh order by MSLoaiQuyetDinh ");
+            BindLookupList(verifierComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
+            BindLookupList(approverComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
+            BindLookupList(surveyDocumentComboBox, "Select MSTaiLieuDodac, TaiLieuDodac  From TaiLieuDoDac order by MSTaiLieuDoDac ");
+            BindLookupList(surveyorComboBox, "Select MSDonViDoVe, TenDonViDoVe  From DonViDoVe order by MSDonViDoVe ");
+            BindLookupList(inspectorComboBox, "Select MSCoQuanKiemDinh, TenCoQuanKiemDinh  From CoQuanKiemDinh order by MSCoQuanKiemDinh ");
+            BindLookupList(forestStatusComboBox, "Select MSTrangThaiRung, TenTrangThaiRung  From TrangThaiRung order by MSTrangThaiRung ");
 
             try
             {
@@ -156,7 +156,7 @@ namespace LIS
             {
                 query = "Select '0' as DD_ID, '- TÊt c¶ th«n(Êp, khu phè) -' as Ten_DD  from Dia_Danh";
                 query = query + " union Select DD_ID, Ten_DD  From Dia_Danh Where Ma_Xa = ?  order by Ten_DD ";
-                sexComboBox.DataSource = QueryTable(query, GlobalDefining.strMaXa);
+                hamletFilterComboBox.DataSource = QueryTable(query, GlobalDefining.strMaXa);
             }
             catch { }
 
@@ -188,19 +188,19 @@ namespace LIS
                 query = query + " group by a.Ma_CSD, Ho_CSD , Ten_CSD order by Ho_CSD, Ten_CSD ";
             }
             DataTable owners = QueryTable(query, GlobalDefining.strMaXa);
-            patientListView.Items.Clear();
+            ownerListView.Items.Clear();
             ListViewLoader clsUtilityKetNoiData = new ListViewLoader();
-            clsUtilityKetNoiData.FillListView(patientListView, owners);
-            if (patientListView.Items.Count > 0)
+            clsUtilityKetNoiData.FillListView(ownerListView, owners);
+            if (ownerListView.Items.Count > 0)
             {
                 if (strSelect == string.Empty)
                 {
-                    patientListView.Items[0].Selected = true;
-                    ownerCode = patientListView.Items[0].Text;
+                    ownerListView.Items[0].Selected = true;
+                    ownerCode = ownerListView.Items[0].Text;
                 }
                 else
                 {
-                    clsUtilityKetNoiData.SelectItemByText(patientListView, strSelect);
+                    clsUtilityKetNoiData.SelectItemByText(ownerListView, strSelect);
                     ownerCode = strSelect;
                 }
                 LoadCitizenData(ownerCode);
@@ -209,9 +209,9 @@ namespace LIS
 
         private void OnOwnerSelected(object sender, EventArgs e)
         {
-            if (patientListView.SelectedItems.Count > 0)
+            if (ownerListView.SelectedItems.Count > 0)
             {
-                ownerCode = patientListView.SelectedItems[0].Text;
+                ownerCode = ownerListView.SelectedItems[0].Text;
                 LoadCitizenData(ownerCode);
             }
         }
@@ -221,31 +221,31 @@ namespace LIS
         {
             ResetFormFields();
             // On this screen a new owner starts unregistered; ticking DN registers him on saving.
-            fastingCheckBox.Checked = false;
-            prescriptionSignCheckBox.Checked = false;
+            personBusinessCheckBox.Checked = false;
+            orgBusinessCheckBox.Checked = false;
             LandRecordQueries fnt = new LandRecordQueries();
             long TongSoCSDuong = 0;
             long.TryParse(fnt.GetMaxOwnerCode(processData.oConnect), out TongSoCSDuong);
             TongSoCSDuong++;
-            emergencyPhoneTextBox.Text = TongSoCSDuong.ToString();
-            contactListView.Items.Clear();
+            ownerCodeTextBox.Text = TongSoCSDuong.ToString();
+            parcelListView.Items.Clear();
             surnameBox.Focus();
 
-            xpButtonCancel.Enabled = true;
-            xpButtonOk.Enabled = false;
-            xpButtonFind.Enabled = false;
+            xpButtonAddOwner.Enabled = true;
+            xpButtonUpdateOwner.Enabled = false;
+            xpButtonDeleteOwner.Enabled = false;
         }
 
         /// <summary>Adds the owner typed in (person tab or organisation tab) with the proposed code.</summary>
         private void OnAddOwnerClick(object sender, EventArgs e)
         {
             TabState = GetTabState();
-            if (TabState == 1 ? surnameBox.Text.Trim() == "" && givenNameBox.Text.Trim() == "" : reportSubjectTextBox.Text.Trim() == "")
+            if (TabState == 1 ? surnameBox.Text.Trim() == "" && givenNameBox.Text.Trim() == "" : organisationNameTextBox.Text.Trim() == "")
             {
                 MessageBox.Show(TabState == 1 ? "Vui long nhap ho va ten chu su dung." : "Vui long nhap ten to chuc.", GlobalDefining.messCaption);
                 return;
             }
-            string strMaCSD = emergencyPhoneTextBox.Text.Trim();
+            string strMaCSD = ownerCodeTextBox.Text.Trim();
             bool kq = processData.DoSQL(TabState == 1 ? BuildInsertSql(true) : BuildInsertQuery(true));
             if (kq)
             {
@@ -270,7 +270,7 @@ namespace LIS
                 return;
             }
             TabState = GetTabState();
-            bool bDangKy = TabState == 1 ? fastingCheckBox.Checked : prescriptionSignCheckBox.Checked;
+            bool bDangKy = TabState == 1 ? personBusinessCheckBox.Checked : orgBusinessCheckBox.Checked;
             bool kq = processData.DoSQL(TabState == 1 ? BuildUpdateQuery() : BuildUpdateBusinessQuery());
             if (!kq)
             {

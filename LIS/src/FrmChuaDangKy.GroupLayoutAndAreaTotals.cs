@@ -8,42 +8,42 @@ namespace LIS
 	{
 		private void OnExemptCheckBoxChanged(object sender, EventArgs e)
 		{
-			if (ExemptCheckBox.Checked)
+			if (noHouseCheckBox.Checked)
 			{
-				// Checked hides OptionsGroupBox, so both group boxes move up into its space;
+				// Checked hides forestGroupBox, so both group boxes move up into its space;
 				// unchecked restores the original positions below it.
-				FirstGroupBox.Location = new Point(7, 29);
-				SecondGroupBox.Location = new Point(7, 132);
-				OptionsGroupBox.Visible = false;
+				houseGroupBox.Location = new Point(7, 29);
+				oldHouseGroupBox.Location = new Point(7, 132);
+				forestGroupBox.Visible = false;
 
 			}
 			else
 			{
-				FirstGroupBox.Location = new Point(8, 122);
-				SecondGroupBox.Location = new Point(8, 199);
-				OptionsGroupBox.Visible = true;
+				houseGroupBox.Location = new Point(8, 122);
+				oldHouseGroupBox.Location = new Point(8, 199);
+				forestGroupBox.Visible = true;
 			}
 		}
 		private void OnTypeSelectionChanged(object sender, EventArgs e)
 		{
 			// SelectedValue is null until a value member is bound and an item chosen; it then
 			// shows as empty text.
-			TypeValueTextBox.Text = Convert.ToString(TypeComboBox.SelectedValue);
+			userTypeCodeTextBox.Text = Convert.ToString(userTypeComboBox.SelectedValue);
 			ConfirmButton.Focus();
 
 		}
 		private void OnCodeSelectionChanged(object sender, EventArgs e)
 		{
-			CodeValueTextBox.Text = Convert.ToString(CodeComboBox.SelectedValue);
-			DepartmentComboBox.Focus();
+			orgUserTypeCodeTextBox.Text = Convert.ToString(orgUserTypeComboBox.SelectedValue);
+			orgPaperTypeComboBox.Focus();
 
 		}
 		private void OnTabSelectedChanged(object sender, EventArgs e)
 		{
-			TabPage page1 = MainTabControl.TabPages[0];
+			TabPage page1 = ownerKindTabControl.TabPages[0];
 			// Only the first page counts as state 1; every other page, present or added later,
 			// maps to 2.
-			if (MainTabControl.SelectedTab == page1)
+			if (ownerKindTabControl.SelectedTab == page1)
 			{
 				TabState = 1;
 
@@ -56,8 +56,8 @@ namespace LIS
 		private int GetTabState()
 		{
 			int state = 1;
-			TabPage page1 = MainTabControl.TabPages[0];
-			if (MainTabControl.SelectedTab == page1)
+			TabPage page1 = ownerKindTabControl.TabPages[0];
+			if (ownerKindTabControl.SelectedTab == page1)
 			{
 				state = 1;
 
@@ -70,22 +70,22 @@ namespace LIS
 		}
 		private void OnNextTextBoxEnter(object sender, EventArgs e)
 		{
-			NextTextBox.Focus();
+			foundingDecisionTextBox.Focus();
 		}
 
 		private void OnCodeTextBoxEnter(object sender, EventArgs e)
 		{
-			bool OK = CodeTextBox.Focus();
+			bool OK = idNumberTextBox.Focus();
 		}
 
 		private void OnItemTextBoxEnter(object sender, EventArgs e)
 		{
-			bool OK = ItemTextBox.Focus();
+			bool OK = spouseIdNumberTextBox.Focus();
 		}
 
 		private void OnAutoCheckBoxEnter(object sender, EventArgs e)
 		{
-			bool OK = AutoCheckBox.Focus();
+			bool OK = registeredCheckBox.Focus();
 		}
 
 		private void RecalculateBalance()
@@ -98,22 +98,22 @@ namespace LIS
 			// TryParse leaves 0 in the target on failure, so blank or non-numeric fields count as
 			// zero.
 			bool OK = Double.TryParse(areaBox.Text.Trim(), out tongcongdouble);
-			bool OK2 = Double.TryParse(PaidTextBox.Text.Trim(), out benhnhantra);
-			bool OK3 = Double.TryParse(BalanceTextBox.Text.Trim(), out baotra);
-			bool OK4 = Double.TryParse(DiscountTextBox.Text.Trim(), out conlai);
+			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out benhnhantra);
+			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out baotra);
+			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out conlai);
 
 			// A zero, negative or unparsable total leaves every field untouched.
 			if (tongcongdouble > 0)
 			{
-				if (DeductionGroupBox.Visible)
+				if (purpose2GroupBox.Visible)
 				{
-					// With DiscountTextBox hidden, balance = total - paid, e.g. 120.5 - 80.25 =
+					// With purpose3AreaTextBox hidden, balance = total - paid, e.g. 120.5 - 80.25 =
 					// 40.25, shown as 40.2 or 40.3 after Math.Round with banker's rounding.
-					if (DiscountTextBox.Visible == false)
+					if (purpose3AreaTextBox.Visible == false)
 					{
 						baotra = tongcongdouble - benhnhantra;
 						baotra = Math.Round(baotra, 1);
-						BalanceTextBox.Text = baotra.ToString();
+						purpose2AreaTextBox.Text = baotra.ToString();
 					}
 					else
 					{
@@ -121,7 +121,7 @@ namespace LIS
 						// total - paid - balance.
 						conlai = tongcongdouble - benhnhantra - baotra;
 						conlai = Math.Round(conlai, 1);
-						DiscountTextBox.Text = conlai.ToString();
+						purpose3AreaTextBox.Text = conlai.ToString();
 					}
 				}
 
@@ -136,26 +136,26 @@ namespace LIS
 			Double conlai = 0;
 
 			bool OK = Double.TryParse(areaBox.Text.Trim(), out tongcongdouble);
-			Double.TryParse(PaidTextBox.Text.Trim(), out benhnhantra);
-			bool OK3 = Double.TryParse(BalanceTextBox.Text.Trim(), out baotra);
-			bool OK4 = Double.TryParse(DiscountTextBox.Text.Trim(), out conlai);
+			Double.TryParse(purpose1AreaTextBox.Text.Trim(), out benhnhantra);
+			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out baotra);
+			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out conlai);
 
 			if (tongcongdouble > 0)
 			{
 
-				// Unlike RecalculateBalance, this runs whether or not DeductionGroupBox is
+				// Unlike RecalculateBalance, this runs whether or not purpose2GroupBox is
 				// visible.
-				if (DiscountTextBox.Visible == false)
+				if (purpose3AreaTextBox.Visible == false)
 				{
 					benhnhantra = tongcongdouble - baotra;
 					benhnhantra = Math.Round(benhnhantra, 1);
-					PaidTextBox.Text = benhnhantra.ToString();
+					purpose1AreaTextBox.Text = benhnhantra.ToString();
 				}
 				else
 				{
 					conlai = tongcongdouble - benhnhantra - baotra;
 					conlai = Math.Round(conlai, 1);
-					DiscountTextBox.Text = conlai.ToString();
+					purpose3AreaTextBox.Text = conlai.ToString();
 				}
 			}
 		}
@@ -168,16 +168,16 @@ namespace LIS
 			Double conlai = 0;
 
 			bool OK = Double.TryParse(areaBox.Text.Trim(), out tongcongdouble);
-			bool OK2 = Double.TryParse(PaidTextBox.Text.Trim(), out benhnhantra);
-			Double.TryParse(BalanceTextBox.Text.Trim(), out baotra);
-			bool OK4 = Double.TryParse(DiscountTextBox.Text.Trim(), out conlai);
+			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out benhnhantra);
+			Double.TryParse(purpose2AreaTextBox.Text.Trim(), out baotra);
+			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out conlai);
 
 			if (tongcongdouble > 0)
 			{
 				// Not rounded, so floating-point residue such as 0.30000000000000004 can reach the
 				// text box.
 				baotra = tongcongdouble - benhnhantra - conlai;
-				BalanceTextBox.Text = baotra.ToString();
+				purpose2AreaTextBox.Text = baotra.ToString();
 			}
 		}
 
@@ -185,19 +185,19 @@ namespace LIS
 		{
 			// Focus moves to the balance field before the code lookup, so the lookup runs after
 			// any handlers triggered by that focus change.
-			bool OK = BalanceTextBox.Focus();
-			FirstResultTextBox.Text = GetLandTypeGcnCode(FirstLookupComboBox.Text);
+			bool OK = purpose2AreaTextBox.Focus();
+			certUse2TextBox.Text = GetLandTypeGcnCode(purpose2ComboBox.Text);
 		}
 
 		private void OnSecondLookupEnter(object sender, EventArgs e)
 		{
-			bool OK = DiscountTextBox.Focus();
-			SecondResultTextBox.Text = GetLandTypeGcnCode(SecondLookupComboBox.Text);
+			bool OK = purpose3AreaTextBox.Focus();
+			certUse3TextBox.Text = GetLandTypeGcnCode(purpose3ComboBox.Text);
 		}
 
 		private void OnRemarkTextBoxEnter(object sender, EventArgs e)
 		{
-			bool OK = RemarkTextBox.Focus();
+			bool OK = serialNumberTextBox.Focus();
 		}
 
 		private void OnPlaceholderEvent(object sender, EventArgs e)

@@ -19,19 +19,19 @@ namespace LIS
             // The two name parts are joined with a single space. If both boxes are empty the
             // result is one space, and that space is later stripped from the file name.
             string tencsd = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
-            string chuho = insuranceTextBox.Text.Trim();
+            string chuho = spouseNameTextBox.Text.Trim();
             chuho = System.Security.SecurityElement.Escape(textFormatter.loadChu(chuho));
             string fileName1 = tencsd;
             string chuhoNew = "CHỦ HỘ";
             double tongDT = 0;
             double tongDT1 = 0;
             int rowcount = 0;
-            string ldsd = bloodTypeComboBox.Text.Trim();
+            string ldsd = placeNameComboBox.Text.Trim();
             if (statusText == "40") ldsd = " . . . . . . . . . . . . . . . . . . .";
             if (ldsd == "") ldsd = " . . . . . . . . . . . . . . . . . . .";
             // The combo text picks the subfolder. An empty selection falls back to "CN", so the
             // folder name is never empty.
-            string xa = bloodTypeComboBox.Text;
+            string xa = placeNameComboBox.Text;
             if (xa == "") xa = "CN";
 
             tencsd = System.Security.SecurityElement.Escape(textFormatter.loadChu(tencsd));
@@ -52,7 +52,7 @@ namespace LIS
             
             if (ldsd== "X©m canh" || ldsd == "X©m Canh" || ldsd == "x©m canh")
             {
-             ldsd = relativeTextBox.Text;
+             ldsd = ownerAddressTextBox.Text;
             }
             else
             {
@@ -736,7 +736,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>Họ tên vợ (chồng):  </Data></Cell>   ");
                     sw.WriteLine(" <Cell ss:StyleID='s39'/>");
                     sw.WriteLine(" <Cell ss:StyleID='s39'/>");
-                    // chuho comes from insuranceTextBox after loadChu. It fills the spouse name
+                    // chuho comes from spouseNameTextBox after loadChu. It fills the spouse name
                     // cell in this layout only.
                     sw.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>" + chuho + "</Data></Cell>   ");
                     sw.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>Sinh năm: .............</Data></Cell>   ");
@@ -948,11 +948,11 @@ namespace LIS
                 int rowcount1 = 0;
                 // The query text is kept in the birthYear field and handed to ConnectDB. It
                 // selects the parcels for the current commune and the land-user code typed in
-                // emergencyPhoneTextBox.
+                // ownerCodeTextBox.
                 this.birthYear = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 // Single quotes in the typed code are doubled so they stay inside the SQL string
                 // literal.
-                this.birthYear = this.birthYear + " and Ma_CSD = '" + emergencyPhoneTextBox.Text.Replace("'", "''") + "'";
+                this.birthYear = this.birthYear + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
                 this.processData.ConnectDB(this.birthYear);
                 // If no table comes back, no parcel rows are written, and both the count and the
                 // total area stay 0.

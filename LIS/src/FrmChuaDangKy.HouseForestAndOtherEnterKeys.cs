@@ -35,7 +35,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.miscFooterCodeTextBox.Focus();
+                bool blnfocus = this.ownershipTerm.Focus();
             }
         }
 
@@ -51,7 +51,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.billingTotalTextBox.Focus();
+                bool blnfocus = this.oldFloorCount.Focus();
             }
         }
 
@@ -91,7 +91,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.billingCodeTextBox.Focus();
+                this.oldStructureCode.Focus();
             }
         }
 
@@ -99,18 +99,18 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.stockNoteTextBox.Focus();
+                this.oldHouseTypeCode.Focus();
                 // Focus moves to the next field before the code is checked. On failure the catch
                 // below moves it back, so the user stays on the code box only when the code
                 // matches no list entry.
-                if (this.billingCodeTextBox.Text != string.Empty)
+                if (this.oldStructureCode.Text != string.Empty)
                 {
                     try
                     {
                         // Assigning SelectedValue selects the structure-type entry whose value
                         // equals the typed text. Any exception here is treated as an unknown code
                         // and answered with a message instead of a crash.
-                        this.oldStructureCombo.SelectedValue = this.billingCodeTextBox.Text;
+                        this.oldStructureCombo.SelectedValue = this.oldStructureCode.Text;
                     }
                     catch
                     {
@@ -119,7 +119,7 @@ namespace LIS
                         DialogResult dlr = MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         // Focus returns to the code box after the message so the user can type the
                         // code again.
-                        this.billingCodeTextBox.Focus();
+                        this.oldStructureCode.Focus();
                     }
                 }
             }
@@ -129,13 +129,13 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.stockNoteTextBox.Focus();
+                bool blnfocus = this.oldHouseTypeCode.Focus();
             }
         }
 
         /// <summary>
         /// This does the same for the house-type list: it selects the entry for the code typed in
-        /// stockNoteTextBox and moves on to oldGradeBox. An empty box skips the lookup, so the
+        /// oldHouseTypeCode and moves on to oldGradeBox. An empty box skips the lookup, so the
         /// current selection stays.
         /// </summary>
         private void ApplyHouseTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -143,18 +143,18 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 bool blnfocus = this.oldGradeBox.Focus();
-                if (this.stockNoteTextBox.Text != string.Empty)
+                if (this.oldHouseTypeCode.Text != string.Empty)
                 {
                     try
                     {
                         // A code with no matching entry ends up in the catch below, which shows a
                         // message and puts focus back on the code box.
-                        this.oldHouseTypeCombo.SelectedValue = this.stockNoteTextBox.Text;
+                        this.oldHouseTypeCombo.SelectedValue = this.oldHouseTypeCode.Text;
                     }
                     catch
                     {
                         MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        bool blnfocus1 = this.stockNoteTextBox.Focus();
+                        bool blnfocus1 = this.oldHouseTypeCode.Focus();
                     }
                 }
             }
@@ -196,7 +196,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.billingPhoneTextBox.Focus();
+                this.treeAreaTextBox.Focus();
             }
         }
 
@@ -204,7 +204,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.billingAddressTextBox.Focus();
+                this.treeTypeTextBox.Focus();
             }
         }
 
@@ -221,7 +221,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.billingNameTextBox.Focus();
+                bool blnfocus = this.treeOriginTextBox.Focus();
             }
         }
 
@@ -229,7 +229,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.billingEmailTextBox.Focus();
+                this.oldCertTreeTextBox.Focus();
             }
         }
 
@@ -237,7 +237,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.billingNoteTextBox.Focus();
+                bool blnfocus = this.treeChangeTextBox.Focus();
             }
         }
 
@@ -245,7 +245,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.xpButtonBilling.Focus();
+                bool blnfocus = this.xpButtonSaveForestTrees.Focus();
             }
         }
 
@@ -257,9 +257,9 @@ namespace LIS
         /// </summary>
         private void CopySelectedValueToTextBox01(object sender, System.EventArgs e)
         {
-            if (!(this.miscFooterComboBox.SelectedIndex == -1))
+            if (!(this.structureCombo.SelectedIndex == -1))
             {
-                this.billingTaxTextBox.Text = this.miscFooterComboBox.SelectedValue.ToString();
+                this.structureCode.Text = this.structureCombo.SelectedValue.ToString();
             }
         }
 
@@ -267,7 +267,7 @@ namespace LIS
         {
             if (!(this.houseTypeCombo.SelectedIndex == -1))
             {
-                this.miscFooterStatusTextBox.Text = this.houseTypeCombo.SelectedValue.ToString();
+                this.houseTypeCode.Text = this.houseTypeCombo.SelectedValue.ToString();
             }
         }
 
@@ -275,9 +275,9 @@ namespace LIS
         {
             if (!(this.oldHouseTypeCombo.SelectedIndex == -1))
             {
-                // This write changes stockNoteTextBox, the box ApplyHouseTypeOnEnter reads.
+                // This write changes oldHouseTypeCode, the box ApplyHouseTypeOnEnter reads.
                 // Picking from the list and typing a code therefore keep the two in step.
-                this.stockNoteTextBox.Text = this.oldHouseTypeCombo.SelectedValue.ToString();
+                this.oldHouseTypeCode.Text = this.oldHouseTypeCombo.SelectedValue.ToString();
             }
         }
 
@@ -285,9 +285,9 @@ namespace LIS
         {
             if (!(this.oldStructureCombo.SelectedIndex == -1))
             {
-                // This keeps billingCodeTextBox, the code box read by ApplyStructureTypeOnEnter,
+                // This keeps oldStructureCode, the code box read by ApplyStructureTypeOnEnter,
                 // in step with the structure list.
-                this.billingCodeTextBox.Text = this.oldStructureCombo.SelectedValue.ToString();
+                this.oldStructureCode.Text = this.oldStructureCombo.SelectedValue.ToString();
             }
         }
 
@@ -424,13 +424,13 @@ namespace LIS
 
         /// <summary>
         /// Saves forest and perennial-crop details. The save is refused only when both forestArea
-        /// and billingPhoneTextBox are blank, so one filled area is enough.
+        /// and treeAreaTextBox are blank, so one filled area is enough.
         /// </summary>
         private void SaveForestAndPerennialInfo(object sender, System.EventArgs e)
         {
             // Both boxes must be blank after trimming to block the save, so either one alone lets
             // it go ahead.
-            if (this.forestArea.Text.Trim() == "" && this.billingPhoneTextBox.Text.Trim() == "")
+            if (this.forestArea.Text.Trim() == "" && this.treeAreaTextBox.Text.Trim() == "")
             {
                 DialogResult dlr = MessageBox.Show("Vui lòng nhập diện tích rừng hoặc cây lâu năm !", GlobalDefining.messCaption);
             }
@@ -455,36 +455,36 @@ namespace LIS
         /// </summary>
         private void CopySelectedValueToTextBox05(object sender, System.EventArgs e)
         {
-            this.filterTextBox.Text = this.exportFormatComboBox.SelectedValue.ToString();
+            this.decisionTypeCodeTextBox.Text = this.decisionTypeComboBox.SelectedValue.ToString();
         }
 
         private void CopySelectedValueToTextBox06(object sender, System.EventArgs e)
         {
-            this.exportSizeTextBox.Text = this.exportTypeComboBox.SelectedValue.ToString();
+            this.inspectorCodeTextBox.Text = this.inspectorComboBox.SelectedValue.ToString();
         }
 
         private void CopySelectedValueToTextBox07(object sender, System.EventArgs e)
         {
-            this.reportTitleTextBox.Text = this.sortComboBox.SelectedValue.ToString();
+            this.verifierCodeTextBox.Text = this.verifierComboBox.SelectedValue.ToString();
         }
 
         private void CopySelectedValueToTextBox08(object sender, System.EventArgs e)
         {
-            this.billingRefTextBox.Text = this.filterComboBox.SelectedValue.ToString();
+            this.approverCodeTextBox.Text = this.approverComboBox.SelectedValue.ToString();
         }
 
         private void CopySelectedValueToTextBox09(object sender, System.EventArgs e)
         {
-            this.reportNameTextBox.Text = this.reportTypeComboBox.SelectedValue.ToString();
+            this.surveyorCodeTextBox.Text = this.surveyorComboBox.SelectedValue.ToString();
         }
 
         private void CopySelectedValueToTextBox10(object sender, System.EventArgs e)
         {
-            this.toDateTextBox.Text = this.dateModeComboBox.SelectedValue.ToString();
+            this.surveyDocumentCodeTextBox.Text = this.surveyDocumentComboBox.SelectedValue.ToString();
         }
 
         /// <summary>
-        /// This looks up the decision type from the code typed in filterTextBox and moves focus to
+        /// This looks up the decision type from the code typed in decisionTypeCodeTextBox and moves focus to
         /// reportExportTextBox. An empty code box skips the lookup and leaves the current
         /// selection.
         /// </summary>
@@ -493,20 +493,20 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 this.reportExportTextBox.Focus();
-                if (this.filterTextBox.Text != string.Empty)
+                if (this.decisionTypeCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // Any exception from assigning the value is taken to mean no decision type
                         // has this code.
-                        this.exportFormatComboBox.SelectedValue = this.filterTextBox.Text;
+                        this.decisionTypeComboBox.SelectedValue = this.decisionTypeCodeTextBox.Text;
                     }
                     catch
                     {
                         // The message tells the user there is no such decision-type code and asks
                         // them to choose again. Focus then returns to the code box.
                         MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        this.filterTextBox.Focus();
+                        this.decisionTypeCodeTextBox.Focus();
                     }
                 }
             }
@@ -548,7 +548,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.filterTextBox.Focus();
+                bool blnfocus = this.decisionTypeCodeTextBox.Focus();
             }
         }
 
@@ -572,7 +572,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.billingRefTextBox.Focus();
+                bool blnfocus = this.approverCodeTextBox.Focus();
             }
         }
 

@@ -20,14 +20,14 @@ namespace LIS
             this.summaryExtraLabel = new System.Windows.Forms.Label();
             this.summaryMiscLabel = new System.Windows.Forms.Label();
             this.searchPanel = new System.Windows.Forms.Panel();
-            this.sexComboBox = new System.Windows.Forms.ComboBox();
-            this.patientListView = new System.Windows.Forms.ListView();
-            this.xpButtonApply = new MyXPButton();
-            this.xpButtonCancel = new MyXPButton();
-            this.xpButtonOk = new MyXPButton();
-            this.xpButtonFind = new MyXPButton();
+            this.hamletFilterComboBox = new System.Windows.Forms.ComboBox();
+            this.ownerListView = new System.Windows.Forms.ListView();
+            this.xpButtonNewOwner = new MyXPButton();
+            this.xpButtonAddOwner = new MyXPButton();
+            this.xpButtonUpdateOwner = new MyXPButton();
+            this.xpButtonDeleteOwner = new MyXPButton();
             this.ConfirmButton = new MyXPButton();
-            this.contactListView = new System.Windows.Forms.ListView();
+            this.parcelListView = new System.Windows.Forms.ListView();
             this.infoLabel = new System.Windows.Forms.Label();
             this.parcelCountLabel = new System.Windows.Forms.Label();
             this.codeColumn = new System.Windows.Forms.ColumnHeader();
@@ -36,437 +36,437 @@ namespace LIS
             this.contactNameColumn = new System.Windows.Forms.ColumnHeader();
             this.contactPhoneColumn = new System.Windows.Forms.ColumnHeader();
             this.mainTabs = new System.Windows.Forms.TabControl();
-            this.infoTab = new System.Windows.Forms.TabPage();
-            this.historyTab = new System.Windows.Forms.TabPage();
-            this.summaryTab = new System.Windows.Forms.TabPage();
-            this.reportTab = new System.Windows.Forms.TabPage();
-            this.attachmentTab = new System.Windows.Forms.TabPage();
-            this.reportOptionsTab = new System.Windows.Forms.TabPage();
-            this.MainTabControl = new System.Windows.Forms.TabControl();
-            this.visitTab = new System.Windows.Forms.TabPage();
-            this.prescriptionTab = new System.Windows.Forms.TabPage();
-            this.emergencyPhoneTextBox = new System.Windows.Forms.TextBox();
-            this.codeLabel = new System.Windows.Forms.Label();
+            this.ownerTab = new System.Windows.Forms.TabPage();
+            this.parcelTab = new System.Windows.Forms.TabPage();
+            this.houseForestTreeTab = new System.Windows.Forms.TabPage();
+            this.printExportTab = new System.Windows.Forms.TabPage();
+            this.scannedPapersTab = new System.Windows.Forms.TabPage();
+            this.otherTab = new System.Windows.Forms.TabPage();
+            this.ownerKindTabControl = new System.Windows.Forms.TabControl();
+            this.personTab = new System.Windows.Forms.TabPage();
+            this.organisationTab = new System.Windows.Forms.TabPage();
+            this.ownerCodeTextBox = new System.Windows.Forms.TextBox();
+            this.ownerCodeLabel = new System.Windows.Forms.Label();
             this.surnameBox = new System.Windows.Forms.TextBox();
-            this.nameLabel = new System.Windows.Forms.Label();
+            this.surnameLabel = new System.Windows.Forms.Label();
             this.givenNameBox = new System.Windows.Forms.TextBox();
-            this.phoneLabel = new System.Windows.Forms.Label();
-            this.TypeComboBox = new System.Windows.Forms.ComboBox();
-            this.addressLabel = new System.Windows.Forms.Label();
-            this.TypeValueTextBox = new System.Windows.Forms.TextBox();
-            this.ageLabel = new System.Windows.Forms.Label();
-            this.reportLayoutComboBox = new System.Windows.Forms.ComboBox();
-            this.emailLabel = new System.Windows.Forms.Label();
-            this.CodeTextBox = new System.Windows.Forms.TextBox();
-            this.faxLabel = new System.Windows.Forms.Label();
-            this.zipTextBox = new System.Windows.Forms.TextBox();
-            this.dateLabel = new System.Windows.Forms.Label();
-            this.insuranceNoTextBox = new System.Windows.Forms.TextBox();
-            this.weightLabel = new System.Windows.Forms.Label();
-            this.emergencyTextBox = new System.Windows.Forms.TextBox();
-            this.commentLabel = new System.Windows.Forms.Label();
-            this.miscOtherTextBox = new System.Windows.Forms.TextBox();
-            this.cityLabel = new System.Windows.Forms.Label();
+            this.givenNameLabel = new System.Windows.Forms.Label();
+            this.userTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.userTypeLabel = new System.Windows.Forms.Label();
+            this.userTypeCodeTextBox = new System.Windows.Forms.TextBox();
+            this.userTypeCodeLabel = new System.Windows.Forms.Label();
+            this.idTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.idTypeLabel = new System.Windows.Forms.Label();
+            this.idNumberTextBox = new System.Windows.Forms.TextBox();
+            this.idNumberLabel = new System.Windows.Forms.Label();
+            this.idIssueDateTextBox = new System.Windows.Forms.TextBox();
+            this.idIssueDateLabel = new System.Windows.Forms.Label();
+            this.idIssuePlaceTextBox = new System.Windows.Forms.TextBox();
+            this.idIssuePlaceLabel = new System.Windows.Forms.Label();
+            this.birthYearTextBox = new System.Windows.Forms.TextBox();
+            this.birthYearLabel = new System.Windows.Forms.Label();
+            this.deathYearTextBox = new System.Windows.Forms.TextBox();
+            this.deathYearLabel = new System.Windows.Forms.Label();
             this.maleCheck = new System.Windows.Forms.CheckBox();
-            this.prescriptionTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.wardLabel = new System.Windows.Forms.Label();
-            this.commentTextBox = new System.Windows.Forms.TextBox();
-            this.provinceLabel = new System.Windows.Forms.Label();
-            this.cityTextBox = new System.Windows.Forms.TextBox();
+            this.ethnicityComboBox = new System.Windows.Forms.ComboBox();
+            this.ethnicityLabel = new System.Windows.Forms.Label();
+            this.nationalityTextBox = new System.Windows.Forms.TextBox();
+            this.nationalityLabel = new System.Windows.Forms.Label();
+            this.ownerOccupationTextBox = new System.Windows.Forms.TextBox();
             this.occupationLabel = new System.Windows.Forms.Label();
-            this.reportRecipientTextBox = new System.Windows.Forms.TextBox();
-            this.jobTitleLabel = new System.Windows.Forms.Label();
-            this.districtTextBox = new System.Windows.Forms.TextBox();
-            this.emergencyLabel = new System.Windows.Forms.Label();
-            this.bloodTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.emergencyPhoneLabel = new System.Windows.Forms.Label();
-            this.heightTextBox = new System.Windows.Forms.TextBox();
-            this.relativeLabel = new System.Windows.Forms.Label();
-            this.relativeTextBox = new System.Windows.Forms.TextBox();
-            this.relativeAddressLabel = new System.Windows.Forms.Label();
-            this.relativeNameTextBox = new System.Windows.Forms.TextBox();
-            this.insuranceLabel = new System.Windows.Forms.Label();
-            this.refundStatusTextBox = new System.Windows.Forms.TextBox();
-            this.insuranceNoLabel = new System.Windows.Forms.Label();
+            this.householdBookTextBox = new System.Windows.Forms.TextBox();
+            this.householdBookLabel = new System.Windows.Forms.Label();
+            this.householdBookDateTextBox = new System.Windows.Forms.TextBox();
+            this.householdBookDateLabel = new System.Windows.Forms.Label();
+            this.placeNameComboBox = new System.Windows.Forms.ComboBox();
+            this.placeNameLabel = new System.Windows.Forms.Label();
+            this.placeCodeTextBox = new System.Windows.Forms.TextBox();
+            this.placeCodeLabel = new System.Windows.Forms.Label();
+            this.ownerAddressTextBox = new System.Windows.Forms.TextBox();
+            this.ownerAddressLabel = new System.Windows.Forms.Label();
+            this.houseNumberTextBox = new System.Windows.Forms.TextBox();
+            this.houseNumberLabel = new System.Windows.Forms.Label();
+            this.telephoneTextBox = new System.Windows.Forms.TextBox();
+            this.telephoneLabel = new System.Windows.Forms.Label();
             this.householdCheck = new System.Windows.Forms.CheckBox();
-            this.insuranceTextBox = new System.Windows.Forms.TextBox();
-            this.expiryLabel = new System.Windows.Forms.Label();
-            this.jobTitleTextBox = new System.Windows.Forms.TextBox();
-            this.issuedLabel = new System.Windows.Forms.Label();
-            this.miscFlagTextBox = new System.Windows.Forms.TextBox();
-            this.placeLabel = new System.Windows.Forms.Label();
-            this.reportFormatComboBox = new System.Windows.Forms.ComboBox();
-            this.placeTitleLabel = new System.Windows.Forms.Label();
-            this.ItemTextBox = new System.Windows.Forms.TextBox();
-            this.cardLabel = new System.Windows.Forms.Label();
-            this.reportCommentTextBox = new System.Windows.Forms.TextBox();
-            this.cardNoLabel = new System.Windows.Forms.Label();
-            this.reportSubtitleTextBox = new System.Windows.Forms.TextBox();
-            this.contactLabel = new System.Windows.Forms.Label();
-            this.weightTextBox = new System.Windows.Forms.TextBox();
-            this.contactEmailLabel = new System.Windows.Forms.Label();
-            this.miscResultTextBox = new System.Windows.Forms.TextBox();
-            this.contactPhoneLabel = new System.Windows.Forms.Label();
-            this.prescriptionFlagComboBox = new System.Windows.Forms.ComboBox();
-            this.contactFaxLabel = new System.Windows.Forms.Label();
-            this.cardCheckBox = new System.Windows.Forms.CheckBox();
-            this.urgentCheckBox = new System.Windows.Forms.CheckBox();
-            this.agreeCheckBox = new System.Windows.Forms.CheckBox();
-            this.fastingCheckBox = new System.Windows.Forms.CheckBox();
-            this.reportSubjectTextBox = new System.Windows.Forms.TextBox();
-            this.contactNoteLabel = new System.Windows.Forms.Label();
-            this.CodeComboBox = new System.Windows.Forms.ComboBox();
-            this.referralLabel = new System.Windows.Forms.Label();
-            this.CodeValueTextBox = new System.Windows.Forms.TextBox();
-            this.referralDateLabel = new System.Windows.Forms.Label();
-            this.DepartmentComboBox = new System.Windows.Forms.ComboBox();
-            this.referralNoLabel = new System.Windows.Forms.Label();
-            this.NextTextBox = new System.Windows.Forms.TextBox();
-            this.referralDoctorLabel = new System.Windows.Forms.Label();
-            this.prescriptionDoseTextBox = new System.Windows.Forms.TextBox();
-            this.referralSpecLabel = new System.Windows.Forms.Label();
-            this.prescriptionTextBox = new System.Windows.Forms.TextBox();
-            this.diagnosisLabel = new System.Windows.Forms.Label();
-            this.prescriptionRouteComboBox = new System.Windows.Forms.ComboBox();
-            this.diagnosisCodeLabel = new System.Windows.Forms.Label();
-            this.prescriptionRemarkTextBox = new System.Windows.Forms.TextBox();
-            this.diagnosisNameLabel = new System.Windows.Forms.Label();
-            this.prescriptionCountTextBox = new System.Windows.Forms.TextBox();
-            this.icdLabel = new System.Windows.Forms.Label();
-            this.prescriptionRouteTextBox = new System.Windows.Forms.TextBox();
-            this.icdNameLabel = new System.Windows.Forms.Label();
-            this.prescriptionSignTextBox = new System.Windows.Forms.TextBox();
-            this.treatmentLabel = new System.Windows.Forms.Label();
-            this.prescriptionSignCheckBox = new System.Windows.Forms.CheckBox();
+            this.spouseNameTextBox = new System.Windows.Forms.TextBox();
+            this.spouseNameLabel = new System.Windows.Forms.Label();
+            this.spouseBirthYearTextBox = new System.Windows.Forms.TextBox();
+            this.spouseBirthYearLabel = new System.Windows.Forms.Label();
+            this.spouseDeathYearTextBox = new System.Windows.Forms.TextBox();
+            this.spouseDeathYearLabel = new System.Windows.Forms.Label();
+            this.spouseIdTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.spouseIdTypeLabel = new System.Windows.Forms.Label();
+            this.spouseIdNumberTextBox = new System.Windows.Forms.TextBox();
+            this.spouseIdNumberLabel = new System.Windows.Forms.Label();
+            this.spouseIdIssueDateTextBox = new System.Windows.Forms.TextBox();
+            this.spouseIdIssueDateLabel = new System.Windows.Forms.Label();
+            this.spouseIdIssuePlaceTextBox = new System.Windows.Forms.TextBox();
+            this.spouseIdIssuePlaceLabel = new System.Windows.Forms.Label();
+            this.spouseAddressTextBox = new System.Windows.Forms.TextBox();
+            this.spouseAddressLabel = new System.Windows.Forms.Label();
+            this.spouseNationalityTextBox = new System.Windows.Forms.TextBox();
+            this.spouseNationalityLabel = new System.Windows.Forms.Label();
+            this.spouseEthnicityComboBox = new System.Windows.Forms.ComboBox();
+            this.spouseEthnicityLabel = new System.Windows.Forms.Label();
+            this.hasSpouseCheckBox = new System.Windows.Forms.CheckBox();
+            this.coOwnerCheckBox = new System.Windows.Forms.CheckBox();
+            this.coOwnerFemaleCheckBox = new System.Windows.Forms.CheckBox();
+            this.personBusinessCheckBox = new System.Windows.Forms.CheckBox();
+            this.organisationNameTextBox = new System.Windows.Forms.TextBox();
+            this.organisationNameLabel = new System.Windows.Forms.Label();
+            this.orgUserTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.orgUserTypeLabel = new System.Windows.Forms.Label();
+            this.orgUserTypeCodeTextBox = new System.Windows.Forms.TextBox();
+            this.orgUserTypeCodeLabel = new System.Windows.Forms.Label();
+            this.orgPaperTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.orgPaperTypeLabel = new System.Windows.Forms.Label();
+            this.foundingDecisionTextBox = new System.Windows.Forms.TextBox();
+            this.foundingDecisionLabel = new System.Windows.Forms.Label();
+            this.orgIssueDateTextBox = new System.Windows.Forms.TextBox();
+            this.orgIssueDateLabel = new System.Windows.Forms.Label();
+            this.orgIssuePlaceTextBox = new System.Windows.Forms.TextBox();
+            this.orgIssuePlaceLabel = new System.Windows.Forms.Label();
+            this.orgPlaceNameComboBox = new System.Windows.Forms.ComboBox();
+            this.orgPlaceNameLabel = new System.Windows.Forms.Label();
+            this.orgPlaceCodeTextBox = new System.Windows.Forms.TextBox();
+            this.orgPlaceCodeLabel = new System.Windows.Forms.Label();
+            this.orgAddressTextBox = new System.Windows.Forms.TextBox();
+            this.orgAddressLabel = new System.Windows.Forms.Label();
+            this.orgHouseNumberTextBox = new System.Windows.Forms.TextBox();
+            this.orgHouseNumberLabel = new System.Windows.Forms.Label();
+            this.orgTelephoneTextBox = new System.Windows.Forms.TextBox();
+            this.orgTelephoneLabel = new System.Windows.Forms.Label();
+            this.orgBusinessCheckBox = new System.Windows.Forms.CheckBox();
             this.mapSheetBox = new System.Windows.Forms.TextBox();
-            this.dosageLabel = new System.Windows.Forms.Label();
-            this.contactNoteTextBox = new System.Windows.Forms.TextBox();
-            this.frequencyLabel = new System.Windows.Forms.Label();
+            this.mapSheetLabel = new System.Windows.Forms.Label();
+            this.parcelCodeTextBox = new System.Windows.Forms.TextBox();
+            this.parcelCodeLabel = new System.Windows.Forms.Label();
             this.areaBox = new System.Windows.Forms.TextBox();
-            this.durationLabel = new System.Windows.Forms.Label();
-            this.miscComboBox = new System.Windows.Forms.ComboBox();
-            this.paidLabel = new System.Windows.Forms.Label();
-            this.exportOverwriteCheckBox = new System.Windows.Forms.CheckBox();
-            this.contactTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.balanceLabel = new System.Windows.Forms.Label();
-            this.contactTextBox = new System.Windows.Forms.TextBox();
-            this.discountLabel = new System.Windows.Forms.Label();
-            this.referralTextBox = new System.Windows.Forms.TextBox();
-            this.priceLabel = new System.Windows.Forms.Label();
-            this.chronicCheckBox = new System.Windows.Forms.CheckBox();
-            this.symptomTextBox = new System.Windows.Forms.TextBox();
-            this.quantityLabel = new System.Windows.Forms.Label();
-            this.onsetTextBox = new System.Windows.Forms.TextBox();
-            this.notesLabel = new System.Windows.Forms.Label();
-            this.durationTextBox = new System.Windows.Forms.TextBox();
-            this.signatureLabel = new System.Windows.Forms.Label();
-            this.remarkBox = new System.Windows.Forms.TextBox();
-            this.dateTitleLabel = new System.Windows.Forms.Label();
-            this.RemarkTextBox = new System.Windows.Forms.TextBox();
-            this.timeLabel = new System.Windows.Forms.Label();
-            this.medicineTextBox = new System.Windows.Forms.TextBox();
-            this.stampLabel = new System.Windows.Forms.Label();
-            this.dosageTextBox = new System.Windows.Forms.TextBox();
-            this.footerLabel = new System.Windows.Forms.Label();
-            this.frequencyTextBox = new System.Windows.Forms.TextBox();
-            this.pageLabel = new System.Windows.Forms.Label();
-            this.routeTextBox = new System.Windows.Forms.TextBox();
-            this.pageCountLabel = new System.Windows.Forms.Label();
-            this.instructionTextBox = new System.Windows.Forms.TextBox();
-            this.totalPagesLabel = new System.Windows.Forms.Label();
-            this.quantityTextBox = new System.Windows.Forms.TextBox();
-            this.currentPageLabel = new System.Windows.Forms.Label();
-            this.unitTextBox = new System.Windows.Forms.TextBox();
-            this.sortLabel = new System.Windows.Forms.Label();
-            this.priceTextBox = new System.Windows.Forms.TextBox();
-            this.filterLabel = new System.Windows.Forms.Label();
-            this.discountTextBox = new System.Windows.Forms.TextBox();
-            this.searchLabel = new System.Windows.Forms.Label();
-            this.totalTextBox = new System.Windows.Forms.TextBox();
-            this.searchHintLabel = new System.Windows.Forms.Label();
-            this.paidTextBox = new System.Windows.Forms.TextBox();
-            this.dateModeLabel = new System.Windows.Forms.Label();
-            this.balanceTextBox = new System.Windows.Forms.TextBox();
-            this.reportTypeLabel = new System.Windows.Forms.Label();
-            this.noteTextBox = new System.Windows.Forms.TextBox();
-            this.reportAuthorLabel = new System.Windows.Forms.Label();
-            this.notesTextBox = new System.Windows.Forms.TextBox();
-            this.reportNoteLabel = new System.Windows.Forms.Label();
-            this.printCheckBox = new System.Windows.Forms.CheckBox();
-            this.miscTextBox = new System.Windows.Forms.TextBox();
-            this.reportDateLabel = new System.Windows.Forms.Label();
-            this.miscExtraTextBox = new System.Windows.Forms.TextBox();
-            this.reportSignLabel = new System.Windows.Forms.Label();
-            this.miscStatusComboBox = new System.Windows.Forms.ComboBox();
-            this.reportFooterLabel = new System.Windows.Forms.Label();
-            this.billingDateTextBox = new System.Windows.Forms.TextBox();
-            this.reportHeaderLabel = new System.Windows.Forms.Label();
-            this.refundTextBox = new System.Windows.Forms.TextBox();
-            this.reportBodyLabel = new System.Windows.Forms.Label();
-            this.refundAmountTextBox = new System.Windows.Forms.TextBox();
-            this.reportCopyLabel = new System.Windows.Forms.Label();
-            this.AutoCheckBox = new System.Windows.Forms.CheckBox();
-            this.exportFormatLabel = new System.Windows.Forms.Label();
-            this.reportSendToTextBox = new System.Windows.Forms.TextBox();
-            this.exportPathLabel = new System.Windows.Forms.Label();
-            this.reportStyleComboBox = new System.Windows.Forms.ComboBox();
-            this.exportNameLabel = new System.Windows.Forms.Label();
-            this.reportStyleTextBox = new System.Windows.Forms.TextBox();
-            this.exportTypeLabel = new System.Windows.Forms.Label();
-            this.reportSizeTextBox = new System.Windows.Forms.TextBox();
-            this.exportSizeLabel = new System.Windows.Forms.Label();
-            this.reportPageTextBox = new System.Windows.Forms.TextBox();
-            this.exportCountLabel = new System.Windows.Forms.Label();
-            this.exportEncodingComboBox = new System.Windows.Forms.ComboBox();
-            this.exportDateLabel = new System.Windows.Forms.Label();
-            this.exportHeaderCheckBox = new System.Windows.Forms.CheckBox();
-            this.exportFooterCheckBox = new System.Windows.Forms.CheckBox();
+            this.parcelAreaLabel = new System.Windows.Forms.Label();
+            this.applicationTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.applicationTypeLabel = new System.Windows.Forms.Label();
+            this.autoFillOriginCheckBox = new System.Windows.Forms.CheckBox();
+            this.parcelPlaceNameComboBox = new System.Windows.Forms.ComboBox();
+            this.parcelPlaceNameLabel = new System.Windows.Forms.Label();
+            this.parcelPlaceCodeTextBox = new System.Windows.Forms.TextBox();
+            this.parcelPlaceCodeLabel = new System.Windows.Forms.Label();
+            this.parcelNumberTextBox = new System.Windows.Forms.TextBox();
+            this.parcelNumberLabel = new System.Windows.Forms.Label();
+            this.eligibleCheckBox = new System.Windows.Forms.CheckBox();
+            this.certificateNumberTextBox = new System.Windows.Forms.TextBox();
+            this.certificateNumberLabel = new System.Windows.Forms.Label();
+            this.certificateDateTextBox = new System.Windows.Forms.TextBox();
+            this.certificateDateLabel = new System.Windows.Forms.Label();
+            this.originalFileNumberTextBox = new System.Windows.Forms.TextBox();
+            this.originalFileNumberLabel = new System.Windows.Forms.Label();
+            this.barcodeTextBox = new System.Windows.Forms.TextBox();
+            this.barcodeLabel = new System.Windows.Forms.Label();
+            this.serialNumberTextBox = new System.Windows.Forms.TextBox();
+            this.serialNumberLabel = new System.Windows.Forms.Label();
+            this.changeHistoryTextBox = new System.Windows.Forms.TextBox();
+            this.changeHistoryLabel = new System.Windows.Forms.Label();
+            this.attachedPapersTextBox = new System.Windows.Forms.TextBox();
+            this.attachedPapersLabel = new System.Windows.Forms.Label();
+            this.parcelNoteTextBox = new System.Windows.Forms.TextBox();
+            this.parcelNoteLabel = new System.Windows.Forms.Label();
+            this.oldIssuerTextBox = new System.Windows.Forms.TextBox();
+            this.oldIssuerLabel = new System.Windows.Forms.Label();
+            this.oldIssueDateTextBox = new System.Windows.Forms.TextBox();
+            this.oldIssueDateLabel = new System.Windows.Forms.Label();
+            this.oldUsePeriodTextBox = new System.Windows.Forms.TextBox();
+            this.oldUsePeriodLabel = new System.Windows.Forms.Label();
+            this.oldPurposeTextBox = new System.Windows.Forms.TextBox();
+            this.oldPurposeLabel = new System.Windows.Forms.Label();
+            this.oldResidentialAreaTextBox = new System.Windows.Forms.TextBox();
+            this.oldResidentialAreaLabel = new System.Windows.Forms.Label();
+            this.oldAreaTextBox = new System.Windows.Forms.TextBox();
+            this.oldAreaLabel = new System.Windows.Forms.Label();
+            this.oldRegisterNumberTextBox = new System.Windows.Forms.TextBox();
+            this.oldRegisterNumberLabel = new System.Windows.Forms.Label();
+            this.oldSerialNumberTextBox = new System.Windows.Forms.TextBox();
+            this.oldSerialNumberLabel = new System.Windows.Forms.Label();
+            this.oldParcelTextBox = new System.Windows.Forms.TextBox();
+            this.oldParcelLabel = new System.Windows.Forms.Label();
+            this.oldOwnerTextBox = new System.Windows.Forms.TextBox();
+            this.oldOwnerLabel = new System.Windows.Forms.Label();
+            this.oldMapSheetTextBox = new System.Windows.Forms.TextBox();
+            this.oldMapSheetLabel = new System.Windows.Forms.Label();
+            this.splitMergeCheckBox = new System.Windows.Forms.CheckBox();
+            this.oldMapYearTextBox = new System.Windows.Forms.TextBox();
+            this.oldMapYearLabel = new System.Windows.Forms.Label();
+            this.legalBasisTextBox = new System.Windows.Forms.TextBox();
+            this.legalBasisLabel = new System.Windows.Forms.Label();
+            this.certificateTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.certificateTypeLabel = new System.Windows.Forms.Label();
+            this.useRightLimitTextBox = new System.Windows.Forms.TextBox();
+            this.useRightLimitLabel = new System.Windows.Forms.Label();
+            this.notEligibleTextBox = new System.Windows.Forms.TextBox();
+            this.notEligibleLabel = new System.Windows.Forms.Label();
+            this.oldLandAddressTextBox = new System.Windows.Forms.TextBox();
+            this.oldLandAddressLabel = new System.Windows.Forms.Label();
+            this.registeredCheckBox = new System.Windows.Forms.CheckBox();
+            this.registeredLabel = new System.Windows.Forms.Label();
+            this.registerDateTextBox = new System.Windows.Forms.TextBox();
+            this.registerDateLabel = new System.Windows.Forms.Label();
+            this.certificateIssuerComboBox = new System.Windows.Forms.ComboBox();
+            this.certificateIssuerLabel = new System.Windows.Forms.Label();
+            this.originPapersTextBox = new System.Windows.Forms.TextBox();
+            this.originPapersLabel = new System.Windows.Forms.Label();
+            this.firstRegistrationDateTextBox = new System.Windows.Forms.TextBox();
+            this.firstRegistrationDateLabel = new System.Windows.Forms.Label();
+            this.adjacentLimitTextBox = new System.Windows.Forms.TextBox();
+            this.adjacentLimitLabel = new System.Windows.Forms.Label();
+            this.ownershipFormComboBox = new System.Windows.Forms.ComboBox();
+            this.ownershipFormLabel = new System.Windows.Forms.Label();
+            this.residentialAreaCheckBox = new System.Windows.Forms.CheckBox();
+            this.sharedUseCheckBox = new System.Windows.Forms.CheckBox();
             this.detailedPurposeTextBox = new System.Windows.Forms.TextBox();
-            this.exportTimeLabel = new System.Windows.Forms.Label();
+            this.detailedPurposeLabel = new System.Windows.Forms.Label();
             this.certUseBoxOne = new System.Windows.Forms.TextBox();
-            this.exportUserLabel = new System.Windows.Forms.Label();
-            this.exportSuffixTextBox = new System.Windows.Forms.TextBox();
-            this.exportStatusLabel = new System.Windows.Forms.Label();
-            this.exportTemplateTextBox = new System.Windows.Forms.TextBox();
-            this.exportNoteLabel = new System.Windows.Forms.Label();
-            this.exportCaptionComboBox = new System.Windows.Forms.ComboBox();
-            this.exportErrorLabel = new System.Windows.Forms.Label();
-            this.exportCaptionTextBox = new System.Windows.Forms.TextBox();
-            this.logLabel = new System.Windows.Forms.Label();
-            this.exportColumnTextBox = new System.Windows.Forms.TextBox();
-            this.logTitleLabel = new System.Windows.Forms.Label();
-            this.exportRowTextBox = new System.Windows.Forms.TextBox();
-            this.logDateLabel = new System.Windows.Forms.Label();
-            this.exportCellTextBox = new System.Windows.Forms.TextBox();
-            this.logNoteLabel = new System.Windows.Forms.Label();
-            this.doctorLookupSearchTextBox = new System.Windows.Forms.TextBox();
-            this.logUserLabel = new System.Windows.Forms.Label();
-            this.doctorLookupFilterTextBox = new System.Windows.Forms.TextBox();
-            this.logStatusLabel = new System.Windows.Forms.Label();
-            this.doctorLookupSortTextBox = new System.Windows.Forms.TextBox();
-            this.logTimeLabel = new System.Windows.Forms.Label();
-            this.doctorLookupExtraTextBox = new System.Windows.Forms.TextBox();
-            this.logCodeLabel = new System.Windows.Forms.Label();
-            this.genderComboBox = new System.Windows.Forms.ComboBox();
-            this.logDetailLabel = new System.Windows.Forms.Label();
-            this.exportHeaderTextBox = new System.Windows.Forms.TextBox();
-            this.logExtraLabel = new System.Windows.Forms.Label();
-            this.ethnicComboBox = new System.Windows.Forms.ComboBox();
-            this.logWarnLabel = new System.Windows.Forms.Label();
-            this.exportDelimiterTextBox = new System.Windows.Forms.TextBox();
-            this.logErrorLabel = new System.Windows.Forms.Label();
-            this.ethnicTextBox = new System.Windows.Forms.TextBox();
-            this.logFatalLabel = new System.Windows.Forms.Label();
-            this.jobTextBox = new System.Windows.Forms.TextBox();
-            this.logTraceLabel = new System.Windows.Forms.Label();
-            this.jobNoteTextBox = new System.Windows.Forms.TextBox();
-            this.debugLabel = new System.Windows.Forms.Label();
-            this.prescriptionTypeTextBox = new System.Windows.Forms.TextBox();
-            this.verboseLabel = new System.Windows.Forms.Label();
-            this.prescriptionFilterTextBox = new System.Windows.Forms.TextBox();
-            this.verboseNoteLabel = new System.Windows.Forms.Label();
+            this.certUseLabelOne = new System.Windows.Forms.Label();
+            this.usePeriodTextBox = new System.Windows.Forms.TextBox();
+            this.usePeriodLabel = new System.Windows.Forms.Label();
+            this.plannedPurposeTextBox = new System.Windows.Forms.TextBox();
+            this.plannedPurposeLabel = new System.Windows.Forms.Label();
+            this.changeTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.changeTypeLabel = new System.Windows.Forms.Label();
+            this.changeSymbolTextBox = new System.Windows.Forms.TextBox();
+            this.changeSymbolLabel = new System.Windows.Forms.Label();
+            this.changeDateTextBox = new System.Windows.Forms.TextBox();
+            this.changeDateLabel = new System.Windows.Forms.Label();
+            this.changeReasonTextBox = new System.Windows.Forms.TextBox();
+            this.changeReasonLabel = new System.Windows.Forms.Label();
+            this.landUseOriginTextBox = new System.Windows.Forms.TextBox();
+            this.landUseOriginLabel = new System.Windows.Forms.Label();
+            this.partAreaTransferTextBox = new System.Windows.Forms.TextBox();
+            this.partAreaTransferLabel = new System.Windows.Forms.Label();
+            this.splitFromParcelTextBox = new System.Windows.Forms.TextBox();
+            this.splitFromParcelLabel = new System.Windows.Forms.Label();
+            this.oldBarcodeTextBox = new System.Windows.Forms.TextBox();
+            this.oldBarcodeLabel = new System.Windows.Forms.Label();
+            this.useStartDateTextBox = new System.Windows.Forms.TextBox();
+            this.useStartDateLabel = new System.Windows.Forms.Label();
+            this.originComboBox = new System.Windows.Forms.ComboBox();
+            this.originLabel = new System.Windows.Forms.Label();
+            this.originCodeTextBox = new System.Windows.Forms.TextBox();
+            this.originCodeLabel = new System.Windows.Forms.Label();
+            this.purposeComboBox = new System.Windows.Forms.ComboBox();
+            this.purposeLabel = new System.Windows.Forms.Label();
+            this.purposeCodeTextBox = new System.Windows.Forms.TextBox();
+            this.purposeCodeLabel = new System.Windows.Forms.Label();
+            this.purposeNumber1TextBox = new System.Windows.Forms.TextBox();
+            this.purposeNumber1Label = new System.Windows.Forms.Label();
+            this.purposeNumber2TextBox = new System.Windows.Forms.TextBox();
+            this.purposeNumber2Label = new System.Windows.Forms.Label();
+            this.purposeNumber3TextBox = new System.Windows.Forms.TextBox();
+            this.purposeNumber3Label = new System.Windows.Forms.Label();
+            this.oldOwnerAddressTextBox = new System.Windows.Forms.TextBox();
+            this.oldOwnerAddressLabel = new System.Windows.Forms.Label();
+            this.financialDutyTextBox = new System.Windows.Forms.TextBox();
+            this.financialDutyLabel = new System.Windows.Forms.Label();
             this.mainPurposeCheckBox = new System.Windows.Forms.CheckBox();
-            this.statusTextBox = new System.Windows.Forms.TextBox();
-            this.verboseCountLabel = new System.Windows.Forms.Label();
-            this.sortComboBox = new System.Windows.Forms.ComboBox();
-            this.verboseSizeLabel = new System.Windows.Forms.Label();
-            this.reportTitleTextBox = new System.Windows.Forms.TextBox();
-            this.summaryLabel = new System.Windows.Forms.Label();
-            this.filterComboBox = new System.Windows.Forms.ComboBox();
-            this.summaryTotalLabel = new System.Windows.Forms.Label();
-            this.billingRefTextBox = new System.Windows.Forms.TextBox();
-            this.summaryAmountLabel = new System.Windows.Forms.Label();
-            this.dateModeComboBox = new System.Windows.Forms.ComboBox();
-            this.summaryDiscountLabel = new System.Windows.Forms.Label();
-            this.toDateTextBox = new System.Windows.Forms.TextBox();
-            this.summaryTaxLabel = new System.Windows.Forms.Label();
-            this.reportTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.summaryNetLabel = new System.Windows.Forms.Label();
-            this.reportNameTextBox = new System.Windows.Forms.TextBox();
-            this.summaryGrossLabel = new System.Windows.Forms.Label();
-            this.exportTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.summaryPaidLabel = new System.Windows.Forms.Label();
-            this.exportSizeTextBox = new System.Windows.Forms.TextBox();
-            this.summaryDueLabel = new System.Windows.Forms.Label();
-            this.exportFormatComboBox = new System.Windows.Forms.ComboBox();
-            this.summaryRefundLabel = new System.Windows.Forms.Label();
-            this.filterTextBox = new System.Windows.Forms.TextBox();
-            this.summaryChangeLabel = new System.Windows.Forms.Label();
-            this.areaLabel = new System.Windows.Forms.Label();
-            this.PaidTextBox = new System.Windows.Forms.TextBox();
-            this.exportNumberCheckBox = new System.Windows.Forms.CheckBox();
-            this.DeductionGroupBox = new System.Windows.Forms.GroupBox();
-            this.FirstLookupComboBox = new MultiColumnComboBox();
-            this.summaryRoundLabel = new System.Windows.Forms.Label();
-            this.BalanceTextBox = new System.Windows.Forms.TextBox();
-            this.summaryFeeLabel = new System.Windows.Forms.Label();
-            this.FirstResultTextBox = new System.Windows.Forms.TextBox();
-            this.miscTitleLabel = new System.Windows.Forms.Label();
-            this.patientLookupPhoneTextBox = new System.Windows.Forms.TextBox();
-            this.miscNoteLabel = new System.Windows.Forms.Label();
-            this.detailBox = new System.Windows.Forms.TextBox();
-            this.miscValueLabel = new System.Windows.Forms.Label();
-            this.patientLookupFilterTextBox = new System.Windows.Forms.TextBox();
-            this.miscNameLabel = new System.Windows.Forms.Label();
+            this.legalAreaTextBox = new System.Windows.Forms.TextBox();
+            this.legalAreaLabel = new System.Windows.Forms.Label();
+            this.verifierComboBox = new System.Windows.Forms.ComboBox();
+            this.verifierLabel = new System.Windows.Forms.Label();
+            this.verifierCodeTextBox = new System.Windows.Forms.TextBox();
+            this.verifierCodeLabel = new System.Windows.Forms.Label();
+            this.approverComboBox = new System.Windows.Forms.ComboBox();
+            this.approverLabel = new System.Windows.Forms.Label();
+            this.approverCodeTextBox = new System.Windows.Forms.TextBox();
+            this.approverCodeLabel = new System.Windows.Forms.Label();
+            this.surveyDocumentComboBox = new System.Windows.Forms.ComboBox();
+            this.surveyDocumentLabel = new System.Windows.Forms.Label();
+            this.surveyDocumentCodeTextBox = new System.Windows.Forms.TextBox();
+            this.surveyDocumentCodeLabel = new System.Windows.Forms.Label();
+            this.surveyorComboBox = new System.Windows.Forms.ComboBox();
+            this.surveyorLabel = new System.Windows.Forms.Label();
+            this.surveyorCodeTextBox = new System.Windows.Forms.TextBox();
+            this.surveyorCodeLabel = new System.Windows.Forms.Label();
+            this.inspectorComboBox = new System.Windows.Forms.ComboBox();
+            this.inspectorLabel = new System.Windows.Forms.Label();
+            this.inspectorCodeTextBox = new System.Windows.Forms.TextBox();
+            this.inspectorCodeLabel = new System.Windows.Forms.Label();
+            this.decisionTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.decisionTypeLabel = new System.Windows.Forms.Label();
+            this.decisionTypeCodeTextBox = new System.Windows.Forms.TextBox();
+            this.decisionTypeCodeLabel = new System.Windows.Forms.Label();
+            this.purpose1AreaLabel = new System.Windows.Forms.Label();
+            this.purpose1AreaTextBox = new System.Windows.Forms.TextBox();
+            this.multiplePurposesCheckBox = new System.Windows.Forms.CheckBox();
+            this.purpose2GroupBox = new System.Windows.Forms.GroupBox();
+            this.purpose2ComboBox = new MultiColumnComboBox();
+            this.purpose2Label = new System.Windows.Forms.Label();
+            this.purpose2AreaTextBox = new System.Windows.Forms.TextBox();
+            this.purpose2AreaLabel = new System.Windows.Forms.Label();
+            this.certUse2TextBox = new System.Windows.Forms.TextBox();
+            this.certUse2Label = new System.Windows.Forms.Label();
+            this.plannedPurpose2TextBox = new System.Windows.Forms.TextBox();
+            this.plannedPurpose2Label = new System.Windows.Forms.Label();
+            this.detailedPurpose2TextBox = new System.Windows.Forms.TextBox();
+            this.detailedPurpose2Label = new System.Windows.Forms.Label();
+            this.usePeriod2TextBox = new System.Windows.Forms.TextBox();
+            this.usePeriod2Label = new System.Windows.Forms.Label();
             this.origin2ComboBox = new MultiColumnComboBox();
-            this.miscCodeLabel = new System.Windows.Forms.Label();
-            this.areaVisibleCheck = new System.Windows.Forms.CheckBox();
+            this.origin2Label = new System.Windows.Forms.Label();
+            this.sharedUse2CheckBox = new System.Windows.Forms.CheckBox();
             this.mainPurpose2CheckBox = new System.Windows.Forms.CheckBox();
-            this.prescriptionCheckBox = new System.Windows.Forms.CheckBox();
-            this.prescriptionNoteLabel = new System.Windows.Forms.Label();
-            this.SecondLookupComboBox = new MultiColumnComboBox();
-            this.captionOne = new System.Windows.Forms.Label();
-            this.DiscountTextBox = new System.Windows.Forms.TextBox();
-            this.captionTwo = new System.Windows.Forms.Label();
-            this.SecondResultTextBox = new System.Windows.Forms.TextBox();
-            this.captionThree = new System.Windows.Forms.Label();
-            this.doctorLookupPhoneTextBox = new System.Windows.Forms.TextBox();
-            this.captionFour = new System.Windows.Forms.Label();
+            this.hasPurpose3CheckBox = new System.Windows.Forms.CheckBox();
+            this.purpose3NoteLabel = new System.Windows.Forms.Label();
+            this.purpose3ComboBox = new MultiColumnComboBox();
+            this.purpose3Label = new System.Windows.Forms.Label();
+            this.purpose3AreaTextBox = new System.Windows.Forms.TextBox();
+            this.purpose3AreaLabel = new System.Windows.Forms.Label();
+            this.certUse3TextBox = new System.Windows.Forms.TextBox();
+            this.certUse3Label = new System.Windows.Forms.Label();
+            this.plannedPurpose3TextBox = new System.Windows.Forms.TextBox();
+            this.plannedPurpose3Label = new System.Windows.Forms.Label();
             this.detailedPurpose3TextBox = new System.Windows.Forms.TextBox();
-            this.captionFive = new System.Windows.Forms.Label();
-            this.doctorLookupCodeTextBox = new System.Windows.Forms.TextBox();
-            this.doctorLookupNameLabel = new System.Windows.Forms.Label();
-            this.doctorLookupCombo = new MultiColumnComboBox();
-            this.doctorLookupActiveCheckBox = new System.Windows.Forms.Label();
-            this.gcnSharedCheck = new System.Windows.Forms.CheckBox();
-            this.mainPurposeLabel = new System.Windows.Forms.Label();
-            this.doctorLookupFlagCheckBox = new System.Windows.Forms.CheckBox();
-            this.doctorLookupFlagLabel = new System.Windows.Forms.Label();
-            this.actionButton = new MyXPButton();
-            this.exportDateTagLabel = new System.Windows.Forms.Label();
-            this.xpButtonSend = new MyXPButton();
-            this.xpButtonNew = new MyXPButton();
-            this.xpButtonClear = new MyXPButton();
-            this.xpButtonAddTreatment = new MyXPButton();
-            this.xpButtonEditTreatment = new MyXPButton();
-            this.xpButtonMisc = new MyXPButton();
-            this.xpButtonResult = new MyXPButton();
-            this.xpButtonRefund = new MyXPButton();
-            this.xpButtonRefundAll = new MyXPButton();
-            this.xpButtonRefundOne = new MyXPButton();
-            this.miscGroup = new System.Windows.Forms.GroupBox();
-            this.ExemptCheckBox = new System.Windows.Forms.CheckBox();
-            this.OptionsGroupBox = new System.Windows.Forms.GroupBox();
+            this.detailedPurpose3Label = new System.Windows.Forms.Label();
+            this.usePeriod3TextBox = new System.Windows.Forms.TextBox();
+            this.usePeriod3Label = new System.Windows.Forms.Label();
+            this.origin3ComboBox = new MultiColumnComboBox();
+            this.origin3Label = new System.Windows.Forms.Label();
+            this.mainPurpose3CheckBox = new System.Windows.Forms.CheckBox();
+            this.mainPurpose3Label = new System.Windows.Forms.Label();
+            this.sharedUse3CheckBox = new System.Windows.Forms.CheckBox();
+            this.sharedUse3Label = new System.Windows.Forms.Label();
+            this.xpButtonSavePurposes = new MyXPButton();
+            this.splitInfoLabel = new System.Windows.Forms.Label();
+            this.xpButtonNewParcel = new MyXPButton();
+            this.xpButtonSaveParcel = new MyXPButton();
+            this.xpButtonDeleteParcel = new MyXPButton();
+            this.xpButtonSplitByPurpose = new MyXPButton();
+            this.xpButtonSplitMerge = new MyXPButton();
+            this.xpButtonResidentOpinion = new MyXPButton();
+            this.xpButtonParcelList = new MyXPButton();
+            this.xpButtonUsers = new MyXPButton();
+            this.xpButtonInspectors = new MyXPButton();
+            this.xpButtonSurveyors = new MyXPButton();
+            this.houseForestGroupBox = new System.Windows.Forms.GroupBox();
+            this.noHouseCheckBox = new System.Windows.Forms.CheckBox();
+            this.forestGroupBox = new System.Windows.Forms.GroupBox();
             this.forestChangeInfo = new System.Windows.Forms.TextBox();
-            this.miscExtraLabel = new System.Windows.Forms.Label();
+            this.forestChangeLabel = new System.Windows.Forms.Label();
             this.forestCertInfoOld = new System.Windows.Forms.TextBox();
-            this.miscResultLabel = new System.Windows.Forms.Label();
+            this.forestCertOldLabel = new System.Windows.Forms.Label();
             this.forestFundSource = new System.Windows.Forms.TextBox();
-            this.miscStatusLabel = new System.Windows.Forms.Label();
+            this.forestFundSourceLabel = new System.Windows.Forms.Label();
             this.forestAssignmentRecord = new System.Windows.Forms.TextBox();
-            this.miscTypeLabel = new System.Windows.Forms.Label();
-            this.summaryTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.miscFooterLabel = new System.Windows.Forms.Label();
+            this.forestAssignmentLabel = new System.Windows.Forms.Label();
+            this.forestStatusComboBox = new System.Windows.Forms.ComboBox();
+            this.forestStatusLabel = new System.Windows.Forms.Label();
             this.forestStatusCode = new System.Windows.Forms.TextBox();
-            this.miscFooterNoteLabel = new System.Windows.Forms.Label();
-            this.summaryCheckBox = new System.Windows.Forms.CheckBox();
+            this.forestStatusCodeLabel = new System.Windows.Forms.Label();
+            this.forestTransferredCheck = new System.Windows.Forms.CheckBox();
             this.stateAllocatedCheck = new System.Windows.Forms.CheckBox();
             this.forestSelfFundedCheck = new System.Windows.Forms.CheckBox();
             this.forestArea = new System.Windows.Forms.TextBox();
-            this.miscFooterOtherLabel = new System.Windows.Forms.Label();
+            this.forestAreaLabel = new System.Windows.Forms.Label();
             this.forestOwnershipTerm = new System.Windows.Forms.TextBox();
-            this.miscFooterDateLabel = new System.Windows.Forms.Label();
-            this.refundBalanceTextBox = new System.Windows.Forms.TextBox();
-            this.miscFooterTimeLabel = new System.Windows.Forms.Label();
+            this.forestOwnershipTermLabel = new System.Windows.Forms.Label();
+            this.sharedForestArea = new System.Windows.Forms.TextBox();
+            this.sharedForestAreaLabel = new System.Windows.Forms.Label();
             this.privateForestArea = new System.Windows.Forms.TextBox();
-            this.miscFooterUserLabel = new System.Windows.Forms.Label();
-            this.FirstGroupBox = new System.Windows.Forms.GroupBox();
+            this.privateForestAreaLabel = new System.Windows.Forms.Label();
+            this.houseGroupBox = new System.Windows.Forms.GroupBox();
             this.gradeBox = new System.Windows.Forms.TextBox();
-            this.miscFooterStatusLabel = new System.Windows.Forms.Label();
-            this.miscFooterCodeTextBox = new System.Windows.Forms.TextBox();
-            this.miscFooterTypeLabel = new System.Windows.Forms.Label();
+            this.gradeLabel = new System.Windows.Forms.Label();
+            this.ownershipTerm = new System.Windows.Forms.TextBox();
+            this.ownershipTermLabel = new System.Windows.Forms.Label();
             this.completionYear = new System.Windows.Forms.TextBox();
-            this.miscFooterSignLabel = new System.Windows.Forms.Label();
+            this.completionYearLabel = new System.Windows.Forms.Label();
             this.floorArea = new System.Windows.Forms.TextBox();
-            this.miscFooterCountLabel = new System.Windows.Forms.Label();
-            this.miscFooterExtraTextBox = new System.Windows.Forms.TextBox();
-            this.miscFooterSizeLabel = new System.Windows.Forms.Label();
-            this.miscFooterOtherTextBox = new System.Windows.Forms.TextBox();
-            this.miscFooterPathLabel = new System.Windows.Forms.Label();
-            this.miscFooterComboBox = new System.Windows.Forms.ComboBox();
-            this.stockCodeLabel = new System.Windows.Forms.Label();
-            this.billingTaxTextBox = new System.Windows.Forms.TextBox();
-            this.stockNameLabel = new System.Windows.Forms.Label();
+            this.floorAreaLabel = new System.Windows.Forms.Label();
+            this.privateOwnershipForm = new System.Windows.Forms.TextBox();
+            this.privateOwnershipFormLabel = new System.Windows.Forms.Label();
+            this.sharedOwnershipForm = new System.Windows.Forms.TextBox();
+            this.sharedOwnershipFormLabel = new System.Windows.Forms.Label();
+            this.structureCombo = new System.Windows.Forms.ComboBox();
+            this.structureLabel = new System.Windows.Forms.Label();
+            this.structureCode = new System.Windows.Forms.TextBox();
+            this.structureCodeLabel = new System.Windows.Forms.Label();
             this.houseTypeCombo = new System.Windows.Forms.ComboBox();
-            this.stockLocationLabel = new System.Windows.Forms.Label();
-            this.miscFooterStatusTextBox = new System.Windows.Forms.TextBox();
-            this.stockQtyLabel = new System.Windows.Forms.Label();
+            this.houseTypeLabel = new System.Windows.Forms.Label();
+            this.houseTypeCode = new System.Windows.Forms.TextBox();
+            this.houseTypeCodeLabel = new System.Windows.Forms.Label();
             this.buildingArea = new System.Windows.Forms.TextBox();
-            this.stockUnitLabel = new System.Windows.Forms.Label();
+            this.buildingAreaLabel = new System.Windows.Forms.Label();
             this.floorCount = new System.Windows.Forms.TextBox();
-            this.stockLotLabel = new System.Windows.Forms.Label();
+            this.floorCountLabel = new System.Windows.Forms.Label();
             this.houseAddress = new System.Windows.Forms.TextBox();
-            this.stockExpiryLabel = new System.Windows.Forms.Label();
-            this.SecondGroupBox = new System.Windows.Forms.GroupBox();
+            this.houseAddressLabel = new System.Windows.Forms.Label();
+            this.oldHouseGroupBox = new System.Windows.Forms.GroupBox();
             this.oldGradeBox = new System.Windows.Forms.TextBox();
-            this.stockSupplierLabel = new System.Windows.Forms.Label();
+            this.oldGradeLabel = new System.Windows.Forms.Label();
             this.oldOwnershipTerm = new System.Windows.Forms.TextBox();
-            this.stockCostLabel = new System.Windows.Forms.Label();
+            this.oldOwnershipTermLabel = new System.Windows.Forms.Label();
             this.oldCompletionYear = new System.Windows.Forms.TextBox();
-            this.stockPriceLabel = new System.Windows.Forms.Label();
+            this.oldCompletionYearLabel = new System.Windows.Forms.Label();
             this.oldFloorArea = new System.Windows.Forms.TextBox();
-            this.stockTaxLabel = new System.Windows.Forms.Label();
+            this.oldFloorAreaLabel = new System.Windows.Forms.Label();
             this.oldPrivateOwnershipForm = new System.Windows.Forms.TextBox();
-            this.stockDiscountLabel = new System.Windows.Forms.Label();
+            this.oldPrivateOwnershipFormLabel = new System.Windows.Forms.Label();
             this.oldSharedOwnershipForm = new System.Windows.Forms.TextBox();
-            this.billingNameLabel = new System.Windows.Forms.Label();
+            this.oldSharedOwnershipFormLabel = new System.Windows.Forms.Label();
             this.oldStructureCombo = new System.Windows.Forms.ComboBox();
-            this.billingAddressLabel = new System.Windows.Forms.Label();
-            this.billingCodeTextBox = new System.Windows.Forms.TextBox();
-            this.billingPhoneLabel = new System.Windows.Forms.Label();
+            this.oldStructureLabel = new System.Windows.Forms.Label();
+            this.oldStructureCode = new System.Windows.Forms.TextBox();
+            this.oldStructureCodeLabel = new System.Windows.Forms.Label();
             this.oldHouseTypeCombo = new System.Windows.Forms.ComboBox();
-            this.billingEmailLabel = new System.Windows.Forms.Label();
-            this.stockNoteTextBox = new System.Windows.Forms.TextBox();
-            this.billingNoteLabel = new System.Windows.Forms.Label();
+            this.oldHouseTypeLabel = new System.Windows.Forms.Label();
+            this.oldHouseTypeCode = new System.Windows.Forms.TextBox();
+            this.oldHouseTypeCodeLabel = new System.Windows.Forms.Label();
             this.oldBuildingArea = new System.Windows.Forms.TextBox();
-            this.billingBalanceLabel = new System.Windows.Forms.Label();
+            this.oldBuildingAreaLabel = new System.Windows.Forms.Label();
             this.oldHouseAddress = new System.Windows.Forms.TextBox();
-            this.billingRateLabel = new System.Windows.Forms.Label();
-            this.billingTotalTextBox = new System.Windows.Forms.TextBox();
-            this.billingDiscountLabel = new System.Windows.Forms.Label();
-            this.billingGroup = new System.Windows.Forms.GroupBox();
-            this.billingNameTextBox = new System.Windows.Forms.TextBox();
-            this.billingDateLabel = new System.Windows.Forms.Label();
-            this.billingAddressTextBox = new System.Windows.Forms.TextBox();
-            this.refundLabel = new System.Windows.Forms.Label();
-            this.billingPhoneTextBox = new System.Windows.Forms.TextBox();
-            this.refundAmountLabel = new System.Windows.Forms.Label();
-            this.billingEmailTextBox = new System.Windows.Forms.TextBox();
-            this.refundNoteLabel = new System.Windows.Forms.Label();
-            this.billingNoteTextBox = new System.Windows.Forms.TextBox();
-            this.refundDateLabel = new System.Windows.Forms.Label();
+            this.oldHouseAddressLabel = new System.Windows.Forms.Label();
+            this.oldFloorCount = new System.Windows.Forms.TextBox();
+            this.oldFloorCountLabel = new System.Windows.Forms.Label();
+            this.perennialTreeGroupBox = new System.Windows.Forms.GroupBox();
+            this.treeOriginTextBox = new System.Windows.Forms.TextBox();
+            this.treeOriginLabel = new System.Windows.Forms.Label();
+            this.treeTypeTextBox = new System.Windows.Forms.TextBox();
+            this.treeTypeLabel = new System.Windows.Forms.Label();
+            this.treeAreaTextBox = new System.Windows.Forms.TextBox();
+            this.treeAreaLabel = new System.Windows.Forms.Label();
+            this.oldCertTreeTextBox = new System.Windows.Forms.TextBox();
+            this.oldCertTreeLabel = new System.Windows.Forms.Label();
+            this.treeChangeTextBox = new System.Windows.Forms.TextBox();
+            this.treeChangeLabel = new System.Windows.Forms.Label();
             this.billingRemarkLabel = new System.Windows.Forms.Label();
-            this.xpButtonRemoveTreatment = new MyXPButton();
-            this.xpButtonBilling = new MyXPButton();
-            this.xpButtonReview = new MyXPButton();
-            this.xpButtonMoveDown = new MyXPButton();
-            this.xpButtonMoveUp = new MyXPButton();
-            this.xpButtonPrint = new MyXPButton();
-            this.xpButtonPay = new MyXPButton();
-            this.xpButtonRefundApprove = new MyXPButton();
-            this.xpButtonRefundReject = new MyXPButton();
-            this.xpButtonRefundReview = new MyXPButton();
-            this.xpButtonRefundCancel = new MyXPButton();
-            this.xpButtonRefundSave = new MyXPButton();
-            this.xpButtonRefundPrint = new MyXPButton();
-            this.xpButtonRefundNext = new MyXPButton();
-            this.xpButtonRefundPrevious = new MyXPButton();
-            this.xpButtonExportAll = new MyXPButton();
-            this.xpButtonExportStart = new MyXPButton();
-            this.xpButtonExportStop = new MyXPButton();
-            this.resultGroup = new System.Windows.Forms.GroupBox();
+            this.xpButtonSaveHouse = new MyXPButton();
+            this.xpButtonSaveForestTrees = new MyXPButton();
+            this.xpButtonPrintNewApplication = new MyXPButton();
+            this.xpButtonPrintReissueApplication = new MyXPButton();
+            this.xpButtonPrintChangeApplication = new MyXPButton();
+            this.xpButtonPrintApplicationAndDeclaration = new MyXPButton();
+            this.xpButtonPrintAppraisalSlip = new MyXPButton();
+            this.xpButtonRegistrationNotice = new MyXPButton();
+            this.xpButtonTransferNotice = new MyXPButton();
+            this.xpButtonReissueNotice = new MyXPButton();
+            this.xpButtonPurposeChangeNotice = new MyXPButton();
+            this.xpButtonSubmission = new MyXPButton();
+            this.xpButtonDecision = new MyXPButton();
+            this.xpButtonTransferSlip = new MyXPButton();
+            this.xpButtonApprovalMinutes = new MyXPButton();
+            this.xpButtonExportHandover = new MyXPButton();
+            this.xpButtonExportAreaByOwner = new MyXPButton();
+            this.xpButtonExportApprovalList = new MyXPButton();
+            this.scannedPapersGroupBox = new System.Windows.Forms.GroupBox();
             this.paperGrid = new System.Windows.Forms.DataGridView();
             this.billingRefLabel = new System.Windows.Forms.Label();
-            this.resultTextBox = new System.Windows.Forms.TextBox();
-            this.refundStatusLabel = new System.Windows.Forms.Label();
-            this.xpButtonExportFolder = new MyXPButton();
-            this.statusGroup = new System.Windows.Forms.GroupBox();
-            this.activeRadioButton = new System.Windows.Forms.RadioButton();
-            this.inactiveRadioButton = new System.Windows.Forms.RadioButton();
-            this.genderGroup = new System.Windows.Forms.GroupBox();
-            this.maleRadioButton = new System.Windows.Forms.RadioButton();
-            this.femaleRadioButton = new System.Windows.Forms.RadioButton();
-            this.xpButtonExportDone = new MyXPButton();
+            this.scanFolderTextBox = new System.Windows.Forms.TextBox();
+            this.scanFolderLabel = new System.Windows.Forms.Label();
+            this.xpButtonChooseScanFolder = new MyXPButton();
+            this.subFolderGroupBox = new System.Windows.Forms.GroupBox();
+            this.subFolderYesRadioButton = new System.Windows.Forms.RadioButton();
+            this.subFolderNoRadioButton = new System.Windows.Forms.RadioButton();
+            this.serialInFileNameGroupBox = new System.Windows.Forms.GroupBox();
+            this.serialInFileNameYesRadioButton = new System.Windows.Forms.RadioButton();
+            this.serialInFileNameNoRadioButton = new System.Windows.Forms.RadioButton();
+            this.xpButtonSaveScans = new MyXPButton();
             this.codeTextBox = new System.Windows.Forms.TextBox();
             this.addressTextBox = new System.Windows.Forms.TextBox();
             this.reportNoteTextBox = new System.Windows.Forms.TextBox();
@@ -505,24 +505,24 @@ namespace LIS
             this.headerPanel.SuspendLayout();
             this.searchPanel.SuspendLayout();
             this.mainTabs.SuspendLayout();
-            this.infoTab.SuspendLayout();
-            this.historyTab.SuspendLayout();
-            this.summaryTab.SuspendLayout();
-            this.reportTab.SuspendLayout();
-            this.attachmentTab.SuspendLayout();
-            this.reportOptionsTab.SuspendLayout();
-            this.MainTabControl.SuspendLayout();
-            this.visitTab.SuspendLayout();
-            this.prescriptionTab.SuspendLayout();
-            this.DeductionGroupBox.SuspendLayout();
-            this.miscGroup.SuspendLayout();
-            this.OptionsGroupBox.SuspendLayout();
-            this.FirstGroupBox.SuspendLayout();
-            this.SecondGroupBox.SuspendLayout();
-            this.billingGroup.SuspendLayout();
-            this.resultGroup.SuspendLayout();
-            this.statusGroup.SuspendLayout();
-            this.genderGroup.SuspendLayout();
+            this.ownerTab.SuspendLayout();
+            this.parcelTab.SuspendLayout();
+            this.houseForestTreeTab.SuspendLayout();
+            this.printExportTab.SuspendLayout();
+            this.scannedPapersTab.SuspendLayout();
+            this.otherTab.SuspendLayout();
+            this.ownerKindTabControl.SuspendLayout();
+            this.personTab.SuspendLayout();
+            this.organisationTab.SuspendLayout();
+            this.purpose2GroupBox.SuspendLayout();
+            this.houseForestGroupBox.SuspendLayout();
+            this.forestGroupBox.SuspendLayout();
+            this.houseGroupBox.SuspendLayout();
+            this.oldHouseGroupBox.SuspendLayout();
+            this.perennialTreeGroupBox.SuspendLayout();
+            this.scannedPapersGroupBox.SuspendLayout();
+            this.subFolderGroupBox.SuspendLayout();
+            this.serialInFileNameGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.paperGrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -561,83 +561,83 @@ namespace LIS
             // 
             // searchPanel
             // 
-            this.searchPanel.Controls.Add(this.sexComboBox);
-            this.searchPanel.Controls.Add(this.patientListView);
-            this.searchPanel.Controls.Add(this.xpButtonApply);
-            this.searchPanel.Controls.Add(this.xpButtonCancel);
-            this.searchPanel.Controls.Add(this.xpButtonOk);
-            this.searchPanel.Controls.Add(this.xpButtonFind);
+            this.searchPanel.Controls.Add(this.hamletFilterComboBox);
+            this.searchPanel.Controls.Add(this.ownerListView);
+            this.searchPanel.Controls.Add(this.xpButtonNewOwner);
+            this.searchPanel.Controls.Add(this.xpButtonAddOwner);
+            this.searchPanel.Controls.Add(this.xpButtonUpdateOwner);
+            this.searchPanel.Controls.Add(this.xpButtonDeleteOwner);
             this.searchPanel.Controls.Add(this.ConfirmButton);
-            this.searchPanel.Controls.Add(this.contactListView);
+            this.searchPanel.Controls.Add(this.parcelListView);
             this.searchPanel.Controls.Add(this.infoLabel);
             this.searchPanel.Controls.Add(this.parcelCountLabel);
             this.searchPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.searchPanel.Size = new System.Drawing.Size(290, 772);
             this.searchPanel.Name = "searchPanel";
             // 
-            // sexComboBox
+            // hamletFilterComboBox
             // 
-            this.sexComboBox.Location = new System.Drawing.Point(8, 8);
-            this.sexComboBox.Size = new System.Drawing.Size(272, 21);
-            this.sexComboBox.DisplayMember = "Ten_DD";
-            this.sexComboBox.ValueMember = "DD_ID";
-            this.sexComboBox.Name = "sexComboBox";
-            this.sexComboBox.TabIndex = 0;
-            this.sexComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnVillageFilterChanged);
+            this.hamletFilterComboBox.Location = new System.Drawing.Point(8, 8);
+            this.hamletFilterComboBox.Size = new System.Drawing.Size(272, 21);
+            this.hamletFilterComboBox.DisplayMember = "Ten_DD";
+            this.hamletFilterComboBox.ValueMember = "DD_ID";
+            this.hamletFilterComboBox.Name = "hamletFilterComboBox";
+            this.hamletFilterComboBox.TabIndex = 0;
+            this.hamletFilterComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnVillageFilterChanged);
             // 
-            // patientListView
+            // ownerListView
             // 
-            this.patientListView.Location = new System.Drawing.Point(8, 34);
-            this.patientListView.Size = new System.Drawing.Size(272, 330);
-            this.patientListView.MultiSelect = false;
-            this.patientListView.FullRowSelect = true;
-            this.patientListView.HideSelection = false;
-            this.patientListView.View = System.Windows.Forms.View.Details;
-            this.patientListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.ownerListView.Location = new System.Drawing.Point(8, 34);
+            this.ownerListView.Size = new System.Drawing.Size(272, 330);
+            this.ownerListView.MultiSelect = false;
+            this.ownerListView.FullRowSelect = true;
+            this.ownerListView.HideSelection = false;
+            this.ownerListView.View = System.Windows.Forms.View.Details;
+            this.ownerListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.codeColumn,
             this.nameColumn,
             this.dateColumn});
-            this.patientListView.Name = "patientListView";
-            this.patientListView.TabIndex = 1;
-            this.patientListView.SelectedIndexChanged += new System.EventHandler(this.OnOwnerSelected);
+            this.ownerListView.Name = "ownerListView";
+            this.ownerListView.TabIndex = 1;
+            this.ownerListView.SelectedIndexChanged += new System.EventHandler(this.OnOwnerSelected);
             // 
-            // xpButtonApply
+            // xpButtonNewOwner
             // 
-            this.xpButtonApply.Location = new System.Drawing.Point(8, 370);
-            this.xpButtonApply.Size = new System.Drawing.Size(86, 26);
-            this.xpButtonApply.Text = "Mới";
-            this.xpButtonApply.Name = "xpButtonApply";
-            this.xpButtonApply.TabIndex = 2;
-            this.xpButtonApply.Click += new System.EventHandler(this.OnNewOwnerClick);
+            this.xpButtonNewOwner.Location = new System.Drawing.Point(8, 370);
+            this.xpButtonNewOwner.Size = new System.Drawing.Size(86, 26);
+            this.xpButtonNewOwner.Text = "Mới";
+            this.xpButtonNewOwner.Name = "xpButtonNewOwner";
+            this.xpButtonNewOwner.TabIndex = 2;
+            this.xpButtonNewOwner.Click += new System.EventHandler(this.OnNewOwnerClick);
             // 
-            // xpButtonCancel
+            // xpButtonAddOwner
             // 
-            this.xpButtonCancel.Location = new System.Drawing.Point(100, 370);
-            this.xpButtonCancel.Size = new System.Drawing.Size(86, 26);
-            this.xpButtonCancel.Text = "Thêm";
-            this.xpButtonCancel.Name = "xpButtonCancel";
-            this.xpButtonCancel.TabIndex = 3;
-            this.xpButtonCancel.Click += new System.EventHandler(this.OnAddOwnerClick);
+            this.xpButtonAddOwner.Location = new System.Drawing.Point(100, 370);
+            this.xpButtonAddOwner.Size = new System.Drawing.Size(86, 26);
+            this.xpButtonAddOwner.Text = "Thêm";
+            this.xpButtonAddOwner.Name = "xpButtonAddOwner";
+            this.xpButtonAddOwner.TabIndex = 3;
+            this.xpButtonAddOwner.Click += new System.EventHandler(this.OnAddOwnerClick);
             // 
-            // xpButtonOk
+            // xpButtonUpdateOwner
             // 
-            this.xpButtonOk.Location = new System.Drawing.Point(192, 370);
-            this.xpButtonOk.Size = new System.Drawing.Size(86, 26);
-            this.xpButtonOk.Text = "Cập nhật";
-            this.xpButtonOk.Name = "xpButtonOk";
-            this.xpButtonOk.TabIndex = 4;
-            this.xpButtonOk.Click += new System.EventHandler(this.OnUpdateOwnerClick);
-            this.xpButtonOk.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey19);
+            this.xpButtonUpdateOwner.Location = new System.Drawing.Point(192, 370);
+            this.xpButtonUpdateOwner.Size = new System.Drawing.Size(86, 26);
+            this.xpButtonUpdateOwner.Text = "Cập nhật";
+            this.xpButtonUpdateOwner.Name = "xpButtonUpdateOwner";
+            this.xpButtonUpdateOwner.TabIndex = 4;
+            this.xpButtonUpdateOwner.Click += new System.EventHandler(this.OnUpdateOwnerClick);
+            this.xpButtonUpdateOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey19);
             // 
-            // xpButtonFind
+            // xpButtonDeleteOwner
             // 
-            this.xpButtonFind.Location = new System.Drawing.Point(8, 402);
-            this.xpButtonFind.Size = new System.Drawing.Size(86, 26);
-            this.xpButtonFind.Text = "Xóa";
-            this.xpButtonFind.Name = "xpButtonFind";
-            this.xpButtonFind.TabIndex = 5;
-            this.xpButtonFind.Click += new System.EventHandler(this.OnDeleteOwnerClick);
-            this.xpButtonFind.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey08);
+            this.xpButtonDeleteOwner.Location = new System.Drawing.Point(8, 402);
+            this.xpButtonDeleteOwner.Size = new System.Drawing.Size(86, 26);
+            this.xpButtonDeleteOwner.Text = "Xóa";
+            this.xpButtonDeleteOwner.Name = "xpButtonDeleteOwner";
+            this.xpButtonDeleteOwner.TabIndex = 5;
+            this.xpButtonDeleteOwner.Click += new System.EventHandler(this.OnDeleteOwnerClick);
+            this.xpButtonDeleteOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey08);
             // 
             // ConfirmButton
             // 
@@ -647,19 +647,19 @@ namespace LIS
             this.ConfirmButton.Name = "ConfirmButton";
             this.ConfirmButton.TabIndex = 6;
             // 
-            // contactListView
+            // parcelListView
             // 
-            this.contactListView.Location = new System.Drawing.Point(8, 436);
-            this.contactListView.Size = new System.Drawing.Size(272, 250);
-            this.contactListView.FullRowSelect = true;
-            this.contactListView.HideSelection = false;
-            this.contactListView.View = System.Windows.Forms.View.Details;
-            this.contactListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.parcelListView.Location = new System.Drawing.Point(8, 436);
+            this.parcelListView.Size = new System.Drawing.Size(272, 250);
+            this.parcelListView.FullRowSelect = true;
+            this.parcelListView.HideSelection = false;
+            this.parcelListView.View = System.Windows.Forms.View.Details;
+            this.parcelListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.contactNameColumn,
             this.contactPhoneColumn});
-            this.contactListView.Name = "contactListView";
-            this.contactListView.TabIndex = 7;
-            this.contactListView.SelectedIndexChanged += new System.EventHandler(this.OnParcelSelected);
+            this.parcelListView.Name = "parcelListView";
+            this.parcelListView.TabIndex = 7;
+            this.parcelListView.SelectedIndexChanged += new System.EventHandler(this.OnParcelSelected);
             // 
             // infoLabel
             // 
@@ -704,422 +704,422 @@ namespace LIS
             // 
             // mainTabs
             // 
-            this.mainTabs.Controls.Add(this.infoTab);
-            this.mainTabs.Controls.Add(this.historyTab);
-            this.mainTabs.Controls.Add(this.summaryTab);
-            this.mainTabs.Controls.Add(this.reportTab);
-            this.mainTabs.Controls.Add(this.attachmentTab);
-            this.mainTabs.Controls.Add(this.reportOptionsTab);
+            this.mainTabs.Controls.Add(this.ownerTab);
+            this.mainTabs.Controls.Add(this.parcelTab);
+            this.mainTabs.Controls.Add(this.houseForestTreeTab);
+            this.mainTabs.Controls.Add(this.printExportTab);
+            this.mainTabs.Controls.Add(this.scannedPapersTab);
+            this.mainTabs.Controls.Add(this.otherTab);
             this.mainTabs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainTabs.Name = "mainTabs";
             // 
-            // infoTab
+            // ownerTab
             // 
-            this.infoTab.Controls.Add(this.MainTabControl);
-            this.infoTab.Text = "Chủ sử dụng";
-            this.infoTab.AutoScroll = true;
-            this.infoTab.Name = "infoTab";
-            this.infoTab.TabIndex = 0;
-            this.infoTab.UseVisualStyleBackColor = true;
+            this.ownerTab.Controls.Add(this.ownerKindTabControl);
+            this.ownerTab.Text = "Chủ sử dụng";
+            this.ownerTab.AutoScroll = true;
+            this.ownerTab.Name = "ownerTab";
+            this.ownerTab.TabIndex = 0;
+            this.ownerTab.UseVisualStyleBackColor = true;
             // 
-            // historyTab
+            // parcelTab
             // 
-            this.historyTab.Controls.Add(this.dosageLabel);
-            this.historyTab.Controls.Add(this.mapSheetBox);
-            this.historyTab.Controls.Add(this.frequencyLabel);
-            this.historyTab.Controls.Add(this.contactNoteTextBox);
-            this.historyTab.Controls.Add(this.durationLabel);
-            this.historyTab.Controls.Add(this.areaBox);
-            this.historyTab.Controls.Add(this.paidLabel);
-            this.historyTab.Controls.Add(this.miscComboBox);
-            this.historyTab.Controls.Add(this.exportOverwriteCheckBox);
-            this.historyTab.Controls.Add(this.balanceLabel);
-            this.historyTab.Controls.Add(this.contactTypeComboBox);
-            this.historyTab.Controls.Add(this.discountLabel);
-            this.historyTab.Controls.Add(this.contactTextBox);
-            this.historyTab.Controls.Add(this.priceLabel);
-            this.historyTab.Controls.Add(this.referralTextBox);
-            this.historyTab.Controls.Add(this.chronicCheckBox);
-            this.historyTab.Controls.Add(this.quantityLabel);
-            this.historyTab.Controls.Add(this.symptomTextBox);
-            this.historyTab.Controls.Add(this.notesLabel);
-            this.historyTab.Controls.Add(this.onsetTextBox);
-            this.historyTab.Controls.Add(this.signatureLabel);
-            this.historyTab.Controls.Add(this.durationTextBox);
-            this.historyTab.Controls.Add(this.dateTitleLabel);
-            this.historyTab.Controls.Add(this.remarkBox);
-            this.historyTab.Controls.Add(this.timeLabel);
-            this.historyTab.Controls.Add(this.RemarkTextBox);
-            this.historyTab.Controls.Add(this.stampLabel);
-            this.historyTab.Controls.Add(this.medicineTextBox);
-            this.historyTab.Controls.Add(this.footerLabel);
-            this.historyTab.Controls.Add(this.dosageTextBox);
-            this.historyTab.Controls.Add(this.pageLabel);
-            this.historyTab.Controls.Add(this.frequencyTextBox);
-            this.historyTab.Controls.Add(this.pageCountLabel);
-            this.historyTab.Controls.Add(this.routeTextBox);
-            this.historyTab.Controls.Add(this.totalPagesLabel);
-            this.historyTab.Controls.Add(this.instructionTextBox);
-            this.historyTab.Controls.Add(this.currentPageLabel);
-            this.historyTab.Controls.Add(this.quantityTextBox);
-            this.historyTab.Controls.Add(this.sortLabel);
-            this.historyTab.Controls.Add(this.unitTextBox);
-            this.historyTab.Controls.Add(this.filterLabel);
-            this.historyTab.Controls.Add(this.priceTextBox);
-            this.historyTab.Controls.Add(this.searchLabel);
-            this.historyTab.Controls.Add(this.discountTextBox);
-            this.historyTab.Controls.Add(this.searchHintLabel);
-            this.historyTab.Controls.Add(this.totalTextBox);
-            this.historyTab.Controls.Add(this.dateModeLabel);
-            this.historyTab.Controls.Add(this.paidTextBox);
-            this.historyTab.Controls.Add(this.reportTypeLabel);
-            this.historyTab.Controls.Add(this.balanceTextBox);
-            this.historyTab.Controls.Add(this.reportAuthorLabel);
-            this.historyTab.Controls.Add(this.noteTextBox);
-            this.historyTab.Controls.Add(this.reportNoteLabel);
-            this.historyTab.Controls.Add(this.notesTextBox);
-            this.historyTab.Controls.Add(this.printCheckBox);
-            this.historyTab.Controls.Add(this.reportDateLabel);
-            this.historyTab.Controls.Add(this.miscTextBox);
-            this.historyTab.Controls.Add(this.reportSignLabel);
-            this.historyTab.Controls.Add(this.miscExtraTextBox);
-            this.historyTab.Controls.Add(this.reportFooterLabel);
-            this.historyTab.Controls.Add(this.miscStatusComboBox);
-            this.historyTab.Controls.Add(this.reportHeaderLabel);
-            this.historyTab.Controls.Add(this.billingDateTextBox);
-            this.historyTab.Controls.Add(this.reportBodyLabel);
-            this.historyTab.Controls.Add(this.refundTextBox);
-            this.historyTab.Controls.Add(this.reportCopyLabel);
-            this.historyTab.Controls.Add(this.refundAmountTextBox);
-            this.historyTab.Controls.Add(this.exportFormatLabel);
-            this.historyTab.Controls.Add(this.AutoCheckBox);
-            this.historyTab.Controls.Add(this.exportPathLabel);
-            this.historyTab.Controls.Add(this.reportSendToTextBox);
-            this.historyTab.Controls.Add(this.exportNameLabel);
-            this.historyTab.Controls.Add(this.reportStyleComboBox);
-            this.historyTab.Controls.Add(this.exportTypeLabel);
-            this.historyTab.Controls.Add(this.reportStyleTextBox);
-            this.historyTab.Controls.Add(this.exportSizeLabel);
-            this.historyTab.Controls.Add(this.reportSizeTextBox);
-            this.historyTab.Controls.Add(this.exportCountLabel);
-            this.historyTab.Controls.Add(this.reportPageTextBox);
-            this.historyTab.Controls.Add(this.exportDateLabel);
-            this.historyTab.Controls.Add(this.exportEncodingComboBox);
-            this.historyTab.Controls.Add(this.exportHeaderCheckBox);
-            this.historyTab.Controls.Add(this.exportFooterCheckBox);
-            this.historyTab.Controls.Add(this.exportTimeLabel);
-            this.historyTab.Controls.Add(this.detailedPurposeTextBox);
-            this.historyTab.Controls.Add(this.exportUserLabel);
-            this.historyTab.Controls.Add(this.certUseBoxOne);
-            this.historyTab.Controls.Add(this.exportStatusLabel);
-            this.historyTab.Controls.Add(this.exportSuffixTextBox);
-            this.historyTab.Controls.Add(this.exportNoteLabel);
-            this.historyTab.Controls.Add(this.exportTemplateTextBox);
-            this.historyTab.Controls.Add(this.exportErrorLabel);
-            this.historyTab.Controls.Add(this.exportCaptionComboBox);
-            this.historyTab.Controls.Add(this.logLabel);
-            this.historyTab.Controls.Add(this.exportCaptionTextBox);
-            this.historyTab.Controls.Add(this.logTitleLabel);
-            this.historyTab.Controls.Add(this.exportColumnTextBox);
-            this.historyTab.Controls.Add(this.logDateLabel);
-            this.historyTab.Controls.Add(this.exportRowTextBox);
-            this.historyTab.Controls.Add(this.logNoteLabel);
-            this.historyTab.Controls.Add(this.exportCellTextBox);
-            this.historyTab.Controls.Add(this.logUserLabel);
-            this.historyTab.Controls.Add(this.doctorLookupSearchTextBox);
-            this.historyTab.Controls.Add(this.logStatusLabel);
-            this.historyTab.Controls.Add(this.doctorLookupFilterTextBox);
-            this.historyTab.Controls.Add(this.logTimeLabel);
-            this.historyTab.Controls.Add(this.doctorLookupSortTextBox);
-            this.historyTab.Controls.Add(this.logCodeLabel);
-            this.historyTab.Controls.Add(this.doctorLookupExtraTextBox);
-            this.historyTab.Controls.Add(this.logDetailLabel);
-            this.historyTab.Controls.Add(this.genderComboBox);
-            this.historyTab.Controls.Add(this.logExtraLabel);
-            this.historyTab.Controls.Add(this.exportHeaderTextBox);
-            this.historyTab.Controls.Add(this.logWarnLabel);
-            this.historyTab.Controls.Add(this.ethnicComboBox);
-            this.historyTab.Controls.Add(this.logErrorLabel);
-            this.historyTab.Controls.Add(this.exportDelimiterTextBox);
-            this.historyTab.Controls.Add(this.logFatalLabel);
-            this.historyTab.Controls.Add(this.ethnicTextBox);
-            this.historyTab.Controls.Add(this.logTraceLabel);
-            this.historyTab.Controls.Add(this.jobTextBox);
-            this.historyTab.Controls.Add(this.debugLabel);
-            this.historyTab.Controls.Add(this.jobNoteTextBox);
-            this.historyTab.Controls.Add(this.verboseLabel);
-            this.historyTab.Controls.Add(this.prescriptionTypeTextBox);
-            this.historyTab.Controls.Add(this.verboseNoteLabel);
-            this.historyTab.Controls.Add(this.prescriptionFilterTextBox);
-            this.historyTab.Controls.Add(this.mainPurposeCheckBox);
-            this.historyTab.Controls.Add(this.verboseCountLabel);
-            this.historyTab.Controls.Add(this.statusTextBox);
-            this.historyTab.Controls.Add(this.verboseSizeLabel);
-            this.historyTab.Controls.Add(this.sortComboBox);
-            this.historyTab.Controls.Add(this.summaryLabel);
-            this.historyTab.Controls.Add(this.reportTitleTextBox);
-            this.historyTab.Controls.Add(this.summaryTotalLabel);
-            this.historyTab.Controls.Add(this.filterComboBox);
-            this.historyTab.Controls.Add(this.summaryAmountLabel);
-            this.historyTab.Controls.Add(this.billingRefTextBox);
-            this.historyTab.Controls.Add(this.summaryDiscountLabel);
-            this.historyTab.Controls.Add(this.dateModeComboBox);
-            this.historyTab.Controls.Add(this.summaryTaxLabel);
-            this.historyTab.Controls.Add(this.toDateTextBox);
-            this.historyTab.Controls.Add(this.summaryNetLabel);
-            this.historyTab.Controls.Add(this.reportTypeComboBox);
-            this.historyTab.Controls.Add(this.summaryGrossLabel);
-            this.historyTab.Controls.Add(this.reportNameTextBox);
-            this.historyTab.Controls.Add(this.summaryPaidLabel);
-            this.historyTab.Controls.Add(this.exportTypeComboBox);
-            this.historyTab.Controls.Add(this.summaryDueLabel);
-            this.historyTab.Controls.Add(this.exportSizeTextBox);
-            this.historyTab.Controls.Add(this.summaryRefundLabel);
-            this.historyTab.Controls.Add(this.exportFormatComboBox);
-            this.historyTab.Controls.Add(this.summaryChangeLabel);
-            this.historyTab.Controls.Add(this.filterTextBox);
-            this.historyTab.Controls.Add(this.areaLabel);
-            this.historyTab.Controls.Add(this.PaidTextBox);
-            this.historyTab.Controls.Add(this.exportNumberCheckBox);
-            this.historyTab.Controls.Add(this.DeductionGroupBox);
-            this.historyTab.Controls.Add(this.exportDateTagLabel);
-            this.historyTab.Controls.Add(this.xpButtonSend);
-            this.historyTab.Controls.Add(this.xpButtonNew);
-            this.historyTab.Controls.Add(this.xpButtonClear);
-            this.historyTab.Controls.Add(this.xpButtonAddTreatment);
-            this.historyTab.Controls.Add(this.xpButtonEditTreatment);
-            this.historyTab.Controls.Add(this.xpButtonMisc);
-            this.historyTab.Controls.Add(this.xpButtonResult);
-            this.historyTab.Controls.Add(this.xpButtonRefund);
-            this.historyTab.Controls.Add(this.xpButtonRefundAll);
-            this.historyTab.Controls.Add(this.xpButtonRefundOne);
-            this.historyTab.Text = "Thửa đất";
-            this.historyTab.AutoScroll = true;
-            this.historyTab.Name = "historyTab";
-            this.historyTab.TabIndex = 1;
-            this.historyTab.UseVisualStyleBackColor = true;
+            this.parcelTab.Controls.Add(this.mapSheetLabel);
+            this.parcelTab.Controls.Add(this.mapSheetBox);
+            this.parcelTab.Controls.Add(this.parcelCodeLabel);
+            this.parcelTab.Controls.Add(this.parcelCodeTextBox);
+            this.parcelTab.Controls.Add(this.parcelAreaLabel);
+            this.parcelTab.Controls.Add(this.areaBox);
+            this.parcelTab.Controls.Add(this.applicationTypeLabel);
+            this.parcelTab.Controls.Add(this.applicationTypeComboBox);
+            this.parcelTab.Controls.Add(this.autoFillOriginCheckBox);
+            this.parcelTab.Controls.Add(this.parcelPlaceNameLabel);
+            this.parcelTab.Controls.Add(this.parcelPlaceNameComboBox);
+            this.parcelTab.Controls.Add(this.parcelPlaceCodeLabel);
+            this.parcelTab.Controls.Add(this.parcelPlaceCodeTextBox);
+            this.parcelTab.Controls.Add(this.parcelNumberLabel);
+            this.parcelTab.Controls.Add(this.parcelNumberTextBox);
+            this.parcelTab.Controls.Add(this.eligibleCheckBox);
+            this.parcelTab.Controls.Add(this.certificateNumberLabel);
+            this.parcelTab.Controls.Add(this.certificateNumberTextBox);
+            this.parcelTab.Controls.Add(this.certificateDateLabel);
+            this.parcelTab.Controls.Add(this.certificateDateTextBox);
+            this.parcelTab.Controls.Add(this.originalFileNumberLabel);
+            this.parcelTab.Controls.Add(this.originalFileNumberTextBox);
+            this.parcelTab.Controls.Add(this.barcodeLabel);
+            this.parcelTab.Controls.Add(this.barcodeTextBox);
+            this.parcelTab.Controls.Add(this.serialNumberLabel);
+            this.parcelTab.Controls.Add(this.serialNumberTextBox);
+            this.parcelTab.Controls.Add(this.changeHistoryLabel);
+            this.parcelTab.Controls.Add(this.changeHistoryTextBox);
+            this.parcelTab.Controls.Add(this.attachedPapersLabel);
+            this.parcelTab.Controls.Add(this.attachedPapersTextBox);
+            this.parcelTab.Controls.Add(this.parcelNoteLabel);
+            this.parcelTab.Controls.Add(this.parcelNoteTextBox);
+            this.parcelTab.Controls.Add(this.oldIssuerLabel);
+            this.parcelTab.Controls.Add(this.oldIssuerTextBox);
+            this.parcelTab.Controls.Add(this.oldIssueDateLabel);
+            this.parcelTab.Controls.Add(this.oldIssueDateTextBox);
+            this.parcelTab.Controls.Add(this.oldUsePeriodLabel);
+            this.parcelTab.Controls.Add(this.oldUsePeriodTextBox);
+            this.parcelTab.Controls.Add(this.oldPurposeLabel);
+            this.parcelTab.Controls.Add(this.oldPurposeTextBox);
+            this.parcelTab.Controls.Add(this.oldResidentialAreaLabel);
+            this.parcelTab.Controls.Add(this.oldResidentialAreaTextBox);
+            this.parcelTab.Controls.Add(this.oldAreaLabel);
+            this.parcelTab.Controls.Add(this.oldAreaTextBox);
+            this.parcelTab.Controls.Add(this.oldRegisterNumberLabel);
+            this.parcelTab.Controls.Add(this.oldRegisterNumberTextBox);
+            this.parcelTab.Controls.Add(this.oldSerialNumberLabel);
+            this.parcelTab.Controls.Add(this.oldSerialNumberTextBox);
+            this.parcelTab.Controls.Add(this.oldParcelLabel);
+            this.parcelTab.Controls.Add(this.oldParcelTextBox);
+            this.parcelTab.Controls.Add(this.oldOwnerLabel);
+            this.parcelTab.Controls.Add(this.oldOwnerTextBox);
+            this.parcelTab.Controls.Add(this.oldMapSheetLabel);
+            this.parcelTab.Controls.Add(this.oldMapSheetTextBox);
+            this.parcelTab.Controls.Add(this.splitMergeCheckBox);
+            this.parcelTab.Controls.Add(this.oldMapYearLabel);
+            this.parcelTab.Controls.Add(this.oldMapYearTextBox);
+            this.parcelTab.Controls.Add(this.legalBasisLabel);
+            this.parcelTab.Controls.Add(this.legalBasisTextBox);
+            this.parcelTab.Controls.Add(this.certificateTypeLabel);
+            this.parcelTab.Controls.Add(this.certificateTypeComboBox);
+            this.parcelTab.Controls.Add(this.useRightLimitLabel);
+            this.parcelTab.Controls.Add(this.useRightLimitTextBox);
+            this.parcelTab.Controls.Add(this.notEligibleLabel);
+            this.parcelTab.Controls.Add(this.notEligibleTextBox);
+            this.parcelTab.Controls.Add(this.oldLandAddressLabel);
+            this.parcelTab.Controls.Add(this.oldLandAddressTextBox);
+            this.parcelTab.Controls.Add(this.registeredLabel);
+            this.parcelTab.Controls.Add(this.registeredCheckBox);
+            this.parcelTab.Controls.Add(this.registerDateLabel);
+            this.parcelTab.Controls.Add(this.registerDateTextBox);
+            this.parcelTab.Controls.Add(this.certificateIssuerLabel);
+            this.parcelTab.Controls.Add(this.certificateIssuerComboBox);
+            this.parcelTab.Controls.Add(this.originPapersLabel);
+            this.parcelTab.Controls.Add(this.originPapersTextBox);
+            this.parcelTab.Controls.Add(this.firstRegistrationDateLabel);
+            this.parcelTab.Controls.Add(this.firstRegistrationDateTextBox);
+            this.parcelTab.Controls.Add(this.adjacentLimitLabel);
+            this.parcelTab.Controls.Add(this.adjacentLimitTextBox);
+            this.parcelTab.Controls.Add(this.ownershipFormLabel);
+            this.parcelTab.Controls.Add(this.ownershipFormComboBox);
+            this.parcelTab.Controls.Add(this.residentialAreaCheckBox);
+            this.parcelTab.Controls.Add(this.sharedUseCheckBox);
+            this.parcelTab.Controls.Add(this.detailedPurposeLabel);
+            this.parcelTab.Controls.Add(this.detailedPurposeTextBox);
+            this.parcelTab.Controls.Add(this.certUseLabelOne);
+            this.parcelTab.Controls.Add(this.certUseBoxOne);
+            this.parcelTab.Controls.Add(this.usePeriodLabel);
+            this.parcelTab.Controls.Add(this.usePeriodTextBox);
+            this.parcelTab.Controls.Add(this.plannedPurposeLabel);
+            this.parcelTab.Controls.Add(this.plannedPurposeTextBox);
+            this.parcelTab.Controls.Add(this.changeTypeLabel);
+            this.parcelTab.Controls.Add(this.changeTypeComboBox);
+            this.parcelTab.Controls.Add(this.changeSymbolLabel);
+            this.parcelTab.Controls.Add(this.changeSymbolTextBox);
+            this.parcelTab.Controls.Add(this.changeDateLabel);
+            this.parcelTab.Controls.Add(this.changeDateTextBox);
+            this.parcelTab.Controls.Add(this.changeReasonLabel);
+            this.parcelTab.Controls.Add(this.changeReasonTextBox);
+            this.parcelTab.Controls.Add(this.landUseOriginLabel);
+            this.parcelTab.Controls.Add(this.landUseOriginTextBox);
+            this.parcelTab.Controls.Add(this.partAreaTransferLabel);
+            this.parcelTab.Controls.Add(this.partAreaTransferTextBox);
+            this.parcelTab.Controls.Add(this.splitFromParcelLabel);
+            this.parcelTab.Controls.Add(this.splitFromParcelTextBox);
+            this.parcelTab.Controls.Add(this.oldBarcodeLabel);
+            this.parcelTab.Controls.Add(this.oldBarcodeTextBox);
+            this.parcelTab.Controls.Add(this.useStartDateLabel);
+            this.parcelTab.Controls.Add(this.useStartDateTextBox);
+            this.parcelTab.Controls.Add(this.originLabel);
+            this.parcelTab.Controls.Add(this.originComboBox);
+            this.parcelTab.Controls.Add(this.originCodeLabel);
+            this.parcelTab.Controls.Add(this.originCodeTextBox);
+            this.parcelTab.Controls.Add(this.purposeLabel);
+            this.parcelTab.Controls.Add(this.purposeComboBox);
+            this.parcelTab.Controls.Add(this.purposeCodeLabel);
+            this.parcelTab.Controls.Add(this.purposeCodeTextBox);
+            this.parcelTab.Controls.Add(this.purposeNumber1Label);
+            this.parcelTab.Controls.Add(this.purposeNumber1TextBox);
+            this.parcelTab.Controls.Add(this.purposeNumber2Label);
+            this.parcelTab.Controls.Add(this.purposeNumber2TextBox);
+            this.parcelTab.Controls.Add(this.purposeNumber3Label);
+            this.parcelTab.Controls.Add(this.purposeNumber3TextBox);
+            this.parcelTab.Controls.Add(this.oldOwnerAddressLabel);
+            this.parcelTab.Controls.Add(this.oldOwnerAddressTextBox);
+            this.parcelTab.Controls.Add(this.financialDutyLabel);
+            this.parcelTab.Controls.Add(this.financialDutyTextBox);
+            this.parcelTab.Controls.Add(this.mainPurposeCheckBox);
+            this.parcelTab.Controls.Add(this.legalAreaLabel);
+            this.parcelTab.Controls.Add(this.legalAreaTextBox);
+            this.parcelTab.Controls.Add(this.verifierLabel);
+            this.parcelTab.Controls.Add(this.verifierComboBox);
+            this.parcelTab.Controls.Add(this.verifierCodeLabel);
+            this.parcelTab.Controls.Add(this.verifierCodeTextBox);
+            this.parcelTab.Controls.Add(this.approverLabel);
+            this.parcelTab.Controls.Add(this.approverComboBox);
+            this.parcelTab.Controls.Add(this.approverCodeLabel);
+            this.parcelTab.Controls.Add(this.approverCodeTextBox);
+            this.parcelTab.Controls.Add(this.surveyDocumentLabel);
+            this.parcelTab.Controls.Add(this.surveyDocumentComboBox);
+            this.parcelTab.Controls.Add(this.surveyDocumentCodeLabel);
+            this.parcelTab.Controls.Add(this.surveyDocumentCodeTextBox);
+            this.parcelTab.Controls.Add(this.surveyorLabel);
+            this.parcelTab.Controls.Add(this.surveyorComboBox);
+            this.parcelTab.Controls.Add(this.surveyorCodeLabel);
+            this.parcelTab.Controls.Add(this.surveyorCodeTextBox);
+            this.parcelTab.Controls.Add(this.inspectorLabel);
+            this.parcelTab.Controls.Add(this.inspectorComboBox);
+            this.parcelTab.Controls.Add(this.inspectorCodeLabel);
+            this.parcelTab.Controls.Add(this.inspectorCodeTextBox);
+            this.parcelTab.Controls.Add(this.decisionTypeLabel);
+            this.parcelTab.Controls.Add(this.decisionTypeComboBox);
+            this.parcelTab.Controls.Add(this.decisionTypeCodeLabel);
+            this.parcelTab.Controls.Add(this.decisionTypeCodeTextBox);
+            this.parcelTab.Controls.Add(this.purpose1AreaLabel);
+            this.parcelTab.Controls.Add(this.purpose1AreaTextBox);
+            this.parcelTab.Controls.Add(this.multiplePurposesCheckBox);
+            this.parcelTab.Controls.Add(this.purpose2GroupBox);
+            this.parcelTab.Controls.Add(this.splitInfoLabel);
+            this.parcelTab.Controls.Add(this.xpButtonNewParcel);
+            this.parcelTab.Controls.Add(this.xpButtonSaveParcel);
+            this.parcelTab.Controls.Add(this.xpButtonDeleteParcel);
+            this.parcelTab.Controls.Add(this.xpButtonSplitByPurpose);
+            this.parcelTab.Controls.Add(this.xpButtonSplitMerge);
+            this.parcelTab.Controls.Add(this.xpButtonResidentOpinion);
+            this.parcelTab.Controls.Add(this.xpButtonParcelList);
+            this.parcelTab.Controls.Add(this.xpButtonUsers);
+            this.parcelTab.Controls.Add(this.xpButtonInspectors);
+            this.parcelTab.Controls.Add(this.xpButtonSurveyors);
+            this.parcelTab.Text = "Thửa đất";
+            this.parcelTab.AutoScroll = true;
+            this.parcelTab.Name = "parcelTab";
+            this.parcelTab.TabIndex = 1;
+            this.parcelTab.UseVisualStyleBackColor = true;
             // 
-            // summaryTab
+            // houseForestTreeTab
             // 
-            this.summaryTab.Controls.Add(this.miscGroup);
-            this.summaryTab.Controls.Add(this.billingGroup);
-            this.summaryTab.Controls.Add(this.billingRemarkLabel);
-            this.summaryTab.Controls.Add(this.xpButtonRemoveTreatment);
-            this.summaryTab.Controls.Add(this.xpButtonBilling);
-            this.summaryTab.Text = "Nhà ở, rừng, cây";
-            this.summaryTab.AutoScroll = true;
-            this.summaryTab.Name = "summaryTab";
-            this.summaryTab.TabIndex = 2;
-            this.summaryTab.UseVisualStyleBackColor = true;
+            this.houseForestTreeTab.Controls.Add(this.houseForestGroupBox);
+            this.houseForestTreeTab.Controls.Add(this.perennialTreeGroupBox);
+            this.houseForestTreeTab.Controls.Add(this.billingRemarkLabel);
+            this.houseForestTreeTab.Controls.Add(this.xpButtonSaveHouse);
+            this.houseForestTreeTab.Controls.Add(this.xpButtonSaveForestTrees);
+            this.houseForestTreeTab.Text = "Nhà ở, rừng, cây";
+            this.houseForestTreeTab.AutoScroll = true;
+            this.houseForestTreeTab.Name = "houseForestTreeTab";
+            this.houseForestTreeTab.TabIndex = 2;
+            this.houseForestTreeTab.UseVisualStyleBackColor = true;
             // 
-            // reportTab
+            // printExportTab
             // 
-            this.reportTab.Controls.Add(this.xpButtonReview);
-            this.reportTab.Controls.Add(this.xpButtonMoveDown);
-            this.reportTab.Controls.Add(this.xpButtonMoveUp);
-            this.reportTab.Controls.Add(this.xpButtonPrint);
-            this.reportTab.Controls.Add(this.xpButtonPay);
-            this.reportTab.Controls.Add(this.xpButtonRefundApprove);
-            this.reportTab.Controls.Add(this.xpButtonRefundReject);
-            this.reportTab.Controls.Add(this.xpButtonRefundReview);
-            this.reportTab.Controls.Add(this.xpButtonRefundCancel);
-            this.reportTab.Controls.Add(this.xpButtonRefundSave);
-            this.reportTab.Controls.Add(this.xpButtonRefundPrint);
-            this.reportTab.Controls.Add(this.xpButtonRefundNext);
-            this.reportTab.Controls.Add(this.xpButtonRefundPrevious);
-            this.reportTab.Controls.Add(this.xpButtonExportAll);
-            this.reportTab.Controls.Add(this.xpButtonExportStart);
-            this.reportTab.Controls.Add(this.xpButtonExportStop);
-            this.reportTab.Text = "In - Xuất";
-            this.reportTab.AutoScroll = true;
-            this.reportTab.Name = "reportTab";
-            this.reportTab.TabIndex = 3;
-            this.reportTab.UseVisualStyleBackColor = true;
+            this.printExportTab.Controls.Add(this.xpButtonPrintNewApplication);
+            this.printExportTab.Controls.Add(this.xpButtonPrintReissueApplication);
+            this.printExportTab.Controls.Add(this.xpButtonPrintChangeApplication);
+            this.printExportTab.Controls.Add(this.xpButtonPrintApplicationAndDeclaration);
+            this.printExportTab.Controls.Add(this.xpButtonPrintAppraisalSlip);
+            this.printExportTab.Controls.Add(this.xpButtonRegistrationNotice);
+            this.printExportTab.Controls.Add(this.xpButtonTransferNotice);
+            this.printExportTab.Controls.Add(this.xpButtonReissueNotice);
+            this.printExportTab.Controls.Add(this.xpButtonPurposeChangeNotice);
+            this.printExportTab.Controls.Add(this.xpButtonSubmission);
+            this.printExportTab.Controls.Add(this.xpButtonDecision);
+            this.printExportTab.Controls.Add(this.xpButtonTransferSlip);
+            this.printExportTab.Controls.Add(this.xpButtonApprovalMinutes);
+            this.printExportTab.Controls.Add(this.xpButtonExportHandover);
+            this.printExportTab.Controls.Add(this.xpButtonExportAreaByOwner);
+            this.printExportTab.Controls.Add(this.xpButtonExportApprovalList);
+            this.printExportTab.Text = "In - Xuất";
+            this.printExportTab.AutoScroll = true;
+            this.printExportTab.Name = "printExportTab";
+            this.printExportTab.TabIndex = 3;
+            this.printExportTab.UseVisualStyleBackColor = true;
             // 
-            // attachmentTab
+            // scannedPapersTab
             // 
-            this.attachmentTab.Controls.Add(this.resultGroup);
-            this.attachmentTab.Text = "Hồ sơ quét";
-            this.attachmentTab.AutoScroll = true;
-            this.attachmentTab.Name = "attachmentTab";
-            this.attachmentTab.TabIndex = 4;
-            this.attachmentTab.UseVisualStyleBackColor = true;
+            this.scannedPapersTab.Controls.Add(this.scannedPapersGroupBox);
+            this.scannedPapersTab.Text = "Hồ sơ quét";
+            this.scannedPapersTab.AutoScroll = true;
+            this.scannedPapersTab.Name = "scannedPapersTab";
+            this.scannedPapersTab.TabIndex = 4;
+            this.scannedPapersTab.UseVisualStyleBackColor = true;
             // 
-            // reportOptionsTab
+            // otherTab
             // 
-            this.reportOptionsTab.Controls.Add(this.codeTextBox);
-            this.reportOptionsTab.Controls.Add(this.addressTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportNoteTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportDateTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportSignTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportFooterTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportHeaderTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportBodyTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportCopyTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportPrintTextBox);
-            this.reportOptionsTab.Controls.Add(this.reportExportTextBox);
-            this.reportOptionsTab.Controls.Add(this.exportLogTextBox);
-            this.reportOptionsTab.Controls.Add(this.logTextBox);
-            this.reportOptionsTab.Controls.Add(this.logMessageTextBox);
-            this.reportOptionsTab.Controls.Add(this.logSourceTextBox);
-            this.reportOptionsTab.Controls.Add(this.logTargetTextBox);
-            this.reportOptionsTab.Controls.Add(this.logCodeTextBox);
-            this.reportOptionsTab.Controls.Add(this.logDetailTextBox);
-            this.reportOptionsTab.Controls.Add(this.logExtraTextBox);
-            this.reportOptionsTab.Controls.Add(this.logInfoTextBox);
-            this.reportOptionsTab.Controls.Add(this.logWarnTextBox);
-            this.reportOptionsTab.Controls.Add(this.logErrorTextBox);
-            this.reportOptionsTab.Controls.Add(this.logFatalTextBox);
-            this.reportOptionsTab.Controls.Add(this.traceCheckBox);
-            this.reportOptionsTab.Controls.Add(this.debugCheckBox);
-            this.reportOptionsTab.Controls.Add(this.miscValueTextBox);
-            this.reportOptionsTab.Controls.Add(this.miscCodeTextBox);
-            this.reportOptionsTab.Controls.Add(this.miscNameTextBox);
-            this.reportOptionsTab.Controls.Add(this.stockNameTextBox);
-            this.reportOptionsTab.Controls.Add(this.billingPaidTextBox);
-            this.reportOptionsTab.Controls.Add(this.billingBalanceTextBox);
-            this.reportOptionsTab.Controls.Add(this.billingRateTextBox);
-            this.reportOptionsTab.Controls.Add(this.billingDiscountTextBox);
-            this.reportOptionsTab.Controls.Add(this.refundReasonTextBox);
-            this.reportOptionsTab.Text = "Khác";
-            this.reportOptionsTab.AutoScroll = true;
-            this.reportOptionsTab.Name = "reportOptionsTab";
-            this.reportOptionsTab.TabIndex = 5;
-            this.reportOptionsTab.UseVisualStyleBackColor = true;
+            this.otherTab.Controls.Add(this.codeTextBox);
+            this.otherTab.Controls.Add(this.addressTextBox);
+            this.otherTab.Controls.Add(this.reportNoteTextBox);
+            this.otherTab.Controls.Add(this.reportDateTextBox);
+            this.otherTab.Controls.Add(this.reportSignTextBox);
+            this.otherTab.Controls.Add(this.reportFooterTextBox);
+            this.otherTab.Controls.Add(this.reportHeaderTextBox);
+            this.otherTab.Controls.Add(this.reportBodyTextBox);
+            this.otherTab.Controls.Add(this.reportCopyTextBox);
+            this.otherTab.Controls.Add(this.reportPrintTextBox);
+            this.otherTab.Controls.Add(this.reportExportTextBox);
+            this.otherTab.Controls.Add(this.exportLogTextBox);
+            this.otherTab.Controls.Add(this.logTextBox);
+            this.otherTab.Controls.Add(this.logMessageTextBox);
+            this.otherTab.Controls.Add(this.logSourceTextBox);
+            this.otherTab.Controls.Add(this.logTargetTextBox);
+            this.otherTab.Controls.Add(this.logCodeTextBox);
+            this.otherTab.Controls.Add(this.logDetailTextBox);
+            this.otherTab.Controls.Add(this.logExtraTextBox);
+            this.otherTab.Controls.Add(this.logInfoTextBox);
+            this.otherTab.Controls.Add(this.logWarnTextBox);
+            this.otherTab.Controls.Add(this.logErrorTextBox);
+            this.otherTab.Controls.Add(this.logFatalTextBox);
+            this.otherTab.Controls.Add(this.traceCheckBox);
+            this.otherTab.Controls.Add(this.debugCheckBox);
+            this.otherTab.Controls.Add(this.miscValueTextBox);
+            this.otherTab.Controls.Add(this.miscCodeTextBox);
+            this.otherTab.Controls.Add(this.miscNameTextBox);
+            this.otherTab.Controls.Add(this.stockNameTextBox);
+            this.otherTab.Controls.Add(this.billingPaidTextBox);
+            this.otherTab.Controls.Add(this.billingBalanceTextBox);
+            this.otherTab.Controls.Add(this.billingRateTextBox);
+            this.otherTab.Controls.Add(this.billingDiscountTextBox);
+            this.otherTab.Controls.Add(this.refundReasonTextBox);
+            this.otherTab.Text = "Khác";
+            this.otherTab.AutoScroll = true;
+            this.otherTab.Name = "otherTab";
+            this.otherTab.TabIndex = 5;
+            this.otherTab.UseVisualStyleBackColor = true;
             // 
-            // MainTabControl
+            // ownerKindTabControl
             // 
-            this.MainTabControl.Controls.Add(this.visitTab);
-            this.MainTabControl.Controls.Add(this.prescriptionTab);
-            this.MainTabControl.Location = new System.Drawing.Point(4, 4);
-            this.MainTabControl.Size = new System.Drawing.Size(950, 560);
-            this.MainTabControl.Name = "MainTabControl";
-            this.MainTabControl.TabIndex = 0;
-            this.MainTabControl.SelectedIndexChanged += new System.EventHandler(this.OnTabSelectedChanged);
+            this.ownerKindTabControl.Controls.Add(this.personTab);
+            this.ownerKindTabControl.Controls.Add(this.organisationTab);
+            this.ownerKindTabControl.Location = new System.Drawing.Point(4, 4);
+            this.ownerKindTabControl.Size = new System.Drawing.Size(950, 560);
+            this.ownerKindTabControl.Name = "ownerKindTabControl";
+            this.ownerKindTabControl.TabIndex = 0;
+            this.ownerKindTabControl.SelectedIndexChanged += new System.EventHandler(this.OnTabSelectedChanged);
             // 
-            // visitTab
+            // personTab
             // 
-            this.visitTab.Controls.Add(this.codeLabel);
-            this.visitTab.Controls.Add(this.emergencyPhoneTextBox);
-            this.visitTab.Controls.Add(this.nameLabel);
-            this.visitTab.Controls.Add(this.surnameBox);
-            this.visitTab.Controls.Add(this.phoneLabel);
-            this.visitTab.Controls.Add(this.givenNameBox);
-            this.visitTab.Controls.Add(this.addressLabel);
-            this.visitTab.Controls.Add(this.TypeComboBox);
-            this.visitTab.Controls.Add(this.ageLabel);
-            this.visitTab.Controls.Add(this.TypeValueTextBox);
-            this.visitTab.Controls.Add(this.emailLabel);
-            this.visitTab.Controls.Add(this.reportLayoutComboBox);
-            this.visitTab.Controls.Add(this.faxLabel);
-            this.visitTab.Controls.Add(this.CodeTextBox);
-            this.visitTab.Controls.Add(this.dateLabel);
-            this.visitTab.Controls.Add(this.zipTextBox);
-            this.visitTab.Controls.Add(this.weightLabel);
-            this.visitTab.Controls.Add(this.insuranceNoTextBox);
-            this.visitTab.Controls.Add(this.commentLabel);
-            this.visitTab.Controls.Add(this.emergencyTextBox);
-            this.visitTab.Controls.Add(this.cityLabel);
-            this.visitTab.Controls.Add(this.miscOtherTextBox);
-            this.visitTab.Controls.Add(this.maleCheck);
-            this.visitTab.Controls.Add(this.wardLabel);
-            this.visitTab.Controls.Add(this.prescriptionTypeComboBox);
-            this.visitTab.Controls.Add(this.provinceLabel);
-            this.visitTab.Controls.Add(this.commentTextBox);
-            this.visitTab.Controls.Add(this.occupationLabel);
-            this.visitTab.Controls.Add(this.cityTextBox);
-            this.visitTab.Controls.Add(this.jobTitleLabel);
-            this.visitTab.Controls.Add(this.reportRecipientTextBox);
-            this.visitTab.Controls.Add(this.emergencyLabel);
-            this.visitTab.Controls.Add(this.districtTextBox);
-            this.visitTab.Controls.Add(this.emergencyPhoneLabel);
-            this.visitTab.Controls.Add(this.bloodTypeComboBox);
-            this.visitTab.Controls.Add(this.relativeLabel);
-            this.visitTab.Controls.Add(this.heightTextBox);
-            this.visitTab.Controls.Add(this.relativeAddressLabel);
-            this.visitTab.Controls.Add(this.relativeTextBox);
-            this.visitTab.Controls.Add(this.insuranceLabel);
-            this.visitTab.Controls.Add(this.relativeNameTextBox);
-            this.visitTab.Controls.Add(this.insuranceNoLabel);
-            this.visitTab.Controls.Add(this.refundStatusTextBox);
-            this.visitTab.Controls.Add(this.householdCheck);
-            this.visitTab.Controls.Add(this.expiryLabel);
-            this.visitTab.Controls.Add(this.insuranceTextBox);
-            this.visitTab.Controls.Add(this.issuedLabel);
-            this.visitTab.Controls.Add(this.jobTitleTextBox);
-            this.visitTab.Controls.Add(this.placeLabel);
-            this.visitTab.Controls.Add(this.miscFlagTextBox);
-            this.visitTab.Controls.Add(this.placeTitleLabel);
-            this.visitTab.Controls.Add(this.reportFormatComboBox);
-            this.visitTab.Controls.Add(this.cardLabel);
-            this.visitTab.Controls.Add(this.ItemTextBox);
-            this.visitTab.Controls.Add(this.cardNoLabel);
-            this.visitTab.Controls.Add(this.reportCommentTextBox);
-            this.visitTab.Controls.Add(this.contactLabel);
-            this.visitTab.Controls.Add(this.reportSubtitleTextBox);
-            this.visitTab.Controls.Add(this.contactEmailLabel);
-            this.visitTab.Controls.Add(this.weightTextBox);
-            this.visitTab.Controls.Add(this.contactPhoneLabel);
-            this.visitTab.Controls.Add(this.miscResultTextBox);
-            this.visitTab.Controls.Add(this.contactFaxLabel);
-            this.visitTab.Controls.Add(this.prescriptionFlagComboBox);
-            this.visitTab.Controls.Add(this.cardCheckBox);
-            this.visitTab.Controls.Add(this.urgentCheckBox);
-            this.visitTab.Controls.Add(this.agreeCheckBox);
-            this.visitTab.Controls.Add(this.fastingCheckBox);
-            this.visitTab.Text = "Cá nhân";
-            this.visitTab.AutoScroll = true;
-            this.visitTab.Name = "visitTab";
-            this.visitTab.TabIndex = 0;
-            this.visitTab.UseVisualStyleBackColor = true;
+            this.personTab.Controls.Add(this.ownerCodeLabel);
+            this.personTab.Controls.Add(this.ownerCodeTextBox);
+            this.personTab.Controls.Add(this.surnameLabel);
+            this.personTab.Controls.Add(this.surnameBox);
+            this.personTab.Controls.Add(this.givenNameLabel);
+            this.personTab.Controls.Add(this.givenNameBox);
+            this.personTab.Controls.Add(this.userTypeLabel);
+            this.personTab.Controls.Add(this.userTypeComboBox);
+            this.personTab.Controls.Add(this.userTypeCodeLabel);
+            this.personTab.Controls.Add(this.userTypeCodeTextBox);
+            this.personTab.Controls.Add(this.idTypeLabel);
+            this.personTab.Controls.Add(this.idTypeComboBox);
+            this.personTab.Controls.Add(this.idNumberLabel);
+            this.personTab.Controls.Add(this.idNumberTextBox);
+            this.personTab.Controls.Add(this.idIssueDateLabel);
+            this.personTab.Controls.Add(this.idIssueDateTextBox);
+            this.personTab.Controls.Add(this.idIssuePlaceLabel);
+            this.personTab.Controls.Add(this.idIssuePlaceTextBox);
+            this.personTab.Controls.Add(this.birthYearLabel);
+            this.personTab.Controls.Add(this.birthYearTextBox);
+            this.personTab.Controls.Add(this.deathYearLabel);
+            this.personTab.Controls.Add(this.deathYearTextBox);
+            this.personTab.Controls.Add(this.maleCheck);
+            this.personTab.Controls.Add(this.ethnicityLabel);
+            this.personTab.Controls.Add(this.ethnicityComboBox);
+            this.personTab.Controls.Add(this.nationalityLabel);
+            this.personTab.Controls.Add(this.nationalityTextBox);
+            this.personTab.Controls.Add(this.occupationLabel);
+            this.personTab.Controls.Add(this.ownerOccupationTextBox);
+            this.personTab.Controls.Add(this.householdBookLabel);
+            this.personTab.Controls.Add(this.householdBookTextBox);
+            this.personTab.Controls.Add(this.householdBookDateLabel);
+            this.personTab.Controls.Add(this.householdBookDateTextBox);
+            this.personTab.Controls.Add(this.placeNameLabel);
+            this.personTab.Controls.Add(this.placeNameComboBox);
+            this.personTab.Controls.Add(this.placeCodeLabel);
+            this.personTab.Controls.Add(this.placeCodeTextBox);
+            this.personTab.Controls.Add(this.ownerAddressLabel);
+            this.personTab.Controls.Add(this.ownerAddressTextBox);
+            this.personTab.Controls.Add(this.houseNumberLabel);
+            this.personTab.Controls.Add(this.houseNumberTextBox);
+            this.personTab.Controls.Add(this.telephoneLabel);
+            this.personTab.Controls.Add(this.telephoneTextBox);
+            this.personTab.Controls.Add(this.householdCheck);
+            this.personTab.Controls.Add(this.spouseNameLabel);
+            this.personTab.Controls.Add(this.spouseNameTextBox);
+            this.personTab.Controls.Add(this.spouseBirthYearLabel);
+            this.personTab.Controls.Add(this.spouseBirthYearTextBox);
+            this.personTab.Controls.Add(this.spouseDeathYearLabel);
+            this.personTab.Controls.Add(this.spouseDeathYearTextBox);
+            this.personTab.Controls.Add(this.spouseIdTypeLabel);
+            this.personTab.Controls.Add(this.spouseIdTypeComboBox);
+            this.personTab.Controls.Add(this.spouseIdNumberLabel);
+            this.personTab.Controls.Add(this.spouseIdNumberTextBox);
+            this.personTab.Controls.Add(this.spouseIdIssueDateLabel);
+            this.personTab.Controls.Add(this.spouseIdIssueDateTextBox);
+            this.personTab.Controls.Add(this.spouseIdIssuePlaceLabel);
+            this.personTab.Controls.Add(this.spouseIdIssuePlaceTextBox);
+            this.personTab.Controls.Add(this.spouseAddressLabel);
+            this.personTab.Controls.Add(this.spouseAddressTextBox);
+            this.personTab.Controls.Add(this.spouseNationalityLabel);
+            this.personTab.Controls.Add(this.spouseNationalityTextBox);
+            this.personTab.Controls.Add(this.spouseEthnicityLabel);
+            this.personTab.Controls.Add(this.spouseEthnicityComboBox);
+            this.personTab.Controls.Add(this.hasSpouseCheckBox);
+            this.personTab.Controls.Add(this.coOwnerCheckBox);
+            this.personTab.Controls.Add(this.coOwnerFemaleCheckBox);
+            this.personTab.Controls.Add(this.personBusinessCheckBox);
+            this.personTab.Text = "Cá nhân";
+            this.personTab.AutoScroll = true;
+            this.personTab.Name = "personTab";
+            this.personTab.TabIndex = 0;
+            this.personTab.UseVisualStyleBackColor = true;
             // 
-            // prescriptionTab
+            // organisationTab
             // 
-            this.prescriptionTab.Controls.Add(this.contactNoteLabel);
-            this.prescriptionTab.Controls.Add(this.reportSubjectTextBox);
-            this.prescriptionTab.Controls.Add(this.referralLabel);
-            this.prescriptionTab.Controls.Add(this.CodeComboBox);
-            this.prescriptionTab.Controls.Add(this.referralDateLabel);
-            this.prescriptionTab.Controls.Add(this.CodeValueTextBox);
-            this.prescriptionTab.Controls.Add(this.referralNoLabel);
-            this.prescriptionTab.Controls.Add(this.DepartmentComboBox);
-            this.prescriptionTab.Controls.Add(this.referralDoctorLabel);
-            this.prescriptionTab.Controls.Add(this.NextTextBox);
-            this.prescriptionTab.Controls.Add(this.referralSpecLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionDoseTextBox);
-            this.prescriptionTab.Controls.Add(this.diagnosisLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionTextBox);
-            this.prescriptionTab.Controls.Add(this.diagnosisCodeLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionRouteComboBox);
-            this.prescriptionTab.Controls.Add(this.diagnosisNameLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionRemarkTextBox);
-            this.prescriptionTab.Controls.Add(this.icdLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionCountTextBox);
-            this.prescriptionTab.Controls.Add(this.icdNameLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionRouteTextBox);
-            this.prescriptionTab.Controls.Add(this.treatmentLabel);
-            this.prescriptionTab.Controls.Add(this.prescriptionSignTextBox);
-            this.prescriptionTab.Controls.Add(this.prescriptionSignCheckBox);
-            this.prescriptionTab.Text = "Tổ chức";
-            this.prescriptionTab.AutoScroll = true;
-            this.prescriptionTab.Name = "prescriptionTab";
-            this.prescriptionTab.TabIndex = 1;
-            this.prescriptionTab.UseVisualStyleBackColor = true;
+            this.organisationTab.Controls.Add(this.organisationNameLabel);
+            this.organisationTab.Controls.Add(this.organisationNameTextBox);
+            this.organisationTab.Controls.Add(this.orgUserTypeLabel);
+            this.organisationTab.Controls.Add(this.orgUserTypeComboBox);
+            this.organisationTab.Controls.Add(this.orgUserTypeCodeLabel);
+            this.organisationTab.Controls.Add(this.orgUserTypeCodeTextBox);
+            this.organisationTab.Controls.Add(this.orgPaperTypeLabel);
+            this.organisationTab.Controls.Add(this.orgPaperTypeComboBox);
+            this.organisationTab.Controls.Add(this.foundingDecisionLabel);
+            this.organisationTab.Controls.Add(this.foundingDecisionTextBox);
+            this.organisationTab.Controls.Add(this.orgIssueDateLabel);
+            this.organisationTab.Controls.Add(this.orgIssueDateTextBox);
+            this.organisationTab.Controls.Add(this.orgIssuePlaceLabel);
+            this.organisationTab.Controls.Add(this.orgIssuePlaceTextBox);
+            this.organisationTab.Controls.Add(this.orgPlaceNameLabel);
+            this.organisationTab.Controls.Add(this.orgPlaceNameComboBox);
+            this.organisationTab.Controls.Add(this.orgPlaceCodeLabel);
+            this.organisationTab.Controls.Add(this.orgPlaceCodeTextBox);
+            this.organisationTab.Controls.Add(this.orgAddressLabel);
+            this.organisationTab.Controls.Add(this.orgAddressTextBox);
+            this.organisationTab.Controls.Add(this.orgHouseNumberLabel);
+            this.organisationTab.Controls.Add(this.orgHouseNumberTextBox);
+            this.organisationTab.Controls.Add(this.orgTelephoneLabel);
+            this.organisationTab.Controls.Add(this.orgTelephoneTextBox);
+            this.organisationTab.Controls.Add(this.orgBusinessCheckBox);
+            this.organisationTab.Text = "Tổ chức";
+            this.organisationTab.AutoScroll = true;
+            this.organisationTab.Name = "organisationTab";
+            this.organisationTab.TabIndex = 1;
+            this.organisationTab.UseVisualStyleBackColor = true;
             // 
-            // emergencyPhoneTextBox
+            // ownerCodeTextBox
             // 
-            this.emergencyPhoneTextBox.Location = new System.Drawing.Point(128, 8);
-            this.emergencyPhoneTextBox.Size = new System.Drawing.Size(182, 20);
-            this.emergencyPhoneTextBox.Name = "emergencyPhoneTextBox";
-            this.emergencyPhoneTextBox.TabIndex = 1;
+            this.ownerCodeTextBox.Location = new System.Drawing.Point(128, 8);
+            this.ownerCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.ownerCodeTextBox.Name = "ownerCodeTextBox";
+            this.ownerCodeTextBox.TabIndex = 1;
             // 
-            // codeLabel
+            // ownerCodeLabel
             // 
-            this.codeLabel.Location = new System.Drawing.Point(8, 11);
-            this.codeLabel.Size = new System.Drawing.Size(118, 16);
-            this.codeLabel.Text = "Mã CSD";
-            this.codeLabel.Name = "codeLabel";
-            this.codeLabel.TabIndex = 0;
+            this.ownerCodeLabel.Location = new System.Drawing.Point(8, 11);
+            this.ownerCodeLabel.Size = new System.Drawing.Size(118, 16);
+            this.ownerCodeLabel.Text = "Mã CSD";
+            this.ownerCodeLabel.Name = "ownerCodeLabel";
+            this.ownerCodeLabel.TabIndex = 0;
             // 
             // surnameBox
             // 
@@ -1129,13 +1129,13 @@ namespace LIS
             this.surnameBox.TabIndex = 3;
             this.surnameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFirstNameEnterKey);
             // 
-            // nameLabel
+            // surnameLabel
             // 
-            this.nameLabel.Location = new System.Drawing.Point(318, 11);
-            this.nameLabel.Size = new System.Drawing.Size(118, 16);
-            this.nameLabel.Text = "Họ, tên đệm";
-            this.nameLabel.Name = "nameLabel";
-            this.nameLabel.TabIndex = 2;
+            this.surnameLabel.Location = new System.Drawing.Point(318, 11);
+            this.surnameLabel.Size = new System.Drawing.Size(118, 16);
+            this.surnameLabel.Text = "Họ, tên đệm";
+            this.surnameLabel.Name = "surnameLabel";
+            this.surnameLabel.TabIndex = 2;
             // 
             // givenNameBox
             // 
@@ -1145,145 +1145,145 @@ namespace LIS
             this.givenNameBox.TabIndex = 5;
             this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey06);
             // 
-            // phoneLabel
+            // givenNameLabel
             // 
-            this.phoneLabel.Location = new System.Drawing.Point(628, 11);
-            this.phoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.phoneLabel.Text = "Tên";
-            this.phoneLabel.Name = "phoneLabel";
-            this.phoneLabel.TabIndex = 4;
+            this.givenNameLabel.Location = new System.Drawing.Point(628, 11);
+            this.givenNameLabel.Size = new System.Drawing.Size(118, 16);
+            this.givenNameLabel.Text = "Tên";
+            this.givenNameLabel.Name = "givenNameLabel";
+            this.givenNameLabel.TabIndex = 4;
             // 
-            // TypeComboBox
+            // userTypeComboBox
             // 
-            this.TypeComboBox.Location = new System.Drawing.Point(128, 32);
-            this.TypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.TypeComboBox.DisplayMember = "TEN_DTSD";
-            this.TypeComboBox.ValueMember = "Ma_DTSD";
-            this.TypeComboBox.Name = "TypeComboBox";
-            this.TypeComboBox.TabIndex = 7;
-            this.TypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnTypeSelectionChanged);
-            this.TypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardPlaceOneEnterKey);
+            this.userTypeComboBox.Location = new System.Drawing.Point(128, 32);
+            this.userTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.userTypeComboBox.DisplayMember = "TEN_DTSD";
+            this.userTypeComboBox.ValueMember = "Ma_DTSD";
+            this.userTypeComboBox.Name = "userTypeComboBox";
+            this.userTypeComboBox.TabIndex = 7;
+            this.userTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnTypeSelectionChanged);
+            this.userTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardPlaceOneEnterKey);
             // 
-            // addressLabel
+            // userTypeLabel
             // 
-            this.addressLabel.Location = new System.Drawing.Point(8, 35);
-            this.addressLabel.Size = new System.Drawing.Size(118, 16);
-            this.addressLabel.Text = "Đối tượng SD";
-            this.addressLabel.Name = "addressLabel";
-            this.addressLabel.TabIndex = 6;
+            this.userTypeLabel.Location = new System.Drawing.Point(8, 35);
+            this.userTypeLabel.Size = new System.Drawing.Size(118, 16);
+            this.userTypeLabel.Text = "Đối tượng SD";
+            this.userTypeLabel.Name = "userTypeLabel";
+            this.userTypeLabel.TabIndex = 6;
             // 
-            // TypeValueTextBox
+            // userTypeCodeTextBox
             // 
-            this.TypeValueTextBox.Location = new System.Drawing.Point(438, 32);
-            this.TypeValueTextBox.Size = new System.Drawing.Size(182, 20);
-            this.TypeValueTextBox.Name = "TypeValueTextBox";
-            this.TypeValueTextBox.TabIndex = 9;
-            this.TypeValueTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextToSelectedValueOnEnter);
+            this.userTypeCodeTextBox.Location = new System.Drawing.Point(438, 32);
+            this.userTypeCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.userTypeCodeTextBox.Name = "userTypeCodeTextBox";
+            this.userTypeCodeTextBox.TabIndex = 9;
+            this.userTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextToSelectedValueOnEnter);
             // 
-            // ageLabel
+            // userTypeCodeLabel
             // 
-            this.ageLabel.Location = new System.Drawing.Point(318, 35);
-            this.ageLabel.Size = new System.Drawing.Size(118, 16);
-            this.ageLabel.Text = "Mã đối tượng";
-            this.ageLabel.Name = "ageLabel";
-            this.ageLabel.TabIndex = 8;
+            this.userTypeCodeLabel.Location = new System.Drawing.Point(318, 35);
+            this.userTypeCodeLabel.Size = new System.Drawing.Size(118, 16);
+            this.userTypeCodeLabel.Text = "Mã đối tượng";
+            this.userTypeCodeLabel.Name = "userTypeCodeLabel";
+            this.userTypeCodeLabel.TabIndex = 8;
             // 
-            // reportLayoutComboBox
+            // idTypeComboBox
             // 
-            this.reportLayoutComboBox.Location = new System.Drawing.Point(748, 32);
-            this.reportLayoutComboBox.Size = new System.Drawing.Size(182, 20);
-            this.reportLayoutComboBox.Name = "reportLayoutComboBox";
-            this.reportLayoutComboBox.TabIndex = 11;
-            this.reportLayoutComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardNumberOneEnterKey);
+            this.idTypeComboBox.Location = new System.Drawing.Point(748, 32);
+            this.idTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.idTypeComboBox.Name = "idTypeComboBox";
+            this.idTypeComboBox.TabIndex = 11;
+            this.idTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardNumberOneEnterKey);
             // 
-            // emailLabel
+            // idTypeLabel
             // 
-            this.emailLabel.Location = new System.Drawing.Point(628, 35);
-            this.emailLabel.Size = new System.Drawing.Size(118, 16);
-            this.emailLabel.Text = "Loại giấy tờ";
-            this.emailLabel.Name = "emailLabel";
-            this.emailLabel.TabIndex = 10;
+            this.idTypeLabel.Location = new System.Drawing.Point(628, 35);
+            this.idTypeLabel.Size = new System.Drawing.Size(118, 16);
+            this.idTypeLabel.Text = "Loại giấy tờ";
+            this.idTypeLabel.Name = "idTypeLabel";
+            this.idTypeLabel.TabIndex = 10;
             // 
-            // CodeTextBox
+            // idNumberTextBox
             // 
-            this.CodeTextBox.Location = new System.Drawing.Point(128, 56);
-            this.CodeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.CodeTextBox.Name = "CodeTextBox";
-            this.CodeTextBox.TabIndex = 13;
-            this.CodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssueDateOneEnterKey);
+            this.idNumberTextBox.Location = new System.Drawing.Point(128, 56);
+            this.idNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.idNumberTextBox.Name = "idNumberTextBox";
+            this.idNumberTextBox.TabIndex = 13;
+            this.idNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssueDateOneEnterKey);
             // 
-            // faxLabel
+            // idNumberLabel
             // 
-            this.faxLabel.Location = new System.Drawing.Point(8, 59);
-            this.faxLabel.Size = new System.Drawing.Size(118, 16);
-            this.faxLabel.Text = "Số CMND";
-            this.faxLabel.Name = "faxLabel";
-            this.faxLabel.TabIndex = 12;
-            this.faxLabel.Click += new System.EventHandler(this.OnCodeTextBoxEnter);
+            this.idNumberLabel.Location = new System.Drawing.Point(8, 59);
+            this.idNumberLabel.Size = new System.Drawing.Size(118, 16);
+            this.idNumberLabel.Text = "Số CMND";
+            this.idNumberLabel.Name = "idNumberLabel";
+            this.idNumberLabel.TabIndex = 12;
+            this.idNumberLabel.Click += new System.EventHandler(this.OnCodeTextBoxEnter);
             // 
-            // zipTextBox
+            // idIssueDateTextBox
             // 
-            this.zipTextBox.Location = new System.Drawing.Point(438, 56);
-            this.zipTextBox.Size = new System.Drawing.Size(182, 20);
-            this.zipTextBox.Name = "zipTextBox";
-            this.zipTextBox.TabIndex = 15;
-            this.zipTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssuePlaceOneEnterKey);
+            this.idIssueDateTextBox.Location = new System.Drawing.Point(438, 56);
+            this.idIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.idIssueDateTextBox.Name = "idIssueDateTextBox";
+            this.idIssueDateTextBox.TabIndex = 15;
+            this.idIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssuePlaceOneEnterKey);
             // 
-            // dateLabel
+            // idIssueDateLabel
             // 
-            this.dateLabel.Location = new System.Drawing.Point(318, 59);
-            this.dateLabel.Size = new System.Drawing.Size(118, 16);
-            this.dateLabel.Text = "Ngày cấp";
-            this.dateLabel.Name = "dateLabel";
-            this.dateLabel.TabIndex = 14;
+            this.idIssueDateLabel.Location = new System.Drawing.Point(318, 59);
+            this.idIssueDateLabel.Size = new System.Drawing.Size(118, 16);
+            this.idIssueDateLabel.Text = "Ngày cấp";
+            this.idIssueDateLabel.Name = "idIssueDateLabel";
+            this.idIssueDateLabel.TabIndex = 14;
             // 
-            // insuranceNoTextBox
+            // idIssuePlaceTextBox
             // 
-            this.insuranceNoTextBox.Location = new System.Drawing.Point(748, 56);
-            this.insuranceNoTextBox.Size = new System.Drawing.Size(182, 20);
-            this.insuranceNoTextBox.Name = "insuranceNoTextBox";
-            this.insuranceNoTextBox.TabIndex = 17;
-            this.insuranceNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondNameEnterKey);
+            this.idIssuePlaceTextBox.Location = new System.Drawing.Point(748, 56);
+            this.idIssuePlaceTextBox.Size = new System.Drawing.Size(182, 20);
+            this.idIssuePlaceTextBox.Name = "idIssuePlaceTextBox";
+            this.idIssuePlaceTextBox.TabIndex = 17;
+            this.idIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondNameEnterKey);
             // 
-            // weightLabel
+            // idIssuePlaceLabel
             // 
-            this.weightLabel.Location = new System.Drawing.Point(628, 59);
-            this.weightLabel.Size = new System.Drawing.Size(118, 16);
-            this.weightLabel.Text = "Nơi cấp";
-            this.weightLabel.Name = "weightLabel";
-            this.weightLabel.TabIndex = 16;
+            this.idIssuePlaceLabel.Location = new System.Drawing.Point(628, 59);
+            this.idIssuePlaceLabel.Size = new System.Drawing.Size(118, 16);
+            this.idIssuePlaceLabel.Text = "Nơi cấp";
+            this.idIssuePlaceLabel.Name = "idIssuePlaceLabel";
+            this.idIssuePlaceLabel.TabIndex = 16;
             // 
-            // emergencyTextBox
+            // birthYearTextBox
             // 
-            this.emergencyTextBox.Location = new System.Drawing.Point(128, 80);
-            this.emergencyTextBox.Size = new System.Drawing.Size(182, 20);
-            this.emergencyTextBox.Name = "emergencyTextBox";
-            this.emergencyTextBox.TabIndex = 19;
-            this.emergencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearOneEnterKey);
+            this.birthYearTextBox.Location = new System.Drawing.Point(128, 80);
+            this.birthYearTextBox.Size = new System.Drawing.Size(182, 20);
+            this.birthYearTextBox.Name = "birthYearTextBox";
+            this.birthYearTextBox.TabIndex = 19;
+            this.birthYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearOneEnterKey);
             // 
-            // commentLabel
+            // birthYearLabel
             // 
-            this.commentLabel.Location = new System.Drawing.Point(8, 83);
-            this.commentLabel.Size = new System.Drawing.Size(118, 16);
-            this.commentLabel.Text = "Năm sinh";
-            this.commentLabel.Name = "commentLabel";
-            this.commentLabel.TabIndex = 18;
+            this.birthYearLabel.Location = new System.Drawing.Point(8, 83);
+            this.birthYearLabel.Size = new System.Drawing.Size(118, 16);
+            this.birthYearLabel.Text = "Năm sinh";
+            this.birthYearLabel.Name = "birthYearLabel";
+            this.birthYearLabel.TabIndex = 18;
             // 
-            // miscOtherTextBox
+            // deathYearTextBox
             // 
-            this.miscOtherTextBox.Location = new System.Drawing.Point(438, 80);
-            this.miscOtherTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscOtherTextBox.Name = "miscOtherTextBox";
-            this.miscOtherTextBox.TabIndex = 21;
-            this.miscOtherTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDistrictEnterKey);
+            this.deathYearTextBox.Location = new System.Drawing.Point(438, 80);
+            this.deathYearTextBox.Size = new System.Drawing.Size(182, 20);
+            this.deathYearTextBox.Name = "deathYearTextBox";
+            this.deathYearTextBox.TabIndex = 21;
+            this.deathYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDistrictEnterKey);
             // 
-            // cityLabel
+            // deathYearLabel
             // 
-            this.cityLabel.Location = new System.Drawing.Point(318, 83);
-            this.cityLabel.Size = new System.Drawing.Size(118, 16);
-            this.cityLabel.Text = "Năm mất";
-            this.cityLabel.Name = "cityLabel";
-            this.cityLabel.TabIndex = 20;
+            this.deathYearLabel.Location = new System.Drawing.Point(318, 83);
+            this.deathYearLabel.Size = new System.Drawing.Size(118, 16);
+            this.deathYearLabel.Text = "Năm mất";
+            this.deathYearLabel.Name = "deathYearLabel";
+            this.deathYearLabel.TabIndex = 20;
             // 
             // maleCheck
             // 
@@ -1294,47 +1294,47 @@ namespace LIS
             this.maleCheck.TabIndex = 22;
             this.maleCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSpouseNameOneEnterKey);
             // 
-            // prescriptionTypeComboBox
+            // ethnicityComboBox
             // 
-            this.prescriptionTypeComboBox.Location = new System.Drawing.Point(128, 104);
-            this.prescriptionTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionTypeComboBox.DisplayMember = "TenDanToc";
-            this.prescriptionTypeComboBox.ValueMember = "MSDanToc";
-            this.prescriptionTypeComboBox.Name = "prescriptionTypeComboBox";
-            this.prescriptionTypeComboBox.TabIndex = 24;
-            this.prescriptionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneCodeEnterKey);
+            this.ethnicityComboBox.Location = new System.Drawing.Point(128, 104);
+            this.ethnicityComboBox.Size = new System.Drawing.Size(182, 20);
+            this.ethnicityComboBox.DisplayMember = "TenDanToc";
+            this.ethnicityComboBox.ValueMember = "MSDanToc";
+            this.ethnicityComboBox.Name = "ethnicityComboBox";
+            this.ethnicityComboBox.TabIndex = 24;
+            this.ethnicityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneCodeEnterKey);
             // 
-            // wardLabel
+            // ethnicityLabel
             // 
-            this.wardLabel.Location = new System.Drawing.Point(8, 107);
-            this.wardLabel.Size = new System.Drawing.Size(118, 16);
-            this.wardLabel.Text = "Dân tộc";
-            this.wardLabel.Name = "wardLabel";
-            this.wardLabel.TabIndex = 23;
+            this.ethnicityLabel.Location = new System.Drawing.Point(8, 107);
+            this.ethnicityLabel.Size = new System.Drawing.Size(118, 16);
+            this.ethnicityLabel.Text = "Dân tộc";
+            this.ethnicityLabel.Name = "ethnicityLabel";
+            this.ethnicityLabel.TabIndex = 23;
             // 
-            // commentTextBox
+            // nationalityTextBox
             // 
-            this.commentTextBox.Location = new System.Drawing.Point(438, 104);
-            this.commentTextBox.Size = new System.Drawing.Size(182, 20);
-            this.commentTextBox.Name = "commentTextBox";
-            this.commentTextBox.TabIndex = 26;
-            this.commentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandCodeEnterKey);
+            this.nationalityTextBox.Location = new System.Drawing.Point(438, 104);
+            this.nationalityTextBox.Size = new System.Drawing.Size(182, 20);
+            this.nationalityTextBox.Name = "nationalityTextBox";
+            this.nationalityTextBox.TabIndex = 26;
+            this.nationalityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandCodeEnterKey);
             // 
-            // provinceLabel
+            // nationalityLabel
             // 
-            this.provinceLabel.Location = new System.Drawing.Point(318, 107);
-            this.provinceLabel.Size = new System.Drawing.Size(118, 16);
-            this.provinceLabel.Text = "Quốc tịch";
-            this.provinceLabel.Name = "provinceLabel";
-            this.provinceLabel.TabIndex = 25;
+            this.nationalityLabel.Location = new System.Drawing.Point(318, 107);
+            this.nationalityLabel.Size = new System.Drawing.Size(118, 16);
+            this.nationalityLabel.Text = "Quốc tịch";
+            this.nationalityLabel.Name = "nationalityLabel";
+            this.nationalityLabel.TabIndex = 25;
             // 
-            // cityTextBox
+            // ownerOccupationTextBox
             // 
-            this.cityTextBox.Location = new System.Drawing.Point(748, 104);
-            this.cityTextBox.Size = new System.Drawing.Size(182, 20);
-            this.cityTextBox.Name = "cityTextBox";
-            this.cityTextBox.TabIndex = 28;
-            this.cityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandAreaEnterKey);
+            this.ownerOccupationTextBox.Location = new System.Drawing.Point(748, 104);
+            this.ownerOccupationTextBox.Size = new System.Drawing.Size(182, 20);
+            this.ownerOccupationTextBox.Name = "ownerOccupationTextBox";
+            this.ownerOccupationTextBox.TabIndex = 28;
+            this.ownerOccupationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandAreaEnterKey);
             // 
             // occupationLabel
             // 
@@ -1344,118 +1344,118 @@ namespace LIS
             this.occupationLabel.Name = "occupationLabel";
             this.occupationLabel.TabIndex = 27;
             // 
-            // reportRecipientTextBox
+            // householdBookTextBox
             // 
-            this.reportRecipientTextBox.Location = new System.Drawing.Point(128, 128);
-            this.reportRecipientTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportRecipientTextBox.Name = "reportRecipientTextBox";
-            this.reportRecipientTextBox.TabIndex = 30;
-            this.reportRecipientTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOldLandAreaEnterKey);
+            this.householdBookTextBox.Location = new System.Drawing.Point(128, 128);
+            this.householdBookTextBox.Size = new System.Drawing.Size(182, 20);
+            this.householdBookTextBox.Name = "householdBookTextBox";
+            this.householdBookTextBox.TabIndex = 30;
+            this.householdBookTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOldLandAreaEnterKey);
             // 
-            // jobTitleLabel
+            // householdBookLabel
             // 
-            this.jobTitleLabel.Location = new System.Drawing.Point(8, 131);
-            this.jobTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.jobTitleLabel.Text = "Số hộ khẩu";
-            this.jobTitleLabel.Name = "jobTitleLabel";
-            this.jobTitleLabel.TabIndex = 29;
+            this.householdBookLabel.Location = new System.Drawing.Point(8, 131);
+            this.householdBookLabel.Size = new System.Drawing.Size(118, 16);
+            this.householdBookLabel.Text = "Số hộ khẩu";
+            this.householdBookLabel.Name = "householdBookLabel";
+            this.householdBookLabel.TabIndex = 29;
             // 
-            // districtTextBox
+            // householdBookDateTextBox
             // 
-            this.districtTextBox.Location = new System.Drawing.Point(438, 128);
-            this.districtTextBox.Size = new System.Drawing.Size(182, 20);
-            this.districtTextBox.Name = "districtTextBox";
-            this.districtTextBox.TabIndex = 32;
-            this.districtTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneEnterKey);
+            this.householdBookDateTextBox.Location = new System.Drawing.Point(438, 128);
+            this.householdBookDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.householdBookDateTextBox.Name = "householdBookDateTextBox";
+            this.householdBookDateTextBox.TabIndex = 32;
+            this.householdBookDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneEnterKey);
             // 
-            // emergencyLabel
+            // householdBookDateLabel
             // 
-            this.emergencyLabel.Location = new System.Drawing.Point(318, 131);
-            this.emergencyLabel.Size = new System.Drawing.Size(118, 16);
-            this.emergencyLabel.Text = "Ngày cấp HK";
-            this.emergencyLabel.Name = "emergencyLabel";
-            this.emergencyLabel.TabIndex = 31;
+            this.householdBookDateLabel.Location = new System.Drawing.Point(318, 131);
+            this.householdBookDateLabel.Size = new System.Drawing.Size(118, 16);
+            this.householdBookDateLabel.Text = "Ngày cấp HK";
+            this.householdBookDateLabel.Name = "householdBookDateLabel";
+            this.householdBookDateLabel.TabIndex = 31;
             // 
-            // bloodTypeComboBox
+            // placeNameComboBox
             // 
-            this.bloodTypeComboBox.Location = new System.Drawing.Point(748, 128);
-            this.bloodTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.bloodTypeComboBox.DisplayMember = "Ten_DD";
-            this.bloodTypeComboBox.ValueMember = "DD_ID";
-            this.bloodTypeComboBox.Name = "bloodTypeComboBox";
-            this.bloodTypeComboBox.TabIndex = 34;
-            this.bloodTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandUseSelectionChanged);
-            this.bloodTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnHamletEnterKey);
+            this.placeNameComboBox.Location = new System.Drawing.Point(748, 128);
+            this.placeNameComboBox.Size = new System.Drawing.Size(182, 20);
+            this.placeNameComboBox.DisplayMember = "Ten_DD";
+            this.placeNameComboBox.ValueMember = "DD_ID";
+            this.placeNameComboBox.Name = "placeNameComboBox";
+            this.placeNameComboBox.TabIndex = 34;
+            this.placeNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandUseSelectionChanged);
+            this.placeNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnHamletEnterKey);
             // 
-            // emergencyPhoneLabel
+            // placeNameLabel
             // 
-            this.emergencyPhoneLabel.Location = new System.Drawing.Point(628, 131);
-            this.emergencyPhoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.emergencyPhoneLabel.Text = "Địa danh";
-            this.emergencyPhoneLabel.Name = "emergencyPhoneLabel";
-            this.emergencyPhoneLabel.TabIndex = 33;
+            this.placeNameLabel.Location = new System.Drawing.Point(628, 131);
+            this.placeNameLabel.Size = new System.Drawing.Size(118, 16);
+            this.placeNameLabel.Text = "Địa danh";
+            this.placeNameLabel.Name = "placeNameLabel";
+            this.placeNameLabel.TabIndex = 33;
             // 
-            // heightTextBox
+            // placeCodeTextBox
             // 
-            this.heightTextBox.Location = new System.Drawing.Point(128, 152);
-            this.heightTextBox.Size = new System.Drawing.Size(182, 20);
-            this.heightTextBox.Name = "heightTextBox";
-            this.heightTextBox.TabIndex = 36;
-            this.heightTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressNoteEnterKey);
+            this.placeCodeTextBox.Location = new System.Drawing.Point(128, 152);
+            this.placeCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.placeCodeTextBox.Name = "placeCodeTextBox";
+            this.placeCodeTextBox.TabIndex = 36;
+            this.placeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressNoteEnterKey);
             // 
-            // relativeLabel
+            // placeCodeLabel
             // 
-            this.relativeLabel.Location = new System.Drawing.Point(8, 155);
-            this.relativeLabel.Size = new System.Drawing.Size(118, 16);
-            this.relativeLabel.Text = "Mã địa danh";
-            this.relativeLabel.Name = "relativeLabel";
-            this.relativeLabel.TabIndex = 35;
+            this.placeCodeLabel.Location = new System.Drawing.Point(8, 155);
+            this.placeCodeLabel.Size = new System.Drawing.Size(118, 16);
+            this.placeCodeLabel.Text = "Mã địa danh";
+            this.placeCodeLabel.Name = "placeCodeLabel";
+            this.placeCodeLabel.TabIndex = 35;
             // 
-            // relativeTextBox
+            // ownerAddressTextBox
             // 
-            this.relativeTextBox.Location = new System.Drawing.Point(438, 152);
-            this.relativeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.relativeTextBox.Name = "relativeTextBox";
-            this.relativeTextBox.TabIndex = 38;
-            this.relativeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressOneEnterKey);
+            this.ownerAddressTextBox.Location = new System.Drawing.Point(438, 152);
+            this.ownerAddressTextBox.Size = new System.Drawing.Size(182, 20);
+            this.ownerAddressTextBox.Name = "ownerAddressTextBox";
+            this.ownerAddressTextBox.TabIndex = 38;
+            this.ownerAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressOneEnterKey);
             // 
-            // relativeAddressLabel
+            // ownerAddressLabel
             // 
-            this.relativeAddressLabel.Location = new System.Drawing.Point(318, 155);
-            this.relativeAddressLabel.Size = new System.Drawing.Size(118, 16);
-            this.relativeAddressLabel.Text = "Địa chỉ";
-            this.relativeAddressLabel.Name = "relativeAddressLabel";
-            this.relativeAddressLabel.TabIndex = 37;
+            this.ownerAddressLabel.Location = new System.Drawing.Point(318, 155);
+            this.ownerAddressLabel.Size = new System.Drawing.Size(118, 16);
+            this.ownerAddressLabel.Text = "Địa chỉ";
+            this.ownerAddressLabel.Name = "ownerAddressLabel";
+            this.ownerAddressLabel.TabIndex = 37;
             // 
-            // relativeNameTextBox
+            // houseNumberTextBox
             // 
-            this.relativeNameTextBox.Location = new System.Drawing.Point(748, 152);
-            this.relativeNameTextBox.Size = new System.Drawing.Size(182, 20);
-            this.relativeNameTextBox.Name = "relativeNameTextBox";
-            this.relativeNameTextBox.TabIndex = 40;
+            this.houseNumberTextBox.Location = new System.Drawing.Point(748, 152);
+            this.houseNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.houseNumberTextBox.Name = "houseNumberTextBox";
+            this.houseNumberTextBox.TabIndex = 40;
             // 
-            // insuranceLabel
+            // houseNumberLabel
             // 
-            this.insuranceLabel.Location = new System.Drawing.Point(628, 155);
-            this.insuranceLabel.Size = new System.Drawing.Size(118, 16);
-            this.insuranceLabel.Text = "Số nhà";
-            this.insuranceLabel.Name = "insuranceLabel";
-            this.insuranceLabel.TabIndex = 39;
+            this.houseNumberLabel.Location = new System.Drawing.Point(628, 155);
+            this.houseNumberLabel.Size = new System.Drawing.Size(118, 16);
+            this.houseNumberLabel.Text = "Số nhà";
+            this.houseNumberLabel.Name = "houseNumberLabel";
+            this.houseNumberLabel.TabIndex = 39;
             // 
-            // refundStatusTextBox
+            // telephoneTextBox
             // 
-            this.refundStatusTextBox.Location = new System.Drawing.Point(128, 176);
-            this.refundStatusTextBox.Size = new System.Drawing.Size(182, 20);
-            this.refundStatusTextBox.Name = "refundStatusTextBox";
-            this.refundStatusTextBox.TabIndex = 42;
+            this.telephoneTextBox.Location = new System.Drawing.Point(128, 176);
+            this.telephoneTextBox.Size = new System.Drawing.Size(182, 20);
+            this.telephoneTextBox.Name = "telephoneTextBox";
+            this.telephoneTextBox.TabIndex = 42;
             // 
-            // insuranceNoLabel
+            // telephoneLabel
             // 
-            this.insuranceNoLabel.Location = new System.Drawing.Point(8, 179);
-            this.insuranceNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.insuranceNoLabel.Text = "Điện thoại";
-            this.insuranceNoLabel.Name = "insuranceNoLabel";
-            this.insuranceNoLabel.TabIndex = 41;
+            this.telephoneLabel.Location = new System.Drawing.Point(8, 179);
+            this.telephoneLabel.Size = new System.Drawing.Size(118, 16);
+            this.telephoneLabel.Text = "Điện thoại";
+            this.telephoneLabel.Name = "telephoneLabel";
+            this.telephoneLabel.TabIndex = 41;
             // 
             // householdCheck
             // 
@@ -1466,406 +1466,406 @@ namespace LIS
             this.householdCheck.TabIndex = 43;
             this.householdCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondOwnerNameEnterKey);
             // 
-            // insuranceTextBox
-            // 
-            this.insuranceTextBox.Location = new System.Drawing.Point(748, 176);
-            this.insuranceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.insuranceTextBox.Name = "insuranceTextBox";
-            this.insuranceTextBox.TabIndex = 45;
-            this.insuranceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearTwoEnterKey);
+            // spouseNameTextBox
+            // 
+            this.spouseNameTextBox.Location = new System.Drawing.Point(748, 176);
+            this.spouseNameTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseNameTextBox.Name = "spouseNameTextBox";
+            this.spouseNameTextBox.TabIndex = 45;
+            this.spouseNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearTwoEnterKey);
             // 
-            // expiryLabel
-            // 
-            this.expiryLabel.Location = new System.Drawing.Point(628, 179);
-            this.expiryLabel.Size = new System.Drawing.Size(118, 16);
-            this.expiryLabel.Text = "Họ tên VC";
-            this.expiryLabel.Name = "expiryLabel";
-            this.expiryLabel.TabIndex = 44;
+            // spouseNameLabel
+            // 
+            this.spouseNameLabel.Location = new System.Drawing.Point(628, 179);
+            this.spouseNameLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseNameLabel.Text = "Họ tên VC";
+            this.spouseNameLabel.Name = "spouseNameLabel";
+            this.spouseNameLabel.TabIndex = 44;
             // 
-            // jobTitleTextBox
-            // 
-            this.jobTitleTextBox.Location = new System.Drawing.Point(128, 200);
-            this.jobTitleTextBox.Size = new System.Drawing.Size(182, 20);
-            this.jobTitleTextBox.Name = "jobTitleTextBox";
-            this.jobTitleTextBox.TabIndex = 47;
-            this.jobTitleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardTwoEnterKey);
+            // spouseBirthYearTextBox
+            // 
+            this.spouseBirthYearTextBox.Location = new System.Drawing.Point(128, 200);
+            this.spouseBirthYearTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseBirthYearTextBox.Name = "spouseBirthYearTextBox";
+            this.spouseBirthYearTextBox.TabIndex = 47;
+            this.spouseBirthYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardTwoEnterKey);
             // 
-            // issuedLabel
-            // 
-            this.issuedLabel.Location = new System.Drawing.Point(8, 203);
-            this.issuedLabel.Size = new System.Drawing.Size(118, 16);
-            this.issuedLabel.Text = "Năm sinh VC";
-            this.issuedLabel.Name = "issuedLabel";
-            this.issuedLabel.TabIndex = 46;
+            // spouseBirthYearLabel
+            // 
+            this.spouseBirthYearLabel.Location = new System.Drawing.Point(8, 203);
+            this.spouseBirthYearLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseBirthYearLabel.Text = "Năm sinh VC";
+            this.spouseBirthYearLabel.Name = "spouseBirthYearLabel";
+            this.spouseBirthYearLabel.TabIndex = 46;
             // 
-            // miscFlagTextBox
-            // 
-            this.miscFlagTextBox.Location = new System.Drawing.Point(438, 200);
-            this.miscFlagTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscFlagTextBox.Name = "miscFlagTextBox";
-            this.miscFlagTextBox.TabIndex = 49;
-            // 
-            // placeLabel
+            // spouseDeathYearTextBox
+            // 
+            this.spouseDeathYearTextBox.Location = new System.Drawing.Point(438, 200);
+            this.spouseDeathYearTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseDeathYearTextBox.Name = "spouseDeathYearTextBox";
+            this.spouseDeathYearTextBox.TabIndex = 49;
+            // 
+            // spouseDeathYearLabel
             // 
-            this.placeLabel.Location = new System.Drawing.Point(318, 203);
-            this.placeLabel.Size = new System.Drawing.Size(118, 16);
-            this.placeLabel.Text = "Năm mất VC";
-            this.placeLabel.Name = "placeLabel";
-            this.placeLabel.TabIndex = 48;
-            // 
-            // reportFormatComboBox
+            this.spouseDeathYearLabel.Location = new System.Drawing.Point(318, 203);
+            this.spouseDeathYearLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseDeathYearLabel.Text = "Năm mất VC";
+            this.spouseDeathYearLabel.Name = "spouseDeathYearLabel";
+            this.spouseDeathYearLabel.TabIndex = 48;
+            // 
+            // spouseIdTypeComboBox
             // 
-            this.reportFormatComboBox.Location = new System.Drawing.Point(748, 200);
-            this.reportFormatComboBox.Size = new System.Drawing.Size(182, 20);
-            this.reportFormatComboBox.Name = "reportFormatComboBox";
-            this.reportFormatComboBox.TabIndex = 51;
-            this.reportFormatComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey02);
-            // 
-            // placeTitleLabel
-            // 
-            this.placeTitleLabel.Location = new System.Drawing.Point(628, 203);
-            this.placeTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.placeTitleLabel.Text = "Loại giấy tờ VC";
-            this.placeTitleLabel.Name = "placeTitleLabel";
-            this.placeTitleLabel.TabIndex = 50;
-            // 
-            // ItemTextBox
-            // 
-            this.ItemTextBox.Location = new System.Drawing.Point(128, 224);
-            this.ItemTextBox.Size = new System.Drawing.Size(182, 20);
-            this.ItemTextBox.Name = "ItemTextBox";
-            this.ItemTextBox.TabIndex = 53;
-            this.ItemTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey03);
-            // 
-            // cardLabel
-            // 
-            this.cardLabel.Location = new System.Drawing.Point(8, 227);
-            this.cardLabel.Size = new System.Drawing.Size(118, 16);
-            this.cardLabel.Text = "CMND VC";
-            this.cardLabel.Name = "cardLabel";
-            this.cardLabel.TabIndex = 52;
-            this.cardLabel.Click += new System.EventHandler(this.OnItemTextBoxEnter);
-            // 
-            // reportCommentTextBox
-            // 
-            this.reportCommentTextBox.Location = new System.Drawing.Point(438, 224);
-            this.reportCommentTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportCommentTextBox.Name = "reportCommentTextBox";
-            this.reportCommentTextBox.TabIndex = 55;
-            this.reportCommentTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey04);
-            // 
-            // cardNoLabel
-            // 
-            this.cardNoLabel.Location = new System.Drawing.Point(318, 227);
-            this.cardNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.cardNoLabel.Text = "Ngày cấp VC";
-            this.cardNoLabel.Name = "cardNoLabel";
-            this.cardNoLabel.TabIndex = 54;
-            // 
-            // reportSubtitleTextBox
-            // 
-            this.reportSubtitleTextBox.Location = new System.Drawing.Point(748, 224);
-            this.reportSubtitleTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportSubtitleTextBox.Name = "reportSubtitleTextBox";
-            this.reportSubtitleTextBox.TabIndex = 57;
-            this.reportSubtitleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressTwoEnterKey);
-            this.reportSubtitleTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCommuneCodeKeyPress);
+            this.spouseIdTypeComboBox.Location = new System.Drawing.Point(748, 200);
+            this.spouseIdTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseIdTypeComboBox.Name = "spouseIdTypeComboBox";
+            this.spouseIdTypeComboBox.TabIndex = 51;
+            this.spouseIdTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey02);
+            // 
+            // spouseIdTypeLabel
+            // 
+            this.spouseIdTypeLabel.Location = new System.Drawing.Point(628, 203);
+            this.spouseIdTypeLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseIdTypeLabel.Text = "Loại giấy tờ VC";
+            this.spouseIdTypeLabel.Name = "spouseIdTypeLabel";
+            this.spouseIdTypeLabel.TabIndex = 50;
+            // 
+            // spouseIdNumberTextBox
+            // 
+            this.spouseIdNumberTextBox.Location = new System.Drawing.Point(128, 224);
+            this.spouseIdNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseIdNumberTextBox.Name = "spouseIdNumberTextBox";
+            this.spouseIdNumberTextBox.TabIndex = 53;
+            this.spouseIdNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey03);
+            // 
+            // spouseIdNumberLabel
+            // 
+            this.spouseIdNumberLabel.Location = new System.Drawing.Point(8, 227);
+            this.spouseIdNumberLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseIdNumberLabel.Text = "CMND VC";
+            this.spouseIdNumberLabel.Name = "spouseIdNumberLabel";
+            this.spouseIdNumberLabel.TabIndex = 52;
+            this.spouseIdNumberLabel.Click += new System.EventHandler(this.OnItemTextBoxEnter);
+            // 
+            // spouseIdIssueDateTextBox
+            // 
+            this.spouseIdIssueDateTextBox.Location = new System.Drawing.Point(438, 224);
+            this.spouseIdIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseIdIssueDateTextBox.Name = "spouseIdIssueDateTextBox";
+            this.spouseIdIssueDateTextBox.TabIndex = 55;
+            this.spouseIdIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey04);
+            // 
+            // spouseIdIssueDateLabel
+            // 
+            this.spouseIdIssueDateLabel.Location = new System.Drawing.Point(318, 227);
+            this.spouseIdIssueDateLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseIdIssueDateLabel.Text = "Ngày cấp VC";
+            this.spouseIdIssueDateLabel.Name = "spouseIdIssueDateLabel";
+            this.spouseIdIssueDateLabel.TabIndex = 54;
+            // 
+            // spouseIdIssuePlaceTextBox
+            // 
+            this.spouseIdIssuePlaceTextBox.Location = new System.Drawing.Point(748, 224);
+            this.spouseIdIssuePlaceTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseIdIssuePlaceTextBox.Name = "spouseIdIssuePlaceTextBox";
+            this.spouseIdIssuePlaceTextBox.TabIndex = 57;
+            this.spouseIdIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressTwoEnterKey);
+            this.spouseIdIssuePlaceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCommuneCodeKeyPress);
             // 
-            // contactLabel
-            // 
-            this.contactLabel.Location = new System.Drawing.Point(628, 227);
-            this.contactLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactLabel.Text = "Nơi cấp VC";
-            this.contactLabel.Name = "contactLabel";
-            this.contactLabel.TabIndex = 56;
+            // spouseIdIssuePlaceLabel
+            // 
+            this.spouseIdIssuePlaceLabel.Location = new System.Drawing.Point(628, 227);
+            this.spouseIdIssuePlaceLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseIdIssuePlaceLabel.Text = "Nơi cấp VC";
+            this.spouseIdIssuePlaceLabel.Name = "spouseIdIssuePlaceLabel";
+            this.spouseIdIssuePlaceLabel.TabIndex = 56;
             // 
-            // weightTextBox
-            // 
-            this.weightTextBox.Location = new System.Drawing.Point(128, 248);
-            this.weightTextBox.Size = new System.Drawing.Size(182, 20);
-            this.weightTextBox.Name = "weightTextBox";
-            this.weightTextBox.TabIndex = 59;
-            this.weightTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey07);
-            // 
-            // contactEmailLabel
-            // 
-            this.contactEmailLabel.Location = new System.Drawing.Point(8, 251);
-            this.contactEmailLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactEmailLabel.Text = "Địa chỉ VC";
-            this.contactEmailLabel.Name = "contactEmailLabel";
-            this.contactEmailLabel.TabIndex = 58;
-            // 
-            // miscResultTextBox
-            // 
-            this.miscResultTextBox.Location = new System.Drawing.Point(438, 248);
-            this.miscResultTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscResultTextBox.Name = "miscResultTextBox";
-            this.miscResultTextBox.TabIndex = 61;
-            this.miscResultTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey05);
-            // 
-            // contactPhoneLabel
-            // 
-            this.contactPhoneLabel.Location = new System.Drawing.Point(318, 251);
-            this.contactPhoneLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactPhoneLabel.Text = "Quốc tịch VC";
-            this.contactPhoneLabel.Name = "contactPhoneLabel";
-            this.contactPhoneLabel.TabIndex = 60;
-            // 
-            // prescriptionFlagComboBox
-            // 
-            this.prescriptionFlagComboBox.Location = new System.Drawing.Point(748, 248);
-            this.prescriptionFlagComboBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionFlagComboBox.DisplayMember = "TenDanToc";
-            this.prescriptionFlagComboBox.ValueMember = "MSDanToc";
-            this.prescriptionFlagComboBox.Name = "prescriptionFlagComboBox";
-            this.prescriptionFlagComboBox.TabIndex = 63;
-            this.prescriptionFlagComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey01);
-            // 
-            // contactFaxLabel
-            // 
-            this.contactFaxLabel.Location = new System.Drawing.Point(628, 251);
-            this.contactFaxLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactFaxLabel.Text = "Dân tộc VC";
-            this.contactFaxLabel.Name = "contactFaxLabel";
-            this.contactFaxLabel.TabIndex = 62;
-            // 
-            // cardCheckBox
-            // 
-            this.cardCheckBox.Location = new System.Drawing.Point(8, 272);
-            this.cardCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.cardCheckBox.Text = "Có vợ/chồng";
-            this.cardCheckBox.Name = "cardCheckBox";
-            this.cardCheckBox.TabIndex = 64;
-            // 
-            // urgentCheckBox
-            // 
-            this.urgentCheckBox.Location = new System.Drawing.Point(318, 272);
-            this.urgentCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.urgentCheckBox.Text = "Đồng chủ sử dụng";
-            this.urgentCheckBox.Name = "urgentCheckBox";
-            this.urgentCheckBox.TabIndex = 65;
-            // 
-            // agreeCheckBox
-            // 
-            this.agreeCheckBox.Location = new System.Drawing.Point(628, 272);
-            this.agreeCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.agreeCheckBox.Text = "Người đồng SD là nữ";
-            this.agreeCheckBox.Name = "agreeCheckBox";
-            this.agreeCheckBox.TabIndex = 66;
-            // 
-            // fastingCheckBox
-            // 
-            this.fastingCheckBox.Location = new System.Drawing.Point(8, 296);
-            this.fastingCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.fastingCheckBox.Text = "Doanh nghiệp";
-            this.fastingCheckBox.Name = "fastingCheckBox";
-            this.fastingCheckBox.TabIndex = 67;
-            // 
-            // reportSubjectTextBox
-            // 
-            this.reportSubjectTextBox.Location = new System.Drawing.Point(128, 8);
-            this.reportSubjectTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportSubjectTextBox.Name = "reportSubjectTextBox";
-            this.reportSubjectTextBox.TabIndex = 1;
-            // 
-            // contactNoteLabel
-            // 
-            this.contactNoteLabel.Location = new System.Drawing.Point(8, 11);
-            this.contactNoteLabel.Size = new System.Drawing.Size(118, 16);
-            this.contactNoteLabel.Text = "Tên tổ chức";
-            this.contactNoteLabel.Name = "contactNoteLabel";
-            this.contactNoteLabel.TabIndex = 0;
-            // 
-            // CodeComboBox
-            // 
-            this.CodeComboBox.Location = new System.Drawing.Point(438, 8);
-            this.CodeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.CodeComboBox.DisplayMember = "TEN_DTSD";
-            this.CodeComboBox.ValueMember = "Ma_DTSD";
-            this.CodeComboBox.Name = "CodeComboBox";
-            this.CodeComboBox.TabIndex = 3;
-            this.CodeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnCodeSelectionChanged);
-            this.CodeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey11);
-            // 
-            // referralLabel
-            // 
-            this.referralLabel.Location = new System.Drawing.Point(318, 11);
-            this.referralLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralLabel.Text = "Đối tượng SD";
-            this.referralLabel.Name = "referralLabel";
-            this.referralLabel.TabIndex = 2;
-            // 
-            // CodeValueTextBox
-            // 
-            this.CodeValueTextBox.Location = new System.Drawing.Point(748, 8);
-            this.CodeValueTextBox.Size = new System.Drawing.Size(182, 20);
-            this.CodeValueTextBox.Name = "CodeValueTextBox";
-            this.CodeValueTextBox.TabIndex = 5;
-            this.CodeValueTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey10);
-            // 
-            // referralDateLabel
-            // 
-            this.referralDateLabel.Location = new System.Drawing.Point(628, 11);
-            this.referralDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralDateLabel.Text = "Mã đối tượng";
-            this.referralDateLabel.Name = "referralDateLabel";
-            this.referralDateLabel.TabIndex = 4;
-            // 
-            // DepartmentComboBox
-            // 
-            this.DepartmentComboBox.Location = new System.Drawing.Point(128, 32);
-            this.DepartmentComboBox.Size = new System.Drawing.Size(182, 20);
-            this.DepartmentComboBox.Name = "DepartmentComboBox";
-            this.DepartmentComboBox.TabIndex = 7;
-            this.DepartmentComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey12);
-            // 
-            // referralNoLabel
-            // 
-            this.referralNoLabel.Location = new System.Drawing.Point(8, 35);
-            this.referralNoLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralNoLabel.Text = "Loại giấy tờ";
-            this.referralNoLabel.Name = "referralNoLabel";
-            this.referralNoLabel.TabIndex = 6;
-            // 
-            // NextTextBox
-            // 
-            this.NextTextBox.Location = new System.Drawing.Point(438, 32);
-            this.NextTextBox.Size = new System.Drawing.Size(182, 20);
-            this.NextTextBox.Name = "NextTextBox";
-            this.NextTextBox.TabIndex = 9;
-            this.NextTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey13);
-            // 
-            // referralDoctorLabel
-            // 
-            this.referralDoctorLabel.Location = new System.Drawing.Point(318, 35);
-            this.referralDoctorLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralDoctorLabel.Text = "Số QĐ thành lập";
-            this.referralDoctorLabel.Name = "referralDoctorLabel";
-            this.referralDoctorLabel.TabIndex = 8;
-            this.referralDoctorLabel.Click += new System.EventHandler(this.OnNextTextBoxEnter);
-            // 
-            // prescriptionDoseTextBox
-            // 
-            this.prescriptionDoseTextBox.Location = new System.Drawing.Point(748, 32);
-            this.prescriptionDoseTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionDoseTextBox.Name = "prescriptionDoseTextBox";
-            this.prescriptionDoseTextBox.TabIndex = 11;
-            this.prescriptionDoseTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey14);
-            // 
-            // referralSpecLabel
-            // 
-            this.referralSpecLabel.Location = new System.Drawing.Point(628, 35);
-            this.referralSpecLabel.Size = new System.Drawing.Size(118, 16);
-            this.referralSpecLabel.Text = "Ngày cấp";
-            this.referralSpecLabel.Name = "referralSpecLabel";
-            this.referralSpecLabel.TabIndex = 10;
-            // 
-            // prescriptionTextBox
-            // 
-            this.prescriptionTextBox.Location = new System.Drawing.Point(128, 56);
-            this.prescriptionTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionTextBox.Name = "prescriptionTextBox";
-            this.prescriptionTextBox.TabIndex = 13;
-            this.prescriptionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey18);
-            // 
-            // diagnosisLabel
-            // 
-            this.diagnosisLabel.Location = new System.Drawing.Point(8, 59);
-            this.diagnosisLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisLabel.Text = "Nơi cấp";
-            this.diagnosisLabel.Name = "diagnosisLabel";
-            this.diagnosisLabel.TabIndex = 12;
-            // 
-            // prescriptionRouteComboBox
-            // 
-            this.prescriptionRouteComboBox.Location = new System.Drawing.Point(438, 56);
-            this.prescriptionRouteComboBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionRouteComboBox.DisplayMember = "Ten_DD";
-            this.prescriptionRouteComboBox.ValueMember = "DD_ID";
-            this.prescriptionRouteComboBox.Name = "prescriptionRouteComboBox";
-            this.prescriptionRouteComboBox.TabIndex = 15;
-            this.prescriptionRouteComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnSourceSelected);
-            this.prescriptionRouteComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey16);
-            // 
-            // diagnosisCodeLabel
-            // 
-            this.diagnosisCodeLabel.Location = new System.Drawing.Point(318, 59);
-            this.diagnosisCodeLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisCodeLabel.Text = "Địa danh";
-            this.diagnosisCodeLabel.Name = "diagnosisCodeLabel";
-            this.diagnosisCodeLabel.TabIndex = 14;
-            // 
-            // prescriptionRemarkTextBox
-            // 
-            this.prescriptionRemarkTextBox.Location = new System.Drawing.Point(748, 56);
-            this.prescriptionRemarkTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionRemarkTextBox.Name = "prescriptionRemarkTextBox";
-            this.prescriptionRemarkTextBox.TabIndex = 17;
-            this.prescriptionRemarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AssignSelectedValueThenFocus);
-            // 
-            // diagnosisNameLabel
-            // 
-            this.diagnosisNameLabel.Location = new System.Drawing.Point(628, 59);
-            this.diagnosisNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.diagnosisNameLabel.Text = "Mã địa danh";
-            this.diagnosisNameLabel.Name = "diagnosisNameLabel";
-            this.diagnosisNameLabel.TabIndex = 16;
-            // 
-            // prescriptionCountTextBox
-            // 
-            this.prescriptionCountTextBox.Location = new System.Drawing.Point(128, 80);
-            this.prescriptionCountTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionCountTextBox.Name = "prescriptionCountTextBox";
-            this.prescriptionCountTextBox.TabIndex = 19;
-            this.prescriptionCountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey15);
-            // 
-            // icdLabel
-            // 
-            this.icdLabel.Location = new System.Drawing.Point(8, 83);
-            this.icdLabel.Size = new System.Drawing.Size(118, 16);
-            this.icdLabel.Text = "Địa chỉ";
-            this.icdLabel.Name = "icdLabel";
-            this.icdLabel.TabIndex = 18;
-            // 
-            // prescriptionRouteTextBox
-            // 
-            this.prescriptionRouteTextBox.Location = new System.Drawing.Point(438, 80);
-            this.prescriptionRouteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionRouteTextBox.Name = "prescriptionRouteTextBox";
-            this.prescriptionRouteTextBox.TabIndex = 21;
-            this.prescriptionRouteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey17);
-            // 
-            // icdNameLabel
-            // 
-            this.icdNameLabel.Location = new System.Drawing.Point(318, 83);
-            this.icdNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.icdNameLabel.Text = "Số nhà";
-            this.icdNameLabel.Name = "icdNameLabel";
-            this.icdNameLabel.TabIndex = 20;
-            // 
-            // prescriptionSignTextBox
-            // 
-            this.prescriptionSignTextBox.Location = new System.Drawing.Point(748, 80);
-            this.prescriptionSignTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionSignTextBox.Name = "prescriptionSignTextBox";
-            this.prescriptionSignTextBox.TabIndex = 23;
-            this.prescriptionSignTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey09);
-            // 
-            // treatmentLabel
-            // 
-            this.treatmentLabel.Location = new System.Drawing.Point(628, 83);
-            this.treatmentLabel.Size = new System.Drawing.Size(118, 16);
-            this.treatmentLabel.Text = "Điện thoại";
-            this.treatmentLabel.Name = "treatmentLabel";
-            this.treatmentLabel.TabIndex = 22;
-            // 
-            // prescriptionSignCheckBox
-            // 
-            this.prescriptionSignCheckBox.Location = new System.Drawing.Point(8, 104);
-            this.prescriptionSignCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.prescriptionSignCheckBox.Text = "Doanh nghiệp";
-            this.prescriptionSignCheckBox.Name = "prescriptionSignCheckBox";
-            this.prescriptionSignCheckBox.TabIndex = 24;
+            // spouseAddressTextBox
+            // 
+            this.spouseAddressTextBox.Location = new System.Drawing.Point(128, 248);
+            this.spouseAddressTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseAddressTextBox.Name = "spouseAddressTextBox";
+            this.spouseAddressTextBox.TabIndex = 59;
+            this.spouseAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey07);
+            // 
+            // spouseAddressLabel
+            // 
+            this.spouseAddressLabel.Location = new System.Drawing.Point(8, 251);
+            this.spouseAddressLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseAddressLabel.Text = "Địa chỉ VC";
+            this.spouseAddressLabel.Name = "spouseAddressLabel";
+            this.spouseAddressLabel.TabIndex = 58;
+            // 
+            // spouseNationalityTextBox
+            // 
+            this.spouseNationalityTextBox.Location = new System.Drawing.Point(438, 248);
+            this.spouseNationalityTextBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseNationalityTextBox.Name = "spouseNationalityTextBox";
+            this.spouseNationalityTextBox.TabIndex = 61;
+            this.spouseNationalityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey05);
+            // 
+            // spouseNationalityLabel
+            // 
+            this.spouseNationalityLabel.Location = new System.Drawing.Point(318, 251);
+            this.spouseNationalityLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseNationalityLabel.Text = "Quốc tịch VC";
+            this.spouseNationalityLabel.Name = "spouseNationalityLabel";
+            this.spouseNationalityLabel.TabIndex = 60;
+            // 
+            // spouseEthnicityComboBox
+            // 
+            this.spouseEthnicityComboBox.Location = new System.Drawing.Point(748, 248);
+            this.spouseEthnicityComboBox.Size = new System.Drawing.Size(182, 20);
+            this.spouseEthnicityComboBox.DisplayMember = "TenDanToc";
+            this.spouseEthnicityComboBox.ValueMember = "MSDanToc";
+            this.spouseEthnicityComboBox.Name = "spouseEthnicityComboBox";
+            this.spouseEthnicityComboBox.TabIndex = 63;
+            this.spouseEthnicityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey01);
+            // 
+            // spouseEthnicityLabel
+            // 
+            this.spouseEthnicityLabel.Location = new System.Drawing.Point(628, 251);
+            this.spouseEthnicityLabel.Size = new System.Drawing.Size(118, 16);
+            this.spouseEthnicityLabel.Text = "Dân tộc VC";
+            this.spouseEthnicityLabel.Name = "spouseEthnicityLabel";
+            this.spouseEthnicityLabel.TabIndex = 62;
+            // 
+            // hasSpouseCheckBox
+            // 
+            this.hasSpouseCheckBox.Location = new System.Drawing.Point(8, 272);
+            this.hasSpouseCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.hasSpouseCheckBox.Text = "Có vợ/chồng";
+            this.hasSpouseCheckBox.Name = "hasSpouseCheckBox";
+            this.hasSpouseCheckBox.TabIndex = 64;
+            // 
+            // coOwnerCheckBox
+            // 
+            this.coOwnerCheckBox.Location = new System.Drawing.Point(318, 272);
+            this.coOwnerCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.coOwnerCheckBox.Text = "Đồng chủ sử dụng";
+            this.coOwnerCheckBox.Name = "coOwnerCheckBox";
+            this.coOwnerCheckBox.TabIndex = 65;
+            // 
+            // coOwnerFemaleCheckBox
+            // 
+            this.coOwnerFemaleCheckBox.Location = new System.Drawing.Point(628, 272);
+            this.coOwnerFemaleCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.coOwnerFemaleCheckBox.Text = "Người đồng SD là nữ";
+            this.coOwnerFemaleCheckBox.Name = "coOwnerFemaleCheckBox";
+            this.coOwnerFemaleCheckBox.TabIndex = 66;
+            // 
+            // personBusinessCheckBox
+            // 
+            this.personBusinessCheckBox.Location = new System.Drawing.Point(8, 296);
+            this.personBusinessCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.personBusinessCheckBox.Text = "Doanh nghiệp";
+            this.personBusinessCheckBox.Name = "personBusinessCheckBox";
+            this.personBusinessCheckBox.TabIndex = 67;
+            // 
+            // organisationNameTextBox
+            // 
+            this.organisationNameTextBox.Location = new System.Drawing.Point(128, 8);
+            this.organisationNameTextBox.Size = new System.Drawing.Size(182, 20);
+            this.organisationNameTextBox.Name = "organisationNameTextBox";
+            this.organisationNameTextBox.TabIndex = 1;
+            // 
+            // organisationNameLabel
+            // 
+            this.organisationNameLabel.Location = new System.Drawing.Point(8, 11);
+            this.organisationNameLabel.Size = new System.Drawing.Size(118, 16);
+            this.organisationNameLabel.Text = "Tên tổ chức";
+            this.organisationNameLabel.Name = "organisationNameLabel";
+            this.organisationNameLabel.TabIndex = 0;
+            // 
+            // orgUserTypeComboBox
+            // 
+            this.orgUserTypeComboBox.Location = new System.Drawing.Point(438, 8);
+            this.orgUserTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.orgUserTypeComboBox.DisplayMember = "TEN_DTSD";
+            this.orgUserTypeComboBox.ValueMember = "Ma_DTSD";
+            this.orgUserTypeComboBox.Name = "orgUserTypeComboBox";
+            this.orgUserTypeComboBox.TabIndex = 3;
+            this.orgUserTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnCodeSelectionChanged);
+            this.orgUserTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey11);
+            // 
+            // orgUserTypeLabel
+            // 
+            this.orgUserTypeLabel.Location = new System.Drawing.Point(318, 11);
+            this.orgUserTypeLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgUserTypeLabel.Text = "Đối tượng SD";
+            this.orgUserTypeLabel.Name = "orgUserTypeLabel";
+            this.orgUserTypeLabel.TabIndex = 2;
+            // 
+            // orgUserTypeCodeTextBox
+            // 
+            this.orgUserTypeCodeTextBox.Location = new System.Drawing.Point(748, 8);
+            this.orgUserTypeCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgUserTypeCodeTextBox.Name = "orgUserTypeCodeTextBox";
+            this.orgUserTypeCodeTextBox.TabIndex = 5;
+            this.orgUserTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey10);
+            // 
+            // orgUserTypeCodeLabel
+            // 
+            this.orgUserTypeCodeLabel.Location = new System.Drawing.Point(628, 11);
+            this.orgUserTypeCodeLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgUserTypeCodeLabel.Text = "Mã đối tượng";
+            this.orgUserTypeCodeLabel.Name = "orgUserTypeCodeLabel";
+            this.orgUserTypeCodeLabel.TabIndex = 4;
+            // 
+            // orgPaperTypeComboBox
+            // 
+            this.orgPaperTypeComboBox.Location = new System.Drawing.Point(128, 32);
+            this.orgPaperTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.orgPaperTypeComboBox.Name = "orgPaperTypeComboBox";
+            this.orgPaperTypeComboBox.TabIndex = 7;
+            this.orgPaperTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey12);
+            // 
+            // orgPaperTypeLabel
+            // 
+            this.orgPaperTypeLabel.Location = new System.Drawing.Point(8, 35);
+            this.orgPaperTypeLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgPaperTypeLabel.Text = "Loại giấy tờ";
+            this.orgPaperTypeLabel.Name = "orgPaperTypeLabel";
+            this.orgPaperTypeLabel.TabIndex = 6;
+            // 
+            // foundingDecisionTextBox
+            // 
+            this.foundingDecisionTextBox.Location = new System.Drawing.Point(438, 32);
+            this.foundingDecisionTextBox.Size = new System.Drawing.Size(182, 20);
+            this.foundingDecisionTextBox.Name = "foundingDecisionTextBox";
+            this.foundingDecisionTextBox.TabIndex = 9;
+            this.foundingDecisionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey13);
+            // 
+            // foundingDecisionLabel
+            // 
+            this.foundingDecisionLabel.Location = new System.Drawing.Point(318, 35);
+            this.foundingDecisionLabel.Size = new System.Drawing.Size(118, 16);
+            this.foundingDecisionLabel.Text = "Số QĐ thành lập";
+            this.foundingDecisionLabel.Name = "foundingDecisionLabel";
+            this.foundingDecisionLabel.TabIndex = 8;
+            this.foundingDecisionLabel.Click += new System.EventHandler(this.OnNextTextBoxEnter);
+            // 
+            // orgIssueDateTextBox
+            // 
+            this.orgIssueDateTextBox.Location = new System.Drawing.Point(748, 32);
+            this.orgIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgIssueDateTextBox.Name = "orgIssueDateTextBox";
+            this.orgIssueDateTextBox.TabIndex = 11;
+            this.orgIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey14);
+            // 
+            // orgIssueDateLabel
+            // 
+            this.orgIssueDateLabel.Location = new System.Drawing.Point(628, 35);
+            this.orgIssueDateLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgIssueDateLabel.Text = "Ngày cấp";
+            this.orgIssueDateLabel.Name = "orgIssueDateLabel";
+            this.orgIssueDateLabel.TabIndex = 10;
+            // 
+            // orgIssuePlaceTextBox
+            // 
+            this.orgIssuePlaceTextBox.Location = new System.Drawing.Point(128, 56);
+            this.orgIssuePlaceTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgIssuePlaceTextBox.Name = "orgIssuePlaceTextBox";
+            this.orgIssuePlaceTextBox.TabIndex = 13;
+            this.orgIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey18);
+            // 
+            // orgIssuePlaceLabel
+            // 
+            this.orgIssuePlaceLabel.Location = new System.Drawing.Point(8, 59);
+            this.orgIssuePlaceLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgIssuePlaceLabel.Text = "Nơi cấp";
+            this.orgIssuePlaceLabel.Name = "orgIssuePlaceLabel";
+            this.orgIssuePlaceLabel.TabIndex = 12;
+            // 
+            // orgPlaceNameComboBox
+            // 
+            this.orgPlaceNameComboBox.Location = new System.Drawing.Point(438, 56);
+            this.orgPlaceNameComboBox.Size = new System.Drawing.Size(182, 20);
+            this.orgPlaceNameComboBox.DisplayMember = "Ten_DD";
+            this.orgPlaceNameComboBox.ValueMember = "DD_ID";
+            this.orgPlaceNameComboBox.Name = "orgPlaceNameComboBox";
+            this.orgPlaceNameComboBox.TabIndex = 15;
+            this.orgPlaceNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnSourceSelected);
+            this.orgPlaceNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey16);
+            // 
+            // orgPlaceNameLabel
+            // 
+            this.orgPlaceNameLabel.Location = new System.Drawing.Point(318, 59);
+            this.orgPlaceNameLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgPlaceNameLabel.Text = "Địa danh";
+            this.orgPlaceNameLabel.Name = "orgPlaceNameLabel";
+            this.orgPlaceNameLabel.TabIndex = 14;
+            // 
+            // orgPlaceCodeTextBox
+            // 
+            this.orgPlaceCodeTextBox.Location = new System.Drawing.Point(748, 56);
+            this.orgPlaceCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgPlaceCodeTextBox.Name = "orgPlaceCodeTextBox";
+            this.orgPlaceCodeTextBox.TabIndex = 17;
+            this.orgPlaceCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AssignSelectedValueThenFocus);
+            // 
+            // orgPlaceCodeLabel
+            // 
+            this.orgPlaceCodeLabel.Location = new System.Drawing.Point(628, 59);
+            this.orgPlaceCodeLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgPlaceCodeLabel.Text = "Mã địa danh";
+            this.orgPlaceCodeLabel.Name = "orgPlaceCodeLabel";
+            this.orgPlaceCodeLabel.TabIndex = 16;
+            // 
+            // orgAddressTextBox
+            // 
+            this.orgAddressTextBox.Location = new System.Drawing.Point(128, 80);
+            this.orgAddressTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgAddressTextBox.Name = "orgAddressTextBox";
+            this.orgAddressTextBox.TabIndex = 19;
+            this.orgAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey15);
+            // 
+            // orgAddressLabel
+            // 
+            this.orgAddressLabel.Location = new System.Drawing.Point(8, 83);
+            this.orgAddressLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgAddressLabel.Text = "Địa chỉ";
+            this.orgAddressLabel.Name = "orgAddressLabel";
+            this.orgAddressLabel.TabIndex = 18;
+            // 
+            // orgHouseNumberTextBox
+            // 
+            this.orgHouseNumberTextBox.Location = new System.Drawing.Point(438, 80);
+            this.orgHouseNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgHouseNumberTextBox.Name = "orgHouseNumberTextBox";
+            this.orgHouseNumberTextBox.TabIndex = 21;
+            this.orgHouseNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey17);
+            // 
+            // orgHouseNumberLabel
+            // 
+            this.orgHouseNumberLabel.Location = new System.Drawing.Point(318, 83);
+            this.orgHouseNumberLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgHouseNumberLabel.Text = "Số nhà";
+            this.orgHouseNumberLabel.Name = "orgHouseNumberLabel";
+            this.orgHouseNumberLabel.TabIndex = 20;
+            // 
+            // orgTelephoneTextBox
+            // 
+            this.orgTelephoneTextBox.Location = new System.Drawing.Point(748, 80);
+            this.orgTelephoneTextBox.Size = new System.Drawing.Size(182, 20);
+            this.orgTelephoneTextBox.Name = "orgTelephoneTextBox";
+            this.orgTelephoneTextBox.TabIndex = 23;
+            this.orgTelephoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey09);
+            // 
+            // orgTelephoneLabel
+            // 
+            this.orgTelephoneLabel.Location = new System.Drawing.Point(628, 83);
+            this.orgTelephoneLabel.Size = new System.Drawing.Size(118, 16);
+            this.orgTelephoneLabel.Text = "Điện thoại";
+            this.orgTelephoneLabel.Name = "orgTelephoneLabel";
+            this.orgTelephoneLabel.TabIndex = 22;
+            // 
+            // orgBusinessCheckBox
+            // 
+            this.orgBusinessCheckBox.Location = new System.Drawing.Point(8, 104);
+            this.orgBusinessCheckBox.Size = new System.Drawing.Size(302, 20);
+            this.orgBusinessCheckBox.Text = "Doanh nghiệp";
+            this.orgBusinessCheckBox.Name = "orgBusinessCheckBox";
+            this.orgBusinessCheckBox.TabIndex = 24;
             // 
             // mapSheetBox
             // 
@@ -1876,29 +1876,29 @@ namespace LIS
             this.mapSheetBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleNumericKeyPress);
             this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey27);
             // 
-            // dosageLabel
+            // mapSheetLabel
             // 
-            this.dosageLabel.Location = new System.Drawing.Point(8, 11);
-            this.dosageLabel.Size = new System.Drawing.Size(123, 16);
-            this.dosageLabel.Text = "Tờ bản đồ";
-            this.dosageLabel.Name = "dosageLabel";
-            this.dosageLabel.TabIndex = 0;
+            this.mapSheetLabel.Location = new System.Drawing.Point(8, 11);
+            this.mapSheetLabel.Size = new System.Drawing.Size(123, 16);
+            this.mapSheetLabel.Text = "Tờ bản đồ";
+            this.mapSheetLabel.Name = "mapSheetLabel";
+            this.mapSheetLabel.TabIndex = 0;
             // 
-            // contactNoteTextBox
+            // parcelCodeTextBox
             // 
-            this.contactNoteTextBox.Location = new System.Drawing.Point(448, 8);
-            this.contactNoteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.contactNoteTextBox.Name = "contactNoteTextBox";
-            this.contactNoteTextBox.TabIndex = 3;
-            this.contactNoteTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToEnterHandler);
+            this.parcelCodeTextBox.Location = new System.Drawing.Point(448, 8);
+            this.parcelCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.parcelCodeTextBox.Name = "parcelCodeTextBox";
+            this.parcelCodeTextBox.TabIndex = 3;
+            this.parcelCodeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToEnterHandler);
             // 
-            // frequencyLabel
+            // parcelCodeLabel
             // 
-            this.frequencyLabel.Location = new System.Drawing.Point(323, 11);
-            this.frequencyLabel.Size = new System.Drawing.Size(123, 16);
-            this.frequencyLabel.Text = "Thửa số";
-            this.frequencyLabel.Name = "frequencyLabel";
-            this.frequencyLabel.TabIndex = 2;
+            this.parcelCodeLabel.Location = new System.Drawing.Point(323, 11);
+            this.parcelCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.parcelCodeLabel.Text = "Thửa số";
+            this.parcelCodeLabel.Name = "parcelCodeLabel";
+            this.parcelCodeLabel.TabIndex = 2;
             // 
             // areaBox
             // 
@@ -1909,647 +1909,647 @@ namespace LIS
             this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
             this.areaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
             // 
-            // durationLabel
-            // 
-            this.durationLabel.Location = new System.Drawing.Point(638, 11);
-            this.durationLabel.Size = new System.Drawing.Size(123, 16);
-            this.durationLabel.Text = "Diện tích";
-            this.durationLabel.Name = "durationLabel";
-            this.durationLabel.TabIndex = 4;
-            // 
-            // miscComboBox
-            // 
-            this.miscComboBox.Location = new System.Drawing.Point(133, 32);
-            this.miscComboBox.Size = new System.Drawing.Size(182, 20);
-            this.miscComboBox.DisplayMember = "TenLoaiDon";
-            this.miscComboBox.ValueMember = "LoaiDon";
-            this.miscComboBox.Name = "miscComboBox";
-            this.miscComboBox.TabIndex = 7;
-            this.miscComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegistrationTypeChanged);
-            // 
-            // paidLabel
-            // 
-            this.paidLabel.Location = new System.Drawing.Point(8, 35);
-            this.paidLabel.Size = new System.Drawing.Size(123, 16);
-            this.paidLabel.Text = "Loại đơn";
-            this.paidLabel.Name = "paidLabel";
-            this.paidLabel.TabIndex = 6;
-            // 
-            // exportOverwriteCheckBox
-            // 
-            this.exportOverwriteCheckBox.Location = new System.Drawing.Point(323, 32);
-            this.exportOverwriteCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.exportOverwriteCheckBox.Text = "Tự điền nguồn gốc";
-            this.exportOverwriteCheckBox.Name = "exportOverwriteCheckBox";
-            this.exportOverwriteCheckBox.TabIndex = 8;
-            // 
-            // contactTypeComboBox
-            // 
-            this.contactTypeComboBox.Location = new System.Drawing.Point(763, 32);
-            this.contactTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.contactTypeComboBox.DisplayMember = "Ten_DD";
-            this.contactTypeComboBox.ValueMember = "DD_ID";
-            this.contactTypeComboBox.Name = "contactTypeComboBox";
-            this.contactTypeComboBox.TabIndex = 10;
-            this.contactTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnComboSelectionChanged);
-            this.contactTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey29);
-            // 
-            // balanceLabel
-            // 
-            this.balanceLabel.Location = new System.Drawing.Point(638, 35);
-            this.balanceLabel.Size = new System.Drawing.Size(123, 16);
-            this.balanceLabel.Text = "Địa danh";
-            this.balanceLabel.Name = "balanceLabel";
-            this.balanceLabel.TabIndex = 9;
-            // 
-            // contactTextBox
-            // 
-            this.contactTextBox.Location = new System.Drawing.Point(133, 56);
-            this.contactTextBox.Size = new System.Drawing.Size(182, 20);
-            this.contactTextBox.Name = "contactTextBox";
-            this.contactTextBox.TabIndex = 12;
-            this.contactTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey28);
-            // 
-            // discountLabel
-            // 
-            this.discountLabel.Location = new System.Drawing.Point(8, 59);
-            this.discountLabel.Size = new System.Drawing.Size(123, 16);
-            this.discountLabel.Text = "Mã địa danh";
-            this.discountLabel.Name = "discountLabel";
-            this.discountLabel.TabIndex = 11;
-            // 
-            // referralTextBox
-            // 
-            this.referralTextBox.Location = new System.Drawing.Point(448, 56);
-            this.referralTextBox.Size = new System.Drawing.Size(182, 20);
-            this.referralTextBox.Name = "referralTextBox";
-            this.referralTextBox.TabIndex = 14;
-            this.referralTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
-            // 
-            // priceLabel
-            // 
-            this.priceLabel.Location = new System.Drawing.Point(323, 59);
-            this.priceLabel.Size = new System.Drawing.Size(123, 16);
-            this.priceLabel.Text = "Thửa số";
-            this.priceLabel.Name = "priceLabel";
-            this.priceLabel.TabIndex = 13;
-            // 
-            // chronicCheckBox
-            // 
-            this.chronicCheckBox.Location = new System.Drawing.Point(638, 56);
-            this.chronicCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.chronicCheckBox.Text = "Đủ ĐK cấp GCN";
-            this.chronicCheckBox.Name = "chronicCheckBox";
-            this.chronicCheckBox.TabIndex = 15;
-            this.chronicCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
-            // 
-            // symptomTextBox
-            // 
-            this.symptomTextBox.Location = new System.Drawing.Point(133, 80);
-            this.symptomTextBox.Size = new System.Drawing.Size(182, 20);
-            this.symptomTextBox.Name = "symptomTextBox";
-            this.symptomTextBox.TabIndex = 17;
-            this.symptomTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatAmountOnEnterThenFocus);
+            // parcelAreaLabel
+            // 
+            this.parcelAreaLabel.Location = new System.Drawing.Point(638, 11);
+            this.parcelAreaLabel.Size = new System.Drawing.Size(123, 16);
+            this.parcelAreaLabel.Text = "Diện tích";
+            this.parcelAreaLabel.Name = "parcelAreaLabel";
+            this.parcelAreaLabel.TabIndex = 4;
+            // 
+            // applicationTypeComboBox
+            // 
+            this.applicationTypeComboBox.Location = new System.Drawing.Point(133, 32);
+            this.applicationTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.applicationTypeComboBox.DisplayMember = "TenLoaiDon";
+            this.applicationTypeComboBox.ValueMember = "LoaiDon";
+            this.applicationTypeComboBox.Name = "applicationTypeComboBox";
+            this.applicationTypeComboBox.TabIndex = 7;
+            this.applicationTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnRegistrationTypeChanged);
+            // 
+            // applicationTypeLabel
+            // 
+            this.applicationTypeLabel.Location = new System.Drawing.Point(8, 35);
+            this.applicationTypeLabel.Size = new System.Drawing.Size(123, 16);
+            this.applicationTypeLabel.Text = "Loại đơn";
+            this.applicationTypeLabel.Name = "applicationTypeLabel";
+            this.applicationTypeLabel.TabIndex = 6;
+            // 
+            // autoFillOriginCheckBox
+            // 
+            this.autoFillOriginCheckBox.Location = new System.Drawing.Point(323, 32);
+            this.autoFillOriginCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.autoFillOriginCheckBox.Text = "Tự điền nguồn gốc";
+            this.autoFillOriginCheckBox.Name = "autoFillOriginCheckBox";
+            this.autoFillOriginCheckBox.TabIndex = 8;
+            // 
+            // parcelPlaceNameComboBox
+            // 
+            this.parcelPlaceNameComboBox.Location = new System.Drawing.Point(763, 32);
+            this.parcelPlaceNameComboBox.Size = new System.Drawing.Size(182, 20);
+            this.parcelPlaceNameComboBox.DisplayMember = "Ten_DD";
+            this.parcelPlaceNameComboBox.ValueMember = "DD_ID";
+            this.parcelPlaceNameComboBox.Name = "parcelPlaceNameComboBox";
+            this.parcelPlaceNameComboBox.TabIndex = 10;
+            this.parcelPlaceNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnComboSelectionChanged);
+            this.parcelPlaceNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey29);
+            // 
+            // parcelPlaceNameLabel
+            // 
+            this.parcelPlaceNameLabel.Location = new System.Drawing.Point(638, 35);
+            this.parcelPlaceNameLabel.Size = new System.Drawing.Size(123, 16);
+            this.parcelPlaceNameLabel.Text = "Địa danh";
+            this.parcelPlaceNameLabel.Name = "parcelPlaceNameLabel";
+            this.parcelPlaceNameLabel.TabIndex = 9;
+            // 
+            // parcelPlaceCodeTextBox
+            // 
+            this.parcelPlaceCodeTextBox.Location = new System.Drawing.Point(133, 56);
+            this.parcelPlaceCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.parcelPlaceCodeTextBox.Name = "parcelPlaceCodeTextBox";
+            this.parcelPlaceCodeTextBox.TabIndex = 12;
+            this.parcelPlaceCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey28);
+            // 
+            // parcelPlaceCodeLabel
+            // 
+            this.parcelPlaceCodeLabel.Location = new System.Drawing.Point(8, 59);
+            this.parcelPlaceCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.parcelPlaceCodeLabel.Text = "Mã địa danh";
+            this.parcelPlaceCodeLabel.Name = "parcelPlaceCodeLabel";
+            this.parcelPlaceCodeLabel.TabIndex = 11;
+            // 
+            // parcelNumberTextBox
+            // 
+            this.parcelNumberTextBox.Location = new System.Drawing.Point(448, 56);
+            this.parcelNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.parcelNumberTextBox.Name = "parcelNumberTextBox";
+            this.parcelNumberTextBox.TabIndex = 14;
+            this.parcelNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
+            // 
+            // parcelNumberLabel
+            // 
+            this.parcelNumberLabel.Location = new System.Drawing.Point(323, 59);
+            this.parcelNumberLabel.Size = new System.Drawing.Size(123, 16);
+            this.parcelNumberLabel.Text = "Thửa số";
+            this.parcelNumberLabel.Name = "parcelNumberLabel";
+            this.parcelNumberLabel.TabIndex = 13;
+            // 
+            // eligibleCheckBox
+            // 
+            this.eligibleCheckBox.Location = new System.Drawing.Point(638, 56);
+            this.eligibleCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.eligibleCheckBox.Text = "Đủ ĐK cấp GCN";
+            this.eligibleCheckBox.Name = "eligibleCheckBox";
+            this.eligibleCheckBox.TabIndex = 15;
+            this.eligibleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
+            // 
+            // certificateNumberTextBox
+            // 
+            this.certificateNumberTextBox.Location = new System.Drawing.Point(133, 80);
+            this.certificateNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.certificateNumberTextBox.Name = "certificateNumberTextBox";
+            this.certificateNumberTextBox.TabIndex = 17;
+            this.certificateNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatAmountOnEnterThenFocus);
             // 
-            // quantityLabel
+            // certificateNumberLabel
             // 
-            this.quantityLabel.Location = new System.Drawing.Point(8, 83);
-            this.quantityLabel.Size = new System.Drawing.Size(123, 16);
-            this.quantityLabel.Text = "Số GCN";
-            this.quantityLabel.Name = "quantityLabel";
-            this.quantityLabel.TabIndex = 16;
+            this.certificateNumberLabel.Location = new System.Drawing.Point(8, 83);
+            this.certificateNumberLabel.Size = new System.Drawing.Size(123, 16);
+            this.certificateNumberLabel.Text = "Số GCN";
+            this.certificateNumberLabel.Name = "certificateNumberLabel";
+            this.certificateNumberLabel.TabIndex = 16;
             // 
-            // onsetTextBox
+            // certificateDateTextBox
             // 
-            this.onsetTextBox.Location = new System.Drawing.Point(448, 80);
-            this.onsetTextBox.Size = new System.Drawing.Size(182, 20);
-            this.onsetTextBox.Name = "onsetTextBox";
-            this.onsetTextBox.TabIndex = 19;
-            this.onsetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultTextOnEnter);
+            this.certificateDateTextBox.Location = new System.Drawing.Point(448, 80);
+            this.certificateDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.certificateDateTextBox.Name = "certificateDateTextBox";
+            this.certificateDateTextBox.TabIndex = 19;
+            this.certificateDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultTextOnEnter);
             // 
-            // notesLabel
+            // certificateDateLabel
             // 
-            this.notesLabel.Location = new System.Drawing.Point(323, 83);
-            this.notesLabel.Size = new System.Drawing.Size(123, 16);
-            this.notesLabel.Text = "Ngày cấp GCN";
-            this.notesLabel.Name = "notesLabel";
-            this.notesLabel.TabIndex = 18;
+            this.certificateDateLabel.Location = new System.Drawing.Point(323, 83);
+            this.certificateDateLabel.Size = new System.Drawing.Size(123, 16);
+            this.certificateDateLabel.Text = "Ngày cấp GCN";
+            this.certificateDateLabel.Name = "certificateDateLabel";
+            this.certificateDateLabel.TabIndex = 18;
             // 
-            // durationTextBox
+            // originalFileNumberTextBox
             // 
-            this.durationTextBox.Location = new System.Drawing.Point(763, 80);
-            this.durationTextBox.Size = new System.Drawing.Size(182, 20);
-            this.durationTextBox.Name = "durationTextBox";
-            this.durationTextBox.TabIndex = 21;
-            this.durationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
+            this.originalFileNumberTextBox.Location = new System.Drawing.Point(763, 80);
+            this.originalFileNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.originalFileNumberTextBox.Name = "originalFileNumberTextBox";
+            this.originalFileNumberTextBox.TabIndex = 21;
+            this.originalFileNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
             // 
-            // signatureLabel
+            // originalFileNumberLabel
             // 
-            this.signatureLabel.Location = new System.Drawing.Point(638, 83);
-            this.signatureLabel.Size = new System.Drawing.Size(123, 16);
-            this.signatureLabel.Text = "Số hồ sơ gốc";
-            this.signatureLabel.Name = "signatureLabel";
-            this.signatureLabel.TabIndex = 20;
+            this.originalFileNumberLabel.Location = new System.Drawing.Point(638, 83);
+            this.originalFileNumberLabel.Size = new System.Drawing.Size(123, 16);
+            this.originalFileNumberLabel.Text = "Số hồ sơ gốc";
+            this.originalFileNumberLabel.Name = "originalFileNumberLabel";
+            this.originalFileNumberLabel.TabIndex = 20;
             // 
-            // remarkBox
+            // barcodeTextBox
             // 
-            this.remarkBox.Location = new System.Drawing.Point(133, 104);
-            this.remarkBox.Size = new System.Drawing.Size(182, 20);
-            this.remarkBox.Name = "remarkBox";
-            this.remarkBox.TabIndex = 23;
-            this.remarkBox.Leave += new System.EventHandler(this.FormatAmountOnLeave);
-            this.remarkBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
+            this.barcodeTextBox.Location = new System.Drawing.Point(133, 104);
+            this.barcodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.barcodeTextBox.Name = "barcodeTextBox";
+            this.barcodeTextBox.TabIndex = 23;
+            this.barcodeTextBox.Leave += new System.EventHandler(this.FormatAmountOnLeave);
+            this.barcodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
             // 
-            // dateTitleLabel
+            // barcodeLabel
             // 
-            this.dateTitleLabel.Location = new System.Drawing.Point(8, 107);
-            this.dateTitleLabel.Size = new System.Drawing.Size(123, 16);
-            this.dateTitleLabel.Text = "Mã vạch";
-            this.dateTitleLabel.Name = "dateTitleLabel";
-            this.dateTitleLabel.TabIndex = 22;
+            this.barcodeLabel.Location = new System.Drawing.Point(8, 107);
+            this.barcodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.barcodeLabel.Text = "Mã vạch";
+            this.barcodeLabel.Name = "barcodeLabel";
+            this.barcodeLabel.TabIndex = 22;
             // 
-            // RemarkTextBox
+            // serialNumberTextBox
             // 
-            this.RemarkTextBox.Location = new System.Drawing.Point(448, 104);
-            this.RemarkTextBox.Size = new System.Drawing.Size(182, 20);
-            this.RemarkTextBox.Name = "RemarkTextBox";
-            this.RemarkTextBox.TabIndex = 25;
-            this.RemarkTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
+            this.serialNumberTextBox.Location = new System.Drawing.Point(448, 104);
+            this.serialNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.serialNumberTextBox.Name = "serialNumberTextBox";
+            this.serialNumberTextBox.TabIndex = 25;
+            this.serialNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
             // 
-            // timeLabel
+            // serialNumberLabel
             // 
-            this.timeLabel.Location = new System.Drawing.Point(323, 107);
-            this.timeLabel.Size = new System.Drawing.Size(123, 16);
-            this.timeLabel.Text = "Số phát hành";
-            this.timeLabel.Name = "timeLabel";
-            this.timeLabel.TabIndex = 24;
-            this.timeLabel.Click += new System.EventHandler(this.OnRemarkTextBoxEnter);
+            this.serialNumberLabel.Location = new System.Drawing.Point(323, 107);
+            this.serialNumberLabel.Size = new System.Drawing.Size(123, 16);
+            this.serialNumberLabel.Text = "Số phát hành";
+            this.serialNumberLabel.Name = "serialNumberLabel";
+            this.serialNumberLabel.TabIndex = 24;
+            this.serialNumberLabel.Click += new System.EventHandler(this.OnRemarkTextBoxEnter);
             // 
-            // medicineTextBox
-            // 
-            this.medicineTextBox.Location = new System.Drawing.Point(763, 104);
-            this.medicineTextBox.Size = new System.Drawing.Size(182, 20);
-            this.medicineTextBox.Name = "medicineTextBox";
-            this.medicineTextBox.TabIndex = 27;
+            // changeHistoryTextBox
+            // 
+            this.changeHistoryTextBox.Location = new System.Drawing.Point(763, 104);
+            this.changeHistoryTextBox.Size = new System.Drawing.Size(182, 20);
+            this.changeHistoryTextBox.Name = "changeHistoryTextBox";
+            this.changeHistoryTextBox.TabIndex = 27;
             // 
-            // stampLabel
+            // changeHistoryLabel
             // 
-            this.stampLabel.Location = new System.Drawing.Point(638, 107);
-            this.stampLabel.Size = new System.Drawing.Size(123, 16);
-            this.stampLabel.Text = "Quá trình thay đổi";
-            this.stampLabel.Name = "stampLabel";
-            this.stampLabel.TabIndex = 26;
+            this.changeHistoryLabel.Location = new System.Drawing.Point(638, 107);
+            this.changeHistoryLabel.Size = new System.Drawing.Size(123, 16);
+            this.changeHistoryLabel.Text = "Quá trình thay đổi";
+            this.changeHistoryLabel.Name = "changeHistoryLabel";
+            this.changeHistoryLabel.TabIndex = 26;
             // 
-            // dosageTextBox
+            // attachedPapersTextBox
             // 
-            this.dosageTextBox.Location = new System.Drawing.Point(133, 128);
-            this.dosageTextBox.Size = new System.Drawing.Size(182, 20);
-            this.dosageTextBox.Name = "dosageTextBox";
-            this.dosageTextBox.TabIndex = 29;
+            this.attachedPapersTextBox.Location = new System.Drawing.Point(133, 128);
+            this.attachedPapersTextBox.Size = new System.Drawing.Size(182, 20);
+            this.attachedPapersTextBox.Name = "attachedPapersTextBox";
+            this.attachedPapersTextBox.TabIndex = 29;
             // 
-            // footerLabel
+            // attachedPapersLabel
             // 
-            this.footerLabel.Location = new System.Drawing.Point(8, 131);
-            this.footerLabel.Size = new System.Drawing.Size(123, 16);
-            this.footerLabel.Text = "Giấy tờ kèm theo";
-            this.footerLabel.Name = "footerLabel";
-            this.footerLabel.TabIndex = 28;
+            this.attachedPapersLabel.Location = new System.Drawing.Point(8, 131);
+            this.attachedPapersLabel.Size = new System.Drawing.Size(123, 16);
+            this.attachedPapersLabel.Text = "Giấy tờ kèm theo";
+            this.attachedPapersLabel.Name = "attachedPapersLabel";
+            this.attachedPapersLabel.TabIndex = 28;
             // 
-            // frequencyTextBox
+            // parcelNoteTextBox
             // 
-            this.frequencyTextBox.Location = new System.Drawing.Point(448, 128);
-            this.frequencyTextBox.Size = new System.Drawing.Size(182, 20);
-            this.frequencyTextBox.Name = "frequencyTextBox";
-            this.frequencyTextBox.TabIndex = 31;
-            this.frequencyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
-            // 
-            // pageLabel
+            this.parcelNoteTextBox.Location = new System.Drawing.Point(448, 128);
+            this.parcelNoteTextBox.Size = new System.Drawing.Size(182, 20);
+            this.parcelNoteTextBox.Name = "parcelNoteTextBox";
+            this.parcelNoteTextBox.TabIndex = 31;
+            this.parcelNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
+            // 
+            // parcelNoteLabel
             // 
-            this.pageLabel.Location = new System.Drawing.Point(323, 131);
-            this.pageLabel.Size = new System.Drawing.Size(123, 16);
-            this.pageLabel.Text = "Ghi chú";
-            this.pageLabel.Name = "pageLabel";
-            this.pageLabel.TabIndex = 30;
-            // 
-            // routeTextBox
+            this.parcelNoteLabel.Location = new System.Drawing.Point(323, 131);
+            this.parcelNoteLabel.Size = new System.Drawing.Size(123, 16);
+            this.parcelNoteLabel.Text = "Ghi chú";
+            this.parcelNoteLabel.Name = "parcelNoteLabel";
+            this.parcelNoteLabel.TabIndex = 30;
+            // 
+            // oldIssuerTextBox
             // 
-            this.routeTextBox.Location = new System.Drawing.Point(763, 128);
-            this.routeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.routeTextBox.Name = "routeTextBox";
-            this.routeTextBox.TabIndex = 33;
-            this.routeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
-            // 
-            // pageCountLabel
+            this.oldIssuerTextBox.Location = new System.Drawing.Point(763, 128);
+            this.oldIssuerTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldIssuerTextBox.Name = "oldIssuerTextBox";
+            this.oldIssuerTextBox.TabIndex = 33;
+            this.oldIssuerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
+            // 
+            // oldIssuerLabel
             // 
-            this.pageCountLabel.Location = new System.Drawing.Point(638, 131);
-            this.pageCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.pageCountLabel.Text = "Cơ quan cấp cũ";
-            this.pageCountLabel.Name = "pageCountLabel";
-            this.pageCountLabel.TabIndex = 32;
-            // 
-            // instructionTextBox
+            this.oldIssuerLabel.Location = new System.Drawing.Point(638, 131);
+            this.oldIssuerLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldIssuerLabel.Text = "Cơ quan cấp cũ";
+            this.oldIssuerLabel.Name = "oldIssuerLabel";
+            this.oldIssuerLabel.TabIndex = 32;
+            // 
+            // oldIssueDateTextBox
             // 
-            this.instructionTextBox.Location = new System.Drawing.Point(133, 152);
-            this.instructionTextBox.Size = new System.Drawing.Size(182, 20);
-            this.instructionTextBox.Name = "instructionTextBox";
-            this.instructionTextBox.TabIndex = 35;
-            this.instructionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
-            // 
-            // totalPagesLabel
+            this.oldIssueDateTextBox.Location = new System.Drawing.Point(133, 152);
+            this.oldIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldIssueDateTextBox.Name = "oldIssueDateTextBox";
+            this.oldIssueDateTextBox.TabIndex = 35;
+            this.oldIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
+            // 
+            // oldIssueDateLabel
             // 
-            this.totalPagesLabel.Location = new System.Drawing.Point(8, 155);
-            this.totalPagesLabel.Size = new System.Drawing.Size(123, 16);
-            this.totalPagesLabel.Text = "Ngày cấp cũ";
-            this.totalPagesLabel.Name = "totalPagesLabel";
-            this.totalPagesLabel.TabIndex = 34;
-            // 
-            // quantityTextBox
+            this.oldIssueDateLabel.Location = new System.Drawing.Point(8, 155);
+            this.oldIssueDateLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldIssueDateLabel.Text = "Ngày cấp cũ";
+            this.oldIssueDateLabel.Name = "oldIssueDateLabel";
+            this.oldIssueDateLabel.TabIndex = 34;
+            // 
+            // oldUsePeriodTextBox
             // 
-            this.quantityTextBox.Location = new System.Drawing.Point(448, 152);
-            this.quantityTextBox.Size = new System.Drawing.Size(182, 20);
-            this.quantityTextBox.Name = "quantityTextBox";
-            this.quantityTextBox.TabIndex = 37;
-            this.quantityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
-            // 
-            // currentPageLabel
+            this.oldUsePeriodTextBox.Location = new System.Drawing.Point(448, 152);
+            this.oldUsePeriodTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldUsePeriodTextBox.Name = "oldUsePeriodTextBox";
+            this.oldUsePeriodTextBox.TabIndex = 37;
+            this.oldUsePeriodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
+            // 
+            // oldUsePeriodLabel
             // 
-            this.currentPageLabel.Location = new System.Drawing.Point(323, 155);
-            this.currentPageLabel.Size = new System.Drawing.Size(123, 16);
-            this.currentPageLabel.Text = "Hạn SD cũ";
-            this.currentPageLabel.Name = "currentPageLabel";
-            this.currentPageLabel.TabIndex = 36;
-            // 
-            // unitTextBox
+            this.oldUsePeriodLabel.Location = new System.Drawing.Point(323, 155);
+            this.oldUsePeriodLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldUsePeriodLabel.Text = "Hạn SD cũ";
+            this.oldUsePeriodLabel.Name = "oldUsePeriodLabel";
+            this.oldUsePeriodLabel.TabIndex = 36;
+            // 
+            // oldPurposeTextBox
             // 
-            this.unitTextBox.Location = new System.Drawing.Point(763, 152);
-            this.unitTextBox.Size = new System.Drawing.Size(182, 20);
-            this.unitTextBox.Name = "unitTextBox";
-            this.unitTextBox.TabIndex = 39;
-            this.unitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
-            // 
-            // sortLabel
+            this.oldPurposeTextBox.Location = new System.Drawing.Point(763, 152);
+            this.oldPurposeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldPurposeTextBox.Name = "oldPurposeTextBox";
+            this.oldPurposeTextBox.TabIndex = 39;
+            this.oldPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
+            // 
+            // oldPurposeLabel
             // 
-            this.sortLabel.Location = new System.Drawing.Point(638, 155);
-            this.sortLabel.Size = new System.Drawing.Size(123, 16);
-            this.sortLabel.Text = "MĐSD cũ";
-            this.sortLabel.Name = "sortLabel";
-            this.sortLabel.TabIndex = 38;
-            // 
-            // priceTextBox
+            this.oldPurposeLabel.Location = new System.Drawing.Point(638, 155);
+            this.oldPurposeLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldPurposeLabel.Text = "MĐSD cũ";
+            this.oldPurposeLabel.Name = "oldPurposeLabel";
+            this.oldPurposeLabel.TabIndex = 38;
+            // 
+            // oldResidentialAreaTextBox
             // 
-            this.priceTextBox.Location = new System.Drawing.Point(133, 176);
-            this.priceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.priceTextBox.Name = "priceTextBox";
-            this.priceTextBox.TabIndex = 41;
-            this.priceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
-            this.priceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
-            // 
-            // filterLabel
+            this.oldResidentialAreaTextBox.Location = new System.Drawing.Point(133, 176);
+            this.oldResidentialAreaTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldResidentialAreaTextBox.Name = "oldResidentialAreaTextBox";
+            this.oldResidentialAreaTextBox.TabIndex = 41;
+            this.oldResidentialAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
+            this.oldResidentialAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
+            // 
+            // oldResidentialAreaLabel
             // 
-            this.filterLabel.Location = new System.Drawing.Point(8, 179);
-            this.filterLabel.Size = new System.Drawing.Size(123, 16);
-            this.filterLabel.Text = "DT đất ở cũ";
-            this.filterLabel.Name = "filterLabel";
-            this.filterLabel.TabIndex = 40;
-            // 
-            // discountTextBox
+            this.oldResidentialAreaLabel.Location = new System.Drawing.Point(8, 179);
+            this.oldResidentialAreaLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldResidentialAreaLabel.Text = "DT đất ở cũ";
+            this.oldResidentialAreaLabel.Name = "oldResidentialAreaLabel";
+            this.oldResidentialAreaLabel.TabIndex = 40;
+            // 
+            // oldAreaTextBox
             // 
-            this.discountTextBox.Location = new System.Drawing.Point(448, 176);
-            this.discountTextBox.Size = new System.Drawing.Size(182, 20);
-            this.discountTextBox.Name = "discountTextBox";
-            this.discountTextBox.TabIndex = 43;
-            this.discountTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
-            this.discountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
-            // 
-            // searchLabel
-            // 
-            this.searchLabel.Location = new System.Drawing.Point(323, 179);
-            this.searchLabel.Size = new System.Drawing.Size(123, 16);
-            this.searchLabel.Text = "Diện tích cũ";
-            this.searchLabel.Name = "searchLabel";
-            this.searchLabel.TabIndex = 42;
-            // 
-            // totalTextBox
-            // 
-            this.totalTextBox.Location = new System.Drawing.Point(763, 176);
-            this.totalTextBox.Size = new System.Drawing.Size(182, 20);
-            this.totalTextBox.Name = "totalTextBox";
-            this.totalTextBox.TabIndex = 45;
-            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
-            // 
-            // searchHintLabel
-            // 
-            this.searchHintLabel.Location = new System.Drawing.Point(638, 179);
-            this.searchHintLabel.Size = new System.Drawing.Size(123, 16);
-            this.searchHintLabel.Text = "Số vào sổ cũ";
-            this.searchHintLabel.Name = "searchHintLabel";
-            this.searchHintLabel.TabIndex = 44;
-            // 
-            // paidTextBox
-            // 
-            this.paidTextBox.Location = new System.Drawing.Point(133, 200);
-            this.paidTextBox.Size = new System.Drawing.Size(182, 20);
-            this.paidTextBox.Name = "paidTextBox";
-            this.paidTextBox.TabIndex = 47;
-            this.paidTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
-            // 
-            // dateModeLabel
-            // 
-            this.dateModeLabel.Location = new System.Drawing.Point(8, 203);
-            this.dateModeLabel.Size = new System.Drawing.Size(123, 16);
-            this.dateModeLabel.Text = "Số phát hành cũ";
-            this.dateModeLabel.Name = "dateModeLabel";
-            this.dateModeLabel.TabIndex = 46;
-            // 
-            // balanceTextBox
-            // 
-            this.balanceTextBox.Location = new System.Drawing.Point(448, 200);
-            this.balanceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.balanceTextBox.Name = "balanceTextBox";
-            this.balanceTextBox.TabIndex = 49;
-            this.balanceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
-            this.balanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
-            // 
-            // reportTypeLabel
-            // 
-            this.reportTypeLabel.Location = new System.Drawing.Point(323, 203);
-            this.reportTypeLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportTypeLabel.Text = "Thửa cũ";
-            this.reportTypeLabel.Name = "reportTypeLabel";
-            this.reportTypeLabel.TabIndex = 48;
-            // 
-            // noteTextBox
-            // 
-            this.noteTextBox.Location = new System.Drawing.Point(763, 200);
-            this.noteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.noteTextBox.Name = "noteTextBox";
-            this.noteTextBox.TabIndex = 51;
-            // 
-            // reportAuthorLabel
-            // 
-            this.reportAuthorLabel.Location = new System.Drawing.Point(638, 203);
-            this.reportAuthorLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportAuthorLabel.Text = "Người SD cũ";
-            this.reportAuthorLabel.Name = "reportAuthorLabel";
-            this.reportAuthorLabel.TabIndex = 50;
-            // 
-            // notesTextBox
-            // 
-            this.notesTextBox.Location = new System.Drawing.Point(133, 224);
-            this.notesTextBox.Size = new System.Drawing.Size(182, 20);
-            this.notesTextBox.Name = "notesTextBox";
-            this.notesTextBox.TabIndex = 53;
-            this.notesTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
-            this.notesTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
-            // 
-            // reportNoteLabel
-            // 
-            this.reportNoteLabel.Location = new System.Drawing.Point(8, 227);
-            this.reportNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportNoteLabel.Text = "Tờ cũ";
-            this.reportNoteLabel.Name = "reportNoteLabel";
-            this.reportNoteLabel.TabIndex = 52;
-            // 
-            // printCheckBox
-            // 
-            this.printCheckBox.Location = new System.Drawing.Point(323, 224);
-            this.printCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.printCheckBox.Text = "Tách/hợp thửa";
-            this.printCheckBox.Name = "printCheckBox";
-            this.printCheckBox.TabIndex = 54;
-            this.printCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
-            // 
-            // miscTextBox
-            // 
-            this.miscTextBox.Location = new System.Drawing.Point(763, 224);
-            this.miscTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscTextBox.Name = "miscTextBox";
-            this.miscTextBox.TabIndex = 56;
-            this.miscTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey44);
-            // 
-            // reportDateLabel
-            // 
-            this.reportDateLabel.Location = new System.Drawing.Point(638, 227);
-            this.reportDateLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportDateLabel.Text = "Năm lập BĐ cũ";
-            this.reportDateLabel.Name = "reportDateLabel";
-            this.reportDateLabel.TabIndex = 55;
-            // 
-            // miscExtraTextBox
-            // 
-            this.miscExtraTextBox.Location = new System.Drawing.Point(133, 248);
-            this.miscExtraTextBox.Size = new System.Drawing.Size(182, 20);
-            this.miscExtraTextBox.Name = "miscExtraTextBox";
-            this.miscExtraTextBox.TabIndex = 58;
-            this.miscExtraTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
-            // 
-            // reportSignLabel
-            // 
-            this.reportSignLabel.Location = new System.Drawing.Point(8, 251);
-            this.reportSignLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportSignLabel.Text = "Căn cứ pháp lý";
-            this.reportSignLabel.Name = "reportSignLabel";
-            this.reportSignLabel.TabIndex = 57;
-            // 
-            // miscStatusComboBox
-            // 
-            this.miscStatusComboBox.Location = new System.Drawing.Point(448, 248);
-            this.miscStatusComboBox.Size = new System.Drawing.Size(182, 20);
-            this.miscStatusComboBox.DisplayMember = "LoaiGCN";
-            this.miscStatusComboBox.ValueMember = "MSLoaiGCN";
-            this.miscStatusComboBox.Name = "miscStatusComboBox";
-            this.miscStatusComboBox.TabIndex = 60;
-            this.miscStatusComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey32);
-            // 
-            // reportFooterLabel
-            // 
-            this.reportFooterLabel.Location = new System.Drawing.Point(323, 251);
-            this.reportFooterLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportFooterLabel.Text = "Loại GCN";
-            this.reportFooterLabel.Name = "reportFooterLabel";
-            this.reportFooterLabel.TabIndex = 59;
-            // 
-            // billingDateTextBox
-            // 
-            this.billingDateTextBox.Location = new System.Drawing.Point(763, 248);
-            this.billingDateTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingDateTextBox.Name = "billingDateTextBox";
-            this.billingDateTextBox.TabIndex = 62;
-            this.billingDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
-            // 
-            // reportHeaderLabel
-            // 
-            this.reportHeaderLabel.Location = new System.Drawing.Point(638, 251);
-            this.reportHeaderLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportHeaderLabel.Text = "Hạn chế QSDĐ";
-            this.reportHeaderLabel.Name = "reportHeaderLabel";
-            this.reportHeaderLabel.TabIndex = 61;
-            // 
-            // refundTextBox
-            // 
-            this.refundTextBox.Location = new System.Drawing.Point(133, 272);
-            this.refundTextBox.Size = new System.Drawing.Size(182, 20);
-            this.refundTextBox.Name = "refundTextBox";
-            this.refundTextBox.TabIndex = 64;
-            this.refundTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
-            // 
-            // reportBodyLabel
-            // 
-            this.reportBodyLabel.Location = new System.Drawing.Point(8, 275);
-            this.reportBodyLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportBodyLabel.Text = "Chưa đủ ĐK";
-            this.reportBodyLabel.Name = "reportBodyLabel";
-            this.reportBodyLabel.TabIndex = 63;
-            // 
-            // refundAmountTextBox
-            // 
-            this.refundAmountTextBox.Location = new System.Drawing.Point(448, 272);
-            this.refundAmountTextBox.Size = new System.Drawing.Size(182, 20);
-            this.refundAmountTextBox.Name = "refundAmountTextBox";
-            this.refundAmountTextBox.TabIndex = 66;
-            this.refundAmountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey31);
-            // 
-            // reportCopyLabel
-            // 
-            this.reportCopyLabel.Location = new System.Drawing.Point(323, 275);
-            this.reportCopyLabel.Size = new System.Drawing.Size(123, 16);
-            this.reportCopyLabel.Text = "Địa chỉ đất cũ";
-            this.reportCopyLabel.Name = "reportCopyLabel";
-            this.reportCopyLabel.TabIndex = 65;
-            // 
-            // AutoCheckBox
-            // 
-            this.AutoCheckBox.Location = new System.Drawing.Point(763, 272);
-            this.AutoCheckBox.Size = new System.Drawing.Size(20, 20);
-            this.AutoCheckBox.Name = "AutoCheckBox";
-            this.AutoCheckBox.TabIndex = 68;
-            this.AutoCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
-            // 
-            // exportFormatLabel
-            // 
-            this.exportFormatLabel.Location = new System.Drawing.Point(638, 275);
-            this.exportFormatLabel.Size = new System.Drawing.Size(125, 16);
-            this.exportFormatLabel.Text = "Đã đăng ký";
-            this.exportFormatLabel.Name = "exportFormatLabel";
-            this.exportFormatLabel.TabIndex = 67;
-            this.exportFormatLabel.Click += new System.EventHandler(this.OnAutoCheckBoxEnter);
-            // 
-            // reportSendToTextBox
-            // 
-            this.reportSendToTextBox.Location = new System.Drawing.Point(133, 296);
-            this.reportSendToTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportSendToTextBox.Name = "reportSendToTextBox";
-            this.reportSendToTextBox.TabIndex = 70;
-            this.reportSendToTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
-            // 
-            // exportPathLabel
-            // 
-            this.exportPathLabel.Location = new System.Drawing.Point(8, 299);
-            this.exportPathLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportPathLabel.Text = "Ngày vào sổ ĐC";
-            this.exportPathLabel.Name = "exportPathLabel";
-            this.exportPathLabel.TabIndex = 69;
-            // 
-            // reportStyleComboBox
-            // 
-            this.reportStyleComboBox.Location = new System.Drawing.Point(448, 296);
-            this.reportStyleComboBox.Size = new System.Drawing.Size(182, 20);
-            this.reportStyleComboBox.Name = "reportStyleComboBox";
-            this.reportStyleComboBox.TabIndex = 72;
-            this.reportStyleComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
-            // 
-            // exportNameLabel
-            // 
-            this.exportNameLabel.Location = new System.Drawing.Point(323, 299);
-            this.exportNameLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportNameLabel.Text = "Nơi cấp GCN";
-            this.exportNameLabel.Name = "exportNameLabel";
-            this.exportNameLabel.TabIndex = 71;
-            // 
-            // reportStyleTextBox
-            // 
-            this.reportStyleTextBox.Location = new System.Drawing.Point(763, 296);
-            this.reportStyleTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportStyleTextBox.Name = "reportStyleTextBox";
-            this.reportStyleTextBox.TabIndex = 74;
-            this.reportStyleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey33);
-            // 
-            // exportTypeLabel
-            // 
-            this.exportTypeLabel.Location = new System.Drawing.Point(638, 299);
-            this.exportTypeLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportTypeLabel.Text = "Giấy tờ nguồn gốc";
-            this.exportTypeLabel.Name = "exportTypeLabel";
-            this.exportTypeLabel.TabIndex = 73;
-            // 
-            // reportSizeTextBox
-            // 
-            this.reportSizeTextBox.Location = new System.Drawing.Point(133, 320);
-            this.reportSizeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportSizeTextBox.Name = "reportSizeTextBox";
-            this.reportSizeTextBox.TabIndex = 76;
-            this.reportSizeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey30);
-            // 
-            // exportSizeLabel
-            // 
-            this.exportSizeLabel.Location = new System.Drawing.Point(8, 323);
-            this.exportSizeLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportSizeLabel.Text = "Ngày ĐK lần đầu";
-            this.exportSizeLabel.Name = "exportSizeLabel";
-            this.exportSizeLabel.TabIndex = 75;
-            // 
-            // reportPageTextBox
-            // 
-            this.reportPageTextBox.Location = new System.Drawing.Point(448, 320);
-            this.reportPageTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportPageTextBox.Name = "reportPageTextBox";
-            this.reportPageTextBox.TabIndex = 78;
-            this.reportPageTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TrySetSelectedValueWithMessage);
-            this.reportPageTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TrySetSelectedValueWithMessageOnKeyPress);
-            // 
-            // exportCountLabel
-            // 
-            this.exportCountLabel.Location = new System.Drawing.Point(323, 323);
-            this.exportCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportCountLabel.Text = "Hạn chế thửa liền kề";
-            this.exportCountLabel.Name = "exportCountLabel";
-            this.exportCountLabel.TabIndex = 77;
-            // 
-            // exportEncodingComboBox
-            // 
-            this.exportEncodingComboBox.Location = new System.Drawing.Point(763, 320);
-            this.exportEncodingComboBox.Size = new System.Drawing.Size(182, 20);
-            this.exportEncodingComboBox.DisplayMember = "LoaiHinhThucSoHuu";
-            this.exportEncodingComboBox.ValueMember = "MSLoaiHinhThucSoHuu";
-            this.exportEncodingComboBox.Name = "exportEncodingComboBox";
-            this.exportEncodingComboBox.TabIndex = 80;
-            this.exportEncodingComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey34);
-            // 
-            // exportDateLabel
-            // 
-            this.exportDateLabel.Location = new System.Drawing.Point(638, 323);
-            this.exportDateLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportDateLabel.Text = "Hình thức sở hữu";
-            this.exportDateLabel.Name = "exportDateLabel";
-            this.exportDateLabel.TabIndex = 79;
-            // 
-            // exportHeaderCheckBox
-            // 
-            this.exportHeaderCheckBox.Location = new System.Drawing.Point(8, 344);
-            this.exportHeaderCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.exportHeaderCheckBox.Text = "Khu dân cư";
-            this.exportHeaderCheckBox.Name = "exportHeaderCheckBox";
-            this.exportHeaderCheckBox.TabIndex = 81;
-            this.exportHeaderCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey38);
-            // 
-            // exportFooterCheckBox
-            // 
-            this.exportFooterCheckBox.Location = new System.Drawing.Point(323, 344);
-            this.exportFooterCheckBox.Size = new System.Drawing.Size(307, 20);
-            this.exportFooterCheckBox.Text = "Sử dụng chung";
-            this.exportFooterCheckBox.Name = "exportFooterCheckBox";
-            this.exportFooterCheckBox.TabIndex = 82;
-            this.exportFooterCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey37);
+            this.oldAreaTextBox.Location = new System.Drawing.Point(448, 176);
+            this.oldAreaTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldAreaTextBox.Name = "oldAreaTextBox";
+            this.oldAreaTextBox.TabIndex = 43;
+            this.oldAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
+            this.oldAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
+            // 
+            // oldAreaLabel
+            // 
+            this.oldAreaLabel.Location = new System.Drawing.Point(323, 179);
+            this.oldAreaLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldAreaLabel.Text = "Diện tích cũ";
+            this.oldAreaLabel.Name = "oldAreaLabel";
+            this.oldAreaLabel.TabIndex = 42;
+            // 
+            // oldRegisterNumberTextBox
+            // 
+            this.oldRegisterNumberTextBox.Location = new System.Drawing.Point(763, 176);
+            this.oldRegisterNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldRegisterNumberTextBox.Name = "oldRegisterNumberTextBox";
+            this.oldRegisterNumberTextBox.TabIndex = 45;
+            this.oldRegisterNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
+            // 
+            // oldRegisterNumberLabel
+            // 
+            this.oldRegisterNumberLabel.Location = new System.Drawing.Point(638, 179);
+            this.oldRegisterNumberLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldRegisterNumberLabel.Text = "Số vào sổ cũ";
+            this.oldRegisterNumberLabel.Name = "oldRegisterNumberLabel";
+            this.oldRegisterNumberLabel.TabIndex = 44;
+            // 
+            // oldSerialNumberTextBox
+            // 
+            this.oldSerialNumberTextBox.Location = new System.Drawing.Point(133, 200);
+            this.oldSerialNumberTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldSerialNumberTextBox.Name = "oldSerialNumberTextBox";
+            this.oldSerialNumberTextBox.TabIndex = 47;
+            this.oldSerialNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
+            // 
+            // oldSerialNumberLabel
+            // 
+            this.oldSerialNumberLabel.Location = new System.Drawing.Point(8, 203);
+            this.oldSerialNumberLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldSerialNumberLabel.Text = "Số phát hành cũ";
+            this.oldSerialNumberLabel.Name = "oldSerialNumberLabel";
+            this.oldSerialNumberLabel.TabIndex = 46;
+            // 
+            // oldParcelTextBox
+            // 
+            this.oldParcelTextBox.Location = new System.Drawing.Point(448, 200);
+            this.oldParcelTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldParcelTextBox.Name = "oldParcelTextBox";
+            this.oldParcelTextBox.TabIndex = 49;
+            this.oldParcelTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
+            this.oldParcelTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
+            // 
+            // oldParcelLabel
+            // 
+            this.oldParcelLabel.Location = new System.Drawing.Point(323, 203);
+            this.oldParcelLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldParcelLabel.Text = "Thửa cũ";
+            this.oldParcelLabel.Name = "oldParcelLabel";
+            this.oldParcelLabel.TabIndex = 48;
+            // 
+            // oldOwnerTextBox
+            // 
+            this.oldOwnerTextBox.Location = new System.Drawing.Point(763, 200);
+            this.oldOwnerTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldOwnerTextBox.Name = "oldOwnerTextBox";
+            this.oldOwnerTextBox.TabIndex = 51;
+            // 
+            // oldOwnerLabel
+            // 
+            this.oldOwnerLabel.Location = new System.Drawing.Point(638, 203);
+            this.oldOwnerLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldOwnerLabel.Text = "Người SD cũ";
+            this.oldOwnerLabel.Name = "oldOwnerLabel";
+            this.oldOwnerLabel.TabIndex = 50;
+            // 
+            // oldMapSheetTextBox
+            // 
+            this.oldMapSheetTextBox.Location = new System.Drawing.Point(133, 224);
+            this.oldMapSheetTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldMapSheetTextBox.Name = "oldMapSheetTextBox";
+            this.oldMapSheetTextBox.TabIndex = 53;
+            this.oldMapSheetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
+            this.oldMapSheetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
+            // 
+            // oldMapSheetLabel
+            // 
+            this.oldMapSheetLabel.Location = new System.Drawing.Point(8, 227);
+            this.oldMapSheetLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldMapSheetLabel.Text = "Tờ cũ";
+            this.oldMapSheetLabel.Name = "oldMapSheetLabel";
+            this.oldMapSheetLabel.TabIndex = 52;
+            // 
+            // splitMergeCheckBox
+            // 
+            this.splitMergeCheckBox.Location = new System.Drawing.Point(323, 224);
+            this.splitMergeCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.splitMergeCheckBox.Text = "Tách/hợp thửa";
+            this.splitMergeCheckBox.Name = "splitMergeCheckBox";
+            this.splitMergeCheckBox.TabIndex = 54;
+            this.splitMergeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
+            // 
+            // oldMapYearTextBox
+            // 
+            this.oldMapYearTextBox.Location = new System.Drawing.Point(763, 224);
+            this.oldMapYearTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldMapYearTextBox.Name = "oldMapYearTextBox";
+            this.oldMapYearTextBox.TabIndex = 56;
+            this.oldMapYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey44);
+            // 
+            // oldMapYearLabel
+            // 
+            this.oldMapYearLabel.Location = new System.Drawing.Point(638, 227);
+            this.oldMapYearLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldMapYearLabel.Text = "Năm lập BĐ cũ";
+            this.oldMapYearLabel.Name = "oldMapYearLabel";
+            this.oldMapYearLabel.TabIndex = 55;
+            // 
+            // legalBasisTextBox
+            // 
+            this.legalBasisTextBox.Location = new System.Drawing.Point(133, 248);
+            this.legalBasisTextBox.Size = new System.Drawing.Size(182, 20);
+            this.legalBasisTextBox.Name = "legalBasisTextBox";
+            this.legalBasisTextBox.TabIndex = 58;
+            this.legalBasisTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
+            // 
+            // legalBasisLabel
+            // 
+            this.legalBasisLabel.Location = new System.Drawing.Point(8, 251);
+            this.legalBasisLabel.Size = new System.Drawing.Size(123, 16);
+            this.legalBasisLabel.Text = "Căn cứ pháp lý";
+            this.legalBasisLabel.Name = "legalBasisLabel";
+            this.legalBasisLabel.TabIndex = 57;
+            // 
+            // certificateTypeComboBox
+            // 
+            this.certificateTypeComboBox.Location = new System.Drawing.Point(448, 248);
+            this.certificateTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.certificateTypeComboBox.DisplayMember = "LoaiGCN";
+            this.certificateTypeComboBox.ValueMember = "MSLoaiGCN";
+            this.certificateTypeComboBox.Name = "certificateTypeComboBox";
+            this.certificateTypeComboBox.TabIndex = 60;
+            this.certificateTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey32);
+            // 
+            // certificateTypeLabel
+            // 
+            this.certificateTypeLabel.Location = new System.Drawing.Point(323, 251);
+            this.certificateTypeLabel.Size = new System.Drawing.Size(123, 16);
+            this.certificateTypeLabel.Text = "Loại GCN";
+            this.certificateTypeLabel.Name = "certificateTypeLabel";
+            this.certificateTypeLabel.TabIndex = 59;
+            // 
+            // useRightLimitTextBox
+            // 
+            this.useRightLimitTextBox.Location = new System.Drawing.Point(763, 248);
+            this.useRightLimitTextBox.Size = new System.Drawing.Size(182, 20);
+            this.useRightLimitTextBox.Name = "useRightLimitTextBox";
+            this.useRightLimitTextBox.TabIndex = 62;
+            this.useRightLimitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
+            // 
+            // useRightLimitLabel
+            // 
+            this.useRightLimitLabel.Location = new System.Drawing.Point(638, 251);
+            this.useRightLimitLabel.Size = new System.Drawing.Size(123, 16);
+            this.useRightLimitLabel.Text = "Hạn chế QSDĐ";
+            this.useRightLimitLabel.Name = "useRightLimitLabel";
+            this.useRightLimitLabel.TabIndex = 61;
+            // 
+            // notEligibleTextBox
+            // 
+            this.notEligibleTextBox.Location = new System.Drawing.Point(133, 272);
+            this.notEligibleTextBox.Size = new System.Drawing.Size(182, 20);
+            this.notEligibleTextBox.Name = "notEligibleTextBox";
+            this.notEligibleTextBox.TabIndex = 64;
+            this.notEligibleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
+            // 
+            // notEligibleLabel
+            // 
+            this.notEligibleLabel.Location = new System.Drawing.Point(8, 275);
+            this.notEligibleLabel.Size = new System.Drawing.Size(123, 16);
+            this.notEligibleLabel.Text = "Chưa đủ ĐK";
+            this.notEligibleLabel.Name = "notEligibleLabel";
+            this.notEligibleLabel.TabIndex = 63;
+            // 
+            // oldLandAddressTextBox
+            // 
+            this.oldLandAddressTextBox.Location = new System.Drawing.Point(448, 272);
+            this.oldLandAddressTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldLandAddressTextBox.Name = "oldLandAddressTextBox";
+            this.oldLandAddressTextBox.TabIndex = 66;
+            this.oldLandAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey31);
+            // 
+            // oldLandAddressLabel
+            // 
+            this.oldLandAddressLabel.Location = new System.Drawing.Point(323, 275);
+            this.oldLandAddressLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldLandAddressLabel.Text = "Địa chỉ đất cũ";
+            this.oldLandAddressLabel.Name = "oldLandAddressLabel";
+            this.oldLandAddressLabel.TabIndex = 65;
+            // 
+            // registeredCheckBox
+            // 
+            this.registeredCheckBox.Location = new System.Drawing.Point(763, 272);
+            this.registeredCheckBox.Size = new System.Drawing.Size(20, 20);
+            this.registeredCheckBox.Name = "registeredCheckBox";
+            this.registeredCheckBox.TabIndex = 68;
+            this.registeredCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
+            // 
+            // registeredLabel
+            // 
+            this.registeredLabel.Location = new System.Drawing.Point(638, 275);
+            this.registeredLabel.Size = new System.Drawing.Size(125, 16);
+            this.registeredLabel.Text = "Đã đăng ký";
+            this.registeredLabel.Name = "registeredLabel";
+            this.registeredLabel.TabIndex = 67;
+            this.registeredLabel.Click += new System.EventHandler(this.OnAutoCheckBoxEnter);
+            // 
+            // registerDateTextBox
+            // 
+            this.registerDateTextBox.Location = new System.Drawing.Point(133, 296);
+            this.registerDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.registerDateTextBox.Name = "registerDateTextBox";
+            this.registerDateTextBox.TabIndex = 70;
+            this.registerDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
+            // 
+            // registerDateLabel
+            // 
+            this.registerDateLabel.Location = new System.Drawing.Point(8, 299);
+            this.registerDateLabel.Size = new System.Drawing.Size(123, 16);
+            this.registerDateLabel.Text = "Ngày vào sổ ĐC";
+            this.registerDateLabel.Name = "registerDateLabel";
+            this.registerDateLabel.TabIndex = 69;
+            // 
+            // certificateIssuerComboBox
+            // 
+            this.certificateIssuerComboBox.Location = new System.Drawing.Point(448, 296);
+            this.certificateIssuerComboBox.Size = new System.Drawing.Size(182, 20);
+            this.certificateIssuerComboBox.Name = "certificateIssuerComboBox";
+            this.certificateIssuerComboBox.TabIndex = 72;
+            this.certificateIssuerComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
+            // 
+            // certificateIssuerLabel
+            // 
+            this.certificateIssuerLabel.Location = new System.Drawing.Point(323, 299);
+            this.certificateIssuerLabel.Size = new System.Drawing.Size(123, 16);
+            this.certificateIssuerLabel.Text = "Nơi cấp GCN";
+            this.certificateIssuerLabel.Name = "certificateIssuerLabel";
+            this.certificateIssuerLabel.TabIndex = 71;
+            // 
+            // originPapersTextBox
+            // 
+            this.originPapersTextBox.Location = new System.Drawing.Point(763, 296);
+            this.originPapersTextBox.Size = new System.Drawing.Size(182, 20);
+            this.originPapersTextBox.Name = "originPapersTextBox";
+            this.originPapersTextBox.TabIndex = 74;
+            this.originPapersTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey33);
+            // 
+            // originPapersLabel
+            // 
+            this.originPapersLabel.Location = new System.Drawing.Point(638, 299);
+            this.originPapersLabel.Size = new System.Drawing.Size(123, 16);
+            this.originPapersLabel.Text = "Giấy tờ nguồn gốc";
+            this.originPapersLabel.Name = "originPapersLabel";
+            this.originPapersLabel.TabIndex = 73;
+            // 
+            // firstRegistrationDateTextBox
+            // 
+            this.firstRegistrationDateTextBox.Location = new System.Drawing.Point(133, 320);
+            this.firstRegistrationDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.firstRegistrationDateTextBox.Name = "firstRegistrationDateTextBox";
+            this.firstRegistrationDateTextBox.TabIndex = 76;
+            this.firstRegistrationDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey30);
+            // 
+            // firstRegistrationDateLabel
+            // 
+            this.firstRegistrationDateLabel.Location = new System.Drawing.Point(8, 323);
+            this.firstRegistrationDateLabel.Size = new System.Drawing.Size(123, 16);
+            this.firstRegistrationDateLabel.Text = "Ngày ĐK lần đầu";
+            this.firstRegistrationDateLabel.Name = "firstRegistrationDateLabel";
+            this.firstRegistrationDateLabel.TabIndex = 75;
+            // 
+            // adjacentLimitTextBox
+            // 
+            this.adjacentLimitTextBox.Location = new System.Drawing.Point(448, 320);
+            this.adjacentLimitTextBox.Size = new System.Drawing.Size(182, 20);
+            this.adjacentLimitTextBox.Name = "adjacentLimitTextBox";
+            this.adjacentLimitTextBox.TabIndex = 78;
+            this.adjacentLimitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TrySetSelectedValueWithMessage);
+            this.adjacentLimitTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TrySetSelectedValueWithMessageOnKeyPress);
+            // 
+            // adjacentLimitLabel
+            // 
+            this.adjacentLimitLabel.Location = new System.Drawing.Point(323, 323);
+            this.adjacentLimitLabel.Size = new System.Drawing.Size(123, 16);
+            this.adjacentLimitLabel.Text = "Hạn chế thửa liền kề";
+            this.adjacentLimitLabel.Name = "adjacentLimitLabel";
+            this.adjacentLimitLabel.TabIndex = 77;
+            // 
+            // ownershipFormComboBox
+            // 
+            this.ownershipFormComboBox.Location = new System.Drawing.Point(763, 320);
+            this.ownershipFormComboBox.Size = new System.Drawing.Size(182, 20);
+            this.ownershipFormComboBox.DisplayMember = "LoaiHinhThucSoHuu";
+            this.ownershipFormComboBox.ValueMember = "MSLoaiHinhThucSoHuu";
+            this.ownershipFormComboBox.Name = "ownershipFormComboBox";
+            this.ownershipFormComboBox.TabIndex = 80;
+            this.ownershipFormComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey34);
+            // 
+            // ownershipFormLabel
+            // 
+            this.ownershipFormLabel.Location = new System.Drawing.Point(638, 323);
+            this.ownershipFormLabel.Size = new System.Drawing.Size(123, 16);
+            this.ownershipFormLabel.Text = "Hình thức sở hữu";
+            this.ownershipFormLabel.Name = "ownershipFormLabel";
+            this.ownershipFormLabel.TabIndex = 79;
+            // 
+            // residentialAreaCheckBox
+            // 
+            this.residentialAreaCheckBox.Location = new System.Drawing.Point(8, 344);
+            this.residentialAreaCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.residentialAreaCheckBox.Text = "Khu dân cư";
+            this.residentialAreaCheckBox.Name = "residentialAreaCheckBox";
+            this.residentialAreaCheckBox.TabIndex = 81;
+            this.residentialAreaCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey38);
+            // 
+            // sharedUseCheckBox
+            // 
+            this.sharedUseCheckBox.Location = new System.Drawing.Point(323, 344);
+            this.sharedUseCheckBox.Size = new System.Drawing.Size(307, 20);
+            this.sharedUseCheckBox.Text = "Sử dụng chung";
+            this.sharedUseCheckBox.Name = "sharedUseCheckBox";
+            this.sharedUseCheckBox.TabIndex = 82;
+            this.sharedUseCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey37);
             // 
             // detailedPurposeTextBox
             // 
@@ -2559,13 +2559,13 @@ namespace LIS
             this.detailedPurposeTextBox.TabIndex = 84;
             this.detailedPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey35);
             // 
-            // exportTimeLabel
+            // detailedPurposeLabel
             // 
-            this.exportTimeLabel.Location = new System.Drawing.Point(638, 347);
-            this.exportTimeLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportTimeLabel.Text = "MĐ chi tiết";
-            this.exportTimeLabel.Name = "exportTimeLabel";
-            this.exportTimeLabel.TabIndex = 83;
+            this.detailedPurposeLabel.Location = new System.Drawing.Point(638, 347);
+            this.detailedPurposeLabel.Size = new System.Drawing.Size(123, 16);
+            this.detailedPurposeLabel.Text = "MĐ chi tiết";
+            this.detailedPurposeLabel.Name = "detailedPurposeLabel";
+            this.detailedPurposeLabel.TabIndex = 83;
             // 
             // certUseBoxOne
             // 
@@ -2575,336 +2575,336 @@ namespace LIS
             this.certUseBoxOne.TabIndex = 86;
             this.certUseBoxOne.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter01);
             // 
-            // exportUserLabel
-            // 
-            this.exportUserLabel.Location = new System.Drawing.Point(8, 371);
-            this.exportUserLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportUserLabel.Text = "MĐ trên GCN";
-            this.exportUserLabel.Name = "exportUserLabel";
-            this.exportUserLabel.TabIndex = 85;
-            // 
-            // exportSuffixTextBox
-            // 
-            this.exportSuffixTextBox.Location = new System.Drawing.Point(448, 368);
-            this.exportSuffixTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportSuffixTextBox.Name = "exportSuffixTextBox";
-            this.exportSuffixTextBox.TabIndex = 88;
-            this.exportSuffixTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey36);
-            // 
-            // exportStatusLabel
-            // 
-            this.exportStatusLabel.Location = new System.Drawing.Point(323, 371);
-            this.exportStatusLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportStatusLabel.Text = "Hạn sử dụng";
-            this.exportStatusLabel.Name = "exportStatusLabel";
-            this.exportStatusLabel.TabIndex = 87;
-            // 
-            // exportTemplateTextBox
-            // 
-            this.exportTemplateTextBox.Location = new System.Drawing.Point(763, 368);
-            this.exportTemplateTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportTemplateTextBox.Name = "exportTemplateTextBox";
-            this.exportTemplateTextBox.TabIndex = 90;
-            this.exportTemplateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
-            // 
-            // exportNoteLabel
-            // 
-            this.exportNoteLabel.Location = new System.Drawing.Point(638, 371);
-            this.exportNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportNoteLabel.Text = "MĐ quy hoạch";
-            this.exportNoteLabel.Name = "exportNoteLabel";
-            this.exportNoteLabel.TabIndex = 89;
-            // 
-            // exportCaptionComboBox
-            // 
-            this.exportCaptionComboBox.Location = new System.Drawing.Point(133, 392);
-            this.exportCaptionComboBox.Size = new System.Drawing.Size(182, 20);
-            this.exportCaptionComboBox.DisplayMember = "TenLoaiBienDong";
-            this.exportCaptionComboBox.ValueMember = "MSLoaiBienDong";
-            this.exportCaptionComboBox.Name = "exportCaptionComboBox";
-            this.exportCaptionComboBox.TabIndex = 92;
-            this.exportCaptionComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
-            this.exportCaptionComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
-            // 
-            // exportErrorLabel
-            // 
-            this.exportErrorLabel.Location = new System.Drawing.Point(8, 395);
-            this.exportErrorLabel.Size = new System.Drawing.Size(123, 16);
-            this.exportErrorLabel.Text = "Loại biến động";
-            this.exportErrorLabel.Name = "exportErrorLabel";
-            this.exportErrorLabel.TabIndex = 91;
-            // 
-            // exportCaptionTextBox
-            // 
-            this.exportCaptionTextBox.Location = new System.Drawing.Point(448, 392);
-            this.exportCaptionTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportCaptionTextBox.Name = "exportCaptionTextBox";
-            this.exportCaptionTextBox.TabIndex = 94;
-            this.exportCaptionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookupCodeOnEnter);
-            this.exportCaptionTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookupCodeOnKeyPressEnter);
-            // 
-            // logLabel
-            // 
-            this.logLabel.Location = new System.Drawing.Point(323, 395);
-            this.logLabel.Size = new System.Drawing.Size(123, 16);
-            this.logLabel.Text = "Ký hiệu BĐ";
-            this.logLabel.Name = "logLabel";
-            this.logLabel.TabIndex = 93;
-            // 
-            // exportColumnTextBox
-            // 
-            this.exportColumnTextBox.Location = new System.Drawing.Point(763, 392);
-            this.exportColumnTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportColumnTextBox.Name = "exportColumnTextBox";
-            this.exportColumnTextBox.TabIndex = 96;
-            this.exportColumnTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
-            // 
-            // logTitleLabel
-            // 
-            this.logTitleLabel.Location = new System.Drawing.Point(638, 395);
-            this.logTitleLabel.Size = new System.Drawing.Size(123, 16);
-            this.logTitleLabel.Text = "Thời điểm BĐ";
-            this.logTitleLabel.Name = "logTitleLabel";
-            this.logTitleLabel.TabIndex = 95;
-            // 
-            // exportRowTextBox
-            // 
-            this.exportRowTextBox.Location = new System.Drawing.Point(133, 416);
-            this.exportRowTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportRowTextBox.Name = "exportRowTextBox";
-            this.exportRowTextBox.TabIndex = 98;
-            // 
-            // logDateLabel
-            // 
-            this.logDateLabel.Location = new System.Drawing.Point(8, 419);
-            this.logDateLabel.Size = new System.Drawing.Size(123, 16);
-            this.logDateLabel.Text = "Lý do";
-            this.logDateLabel.Name = "logDateLabel";
-            this.logDateLabel.TabIndex = 97;
+            // certUseLabelOne
+            // 
+            this.certUseLabelOne.Location = new System.Drawing.Point(8, 371);
+            this.certUseLabelOne.Size = new System.Drawing.Size(123, 16);
+            this.certUseLabelOne.Text = "MĐ trên GCN";
+            this.certUseLabelOne.Name = "certUseLabelOne";
+            this.certUseLabelOne.TabIndex = 85;
+            // 
+            // usePeriodTextBox
+            // 
+            this.usePeriodTextBox.Location = new System.Drawing.Point(448, 368);
+            this.usePeriodTextBox.Size = new System.Drawing.Size(182, 20);
+            this.usePeriodTextBox.Name = "usePeriodTextBox";
+            this.usePeriodTextBox.TabIndex = 88;
+            this.usePeriodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey36);
+            // 
+            // usePeriodLabel
+            // 
+            this.usePeriodLabel.Location = new System.Drawing.Point(323, 371);
+            this.usePeriodLabel.Size = new System.Drawing.Size(123, 16);
+            this.usePeriodLabel.Text = "Hạn sử dụng";
+            this.usePeriodLabel.Name = "usePeriodLabel";
+            this.usePeriodLabel.TabIndex = 87;
+            // 
+            // plannedPurposeTextBox
+            // 
+            this.plannedPurposeTextBox.Location = new System.Drawing.Point(763, 368);
+            this.plannedPurposeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.plannedPurposeTextBox.Name = "plannedPurposeTextBox";
+            this.plannedPurposeTextBox.TabIndex = 90;
+            this.plannedPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
+            // 
+            // plannedPurposeLabel
+            // 
+            this.plannedPurposeLabel.Location = new System.Drawing.Point(638, 371);
+            this.plannedPurposeLabel.Size = new System.Drawing.Size(123, 16);
+            this.plannedPurposeLabel.Text = "MĐ quy hoạch";
+            this.plannedPurposeLabel.Name = "plannedPurposeLabel";
+            this.plannedPurposeLabel.TabIndex = 89;
+            // 
+            // changeTypeComboBox
+            // 
+            this.changeTypeComboBox.Location = new System.Drawing.Point(133, 392);
+            this.changeTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.changeTypeComboBox.DisplayMember = "TenLoaiBienDong";
+            this.changeTypeComboBox.ValueMember = "MSLoaiBienDong";
+            this.changeTypeComboBox.Name = "changeTypeComboBox";
+            this.changeTypeComboBox.TabIndex = 92;
+            this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
+            this.changeTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
+            // 
+            // changeTypeLabel
+            // 
+            this.changeTypeLabel.Location = new System.Drawing.Point(8, 395);
+            this.changeTypeLabel.Size = new System.Drawing.Size(123, 16);
+            this.changeTypeLabel.Text = "Loại biến động";
+            this.changeTypeLabel.Name = "changeTypeLabel";
+            this.changeTypeLabel.TabIndex = 91;
+            // 
+            // changeSymbolTextBox
+            // 
+            this.changeSymbolTextBox.Location = new System.Drawing.Point(448, 392);
+            this.changeSymbolTextBox.Size = new System.Drawing.Size(182, 20);
+            this.changeSymbolTextBox.Name = "changeSymbolTextBox";
+            this.changeSymbolTextBox.TabIndex = 94;
+            this.changeSymbolTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookupCodeOnEnter);
+            this.changeSymbolTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookupCodeOnKeyPressEnter);
+            // 
+            // changeSymbolLabel
+            // 
+            this.changeSymbolLabel.Location = new System.Drawing.Point(323, 395);
+            this.changeSymbolLabel.Size = new System.Drawing.Size(123, 16);
+            this.changeSymbolLabel.Text = "Ký hiệu BĐ";
+            this.changeSymbolLabel.Name = "changeSymbolLabel";
+            this.changeSymbolLabel.TabIndex = 93;
+            // 
+            // changeDateTextBox
+            // 
+            this.changeDateTextBox.Location = new System.Drawing.Point(763, 392);
+            this.changeDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.changeDateTextBox.Name = "changeDateTextBox";
+            this.changeDateTextBox.TabIndex = 96;
+            this.changeDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
+            // 
+            // changeDateLabel
+            // 
+            this.changeDateLabel.Location = new System.Drawing.Point(638, 395);
+            this.changeDateLabel.Size = new System.Drawing.Size(123, 16);
+            this.changeDateLabel.Text = "Thời điểm BĐ";
+            this.changeDateLabel.Name = "changeDateLabel";
+            this.changeDateLabel.TabIndex = 95;
+            // 
+            // changeReasonTextBox
+            // 
+            this.changeReasonTextBox.Location = new System.Drawing.Point(133, 416);
+            this.changeReasonTextBox.Size = new System.Drawing.Size(182, 20);
+            this.changeReasonTextBox.Name = "changeReasonTextBox";
+            this.changeReasonTextBox.TabIndex = 98;
+            // 
+            // changeReasonLabel
+            // 
+            this.changeReasonLabel.Location = new System.Drawing.Point(8, 419);
+            this.changeReasonLabel.Size = new System.Drawing.Size(123, 16);
+            this.changeReasonLabel.Text = "Lý do";
+            this.changeReasonLabel.Name = "changeReasonLabel";
+            this.changeReasonLabel.TabIndex = 97;
             // 
-            // exportCellTextBox
+            // landUseOriginTextBox
             // 
-            this.exportCellTextBox.Location = new System.Drawing.Point(448, 416);
-            this.exportCellTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportCellTextBox.Name = "exportCellTextBox";
-            this.exportCellTextBox.TabIndex = 100;
-            this.exportCellTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
+            this.landUseOriginTextBox.Location = new System.Drawing.Point(448, 416);
+            this.landUseOriginTextBox.Size = new System.Drawing.Size(182, 20);
+            this.landUseOriginTextBox.Name = "landUseOriginTextBox";
+            this.landUseOriginTextBox.TabIndex = 100;
+            this.landUseOriginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
             // 
-            // logNoteLabel
+            // landUseOriginLabel
             // 
-            this.logNoteLabel.Location = new System.Drawing.Point(323, 419);
-            this.logNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.logNoteLabel.Text = "Nguồn gốc SD đất";
-            this.logNoteLabel.Name = "logNoteLabel";
-            this.logNoteLabel.TabIndex = 99;
+            this.landUseOriginLabel.Location = new System.Drawing.Point(323, 419);
+            this.landUseOriginLabel.Size = new System.Drawing.Size(123, 16);
+            this.landUseOriginLabel.Text = "Nguồn gốc SD đất";
+            this.landUseOriginLabel.Name = "landUseOriginLabel";
+            this.landUseOriginLabel.TabIndex = 99;
             // 
-            // doctorLookupSearchTextBox
+            // partAreaTransferTextBox
             // 
-            this.doctorLookupSearchTextBox.Location = new System.Drawing.Point(763, 416);
-            this.doctorLookupSearchTextBox.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupSearchTextBox.Name = "doctorLookupSearchTextBox";
-            this.doctorLookupSearchTextBox.TabIndex = 102;
-            // 
-            // logUserLabel
-            // 
-            this.logUserLabel.Location = new System.Drawing.Point(638, 419);
-            this.logUserLabel.Size = new System.Drawing.Size(123, 16);
-            this.logUserLabel.Text = "Chuyển một phần DT";
-            this.logUserLabel.Name = "logUserLabel";
-            this.logUserLabel.TabIndex = 101;
-            // 
-            // doctorLookupFilterTextBox
-            // 
-            this.doctorLookupFilterTextBox.Location = new System.Drawing.Point(133, 440);
-            this.doctorLookupFilterTextBox.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupFilterTextBox.Name = "doctorLookupFilterTextBox";
-            this.doctorLookupFilterTextBox.TabIndex = 104;
-            this.doctorLookupFilterTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
-            // 
-            // logStatusLabel
-            // 
-            this.logStatusLabel.Location = new System.Drawing.Point(8, 443);
-            this.logStatusLabel.Size = new System.Drawing.Size(123, 16);
-            this.logStatusLabel.Text = "Thửa cũ tách";
-            this.logStatusLabel.Name = "logStatusLabel";
-            this.logStatusLabel.TabIndex = 103;
-            // 
-            // doctorLookupSortTextBox
-            // 
-            this.doctorLookupSortTextBox.Location = new System.Drawing.Point(448, 440);
-            this.doctorLookupSortTextBox.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupSortTextBox.Name = "doctorLookupSortTextBox";
-            this.doctorLookupSortTextBox.TabIndex = 106;
-            this.doctorLookupSortTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
-            // 
-            // logTimeLabel
+            this.partAreaTransferTextBox.Location = new System.Drawing.Point(763, 416);
+            this.partAreaTransferTextBox.Size = new System.Drawing.Size(182, 20);
+            this.partAreaTransferTextBox.Name = "partAreaTransferTextBox";
+            this.partAreaTransferTextBox.TabIndex = 102;
+            // 
+            // partAreaTransferLabel
+            // 
+            this.partAreaTransferLabel.Location = new System.Drawing.Point(638, 419);
+            this.partAreaTransferLabel.Size = new System.Drawing.Size(123, 16);
+            this.partAreaTransferLabel.Text = "Chuyển một phần DT";
+            this.partAreaTransferLabel.Name = "partAreaTransferLabel";
+            this.partAreaTransferLabel.TabIndex = 101;
+            // 
+            // splitFromParcelTextBox
+            // 
+            this.splitFromParcelTextBox.Location = new System.Drawing.Point(133, 440);
+            this.splitFromParcelTextBox.Size = new System.Drawing.Size(182, 20);
+            this.splitFromParcelTextBox.Name = "splitFromParcelTextBox";
+            this.splitFromParcelTextBox.TabIndex = 104;
+            this.splitFromParcelTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
+            // 
+            // splitFromParcelLabel
+            // 
+            this.splitFromParcelLabel.Location = new System.Drawing.Point(8, 443);
+            this.splitFromParcelLabel.Size = new System.Drawing.Size(123, 16);
+            this.splitFromParcelLabel.Text = "Thửa cũ tách";
+            this.splitFromParcelLabel.Name = "splitFromParcelLabel";
+            this.splitFromParcelLabel.TabIndex = 103;
+            // 
+            // oldBarcodeTextBox
+            // 
+            this.oldBarcodeTextBox.Location = new System.Drawing.Point(448, 440);
+            this.oldBarcodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldBarcodeTextBox.Name = "oldBarcodeTextBox";
+            this.oldBarcodeTextBox.TabIndex = 106;
+            this.oldBarcodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
+            // 
+            // oldBarcodeLabel
             // 
-            this.logTimeLabel.Location = new System.Drawing.Point(323, 443);
-            this.logTimeLabel.Size = new System.Drawing.Size(123, 16);
-            this.logTimeLabel.Text = "Mã vạch cũ";
-            this.logTimeLabel.Name = "logTimeLabel";
-            this.logTimeLabel.TabIndex = 105;
-            // 
-            // doctorLookupExtraTextBox
+            this.oldBarcodeLabel.Location = new System.Drawing.Point(323, 443);
+            this.oldBarcodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldBarcodeLabel.Text = "Mã vạch cũ";
+            this.oldBarcodeLabel.Name = "oldBarcodeLabel";
+            this.oldBarcodeLabel.TabIndex = 105;
+            // 
+            // useStartDateTextBox
             // 
-            this.doctorLookupExtraTextBox.Location = new System.Drawing.Point(763, 440);
-            this.doctorLookupExtraTextBox.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupExtraTextBox.Name = "doctorLookupExtraTextBox";
-            this.doctorLookupExtraTextBox.TabIndex = 108;
+            this.useStartDateTextBox.Location = new System.Drawing.Point(763, 440);
+            this.useStartDateTextBox.Size = new System.Drawing.Size(182, 20);
+            this.useStartDateTextBox.Name = "useStartDateTextBox";
+            this.useStartDateTextBox.TabIndex = 108;
             // 
-            // logCodeLabel
+            // useStartDateLabel
             // 
-            this.logCodeLabel.Location = new System.Drawing.Point(638, 443);
-            this.logCodeLabel.Size = new System.Drawing.Size(123, 16);
-            this.logCodeLabel.Text = "Thời điểm SDĐ";
-            this.logCodeLabel.Name = "logCodeLabel";
-            this.logCodeLabel.TabIndex = 107;
+            this.useStartDateLabel.Location = new System.Drawing.Point(638, 443);
+            this.useStartDateLabel.Size = new System.Drawing.Size(123, 16);
+            this.useStartDateLabel.Text = "Thời điểm SDĐ";
+            this.useStartDateLabel.Name = "useStartDateLabel";
+            this.useStartDateLabel.TabIndex = 107;
             // 
-            // genderComboBox
+            // originComboBox
             // 
-            this.genderComboBox.Location = new System.Drawing.Point(133, 464);
-            this.genderComboBox.Size = new System.Drawing.Size(182, 20);
-            this.genderComboBox.DisplayMember = "NguonGoc";
-            this.genderComboBox.ValueMember = "NguonGocTat";
-            this.genderComboBox.Name = "genderComboBox";
-            this.genderComboBox.TabIndex = 110;
-            this.genderComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnAreaInputChanged);
-            this.genderComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey39);
+            this.originComboBox.Location = new System.Drawing.Point(133, 464);
+            this.originComboBox.Size = new System.Drawing.Size(182, 20);
+            this.originComboBox.DisplayMember = "NguonGoc";
+            this.originComboBox.ValueMember = "NguonGocTat";
+            this.originComboBox.Name = "originComboBox";
+            this.originComboBox.TabIndex = 110;
+            this.originComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnAreaInputChanged);
+            this.originComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey39);
             // 
-            // logDetailLabel
-            // 
-            this.logDetailLabel.Location = new System.Drawing.Point(8, 467);
-            this.logDetailLabel.Size = new System.Drawing.Size(123, 16);
-            this.logDetailLabel.Text = "Nguồn gốc";
-            this.logDetailLabel.Name = "logDetailLabel";
-            this.logDetailLabel.TabIndex = 109;
+            // originLabel
+            // 
+            this.originLabel.Location = new System.Drawing.Point(8, 467);
+            this.originLabel.Size = new System.Drawing.Size(123, 16);
+            this.originLabel.Text = "Nguồn gốc";
+            this.originLabel.Name = "originLabel";
+            this.originLabel.TabIndex = 109;
             // 
-            // exportHeaderTextBox
-            // 
-            this.exportHeaderTextBox.Location = new System.Drawing.Point(448, 464);
-            this.exportHeaderTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportHeaderTextBox.Name = "exportHeaderTextBox";
-            this.exportHeaderTextBox.TabIndex = 112;
-            this.exportHeaderTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplySelectionAndFocusOnEnter);
+            // originCodeTextBox
+            // 
+            this.originCodeTextBox.Location = new System.Drawing.Point(448, 464);
+            this.originCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.originCodeTextBox.Name = "originCodeTextBox";
+            this.originCodeTextBox.TabIndex = 112;
+            this.originCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplySelectionAndFocusOnEnter);
             // 
-            // logExtraLabel
-            // 
-            this.logExtraLabel.Location = new System.Drawing.Point(323, 467);
-            this.logExtraLabel.Size = new System.Drawing.Size(123, 16);
-            this.logExtraLabel.Text = "Mã nguồn gốc";
-            this.logExtraLabel.Name = "logExtraLabel";
-            this.logExtraLabel.TabIndex = 111;
+            // originCodeLabel
+            // 
+            this.originCodeLabel.Location = new System.Drawing.Point(323, 467);
+            this.originCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.originCodeLabel.Text = "Mã nguồn gốc";
+            this.originCodeLabel.Name = "originCodeLabel";
+            this.originCodeLabel.TabIndex = 111;
             // 
-            // ethnicComboBox
-            // 
-            this.ethnicComboBox.Location = new System.Drawing.Point(763, 464);
-            this.ethnicComboBox.Size = new System.Drawing.Size(182, 20);
-            this.ethnicComboBox.DisplayMember = "Ten";
-            this.ethnicComboBox.ValueMember = "MDSuDung";
-            this.ethnicComboBox.Name = "ethnicComboBox";
-            this.ethnicComboBox.TabIndex = 114;
-            this.ethnicComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandTypeChanged);
-            // 
-            // logWarnLabel
-            // 
-            this.logWarnLabel.Location = new System.Drawing.Point(638, 467);
-            this.logWarnLabel.Size = new System.Drawing.Size(123, 16);
-            this.logWarnLabel.Text = "Mục đích SD";
-            this.logWarnLabel.Name = "logWarnLabel";
-            this.logWarnLabel.TabIndex = 113;
-            // 
-            // exportDelimiterTextBox
-            // 
-            this.exportDelimiterTextBox.Location = new System.Drawing.Point(133, 488);
-            this.exportDelimiterTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportDelimiterTextBox.Name = "exportDelimiterTextBox";
-            this.exportDelimiterTextBox.TabIndex = 116;
-            this.exportDelimiterTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetFormattedTextOnEnter);
-            // 
-            // logErrorLabel
-            // 
-            this.logErrorLabel.Location = new System.Drawing.Point(8, 491);
-            this.logErrorLabel.Size = new System.Drawing.Size(123, 16);
-            this.logErrorLabel.Text = "Mã MĐSD";
-            this.logErrorLabel.Name = "logErrorLabel";
-            this.logErrorLabel.TabIndex = 115;
-            // 
-            // ethnicTextBox
-            // 
-            this.ethnicTextBox.Location = new System.Drawing.Point(448, 488);
-            this.ethnicTextBox.Size = new System.Drawing.Size(182, 20);
-            this.ethnicTextBox.Name = "ethnicTextBox";
-            this.ethnicTextBox.TabIndex = 118;
-            // 
-            // logFatalLabel
-            // 
-            this.logFatalLabel.Location = new System.Drawing.Point(323, 491);
-            this.logFatalLabel.Size = new System.Drawing.Size(123, 16);
-            this.logFatalLabel.Text = "MS MĐSD 1";
-            this.logFatalLabel.Name = "logFatalLabel";
-            this.logFatalLabel.TabIndex = 117;
-            // 
-            // jobTextBox
-            // 
-            this.jobTextBox.Location = new System.Drawing.Point(763, 488);
-            this.jobTextBox.Size = new System.Drawing.Size(182, 20);
-            this.jobTextBox.Name = "jobTextBox";
-            this.jobTextBox.TabIndex = 120;
-            // 
-            // logTraceLabel
-            // 
-            this.logTraceLabel.Location = new System.Drawing.Point(638, 491);
-            this.logTraceLabel.Size = new System.Drawing.Size(123, 16);
-            this.logTraceLabel.Text = "MS MĐSD 2";
-            this.logTraceLabel.Name = "logTraceLabel";
-            this.logTraceLabel.TabIndex = 119;
-            // 
-            // jobNoteTextBox
-            // 
-            this.jobNoteTextBox.Location = new System.Drawing.Point(133, 512);
-            this.jobNoteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.jobNoteTextBox.Name = "jobNoteTextBox";
-            this.jobNoteTextBox.TabIndex = 122;
-            this.jobNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
-            // 
-            // debugLabel
-            // 
-            this.debugLabel.Location = new System.Drawing.Point(8, 515);
-            this.debugLabel.Size = new System.Drawing.Size(123, 16);
-            this.debugLabel.Text = "MS MĐSD 3";
-            this.debugLabel.Name = "debugLabel";
-            this.debugLabel.TabIndex = 121;
-            // 
-            // prescriptionTypeTextBox
-            // 
-            this.prescriptionTypeTextBox.Location = new System.Drawing.Point(448, 512);
-            this.prescriptionTypeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionTypeTextBox.Name = "prescriptionTypeTextBox";
-            this.prescriptionTypeTextBox.TabIndex = 124;
-            this.prescriptionTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
-            // 
-            // verboseLabel
-            // 
-            this.verboseLabel.Location = new System.Drawing.Point(323, 515);
-            this.verboseLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseLabel.Text = "Địa chỉ chủ cũ";
-            this.verboseLabel.Name = "verboseLabel";
-            this.verboseLabel.TabIndex = 123;
-            // 
-            // prescriptionFilterTextBox
-            // 
-            this.prescriptionFilterTextBox.Location = new System.Drawing.Point(763, 512);
-            this.prescriptionFilterTextBox.Size = new System.Drawing.Size(182, 20);
-            this.prescriptionFilterTextBox.Name = "prescriptionFilterTextBox";
-            this.prescriptionFilterTextBox.TabIndex = 126;
-            // 
-            // verboseNoteLabel
-            // 
-            this.verboseNoteLabel.Location = new System.Drawing.Point(638, 515);
-            this.verboseNoteLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseNoteLabel.Text = "Nghĩa vụ tài chính";
-            this.verboseNoteLabel.Name = "verboseNoteLabel";
-            this.verboseNoteLabel.TabIndex = 125;
+            // purposeComboBox
+            // 
+            this.purposeComboBox.Location = new System.Drawing.Point(763, 464);
+            this.purposeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.purposeComboBox.DisplayMember = "Ten";
+            this.purposeComboBox.ValueMember = "MDSuDung";
+            this.purposeComboBox.Name = "purposeComboBox";
+            this.purposeComboBox.TabIndex = 114;
+            this.purposeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandTypeChanged);
+            // 
+            // purposeLabel
+            // 
+            this.purposeLabel.Location = new System.Drawing.Point(638, 467);
+            this.purposeLabel.Size = new System.Drawing.Size(123, 16);
+            this.purposeLabel.Text = "Mục đích SD";
+            this.purposeLabel.Name = "purposeLabel";
+            this.purposeLabel.TabIndex = 113;
+            // 
+            // purposeCodeTextBox
+            // 
+            this.purposeCodeTextBox.Location = new System.Drawing.Point(133, 488);
+            this.purposeCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.purposeCodeTextBox.Name = "purposeCodeTextBox";
+            this.purposeCodeTextBox.TabIndex = 116;
+            this.purposeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetFormattedTextOnEnter);
+            // 
+            // purposeCodeLabel
+            // 
+            this.purposeCodeLabel.Location = new System.Drawing.Point(8, 491);
+            this.purposeCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.purposeCodeLabel.Text = "Mã MĐSD";
+            this.purposeCodeLabel.Name = "purposeCodeLabel";
+            this.purposeCodeLabel.TabIndex = 115;
+            // 
+            // purposeNumber1TextBox
+            // 
+            this.purposeNumber1TextBox.Location = new System.Drawing.Point(448, 488);
+            this.purposeNumber1TextBox.Size = new System.Drawing.Size(182, 20);
+            this.purposeNumber1TextBox.Name = "purposeNumber1TextBox";
+            this.purposeNumber1TextBox.TabIndex = 118;
+            // 
+            // purposeNumber1Label
+            // 
+            this.purposeNumber1Label.Location = new System.Drawing.Point(323, 491);
+            this.purposeNumber1Label.Size = new System.Drawing.Size(123, 16);
+            this.purposeNumber1Label.Text = "MS MĐSD 1";
+            this.purposeNumber1Label.Name = "purposeNumber1Label";
+            this.purposeNumber1Label.TabIndex = 117;
+            // 
+            // purposeNumber2TextBox
+            // 
+            this.purposeNumber2TextBox.Location = new System.Drawing.Point(763, 488);
+            this.purposeNumber2TextBox.Size = new System.Drawing.Size(182, 20);
+            this.purposeNumber2TextBox.Name = "purposeNumber2TextBox";
+            this.purposeNumber2TextBox.TabIndex = 120;
+            // 
+            // purposeNumber2Label
+            // 
+            this.purposeNumber2Label.Location = new System.Drawing.Point(638, 491);
+            this.purposeNumber2Label.Size = new System.Drawing.Size(123, 16);
+            this.purposeNumber2Label.Text = "MS MĐSD 2";
+            this.purposeNumber2Label.Name = "purposeNumber2Label";
+            this.purposeNumber2Label.TabIndex = 119;
+            // 
+            // purposeNumber3TextBox
+            // 
+            this.purposeNumber3TextBox.Location = new System.Drawing.Point(133, 512);
+            this.purposeNumber3TextBox.Size = new System.Drawing.Size(182, 20);
+            this.purposeNumber3TextBox.Name = "purposeNumber3TextBox";
+            this.purposeNumber3TextBox.TabIndex = 122;
+            this.purposeNumber3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
+            // 
+            // purposeNumber3Label
+            // 
+            this.purposeNumber3Label.Location = new System.Drawing.Point(8, 515);
+            this.purposeNumber3Label.Size = new System.Drawing.Size(123, 16);
+            this.purposeNumber3Label.Text = "MS MĐSD 3";
+            this.purposeNumber3Label.Name = "purposeNumber3Label";
+            this.purposeNumber3Label.TabIndex = 121;
+            // 
+            // oldOwnerAddressTextBox
+            // 
+            this.oldOwnerAddressTextBox.Location = new System.Drawing.Point(448, 512);
+            this.oldOwnerAddressTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldOwnerAddressTextBox.Name = "oldOwnerAddressTextBox";
+            this.oldOwnerAddressTextBox.TabIndex = 124;
+            this.oldOwnerAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
+            // 
+            // oldOwnerAddressLabel
+            // 
+            this.oldOwnerAddressLabel.Location = new System.Drawing.Point(323, 515);
+            this.oldOwnerAddressLabel.Size = new System.Drawing.Size(123, 16);
+            this.oldOwnerAddressLabel.Text = "Địa chỉ chủ cũ";
+            this.oldOwnerAddressLabel.Name = "oldOwnerAddressLabel";
+            this.oldOwnerAddressLabel.TabIndex = 123;
+            // 
+            // financialDutyTextBox
+            // 
+            this.financialDutyTextBox.Location = new System.Drawing.Point(763, 512);
+            this.financialDutyTextBox.Size = new System.Drawing.Size(182, 20);
+            this.financialDutyTextBox.Name = "financialDutyTextBox";
+            this.financialDutyTextBox.TabIndex = 126;
+            // 
+            // financialDutyLabel
+            // 
+            this.financialDutyLabel.Location = new System.Drawing.Point(638, 515);
+            this.financialDutyLabel.Size = new System.Drawing.Size(123, 16);
+            this.financialDutyLabel.Text = "Nghĩa vụ tài chính";
+            this.financialDutyLabel.Name = "financialDutyLabel";
+            this.financialDutyLabel.TabIndex = 125;
             // 
             // mainPurposeCheckBox
             // 
@@ -2915,396 +2915,396 @@ namespace LIS
             this.mainPurposeCheckBox.TabIndex = 127;
             this.mainPurposeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextIfHiddenThenFocus);
             // 
-            // statusTextBox
-            // 
-            this.statusTextBox.Location = new System.Drawing.Point(448, 536);
-            this.statusTextBox.Size = new System.Drawing.Size(182, 20);
-            this.statusTextBox.Name = "statusTextBox";
-            this.statusTextBox.TabIndex = 129;
-            this.statusTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
-            // 
-            // verboseCountLabel
-            // 
-            this.verboseCountLabel.Location = new System.Drawing.Point(323, 539);
-            this.verboseCountLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseCountLabel.Text = "DT pháp lý";
-            this.verboseCountLabel.Name = "verboseCountLabel";
-            this.verboseCountLabel.TabIndex = 128;
-            // 
-            // sortComboBox
-            // 
-            this.sortComboBox.Location = new System.Drawing.Point(763, 536);
-            this.sortComboBox.Size = new System.Drawing.Size(182, 20);
-            this.sortComboBox.DisplayMember = "HoTen";
-            this.sortComboBox.ValueMember = "MSNguoiDung";
-            this.sortComboBox.Name = "sortComboBox";
-            this.sortComboBox.TabIndex = 131;
-            this.sortComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox07);
-            // 
-            // verboseSizeLabel
-            // 
-            this.verboseSizeLabel.Location = new System.Drawing.Point(638, 539);
-            this.verboseSizeLabel.Size = new System.Drawing.Size(123, 16);
-            this.verboseSizeLabel.Text = "Người thẩm tra";
-            this.verboseSizeLabel.Name = "verboseSizeLabel";
-            this.verboseSizeLabel.TabIndex = 130;
-            // 
-            // reportTitleTextBox
-            // 
-            this.reportTitleTextBox.Location = new System.Drawing.Point(133, 560);
-            this.reportTitleTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportTitleTextBox.Name = "reportTitleTextBox";
-            this.reportTitleTextBox.TabIndex = 133;
-            // 
-            // summaryLabel
-            // 
-            this.summaryLabel.Location = new System.Drawing.Point(8, 563);
-            this.summaryLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryLabel.Text = "Mã người thẩm tra";
-            this.summaryLabel.Name = "summaryLabel";
-            this.summaryLabel.TabIndex = 132;
-            // 
-            // filterComboBox
-            // 
-            this.filterComboBox.Location = new System.Drawing.Point(448, 560);
-            this.filterComboBox.Size = new System.Drawing.Size(182, 20);
-            this.filterComboBox.DisplayMember = "HoTen";
-            this.filterComboBox.ValueMember = "MSNguoiDung";
-            this.filterComboBox.Name = "filterComboBox";
-            this.filterComboBox.TabIndex = 135;
-            this.filterComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox08);
-            this.filterComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter42);
-            // 
-            // summaryTotalLabel
-            // 
-            this.summaryTotalLabel.Location = new System.Drawing.Point(323, 563);
-            this.summaryTotalLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryTotalLabel.Text = "Người duyệt";
-            this.summaryTotalLabel.Name = "summaryTotalLabel";
-            this.summaryTotalLabel.TabIndex = 134;
-            // 
-            // billingRefTextBox
-            // 
-            this.billingRefTextBox.Location = new System.Drawing.Point(763, 560);
-            this.billingRefTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingRefTextBox.Name = "billingRefTextBox";
-            this.billingRefTextBox.TabIndex = 137;
-            // 
-            // summaryAmountLabel
-            // 
-            this.summaryAmountLabel.Location = new System.Drawing.Point(638, 563);
-            this.summaryAmountLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryAmountLabel.Text = "Mã người duyệt";
-            this.summaryAmountLabel.Name = "summaryAmountLabel";
-            this.summaryAmountLabel.TabIndex = 136;
-            // 
-            // dateModeComboBox
-            // 
-            this.dateModeComboBox.Location = new System.Drawing.Point(133, 584);
-            this.dateModeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.dateModeComboBox.DisplayMember = "TaiLieuDodac";
-            this.dateModeComboBox.ValueMember = "MSTaiLieuDodac";
-            this.dateModeComboBox.Name = "dateModeComboBox";
-            this.dateModeComboBox.TabIndex = 139;
-            this.dateModeComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox10);
-            // 
-            // summaryDiscountLabel
-            // 
-            this.summaryDiscountLabel.Location = new System.Drawing.Point(8, 587);
-            this.summaryDiscountLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryDiscountLabel.Text = "Tài liệu đo đạc";
-            this.summaryDiscountLabel.Name = "summaryDiscountLabel";
-            this.summaryDiscountLabel.TabIndex = 138;
-            // 
-            // toDateTextBox
-            // 
-            this.toDateTextBox.Location = new System.Drawing.Point(448, 584);
-            this.toDateTextBox.Size = new System.Drawing.Size(182, 20);
-            this.toDateTextBox.Name = "toDateTextBox";
-            this.toDateTextBox.TabIndex = 141;
-            // 
-            // summaryTaxLabel
-            // 
-            this.summaryTaxLabel.Location = new System.Drawing.Point(323, 587);
-            this.summaryTaxLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryTaxLabel.Text = "Mã tài liệu đo đạc";
-            this.summaryTaxLabel.Name = "summaryTaxLabel";
-            this.summaryTaxLabel.TabIndex = 140;
-            // 
-            // reportTypeComboBox
-            // 
-            this.reportTypeComboBox.Location = new System.Drawing.Point(763, 584);
-            this.reportTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.reportTypeComboBox.DisplayMember = "TenDonViDoVe";
-            this.reportTypeComboBox.ValueMember = "MSDonViDoVe";
-            this.reportTypeComboBox.Name = "reportTypeComboBox";
-            this.reportTypeComboBox.TabIndex = 143;
-            this.reportTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox09);
-            // 
-            // summaryNetLabel
+            // legalAreaTextBox
+            // 
+            this.legalAreaTextBox.Location = new System.Drawing.Point(448, 536);
+            this.legalAreaTextBox.Size = new System.Drawing.Size(182, 20);
+            this.legalAreaTextBox.Name = "legalAreaTextBox";
+            this.legalAreaTextBox.TabIndex = 129;
+            this.legalAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
+            // 
+            // legalAreaLabel
+            // 
+            this.legalAreaLabel.Location = new System.Drawing.Point(323, 539);
+            this.legalAreaLabel.Size = new System.Drawing.Size(123, 16);
+            this.legalAreaLabel.Text = "DT pháp lý";
+            this.legalAreaLabel.Name = "legalAreaLabel";
+            this.legalAreaLabel.TabIndex = 128;
+            // 
+            // verifierComboBox
+            // 
+            this.verifierComboBox.Location = new System.Drawing.Point(763, 536);
+            this.verifierComboBox.Size = new System.Drawing.Size(182, 20);
+            this.verifierComboBox.DisplayMember = "HoTen";
+            this.verifierComboBox.ValueMember = "MSNguoiDung";
+            this.verifierComboBox.Name = "verifierComboBox";
+            this.verifierComboBox.TabIndex = 131;
+            this.verifierComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox07);
+            // 
+            // verifierLabel
+            // 
+            this.verifierLabel.Location = new System.Drawing.Point(638, 539);
+            this.verifierLabel.Size = new System.Drawing.Size(123, 16);
+            this.verifierLabel.Text = "Người thẩm tra";
+            this.verifierLabel.Name = "verifierLabel";
+            this.verifierLabel.TabIndex = 130;
+            // 
+            // verifierCodeTextBox
+            // 
+            this.verifierCodeTextBox.Location = new System.Drawing.Point(133, 560);
+            this.verifierCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.verifierCodeTextBox.Name = "verifierCodeTextBox";
+            this.verifierCodeTextBox.TabIndex = 133;
+            // 
+            // verifierCodeLabel
+            // 
+            this.verifierCodeLabel.Location = new System.Drawing.Point(8, 563);
+            this.verifierCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.verifierCodeLabel.Text = "Mã người thẩm tra";
+            this.verifierCodeLabel.Name = "verifierCodeLabel";
+            this.verifierCodeLabel.TabIndex = 132;
+            // 
+            // approverComboBox
+            // 
+            this.approverComboBox.Location = new System.Drawing.Point(448, 560);
+            this.approverComboBox.Size = new System.Drawing.Size(182, 20);
+            this.approverComboBox.DisplayMember = "HoTen";
+            this.approverComboBox.ValueMember = "MSNguoiDung";
+            this.approverComboBox.Name = "approverComboBox";
+            this.approverComboBox.TabIndex = 135;
+            this.approverComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox08);
+            this.approverComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter42);
+            // 
+            // approverLabel
+            // 
+            this.approverLabel.Location = new System.Drawing.Point(323, 563);
+            this.approverLabel.Size = new System.Drawing.Size(123, 16);
+            this.approverLabel.Text = "Người duyệt";
+            this.approverLabel.Name = "approverLabel";
+            this.approverLabel.TabIndex = 134;
+            // 
+            // approverCodeTextBox
+            // 
+            this.approverCodeTextBox.Location = new System.Drawing.Point(763, 560);
+            this.approverCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.approverCodeTextBox.Name = "approverCodeTextBox";
+            this.approverCodeTextBox.TabIndex = 137;
+            // 
+            // approverCodeLabel
+            // 
+            this.approverCodeLabel.Location = new System.Drawing.Point(638, 563);
+            this.approverCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.approverCodeLabel.Text = "Mã người duyệt";
+            this.approverCodeLabel.Name = "approverCodeLabel";
+            this.approverCodeLabel.TabIndex = 136;
+            // 
+            // surveyDocumentComboBox
+            // 
+            this.surveyDocumentComboBox.Location = new System.Drawing.Point(133, 584);
+            this.surveyDocumentComboBox.Size = new System.Drawing.Size(182, 20);
+            this.surveyDocumentComboBox.DisplayMember = "TaiLieuDodac";
+            this.surveyDocumentComboBox.ValueMember = "MSTaiLieuDodac";
+            this.surveyDocumentComboBox.Name = "surveyDocumentComboBox";
+            this.surveyDocumentComboBox.TabIndex = 139;
+            this.surveyDocumentComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox10);
+            // 
+            // surveyDocumentLabel
+            // 
+            this.surveyDocumentLabel.Location = new System.Drawing.Point(8, 587);
+            this.surveyDocumentLabel.Size = new System.Drawing.Size(123, 16);
+            this.surveyDocumentLabel.Text = "Tài liệu đo đạc";
+            this.surveyDocumentLabel.Name = "surveyDocumentLabel";
+            this.surveyDocumentLabel.TabIndex = 138;
+            // 
+            // surveyDocumentCodeTextBox
+            // 
+            this.surveyDocumentCodeTextBox.Location = new System.Drawing.Point(448, 584);
+            this.surveyDocumentCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.surveyDocumentCodeTextBox.Name = "surveyDocumentCodeTextBox";
+            this.surveyDocumentCodeTextBox.TabIndex = 141;
+            // 
+            // surveyDocumentCodeLabel
+            // 
+            this.surveyDocumentCodeLabel.Location = new System.Drawing.Point(323, 587);
+            this.surveyDocumentCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.surveyDocumentCodeLabel.Text = "Mã tài liệu đo đạc";
+            this.surveyDocumentCodeLabel.Name = "surveyDocumentCodeLabel";
+            this.surveyDocumentCodeLabel.TabIndex = 140;
+            // 
+            // surveyorComboBox
+            // 
+            this.surveyorComboBox.Location = new System.Drawing.Point(763, 584);
+            this.surveyorComboBox.Size = new System.Drawing.Size(182, 20);
+            this.surveyorComboBox.DisplayMember = "TenDonViDoVe";
+            this.surveyorComboBox.ValueMember = "MSDonViDoVe";
+            this.surveyorComboBox.Name = "surveyorComboBox";
+            this.surveyorComboBox.TabIndex = 143;
+            this.surveyorComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox09);
+            // 
+            // surveyorLabel
             // 
-            this.summaryNetLabel.Location = new System.Drawing.Point(638, 587);
-            this.summaryNetLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryNetLabel.Text = "Đơn vị đo vẽ";
-            this.summaryNetLabel.Name = "summaryNetLabel";
-            this.summaryNetLabel.TabIndex = 142;
-            // 
-            // reportNameTextBox
-            // 
-            this.reportNameTextBox.Location = new System.Drawing.Point(133, 608);
-            this.reportNameTextBox.Size = new System.Drawing.Size(182, 20);
-            this.reportNameTextBox.Name = "reportNameTextBox";
-            this.reportNameTextBox.TabIndex = 145;
-            // 
-            // summaryGrossLabel
-            // 
-            this.summaryGrossLabel.Location = new System.Drawing.Point(8, 611);
-            this.summaryGrossLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryGrossLabel.Text = "Mã đơn vị đo vẽ";
-            this.summaryGrossLabel.Name = "summaryGrossLabel";
-            this.summaryGrossLabel.TabIndex = 144;
-            // 
-            // exportTypeComboBox
-            // 
-            this.exportTypeComboBox.Location = new System.Drawing.Point(448, 608);
-            this.exportTypeComboBox.Size = new System.Drawing.Size(182, 20);
-            this.exportTypeComboBox.DisplayMember = "TenCoQuanKiemDinh";
-            this.exportTypeComboBox.ValueMember = "MSCoQuanKiemDinh";
-            this.exportTypeComboBox.Name = "exportTypeComboBox";
-            this.exportTypeComboBox.TabIndex = 147;
-            this.exportTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox06);
-            // 
-            // summaryPaidLabel
-            // 
-            this.summaryPaidLabel.Location = new System.Drawing.Point(323, 611);
-            this.summaryPaidLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryPaidLabel.Text = "CQ kiểm định";
-            this.summaryPaidLabel.Name = "summaryPaidLabel";
-            this.summaryPaidLabel.TabIndex = 146;
-            // 
-            // exportSizeTextBox
-            // 
-            this.exportSizeTextBox.Location = new System.Drawing.Point(763, 608);
-            this.exportSizeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.exportSizeTextBox.Name = "exportSizeTextBox";
-            this.exportSizeTextBox.TabIndex = 149;
-            // 
-            // summaryDueLabel
-            // 
-            this.summaryDueLabel.Location = new System.Drawing.Point(638, 611);
-            this.summaryDueLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryDueLabel.Text = "Mã CQ kiểm định";
-            this.summaryDueLabel.Name = "summaryDueLabel";
-            this.summaryDueLabel.TabIndex = 148;
-            // 
-            // exportFormatComboBox
-            // 
-            this.exportFormatComboBox.Location = new System.Drawing.Point(133, 632);
-            this.exportFormatComboBox.Size = new System.Drawing.Size(182, 20);
-            this.exportFormatComboBox.DisplayMember = "TenLoaiQuyetDinh";
-            this.exportFormatComboBox.ValueMember = "MSLoaiQuyetDinh";
-            this.exportFormatComboBox.Name = "exportFormatComboBox";
-            this.exportFormatComboBox.TabIndex = 151;
-            this.exportFormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox05);
-            this.exportFormatComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter39);
-            // 
-            // summaryRefundLabel
-            // 
-            this.summaryRefundLabel.Location = new System.Drawing.Point(8, 635);
-            this.summaryRefundLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryRefundLabel.Text = "Loại quyết định";
-            this.summaryRefundLabel.Name = "summaryRefundLabel";
-            this.summaryRefundLabel.TabIndex = 150;
-            // 
-            // filterTextBox
-            // 
-            this.filterTextBox.Location = new System.Drawing.Point(448, 632);
-            this.filterTextBox.Size = new System.Drawing.Size(182, 20);
-            this.filterTextBox.Name = "filterTextBox";
-            this.filterTextBox.TabIndex = 153;
-            // 
-            // summaryChangeLabel
-            // 
-            this.summaryChangeLabel.Location = new System.Drawing.Point(323, 635);
-            this.summaryChangeLabel.Size = new System.Drawing.Size(123, 16);
-            this.summaryChangeLabel.Text = "Mã loại QĐ";
-            this.summaryChangeLabel.Name = "summaryChangeLabel";
-            this.summaryChangeLabel.TabIndex = 152;
-            // 
-            // areaLabel
-            // 
-            this.areaLabel.Text = "Diện tích MĐSD 1";
-            this.areaLabel.Location = new System.Drawing.Point(8, 660);
-            this.areaLabel.Size = new System.Drawing.Size(118, 16);
-            this.areaLabel.Visible = false;
-            this.areaLabel.Name = "areaLabel";
-            this.areaLabel.TabIndex = 154;
-            // 
-            // PaidTextBox
-            // 
-            this.PaidTextBox.Location = new System.Drawing.Point(133, 656);
-            this.PaidTextBox.Size = new System.Drawing.Size(180, 20);
-            this.PaidTextBox.Visible = false;
-            this.PaidTextBox.Name = "PaidTextBox";
-            this.PaidTextBox.TabIndex = 155;
-            this.PaidTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
-            // 
-            // exportNumberCheckBox
-            // 
-            this.exportNumberCheckBox.Location = new System.Drawing.Point(323, 656);
-            this.exportNumberCheckBox.Size = new System.Drawing.Size(300, 20);
-            this.exportNumberCheckBox.Text = "Nhiều mục đích sử dụng";
-            this.exportNumberCheckBox.Name = "exportNumberCheckBox";
-            this.exportNumberCheckBox.TabIndex = 156;
-            this.exportNumberCheckBox.CheckedChanged += new System.EventHandler(this.ShowExtraFieldsOnCheck);
-            this.exportNumberCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusVisibleOrAlternateOnEnter);
-            // 
-            // DeductionGroupBox
-            // 
-            this.DeductionGroupBox.Controls.Add(this.summaryRoundLabel);
-            this.DeductionGroupBox.Controls.Add(this.FirstLookupComboBox);
-            this.DeductionGroupBox.Controls.Add(this.summaryFeeLabel);
-            this.DeductionGroupBox.Controls.Add(this.BalanceTextBox);
-            this.DeductionGroupBox.Controls.Add(this.miscTitleLabel);
-            this.DeductionGroupBox.Controls.Add(this.FirstResultTextBox);
-            this.DeductionGroupBox.Controls.Add(this.miscNoteLabel);
-            this.DeductionGroupBox.Controls.Add(this.patientLookupPhoneTextBox);
-            this.DeductionGroupBox.Controls.Add(this.miscValueLabel);
-            this.DeductionGroupBox.Controls.Add(this.detailBox);
-            this.DeductionGroupBox.Controls.Add(this.miscNameLabel);
-            this.DeductionGroupBox.Controls.Add(this.patientLookupFilterTextBox);
-            this.DeductionGroupBox.Controls.Add(this.miscCodeLabel);
-            this.DeductionGroupBox.Controls.Add(this.origin2ComboBox);
-            this.DeductionGroupBox.Controls.Add(this.areaVisibleCheck);
-            this.DeductionGroupBox.Controls.Add(this.mainPurpose2CheckBox);
-            this.DeductionGroupBox.Controls.Add(this.prescriptionCheckBox);
-            this.DeductionGroupBox.Controls.Add(this.prescriptionNoteLabel);
-            this.DeductionGroupBox.Controls.Add(this.captionOne);
-            this.DeductionGroupBox.Controls.Add(this.SecondLookupComboBox);
-            this.DeductionGroupBox.Controls.Add(this.captionTwo);
-            this.DeductionGroupBox.Controls.Add(this.DiscountTextBox);
-            this.DeductionGroupBox.Controls.Add(this.captionThree);
-            this.DeductionGroupBox.Controls.Add(this.SecondResultTextBox);
-            this.DeductionGroupBox.Controls.Add(this.captionFour);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupPhoneTextBox);
-            this.DeductionGroupBox.Controls.Add(this.captionFive);
-            this.DeductionGroupBox.Controls.Add(this.detailedPurpose3TextBox);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupNameLabel);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupCodeTextBox);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupActiveCheckBox);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupCombo);
-            this.DeductionGroupBox.Controls.Add(this.mainPurposeLabel);
-            this.DeductionGroupBox.Controls.Add(this.gcnSharedCheck);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupFlagLabel);
-            this.DeductionGroupBox.Controls.Add(this.doctorLookupFlagCheckBox);
-            this.DeductionGroupBox.Controls.Add(this.actionButton);
-            this.DeductionGroupBox.Location = new System.Drawing.Point(8, 684);
-            this.DeductionGroupBox.Size = new System.Drawing.Size(945, 232);
-            this.DeductionGroupBox.Text = "Mục đích sử dụng 2";
-            this.DeductionGroupBox.Visible = false;
-            this.DeductionGroupBox.Name = "DeductionGroupBox";
-            this.DeductionGroupBox.TabIndex = 157;
-            // 
-            // FirstLookupComboBox
-            // 
-            this.FirstLookupComboBox.Location = new System.Drawing.Point(128, 18);
-            this.FirstLookupComboBox.Size = new System.Drawing.Size(182, 20);
-            this.FirstLookupComboBox.DisplayMember = "MDSuDung";
-            this.FirstLookupComboBox.ValueMember = "MDSuDung";
-            this.FirstLookupComboBox.Name = "FirstLookupComboBox";
-            this.FirstLookupComboBox.TabIndex = 1;
-            this.FirstLookupComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFirstLookupEnter);
-            this.FirstLookupComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatTextOnEnter01);
-            // 
-            // summaryRoundLabel
-            // 
-            this.summaryRoundLabel.Location = new System.Drawing.Point(8, 21);
-            this.summaryRoundLabel.Size = new System.Drawing.Size(118, 16);
-            this.summaryRoundLabel.Text = "Mục đích SD";
-            this.summaryRoundLabel.Name = "summaryRoundLabel";
-            this.summaryRoundLabel.TabIndex = 0;
-            // 
-            // BalanceTextBox
-            // 
-            this.BalanceTextBox.Location = new System.Drawing.Point(438, 18);
-            this.BalanceTextBox.Size = new System.Drawing.Size(182, 20);
-            this.BalanceTextBox.Name = "BalanceTextBox";
-            this.BalanceTextBox.TabIndex = 3;
-            this.BalanceTextBox.Leave += new System.EventHandler(this.OnSecondAreaChanged);
-            this.BalanceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
-            this.BalanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey41);
-            // 
-            // summaryFeeLabel
-            // 
-            this.summaryFeeLabel.Location = new System.Drawing.Point(318, 21);
-            this.summaryFeeLabel.Size = new System.Drawing.Size(118, 16);
-            this.summaryFeeLabel.Text = "Diện tích MĐSD 2";
-            this.summaryFeeLabel.Name = "summaryFeeLabel";
-            this.summaryFeeLabel.TabIndex = 2;
-            // 
-            // FirstResultTextBox
-            // 
-            this.FirstResultTextBox.Location = new System.Drawing.Point(748, 18);
-            this.FirstResultTextBox.Size = new System.Drawing.Size(182, 20);
-            this.FirstResultTextBox.Name = "FirstResultTextBox";
-            this.FirstResultTextBox.TabIndex = 5;
-            this.FirstResultTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey42);
-            // 
-            // miscTitleLabel
-            // 
-            this.miscTitleLabel.Location = new System.Drawing.Point(628, 21);
-            this.miscTitleLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscTitleLabel.Text = "MĐ trên GCN";
-            this.miscTitleLabel.Name = "miscTitleLabel";
-            this.miscTitleLabel.TabIndex = 4;
-            // 
-            // patientLookupPhoneTextBox
-            // 
-            this.patientLookupPhoneTextBox.Location = new System.Drawing.Point(128, 42);
-            this.patientLookupPhoneTextBox.Size = new System.Drawing.Size(182, 20);
-            this.patientLookupPhoneTextBox.Name = "patientLookupPhoneTextBox";
-            this.patientLookupPhoneTextBox.TabIndex = 7;
-            this.patientLookupPhoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey43);
-            // 
-            // miscNoteLabel
-            // 
-            this.miscNoteLabel.Location = new System.Drawing.Point(8, 45);
-            this.miscNoteLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscNoteLabel.Text = "MĐ quy hoạch";
-            this.miscNoteLabel.Name = "miscNoteLabel";
-            this.miscNoteLabel.TabIndex = 6;
-            // 
-            // detailBox
-            // 
-            this.detailBox.Location = new System.Drawing.Point(438, 42);
-            this.detailBox.Size = new System.Drawing.Size(182, 20);
-            this.detailBox.Name = "detailBox";
-            this.detailBox.TabIndex = 9;
-            this.detailBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter02);
-            // 
-            // miscValueLabel
-            // 
-            this.miscValueLabel.Location = new System.Drawing.Point(318, 45);
-            this.miscValueLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscValueLabel.Text = "MĐ chi tiết";
-            this.miscValueLabel.Name = "miscValueLabel";
-            this.miscValueLabel.TabIndex = 8;
-            // 
-            // patientLookupFilterTextBox
-            // 
-            this.patientLookupFilterTextBox.Location = new System.Drawing.Point(748, 42);
-            this.patientLookupFilterTextBox.Size = new System.Drawing.Size(182, 20);
-            this.patientLookupFilterTextBox.Name = "patientLookupFilterTextBox";
-            this.patientLookupFilterTextBox.TabIndex = 11;
-            this.patientLookupFilterTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey40);
-            // 
-            // miscNameLabel
-            // 
-            this.miscNameLabel.Location = new System.Drawing.Point(628, 45);
-            this.miscNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscNameLabel.Text = "Hạn sử dụng";
-            this.miscNameLabel.Name = "miscNameLabel";
-            this.miscNameLabel.TabIndex = 10;
+            this.surveyorLabel.Location = new System.Drawing.Point(638, 587);
+            this.surveyorLabel.Size = new System.Drawing.Size(123, 16);
+            this.surveyorLabel.Text = "Đơn vị đo vẽ";
+            this.surveyorLabel.Name = "surveyorLabel";
+            this.surveyorLabel.TabIndex = 142;
+            // 
+            // surveyorCodeTextBox
+            // 
+            this.surveyorCodeTextBox.Location = new System.Drawing.Point(133, 608);
+            this.surveyorCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.surveyorCodeTextBox.Name = "surveyorCodeTextBox";
+            this.surveyorCodeTextBox.TabIndex = 145;
+            // 
+            // surveyorCodeLabel
+            // 
+            this.surveyorCodeLabel.Location = new System.Drawing.Point(8, 611);
+            this.surveyorCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.surveyorCodeLabel.Text = "Mã đơn vị đo vẽ";
+            this.surveyorCodeLabel.Name = "surveyorCodeLabel";
+            this.surveyorCodeLabel.TabIndex = 144;
+            // 
+            // inspectorComboBox
+            // 
+            this.inspectorComboBox.Location = new System.Drawing.Point(448, 608);
+            this.inspectorComboBox.Size = new System.Drawing.Size(182, 20);
+            this.inspectorComboBox.DisplayMember = "TenCoQuanKiemDinh";
+            this.inspectorComboBox.ValueMember = "MSCoQuanKiemDinh";
+            this.inspectorComboBox.Name = "inspectorComboBox";
+            this.inspectorComboBox.TabIndex = 147;
+            this.inspectorComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox06);
+            // 
+            // inspectorLabel
+            // 
+            this.inspectorLabel.Location = new System.Drawing.Point(323, 611);
+            this.inspectorLabel.Size = new System.Drawing.Size(123, 16);
+            this.inspectorLabel.Text = "CQ kiểm định";
+            this.inspectorLabel.Name = "inspectorLabel";
+            this.inspectorLabel.TabIndex = 146;
+            // 
+            // inspectorCodeTextBox
+            // 
+            this.inspectorCodeTextBox.Location = new System.Drawing.Point(763, 608);
+            this.inspectorCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.inspectorCodeTextBox.Name = "inspectorCodeTextBox";
+            this.inspectorCodeTextBox.TabIndex = 149;
+            // 
+            // inspectorCodeLabel
+            // 
+            this.inspectorCodeLabel.Location = new System.Drawing.Point(638, 611);
+            this.inspectorCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.inspectorCodeLabel.Text = "Mã CQ kiểm định";
+            this.inspectorCodeLabel.Name = "inspectorCodeLabel";
+            this.inspectorCodeLabel.TabIndex = 148;
+            // 
+            // decisionTypeComboBox
+            // 
+            this.decisionTypeComboBox.Location = new System.Drawing.Point(133, 632);
+            this.decisionTypeComboBox.Size = new System.Drawing.Size(182, 20);
+            this.decisionTypeComboBox.DisplayMember = "TenLoaiQuyetDinh";
+            this.decisionTypeComboBox.ValueMember = "MSLoaiQuyetDinh";
+            this.decisionTypeComboBox.Name = "decisionTypeComboBox";
+            this.decisionTypeComboBox.TabIndex = 151;
+            this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox05);
+            this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter39);
+            // 
+            // decisionTypeLabel
+            // 
+            this.decisionTypeLabel.Location = new System.Drawing.Point(8, 635);
+            this.decisionTypeLabel.Size = new System.Drawing.Size(123, 16);
+            this.decisionTypeLabel.Text = "Loại quyết định";
+            this.decisionTypeLabel.Name = "decisionTypeLabel";
+            this.decisionTypeLabel.TabIndex = 150;
+            // 
+            // decisionTypeCodeTextBox
+            // 
+            this.decisionTypeCodeTextBox.Location = new System.Drawing.Point(448, 632);
+            this.decisionTypeCodeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.decisionTypeCodeTextBox.Name = "decisionTypeCodeTextBox";
+            this.decisionTypeCodeTextBox.TabIndex = 153;
+            // 
+            // decisionTypeCodeLabel
+            // 
+            this.decisionTypeCodeLabel.Location = new System.Drawing.Point(323, 635);
+            this.decisionTypeCodeLabel.Size = new System.Drawing.Size(123, 16);
+            this.decisionTypeCodeLabel.Text = "Mã loại QĐ";
+            this.decisionTypeCodeLabel.Name = "decisionTypeCodeLabel";
+            this.decisionTypeCodeLabel.TabIndex = 152;
+            // 
+            // purpose1AreaLabel
+            // 
+            this.purpose1AreaLabel.Text = "Diện tích MĐSD 1";
+            this.purpose1AreaLabel.Location = new System.Drawing.Point(8, 660);
+            this.purpose1AreaLabel.Size = new System.Drawing.Size(118, 16);
+            this.purpose1AreaLabel.Visible = false;
+            this.purpose1AreaLabel.Name = "purpose1AreaLabel";
+            this.purpose1AreaLabel.TabIndex = 154;
+            // 
+            // purpose1AreaTextBox
+            // 
+            this.purpose1AreaTextBox.Location = new System.Drawing.Point(133, 656);
+            this.purpose1AreaTextBox.Size = new System.Drawing.Size(180, 20);
+            this.purpose1AreaTextBox.Visible = false;
+            this.purpose1AreaTextBox.Name = "purpose1AreaTextBox";
+            this.purpose1AreaTextBox.TabIndex = 155;
+            this.purpose1AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
+            // 
+            // multiplePurposesCheckBox
+            // 
+            this.multiplePurposesCheckBox.Location = new System.Drawing.Point(323, 656);
+            this.multiplePurposesCheckBox.Size = new System.Drawing.Size(300, 20);
+            this.multiplePurposesCheckBox.Text = "Nhiều mục đích sử dụng";
+            this.multiplePurposesCheckBox.Name = "multiplePurposesCheckBox";
+            this.multiplePurposesCheckBox.TabIndex = 156;
+            this.multiplePurposesCheckBox.CheckedChanged += new System.EventHandler(this.ShowExtraFieldsOnCheck);
+            this.multiplePurposesCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusVisibleOrAlternateOnEnter);
+            // 
+            // purpose2GroupBox
+            // 
+            this.purpose2GroupBox.Controls.Add(this.purpose2Label);
+            this.purpose2GroupBox.Controls.Add(this.purpose2ComboBox);
+            this.purpose2GroupBox.Controls.Add(this.purpose2AreaLabel);
+            this.purpose2GroupBox.Controls.Add(this.purpose2AreaTextBox);
+            this.purpose2GroupBox.Controls.Add(this.certUse2Label);
+            this.purpose2GroupBox.Controls.Add(this.certUse2TextBox);
+            this.purpose2GroupBox.Controls.Add(this.plannedPurpose2Label);
+            this.purpose2GroupBox.Controls.Add(this.plannedPurpose2TextBox);
+            this.purpose2GroupBox.Controls.Add(this.detailedPurpose2Label);
+            this.purpose2GroupBox.Controls.Add(this.detailedPurpose2TextBox);
+            this.purpose2GroupBox.Controls.Add(this.usePeriod2Label);
+            this.purpose2GroupBox.Controls.Add(this.usePeriod2TextBox);
+            this.purpose2GroupBox.Controls.Add(this.origin2Label);
+            this.purpose2GroupBox.Controls.Add(this.origin2ComboBox);
+            this.purpose2GroupBox.Controls.Add(this.sharedUse2CheckBox);
+            this.purpose2GroupBox.Controls.Add(this.mainPurpose2CheckBox);
+            this.purpose2GroupBox.Controls.Add(this.hasPurpose3CheckBox);
+            this.purpose2GroupBox.Controls.Add(this.purpose3NoteLabel);
+            this.purpose2GroupBox.Controls.Add(this.purpose3Label);
+            this.purpose2GroupBox.Controls.Add(this.purpose3ComboBox);
+            this.purpose2GroupBox.Controls.Add(this.purpose3AreaLabel);
+            this.purpose2GroupBox.Controls.Add(this.purpose3AreaTextBox);
+            this.purpose2GroupBox.Controls.Add(this.certUse3Label);
+            this.purpose2GroupBox.Controls.Add(this.certUse3TextBox);
+            this.purpose2GroupBox.Controls.Add(this.plannedPurpose3Label);
+            this.purpose2GroupBox.Controls.Add(this.plannedPurpose3TextBox);
+            this.purpose2GroupBox.Controls.Add(this.detailedPurpose3Label);
+            this.purpose2GroupBox.Controls.Add(this.detailedPurpose3TextBox);
+            this.purpose2GroupBox.Controls.Add(this.usePeriod3Label);
+            this.purpose2GroupBox.Controls.Add(this.usePeriod3TextBox);
+            this.purpose2GroupBox.Controls.Add(this.origin3Label);
+            this.purpose2GroupBox.Controls.Add(this.origin3ComboBox);
+            this.purpose2GroupBox.Controls.Add(this.mainPurpose3Label);
+            this.purpose2GroupBox.Controls.Add(this.mainPurpose3CheckBox);
+            this.purpose2GroupBox.Controls.Add(this.sharedUse3Label);
+            this.purpose2GroupBox.Controls.Add(this.sharedUse3CheckBox);
+            this.purpose2GroupBox.Controls.Add(this.xpButtonSavePurposes);
+            this.purpose2GroupBox.Location = new System.Drawing.Point(8, 684);
+            this.purpose2GroupBox.Size = new System.Drawing.Size(945, 232);
+            this.purpose2GroupBox.Text = "Mục đích sử dụng 2";
+            this.purpose2GroupBox.Visible = false;
+            this.purpose2GroupBox.Name = "purpose2GroupBox";
+            this.purpose2GroupBox.TabIndex = 157;
+            // 
+            // purpose2ComboBox
+            // 
+            this.purpose2ComboBox.Location = new System.Drawing.Point(128, 18);
+            this.purpose2ComboBox.Size = new System.Drawing.Size(182, 20);
+            this.purpose2ComboBox.DisplayMember = "MDSuDung";
+            this.purpose2ComboBox.ValueMember = "MDSuDung";
+            this.purpose2ComboBox.Name = "purpose2ComboBox";
+            this.purpose2ComboBox.TabIndex = 1;
+            this.purpose2ComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFirstLookupEnter);
+            this.purpose2ComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatTextOnEnter01);
+            // 
+            // purpose2Label
+            // 
+            this.purpose2Label.Location = new System.Drawing.Point(8, 21);
+            this.purpose2Label.Size = new System.Drawing.Size(118, 16);
+            this.purpose2Label.Text = "Mục đích SD";
+            this.purpose2Label.Name = "purpose2Label";
+            this.purpose2Label.TabIndex = 0;
+            // 
+            // purpose2AreaTextBox
+            // 
+            this.purpose2AreaTextBox.Location = new System.Drawing.Point(438, 18);
+            this.purpose2AreaTextBox.Size = new System.Drawing.Size(182, 20);
+            this.purpose2AreaTextBox.Name = "purpose2AreaTextBox";
+            this.purpose2AreaTextBox.TabIndex = 3;
+            this.purpose2AreaTextBox.Leave += new System.EventHandler(this.OnSecondAreaChanged);
+            this.purpose2AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
+            this.purpose2AreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey41);
+            // 
+            // purpose2AreaLabel
+            // 
+            this.purpose2AreaLabel.Location = new System.Drawing.Point(318, 21);
+            this.purpose2AreaLabel.Size = new System.Drawing.Size(118, 16);
+            this.purpose2AreaLabel.Text = "Diện tích MĐSD 2";
+            this.purpose2AreaLabel.Name = "purpose2AreaLabel";
+            this.purpose2AreaLabel.TabIndex = 2;
+            // 
+            // certUse2TextBox
+            // 
+            this.certUse2TextBox.Location = new System.Drawing.Point(748, 18);
+            this.certUse2TextBox.Size = new System.Drawing.Size(182, 20);
+            this.certUse2TextBox.Name = "certUse2TextBox";
+            this.certUse2TextBox.TabIndex = 5;
+            this.certUse2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey42);
+            // 
+            // certUse2Label
+            // 
+            this.certUse2Label.Location = new System.Drawing.Point(628, 21);
+            this.certUse2Label.Size = new System.Drawing.Size(118, 16);
+            this.certUse2Label.Text = "MĐ trên GCN";
+            this.certUse2Label.Name = "certUse2Label";
+            this.certUse2Label.TabIndex = 4;
+            // 
+            // plannedPurpose2TextBox
+            // 
+            this.plannedPurpose2TextBox.Location = new System.Drawing.Point(128, 42);
+            this.plannedPurpose2TextBox.Size = new System.Drawing.Size(182, 20);
+            this.plannedPurpose2TextBox.Name = "plannedPurpose2TextBox";
+            this.plannedPurpose2TextBox.TabIndex = 7;
+            this.plannedPurpose2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey43);
+            // 
+            // plannedPurpose2Label
+            // 
+            this.plannedPurpose2Label.Location = new System.Drawing.Point(8, 45);
+            this.plannedPurpose2Label.Size = new System.Drawing.Size(118, 16);
+            this.plannedPurpose2Label.Text = "MĐ quy hoạch";
+            this.plannedPurpose2Label.Name = "plannedPurpose2Label";
+            this.plannedPurpose2Label.TabIndex = 6;
+            // 
+            // detailedPurpose2TextBox
+            // 
+            this.detailedPurpose2TextBox.Location = new System.Drawing.Point(438, 42);
+            this.detailedPurpose2TextBox.Size = new System.Drawing.Size(182, 20);
+            this.detailedPurpose2TextBox.Name = "detailedPurpose2TextBox";
+            this.detailedPurpose2TextBox.TabIndex = 9;
+            this.detailedPurpose2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter02);
+            // 
+            // detailedPurpose2Label
+            // 
+            this.detailedPurpose2Label.Location = new System.Drawing.Point(318, 45);
+            this.detailedPurpose2Label.Size = new System.Drawing.Size(118, 16);
+            this.detailedPurpose2Label.Text = "MĐ chi tiết";
+            this.detailedPurpose2Label.Name = "detailedPurpose2Label";
+            this.detailedPurpose2Label.TabIndex = 8;
+            // 
+            // usePeriod2TextBox
+            // 
+            this.usePeriod2TextBox.Location = new System.Drawing.Point(748, 42);
+            this.usePeriod2TextBox.Size = new System.Drawing.Size(182, 20);
+            this.usePeriod2TextBox.Name = "usePeriod2TextBox";
+            this.usePeriod2TextBox.TabIndex = 11;
+            this.usePeriod2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey40);
+            // 
+            // usePeriod2Label
+            // 
+            this.usePeriod2Label.Location = new System.Drawing.Point(628, 45);
+            this.usePeriod2Label.Size = new System.Drawing.Size(118, 16);
+            this.usePeriod2Label.Text = "Hạn sử dụng";
+            this.usePeriod2Label.Name = "usePeriod2Label";
+            this.usePeriod2Label.TabIndex = 10;
             // 
             // origin2ComboBox
             // 
@@ -3315,21 +3315,21 @@ namespace LIS
             this.origin2ComboBox.Name = "origin2ComboBox";
             this.origin2ComboBox.TabIndex = 13;
             // 
-            // miscCodeLabel
+            // origin2Label
             // 
-            this.miscCodeLabel.Location = new System.Drawing.Point(8, 69);
-            this.miscCodeLabel.Size = new System.Drawing.Size(118, 16);
-            this.miscCodeLabel.Text = "Nguồn gốc";
-            this.miscCodeLabel.Name = "miscCodeLabel";
-            this.miscCodeLabel.TabIndex = 12;
+            this.origin2Label.Location = new System.Drawing.Point(8, 69);
+            this.origin2Label.Size = new System.Drawing.Size(118, 16);
+            this.origin2Label.Text = "Nguồn gốc";
+            this.origin2Label.Name = "origin2Label";
+            this.origin2Label.TabIndex = 12;
             // 
-            // areaVisibleCheck
+            // sharedUse2CheckBox
             // 
-            this.areaVisibleCheck.Location = new System.Drawing.Point(318, 66);
-            this.areaVisibleCheck.Size = new System.Drawing.Size(302, 20);
-            this.areaVisibleCheck.Text = "Sử dụng chung";
-            this.areaVisibleCheck.Name = "areaVisibleCheck";
-            this.areaVisibleCheck.TabIndex = 14;
+            this.sharedUse2CheckBox.Location = new System.Drawing.Point(318, 66);
+            this.sharedUse2CheckBox.Size = new System.Drawing.Size(302, 20);
+            this.sharedUse2CheckBox.Text = "Sử dụng chung";
+            this.sharedUse2CheckBox.Name = "sharedUse2CheckBox";
+            this.sharedUse2CheckBox.TabIndex = 14;
             // 
             // mainPurpose2CheckBox
             // 
@@ -3339,99 +3339,99 @@ namespace LIS
             this.mainPurpose2CheckBox.Name = "mainPurpose2CheckBox";
             this.mainPurpose2CheckBox.TabIndex = 15;
             // 
-            // prescriptionCheckBox
+            // hasPurpose3CheckBox
             // 
-            this.prescriptionCheckBox.Location = new System.Drawing.Point(8, 90);
-            this.prescriptionCheckBox.Size = new System.Drawing.Size(302, 20);
-            this.prescriptionCheckBox.Text = "Co MĐSD 3";
-            this.prescriptionCheckBox.Name = "prescriptionCheckBox";
-            this.prescriptionCheckBox.TabIndex = 16;
-            this.prescriptionCheckBox.CheckedChanged += new System.EventHandler(this.OnOptionCheckedChanged);
+            this.hasPurpose3CheckBox.Location = new System.Drawing.Point(8, 90);
+            this.hasPurpose3CheckBox.Size = new System.Drawing.Size(302, 20);
+            this.hasPurpose3CheckBox.Text = "Co MĐSD 3";
+            this.hasPurpose3CheckBox.Name = "hasPurpose3CheckBox";
+            this.hasPurpose3CheckBox.TabIndex = 16;
+            this.hasPurpose3CheckBox.CheckedChanged += new System.EventHandler(this.OnOptionCheckedChanged);
             // 
-            // prescriptionNoteLabel
+            // purpose3NoteLabel
             // 
-            this.prescriptionNoteLabel.Text = "(MĐSD 3)";
-            this.prescriptionNoteLabel.Location = new System.Drawing.Point(628, 94);
-            this.prescriptionNoteLabel.Size = new System.Drawing.Size(100, 16);
-            this.prescriptionNoteLabel.Name = "prescriptionNoteLabel";
-            this.prescriptionNoteLabel.TabIndex = 17;
+            this.purpose3NoteLabel.Text = "(MĐSD 3)";
+            this.purpose3NoteLabel.Location = new System.Drawing.Point(628, 94);
+            this.purpose3NoteLabel.Size = new System.Drawing.Size(100, 16);
+            this.purpose3NoteLabel.Name = "purpose3NoteLabel";
+            this.purpose3NoteLabel.TabIndex = 17;
             // 
-            // SecondLookupComboBox
+            // purpose3ComboBox
             // 
-            this.SecondLookupComboBox.Location = new System.Drawing.Point(128, 118);
-            this.SecondLookupComboBox.Size = new System.Drawing.Size(182, 20);
-            this.SecondLookupComboBox.Visible = false;
-            this.SecondLookupComboBox.DisplayMember = "MDSuDung";
-            this.SecondLookupComboBox.ValueMember = "MDSuDung";
-            this.SecondLookupComboBox.Name = "SecondLookupComboBox";
-            this.SecondLookupComboBox.TabIndex = 19;
-            this.SecondLookupComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSecondLookupEnter);
-            this.SecondLookupComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatTextOnEnter02);
+            this.purpose3ComboBox.Location = new System.Drawing.Point(128, 118);
+            this.purpose3ComboBox.Size = new System.Drawing.Size(182, 20);
+            this.purpose3ComboBox.Visible = false;
+            this.purpose3ComboBox.DisplayMember = "MDSuDung";
+            this.purpose3ComboBox.ValueMember = "MDSuDung";
+            this.purpose3ComboBox.Name = "purpose3ComboBox";
+            this.purpose3ComboBox.TabIndex = 19;
+            this.purpose3ComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSecondLookupEnter);
+            this.purpose3ComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatTextOnEnter02);
             // 
-            // captionOne
+            // purpose3Label
             // 
-            this.captionOne.Location = new System.Drawing.Point(8, 121);
-            this.captionOne.Size = new System.Drawing.Size(118, 16);
-            this.captionOne.Text = "MĐSD 3";
-            this.captionOne.Visible = false;
-            this.captionOne.Name = "captionOne";
-            this.captionOne.TabIndex = 18;
+            this.purpose3Label.Location = new System.Drawing.Point(8, 121);
+            this.purpose3Label.Size = new System.Drawing.Size(118, 16);
+            this.purpose3Label.Text = "MĐSD 3";
+            this.purpose3Label.Visible = false;
+            this.purpose3Label.Name = "purpose3Label";
+            this.purpose3Label.TabIndex = 18;
             // 
-            // DiscountTextBox
+            // purpose3AreaTextBox
             // 
-            this.DiscountTextBox.Location = new System.Drawing.Point(438, 118);
-            this.DiscountTextBox.Size = new System.Drawing.Size(182, 20);
-            this.DiscountTextBox.Visible = false;
-            this.DiscountTextBox.Name = "DiscountTextBox";
-            this.DiscountTextBox.TabIndex = 21;
-            this.DiscountTextBox.Leave += new System.EventHandler(this.OnThirdAreaChanged);
-            this.DiscountTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
-            this.DiscountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey46);
+            this.purpose3AreaTextBox.Location = new System.Drawing.Point(438, 118);
+            this.purpose3AreaTextBox.Size = new System.Drawing.Size(182, 20);
+            this.purpose3AreaTextBox.Visible = false;
+            this.purpose3AreaTextBox.Name = "purpose3AreaTextBox";
+            this.purpose3AreaTextBox.TabIndex = 21;
+            this.purpose3AreaTextBox.Leave += new System.EventHandler(this.OnThirdAreaChanged);
+            this.purpose3AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
+            this.purpose3AreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey46);
             // 
-            // captionTwo
+            // purpose3AreaLabel
             // 
-            this.captionTwo.Location = new System.Drawing.Point(318, 121);
-            this.captionTwo.Size = new System.Drawing.Size(118, 16);
-            this.captionTwo.Text = "Diện tích";
-            this.captionTwo.Visible = false;
-            this.captionTwo.Name = "captionTwo";
-            this.captionTwo.TabIndex = 20;
+            this.purpose3AreaLabel.Location = new System.Drawing.Point(318, 121);
+            this.purpose3AreaLabel.Size = new System.Drawing.Size(118, 16);
+            this.purpose3AreaLabel.Text = "Diện tích";
+            this.purpose3AreaLabel.Visible = false;
+            this.purpose3AreaLabel.Name = "purpose3AreaLabel";
+            this.purpose3AreaLabel.TabIndex = 20;
             // 
-            // SecondResultTextBox
+            // certUse3TextBox
             // 
-            this.SecondResultTextBox.Location = new System.Drawing.Point(748, 118);
-            this.SecondResultTextBox.Size = new System.Drawing.Size(182, 20);
-            this.SecondResultTextBox.Visible = false;
-            this.SecondResultTextBox.Name = "SecondResultTextBox";
-            this.SecondResultTextBox.TabIndex = 23;
-            this.SecondResultTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
+            this.certUse3TextBox.Location = new System.Drawing.Point(748, 118);
+            this.certUse3TextBox.Size = new System.Drawing.Size(182, 20);
+            this.certUse3TextBox.Visible = false;
+            this.certUse3TextBox.Name = "certUse3TextBox";
+            this.certUse3TextBox.TabIndex = 23;
+            this.certUse3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
             // 
-            // captionThree
+            // certUse3Label
             // 
-            this.captionThree.Location = new System.Drawing.Point(628, 121);
-            this.captionThree.Size = new System.Drawing.Size(118, 16);
-            this.captionThree.Text = "MĐ trên GCN";
-            this.captionThree.Visible = false;
-            this.captionThree.Name = "captionThree";
-            this.captionThree.TabIndex = 22;
+            this.certUse3Label.Location = new System.Drawing.Point(628, 121);
+            this.certUse3Label.Size = new System.Drawing.Size(118, 16);
+            this.certUse3Label.Text = "MĐ trên GCN";
+            this.certUse3Label.Visible = false;
+            this.certUse3Label.Name = "certUse3Label";
+            this.certUse3Label.TabIndex = 22;
             // 
-            // doctorLookupPhoneTextBox
+            // plannedPurpose3TextBox
             // 
-            this.doctorLookupPhoneTextBox.Location = new System.Drawing.Point(128, 142);
-            this.doctorLookupPhoneTextBox.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupPhoneTextBox.Visible = false;
-            this.doctorLookupPhoneTextBox.Name = "doctorLookupPhoneTextBox";
-            this.doctorLookupPhoneTextBox.TabIndex = 25;
-            this.doctorLookupPhoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
+            this.plannedPurpose3TextBox.Location = new System.Drawing.Point(128, 142);
+            this.plannedPurpose3TextBox.Size = new System.Drawing.Size(182, 20);
+            this.plannedPurpose3TextBox.Visible = false;
+            this.plannedPurpose3TextBox.Name = "plannedPurpose3TextBox";
+            this.plannedPurpose3TextBox.TabIndex = 25;
+            this.plannedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
             // 
-            // captionFour
+            // plannedPurpose3Label
             // 
-            this.captionFour.Location = new System.Drawing.Point(8, 145);
-            this.captionFour.Size = new System.Drawing.Size(118, 16);
-            this.captionFour.Text = "MĐ quy hoạch";
-            this.captionFour.Visible = false;
-            this.captionFour.Name = "captionFour";
-            this.captionFour.TabIndex = 24;
+            this.plannedPurpose3Label.Location = new System.Drawing.Point(8, 145);
+            this.plannedPurpose3Label.Size = new System.Drawing.Size(118, 16);
+            this.plannedPurpose3Label.Text = "MĐ quy hoạch";
+            this.plannedPurpose3Label.Visible = false;
+            this.plannedPurpose3Label.Name = "plannedPurpose3Label";
+            this.plannedPurpose3Label.TabIndex = 24;
             // 
             // detailedPurpose3TextBox
             // 
@@ -3442,248 +3442,248 @@ namespace LIS
             this.detailedPurpose3TextBox.TabIndex = 27;
             this.detailedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter03);
             // 
-            // captionFive
+            // detailedPurpose3Label
             // 
-            this.captionFive.Location = new System.Drawing.Point(318, 145);
-            this.captionFive.Size = new System.Drawing.Size(118, 16);
-            this.captionFive.Text = "MĐ chi tiết";
-            this.captionFive.Visible = false;
-            this.captionFive.Name = "captionFive";
-            this.captionFive.TabIndex = 26;
+            this.detailedPurpose3Label.Location = new System.Drawing.Point(318, 145);
+            this.detailedPurpose3Label.Size = new System.Drawing.Size(118, 16);
+            this.detailedPurpose3Label.Text = "MĐ chi tiết";
+            this.detailedPurpose3Label.Visible = false;
+            this.detailedPurpose3Label.Name = "detailedPurpose3Label";
+            this.detailedPurpose3Label.TabIndex = 26;
             // 
-            // doctorLookupCodeTextBox
+            // usePeriod3TextBox
             // 
-            this.doctorLookupCodeTextBox.Location = new System.Drawing.Point(748, 142);
-            this.doctorLookupCodeTextBox.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupCodeTextBox.Visible = false;
-            this.doctorLookupCodeTextBox.Name = "doctorLookupCodeTextBox";
-            this.doctorLookupCodeTextBox.TabIndex = 29;
-            this.doctorLookupCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey45);
+            this.usePeriod3TextBox.Location = new System.Drawing.Point(748, 142);
+            this.usePeriod3TextBox.Size = new System.Drawing.Size(182, 20);
+            this.usePeriod3TextBox.Visible = false;
+            this.usePeriod3TextBox.Name = "usePeriod3TextBox";
+            this.usePeriod3TextBox.TabIndex = 29;
+            this.usePeriod3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey45);
             // 
-            // doctorLookupNameLabel
+            // usePeriod3Label
             // 
-            this.doctorLookupNameLabel.Location = new System.Drawing.Point(628, 145);
-            this.doctorLookupNameLabel.Size = new System.Drawing.Size(118, 16);
-            this.doctorLookupNameLabel.Text = "Hạn sử dụng";
-            this.doctorLookupNameLabel.Visible = false;
-            this.doctorLookupNameLabel.Name = "doctorLookupNameLabel";
-            this.doctorLookupNameLabel.TabIndex = 28;
+            this.usePeriod3Label.Location = new System.Drawing.Point(628, 145);
+            this.usePeriod3Label.Size = new System.Drawing.Size(118, 16);
+            this.usePeriod3Label.Text = "Hạn sử dụng";
+            this.usePeriod3Label.Visible = false;
+            this.usePeriod3Label.Name = "usePeriod3Label";
+            this.usePeriod3Label.TabIndex = 28;
             // 
-            // doctorLookupCombo
+            // origin3ComboBox
             // 
-            this.doctorLookupCombo.Location = new System.Drawing.Point(128, 166);
-            this.doctorLookupCombo.Size = new System.Drawing.Size(182, 20);
-            this.doctorLookupCombo.Visible = false;
-            this.doctorLookupCombo.DisplayMember = "NguonGocTat";
-            this.doctorLookupCombo.ValueMember = "NguonGocTat";
-            this.doctorLookupCombo.Name = "doctorLookupCombo";
-            this.doctorLookupCombo.TabIndex = 31;
+            this.origin3ComboBox.Location = new System.Drawing.Point(128, 166);
+            this.origin3ComboBox.Size = new System.Drawing.Size(182, 20);
+            this.origin3ComboBox.Visible = false;
+            this.origin3ComboBox.DisplayMember = "NguonGocTat";
+            this.origin3ComboBox.ValueMember = "NguonGocTat";
+            this.origin3ComboBox.Name = "origin3ComboBox";
+            this.origin3ComboBox.TabIndex = 31;
             // 
-            // doctorLookupActiveCheckBox
+            // origin3Label
             // 
-            this.doctorLookupActiveCheckBox.Location = new System.Drawing.Point(8, 169);
-            this.doctorLookupActiveCheckBox.Size = new System.Drawing.Size(118, 16);
-            this.doctorLookupActiveCheckBox.Text = "Nguồn gốc";
-            this.doctorLookupActiveCheckBox.Visible = false;
-            this.doctorLookupActiveCheckBox.Name = "doctorLookupActiveCheckBox";
-            this.doctorLookupActiveCheckBox.TabIndex = 30;
+            this.origin3Label.Location = new System.Drawing.Point(8, 169);
+            this.origin3Label.Size = new System.Drawing.Size(118, 16);
+            this.origin3Label.Text = "Nguồn gốc";
+            this.origin3Label.Visible = false;
+            this.origin3Label.Name = "origin3Label";
+            this.origin3Label.TabIndex = 30;
             // 
-            // gcnSharedCheck
+            // mainPurpose3CheckBox
             // 
-            this.gcnSharedCheck.Location = new System.Drawing.Point(438, 166);
-            this.gcnSharedCheck.Size = new System.Drawing.Size(20, 20);
-            this.gcnSharedCheck.Visible = false;
-            this.gcnSharedCheck.Name = "gcnSharedCheck";
-            this.gcnSharedCheck.TabIndex = 33;
-            this.gcnSharedCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
+            this.mainPurpose3CheckBox.Location = new System.Drawing.Point(438, 166);
+            this.mainPurpose3CheckBox.Size = new System.Drawing.Size(20, 20);
+            this.mainPurpose3CheckBox.Visible = false;
+            this.mainPurpose3CheckBox.Name = "mainPurpose3CheckBox";
+            this.mainPurpose3CheckBox.TabIndex = 33;
+            this.mainPurpose3CheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
             // 
-            // mainPurposeLabel
+            // mainPurpose3Label
             // 
-            this.mainPurposeLabel.Location = new System.Drawing.Point(318, 169);
-            this.mainPurposeLabel.Size = new System.Drawing.Size(120, 16);
-            this.mainPurposeLabel.Text = "Mục đích chính";
-            this.mainPurposeLabel.Visible = false;
-            this.mainPurposeLabel.Name = "mainPurposeLabel";
-            this.mainPurposeLabel.TabIndex = 32;
+            this.mainPurpose3Label.Location = new System.Drawing.Point(318, 169);
+            this.mainPurpose3Label.Size = new System.Drawing.Size(120, 16);
+            this.mainPurpose3Label.Text = "Mục đích chính";
+            this.mainPurpose3Label.Visible = false;
+            this.mainPurpose3Label.Name = "mainPurpose3Label";
+            this.mainPurpose3Label.TabIndex = 32;
             // 
-            // doctorLookupFlagCheckBox
+            // sharedUse3CheckBox
             // 
-            this.doctorLookupFlagCheckBox.Location = new System.Drawing.Point(748, 166);
-            this.doctorLookupFlagCheckBox.Size = new System.Drawing.Size(20, 20);
-            this.doctorLookupFlagCheckBox.Visible = false;
-            this.doctorLookupFlagCheckBox.Name = "doctorLookupFlagCheckBox";
-            this.doctorLookupFlagCheckBox.TabIndex = 35;
+            this.sharedUse3CheckBox.Location = new System.Drawing.Point(748, 166);
+            this.sharedUse3CheckBox.Size = new System.Drawing.Size(20, 20);
+            this.sharedUse3CheckBox.Visible = false;
+            this.sharedUse3CheckBox.Name = "sharedUse3CheckBox";
+            this.sharedUse3CheckBox.TabIndex = 35;
             // 
-            // doctorLookupFlagLabel
+            // sharedUse3Label
             // 
-            this.doctorLookupFlagLabel.Location = new System.Drawing.Point(628, 169);
-            this.doctorLookupFlagLabel.Size = new System.Drawing.Size(120, 16);
-            this.doctorLookupFlagLabel.Text = "Sử dụng chung";
-            this.doctorLookupFlagLabel.Visible = false;
-            this.doctorLookupFlagLabel.Name = "doctorLookupFlagLabel";
-            this.doctorLookupFlagLabel.TabIndex = 34;
+            this.sharedUse3Label.Location = new System.Drawing.Point(628, 169);
+            this.sharedUse3Label.Size = new System.Drawing.Size(120, 16);
+            this.sharedUse3Label.Text = "Sử dụng chung";
+            this.sharedUse3Label.Visible = false;
+            this.sharedUse3Label.Name = "sharedUse3Label";
+            this.sharedUse3Label.TabIndex = 34;
             // 
-            // actionButton
+            // xpButtonSavePurposes
             // 
-            this.actionButton.Location = new System.Drawing.Point(8, 194);
-            this.actionButton.Size = new System.Drawing.Size(180, 26);
-            this.actionButton.Text = "Lưu mục đích sử dụng";
-            this.actionButton.Visible = false;
-            this.actionButton.Name = "actionButton";
-            this.actionButton.TabIndex = 36;
-            this.actionButton.Click += new System.EventHandler(this.SaveLandUseClick);
+            this.xpButtonSavePurposes.Location = new System.Drawing.Point(8, 194);
+            this.xpButtonSavePurposes.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSavePurposes.Text = "Lưu mục đích sử dụng";
+            this.xpButtonSavePurposes.Visible = false;
+            this.xpButtonSavePurposes.Name = "xpButtonSavePurposes";
+            this.xpButtonSavePurposes.TabIndex = 36;
+            this.xpButtonSavePurposes.Click += new System.EventHandler(this.SaveLandUseClick);
             // 
-            // exportDateTagLabel
+            // splitInfoLabel
             // 
-            this.exportDateTagLabel.Location = new System.Drawing.Point(8, 924);
-            this.exportDateTagLabel.Size = new System.Drawing.Size(300, 18);
-            this.exportDateTagLabel.Text = "Có thông tin tách thửa";
-            this.exportDateTagLabel.Visible = false;
-            this.exportDateTagLabel.Name = "exportDateTagLabel";
-            this.exportDateTagLabel.TabIndex = 158;
+            this.splitInfoLabel.Location = new System.Drawing.Point(8, 924);
+            this.splitInfoLabel.Size = new System.Drawing.Size(300, 18);
+            this.splitInfoLabel.Text = "Có thông tin tách thửa";
+            this.splitInfoLabel.Visible = false;
+            this.splitInfoLabel.Name = "splitInfoLabel";
+            this.splitInfoLabel.TabIndex = 158;
             // 
-            // xpButtonSend
+            // xpButtonNewParcel
             // 
-            this.xpButtonSend.Location = new System.Drawing.Point(8, 946);
-            this.xpButtonSend.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonSend.Text = "Thêm thửa mới";
-            this.xpButtonSend.Name = "xpButtonSend";
-            this.xpButtonSend.TabIndex = 159;
-            this.xpButtonSend.Click += new System.EventHandler(this.ClearEntryClick);
-            this.xpButtonSend.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey26);
+            this.xpButtonNewParcel.Location = new System.Drawing.Point(8, 946);
+            this.xpButtonNewParcel.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonNewParcel.Text = "Thêm thửa mới";
+            this.xpButtonNewParcel.Name = "xpButtonNewParcel";
+            this.xpButtonNewParcel.TabIndex = 159;
+            this.xpButtonNewParcel.Click += new System.EventHandler(this.ClearEntryClick);
+            this.xpButtonNewParcel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey26);
             // 
-            // xpButtonNew
+            // xpButtonSaveParcel
             // 
-            this.xpButtonNew.Location = new System.Drawing.Point(194, 946);
-            this.xpButtonNew.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonNew.Text = "Lưu thửa";
-            this.xpButtonNew.Name = "xpButtonNew";
-            this.xpButtonNew.TabIndex = 160;
-            this.xpButtonNew.Click += new System.EventHandler(this.UpdateParcelClick);
+            this.xpButtonSaveParcel.Location = new System.Drawing.Point(194, 946);
+            this.xpButtonSaveParcel.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSaveParcel.Text = "Lưu thửa";
+            this.xpButtonSaveParcel.Name = "xpButtonSaveParcel";
+            this.xpButtonSaveParcel.TabIndex = 160;
+            this.xpButtonSaveParcel.Click += new System.EventHandler(this.UpdateParcelClick);
             // 
-            // xpButtonClear
+            // xpButtonDeleteParcel
             // 
-            this.xpButtonClear.Location = new System.Drawing.Point(380, 946);
-            this.xpButtonClear.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonClear.Text = "Xóa thửa";
-            this.xpButtonClear.Name = "xpButtonClear";
-            this.xpButtonClear.TabIndex = 161;
-            this.xpButtonClear.Click += new System.EventHandler(this.DeleteParcel);
+            this.xpButtonDeleteParcel.Location = new System.Drawing.Point(380, 946);
+            this.xpButtonDeleteParcel.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonDeleteParcel.Text = "Xóa thửa";
+            this.xpButtonDeleteParcel.Name = "xpButtonDeleteParcel";
+            this.xpButtonDeleteParcel.TabIndex = 161;
+            this.xpButtonDeleteParcel.Click += new System.EventHandler(this.DeleteParcel);
             // 
-            // xpButtonAddTreatment
+            // xpButtonSplitByPurpose
             // 
-            this.xpButtonAddTreatment.Location = new System.Drawing.Point(566, 946);
-            this.xpButtonAddTreatment.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonAddTreatment.Text = "Tách thửa (MĐSD)";
-            this.xpButtonAddTreatment.Name = "xpButtonAddTreatment";
-            this.xpButtonAddTreatment.TabIndex = 162;
-            this.xpButtonAddTreatment.Click += new System.EventHandler(this.SplitParcel);
+            this.xpButtonSplitByPurpose.Location = new System.Drawing.Point(566, 946);
+            this.xpButtonSplitByPurpose.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSplitByPurpose.Text = "Tách thửa (MĐSD)";
+            this.xpButtonSplitByPurpose.Name = "xpButtonSplitByPurpose";
+            this.xpButtonSplitByPurpose.TabIndex = 162;
+            this.xpButtonSplitByPurpose.Click += new System.EventHandler(this.SplitParcel);
             // 
-            // xpButtonEditTreatment
+            // xpButtonSplitMerge
             // 
-            this.xpButtonEditTreatment.Location = new System.Drawing.Point(752, 946);
-            this.xpButtonEditTreatment.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonEditTreatment.Text = "Tách, hợp thửa";
-            this.xpButtonEditTreatment.Name = "xpButtonEditTreatment";
-            this.xpButtonEditTreatment.TabIndex = 163;
-            this.xpButtonEditTreatment.Click += new System.EventHandler(this.OpenSplitMergeParcelClick);
+            this.xpButtonSplitMerge.Location = new System.Drawing.Point(752, 946);
+            this.xpButtonSplitMerge.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSplitMerge.Text = "Tách, hợp thửa";
+            this.xpButtonSplitMerge.Name = "xpButtonSplitMerge";
+            this.xpButtonSplitMerge.TabIndex = 163;
+            this.xpButtonSplitMerge.Click += new System.EventHandler(this.OpenSplitMergeParcelClick);
             // 
-            // xpButtonMisc
+            // xpButtonResidentOpinion
             // 
-            this.xpButtonMisc.Location = new System.Drawing.Point(8, 978);
-            this.xpButtonMisc.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonMisc.Text = "Ý kiến khu dân cư";
-            this.xpButtonMisc.Name = "xpButtonMisc";
-            this.xpButtonMisc.TabIndex = 164;
-            this.xpButtonMisc.Click += new System.EventHandler(this.OnYKienButtonClick);
+            this.xpButtonResidentOpinion.Location = new System.Drawing.Point(8, 978);
+            this.xpButtonResidentOpinion.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonResidentOpinion.Text = "Ý kiến khu dân cư";
+            this.xpButtonResidentOpinion.Name = "xpButtonResidentOpinion";
+            this.xpButtonResidentOpinion.TabIndex = 164;
+            this.xpButtonResidentOpinion.Click += new System.EventHandler(this.OnYKienButtonClick);
             // 
-            // xpButtonResult
+            // xpButtonParcelList
             // 
-            this.xpButtonResult.Location = new System.Drawing.Point(194, 978);
-            this.xpButtonResult.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonResult.Text = "DS nhiều thửa";
-            this.xpButtonResult.Name = "xpButtonResult";
-            this.xpButtonResult.TabIndex = 165;
-            this.xpButtonResult.Click += new System.EventHandler(this.ShowMultiParcelList);
+            this.xpButtonParcelList.Location = new System.Drawing.Point(194, 978);
+            this.xpButtonParcelList.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonParcelList.Text = "DS nhiều thửa";
+            this.xpButtonParcelList.Name = "xpButtonParcelList";
+            this.xpButtonParcelList.TabIndex = 165;
+            this.xpButtonParcelList.Click += new System.EventHandler(this.ShowMultiParcelList);
             // 
-            // xpButtonRefund
+            // xpButtonUsers
             // 
-            this.xpButtonRefund.Location = new System.Drawing.Point(380, 978);
-            this.xpButtonRefund.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonRefund.Text = "Người dùng";
-            this.xpButtonRefund.Name = "xpButtonRefund";
-            this.xpButtonRefund.TabIndex = 166;
-            this.xpButtonRefund.Click += new System.EventHandler(this.OpenUserForm);
+            this.xpButtonUsers.Location = new System.Drawing.Point(380, 978);
+            this.xpButtonUsers.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonUsers.Text = "Người dùng";
+            this.xpButtonUsers.Name = "xpButtonUsers";
+            this.xpButtonUsers.TabIndex = 166;
+            this.xpButtonUsers.Click += new System.EventHandler(this.OpenUserForm);
             // 
-            // xpButtonRefundAll
+            // xpButtonInspectors
             // 
-            this.xpButtonRefundAll.Location = new System.Drawing.Point(566, 978);
-            this.xpButtonRefundAll.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonRefundAll.Text = "Cơ quan kiểm định";
-            this.xpButtonRefundAll.Name = "xpButtonRefundAll";
-            this.xpButtonRefundAll.TabIndex = 167;
-            this.xpButtonRefundAll.Click += new System.EventHandler(this.OpenInspectionUnitForm);
+            this.xpButtonInspectors.Location = new System.Drawing.Point(566, 978);
+            this.xpButtonInspectors.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonInspectors.Text = "Cơ quan kiểm định";
+            this.xpButtonInspectors.Name = "xpButtonInspectors";
+            this.xpButtonInspectors.TabIndex = 167;
+            this.xpButtonInspectors.Click += new System.EventHandler(this.OpenInspectionUnitForm);
             // 
-            // xpButtonRefundOne
+            // xpButtonSurveyors
             // 
-            this.xpButtonRefundOne.Location = new System.Drawing.Point(752, 978);
-            this.xpButtonRefundOne.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonRefundOne.Text = "Đơn vị đo vẽ";
-            this.xpButtonRefundOne.Name = "xpButtonRefundOne";
-            this.xpButtonRefundOne.TabIndex = 168;
-            this.xpButtonRefundOne.Click += new System.EventHandler(this.OpenSurveyUnitForm);
+            this.xpButtonSurveyors.Location = new System.Drawing.Point(752, 978);
+            this.xpButtonSurveyors.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSurveyors.Text = "Đơn vị đo vẽ";
+            this.xpButtonSurveyors.Name = "xpButtonSurveyors";
+            this.xpButtonSurveyors.TabIndex = 168;
+            this.xpButtonSurveyors.Click += new System.EventHandler(this.OpenSurveyUnitForm);
             // 
-            // miscGroup
+            // houseForestGroupBox
             // 
-            this.miscGroup.Controls.Add(this.ExemptCheckBox);
-            this.miscGroup.Controls.Add(this.OptionsGroupBox);
-            this.miscGroup.Controls.Add(this.FirstGroupBox);
-            this.miscGroup.Controls.Add(this.SecondGroupBox);
-            this.miscGroup.Location = new System.Drawing.Point(6, 6);
-            this.miscGroup.Size = new System.Drawing.Size(950, 280);
-            this.miscGroup.Text = "Nhà ở, rừng";
-            this.miscGroup.Name = "miscGroup";
-            this.miscGroup.TabIndex = 0;
+            this.houseForestGroupBox.Controls.Add(this.noHouseCheckBox);
+            this.houseForestGroupBox.Controls.Add(this.forestGroupBox);
+            this.houseForestGroupBox.Controls.Add(this.houseGroupBox);
+            this.houseForestGroupBox.Controls.Add(this.oldHouseGroupBox);
+            this.houseForestGroupBox.Location = new System.Drawing.Point(6, 6);
+            this.houseForestGroupBox.Size = new System.Drawing.Size(950, 280);
+            this.houseForestGroupBox.Text = "Nhà ở, rừng";
+            this.houseForestGroupBox.Name = "houseForestGroupBox";
+            this.houseForestGroupBox.TabIndex = 0;
             // 
-            // ExemptCheckBox
+            // noHouseCheckBox
             // 
-            this.ExemptCheckBox.Location = new System.Drawing.Point(8, 8);
-            this.ExemptCheckBox.Size = new System.Drawing.Size(300, 20);
-            this.ExemptCheckBox.Text = "Không có nhà ở";
-            this.ExemptCheckBox.Name = "ExemptCheckBox";
-            this.ExemptCheckBox.TabIndex = 0;
-            this.ExemptCheckBox.CheckedChanged += new System.EventHandler(this.OnExemptCheckBoxChanged);
+            this.noHouseCheckBox.Location = new System.Drawing.Point(8, 8);
+            this.noHouseCheckBox.Size = new System.Drawing.Size(300, 20);
+            this.noHouseCheckBox.Text = "Không có nhà ở";
+            this.noHouseCheckBox.Name = "noHouseCheckBox";
+            this.noHouseCheckBox.TabIndex = 0;
+            this.noHouseCheckBox.CheckedChanged += new System.EventHandler(this.OnExemptCheckBoxChanged);
             // 
-            // OptionsGroupBox
+            // forestGroupBox
             // 
-            this.OptionsGroupBox.Controls.Add(this.miscExtraLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestChangeInfo);
-            this.OptionsGroupBox.Controls.Add(this.miscResultLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestCertInfoOld);
-            this.OptionsGroupBox.Controls.Add(this.miscStatusLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestFundSource);
-            this.OptionsGroupBox.Controls.Add(this.miscTypeLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestAssignmentRecord);
-            this.OptionsGroupBox.Controls.Add(this.miscFooterLabel);
-            this.OptionsGroupBox.Controls.Add(this.summaryTypeComboBox);
-            this.OptionsGroupBox.Controls.Add(this.miscFooterNoteLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestStatusCode);
-            this.OptionsGroupBox.Controls.Add(this.summaryCheckBox);
-            this.OptionsGroupBox.Controls.Add(this.stateAllocatedCheck);
-            this.OptionsGroupBox.Controls.Add(this.forestSelfFundedCheck);
-            this.OptionsGroupBox.Controls.Add(this.miscFooterOtherLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestArea);
-            this.OptionsGroupBox.Controls.Add(this.miscFooterDateLabel);
-            this.OptionsGroupBox.Controls.Add(this.forestOwnershipTerm);
-            this.OptionsGroupBox.Controls.Add(this.miscFooterTimeLabel);
-            this.OptionsGroupBox.Controls.Add(this.refundBalanceTextBox);
-            this.OptionsGroupBox.Controls.Add(this.miscFooterUserLabel);
-            this.OptionsGroupBox.Controls.Add(this.privateForestArea);
-            this.OptionsGroupBox.Location = new System.Drawing.Point(8, 29);
-            this.OptionsGroupBox.Size = new System.Drawing.Size(930, 90);
-            this.OptionsGroupBox.Text = "Rừng";
-            this.OptionsGroupBox.Name = "OptionsGroupBox";
-            this.OptionsGroupBox.TabIndex = 1;
+            this.forestGroupBox.Controls.Add(this.forestChangeLabel);
+            this.forestGroupBox.Controls.Add(this.forestChangeInfo);
+            this.forestGroupBox.Controls.Add(this.forestCertOldLabel);
+            this.forestGroupBox.Controls.Add(this.forestCertInfoOld);
+            this.forestGroupBox.Controls.Add(this.forestFundSourceLabel);
+            this.forestGroupBox.Controls.Add(this.forestFundSource);
+            this.forestGroupBox.Controls.Add(this.forestAssignmentLabel);
+            this.forestGroupBox.Controls.Add(this.forestAssignmentRecord);
+            this.forestGroupBox.Controls.Add(this.forestStatusLabel);
+            this.forestGroupBox.Controls.Add(this.forestStatusComboBox);
+            this.forestGroupBox.Controls.Add(this.forestStatusCodeLabel);
+            this.forestGroupBox.Controls.Add(this.forestStatusCode);
+            this.forestGroupBox.Controls.Add(this.forestTransferredCheck);
+            this.forestGroupBox.Controls.Add(this.stateAllocatedCheck);
+            this.forestGroupBox.Controls.Add(this.forestSelfFundedCheck);
+            this.forestGroupBox.Controls.Add(this.forestAreaLabel);
+            this.forestGroupBox.Controls.Add(this.forestArea);
+            this.forestGroupBox.Controls.Add(this.forestOwnershipTermLabel);
+            this.forestGroupBox.Controls.Add(this.forestOwnershipTerm);
+            this.forestGroupBox.Controls.Add(this.sharedForestAreaLabel);
+            this.forestGroupBox.Controls.Add(this.sharedForestArea);
+            this.forestGroupBox.Controls.Add(this.privateForestAreaLabel);
+            this.forestGroupBox.Controls.Add(this.privateForestArea);
+            this.forestGroupBox.Location = new System.Drawing.Point(8, 29);
+            this.forestGroupBox.Size = new System.Drawing.Size(930, 90);
+            this.forestGroupBox.Text = "Rừng";
+            this.forestGroupBox.Name = "forestGroupBox";
+            this.forestGroupBox.TabIndex = 1;
             // 
             // forestChangeInfo
             // 
@@ -3692,13 +3692,13 @@ namespace LIS
             this.forestChangeInfo.Name = "forestChangeInfo";
             this.forestChangeInfo.TabIndex = 1;
             // 
-            // miscExtraLabel
+            // forestChangeLabel
             // 
-            this.miscExtraLabel.Location = new System.Drawing.Point(6, 17);
-            this.miscExtraLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscExtraLabel.Text = "Rừng thay đổi";
-            this.miscExtraLabel.Name = "miscExtraLabel";
-            this.miscExtraLabel.TabIndex = 0;
+            this.forestChangeLabel.Location = new System.Drawing.Point(6, 17);
+            this.forestChangeLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestChangeLabel.Text = "Rừng thay đổi";
+            this.forestChangeLabel.Name = "forestChangeLabel";
+            this.forestChangeLabel.TabIndex = 0;
             // 
             // forestCertInfoOld
             // 
@@ -3707,13 +3707,13 @@ namespace LIS
             this.forestCertInfoOld.Name = "forestCertInfoOld";
             this.forestCertInfoOld.TabIndex = 3;
             // 
-            // miscResultLabel
+            // forestCertOldLabel
             // 
-            this.miscResultLabel.Location = new System.Drawing.Point(190, 17);
-            this.miscResultLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscResultLabel.Text = "Rừng GCN cũ";
-            this.miscResultLabel.Name = "miscResultLabel";
-            this.miscResultLabel.TabIndex = 2;
+            this.forestCertOldLabel.Location = new System.Drawing.Point(190, 17);
+            this.forestCertOldLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestCertOldLabel.Text = "Rừng GCN cũ";
+            this.forestCertOldLabel.Name = "forestCertOldLabel";
+            this.forestCertOldLabel.TabIndex = 2;
             // 
             // forestFundSource
             // 
@@ -3722,13 +3722,13 @@ namespace LIS
             this.forestFundSource.Name = "forestFundSource";
             this.forestFundSource.TabIndex = 5;
             // 
-            // miscStatusLabel
+            // forestFundSourceLabel
             // 
-            this.miscStatusLabel.Location = new System.Drawing.Point(374, 17);
-            this.miscStatusLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscStatusLabel.Text = "Nguồn vốn";
-            this.miscStatusLabel.Name = "miscStatusLabel";
-            this.miscStatusLabel.TabIndex = 4;
+            this.forestFundSourceLabel.Location = new System.Drawing.Point(374, 17);
+            this.forestFundSourceLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestFundSourceLabel.Text = "Nguồn vốn";
+            this.forestFundSourceLabel.Name = "forestFundSourceLabel";
+            this.forestFundSourceLabel.TabIndex = 4;
             // 
             // forestAssignmentRecord
             // 
@@ -3737,30 +3737,30 @@ namespace LIS
             this.forestAssignmentRecord.Name = "forestAssignmentRecord";
             this.forestAssignmentRecord.TabIndex = 7;
             // 
-            // miscTypeLabel
+            // forestAssignmentLabel
             // 
-            this.miscTypeLabel.Location = new System.Drawing.Point(558, 17);
-            this.miscTypeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscTypeLabel.Text = "HS giao rừng";
-            this.miscTypeLabel.Name = "miscTypeLabel";
-            this.miscTypeLabel.TabIndex = 6;
+            this.forestAssignmentLabel.Location = new System.Drawing.Point(558, 17);
+            this.forestAssignmentLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestAssignmentLabel.Text = "HS giao rừng";
+            this.forestAssignmentLabel.Name = "forestAssignmentLabel";
+            this.forestAssignmentLabel.TabIndex = 6;
             // 
-            // summaryTypeComboBox
+            // forestStatusComboBox
             // 
-            this.summaryTypeComboBox.Location = new System.Drawing.Point(826, 14);
-            this.summaryTypeComboBox.Size = new System.Drawing.Size(92, 20);
-            this.summaryTypeComboBox.DisplayMember = "TenTrangThaiRung";
-            this.summaryTypeComboBox.ValueMember = "MSTrangThaiRung";
-            this.summaryTypeComboBox.Name = "summaryTypeComboBox";
-            this.summaryTypeComboBox.TabIndex = 9;
+            this.forestStatusComboBox.Location = new System.Drawing.Point(826, 14);
+            this.forestStatusComboBox.Size = new System.Drawing.Size(92, 20);
+            this.forestStatusComboBox.DisplayMember = "TenTrangThaiRung";
+            this.forestStatusComboBox.ValueMember = "MSTrangThaiRung";
+            this.forestStatusComboBox.Name = "forestStatusComboBox";
+            this.forestStatusComboBox.TabIndex = 9;
             // 
-            // miscFooterLabel
+            // forestStatusLabel
             // 
-            this.miscFooterLabel.Location = new System.Drawing.Point(742, 17);
-            this.miscFooterLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterLabel.Text = "Trạng thái";
-            this.miscFooterLabel.Name = "miscFooterLabel";
-            this.miscFooterLabel.TabIndex = 8;
+            this.forestStatusLabel.Location = new System.Drawing.Point(742, 17);
+            this.forestStatusLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestStatusLabel.Text = "Trạng thái";
+            this.forestStatusLabel.Name = "forestStatusLabel";
+            this.forestStatusLabel.TabIndex = 8;
             // 
             // forestStatusCode
             // 
@@ -3769,21 +3769,21 @@ namespace LIS
             this.forestStatusCode.Name = "forestStatusCode";
             this.forestStatusCode.TabIndex = 11;
             // 
-            // miscFooterNoteLabel
+            // forestStatusCodeLabel
             // 
-            this.miscFooterNoteLabel.Location = new System.Drawing.Point(6, 37);
-            this.miscFooterNoteLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterNoteLabel.Text = "Mã TT rừng";
-            this.miscFooterNoteLabel.Name = "miscFooterNoteLabel";
-            this.miscFooterNoteLabel.TabIndex = 10;
+            this.forestStatusCodeLabel.Location = new System.Drawing.Point(6, 37);
+            this.forestStatusCodeLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestStatusCodeLabel.Text = "Mã TT rừng";
+            this.forestStatusCodeLabel.Name = "forestStatusCodeLabel";
+            this.forestStatusCodeLabel.TabIndex = 10;
             // 
-            // summaryCheckBox
+            // forestTransferredCheck
             // 
-            this.summaryCheckBox.Location = new System.Drawing.Point(190, 34);
-            this.summaryCheckBox.Size = new System.Drawing.Size(176, 20);
-            this.summaryCheckBox.Text = "Nhận chuyển quyền";
-            this.summaryCheckBox.Name = "summaryCheckBox";
-            this.summaryCheckBox.TabIndex = 12;
+            this.forestTransferredCheck.Location = new System.Drawing.Point(190, 34);
+            this.forestTransferredCheck.Size = new System.Drawing.Size(176, 20);
+            this.forestTransferredCheck.Text = "Nhận chuyển quyền";
+            this.forestTransferredCheck.Name = "forestTransferredCheck";
+            this.forestTransferredCheck.TabIndex = 12;
             // 
             // stateAllocatedCheck
             // 
@@ -3809,13 +3809,13 @@ namespace LIS
             this.forestArea.TabIndex = 16;
             this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
             // 
-            // miscFooterOtherLabel
+            // forestAreaLabel
             // 
-            this.miscFooterOtherLabel.Location = new System.Drawing.Point(742, 37);
-            this.miscFooterOtherLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterOtherLabel.Text = "DT có rừng";
-            this.miscFooterOtherLabel.Name = "miscFooterOtherLabel";
-            this.miscFooterOtherLabel.TabIndex = 15;
+            this.forestAreaLabel.Location = new System.Drawing.Point(742, 37);
+            this.forestAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestAreaLabel.Text = "DT có rừng";
+            this.forestAreaLabel.Name = "forestAreaLabel";
+            this.forestAreaLabel.TabIndex = 15;
             // 
             // forestOwnershipTerm
             // 
@@ -3824,30 +3824,30 @@ namespace LIS
             this.forestOwnershipTerm.Name = "forestOwnershipTerm";
             this.forestOwnershipTerm.TabIndex = 18;
             // 
-            // miscFooterDateLabel
+            // forestOwnershipTermLabel
             // 
-            this.miscFooterDateLabel.Location = new System.Drawing.Point(6, 57);
-            this.miscFooterDateLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterDateLabel.Text = "Thời hạn SH";
-            this.miscFooterDateLabel.Name = "miscFooterDateLabel";
-            this.miscFooterDateLabel.TabIndex = 17;
+            this.forestOwnershipTermLabel.Location = new System.Drawing.Point(6, 57);
+            this.forestOwnershipTermLabel.Size = new System.Drawing.Size(82, 16);
+            this.forestOwnershipTermLabel.Text = "Thời hạn SH";
+            this.forestOwnershipTermLabel.Name = "forestOwnershipTermLabel";
+            this.forestOwnershipTermLabel.TabIndex = 17;
             // 
-            // refundBalanceTextBox
+            // sharedForestArea
             // 
-            this.refundBalanceTextBox.Location = new System.Drawing.Point(274, 54);
-            this.refundBalanceTextBox.Size = new System.Drawing.Size(92, 20);
-            this.refundBalanceTextBox.Name = "refundBalanceTextBox";
-            this.refundBalanceTextBox.TabIndex = 20;
-            this.refundBalanceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
-            this.refundBalanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetHouseTypeCodeOnEnter);
+            this.sharedForestArea.Location = new System.Drawing.Point(274, 54);
+            this.sharedForestArea.Size = new System.Drawing.Size(92, 20);
+            this.sharedForestArea.Name = "sharedForestArea";
+            this.sharedForestArea.TabIndex = 20;
+            this.sharedForestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
+            this.sharedForestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetHouseTypeCodeOnEnter);
             // 
-            // miscFooterTimeLabel
+            // sharedForestAreaLabel
             // 
-            this.miscFooterTimeLabel.Location = new System.Drawing.Point(190, 57);
-            this.miscFooterTimeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterTimeLabel.Text = "DT rừng chung";
-            this.miscFooterTimeLabel.Name = "miscFooterTimeLabel";
-            this.miscFooterTimeLabel.TabIndex = 19;
+            this.sharedForestAreaLabel.Location = new System.Drawing.Point(190, 57);
+            this.sharedForestAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.sharedForestAreaLabel.Text = "DT rừng chung";
+            this.sharedForestAreaLabel.Name = "sharedForestAreaLabel";
+            this.sharedForestAreaLabel.TabIndex = 19;
             // 
             // privateForestArea
             // 
@@ -3858,47 +3858,47 @@ namespace LIS
             this.privateForestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress12);
             this.privateForestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter01);
             // 
-            // miscFooterUserLabel
+            // privateForestAreaLabel
             // 
-            this.miscFooterUserLabel.Location = new System.Drawing.Point(374, 57);
-            this.miscFooterUserLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterUserLabel.Text = "DT rừng riêng";
-            this.miscFooterUserLabel.Name = "miscFooterUserLabel";
-            this.miscFooterUserLabel.TabIndex = 21;
+            this.privateForestAreaLabel.Location = new System.Drawing.Point(374, 57);
+            this.privateForestAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.privateForestAreaLabel.Text = "DT rừng riêng";
+            this.privateForestAreaLabel.Name = "privateForestAreaLabel";
+            this.privateForestAreaLabel.TabIndex = 21;
             // 
-            // FirstGroupBox
+            // houseGroupBox
             // 
-            this.FirstGroupBox.Controls.Add(this.miscFooterStatusLabel);
-            this.FirstGroupBox.Controls.Add(this.gradeBox);
-            this.FirstGroupBox.Controls.Add(this.miscFooterTypeLabel);
-            this.FirstGroupBox.Controls.Add(this.miscFooterCodeTextBox);
-            this.FirstGroupBox.Controls.Add(this.miscFooterSignLabel);
-            this.FirstGroupBox.Controls.Add(this.completionYear);
-            this.FirstGroupBox.Controls.Add(this.miscFooterCountLabel);
-            this.FirstGroupBox.Controls.Add(this.floorArea);
-            this.FirstGroupBox.Controls.Add(this.miscFooterSizeLabel);
-            this.FirstGroupBox.Controls.Add(this.miscFooterExtraTextBox);
-            this.FirstGroupBox.Controls.Add(this.miscFooterPathLabel);
-            this.FirstGroupBox.Controls.Add(this.miscFooterOtherTextBox);
-            this.FirstGroupBox.Controls.Add(this.stockCodeLabel);
-            this.FirstGroupBox.Controls.Add(this.miscFooterComboBox);
-            this.FirstGroupBox.Controls.Add(this.stockNameLabel);
-            this.FirstGroupBox.Controls.Add(this.billingTaxTextBox);
-            this.FirstGroupBox.Controls.Add(this.stockLocationLabel);
-            this.FirstGroupBox.Controls.Add(this.houseTypeCombo);
-            this.FirstGroupBox.Controls.Add(this.stockQtyLabel);
-            this.FirstGroupBox.Controls.Add(this.miscFooterStatusTextBox);
-            this.FirstGroupBox.Controls.Add(this.stockUnitLabel);
-            this.FirstGroupBox.Controls.Add(this.buildingArea);
-            this.FirstGroupBox.Controls.Add(this.stockLotLabel);
-            this.FirstGroupBox.Controls.Add(this.floorCount);
-            this.FirstGroupBox.Controls.Add(this.stockExpiryLabel);
-            this.FirstGroupBox.Controls.Add(this.houseAddress);
-            this.FirstGroupBox.Location = new System.Drawing.Point(8, 122);
-            this.FirstGroupBox.Size = new System.Drawing.Size(930, 75);
-            this.FirstGroupBox.Text = "Nhà ở";
-            this.FirstGroupBox.Name = "FirstGroupBox";
-            this.FirstGroupBox.TabIndex = 2;
+            this.houseGroupBox.Controls.Add(this.gradeLabel);
+            this.houseGroupBox.Controls.Add(this.gradeBox);
+            this.houseGroupBox.Controls.Add(this.ownershipTermLabel);
+            this.houseGroupBox.Controls.Add(this.ownershipTerm);
+            this.houseGroupBox.Controls.Add(this.completionYearLabel);
+            this.houseGroupBox.Controls.Add(this.completionYear);
+            this.houseGroupBox.Controls.Add(this.floorAreaLabel);
+            this.houseGroupBox.Controls.Add(this.floorArea);
+            this.houseGroupBox.Controls.Add(this.privateOwnershipFormLabel);
+            this.houseGroupBox.Controls.Add(this.privateOwnershipForm);
+            this.houseGroupBox.Controls.Add(this.sharedOwnershipFormLabel);
+            this.houseGroupBox.Controls.Add(this.sharedOwnershipForm);
+            this.houseGroupBox.Controls.Add(this.structureLabel);
+            this.houseGroupBox.Controls.Add(this.structureCombo);
+            this.houseGroupBox.Controls.Add(this.structureCodeLabel);
+            this.houseGroupBox.Controls.Add(this.structureCode);
+            this.houseGroupBox.Controls.Add(this.houseTypeLabel);
+            this.houseGroupBox.Controls.Add(this.houseTypeCombo);
+            this.houseGroupBox.Controls.Add(this.houseTypeCodeLabel);
+            this.houseGroupBox.Controls.Add(this.houseTypeCode);
+            this.houseGroupBox.Controls.Add(this.buildingAreaLabel);
+            this.houseGroupBox.Controls.Add(this.buildingArea);
+            this.houseGroupBox.Controls.Add(this.floorCountLabel);
+            this.houseGroupBox.Controls.Add(this.floorCount);
+            this.houseGroupBox.Controls.Add(this.houseAddressLabel);
+            this.houseGroupBox.Controls.Add(this.houseAddress);
+            this.houseGroupBox.Location = new System.Drawing.Point(8, 122);
+            this.houseGroupBox.Size = new System.Drawing.Size(930, 75);
+            this.houseGroupBox.Text = "Nhà ở";
+            this.houseGroupBox.Name = "houseGroupBox";
+            this.houseGroupBox.TabIndex = 2;
             // 
             // gradeBox
             // 
@@ -3908,29 +3908,29 @@ namespace LIS
             this.gradeBox.TabIndex = 1;
             this.gradeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter03);
             // 
-            // miscFooterStatusLabel
+            // gradeLabel
             // 
-            this.miscFooterStatusLabel.Location = new System.Drawing.Point(6, 17);
-            this.miscFooterStatusLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterStatusLabel.Text = "Cấp hạng";
-            this.miscFooterStatusLabel.Name = "miscFooterStatusLabel";
-            this.miscFooterStatusLabel.TabIndex = 0;
+            this.gradeLabel.Location = new System.Drawing.Point(6, 17);
+            this.gradeLabel.Size = new System.Drawing.Size(82, 16);
+            this.gradeLabel.Text = "Cấp hạng";
+            this.gradeLabel.Name = "gradeLabel";
+            this.gradeLabel.TabIndex = 0;
             // 
-            // miscFooterCodeTextBox
+            // ownershipTerm
             // 
-            this.miscFooterCodeTextBox.Location = new System.Drawing.Point(274, 14);
-            this.miscFooterCodeTextBox.Size = new System.Drawing.Size(92, 20);
-            this.miscFooterCodeTextBox.Name = "miscFooterCodeTextBox";
-            this.miscFooterCodeTextBox.TabIndex = 3;
-            this.miscFooterCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter02);
+            this.ownershipTerm.Location = new System.Drawing.Point(274, 14);
+            this.ownershipTerm.Size = new System.Drawing.Size(92, 20);
+            this.ownershipTerm.Name = "ownershipTerm";
+            this.ownershipTerm.TabIndex = 3;
+            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter02);
             // 
-            // miscFooterTypeLabel
+            // ownershipTermLabel
             // 
-            this.miscFooterTypeLabel.Location = new System.Drawing.Point(190, 17);
-            this.miscFooterTypeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterTypeLabel.Text = "Thời hạn SH";
-            this.miscFooterTypeLabel.Name = "miscFooterTypeLabel";
-            this.miscFooterTypeLabel.TabIndex = 2;
+            this.ownershipTermLabel.Location = new System.Drawing.Point(190, 17);
+            this.ownershipTermLabel.Size = new System.Drawing.Size(82, 16);
+            this.ownershipTermLabel.Text = "Thời hạn SH";
+            this.ownershipTermLabel.Name = "ownershipTermLabel";
+            this.ownershipTermLabel.TabIndex = 2;
             // 
             // completionYear
             // 
@@ -3941,13 +3941,13 @@ namespace LIS
             this.completionYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress13);
             this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter39);
             // 
-            // miscFooterSignLabel
+            // completionYearLabel
             // 
-            this.miscFooterSignLabel.Location = new System.Drawing.Point(374, 17);
-            this.miscFooterSignLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterSignLabel.Text = "Năm h.thành";
-            this.miscFooterSignLabel.Name = "miscFooterSignLabel";
-            this.miscFooterSignLabel.TabIndex = 4;
+            this.completionYearLabel.Location = new System.Drawing.Point(374, 17);
+            this.completionYearLabel.Size = new System.Drawing.Size(82, 16);
+            this.completionYearLabel.Text = "Năm h.thành";
+            this.completionYearLabel.Name = "completionYearLabel";
+            this.completionYearLabel.TabIndex = 4;
             // 
             // floorArea
             // 
@@ -3958,80 +3958,80 @@ namespace LIS
             this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress14);
             this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter41);
             // 
-            // miscFooterCountLabel
+            // floorAreaLabel
             // 
-            this.miscFooterCountLabel.Location = new System.Drawing.Point(558, 17);
-            this.miscFooterCountLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterCountLabel.Text = "DT sàn";
-            this.miscFooterCountLabel.Name = "miscFooterCountLabel";
-            this.miscFooterCountLabel.TabIndex = 6;
+            this.floorAreaLabel.Location = new System.Drawing.Point(558, 17);
+            this.floorAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.floorAreaLabel.Text = "DT sàn";
+            this.floorAreaLabel.Name = "floorAreaLabel";
+            this.floorAreaLabel.TabIndex = 6;
             // 
-            // miscFooterExtraTextBox
+            // privateOwnershipForm
             // 
-            this.miscFooterExtraTextBox.Location = new System.Drawing.Point(826, 14);
-            this.miscFooterExtraTextBox.Size = new System.Drawing.Size(92, 20);
-            this.miscFooterExtraTextBox.Name = "miscFooterExtraTextBox";
-            this.miscFooterExtraTextBox.TabIndex = 9;
-            this.miscFooterExtraTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
+            this.privateOwnershipForm.Location = new System.Drawing.Point(826, 14);
+            this.privateOwnershipForm.Size = new System.Drawing.Size(92, 20);
+            this.privateOwnershipForm.Name = "privateOwnershipForm";
+            this.privateOwnershipForm.TabIndex = 9;
+            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
             // 
-            // miscFooterSizeLabel
+            // privateOwnershipFormLabel
             // 
-            this.miscFooterSizeLabel.Location = new System.Drawing.Point(742, 17);
-            this.miscFooterSizeLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterSizeLabel.Text = "Sở hữu riêng";
-            this.miscFooterSizeLabel.Name = "miscFooterSizeLabel";
-            this.miscFooterSizeLabel.TabIndex = 8;
+            this.privateOwnershipFormLabel.Location = new System.Drawing.Point(742, 17);
+            this.privateOwnershipFormLabel.Size = new System.Drawing.Size(82, 16);
+            this.privateOwnershipFormLabel.Text = "Sở hữu riêng";
+            this.privateOwnershipFormLabel.Name = "privateOwnershipFormLabel";
+            this.privateOwnershipFormLabel.TabIndex = 8;
             // 
-            // miscFooterOtherTextBox
+            // sharedOwnershipForm
             // 
-            this.miscFooterOtherTextBox.Location = new System.Drawing.Point(90, 34);
-            this.miscFooterOtherTextBox.Size = new System.Drawing.Size(92, 20);
-            this.miscFooterOtherTextBox.Name = "miscFooterOtherTextBox";
-            this.miscFooterOtherTextBox.TabIndex = 11;
-            this.miscFooterOtherTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter42);
+            this.sharedOwnershipForm.Location = new System.Drawing.Point(90, 34);
+            this.sharedOwnershipForm.Size = new System.Drawing.Size(92, 20);
+            this.sharedOwnershipForm.Name = "sharedOwnershipForm";
+            this.sharedOwnershipForm.TabIndex = 11;
+            this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter42);
             // 
-            // miscFooterPathLabel
+            // sharedOwnershipFormLabel
             // 
-            this.miscFooterPathLabel.Location = new System.Drawing.Point(6, 37);
-            this.miscFooterPathLabel.Size = new System.Drawing.Size(82, 16);
-            this.miscFooterPathLabel.Text = "Sở hữu chung";
-            this.miscFooterPathLabel.Name = "miscFooterPathLabel";
-            this.miscFooterPathLabel.TabIndex = 10;
+            this.sharedOwnershipFormLabel.Location = new System.Drawing.Point(6, 37);
+            this.sharedOwnershipFormLabel.Size = new System.Drawing.Size(82, 16);
+            this.sharedOwnershipFormLabel.Text = "Sở hữu chung";
+            this.sharedOwnershipFormLabel.Name = "sharedOwnershipFormLabel";
+            this.sharedOwnershipFormLabel.TabIndex = 10;
             // 
-            // miscFooterComboBox
+            // structureCombo
             // 
-            this.miscFooterComboBox.Location = new System.Drawing.Point(274, 34);
-            this.miscFooterComboBox.Size = new System.Drawing.Size(92, 20);
-            this.miscFooterComboBox.DisplayMember = "LoaiKetCau";
-            this.miscFooterComboBox.ValueMember = "MSLoaiKetCau";
-            this.miscFooterComboBox.Name = "miscFooterComboBox";
-            this.miscFooterComboBox.TabIndex = 13;
-            this.miscFooterComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox01);
-            this.miscFooterComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
+            this.structureCombo.Location = new System.Drawing.Point(274, 34);
+            this.structureCombo.Size = new System.Drawing.Size(92, 20);
+            this.structureCombo.DisplayMember = "LoaiKetCau";
+            this.structureCombo.ValueMember = "MSLoaiKetCau";
+            this.structureCombo.Name = "structureCombo";
+            this.structureCombo.TabIndex = 13;
+            this.structureCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox01);
+            this.structureCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
             // 
-            // stockCodeLabel
+            // structureLabel
             // 
-            this.stockCodeLabel.Location = new System.Drawing.Point(190, 37);
-            this.stockCodeLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockCodeLabel.Text = "Kết cấu";
-            this.stockCodeLabel.Name = "stockCodeLabel";
-            this.stockCodeLabel.TabIndex = 12;
+            this.structureLabel.Location = new System.Drawing.Point(190, 37);
+            this.structureLabel.Size = new System.Drawing.Size(82, 16);
+            this.structureLabel.Text = "Kết cấu";
+            this.structureLabel.Name = "structureLabel";
+            this.structureLabel.TabIndex = 12;
             // 
-            // billingTaxTextBox
+            // structureCode
             // 
-            this.billingTaxTextBox.Location = new System.Drawing.Point(458, 34);
-            this.billingTaxTextBox.Size = new System.Drawing.Size(92, 20);
-            this.billingTaxTextBox.Name = "billingTaxTextBox";
-            this.billingTaxTextBox.TabIndex = 15;
-            this.billingTaxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetStructureTypeCodeOnEnter);
+            this.structureCode.Location = new System.Drawing.Point(458, 34);
+            this.structureCode.Size = new System.Drawing.Size(92, 20);
+            this.structureCode.Name = "structureCode";
+            this.structureCode.TabIndex = 15;
+            this.structureCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetStructureTypeCodeOnEnter);
             // 
-            // stockNameLabel
+            // structureCodeLabel
             // 
-            this.stockNameLabel.Location = new System.Drawing.Point(374, 37);
-            this.stockNameLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockNameLabel.Text = "Mã kết cấu";
-            this.stockNameLabel.Name = "stockNameLabel";
-            this.stockNameLabel.TabIndex = 14;
+            this.structureCodeLabel.Location = new System.Drawing.Point(374, 37);
+            this.structureCodeLabel.Size = new System.Drawing.Size(82, 16);
+            this.structureCodeLabel.Text = "Mã kết cấu";
+            this.structureCodeLabel.Name = "structureCodeLabel";
+            this.structureCodeLabel.TabIndex = 14;
             // 
             // houseTypeCombo
             // 
@@ -4044,29 +4044,29 @@ namespace LIS
             this.houseTypeCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox02);
             this.houseTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter36);
             // 
-            // stockLocationLabel
+            // houseTypeLabel
             // 
-            this.stockLocationLabel.Location = new System.Drawing.Point(558, 37);
-            this.stockLocationLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockLocationLabel.Text = "Loại nhà";
-            this.stockLocationLabel.Name = "stockLocationLabel";
-            this.stockLocationLabel.TabIndex = 16;
+            this.houseTypeLabel.Location = new System.Drawing.Point(558, 37);
+            this.houseTypeLabel.Size = new System.Drawing.Size(82, 16);
+            this.houseTypeLabel.Text = "Loại nhà";
+            this.houseTypeLabel.Name = "houseTypeLabel";
+            this.houseTypeLabel.TabIndex = 16;
             // 
-            // miscFooterStatusTextBox
+            // houseTypeCode
             // 
-            this.miscFooterStatusTextBox.Location = new System.Drawing.Point(826, 34);
-            this.miscFooterStatusTextBox.Size = new System.Drawing.Size(92, 20);
-            this.miscFooterStatusTextBox.Name = "miscFooterStatusTextBox";
-            this.miscFooterStatusTextBox.TabIndex = 19;
-            this.miscFooterStatusTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
+            this.houseTypeCode.Location = new System.Drawing.Point(826, 34);
+            this.houseTypeCode.Size = new System.Drawing.Size(92, 20);
+            this.houseTypeCode.Name = "houseTypeCode";
+            this.houseTypeCode.TabIndex = 19;
+            this.houseTypeCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
             // 
-            // stockQtyLabel
+            // houseTypeCodeLabel
             // 
-            this.stockQtyLabel.Location = new System.Drawing.Point(742, 37);
-            this.stockQtyLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockQtyLabel.Text = "Mã loại nhà";
-            this.stockQtyLabel.Name = "stockQtyLabel";
-            this.stockQtyLabel.TabIndex = 18;
+            this.houseTypeCodeLabel.Location = new System.Drawing.Point(742, 37);
+            this.houseTypeCodeLabel.Size = new System.Drawing.Size(82, 16);
+            this.houseTypeCodeLabel.Text = "Mã loại nhà";
+            this.houseTypeCodeLabel.Name = "houseTypeCodeLabel";
+            this.houseTypeCodeLabel.TabIndex = 18;
             // 
             // buildingArea
             // 
@@ -4077,13 +4077,13 @@ namespace LIS
             this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress15);
             this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter34);
             // 
-            // stockUnitLabel
+            // buildingAreaLabel
             // 
-            this.stockUnitLabel.Location = new System.Drawing.Point(6, 57);
-            this.stockUnitLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockUnitLabel.Text = "DT xây dựng";
-            this.stockUnitLabel.Name = "stockUnitLabel";
-            this.stockUnitLabel.TabIndex = 20;
+            this.buildingAreaLabel.Location = new System.Drawing.Point(6, 57);
+            this.buildingAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.buildingAreaLabel.Text = "DT xây dựng";
+            this.buildingAreaLabel.Name = "buildingAreaLabel";
+            this.buildingAreaLabel.TabIndex = 20;
             // 
             // floorCount
             // 
@@ -4094,13 +4094,13 @@ namespace LIS
             this.floorCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler01);
             this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter12);
             // 
-            // stockLotLabel
+            // floorCountLabel
             // 
-            this.stockLotLabel.Location = new System.Drawing.Point(190, 57);
-            this.stockLotLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockLotLabel.Text = "Số tầng";
-            this.stockLotLabel.Name = "stockLotLabel";
-            this.stockLotLabel.TabIndex = 22;
+            this.floorCountLabel.Location = new System.Drawing.Point(190, 57);
+            this.floorCountLabel.Size = new System.Drawing.Size(82, 16);
+            this.floorCountLabel.Text = "Số tầng";
+            this.floorCountLabel.Name = "floorCountLabel";
+            this.floorCountLabel.TabIndex = 22;
             // 
             // houseAddress
             // 
@@ -4110,47 +4110,47 @@ namespace LIS
             this.houseAddress.TabIndex = 25;
             this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyHouseTypeOnEnter);
             // 
-            // stockExpiryLabel
+            // houseAddressLabel
             // 
-            this.stockExpiryLabel.Location = new System.Drawing.Point(374, 57);
-            this.stockExpiryLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockExpiryLabel.Text = "Địa chỉ nhà";
-            this.stockExpiryLabel.Name = "stockExpiryLabel";
-            this.stockExpiryLabel.TabIndex = 24;
+            this.houseAddressLabel.Location = new System.Drawing.Point(374, 57);
+            this.houseAddressLabel.Size = new System.Drawing.Size(82, 16);
+            this.houseAddressLabel.Text = "Địa chỉ nhà";
+            this.houseAddressLabel.Name = "houseAddressLabel";
+            this.houseAddressLabel.TabIndex = 24;
             // 
-            // SecondGroupBox
+            // oldHouseGroupBox
             // 
-            this.SecondGroupBox.Controls.Add(this.stockSupplierLabel);
-            this.SecondGroupBox.Controls.Add(this.oldGradeBox);
-            this.SecondGroupBox.Controls.Add(this.stockCostLabel);
-            this.SecondGroupBox.Controls.Add(this.oldOwnershipTerm);
-            this.SecondGroupBox.Controls.Add(this.stockPriceLabel);
-            this.SecondGroupBox.Controls.Add(this.oldCompletionYear);
-            this.SecondGroupBox.Controls.Add(this.stockTaxLabel);
-            this.SecondGroupBox.Controls.Add(this.oldFloorArea);
-            this.SecondGroupBox.Controls.Add(this.stockDiscountLabel);
-            this.SecondGroupBox.Controls.Add(this.oldPrivateOwnershipForm);
-            this.SecondGroupBox.Controls.Add(this.billingNameLabel);
-            this.SecondGroupBox.Controls.Add(this.oldSharedOwnershipForm);
-            this.SecondGroupBox.Controls.Add(this.billingAddressLabel);
-            this.SecondGroupBox.Controls.Add(this.oldStructureCombo);
-            this.SecondGroupBox.Controls.Add(this.billingPhoneLabel);
-            this.SecondGroupBox.Controls.Add(this.billingCodeTextBox);
-            this.SecondGroupBox.Controls.Add(this.billingEmailLabel);
-            this.SecondGroupBox.Controls.Add(this.oldHouseTypeCombo);
-            this.SecondGroupBox.Controls.Add(this.billingNoteLabel);
-            this.SecondGroupBox.Controls.Add(this.stockNoteTextBox);
-            this.SecondGroupBox.Controls.Add(this.billingBalanceLabel);
-            this.SecondGroupBox.Controls.Add(this.oldBuildingArea);
-            this.SecondGroupBox.Controls.Add(this.billingRateLabel);
-            this.SecondGroupBox.Controls.Add(this.oldHouseAddress);
-            this.SecondGroupBox.Controls.Add(this.billingDiscountLabel);
-            this.SecondGroupBox.Controls.Add(this.billingTotalTextBox);
-            this.SecondGroupBox.Location = new System.Drawing.Point(8, 199);
-            this.SecondGroupBox.Size = new System.Drawing.Size(930, 75);
-            this.SecondGroupBox.Text = "Nhà ở (cũ)";
-            this.SecondGroupBox.Name = "SecondGroupBox";
-            this.SecondGroupBox.TabIndex = 3;
+            this.oldHouseGroupBox.Controls.Add(this.oldGradeLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldGradeBox);
+            this.oldHouseGroupBox.Controls.Add(this.oldOwnershipTermLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldOwnershipTerm);
+            this.oldHouseGroupBox.Controls.Add(this.oldCompletionYearLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldCompletionYear);
+            this.oldHouseGroupBox.Controls.Add(this.oldFloorAreaLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldFloorArea);
+            this.oldHouseGroupBox.Controls.Add(this.oldPrivateOwnershipFormLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldPrivateOwnershipForm);
+            this.oldHouseGroupBox.Controls.Add(this.oldSharedOwnershipFormLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldSharedOwnershipForm);
+            this.oldHouseGroupBox.Controls.Add(this.oldStructureLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldStructureCombo);
+            this.oldHouseGroupBox.Controls.Add(this.oldStructureCodeLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldStructureCode);
+            this.oldHouseGroupBox.Controls.Add(this.oldHouseTypeLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldHouseTypeCombo);
+            this.oldHouseGroupBox.Controls.Add(this.oldHouseTypeCodeLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldHouseTypeCode);
+            this.oldHouseGroupBox.Controls.Add(this.oldBuildingAreaLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldBuildingArea);
+            this.oldHouseGroupBox.Controls.Add(this.oldHouseAddressLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldHouseAddress);
+            this.oldHouseGroupBox.Controls.Add(this.oldFloorCountLabel);
+            this.oldHouseGroupBox.Controls.Add(this.oldFloorCount);
+            this.oldHouseGroupBox.Location = new System.Drawing.Point(8, 199);
+            this.oldHouseGroupBox.Size = new System.Drawing.Size(930, 75);
+            this.oldHouseGroupBox.Text = "Nhà ở (cũ)";
+            this.oldHouseGroupBox.Name = "oldHouseGroupBox";
+            this.oldHouseGroupBox.TabIndex = 3;
             // 
             // oldGradeBox
             // 
@@ -4160,13 +4160,13 @@ namespace LIS
             this.oldGradeBox.TabIndex = 1;
             this.oldGradeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter14);
             // 
-            // stockSupplierLabel
+            // oldGradeLabel
             // 
-            this.stockSupplierLabel.Location = new System.Drawing.Point(6, 17);
-            this.stockSupplierLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockSupplierLabel.Text = "Cấp hạng cũ";
-            this.stockSupplierLabel.Name = "stockSupplierLabel";
-            this.stockSupplierLabel.TabIndex = 0;
+            this.oldGradeLabel.Location = new System.Drawing.Point(6, 17);
+            this.oldGradeLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldGradeLabel.Text = "Cấp hạng cũ";
+            this.oldGradeLabel.Name = "oldGradeLabel";
+            this.oldGradeLabel.TabIndex = 0;
             // 
             // oldOwnershipTerm
             // 
@@ -4176,13 +4176,13 @@ namespace LIS
             this.oldOwnershipTerm.TabIndex = 3;
             this.oldOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter13);
             // 
-            // stockCostLabel
+            // oldOwnershipTermLabel
             // 
-            this.stockCostLabel.Location = new System.Drawing.Point(190, 17);
-            this.stockCostLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockCostLabel.Text = "Thời hạn SH cũ";
-            this.stockCostLabel.Name = "stockCostLabel";
-            this.stockCostLabel.TabIndex = 2;
+            this.oldOwnershipTermLabel.Location = new System.Drawing.Point(190, 17);
+            this.oldOwnershipTermLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldOwnershipTermLabel.Text = "Thời hạn SH cũ";
+            this.oldOwnershipTermLabel.Name = "oldOwnershipTermLabel";
+            this.oldOwnershipTermLabel.TabIndex = 2;
             // 
             // oldCompletionYear
             // 
@@ -4193,13 +4193,13 @@ namespace LIS
             this.oldCompletionYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler02);
             this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter07);
             // 
-            // stockPriceLabel
+            // oldCompletionYearLabel
             // 
-            this.stockPriceLabel.Location = new System.Drawing.Point(374, 17);
-            this.stockPriceLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockPriceLabel.Text = "Năm HTXD cũ";
-            this.stockPriceLabel.Name = "stockPriceLabel";
-            this.stockPriceLabel.TabIndex = 4;
+            this.oldCompletionYearLabel.Location = new System.Drawing.Point(374, 17);
+            this.oldCompletionYearLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldCompletionYearLabel.Text = "Năm HTXD cũ";
+            this.oldCompletionYearLabel.Name = "oldCompletionYearLabel";
+            this.oldCompletionYearLabel.TabIndex = 4;
             // 
             // oldFloorArea
             // 
@@ -4210,13 +4210,13 @@ namespace LIS
             this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler03);
             this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter09);
             // 
-            // stockTaxLabel
+            // oldFloorAreaLabel
             // 
-            this.stockTaxLabel.Location = new System.Drawing.Point(558, 17);
-            this.stockTaxLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockTaxLabel.Text = "DT sàn cũ";
-            this.stockTaxLabel.Name = "stockTaxLabel";
-            this.stockTaxLabel.TabIndex = 6;
+            this.oldFloorAreaLabel.Location = new System.Drawing.Point(558, 17);
+            this.oldFloorAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldFloorAreaLabel.Text = "DT sàn cũ";
+            this.oldFloorAreaLabel.Name = "oldFloorAreaLabel";
+            this.oldFloorAreaLabel.TabIndex = 6;
             // 
             // oldPrivateOwnershipForm
             // 
@@ -4226,13 +4226,13 @@ namespace LIS
             this.oldPrivateOwnershipForm.TabIndex = 9;
             this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter08);
             // 
-            // stockDiscountLabel
+            // oldPrivateOwnershipFormLabel
             // 
-            this.stockDiscountLabel.Location = new System.Drawing.Point(742, 17);
-            this.stockDiscountLabel.Size = new System.Drawing.Size(82, 16);
-            this.stockDiscountLabel.Text = "SH riêng cũ";
-            this.stockDiscountLabel.Name = "stockDiscountLabel";
-            this.stockDiscountLabel.TabIndex = 8;
+            this.oldPrivateOwnershipFormLabel.Location = new System.Drawing.Point(742, 17);
+            this.oldPrivateOwnershipFormLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldPrivateOwnershipFormLabel.Text = "SH riêng cũ";
+            this.oldPrivateOwnershipFormLabel.Name = "oldPrivateOwnershipFormLabel";
+            this.oldPrivateOwnershipFormLabel.TabIndex = 8;
             // 
             // oldSharedOwnershipForm
             // 
@@ -4241,13 +4241,13 @@ namespace LIS
             this.oldSharedOwnershipForm.Name = "oldSharedOwnershipForm";
             this.oldSharedOwnershipForm.TabIndex = 11;
             // 
-            // billingNameLabel
+            // oldSharedOwnershipFormLabel
             // 
-            this.billingNameLabel.Location = new System.Drawing.Point(6, 37);
-            this.billingNameLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingNameLabel.Text = "SH chung cũ";
-            this.billingNameLabel.Name = "billingNameLabel";
-            this.billingNameLabel.TabIndex = 10;
+            this.oldSharedOwnershipFormLabel.Location = new System.Drawing.Point(6, 37);
+            this.oldSharedOwnershipFormLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldSharedOwnershipFormLabel.Text = "SH chung cũ";
+            this.oldSharedOwnershipFormLabel.Name = "oldSharedOwnershipFormLabel";
+            this.oldSharedOwnershipFormLabel.TabIndex = 10;
             // 
             // oldStructureCombo
             // 
@@ -4260,29 +4260,29 @@ namespace LIS
             this.oldStructureCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox04);
             this.oldStructureCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter10);
             // 
-            // billingAddressLabel
+            // oldStructureLabel
             // 
-            this.billingAddressLabel.Location = new System.Drawing.Point(190, 37);
-            this.billingAddressLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingAddressLabel.Text = "Kết cấu cũ";
-            this.billingAddressLabel.Name = "billingAddressLabel";
-            this.billingAddressLabel.TabIndex = 12;
+            this.oldStructureLabel.Location = new System.Drawing.Point(190, 37);
+            this.oldStructureLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldStructureLabel.Text = "Kết cấu cũ";
+            this.oldStructureLabel.Name = "oldStructureLabel";
+            this.oldStructureLabel.TabIndex = 12;
             // 
-            // billingCodeTextBox
+            // oldStructureCode
             // 
-            this.billingCodeTextBox.Location = new System.Drawing.Point(458, 34);
-            this.billingCodeTextBox.Size = new System.Drawing.Size(92, 20);
-            this.billingCodeTextBox.Name = "billingCodeTextBox";
-            this.billingCodeTextBox.TabIndex = 15;
-            this.billingCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter11);
+            this.oldStructureCode.Location = new System.Drawing.Point(458, 34);
+            this.oldStructureCode.Size = new System.Drawing.Size(92, 20);
+            this.oldStructureCode.Name = "oldStructureCode";
+            this.oldStructureCode.TabIndex = 15;
+            this.oldStructureCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter11);
             // 
-            // billingPhoneLabel
+            // oldStructureCodeLabel
             // 
-            this.billingPhoneLabel.Location = new System.Drawing.Point(374, 37);
-            this.billingPhoneLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingPhoneLabel.Text = "Mã kết cấu cũ";
-            this.billingPhoneLabel.Name = "billingPhoneLabel";
-            this.billingPhoneLabel.TabIndex = 14;
+            this.oldStructureCodeLabel.Location = new System.Drawing.Point(374, 37);
+            this.oldStructureCodeLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldStructureCodeLabel.Text = "Mã kết cấu cũ";
+            this.oldStructureCodeLabel.Name = "oldStructureCodeLabel";
+            this.oldStructureCodeLabel.TabIndex = 14;
             // 
             // oldHouseTypeCombo
             // 
@@ -4295,29 +4295,29 @@ namespace LIS
             this.oldHouseTypeCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox03);
             this.oldHouseTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyStructureTypeOnEnter);
             // 
-            // billingEmailLabel
+            // oldHouseTypeLabel
             // 
-            this.billingEmailLabel.Location = new System.Drawing.Point(558, 37);
-            this.billingEmailLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingEmailLabel.Text = "Loại nhà cũ";
-            this.billingEmailLabel.Name = "billingEmailLabel";
-            this.billingEmailLabel.TabIndex = 16;
+            this.oldHouseTypeLabel.Location = new System.Drawing.Point(558, 37);
+            this.oldHouseTypeLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldHouseTypeLabel.Text = "Loại nhà cũ";
+            this.oldHouseTypeLabel.Name = "oldHouseTypeLabel";
+            this.oldHouseTypeLabel.TabIndex = 16;
             // 
-            // stockNoteTextBox
+            // oldHouseTypeCode
             // 
-            this.stockNoteTextBox.Location = new System.Drawing.Point(826, 34);
-            this.stockNoteTextBox.Size = new System.Drawing.Size(92, 20);
-            this.stockNoteTextBox.Name = "stockNoteTextBox";
-            this.stockNoteTextBox.TabIndex = 19;
-            this.stockNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter06);
+            this.oldHouseTypeCode.Location = new System.Drawing.Point(826, 34);
+            this.oldHouseTypeCode.Size = new System.Drawing.Size(92, 20);
+            this.oldHouseTypeCode.Name = "oldHouseTypeCode";
+            this.oldHouseTypeCode.TabIndex = 19;
+            this.oldHouseTypeCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter06);
             // 
-            // billingNoteLabel
+            // oldHouseTypeCodeLabel
             // 
-            this.billingNoteLabel.Location = new System.Drawing.Point(742, 37);
-            this.billingNoteLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingNoteLabel.Text = "Mã loại nhà cũ";
-            this.billingNoteLabel.Name = "billingNoteLabel";
-            this.billingNoteLabel.TabIndex = 18;
+            this.oldHouseTypeCodeLabel.Location = new System.Drawing.Point(742, 37);
+            this.oldHouseTypeCodeLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldHouseTypeCodeLabel.Text = "Mã loại nhà cũ";
+            this.oldHouseTypeCodeLabel.Name = "oldHouseTypeCodeLabel";
+            this.oldHouseTypeCodeLabel.TabIndex = 18;
             // 
             // oldBuildingArea
             // 
@@ -4328,13 +4328,13 @@ namespace LIS
             this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler04);
             this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter04);
             // 
-            // billingBalanceLabel
+            // oldBuildingAreaLabel
             // 
-            this.billingBalanceLabel.Location = new System.Drawing.Point(6, 57);
-            this.billingBalanceLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingBalanceLabel.Text = "DT XD cũ";
-            this.billingBalanceLabel.Name = "billingBalanceLabel";
-            this.billingBalanceLabel.TabIndex = 20;
+            this.oldBuildingAreaLabel.Location = new System.Drawing.Point(6, 57);
+            this.oldBuildingAreaLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldBuildingAreaLabel.Text = "DT XD cũ";
+            this.oldBuildingAreaLabel.Name = "oldBuildingAreaLabel";
+            this.oldBuildingAreaLabel.TabIndex = 20;
             // 
             // oldHouseAddress
             // 
@@ -4344,128 +4344,128 @@ namespace LIS
             this.oldHouseAddress.TabIndex = 23;
             this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter05);
             // 
-            // billingRateLabel
+            // oldHouseAddressLabel
             // 
-            this.billingRateLabel.Location = new System.Drawing.Point(190, 57);
-            this.billingRateLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingRateLabel.Text = "Địa chỉ nhà cũ";
-            this.billingRateLabel.Name = "billingRateLabel";
-            this.billingRateLabel.TabIndex = 22;
+            this.oldHouseAddressLabel.Location = new System.Drawing.Point(190, 57);
+            this.oldHouseAddressLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldHouseAddressLabel.Text = "Địa chỉ nhà cũ";
+            this.oldHouseAddressLabel.Name = "oldHouseAddressLabel";
+            this.oldHouseAddressLabel.TabIndex = 22;
             // 
-            // billingTotalTextBox
+            // oldFloorCount
             // 
-            this.billingTotalTextBox.Location = new System.Drawing.Point(458, 54);
-            this.billingTotalTextBox.Size = new System.Drawing.Size(92, 20);
-            this.billingTotalTextBox.Name = "billingTotalTextBox";
-            this.billingTotalTextBox.TabIndex = 25;
-            this.billingTotalTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler05);
-            this.billingTotalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter18);
+            this.oldFloorCount.Location = new System.Drawing.Point(458, 54);
+            this.oldFloorCount.Size = new System.Drawing.Size(92, 20);
+            this.oldFloorCount.Name = "oldFloorCount";
+            this.oldFloorCount.TabIndex = 25;
+            this.oldFloorCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler05);
+            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter18);
             // 
-            // billingDiscountLabel
+            // oldFloorCountLabel
             // 
-            this.billingDiscountLabel.Location = new System.Drawing.Point(374, 57);
-            this.billingDiscountLabel.Size = new System.Drawing.Size(82, 16);
-            this.billingDiscountLabel.Text = "Số tầng cũ";
-            this.billingDiscountLabel.Name = "billingDiscountLabel";
-            this.billingDiscountLabel.TabIndex = 24;
+            this.oldFloorCountLabel.Location = new System.Drawing.Point(374, 57);
+            this.oldFloorCountLabel.Size = new System.Drawing.Size(82, 16);
+            this.oldFloorCountLabel.Text = "Số tầng cũ";
+            this.oldFloorCountLabel.Name = "oldFloorCountLabel";
+            this.oldFloorCountLabel.TabIndex = 24;
             // 
-            // billingGroup
+            // perennialTreeGroupBox
             // 
-            this.billingGroup.Controls.Add(this.billingDateLabel);
-            this.billingGroup.Controls.Add(this.billingNameTextBox);
-            this.billingGroup.Controls.Add(this.refundLabel);
-            this.billingGroup.Controls.Add(this.billingAddressTextBox);
-            this.billingGroup.Controls.Add(this.refundAmountLabel);
-            this.billingGroup.Controls.Add(this.billingPhoneTextBox);
-            this.billingGroup.Controls.Add(this.refundNoteLabel);
-            this.billingGroup.Controls.Add(this.billingEmailTextBox);
-            this.billingGroup.Controls.Add(this.refundDateLabel);
-            this.billingGroup.Controls.Add(this.billingNoteTextBox);
-            this.billingGroup.Location = new System.Drawing.Point(6, 292);
-            this.billingGroup.Size = new System.Drawing.Size(950, 70);
-            this.billingGroup.Text = "Cây lâu năm";
-            this.billingGroup.Name = "billingGroup";
-            this.billingGroup.TabIndex = 1;
+            this.perennialTreeGroupBox.Controls.Add(this.treeOriginLabel);
+            this.perennialTreeGroupBox.Controls.Add(this.treeOriginTextBox);
+            this.perennialTreeGroupBox.Controls.Add(this.treeTypeLabel);
+            this.perennialTreeGroupBox.Controls.Add(this.treeTypeTextBox);
+            this.perennialTreeGroupBox.Controls.Add(this.treeAreaLabel);
+            this.perennialTreeGroupBox.Controls.Add(this.treeAreaTextBox);
+            this.perennialTreeGroupBox.Controls.Add(this.oldCertTreeLabel);
+            this.perennialTreeGroupBox.Controls.Add(this.oldCertTreeTextBox);
+            this.perennialTreeGroupBox.Controls.Add(this.treeChangeLabel);
+            this.perennialTreeGroupBox.Controls.Add(this.treeChangeTextBox);
+            this.perennialTreeGroupBox.Location = new System.Drawing.Point(6, 292);
+            this.perennialTreeGroupBox.Size = new System.Drawing.Size(950, 70);
+            this.perennialTreeGroupBox.Text = "Cây lâu năm";
+            this.perennialTreeGroupBox.Name = "perennialTreeGroupBox";
+            this.perennialTreeGroupBox.TabIndex = 1;
             // 
-            // billingNameTextBox
+            // treeOriginTextBox
             // 
-            this.billingNameTextBox.Location = new System.Drawing.Point(126, 16);
-            this.billingNameTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingNameTextBox.Name = "billingNameTextBox";
-            this.billingNameTextBox.TabIndex = 1;
-            this.billingNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter17);
+            this.treeOriginTextBox.Location = new System.Drawing.Point(126, 16);
+            this.treeOriginTextBox.Size = new System.Drawing.Size(182, 20);
+            this.treeOriginTextBox.Name = "treeOriginTextBox";
+            this.treeOriginTextBox.TabIndex = 1;
+            this.treeOriginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter17);
             // 
-            // billingDateLabel
+            // treeOriginLabel
             // 
-            this.billingDateLabel.Location = new System.Drawing.Point(6, 19);
-            this.billingDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.billingDateLabel.Text = "Nguồn gốc cây";
-            this.billingDateLabel.Name = "billingDateLabel";
-            this.billingDateLabel.TabIndex = 0;
+            this.treeOriginLabel.Location = new System.Drawing.Point(6, 19);
+            this.treeOriginLabel.Size = new System.Drawing.Size(118, 16);
+            this.treeOriginLabel.Text = "Nguồn gốc cây";
+            this.treeOriginLabel.Name = "treeOriginLabel";
+            this.treeOriginLabel.TabIndex = 0;
             // 
-            // billingAddressTextBox
+            // treeTypeTextBox
             // 
-            this.billingAddressTextBox.Location = new System.Drawing.Point(436, 16);
-            this.billingAddressTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingAddressTextBox.Name = "billingAddressTextBox";
-            this.billingAddressTextBox.TabIndex = 3;
-            this.billingAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter16);
+            this.treeTypeTextBox.Location = new System.Drawing.Point(436, 16);
+            this.treeTypeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.treeTypeTextBox.Name = "treeTypeTextBox";
+            this.treeTypeTextBox.TabIndex = 3;
+            this.treeTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter16);
             // 
-            // refundLabel
+            // treeTypeLabel
             // 
-            this.refundLabel.Location = new System.Drawing.Point(316, 19);
-            this.refundLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundLabel.Text = "Loại cây";
-            this.refundLabel.Name = "refundLabel";
-            this.refundLabel.TabIndex = 2;
+            this.treeTypeLabel.Location = new System.Drawing.Point(316, 19);
+            this.treeTypeLabel.Size = new System.Drawing.Size(118, 16);
+            this.treeTypeLabel.Text = "Loại cây";
+            this.treeTypeLabel.Name = "treeTypeLabel";
+            this.treeTypeLabel.TabIndex = 2;
             // 
-            // billingPhoneTextBox
+            // treeAreaTextBox
             // 
-            this.billingPhoneTextBox.Location = new System.Drawing.Point(746, 16);
-            this.billingPhoneTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingPhoneTextBox.Name = "billingPhoneTextBox";
-            this.billingPhoneTextBox.TabIndex = 5;
-            this.billingPhoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter19);
+            this.treeAreaTextBox.Location = new System.Drawing.Point(746, 16);
+            this.treeAreaTextBox.Size = new System.Drawing.Size(182, 20);
+            this.treeAreaTextBox.Name = "treeAreaTextBox";
+            this.treeAreaTextBox.TabIndex = 5;
+            this.treeAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter19);
             // 
-            // refundAmountLabel
+            // treeAreaLabel
             // 
-            this.refundAmountLabel.Location = new System.Drawing.Point(626, 19);
-            this.refundAmountLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundAmountLabel.Text = "DT có cây";
-            this.refundAmountLabel.Name = "refundAmountLabel";
-            this.refundAmountLabel.TabIndex = 4;
+            this.treeAreaLabel.Location = new System.Drawing.Point(626, 19);
+            this.treeAreaLabel.Size = new System.Drawing.Size(118, 16);
+            this.treeAreaLabel.Text = "DT có cây";
+            this.treeAreaLabel.Name = "treeAreaLabel";
+            this.treeAreaLabel.TabIndex = 4;
             // 
-            // billingEmailTextBox
+            // oldCertTreeTextBox
             // 
-            this.billingEmailTextBox.Location = new System.Drawing.Point(126, 40);
-            this.billingEmailTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingEmailTextBox.Name = "billingEmailTextBox";
-            this.billingEmailTextBox.TabIndex = 7;
-            this.billingEmailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter20);
+            this.oldCertTreeTextBox.Location = new System.Drawing.Point(126, 40);
+            this.oldCertTreeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.oldCertTreeTextBox.Name = "oldCertTreeTextBox";
+            this.oldCertTreeTextBox.TabIndex = 7;
+            this.oldCertTreeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter20);
             // 
-            // refundNoteLabel
+            // oldCertTreeLabel
             // 
-            this.refundNoteLabel.Location = new System.Drawing.Point(6, 43);
-            this.refundNoteLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundNoteLabel.Text = "Cây trên GCN cũ";
-            this.refundNoteLabel.Name = "refundNoteLabel";
-            this.refundNoteLabel.TabIndex = 6;
+            this.oldCertTreeLabel.Location = new System.Drawing.Point(6, 43);
+            this.oldCertTreeLabel.Size = new System.Drawing.Size(118, 16);
+            this.oldCertTreeLabel.Text = "Cây trên GCN cũ";
+            this.oldCertTreeLabel.Name = "oldCertTreeLabel";
+            this.oldCertTreeLabel.TabIndex = 6;
             // 
-            // billingNoteTextBox
+            // treeChangeTextBox
             // 
-            this.billingNoteTextBox.Location = new System.Drawing.Point(436, 40);
-            this.billingNoteTextBox.Size = new System.Drawing.Size(182, 20);
-            this.billingNoteTextBox.Name = "billingNoteTextBox";
-            this.billingNoteTextBox.TabIndex = 9;
-            this.billingNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWithoutKeyCheck);
+            this.treeChangeTextBox.Location = new System.Drawing.Point(436, 40);
+            this.treeChangeTextBox.Size = new System.Drawing.Size(182, 20);
+            this.treeChangeTextBox.Name = "treeChangeTextBox";
+            this.treeChangeTextBox.TabIndex = 9;
+            this.treeChangeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWithoutKeyCheck);
             // 
-            // refundDateLabel
+            // treeChangeLabel
             // 
-            this.refundDateLabel.Location = new System.Drawing.Point(316, 43);
-            this.refundDateLabel.Size = new System.Drawing.Size(118, 16);
-            this.refundDateLabel.Text = "Cây có thay đổi";
-            this.refundDateLabel.Name = "refundDateLabel";
-            this.refundDateLabel.TabIndex = 8;
+            this.treeChangeLabel.Location = new System.Drawing.Point(316, 43);
+            this.treeChangeLabel.Size = new System.Drawing.Size(118, 16);
+            this.treeChangeLabel.Text = "Cây có thay đổi";
+            this.treeChangeLabel.Name = "treeChangeLabel";
+            this.treeChangeLabel.TabIndex = 8;
             // 
             // billingRemarkLabel
             // 
@@ -4475,184 +4475,184 @@ namespace LIS
             this.billingRemarkLabel.Name = "billingRemarkLabel";
             this.billingRemarkLabel.TabIndex = 2;
             // 
-            // xpButtonRemoveTreatment
+            // xpButtonSaveHouse
             // 
-            this.xpButtonRemoveTreatment.Location = new System.Drawing.Point(6, 370);
-            this.xpButtonRemoveTreatment.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonRemoveTreatment.Text = "Lưu nhà ở";
-            this.xpButtonRemoveTreatment.Name = "xpButtonRemoveTreatment";
-            this.xpButtonRemoveTreatment.TabIndex = 3;
-            this.xpButtonRemoveTreatment.Click += new System.EventHandler(this.SaveAreaInformation);
-            this.xpButtonRemoveTreatment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter21);
+            this.xpButtonSaveHouse.Location = new System.Drawing.Point(6, 370);
+            this.xpButtonSaveHouse.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSaveHouse.Text = "Lưu nhà ở";
+            this.xpButtonSaveHouse.Name = "xpButtonSaveHouse";
+            this.xpButtonSaveHouse.TabIndex = 3;
+            this.xpButtonSaveHouse.Click += new System.EventHandler(this.SaveAreaInformation);
+            this.xpButtonSaveHouse.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter21);
             // 
-            // xpButtonBilling
+            // xpButtonSaveForestTrees
             // 
-            this.xpButtonBilling.Location = new System.Drawing.Point(192, 370);
-            this.xpButtonBilling.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonBilling.Text = "Lưu rừng, cây";
-            this.xpButtonBilling.Name = "xpButtonBilling";
-            this.xpButtonBilling.TabIndex = 4;
-            this.xpButtonBilling.Click += new System.EventHandler(this.SaveForestAndPerennialInfo);
+            this.xpButtonSaveForestTrees.Location = new System.Drawing.Point(192, 370);
+            this.xpButtonSaveForestTrees.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSaveForestTrees.Text = "Lưu rừng, cây";
+            this.xpButtonSaveForestTrees.Name = "xpButtonSaveForestTrees";
+            this.xpButtonSaveForestTrees.TabIndex = 4;
+            this.xpButtonSaveForestTrees.Click += new System.EventHandler(this.SaveForestAndPerennialInfo);
             // 
-            // xpButtonReview
+            // xpButtonPrintNewApplication
             // 
-            this.xpButtonReview.Location = new System.Drawing.Point(8, 8);
-            this.xpButtonReview.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonReview.Text = "In đơn cấp mới";
-            this.xpButtonReview.Name = "xpButtonReview";
-            this.xpButtonReview.TabIndex = 0;
-            this.xpButtonReview.Click += new System.EventHandler(this.ShowNewRegistrationReport);
+            this.xpButtonPrintNewApplication.Location = new System.Drawing.Point(8, 8);
+            this.xpButtonPrintNewApplication.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonPrintNewApplication.Text = "In đơn cấp mới";
+            this.xpButtonPrintNewApplication.Name = "xpButtonPrintNewApplication";
+            this.xpButtonPrintNewApplication.TabIndex = 0;
+            this.xpButtonPrintNewApplication.Click += new System.EventHandler(this.ShowNewRegistrationReport);
             // 
-            // xpButtonMoveDown
+            // xpButtonPrintReissueApplication
             // 
-            this.xpButtonMoveDown.Location = new System.Drawing.Point(234, 8);
-            this.xpButtonMoveDown.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonMoveDown.Text = "In đơn cấp đổi";
-            this.xpButtonMoveDown.Name = "xpButtonMoveDown";
-            this.xpButtonMoveDown.TabIndex = 1;
-            this.xpButtonMoveDown.Click += new System.EventHandler(this.ShowChangeRegistrationReport);
+            this.xpButtonPrintReissueApplication.Location = new System.Drawing.Point(234, 8);
+            this.xpButtonPrintReissueApplication.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonPrintReissueApplication.Text = "In đơn cấp đổi";
+            this.xpButtonPrintReissueApplication.Name = "xpButtonPrintReissueApplication";
+            this.xpButtonPrintReissueApplication.TabIndex = 1;
+            this.xpButtonPrintReissueApplication.Click += new System.EventHandler(this.ShowChangeRegistrationReport);
             // 
-            // xpButtonMoveUp
+            // xpButtonPrintChangeApplication
             // 
-            this.xpButtonMoveUp.Location = new System.Drawing.Point(460, 8);
-            this.xpButtonMoveUp.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonMoveUp.Text = "In đơn biến động";
-            this.xpButtonMoveUp.Name = "xpButtonMoveUp";
-            this.xpButtonMoveUp.TabIndex = 2;
-            this.xpButtonMoveUp.Click += new System.EventHandler(this.PrintFluctuationReport);
+            this.xpButtonPrintChangeApplication.Location = new System.Drawing.Point(460, 8);
+            this.xpButtonPrintChangeApplication.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonPrintChangeApplication.Text = "In đơn biến động";
+            this.xpButtonPrintChangeApplication.Name = "xpButtonPrintChangeApplication";
+            this.xpButtonPrintChangeApplication.TabIndex = 2;
+            this.xpButtonPrintChangeApplication.Click += new System.EventHandler(this.PrintFluctuationReport);
             // 
-            // xpButtonPrint
+            // xpButtonPrintApplicationAndDeclaration
             // 
-            this.xpButtonPrint.Location = new System.Drawing.Point(8, 44);
-            this.xpButtonPrint.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonPrint.Text = "In đơn và phiếu";
-            this.xpButtonPrint.Name = "xpButtonPrint";
-            this.xpButtonPrint.TabIndex = 3;
-            this.xpButtonPrint.Click += new System.EventHandler(this.PrintDeclarationReports);
+            this.xpButtonPrintApplicationAndDeclaration.Location = new System.Drawing.Point(8, 44);
+            this.xpButtonPrintApplicationAndDeclaration.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonPrintApplicationAndDeclaration.Text = "In đơn và phiếu";
+            this.xpButtonPrintApplicationAndDeclaration.Name = "xpButtonPrintApplicationAndDeclaration";
+            this.xpButtonPrintApplicationAndDeclaration.TabIndex = 3;
+            this.xpButtonPrintApplicationAndDeclaration.Click += new System.EventHandler(this.PrintDeclarationReports);
             // 
-            // xpButtonPay
+            // xpButtonPrintAppraisalSlip
             // 
-            this.xpButtonPay.Location = new System.Drawing.Point(234, 44);
-            this.xpButtonPay.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonPay.Text = "In phiếu thẩm định";
-            this.xpButtonPay.Name = "xpButtonPay";
-            this.xpButtonPay.TabIndex = 4;
-            this.xpButtonPay.Click += new System.EventHandler(this.PrintAppraisalSlipClick);
+            this.xpButtonPrintAppraisalSlip.Location = new System.Drawing.Point(234, 44);
+            this.xpButtonPrintAppraisalSlip.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonPrintAppraisalSlip.Text = "In phiếu thẩm định";
+            this.xpButtonPrintAppraisalSlip.Name = "xpButtonPrintAppraisalSlip";
+            this.xpButtonPrintAppraisalSlip.TabIndex = 4;
+            this.xpButtonPrintAppraisalSlip.Click += new System.EventHandler(this.PrintAppraisalSlipClick);
             // 
-            // xpButtonRefundApprove
+            // xpButtonRegistrationNotice
             // 
-            this.xpButtonRefundApprove.Location = new System.Drawing.Point(8, 92);
-            this.xpButtonRefundApprove.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundApprove.Text = "Thông báo đăng ký";
-            this.xpButtonRefundApprove.Name = "xpButtonRefundApprove";
-            this.xpButtonRefundApprove.TabIndex = 5;
-            this.xpButtonRefundApprove.Click += new System.EventHandler(this.RunPrimaryAction);
+            this.xpButtonRegistrationNotice.Location = new System.Drawing.Point(8, 92);
+            this.xpButtonRegistrationNotice.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonRegistrationNotice.Text = "Thông báo đăng ký";
+            this.xpButtonRegistrationNotice.Name = "xpButtonRegistrationNotice";
+            this.xpButtonRegistrationNotice.TabIndex = 5;
+            this.xpButtonRegistrationNotice.Click += new System.EventHandler(this.RunPrimaryAction);
             // 
-            // xpButtonRefundReject
+            // xpButtonTransferNotice
             // 
-            this.xpButtonRefundReject.Location = new System.Drawing.Point(234, 92);
-            this.xpButtonRefundReject.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundReject.Text = "Thông báo chuyển quyền";
-            this.xpButtonRefundReject.Name = "xpButtonRefundReject";
-            this.xpButtonRefundReject.TabIndex = 6;
-            this.xpButtonRefundReject.Click += new System.EventHandler(this.InvokeSecondaryAction);
+            this.xpButtonTransferNotice.Location = new System.Drawing.Point(234, 92);
+            this.xpButtonTransferNotice.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonTransferNotice.Text = "Thông báo chuyển quyền";
+            this.xpButtonTransferNotice.Name = "xpButtonTransferNotice";
+            this.xpButtonTransferNotice.TabIndex = 6;
+            this.xpButtonTransferNotice.Click += new System.EventHandler(this.InvokeSecondaryAction);
             // 
-            // xpButtonRefundReview
+            // xpButtonReissueNotice
             // 
-            this.xpButtonRefundReview.Location = new System.Drawing.Point(460, 92);
-            this.xpButtonRefundReview.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundReview.Text = "Thông báo cấp đổi";
-            this.xpButtonRefundReview.Name = "xpButtonRefundReview";
-            this.xpButtonRefundReview.TabIndex = 7;
-            this.xpButtonRefundReview.Click += new System.EventHandler(this.ForwardClickAction);
+            this.xpButtonReissueNotice.Location = new System.Drawing.Point(460, 92);
+            this.xpButtonReissueNotice.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonReissueNotice.Text = "Thông báo cấp đổi";
+            this.xpButtonReissueNotice.Name = "xpButtonReissueNotice";
+            this.xpButtonReissueNotice.TabIndex = 7;
+            this.xpButtonReissueNotice.Click += new System.EventHandler(this.ForwardClickAction);
             // 
-            // xpButtonRefundCancel
+            // xpButtonPurposeChangeNotice
             // 
-            this.xpButtonRefundCancel.Location = new System.Drawing.Point(8, 128);
-            this.xpButtonRefundCancel.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundCancel.Text = "Thông báo chuyển mục đích";
-            this.xpButtonRefundCancel.Name = "xpButtonRefundCancel";
-            this.xpButtonRefundCancel.TabIndex = 8;
-            this.xpButtonRefundCancel.Click += new System.EventHandler(this.InvokeTertiaryAction);
+            this.xpButtonPurposeChangeNotice.Location = new System.Drawing.Point(8, 128);
+            this.xpButtonPurposeChangeNotice.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonPurposeChangeNotice.Text = "Thông báo chuyển mục đích";
+            this.xpButtonPurposeChangeNotice.Name = "xpButtonPurposeChangeNotice";
+            this.xpButtonPurposeChangeNotice.TabIndex = 8;
+            this.xpButtonPurposeChangeNotice.Click += new System.EventHandler(this.InvokeTertiaryAction);
             // 
-            // xpButtonRefundSave
+            // xpButtonSubmission
             // 
-            this.xpButtonRefundSave.Location = new System.Drawing.Point(234, 128);
-            this.xpButtonRefundSave.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundSave.Text = "Tờ trình";
-            this.xpButtonRefundSave.Name = "xpButtonRefundSave";
-            this.xpButtonRefundSave.TabIndex = 9;
-            this.xpButtonRefundSave.Click += new System.EventHandler(this.OnYesClick);
+            this.xpButtonSubmission.Location = new System.Drawing.Point(234, 128);
+            this.xpButtonSubmission.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonSubmission.Text = "Tờ trình";
+            this.xpButtonSubmission.Name = "xpButtonSubmission";
+            this.xpButtonSubmission.TabIndex = 9;
+            this.xpButtonSubmission.Click += new System.EventHandler(this.OnYesClick);
             // 
-            // xpButtonRefundPrint
+            // xpButtonDecision
             // 
-            this.xpButtonRefundPrint.Location = new System.Drawing.Point(460, 128);
-            this.xpButtonRefundPrint.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundPrint.Text = "Quyết định";
-            this.xpButtonRefundPrint.Name = "xpButtonRefundPrint";
-            this.xpButtonRefundPrint.TabIndex = 10;
-            this.xpButtonRefundPrint.Click += new System.EventHandler(this.OnNoClick);
+            this.xpButtonDecision.Location = new System.Drawing.Point(460, 128);
+            this.xpButtonDecision.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonDecision.Text = "Quyết định";
+            this.xpButtonDecision.Name = "xpButtonDecision";
+            this.xpButtonDecision.TabIndex = 10;
+            this.xpButtonDecision.Click += new System.EventHandler(this.OnNoClick);
             // 
-            // xpButtonRefundNext
+            // xpButtonTransferSlip
             // 
-            this.xpButtonRefundNext.Location = new System.Drawing.Point(8, 164);
-            this.xpButtonRefundNext.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundNext.Text = "Phiếu chuyển thông tin địa chính";
-            this.xpButtonRefundNext.Name = "xpButtonRefundNext";
-            this.xpButtonRefundNext.TabIndex = 11;
-            this.xpButtonRefundNext.Click += new System.EventHandler(this.PrintTransferSlip);
+            this.xpButtonTransferSlip.Location = new System.Drawing.Point(8, 164);
+            this.xpButtonTransferSlip.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonTransferSlip.Text = "Phiếu chuyển thông tin địa chính";
+            this.xpButtonTransferSlip.Name = "xpButtonTransferSlip";
+            this.xpButtonTransferSlip.TabIndex = 11;
+            this.xpButtonTransferSlip.Click += new System.EventHandler(this.PrintTransferSlip);
             // 
-            // xpButtonRefundPrevious
+            // xpButtonApprovalMinutes
             // 
-            this.xpButtonRefundPrevious.Location = new System.Drawing.Point(234, 164);
-            this.xpButtonRefundPrevious.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonRefundPrevious.Text = "Biên bản xét duyệt";
-            this.xpButtonRefundPrevious.Name = "xpButtonRefundPrevious";
-            this.xpButtonRefundPrevious.TabIndex = 12;
-            this.xpButtonRefundPrevious.Click += new System.EventHandler(this.PrintMinutesButtonClick);
+            this.xpButtonApprovalMinutes.Location = new System.Drawing.Point(234, 164);
+            this.xpButtonApprovalMinutes.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonApprovalMinutes.Text = "Biên bản xét duyệt";
+            this.xpButtonApprovalMinutes.Name = "xpButtonApprovalMinutes";
+            this.xpButtonApprovalMinutes.TabIndex = 12;
+            this.xpButtonApprovalMinutes.Click += new System.EventHandler(this.PrintMinutesButtonClick);
             // 
-            // xpButtonExportAll
+            // xpButtonExportHandover
             // 
-            this.xpButtonExportAll.Location = new System.Drawing.Point(8, 224);
-            this.xpButtonExportAll.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonExportAll.Text = "Xuất giao nhận diện tích (Excel)";
-            this.xpButtonExportAll.Name = "xpButtonExportAll";
-            this.xpButtonExportAll.TabIndex = 13;
-            this.xpButtonExportAll.Click += new System.EventHandler(this.RouteByProvinceCode);
+            this.xpButtonExportHandover.Location = new System.Drawing.Point(8, 224);
+            this.xpButtonExportHandover.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonExportHandover.Text = "Xuất giao nhận diện tích (Excel)";
+            this.xpButtonExportHandover.Name = "xpButtonExportHandover";
+            this.xpButtonExportHandover.TabIndex = 13;
+            this.xpButtonExportHandover.Click += new System.EventHandler(this.RouteByProvinceCode);
             // 
-            // xpButtonExportStart
+            // xpButtonExportAreaByOwner
             // 
-            this.xpButtonExportStart.Location = new System.Drawing.Point(234, 224);
-            this.xpButtonExportStart.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonExportStart.Text = "Xuất diện tích theo chủ (Excel)";
-            this.xpButtonExportStart.Name = "xpButtonExportStart";
-            this.xpButtonExportStart.TabIndex = 14;
-            this.xpButtonExportStart.Click += new System.EventHandler(this.RunCancelAction);
+            this.xpButtonExportAreaByOwner.Location = new System.Drawing.Point(234, 224);
+            this.xpButtonExportAreaByOwner.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonExportAreaByOwner.Text = "Xuất diện tích theo chủ (Excel)";
+            this.xpButtonExportAreaByOwner.Name = "xpButtonExportAreaByOwner";
+            this.xpButtonExportAreaByOwner.TabIndex = 14;
+            this.xpButtonExportAreaByOwner.Click += new System.EventHandler(this.RunCancelAction);
             // 
-            // xpButtonExportStop
+            // xpButtonExportApprovalList
             // 
-            this.xpButtonExportStop.Location = new System.Drawing.Point(460, 224);
-            this.xpButtonExportStop.Size = new System.Drawing.Size(220, 30);
-            this.xpButtonExportStop.Text = "Xuất danh sách xét duyệt (Excel)";
-            this.xpButtonExportStop.Name = "xpButtonExportStop";
-            this.xpButtonExportStop.TabIndex = 15;
-            this.xpButtonExportStop.Click += new System.EventHandler(this.OnCancelClick);
+            this.xpButtonExportApprovalList.Location = new System.Drawing.Point(460, 224);
+            this.xpButtonExportApprovalList.Size = new System.Drawing.Size(220, 30);
+            this.xpButtonExportApprovalList.Text = "Xuất danh sách xét duyệt (Excel)";
+            this.xpButtonExportApprovalList.Name = "xpButtonExportApprovalList";
+            this.xpButtonExportApprovalList.TabIndex = 15;
+            this.xpButtonExportApprovalList.Click += new System.EventHandler(this.OnCancelClick);
             // 
-            // resultGroup
+            // scannedPapersGroupBox
             // 
-            this.resultGroup.Controls.Add(this.paperGrid);
-            this.resultGroup.Controls.Add(this.billingRefLabel);
-            this.resultGroup.Controls.Add(this.refundStatusLabel);
-            this.resultGroup.Controls.Add(this.resultTextBox);
-            this.resultGroup.Controls.Add(this.xpButtonExportFolder);
-            this.resultGroup.Controls.Add(this.statusGroup);
-            this.resultGroup.Controls.Add(this.genderGroup);
-            this.resultGroup.Controls.Add(this.xpButtonExportDone);
-            this.resultGroup.Location = new System.Drawing.Point(6, 6);
-            this.resultGroup.Size = new System.Drawing.Size(950, 560);
-            this.resultGroup.Text = "Hồ sơ quét";
-            this.resultGroup.Name = "resultGroup";
-            this.resultGroup.TabIndex = 0;
+            this.scannedPapersGroupBox.Controls.Add(this.paperGrid);
+            this.scannedPapersGroupBox.Controls.Add(this.billingRefLabel);
+            this.scannedPapersGroupBox.Controls.Add(this.scanFolderLabel);
+            this.scannedPapersGroupBox.Controls.Add(this.scanFolderTextBox);
+            this.scannedPapersGroupBox.Controls.Add(this.xpButtonChooseScanFolder);
+            this.scannedPapersGroupBox.Controls.Add(this.subFolderGroupBox);
+            this.scannedPapersGroupBox.Controls.Add(this.serialInFileNameGroupBox);
+            this.scannedPapersGroupBox.Controls.Add(this.xpButtonSaveScans);
+            this.scannedPapersGroupBox.Location = new System.Drawing.Point(6, 6);
+            this.scannedPapersGroupBox.Size = new System.Drawing.Size(950, 560);
+            this.scannedPapersGroupBox.Text = "Hồ sơ quét";
+            this.scannedPapersGroupBox.Name = "scannedPapersGroupBox";
+            this.scannedPapersGroupBox.TabIndex = 0;
             // 
             // paperGrid
             // 
@@ -4670,93 +4670,93 @@ namespace LIS
             this.billingRefLabel.Name = "billingRefLabel";
             this.billingRefLabel.TabIndex = 1;
             // 
-            // resultTextBox
+            // scanFolderTextBox
             // 
-            this.resultTextBox.Location = new System.Drawing.Point(148, 430);
-            this.resultTextBox.Size = new System.Drawing.Size(472, 20);
-            this.resultTextBox.Name = "resultTextBox";
-            this.resultTextBox.TabIndex = 3;
+            this.scanFolderTextBox.Location = new System.Drawing.Point(148, 430);
+            this.scanFolderTextBox.Size = new System.Drawing.Size(472, 20);
+            this.scanFolderTextBox.Name = "scanFolderTextBox";
+            this.scanFolderTextBox.TabIndex = 3;
             // 
-            // refundStatusLabel
+            // scanFolderLabel
             // 
-            this.refundStatusLabel.Location = new System.Drawing.Point(8, 433);
-            this.refundStatusLabel.Size = new System.Drawing.Size(138, 16);
-            this.refundStatusLabel.Text = "Thư mục hồ sơ quét";
-            this.refundStatusLabel.Name = "refundStatusLabel";
-            this.refundStatusLabel.TabIndex = 2;
+            this.scanFolderLabel.Location = new System.Drawing.Point(8, 433);
+            this.scanFolderLabel.Size = new System.Drawing.Size(138, 16);
+            this.scanFolderLabel.Text = "Thư mục hồ sơ quét";
+            this.scanFolderLabel.Name = "scanFolderLabel";
+            this.scanFolderLabel.TabIndex = 2;
             // 
-            // xpButtonExportFolder
+            // xpButtonChooseScanFolder
             // 
-            this.xpButtonExportFolder.Location = new System.Drawing.Point(640, 426);
-            this.xpButtonExportFolder.Size = new System.Drawing.Size(140, 26);
-            this.xpButtonExportFolder.Text = "Chọn thư mục";
-            this.xpButtonExportFolder.Name = "xpButtonExportFolder";
-            this.xpButtonExportFolder.TabIndex = 4;
-            this.xpButtonExportFolder.Click += new System.EventHandler(this.ChooseStorageFolder);
-            this.xpButtonExportFolder.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey25);
+            this.xpButtonChooseScanFolder.Location = new System.Drawing.Point(640, 426);
+            this.xpButtonChooseScanFolder.Size = new System.Drawing.Size(140, 26);
+            this.xpButtonChooseScanFolder.Text = "Chọn thư mục";
+            this.xpButtonChooseScanFolder.Name = "xpButtonChooseScanFolder";
+            this.xpButtonChooseScanFolder.TabIndex = 4;
+            this.xpButtonChooseScanFolder.Click += new System.EventHandler(this.ChooseStorageFolder);
+            this.xpButtonChooseScanFolder.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey25);
             // 
-            // statusGroup
+            // subFolderGroupBox
             // 
-            this.statusGroup.Controls.Add(this.activeRadioButton);
-            this.statusGroup.Controls.Add(this.inactiveRadioButton);
-            this.statusGroup.Location = new System.Drawing.Point(8, 460);
-            this.statusGroup.Size = new System.Drawing.Size(400, 50);
-            this.statusGroup.Text = "Thư mục con theo thửa";
-            this.statusGroup.Name = "statusGroup";
-            this.statusGroup.TabIndex = 5;
+            this.subFolderGroupBox.Controls.Add(this.subFolderYesRadioButton);
+            this.subFolderGroupBox.Controls.Add(this.subFolderNoRadioButton);
+            this.subFolderGroupBox.Location = new System.Drawing.Point(8, 460);
+            this.subFolderGroupBox.Size = new System.Drawing.Size(400, 50);
+            this.subFolderGroupBox.Text = "Thư mục con theo thửa";
+            this.subFolderGroupBox.Name = "subFolderGroupBox";
+            this.subFolderGroupBox.TabIndex = 5;
             // 
-            // activeRadioButton
+            // subFolderYesRadioButton
             // 
-            this.activeRadioButton.Location = new System.Drawing.Point(10, 20);
-            this.activeRadioButton.Size = new System.Drawing.Size(120, 20);
-            this.activeRadioButton.Text = "Có";
-            this.activeRadioButton.Name = "activeRadioButton";
-            this.activeRadioButton.TabIndex = 0;
+            this.subFolderYesRadioButton.Location = new System.Drawing.Point(10, 20);
+            this.subFolderYesRadioButton.Size = new System.Drawing.Size(120, 20);
+            this.subFolderYesRadioButton.Text = "Có";
+            this.subFolderYesRadioButton.Name = "subFolderYesRadioButton";
+            this.subFolderYesRadioButton.TabIndex = 0;
             // 
-            // inactiveRadioButton
+            // subFolderNoRadioButton
             // 
-            this.inactiveRadioButton.Location = new System.Drawing.Point(140, 20);
-            this.inactiveRadioButton.Size = new System.Drawing.Size(120, 20);
-            this.inactiveRadioButton.Text = "Không";
-            this.inactiveRadioButton.Name = "inactiveRadioButton";
-            this.inactiveRadioButton.TabIndex = 1;
+            this.subFolderNoRadioButton.Location = new System.Drawing.Point(140, 20);
+            this.subFolderNoRadioButton.Size = new System.Drawing.Size(120, 20);
+            this.subFolderNoRadioButton.Text = "Không";
+            this.subFolderNoRadioButton.Name = "subFolderNoRadioButton";
+            this.subFolderNoRadioButton.TabIndex = 1;
             // 
-            // genderGroup
+            // serialInFileNameGroupBox
             // 
-            this.genderGroup.Controls.Add(this.maleRadioButton);
-            this.genderGroup.Controls.Add(this.femaleRadioButton);
-            this.genderGroup.Location = new System.Drawing.Point(420, 460);
-            this.genderGroup.Size = new System.Drawing.Size(400, 50);
-            this.genderGroup.Text = "Tên file kèm số phát hành";
-            this.genderGroup.Name = "genderGroup";
-            this.genderGroup.TabIndex = 6;
+            this.serialInFileNameGroupBox.Controls.Add(this.serialInFileNameYesRadioButton);
+            this.serialInFileNameGroupBox.Controls.Add(this.serialInFileNameNoRadioButton);
+            this.serialInFileNameGroupBox.Location = new System.Drawing.Point(420, 460);
+            this.serialInFileNameGroupBox.Size = new System.Drawing.Size(400, 50);
+            this.serialInFileNameGroupBox.Text = "Tên file kèm số phát hành";
+            this.serialInFileNameGroupBox.Name = "serialInFileNameGroupBox";
+            this.serialInFileNameGroupBox.TabIndex = 6;
             // 
-            // maleRadioButton
+            // serialInFileNameYesRadioButton
             // 
-            this.maleRadioButton.Location = new System.Drawing.Point(10, 20);
-            this.maleRadioButton.Size = new System.Drawing.Size(120, 20);
-            this.maleRadioButton.Text = "Có";
-            this.maleRadioButton.Name = "maleRadioButton";
-            this.maleRadioButton.TabIndex = 0;
+            this.serialInFileNameYesRadioButton.Location = new System.Drawing.Point(10, 20);
+            this.serialInFileNameYesRadioButton.Size = new System.Drawing.Size(120, 20);
+            this.serialInFileNameYesRadioButton.Text = "Có";
+            this.serialInFileNameYesRadioButton.Name = "serialInFileNameYesRadioButton";
+            this.serialInFileNameYesRadioButton.TabIndex = 0;
             // 
-            // femaleRadioButton
+            // serialInFileNameNoRadioButton
             // 
-            this.femaleRadioButton.Location = new System.Drawing.Point(140, 20);
-            this.femaleRadioButton.Size = new System.Drawing.Size(120, 20);
-            this.femaleRadioButton.Text = "Không";
-            this.femaleRadioButton.Checked = true;
-            this.femaleRadioButton.Name = "femaleRadioButton";
-            this.femaleRadioButton.TabIndex = 1;
+            this.serialInFileNameNoRadioButton.Location = new System.Drawing.Point(140, 20);
+            this.serialInFileNameNoRadioButton.Size = new System.Drawing.Size(120, 20);
+            this.serialInFileNameNoRadioButton.Text = "Không";
+            this.serialInFileNameNoRadioButton.Checked = true;
+            this.serialInFileNameNoRadioButton.Name = "serialInFileNameNoRadioButton";
+            this.serialInFileNameNoRadioButton.TabIndex = 1;
             // 
-            // xpButtonExportDone
+            // xpButtonSaveScans
             // 
-            this.xpButtonExportDone.Location = new System.Drawing.Point(8, 520);
-            this.xpButtonExportDone.Size = new System.Drawing.Size(180, 26);
-            this.xpButtonExportDone.Text = "Lưu hồ sơ quét";
-            this.xpButtonExportDone.Name = "xpButtonExportDone";
-            this.xpButtonExportDone.TabIndex = 7;
-            this.xpButtonExportDone.Click += new System.EventHandler(this.OnSaveAllButtonClick);
-            this.xpButtonExportDone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey20);
+            this.xpButtonSaveScans.Location = new System.Drawing.Point(8, 520);
+            this.xpButtonSaveScans.Size = new System.Drawing.Size(180, 26);
+            this.xpButtonSaveScans.Text = "Lưu hồ sơ quét";
+            this.xpButtonSaveScans.Name = "xpButtonSaveScans";
+            this.xpButtonSaveScans.TabIndex = 7;
+            this.xpButtonSaveScans.Click += new System.EventHandler(this.OnSaveAllButtonClick);
+            this.xpButtonSaveScans.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey20);
             // 
             // codeTextBox
             // 
@@ -5046,24 +5046,24 @@ namespace LIS
             this.Load += new System.EventHandler(this.LoadLookups);
             this.Shown += new System.EventHandler(this.OnFormShown);
             ((System.ComponentModel.ISupportInitialize)(this.paperGrid)).EndInit();
-            this.genderGroup.ResumeLayout(false);
-            this.statusGroup.ResumeLayout(false);
-            this.resultGroup.ResumeLayout(false);
-            this.billingGroup.ResumeLayout(false);
-            this.SecondGroupBox.ResumeLayout(false);
-            this.FirstGroupBox.ResumeLayout(false);
-            this.OptionsGroupBox.ResumeLayout(false);
-            this.miscGroup.ResumeLayout(false);
-            this.DeductionGroupBox.ResumeLayout(false);
-            this.prescriptionTab.ResumeLayout(false);
-            this.visitTab.ResumeLayout(false);
-            this.MainTabControl.ResumeLayout(false);
-            this.reportOptionsTab.ResumeLayout(false);
-            this.attachmentTab.ResumeLayout(false);
-            this.reportTab.ResumeLayout(false);
-            this.summaryTab.ResumeLayout(false);
-            this.historyTab.ResumeLayout(false);
-            this.infoTab.ResumeLayout(false);
+            this.serialInFileNameGroupBox.ResumeLayout(false);
+            this.subFolderGroupBox.ResumeLayout(false);
+            this.scannedPapersGroupBox.ResumeLayout(false);
+            this.perennialTreeGroupBox.ResumeLayout(false);
+            this.oldHouseGroupBox.ResumeLayout(false);
+            this.houseGroupBox.ResumeLayout(false);
+            this.forestGroupBox.ResumeLayout(false);
+            this.houseForestGroupBox.ResumeLayout(false);
+            this.purpose2GroupBox.ResumeLayout(false);
+            this.organisationTab.ResumeLayout(false);
+            this.personTab.ResumeLayout(false);
+            this.ownerKindTabControl.ResumeLayout(false);
+            this.otherTab.ResumeLayout(false);
+            this.scannedPapersTab.ResumeLayout(false);
+            this.printExportTab.ResumeLayout(false);
+            this.houseForestTreeTab.ResumeLayout(false);
+            this.parcelTab.ResumeLayout(false);
+            this.ownerTab.ResumeLayout(false);
             this.mainTabs.ResumeLayout(false);
             this.searchPanel.ResumeLayout(false);
             this.headerPanel.ResumeLayout(false);

@@ -13,13 +13,13 @@ namespace LIS
         /// <summary>
         /// Builds the survey-result confirmation sheet for the current land user as an Excel 2003
         /// XML workbook, saves it under the commune's GiaoNhanDienTich folder and opens it. The
-        /// sheet lists every parcel whose Ma_CSD matches emergencyPhoneTextBox, followed by the
+        /// sheet lists every parcel whose Ma_CSD matches ownerCodeTextBox, followed by the
         /// parcel count and the summed area.
         /// </summary>
         private void ExportLandConfirmationXls()
         {
             string hoten = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
-            string hotenvo = insuranceTextBox.Text.Trim();
+            string hotenvo = spouseNameTextBox.Text.Trim();
             hotenvo = System.Security.SecurityElement.Escape(textFormatter.ConvertTCVN3ToUnicode(hotenvo));
             // hoten1 is copied before hoten is converted to Unicode at the next conversion step.
             // The file name is therefore built from the text as typed, not from the converted
@@ -31,7 +31,7 @@ namespace LIS
             double dientichs = 0;
             int tongthua = 0;
 
-            string diachi = bloodTypeComboBox.Text.Trim();
+            string diachi = placeNameComboBox.Text.Trim();
             if (statusText == "40")
                 diachi = " . . . . . . . . . . . . . . . . . . .";
             else if (diachi == "")
@@ -39,7 +39,7 @@ namespace LIS
             // This reads the untrimmed text, unlike diachi above. A value made only of spaces is
             // not empty here, so it does not fall back to "CN"; the space removal below then
             // reduces it to an empty segment.
-            string diachils = bloodTypeComboBox.Text;
+            string diachils = placeNameComboBox.Text;
             // An empty address would leave the folder segment empty, so "CN" stands in for it.
             // This keeps every sheet one folder below GiaoNhanDienTich.
             if (diachils == "")
@@ -69,7 +69,7 @@ namespace LIS
             // runs before the Unicode conversion below. After conversion they would never match.
             if (diachi == "X©m canh" || diachi == "X©m Canh" || diachi == "x©m canh")
             {
-                diachi = relativeTextBox.Text;
+                diachi = ownerAddressTextBox.Text;
             }
             else
             {
@@ -737,7 +737,7 @@ namespace LIS
                 // Single quotes in the commune code and in the user code are doubled so each value
                 // stays one SQL string literal.
                 birthYear = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                birthYear = birthYear + " and Ma_CSD = '" + emergencyPhoneTextBox.Text.Replace("'", "''") + "'";
+                birthYear = birthYear + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
                 // The query result is read back from processData.oDataSet.
                 processData.ConnectDB(birthYear);
                 // With no result table, no parcel rows are written, and the totals row shows 0

@@ -13,14 +13,14 @@ namespace LIS
         private void ShowExtraFieldsOnCheck(object sender, EventArgs e)
         {
             // Unchecking does not hide these fields; this handler only shows them.
-            if (exportNumberCheckBox.Checked)
+            if (multiplePurposesCheckBox.Checked)
             {
-                DeductionGroupBox.Visible = true;
-                areaLabel.Visible = true;
-                PaidTextBox.Visible = true;
-                DeductionGroupBox.Visible = true;
-                areaLabel.Visible = true;
-                PaidTextBox.Visible = true;
+                purpose2GroupBox.Visible = true;
+                purpose1AreaLabel.Visible = true;
+                purpose1AreaTextBox.Visible = true;
+                purpose2GroupBox.Visible = true;
+                purpose1AreaLabel.Visible = true;
+                purpose1AreaTextBox.Visible = true;
                 
                 SetPurposeTwoLayout();
                 
@@ -29,7 +29,7 @@ namespace LIS
 
         private void OnOptionCheckedChanged(object sender, EventArgs e)
         {
-            if (prescriptionCheckBox.Checked)
+            if (hasPurpose3CheckBox.Checked)
             {
                 SetPurposeTwoThreeLayout();
             }
@@ -39,9 +39,9 @@ namespace LIS
         {
             // SelectedValue is not null-checked. The GCN code is derived from the chosen land type
             // code.
-            exportDelimiterTextBox.Text = ethnicComboBox.SelectedValue.ToString();
-            certUseBoxOne.Text = GetLandTypeGcnCode(exportDelimiterTextBox.Text);
-            exportTemplateTextBox.Focus();
+            purposeCodeTextBox.Text = purposeComboBox.SelectedValue.ToString();
+            certUseBoxOne.Text = GetLandTypeGcnCode(purposeCodeTextBox.Text);
+            plannedPurposeTextBox.Focus();
         }
 
         private string GetLandTypeName(string MaLoaiDat)
@@ -102,27 +102,27 @@ namespace LIS
         {
             // This builds a code list by plain string concatenation with no separator, so every
             // part must be a fixed-length code for the result to be read back.
-            string DSLoaiDat = GetLandTypeCode(exportDelimiterTextBox.Text.Trim());
+            string DSLoaiDat = GetLandTypeCode(purposeCodeTextBox.Text.Trim());
             string DSLoaiDat_sauTach = "";
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
-                if (FirstLookupComboBox.Text.Trim() != "")
+                if (purpose2ComboBox.Text.Trim() != "")
                 {
-                    DSLoaiDat_sauTach = GetLandTypeCode(FirstLookupComboBox.Text.Trim());
+                    DSLoaiDat_sauTach = GetLandTypeCode(purpose2ComboBox.Text.Trim());
                 }
 
-                if (SecondLookupComboBox.Text.Trim() != "")
+                if (purpose3ComboBox.Text.Trim() != "")
                 {
-                    DSLoaiDat_sauTach += GetLandTypeCode(SecondLookupComboBox.Text.Trim());
+                    DSLoaiDat_sauTach += GetLandTypeCode(purpose3ComboBox.Text.Trim());
                 }
 
                 // When the main type differs from the first split type, the split codes are
                 // combined with the main code. For ONT or ODT main types, the split codes go
                 // first. Example: main "LUC" with code "01" and first split "ONT" with code "07"
                 // gives "0107"; main "ONT" with code "07" and first split "LUC" gives "0107".
-                if (exportDelimiterTextBox.Text.Trim() != FirstLookupComboBox.Text.Trim())
+                if (purposeCodeTextBox.Text.Trim() != purpose2ComboBox.Text.Trim())
                 {
-                    if (exportDelimiterTextBox.Text.Trim() == "ONT" || exportDelimiterTextBox.Text.Trim() == "ODT")
+                    if (purposeCodeTextBox.Text.Trim() == "ONT" || purposeCodeTextBox.Text.Trim() == "ODT")
                     {
                         DSLoaiDat = DSLoaiDat_sauTach + DSLoaiDat;
                     }
@@ -133,15 +133,15 @@ namespace LIS
                 }
                 else
                 {
-                    if (SecondLookupComboBox.Text.Trim() != "" && exportDelimiterTextBox.Text.Trim() != SecondLookupComboBox.Text.Trim())
+                    if (purpose3ComboBox.Text.Trim() != "" && purposeCodeTextBox.Text.Trim() != purpose3ComboBox.Text.Trim())
                     {
-                        if (exportDelimiterTextBox.Text.Trim() == "ONT" || exportDelimiterTextBox.Text.Trim() == "ODT")
+                        if (purposeCodeTextBox.Text.Trim() == "ONT" || purposeCodeTextBox.Text.Trim() == "ODT")
                         {
-                            DSLoaiDat = GetLandTypeCode(SecondLookupComboBox.Text.Trim()) + DSLoaiDat;
+                            DSLoaiDat = GetLandTypeCode(purpose3ComboBox.Text.Trim()) + DSLoaiDat;
                         }
                         else
                         {
-                            DSLoaiDat = DSLoaiDat + GetLandTypeCode(SecondLookupComboBox.Text.Trim());
+                            DSLoaiDat = DSLoaiDat + GetLandTypeCode(purpose3ComboBox.Text.Trim());
                         }
                     }
                 }
@@ -154,17 +154,17 @@ namespace LIS
         {
             // Joins the main type and any non-empty split types with "+". Empty split boxes are
             // skipped, so the part count can be smaller than three.
-            string DSLoaiDat = exportDelimiterTextBox.Text.Trim();
-            if (DeductionGroupBox.Visible)
+            string DSLoaiDat = purposeCodeTextBox.Text.Trim();
+            if (purpose2GroupBox.Visible)
             {
-                if (FirstLookupComboBox.Text.Trim() != "")
+                if (purpose2ComboBox.Text.Trim() != "")
                 {
-                    DSLoaiDat = DSLoaiDat + "+" + FirstLookupComboBox.Text.Trim();
+                    DSLoaiDat = DSLoaiDat + "+" + purpose2ComboBox.Text.Trim();
                 }
 
-                if (SecondLookupComboBox.Text.Trim() != "")
+                if (purpose3ComboBox.Text.Trim() != "")
                 {
-                    DSLoaiDat = DSLoaiDat + "+" + SecondLookupComboBox.Text.Trim();
+                    DSLoaiDat = DSLoaiDat + "+" + purpose3ComboBox.Text.Trim();
                 }
             }
 
@@ -176,16 +176,16 @@ namespace LIS
             // The parts line up with BuildLandTypeLabel's only when the same boxes are filled. An
             // empty box shifts the later parts.
             string DSLoaiDat = certUseBoxOne.Text.Trim();
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
-                if (FirstResultTextBox.Text.Trim() != "")
+                if (certUse2TextBox.Text.Trim() != "")
                 {
-                    DSLoaiDat = DSLoaiDat + "+" + FirstResultTextBox.Text.Trim();
+                    DSLoaiDat = DSLoaiDat + "+" + certUse2TextBox.Text.Trim();
                 }
 
-                if (SecondResultTextBox.Text.Trim() != "")
+                if (certUse3TextBox.Text.Trim() != "")
                 {
-                    DSLoaiDat = DSLoaiDat + "+" + SecondResultTextBox.Text.Trim();
+                    DSLoaiDat = DSLoaiDat + "+" + certUse3TextBox.Text.Trim();
                 }
             }
 
@@ -194,17 +194,17 @@ namespace LIS
 
         private string BuildTertiaryLandTypeText()
         {
-            string DSLoaiDat = exportTemplateTextBox.Text.Trim();
-            if (DeductionGroupBox.Visible)
+            string DSLoaiDat = plannedPurposeTextBox.Text.Trim();
+            if (purpose2GroupBox.Visible)
             {
-                if (patientLookupPhoneTextBox.Text.Trim() != "")
+                if (plannedPurpose2TextBox.Text.Trim() != "")
                 {
-                    DSLoaiDat = DSLoaiDat + "+" + patientLookupPhoneTextBox.Text.Trim();
+                    DSLoaiDat = DSLoaiDat + "+" + plannedPurpose2TextBox.Text.Trim();
                 }
 
-                if (doctorLookupPhoneTextBox.Text.Trim() != "")
+                if (plannedPurpose3TextBox.Text.Trim() != "")
                 {
-                    DSLoaiDat = DSLoaiDat + "+" + doctorLookupPhoneTextBox.Text.Trim();
+                    DSLoaiDat = DSLoaiDat + "+" + plannedPurpose3TextBox.Text.Trim();
                 }
             }
 
@@ -218,10 +218,10 @@ namespace LIS
         private string BuildCheckFlags()
         {
             string Nha = "0";
-            if (exportFooterCheckBox.Checked) Nha = "1";
-            if (DeductionGroupBox.Visible)
+            if (sharedUseCheckBox.Checked) Nha = "1";
+            if (purpose2GroupBox.Visible)
             {
-                if (areaVisibleCheck.Checked)
+                if (sharedUse2CheckBox.Checked)
                 {
                     Nha += "+1";
                 }
@@ -230,7 +230,7 @@ namespace LIS
                     Nha += "+0";
                 }
 
-                if (doctorLookupFlagCheckBox.Checked)
+                if (sharedUse3CheckBox.Checked)
                 {
                     Nha += "+1";
                 }
@@ -248,7 +248,7 @@ namespace LIS
             // is unchecked.
             string rule_sd = "1";
             if (!mainPurposeCheckBox.Checked) rule_sd = "0";
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
                 if (mainPurpose2CheckBox.Checked)
                 {
@@ -259,7 +259,7 @@ namespace LIS
                     rule_sd += "+0";
                 }
 
-                if (gcnSharedCheck.Checked)
+                if (mainPurpose3CheckBox.Checked)
                 {
                     rule_sd += "+1";
                 }
@@ -361,7 +361,7 @@ namespace LIS
 
         /// <summary>
         /// Returns two values: index 0 is the residential area and index 1 is the remaining area.
-        /// When exportFooterCheckBox is checked, the whole main and split area goes to index 0 and
+        /// When sharedUseCheckBox is checked, the whole main and split area goes to index 0 and
         /// index 1 is 0. Example: 120 main area, 30 and 50 in the splits, checked gives {200, 0},
         /// unchecked gives {0, 200}.
         /// </summary>
@@ -381,24 +381,24 @@ namespace LIS
             // TryParse leaves an area at 0 when its text is empty or not a number, so a blank box
             // adds nothing to either total.
             bool bResult = double.TryParse(areaBox.Text.Trim(), out DT_thuaDK);
-            bResult = double.TryParse(PaidTextBox.Text.Trim(), out DT_thuaCap);
-            bResult = double.TryParse(BalanceTextBox.Text.Trim(), out DT_clTach);
-            bResult = double.TryParse(DiscountTextBox.Text.Trim(), out DT_clIn);
+            bResult = double.TryParse(purpose1AreaTextBox.Text.Trim(), out DT_thuaCap);
+            bResult = double.TryParse(purpose2AreaTextBox.Text.Trim(), out DT_clTach);
+            bResult = double.TryParse(purpose3AreaTextBox.Text.Trim(), out DT_clIn);
             DT_cl = DT_thuaCap;
 
-            if (exportFooterCheckBox.Checked)
+            if (sharedUseCheckBox.Checked)
             {
                 DT_nhaO = DT_thuaCap;
                 DT_cl = 0;
             }
 
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
                 // Only positive split areas are added, so a negative entry is ignored rather than
                 // subtracted.
                 if (DT_clTach > 0)
                 {
-                    if (exportFooterCheckBox.Checked)
+                    if (sharedUseCheckBox.Checked)
                     {
                         DT_nhaO += DT_clTach;
                     }
@@ -410,7 +410,7 @@ namespace LIS
 
                 if (DT_clIn > 0)
                 {
-                    if (exportFooterCheckBox.Checked)
+                    if (sharedUseCheckBox.Checked)
                     {
                         DT_nhaO += DT_clIn;
                     }
@@ -443,27 +443,27 @@ namespace LIS
             double DT_clIn_sk = 0;
 
             bool bResult = double.TryParse(areaBox.Text.Trim(), out DT_thuaDK);
-            bResult = double.TryParse(PaidTextBox.Text.Trim(), out DT_thuaCap);
-            bResult = double.TryParse(BalanceTextBox.Text.Trim(), out DT_cl);
-            bResult = double.TryParse(DiscountTextBox.Text.Trim(), out DT_clIn_sk);
+            bResult = double.TryParse(purpose1AreaTextBox.Text.Trim(), out DT_thuaCap);
+            bResult = double.TryParse(purpose2AreaTextBox.Text.Trim(), out DT_cl);
+            bResult = double.TryParse(purpose3AreaTextBox.Text.Trim(), out DT_clIn_sk);
 
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
                 // The main area counts only when at least one split area is positive. A parcel
                 // with no splits returns 0 here even if its type is ONT.
                 if (DT_cl > 0 || DT_clIn_sk >0)
                 {
-                    if (exportDelimiterTextBox.Text.Trim() == "ONT" || exportDelimiterTextBox.Text.Trim() == "ODT") DT_KK = DT_thuaCap;
+                    if (purposeCodeTextBox.Text.Trim() == "ONT" || purposeCodeTextBox.Text.Trim() == "ODT") DT_KK = DT_thuaCap;
                 }
 
                 if (DT_cl > 0)
                 {
-                    if (FirstLookupComboBox.Text.Trim() == "ONT" || FirstLookupComboBox.Text.Trim() == "ODT") DT_KK += DT_cl;
+                    if (purpose2ComboBox.Text.Trim() == "ONT" || purpose2ComboBox.Text.Trim() == "ODT") DT_KK += DT_cl;
                 }
 
                 if (DT_clIn_sk > 0)
                 {
-                    if (SecondLookupComboBox.Text.Trim() == "ONT" || SecondLookupComboBox.Text.Trim() == "ODT") DT_KK += DT_clIn_sk;
+                    if (purpose3ComboBox.Text.Trim() == "ONT" || purpose3ComboBox.Text.Trim() == "ODT") DT_KK += DT_clIn_sk;
                 }
 
             }
@@ -473,7 +473,7 @@ namespace LIS
 
         private string BuildAreaSummary()
         {
-            string DoTinh = GetLandTypeName(exportDelimiterTextBox.Text.Trim());
+            string DoTinh = GetLandTypeName(purposeCodeTextBox.Text.Trim());
 
             double DT_thuaDK = 0;
             double DT_thuaCap = 0;
@@ -481,11 +481,11 @@ namespace LIS
             double DT_clIn_sk = 0;
 
             bool bResult = double.TryParse(areaBox.Text.Trim(), out DT_thuaDK);
-            bResult = double.TryParse(PaidTextBox.Text.Trim(), out DT_thuaCap);
-            bResult = double.TryParse(BalanceTextBox.Text.Trim(), out DT_sauTach);
-            bResult = double.TryParse(DiscountTextBox.Text.Trim(), out DT_clIn_sk);
+            bResult = double.TryParse(purpose1AreaTextBox.Text.Trim(), out DT_thuaCap);
+            bResult = double.TryParse(purpose2AreaTextBox.Text.Trim(), out DT_sauTach);
+            bResult = double.TryParse(purpose3AreaTextBox.Text.Trim(), out DT_clIn_sk);
 
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
                 // The main area and unit are written only when the parcel is actually split. With
                 // no split areas the summary is just the land type name.
@@ -493,12 +493,12 @@ namespace LIS
 
                 if (DT_sauTach > 0)
                 {
-                    DoTinh = DoTinh + "; " + GetLandTypeName(FirstLookupComboBox.Text) + ": " + DT_sauTach + separator;
+                    DoTinh = DoTinh + "; " + GetLandTypeName(purpose2ComboBox.Text) + ": " + DT_sauTach + separator;
                 }
 
                 if (DT_clIn_sk > 0)
                 {
-                    DoTinh = DoTinh + "; " + GetLandTypeName(SecondLookupComboBox.Text) + ": " + DT_clIn_sk + separator;
+                    DoTinh = DoTinh + "; " + GetLandTypeName(purpose3ComboBox.Text) + ": " + DT_clIn_sk + separator;
                 }
             }
 
@@ -507,7 +507,7 @@ namespace LIS
 
         private string BuildOwnerSummary()
         {
-            string GioiHanSD = exportSuffixTextBox.Text.Trim();
+            string GioiHanSD = usePeriodTextBox.Text.Trim();
 
             double DT_thuaDK = 0;
             double DT_thuaCap = 0;
@@ -515,11 +515,11 @@ namespace LIS
             double DT_clIn_sk = 0;
 
             bool bResult = double.TryParse(areaBox.Text.Trim(), out DT_thuaDK);
-            bResult = double.TryParse(PaidTextBox.Text.Trim(), out DT_thuaCap);
-            bResult = double.TryParse(BalanceTextBox.Text.Trim(), out DT_sauTach);
-            bResult = double.TryParse(DiscountTextBox.Text.Trim(), out DT_clIn_sk);
+            bResult = double.TryParse(purpose1AreaTextBox.Text.Trim(), out DT_thuaCap);
+            bResult = double.TryParse(purpose2AreaTextBox.Text.Trim(), out DT_sauTach);
+            bResult = double.TryParse(purpose3AreaTextBox.Text.Trim(), out DT_clIn_sk);
 
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
                 // The main limit text is prefixed with its land type name only for split parcels,
                 // so that each part's limit can be told apart.
@@ -527,33 +527,33 @@ namespace LIS
                 {
                     if (GioiHanSD != "")
                     {
-                        GioiHanSD = GetLandTypeName(exportDelimiterTextBox.Text) + ": " + GioiHanSD;
+                        GioiHanSD = GetLandTypeName(purposeCodeTextBox.Text) + ": " + GioiHanSD;
                     }
                 }
                 
                 if (DT_sauTach > 0)
                 {
-                    if (patientLookupFilterTextBox.Text.Trim() != "")
+                    if (usePeriod2TextBox.Text.Trim() != "")
                     {
                         if (GioiHanSD != "")
                         {
-                            GioiHanSD = GioiHanSD + "; " + GetLandTypeName(FirstLookupComboBox.Text) + ": " + patientLookupFilterTextBox.Text.Trim();
+                            GioiHanSD = GioiHanSD + "; " + GetLandTypeName(purpose2ComboBox.Text) + ": " + usePeriod2TextBox.Text.Trim();
                         }
                         else
-                            GioiHanSD = GioiHanSD + GetLandTypeName(FirstLookupComboBox.Text) + ": " + patientLookupFilterTextBox.Text.Trim();
+                            GioiHanSD = GioiHanSD + GetLandTypeName(purpose2ComboBox.Text) + ": " + usePeriod2TextBox.Text.Trim();
                     }
                 }
 
                 if (DT_clIn_sk > 0)
                 {
-                    if (doctorLookupCodeTextBox.Text.Trim() != "")
+                    if (usePeriod3TextBox.Text.Trim() != "")
                     {
                         if (GioiHanSD != "")
                         {
-                            GioiHanSD = GioiHanSD + "; " + GetLandTypeName(SecondLookupComboBox.Text) + ": " + doctorLookupCodeTextBox.Text.Trim();
+                            GioiHanSD = GioiHanSD + "; " + GetLandTypeName(purpose3ComboBox.Text) + ": " + usePeriod3TextBox.Text.Trim();
                         }
                         else
-                            GioiHanSD = GioiHanSD + GetLandTypeName(SecondLookupComboBox.Text) + ": " + doctorLookupCodeTextBox.Text.Trim();
+                            GioiHanSD = GioiHanSD + GetLandTypeName(purpose3ComboBox.Text) + ": " + usePeriod3TextBox.Text.Trim();
                     }
                 }
             }
@@ -593,7 +593,7 @@ namespace LIS
 
         private string BuildAreaText()
         {
-            string Ten_CQ = genderComboBox.Text.Trim();
+            string Ten_CQ = originComboBox.Text.Trim();
 
             double DT_thuaDK = 0;
             double DT_thuaCap = 0;
@@ -601,11 +601,11 @@ namespace LIS
             double DT_clIn = 0;
 
             bool bResult = double.TryParse(areaBox.Text.Trim(), out DT_thuaDK);
-            bResult = double.TryParse(PaidTextBox.Text.Trim(), out DT_thuaCap);
-            bResult = double.TryParse(BalanceTextBox.Text.Trim(), out DT_sauTach);
-            bResult = double.TryParse(DiscountTextBox.Text.Trim(), out DT_clIn);
+            bResult = double.TryParse(purpose1AreaTextBox.Text.Trim(), out DT_thuaCap);
+            bResult = double.TryParse(purpose2AreaTextBox.Text.Trim(), out DT_sauTach);
+            bResult = double.TryParse(purpose3AreaTextBox.Text.Trim(), out DT_clIn);
 
-            if (DeductionGroupBox.Visible)
+            if (purpose2GroupBox.Visible)
             {
                 // With splits, each part is written as "name: area m2" joined by "; ". Example:
                 // "A: 100 m2; B: 40 m2".
@@ -616,7 +616,7 @@ namespace LIS
                 }
                 if (DT_clIn > 0)
                 {
-                    Ten_CQ = Ten_CQ + "; " + GetOriginName(doctorLookupCombo.Text) + ": " + DT_clIn + " m2";
+                    Ten_CQ = Ten_CQ + "; " + GetOriginName(origin3ComboBox.Text) + ": " + DT_clIn + " m2";
                 }
             }
             return Ten_CQ;
@@ -686,27 +686,27 @@ namespace LIS
             // or move focus.
             if (boCheckCbo)
             {
-                if (exportOverwriteCheckBox.Checked)
+                if (autoFillOriginCheckBox.Checked)
                 {
-                    exportCellTextBox.Text = BuildAreaText();
+                    landUseOriginTextBox.Text = BuildAreaText();
                 }
                 // SelectedValue can be null while the list is bound or empty. The exception is
                 // swallowed so that the text is left as it was.
                 try
                 {
-                    exportHeaderTextBox.Text = genderComboBox.SelectedValue.ToString();
+                    originCodeTextBox.Text = originComboBox.SelectedValue.ToString();
                 }
                 catch { }
 
                 // Focus moves to the split section only when it is visible. Otherwise it jumps
                 // straight to the result text.
-                if (DeductionGroupBox.Visible)
+                if (purpose2GroupBox.Visible)
                 {
-                    FirstLookupComboBox.Focus();
+                    purpose2ComboBox.Focus();
                 }
                 else
                 {
-                    exportCellTextBox.Focus();
+                    landUseOriginTextBox.Focus();
                 }
             }
 
@@ -716,12 +716,12 @@ namespace LIS
         {
             if (boCheckCbo)
             {
-                if (exportOverwriteCheckBox.Checked)
+                if (autoFillOriginCheckBox.Checked)
                 {
-                    exportCellTextBox.Text = BuildAreaText();
+                    landUseOriginTextBox.Text = BuildAreaText();
                 }
 
-                FirstResultTextBox.Focus();
+                certUse2TextBox.Focus();
             }
         }
 
@@ -729,11 +729,11 @@ namespace LIS
         {
             if (boCheckCbo)
             {
-                if (exportOverwriteCheckBox.Checked)
+                if (autoFillOriginCheckBox.Checked)
                 {
-                    exportCellTextBox.Text = BuildAreaText();
+                    landUseOriginTextBox.Text = BuildAreaText();
                 }
-                SecondResultTextBox.Focus();
+                certUse3TextBox.Focus();
             }
         }
 
@@ -743,12 +743,12 @@ namespace LIS
 
             // Any entry other than the all-villages item resets the form and adds a village
             // condition. The all-villages item loads without a filter.
-            if (sexComboBox.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
+            if (hamletFilterComboBox.Text.Trim() != "- TÊt c¶ th«n(Êp, khu phè) -")
             {
                 ResetFormFields();
                 // The value is appended as " and ..." so that LoadData can add it after its own
                 // WHERE condition.
-                birthYear = birthYear + " and  Dia_DanhO = '" + sexComboBox.Text.Trim().Replace("'", "''") + "' ";
+                birthYear = birthYear + " and  Dia_DanhO = '" + hamletFilterComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             LoadData(birthYear,"","");
         }
@@ -757,46 +757,46 @@ namespace LIS
         {
             try
             {
-                heightTextBox.Text = bloodTypeComboBox.SelectedValue.ToString();
+                placeCodeTextBox.Text = placeNameComboBox.SelectedValue.ToString();
                 // Writing the value back re-syncs the combo with the text box.
-                bloodTypeComboBox.SelectedValue = heightTextBox.Text;
+                placeNameComboBox.SelectedValue = placeCodeTextBox.Text;
 
-                if (insuranceTextBox.Text != "")
+                if (spouseNameTextBox.Text != "")
                 {
                     // The three spellings cover the case variants of the same entry. For that
                     // entry the location text is cleared instead of being built.
-                    if (bloodTypeComboBox.Text != "x©m canh" && bloodTypeComboBox.Text != "X©m canh" && bloodTypeComboBox.Text != "X©m Canh")
+                    if (placeNameComboBox.Text != "x©m canh" && placeNameComboBox.Text != "X©m canh" && placeNameComboBox.Text != "X©m Canh")
                     {
-                        if (relativeNameTextBox.Text != "")
+                        if (houseNumberTextBox.Text != "")
                         {
                             // The location is joined as the relative name, then the land use text,
                             // then the province.
-                            weightTextBox.Text = relativeNameTextBox.Text + "," + bloodTypeComboBox.Text + ", " + provinceName;
+                            spouseAddressTextBox.Text = houseNumberTextBox.Text + "," + placeNameComboBox.Text + ", " + provinceName;
                         }
                         else
                         {
-                            weightTextBox.Text = bloodTypeComboBox.Text + ", " + provinceName;
+                            spouseAddressTextBox.Text = placeNameComboBox.Text + ", " + provinceName;
                         }
-                        commentTextBox.Focus();
+                        nationalityTextBox.Focus();
                     }
                     else
                     {
-                        commentTextBox.Focus();
-                        weightTextBox.Text = "";
+                        nationalityTextBox.Focus();
+                        spouseAddressTextBox.Text = "";
                     }
                 }
                 else
                 {
-                    if (bloodTypeComboBox.Text.Trim() != "X©m canh" && bloodTypeComboBox.Text.Trim() != "x©m canh" && bloodTypeComboBox.Text.Trim() != "X©m Canh")
+                    if (placeNameComboBox.Text.Trim() != "X©m canh" && placeNameComboBox.Text.Trim() != "x©m canh" && placeNameComboBox.Text.Trim() != "X©m Canh")
                     {
-                        relativeTextBox.Text = "";
-                        commentTextBox.Focus();
+                        ownerAddressTextBox.Text = "";
+                        nationalityTextBox.Focus();
                     }
                     else
                     {
-                        commentTextBox.Focus();
+                        nationalityTextBox.Focus();
                     }
-                    weightTextBox.Text = "";
+                    spouseAddressTextBox.Text = "";
                 }
             }
             catch
@@ -810,8 +810,8 @@ namespace LIS
             {
                 // Any exception, such as a null SelectedValue during binding, is ignored and the
                 // field keeps its old value.
-                contactTextBox.Text = contactTypeComboBox.SelectedValue.ToString();
-                exportEncodingComboBox.Focus();
+                parcelPlaceCodeTextBox.Text = parcelPlaceNameComboBox.SelectedValue.ToString();
+                ownershipFormComboBox.Focus();
             }
             catch { }
         }
@@ -822,8 +822,8 @@ namespace LIS
             {
                 // The combo's value is the change type id. It is turned back into its symbol for
                 // display.
-                exportCaptionTextBox.Text = GetChangeTypeSymbol(exportCaptionComboBox.SelectedValue.ToString());
-                exportColumnTextBox.Focus();
+                changeSymbolTextBox.Text = GetChangeTypeSymbol(changeTypeComboBox.SelectedValue.ToString());
+                changeDateTextBox.Focus();
             }
             catch { }
         }
@@ -832,8 +832,8 @@ namespace LIS
         {
             try
             {
-                prescriptionRemarkTextBox.Text = prescriptionRouteComboBox.SelectedValue.ToString();
-                prescriptionSignTextBox.Focus();
+                orgPlaceCodeTextBox.Text = orgPlaceNameComboBox.SelectedValue.ToString();
+                orgTelephoneTextBox.Focus();
             }
             catch { }
         }
@@ -842,56 +842,56 @@ namespace LIS
         {
             // SelectedValue being null here throws an exception, because this handler has no try
             // block.
-            string Loai_GCN = miscComboBox.SelectedValue.ToString();
+            string Loai_GCN = applicationTypeComboBox.SelectedValue.ToString();
             // Type "0" enables only the review button and clears the overwrite option. Types "1"
             // and "2" each enable one move button. Any other value enables review and move up. All
             // types other than "0" turn overwrite on.
             if (Loai_GCN == "0")
             {
-                xpButtonReview.Enabled = true;
-                exportOverwriteCheckBox.Checked = false;
-                xpButtonMoveDown.Enabled = false;
-                xpButtonMoveUp.Enabled = false;
+                xpButtonPrintNewApplication.Enabled = true;
+                autoFillOriginCheckBox.Checked = false;
+                xpButtonPrintReissueApplication.Enabled = false;
+                xpButtonPrintChangeApplication.Enabled = false;
             }
             else
             {
                 if (Loai_GCN == "1")
                 {
-                    xpButtonReview.Enabled = false;
-                    xpButtonMoveDown.Enabled = true;
-                    xpButtonMoveUp.Enabled = false;
+                    xpButtonPrintNewApplication.Enabled = false;
+                    xpButtonPrintReissueApplication.Enabled = true;
+                    xpButtonPrintChangeApplication.Enabled = false;
                 }
                 else
                     if (Loai_GCN == "2")
                     {
-                        xpButtonReview.Enabled = false;
-                        xpButtonMoveDown.Enabled = false;
-                        xpButtonMoveUp.Enabled = true;
+                        xpButtonPrintNewApplication.Enabled = false;
+                        xpButtonPrintReissueApplication.Enabled = false;
+                        xpButtonPrintChangeApplication.Enabled = true;
                     }
                     else
                     {
-                        xpButtonReview.Enabled = true;
-                        xpButtonMoveDown.Enabled = false;
-                        xpButtonMoveUp.Enabled = true;
+                        xpButtonPrintNewApplication.Enabled = true;
+                        xpButtonPrintReissueApplication.Enabled = false;
+                        xpButtonPrintChangeApplication.Enabled = true;
                     }
-                exportOverwriteCheckBox.Checked = true;
+                autoFillOriginCheckBox.Checked = true;
             }
 
-            // The report style is "CT" unless TypeValueTextBox holds "1". In that case it is "CH"
+            // The report style is "CT" unless userTypeCodeTextBox holds "1". In that case it is "CH"
             // for type "0" and "CS" for the others.
-            if (TypeValueTextBox.Text.Trim() != "1")
+            if (userTypeCodeTextBox.Text.Trim() != "1")
             {
-                reportStyleComboBox.Text = "CT";
+                certificateIssuerComboBox.Text = "CT";
             }
             else
             {
                 if (Loai_GCN == "0")
                 {
-                    reportStyleComboBox.Text = "CH";
+                    certificateIssuerComboBox.Text = "CH";
                 }
                 else
                 {
-                    reportStyleComboBox.Text = "CS";
+                    certificateIssuerComboBox.Text = "CS";
                 }
             }
 

@@ -20,8 +20,8 @@ namespace LIS
             string strName = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
             string strTenFile = strName;
             string MuonKyHieu = "hộ ông(bà)";
-            string strStrDiaChiDat = bloodTypeComboBox.Text.Trim();
-            string strMaDangKy = bloodTypeComboBox.Text;
+            string strStrDiaChiDat = placeNameComboBox.Text.Trim();
+            string strMaDangKy = placeNameComboBox.Text;
             int i = 0;
             // An empty code is replaced by "CN" before diacritics and spaces are stripped.
             if (strMaDangKy == "")
@@ -211,8 +211,8 @@ namespace LIS
             string MuonKyHieu = "hộ ông(bà)";
             // The land address is the contact type text, a comma, then provinceName, all converted
             // together. Example: "Xom 3" and "Ha Tinh" give "Xom 3,Ha Tinh" before conversion.
-            string strStrDiaChiDat = textFormatter.ConvertToUnicode(contactTypeComboBox.Text.Trim() + "," + provinceName);
-            string strMaDangKy = bloodTypeComboBox.Text;
+            string strStrDiaChiDat = textFormatter.ConvertToUnicode(parcelPlaceNameComboBox.Text.Trim() + "," + provinceName);
+            string strMaDangKy = placeNameComboBox.Text;
             // The area is taken exactly as typed, with no trimming or numeric check.
             string strDienTichRieng = areaBox.Text;
 
@@ -336,7 +336,7 @@ namespace LIS
 
             // The file name comes straight from two text boxes with no cleaning. Empty boxes give
             // "--TBCapDoi.doc", and characters not allowed in paths make SaveAs fail.
-            sDT = mapSheetBox.Text + "-" + contactNoteTextBox.Text;
+            sDT = mapSheetBox.Text + "-" + parcelCodeTextBox.Text;
             // Check Co Thu Muc chua Giay Chung nhan hay chua, Neu chua co thi tao moi
             if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBao\\"))
             {
@@ -374,8 +374,8 @@ namespace LIS
             string strName = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
             string strTenFile = strName;
             string MuonKyHieu = "hộ ông(bà)";
-            string strStrDiaChiDat = textFormatter.ConvertToUnicode(contactTypeComboBox.Text.Trim() + "," + provinceName);
-            string strMaDangKy = bloodTypeComboBox.Text;
+            string strStrDiaChiDat = textFormatter.ConvertToUnicode(parcelPlaceNameComboBox.Text.Trim() + "," + provinceName);
+            string strMaDangKy = placeNameComboBox.Text;
             string strDienTichRieng = areaBox.Text;
             if (strMaDangKy == "")
             {
@@ -498,7 +498,7 @@ namespace LIS
     
             // Same naming rule as the reissue notice. Only the -TBCMD suffix separates the two
             // files.
-            sDT = mapSheetBox.Text + "-" + contactNoteTextBox.Text;
+            sDT = mapSheetBox.Text + "-" + parcelCodeTextBox.Text;
             // Check Co Thu Muc chua Giay Chung nhan hay chua, Neu chua co thi tao moi
             if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\ThongBao\\"))
             {

@@ -13,52 +13,52 @@ namespace LIS
         /// </summary>
         private void FocusOnEnterKey01(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) cardCheckBox.Focus();
+            if (e.KeyCode == Keys.Return) hasSpouseCheckBox.Focus();
         }
 
         private void FocusOnEnterKey02(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) ItemTextBox.Focus();
+            if (e.KeyCode == Keys.Return) spouseIdNumberTextBox.Focus();
         }
 
         private void FocusOnEnterKey03(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) reportCommentTextBox.Focus();
+            if (e.KeyCode == Keys.Return) spouseIdIssueDateTextBox.Focus();
         }
 
         private void FocusOnEnterKey04(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) reportSubtitleTextBox.Focus();
+            if (e.KeyCode == Keys.Return) spouseIdIssuePlaceTextBox.Focus();
         }
 
         private void FocusOnEnterKey05(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionFlagComboBox.Focus();
+            if (e.KeyCode == Keys.Return) spouseEthnicityComboBox.Focus();
         }
 
         private void FocusOnEnterKey06(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) TypeValueTextBox.Focus();
+            if (e.KeyCode == Keys.Return) userTypeCodeTextBox.Focus();
         }
 
         private void FocusOnEnterKey07(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) miscResultTextBox.Focus();
+            if (e.KeyCode == Keys.Return) spouseNationalityTextBox.Focus();
         }
 
         /// <summary>
-        /// Focus moves to urgentCheckBox before the typed code is copied into TypeComboBox. An
-        /// empty TypeValueTextBox leaves the previous selection untouched, so clearing the box
+        /// Focus moves to coOwnerCheckBox before the typed code is copied into userTypeComboBox. An
+        /// empty userTypeCodeTextBox leaves the previous selection untouched, so clearing the box
         /// never clears the combo.
         /// </summary>
         private void CopyTextToSelectedValueOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                urgentCheckBox.Focus();
-                if (TypeValueTextBox.Text != string.Empty)
+                coOwnerCheckBox.Focus();
+                if (userTypeCodeTextBox.Text != string.Empty)
                 {
-                    TypeComboBox.SelectedValue = TypeValueTextBox.Text;
+                    userTypeComboBox.SelectedValue = userTypeCodeTextBox.Text;
                 }
             }
         }
@@ -70,46 +70,46 @@ namespace LIS
 
         private void FocusOnEnterKey09(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionSignCheckBox.Focus();
+            if (e.KeyCode == Keys.Return) orgBusinessCheckBox.Focus();
         }
 
         private void FocusOnEnterKey10(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) DepartmentComboBox.Focus();
+            if (e.KeyCode == Keys.Return) orgPaperTypeComboBox.Focus();
         }
 
         /// <summary>
-        /// Handlers 10 and 11 both lead to DepartmentComboBox, so two fields converge on the same
+        /// Handlers 10 and 11 both lead to orgPaperTypeComboBox, so two fields converge on the same
         /// next stop.
         /// </summary>
         private void FocusOnEnterKey11(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) DepartmentComboBox.Focus();
+            if (e.KeyCode == Keys.Return) orgPaperTypeComboBox.Focus();
         }
 
         private void FocusOnEnterKey12(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) NextTextBox.Focus();
+            if (e.KeyCode == Keys.Return) foundingDecisionTextBox.Focus();
         }
 
         private void FocusOnEnterKey13(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionDoseTextBox.Focus();
+            if (e.KeyCode == Keys.Return) orgIssueDateTextBox.Focus();
         }
 
         private void FocusOnEnterKey14(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionTextBox.Focus();
+            if (e.KeyCode == Keys.Return) orgIssuePlaceTextBox.Focus();
         }
 
         private void FocusOnEnterKey15(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionRouteTextBox.Focus();
+            if (e.KeyCode == Keys.Return) orgHouseNumberTextBox.Focus();
         }
 
         private void FocusOnEnterKey16(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionRemarkTextBox.Focus();
+            if (e.KeyCode == Keys.Return) orgPlaceCodeTextBox.Focus();
         }
 
         /// <summary>
@@ -120,19 +120,19 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                prescriptionRouteComboBox.SelectedValue = prescriptionRemarkTextBox.Text;
-                prescriptionSignTextBox.Focus();
+                orgPlaceNameComboBox.SelectedValue = orgPlaceCodeTextBox.Text;
+                orgTelephoneTextBox.Focus();
             }
         }
 
         private void FocusOnEnterKey17(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionSignTextBox.Focus();
+            if (e.KeyCode == Keys.Return) orgTelephoneTextBox.Focus();
         }
 
         private void FocusOnEnterKey18(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) prescriptionCountTextBox.Focus();
+            if (e.KeyCode == Keys.Return) orgAddressTextBox.Focus();
         }
 
         /// <summary>
@@ -176,46 +176,46 @@ namespace LIS
 
         private void FocusOnEnterKey26(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) xpButtonNew.Focus();
+            if (e.KeyCode == Keys.Return) xpButtonSaveParcel.Focus();
         }
 
         private void FocusOnEnterKey27(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) contactNoteTextBox.Focus();
+            if (e.KeyCode == Keys.Return) parcelCodeTextBox.Focus();
         }
 
         private void FocusOnEnterKey28(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) referralTextBox.Focus();
+            if (e.KeyCode == Keys.Return) parcelNumberTextBox.Focus();
         }
 
         private void FocusOnEnterKey29(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) contactTextBox.Focus();
+            if (e.KeyCode == Keys.Return) parcelPlaceCodeTextBox.Focus();
         }
 
         /// <summary>
-        /// Runs on KeyDown. Focus moves on to exportEncodingComboBox first, so when the typed place
-        /// code can't be applied, the catch has to pull focus back to contactTextBox so the user
-        /// can retype it. An empty contactTextBox skips the lookup and keeps the current selection.
+        /// Runs on KeyDown. Focus moves on to ownershipFormComboBox first, so when the typed place
+        /// code can't be applied, the catch has to pull focus back to parcelPlaceCodeTextBox so the user
+        /// can retype it. An empty parcelPlaceCodeTextBox skips the lookup and keeps the current selection.
         /// </summary>
         private void TrySetSelectedValueWithMessage(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                exportEncodingComboBox.Focus();
-                if (contactTextBox.Text != string.Empty)
+                ownershipFormComboBox.Focus();
+                if (parcelPlaceCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // Any exception from this assignment is treated as an unknown place code.
                         // The user sees the message, and the combo keeps whatever it held before.
-                        contactTypeComboBox.SelectedValue = contactTextBox.Text;
+                        parcelPlaceNameComboBox.SelectedValue = parcelPlaceCodeTextBox.Text;
                     }
                     catch
                     {
                         MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-                        contactTextBox.Focus();
+                        parcelPlaceCodeTextBox.Focus();
                     }
                 }
             }
@@ -230,17 +230,17 @@ namespace LIS
         {
             if (e.KeyChar == '\r')
             {
-                exportEncodingComboBox.Focus();
-                if (contactTextBox.Text != string.Empty)
+                ownershipFormComboBox.Focus();
+                if (parcelPlaceCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
-                        contactTypeComboBox.SelectedValue = contactTextBox.Text;
+                        parcelPlaceNameComboBox.SelectedValue = parcelPlaceCodeTextBox.Text;
                     }
                     catch
                     {
                         MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-                        contactTextBox.Focus();
+                        parcelPlaceCodeTextBox.Focus();
                     }
                 }
             }
@@ -248,12 +248,12 @@ namespace LIS
 
         private void FocusOnEnterKey30(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) exportEncodingComboBox.Focus();
+            if (e.KeyCode == Keys.Return) ownershipFormComboBox.Focus();
         }
 
         private void FocusOnEnterKey31(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) AutoCheckBox.Focus();
+            if (e.KeyCode == Keys.Return) registeredCheckBox.Focus();
         }
 
         /// <summary>
@@ -266,24 +266,24 @@ namespace LIS
         }
 
         /// <summary>
-        /// areaBox is copied into PaidTextBox only while the deduction group is hidden. When the
-        /// group is visible, PaidTextBox keeps its own value.
+        /// areaBox is copied into purpose1AreaTextBox only while the deduction group is hidden. When the
+        /// group is visible, purpose1AreaTextBox keeps its own value.
         /// </summary>
         private void CopyTextIfHiddenThenFocus(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (!DeductionGroupBox.Visible)
+                if (!purpose2GroupBox.Visible)
                 {
-                    PaidTextBox.Text = areaBox.Text;
+                    purpose1AreaTextBox.Text = areaBox.Text;
                 }
-                statusTextBox.Focus();
+                legalAreaTextBox.Focus();
             }
         }
 
         private void FocusOnEnterKey32(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) billingDateTextBox.Focus();
+            if (e.KeyCode == Keys.Return) useRightLimitTextBox.Focus();
         }
 
         private void ForwardKeyPressToHandler02(object sender, KeyPressEventArgs e)
@@ -293,12 +293,12 @@ namespace LIS
 
         private void FocusOnEnterKey33(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) reportPageTextBox.Focus();
+            if (e.KeyCode == Keys.Return) adjacentLimitTextBox.Focus();
         }
 
         private void FocusOnEnterKey34(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) exportHeaderCheckBox.Focus();
+            if (e.KeyCode == Keys.Return) residentialAreaCheckBox.Focus();
         }
 
         /// <summary>
@@ -311,12 +311,12 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 certUseBoxOne.Focus();
-                if (exportDelimiterTextBox.Text != string.Empty)
+                if (purposeCodeTextBox.Text != string.Empty)
                 {
-                    ethnicComboBox.SelectedValue = exportDelimiterTextBox.Text;
+                    purposeComboBox.SelectedValue = purposeCodeTextBox.Text;
                     // The certificate box gets GetLandTypeGcnCode of the same text that was just
                     // used as the ethnic selection value.
-                    certUseBoxOne.Text = GetLandTypeGcnCode(exportDelimiterTextBox.Text);
+                    certUseBoxOne.Text = GetLandTypeGcnCode(purposeCodeTextBox.Text);
                 }
             }
         }
@@ -328,7 +328,7 @@ namespace LIS
 
         private void FocusOnEnterKey36(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) exportTemplateTextBox.Focus();
+            if (e.KeyCode == Keys.Return) plannedPurposeTextBox.Focus();
         }
 
         private void FocusOnEnterKey37(object sender, KeyEventArgs e)
@@ -338,7 +338,7 @@ namespace LIS
 
         private void FocusOnEnterKey38(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) exportFooterCheckBox.Focus();
+            if (e.KeyCode == Keys.Return) sharedUseCheckBox.Focus();
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                exportSuffixTextBox.Focus();
+                usePeriodTextBox.Focus();
                 RecalculateBalance();
             }
         }
@@ -360,31 +360,31 @@ namespace LIS
 
         private void FocusOnEnterKey39(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) exportHeaderTextBox.Focus();
+            if (e.KeyCode == Keys.Return) originCodeTextBox.Focus();
         }
 
         /// <summary>
         /// The header text becomes the gender selection with no empty check. The area text is
-        /// rebuilt only when exportOverwriteCheckBox is ticked. The next field depends on whether
+        /// rebuilt only when autoFillOriginCheckBox is ticked. The next field depends on whether
         /// the deduction group is showing.
         /// </summary>
         private void ApplySelectionAndFocusOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                genderComboBox.SelectedValue = exportHeaderTextBox.Text;
-                if (exportOverwriteCheckBox.Checked)
+                originComboBox.SelectedValue = originCodeTextBox.Text;
+                if (autoFillOriginCheckBox.Checked)
                 {
-                    exportCellTextBox.Text = BuildAreaText();
+                    landUseOriginTextBox.Text = BuildAreaText();
                 }
 
-                if (DeductionGroupBox.Visible)
+                if (purpose2GroupBox.Visible)
                 {
-                    FirstLookupComboBox.Focus();
+                    purpose2ComboBox.Focus();
                 }
                 else
                 {
-                    exportCellTextBox.Focus();
+                    landUseOriginTextBox.Focus();
                 }
             }
         }
@@ -397,42 +397,42 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (DeductionGroupBox.Visible)
+                if (purpose2GroupBox.Visible)
                 {
-                    FirstLookupComboBox.Focus();
+                    purpose2ComboBox.Focus();
                 }
                 else
                 {
-                    exportCellTextBox.Focus();
+                    landUseOriginTextBox.Focus();
                 }
             }
         }
 
         /// <summary>
         /// This reads the combo's displayed Text rather than its SelectedValue. A blank combo
-        /// leaves FirstResultTextBox unchanged.
+        /// leaves certUse2TextBox unchanged.
         /// </summary>
         private void FormatTextOnEnter01(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                BalanceTextBox.Focus();
-                if (FirstLookupComboBox.Text != string.Empty)
+                purpose2AreaTextBox.Focus();
+                if (purpose2ComboBox.Text != string.Empty)
                 {
-                    FirstResultTextBox.Text = GetLandTypeGcnCode(FirstLookupComboBox.Text);
+                    certUse2TextBox.Text = GetLandTypeGcnCode(purpose2ComboBox.Text);
                 }
             }
         }
 
         /// <summary>
         /// The paid amount is recalculated after focus has already moved on to
-        /// patientLookupFilterTextBox.
+        /// usePeriod2TextBox.
         /// </summary>
         private void FocusAndRunActionOnEnter02(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                patientLookupFilterTextBox.Focus();
+                usePeriod2TextBox.Focus();
                 RecalculatePaid();
             }
         }
@@ -454,36 +454,36 @@ namespace LIS
 
         private void FocusOnEnterKey41(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) FirstResultTextBox.Focus();
+            if (e.KeyCode == Keys.Return) certUse2TextBox.Focus();
         }
 
         private void FocusOnEnterKey42(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) patientLookupPhoneTextBox.Focus();
+            if (e.KeyCode == Keys.Return) plannedPurpose2TextBox.Focus();
         }
 
         private void FocusOnEnterKey43(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) detailBox.Focus();
+            if (e.KeyCode == Keys.Return) detailedPurpose2TextBox.Focus();
         }
 
         private void FocusOnEnterKey44(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) exportFooterCheckBox.Focus();
+            if (e.KeyCode == Keys.Return) sharedUseCheckBox.Focus();
         }
 
         /// <summary>
-        /// Mirrors FormatTextOnEnter01 for the second lookup pair. A blank SecondLookupComboBox
-        /// leaves SecondResultTextBox unchanged.
+        /// Mirrors FormatTextOnEnter01 for the second lookup pair. A blank purpose3ComboBox
+        /// leaves certUse3TextBox unchanged.
         /// </summary>
         private void FormatTextOnEnter02(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                DiscountTextBox.Focus();
-                if (SecondLookupComboBox.Text != string.Empty)
+                purpose3AreaTextBox.Focus();
+                if (purpose3ComboBox.Text != string.Empty)
                 {
-                    SecondResultTextBox.Text = GetLandTypeGcnCode(SecondLookupComboBox.Text);
+                    certUse3TextBox.Text = GetLandTypeGcnCode(purpose3ComboBox.Text);
                 }
             }
         }
@@ -496,19 +496,19 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                doctorLookupCodeTextBox.Focus();
+                usePeriod3TextBox.Focus();
                 RecalculateBalanceSimple();
             }
         }
 
         private void FocusOnEnterKey45(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) doctorLookupCombo.Focus();
+            if (e.KeyCode == Keys.Return) origin3ComboBox.Focus();
         }
 
         private void FocusOnEnterKey46(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return) SecondResultTextBox.Focus();
+            if (e.KeyCode == Keys.Return) certUse3TextBox.Focus();
         }
     }
 }

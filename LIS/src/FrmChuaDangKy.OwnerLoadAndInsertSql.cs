@@ -30,17 +30,17 @@ namespace LIS
 
                 if (patientName != "1")
                 {
-                    TabPage tp = MainTabControl.TabPages[1];
-                    MainTabControl.SelectedTab = tp;
-                    if (reportSubjectTextBox.Text != string.Empty)
+                    TabPage tp = ownerKindTabControl.TabPages[1];
+                    ownerKindTabControl.SelectedTab = tp;
+                    if (organisationNameTextBox.Text != string.Empty)
                     {
-                        summaryMiscLabel.Text = reportSubjectTextBox.Text;
+                        summaryMiscLabel.Text = organisationNameTextBox.Text;
                     }
                 }
                 else
                 {
-                    TabPage tp = MainTabControl.TabPages[0];
-                    MainTabControl.SelectedTab = tp;
+                    TabPage tp = ownerKindTabControl.TabPages[0];
+                    ownerKindTabControl.SelectedTab = tp;
                 }
                 LandRecordQueries obj = new LandRecordQueries();
 
@@ -49,56 +49,56 @@ namespace LIS
                     surnameBox.Text = reader["Ho_CSD"].ToString();
                     givenNameBox.Text = reader["Ten_CSD"].ToString();
                     summaryMiscLabel.Text = surnameBox.Text + " " + givenNameBox.Text;
-                    CodeTextBox.Text = reader["SO_CMND"].ToString();
-                    emergencyTextBox.Text = reader["NAM_SINH"].ToString();
-                    miscOtherTextBox.Text = reader["NamMat"].ToString();
-                    zipTextBox.Text = reader["NGAY_CAP"].ToString();
-                    insuranceNoTextBox.Text = reader["CAP_TAI"].ToString();
-                    commentTextBox.Text = reader["QuocTich"].ToString();
-                    reportRecipientTextBox.Text = reader["SO_HOKHAU"].ToString();
-                    districtTextBox.Text = reader["NgayCapHK"].ToString();
-                    relativeTextBox.Text = reader["DIA_CHI"].ToString();
-                    relativeNameTextBox.Text = reader["SoNha"].ToString();
-                    insuranceTextBox.Text = reader["HO_TEN(V/C)"].ToString();
-                    jobTitleTextBox.Text = reader["NamSinhVC"].ToString();
-                    miscFlagTextBox.Text = reader["NamMatVC"].ToString();
-                    ItemTextBox.Text = reader["CMNDVC"].ToString();
-                    reportCommentTextBox.Text = reader["NgayCapVC"].ToString();
-                    reportSubtitleTextBox.Text = reader["CapTaiVC"].ToString();
-                    miscResultTextBox.Text = reader["QuocTichVC"].ToString();
-                    cityTextBox.Text = reader["NgheNghiep"].ToString();
-                    refundStatusTextBox.Text = reader["DienThoai"].ToString();
+                    idNumberTextBox.Text = reader["SO_CMND"].ToString();
+                    birthYearTextBox.Text = reader["NAM_SINH"].ToString();
+                    deathYearTextBox.Text = reader["NamMat"].ToString();
+                    idIssueDateTextBox.Text = reader["NGAY_CAP"].ToString();
+                    idIssuePlaceTextBox.Text = reader["CAP_TAI"].ToString();
+                    nationalityTextBox.Text = reader["QuocTich"].ToString();
+                    householdBookTextBox.Text = reader["SO_HOKHAU"].ToString();
+                    householdBookDateTextBox.Text = reader["NgayCapHK"].ToString();
+                    ownerAddressTextBox.Text = reader["DIA_CHI"].ToString();
+                    houseNumberTextBox.Text = reader["SoNha"].ToString();
+                    spouseNameTextBox.Text = reader["HO_TEN(V/C)"].ToString();
+                    spouseBirthYearTextBox.Text = reader["NamSinhVC"].ToString();
+                    spouseDeathYearTextBox.Text = reader["NamMatVC"].ToString();
+                    spouseIdNumberTextBox.Text = reader["CMNDVC"].ToString();
+                    spouseIdIssueDateTextBox.Text = reader["NgayCapVC"].ToString();
+                    spouseIdIssuePlaceTextBox.Text = reader["CapTaiVC"].ToString();
+                    spouseNationalityTextBox.Text = reader["QuocTichVC"].ToString();
+                    ownerOccupationTextBox.Text = reader["NgheNghiep"].ToString();
+                    telephoneTextBox.Text = reader["DienThoai"].ToString();
 
-                    reportLayoutComboBox.Text = reader["LoaiGiayTo1"].ToString();
-                    reportFormatComboBox.Text = reader["LoaiGiayTo2"].ToString();
-                    TypeComboBox.SelectedValue = reader["MA_DTSD"].ToString();
+                    idTypeComboBox.Text = reader["LoaiGiayTo1"].ToString();
+                    spouseIdTypeComboBox.Text = reader["LoaiGiayTo2"].ToString();
+                    userTypeComboBox.SelectedValue = reader["MA_DTSD"].ToString();
                     householdCheck.Checked = System.Convert.ToBoolean(reader["CHUHO"].ToString());
                     maleCheck.Checked = System.Convert.ToBoolean(reader["Gioi_Tinh"].ToString());
-                    cardCheckBox.Checked = System.Convert.ToBoolean(reader["VoChong"].ToString());
-                    agreeCheckBox.Checked = System.Convert.ToBoolean(reader["GioiTinhDongSuDung"].ToString());
-                    fastingCheckBox.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
-                    urgentCheckBox.Checked = System.Convert.ToBoolean(reader["DongChuSuDung"].ToString());
+                    hasSpouseCheckBox.Checked = System.Convert.ToBoolean(reader["VoChong"].ToString());
+                    coOwnerFemaleCheckBox.Checked = System.Convert.ToBoolean(reader["GioiTinhDongSuDung"].ToString());
+                    personBusinessCheckBox.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
+                    coOwnerCheckBox.Checked = System.Convert.ToBoolean(reader["DongChuSuDung"].ToString());
                     patientName = reader["MA_DTSD"].ToString();
                     if (reader["Dia_danho"].ToString() != string.Empty)
                     {
-                        heightTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
-                        bloodTypeComboBox.SelectedValue = heightTextBox.Text;
-                        bloodTypeComboBox.Text = reader["Dia_danho"].ToString();
-                        if (bloodTypeComboBox.Text.Trim() == "x©m canh" || bloodTypeComboBox.Text.Trim() == "X©m canh" || bloodTypeComboBox.Text.Trim() == "X©m Canh") { if (reader["DIA_CHI"].ToString() != "") relativeTextBox.Text = reader["DIA_CHI"].ToString(); }
+                        placeCodeTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
+                        placeNameComboBox.SelectedValue = placeCodeTextBox.Text;
+                        placeNameComboBox.Text = reader["Dia_danho"].ToString();
+                        if (placeNameComboBox.Text.Trim() == "x©m canh" || placeNameComboBox.Text.Trim() == "X©m canh" || placeNameComboBox.Text.Trim() == "X©m Canh") { if (reader["DIA_CHI"].ToString() != "") ownerAddressTextBox.Text = reader["DIA_CHI"].ToString(); }
                     }
                     else
                     {
-                        heightTextBox.Text = string.Empty;
-                        bloodTypeComboBox.Text = string.Empty;
+                        placeCodeTextBox.Text = string.Empty;
+                        placeNameComboBox.Text = string.Empty;
                     }
-                    weightTextBox.Text = reader["DiaChiVC"].ToString();
+                    spouseAddressTextBox.Text = reader["DiaChiVC"].ToString();
                     if (reader["MSDanToc1"].ToString() != string.Empty)
                     {
-                        prescriptionTypeComboBox.SelectedValue = reader["MSDanToc1"].ToString();
+                        ethnicityComboBox.SelectedValue = reader["MSDanToc1"].ToString();
                     }
                     if (reader["MSDanToc2"].ToString() != string.Empty)
                     {
-                        prescriptionFlagComboBox.SelectedValue = reader["MSDanToc2"].ToString();
+                        spouseEthnicityComboBox.SelectedValue = reader["MSDanToc2"].ToString();
                     }
 
                 }
@@ -106,71 +106,71 @@ namespace LIS
                 {
                     if (reader["TenTC"].ToString().Trim() == "")
                     {
-                        reportSubjectTextBox.Text = reader["Ho_CSD"].ToString() + " " + reader["Ten_CSD"].ToString();
+                        organisationNameTextBox.Text = reader["Ho_CSD"].ToString() + " " + reader["Ten_CSD"].ToString();
                     }
                     else
                     {
-                        reportSubjectTextBox.Text = reader["TenTC"].ToString();
+                        organisationNameTextBox.Text = reader["TenTC"].ToString();
                     }
-                    summaryMiscLabel.Text = reportSubjectTextBox.Text;
+                    summaryMiscLabel.Text = organisationNameTextBox.Text;
                     if (reader["SO_CMND"].ToString() != "")
                     {
-                        NextTextBox.Text = reader["SO_CMND"].ToString();
+                        foundingDecisionTextBox.Text = reader["SO_CMND"].ToString();
                     }
 
                     string strLoaiGiayTo1 = reader["LoaiGiayTo1"].ToString().Trim();
                     if (!strLoaiGiayTo1.Equals("CMND") && !strLoaiGiayTo1.Equals("CCCD") && !strLoaiGiayTo1.Equals("CMQ§") && !strLoaiGiayTo1.Equals("GKS") && !strLoaiGiayTo1.Equals("Hé chiÕu"))
                     {
-                        DepartmentComboBox.Text = reader["LoaiGiayTo1"].ToString().Trim();
+                        orgPaperTypeComboBox.Text = reader["LoaiGiayTo1"].ToString().Trim();
                         if (strLoaiGiayTo1 == "Q§TL")
                         {
                             if (reader["So_QDTL"].ToString() != "")
                             {
-                                NextTextBox.Text = reader["So_QDTL"].ToString();
+                                foundingDecisionTextBox.Text = reader["So_QDTL"].ToString();
                             }
                             else
                             {
-                                NextTextBox.Text = "";
+                                foundingDecisionTextBox.Text = "";
                             }
                         }
                         else if (strLoaiGiayTo1 == "GPKD")
                         {
                             if (reader["GiayPhepDKKD"].ToString() != "")
                             {
-                                NextTextBox.Text = reader["GiayPhepDKKD"].ToString();
+                                foundingDecisionTextBox.Text = reader["GiayPhepDKKD"].ToString();
                             }
                             else
                             {
-                                NextTextBox.Text = "";
+                                foundingDecisionTextBox.Text = "";
                             }
                         }
                     }
                     else
                     {
-                        DepartmentComboBox.Text = "";
-                        NextTextBox.Text = "";
+                        orgPaperTypeComboBox.Text = "";
+                        foundingDecisionTextBox.Text = "";
                     }
 
 
                     if (reader["NGAY_CAP"].ToString() != "")
                     {
-                        prescriptionDoseTextBox.Text = reader["NGAY_CAP"].ToString();
+                        orgIssueDateTextBox.Text = reader["NGAY_CAP"].ToString();
                     }
                     else
                     {
                         if (reader["NGAY_QD"].ToString() != "")
                         {
-                            prescriptionDoseTextBox.Text = reader["NGAY_QD"].ToString();
+                            orgIssueDateTextBox.Text = reader["NGAY_QD"].ToString();
                         }
                         else
                         {
                             if (reader["NgayCapDKKD"].ToString() != "")
                             {
-                                prescriptionDoseTextBox.Text = reader["NgayCapDKKD"].ToString();
+                                orgIssueDateTextBox.Text = reader["NgayCapDKKD"].ToString();
                             }
                             else
                             {
-                                prescriptionDoseTextBox.Text = "";
+                                orgIssueDateTextBox.Text = "";
                             }
                         }
                     }
@@ -178,46 +178,46 @@ namespace LIS
 
                     if (reader["CAP_TAI"].ToString() != "")
                     {
-                        prescriptionTextBox.Text = reader["CAP_TAI"].ToString();
+                        orgIssuePlaceTextBox.Text = reader["CAP_TAI"].ToString();
                     }
                     else
                     {
                         if (reader["CoQuanQDTL"].ToString() != "")
                         {
-                            prescriptionTextBox.Text = reader["CoQuanQDTL"].ToString();
+                            orgIssuePlaceTextBox.Text = reader["CoQuanQDTL"].ToString();
                         }
                         else
                         {
-                            prescriptionTextBox.Text = "";
+                            orgIssuePlaceTextBox.Text = "";
                         }
                     }
-                    prescriptionSignTextBox.Text = reader["DienThoai"].ToString();
-                    CodeValueTextBox.Text = reader["MA_DTSD"].ToString();
-                    CodeComboBox.SelectedValue = reader["MA_DTSD"].ToString();
+                    orgTelephoneTextBox.Text = reader["DienThoai"].ToString();
+                    orgUserTypeCodeTextBox.Text = reader["MA_DTSD"].ToString();
+                    orgUserTypeComboBox.SelectedValue = reader["MA_DTSD"].ToString();
 
                     if (reader["Dia_danho"].ToString() != string.Empty)
                     {
-                        prescriptionRemarkTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
-                        prescriptionRouteComboBox.SelectedValue = prescriptionRemarkTextBox.Text;
-                        prescriptionRouteComboBox.Text = reader["Dia_danho"].ToString();
-                        if (prescriptionRouteComboBox.Text.Trim() == "x©m canh" || prescriptionRouteComboBox.Text.Trim() == "X©m canh" || prescriptionRouteComboBox.Text.Trim() == "X©m Canh") { if (reader["DIA_CHI"].ToString() != "") prescriptionCountTextBox.Text = reader["DIA_CHI"].ToString(); }
+                        orgPlaceCodeTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
+                        orgPlaceNameComboBox.SelectedValue = orgPlaceCodeTextBox.Text;
+                        orgPlaceNameComboBox.Text = reader["Dia_danho"].ToString();
+                        if (orgPlaceNameComboBox.Text.Trim() == "x©m canh" || orgPlaceNameComboBox.Text.Trim() == "X©m canh" || orgPlaceNameComboBox.Text.Trim() == "X©m Canh") { if (reader["DIA_CHI"].ToString() != "") orgAddressTextBox.Text = reader["DIA_CHI"].ToString(); }
                     }
                     else
                     {
-                        prescriptionRemarkTextBox.Text = string.Empty;
-                        prescriptionRouteComboBox.Text = string.Empty;
+                        orgPlaceCodeTextBox.Text = string.Empty;
+                        orgPlaceNameComboBox.Text = string.Empty;
                     }
-                    prescriptionSignCheckBox.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
-                    prescriptionRouteTextBox.Text = reader["SoNha"].ToString();
+                    orgBusinessCheckBox.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
+                    orgHouseNumberTextBox.Text = reader["SoNha"].ToString();
                 }
 
                 summaryExtraLabel.Text = null;
                 mapNumber = null;
                 parcelNumber = null;
-                xpButtonCancel.Enabled = false;
+                xpButtonAddOwner.Enabled = false;
                 ConfirmButton.Enabled = true;
-                xpButtonFind.Enabled = true;
-                xpButtonOk.Enabled = true;
+                xpButtonDeleteOwner.Enabled = true;
+                xpButtonUpdateOwner.Enabled = true;
                 LoadParcels();
                 if (GlobalDefining.bTinh)
                     ConfirmButton.Enabled = true;
@@ -238,15 +238,15 @@ namespace LIS
             birthYear += "  [HO_TEN(V/C)],DiaChiVC, NamSinhVC, LoaiGiayTo2, CMNDVC,NgayCapVC, CapTaiVC,SoNha, TenTC,  ";
             birthYear += "  DongChuSuDung,QuocTich, NgheNghiep, QuocTichVC, NamMat, NamMatVC, DienThoai, CHUHO, VoChong, GioiTinhDongSuDung,DN, MSDanToc1, MSDanToc2,Gioi_Tinh)";
             birthYear = birthYear + " Values('" + GlobalDefining.strMaXa.Replace("'", "''") + "',";
-            if (TypeValueTextBox.Text.Trim() != string.Empty)
+            if (userTypeCodeTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " '" + TypeValueTextBox.Text.Trim().Replace("'", "''") + "', ";
+                birthYear = birthYear + " '" + userTypeCodeTextBox.Text.Trim().Replace("'", "''") + "', ";
             }
             else
             {
                 birthYear = birthYear + " '1'," + ""; // Thu tuc khac thi ma doi tuong = 1
             }
-            birthYear = birthYear + " '" + emergencyPhoneTextBox.Text.Trim().Replace("'", "''") + "' ";
+            birthYear = birthYear + " '" + ownerCodeTextBox.Text.Trim().Replace("'", "''") + "' ";
 
             if (surnameBox.Text.Trim() != string.Empty)
             {
@@ -265,102 +265,102 @@ namespace LIS
                 birthYear = birthYear + ", '.' ";
             }
 
-            if (reportLayoutComboBox.Text.Trim() != string.Empty)
+            if (idTypeComboBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + ", '" + reportLayoutComboBox.Text.Trim().Replace("'", "''") + "' ";
+                birthYear = birthYear + ", '" + idTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
                 birthYear = birthYear + ", 'CMND' ";
             }
 
-            if (CodeTextBox.Text.Trim() != string.Empty)
+            if (idNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + CodeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + idNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (zipTextBox.Text.Trim() != string.Empty)
+            if (idIssueDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + zipTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + idIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (insuranceNoTextBox.Text.Trim() != string.Empty)
+            if (idIssuePlaceTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + insuranceNoTextBox.Text.Trim().Replace("'", "''") + "'";
-            }
-            else
-            {
-                birthYear = birthYear + ",null";
-            }
-
-            if (emergencyTextBox.Text.Trim() != string.Empty)
-            {
-                birthYear = birthYear + " ,'" + emergencyTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + idIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
 
-            if (reportRecipientTextBox.Text.Trim() != string.Empty)
+            if (birthYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + reportRecipientTextBox.Text.Trim().Replace("'", "''") + "'";
-            }
-            else
-            {
-                birthYear = birthYear + ",null";
-            }
-            if (districtTextBox.Text.Trim() != string.Empty)
-            {
-                birthYear = birthYear + " ,'" + districtTextBox.Text.Trim().Replace("'", "''") + "'";
-            }
-            else
-            {
-                birthYear = birthYear + ",null";
-            }
-            if (bloodTypeComboBox.Text.Trim() != string.Empty)
-            {
-                birthYear = birthYear + " ,'" + bloodTypeComboBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + birthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
 
-            if (relativeTextBox.Text.Trim() != string.Empty)
+            if (householdBookTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + relativeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + householdBookTextBox.Text.Trim().Replace("'", "''") + "'";
+            }
+            else
+            {
+                birthYear = birthYear + ",null";
+            }
+            if (householdBookDateTextBox.Text.Trim() != string.Empty)
+            {
+                birthYear = birthYear + " ,'" + householdBookDateTextBox.Text.Trim().Replace("'", "''") + "'";
+            }
+            else
+            {
+                birthYear = birthYear + ",null";
+            }
+            if (placeNameComboBox.Text.Trim() != string.Empty)
+            {
+                birthYear = birthYear + " ,'" + placeNameComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
 
-            if (insuranceTextBox.Text.Trim() != string.Empty)
+            if (ownerAddressTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + insuranceTextBox.Text.Trim().Replace("'","''") + "'";
+                birthYear = birthYear + " ,'" + ownerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (weightTextBox.Text.Trim() != string.Empty)
+
+            if (spouseNameTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + weightTextBox.Text.Trim().Replace("'","''") + "'";
+                birthYear = birthYear + " ,'" + spouseNameTextBox.Text.Trim().Replace("'","''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (jobTitleTextBox.Text.Trim() != string.Empty)
+            if (spouseAddressTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + jobTitleTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + spouseAddressTextBox.Text.Trim().Replace("'","''") + "'";
+            }
+            else
+            {
+                birthYear = birthYear + ",null";
+            }
+            if (spouseBirthYearTextBox.Text.Trim() != string.Empty)
+            {
+                birthYear = birthYear + " ,'" + spouseBirthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -368,56 +368,56 @@ namespace LIS
             }
 
 
-            if (reportFormatComboBox.Text.Trim() != string.Empty)
+            if (spouseIdTypeComboBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + ", '" + reportFormatComboBox.Text.Trim().Replace("'", "''") + "' ";
+                birthYear = birthYear + ", '" + spouseIdTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
                 birthYear = birthYear + ", 'CMND' ";
             }
-            if (ItemTextBox.Text.Trim() != string.Empty)
+            if (spouseIdNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + ItemTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + spouseIdNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (reportCommentTextBox.Text.Trim() != string.Empty)
+            if (spouseIdIssueDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + reportCommentTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + spouseIdIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (reportSubtitleTextBox.Text.Trim() != string.Empty)
+            if (spouseIdIssuePlaceTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + reportSubtitleTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + spouseIdIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (relativeNameTextBox.Text.Trim() != string.Empty)
+            if (houseNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + relativeNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + houseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (reportSubjectTextBox.Text.Trim() != string.Empty)
+            if (organisationNameTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + reportSubjectTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
 
-            if (urgentCheckBox.Checked)
+            if (coOwnerCheckBox.Checked)
             {
                 birthYear = birthYear + " , 1 ";
             }
@@ -425,49 +425,49 @@ namespace LIS
             {
                 birthYear = birthYear + ", 0 ";
             }
-            if (commentTextBox.Text.Trim() != string.Empty)
+            if (nationalityTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + commentTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + nationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",'ViÖt Nam' ";
             }
-            if (cityTextBox.Text.Trim() != string.Empty)
+            if (ownerOccupationTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + cityTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + ownerOccupationTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (miscResultTextBox.Text.Trim() != string.Empty)
+            if (spouseNationalityTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + miscResultTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + spouseNationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (miscOtherTextBox.Text.Trim() != string.Empty)
+            if (deathYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + miscOtherTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + deathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (miscFlagTextBox.Text.Trim() != string.Empty)
+            if (spouseDeathYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + miscFlagTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + spouseDeathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear = birthYear + ",null";
             }
-            if (refundStatusTextBox.Text.Trim() != string.Empty)
+            if (telephoneTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + refundStatusTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + telephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -481,22 +481,22 @@ namespace LIS
             {
                 birthYear = birthYear + " ,  " + (!householdCheck.Checked).ToString();
             }
-            birthYear = birthYear + " ,  " + cardCheckBox.Checked.ToString();
-            birthYear = birthYear + " ,  " + agreeCheckBox.Checked.ToString();
-            birthYear = birthYear + " ,  " + fastingCheckBox.Checked.ToString();
+            birthYear = birthYear + " ,  " + hasSpouseCheckBox.Checked.ToString();
+            birthYear = birthYear + " ,  " + coOwnerFemaleCheckBox.Checked.ToString();
+            birthYear = birthYear + " ,  " + personBusinessCheckBox.Checked.ToString();
 
 
-            if (prescriptionTypeComboBox.Text != "")
+            if (ethnicityComboBox.Text != "")
             {
-                birthYear = birthYear + ", " + prescriptionTypeComboBox.SelectedValue + " ";
+                birthYear = birthYear + ", " + ethnicityComboBox.SelectedValue + " ";
             }
             else
             {
                 birthYear = birthYear + ", 1 ";
             }
-            if (prescriptionFlagComboBox.Text != "")
+            if (spouseEthnicityComboBox.Text != "")
             {
-                birthYear = birthYear + ", " + prescriptionFlagComboBox.SelectedValue + " ";
+                birthYear = birthYear + ", " + spouseEthnicityComboBox.SelectedValue + " ";
             }
             else
             {

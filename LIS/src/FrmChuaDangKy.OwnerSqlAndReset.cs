@@ -20,18 +20,18 @@ namespace LIS
         private string BuildInsertQuery(bool NamSinh)
         {
             string strLD = "";
-            if (DepartmentComboBox.Text.Trim() != String.Empty)
+            if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
             {
-                strLD = DepartmentComboBox.Text.Trim();
+                strLD = orgPaperTypeComboBox.Text.Trim();
             }
             // birthYear is a shared field used as the statement buffer. Each builder overwrites it
             // here before appending, so text from an earlier call never leaks into this statement.
             birthYear = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD, Ma_CSD, HO_CSD, TEN_CSD, TenTC, LoaiGiayTo1, ";
 
             // The document column depends on the exact trimmed, case-sensitive text of
-            // DepartmentComboBox. Only these two literals pick So_QDTL or GiayPhepDKKD; any other
+            // orgPaperTypeComboBox. Only these two literals pick So_QDTL or GiayPhepDKKD; any other
             // text, including empty, stores the number in So_CMND. The value list writes
-            // NextTextBox in this slot either way.
+            // foundingDecisionTextBox in this slot either way.
             if (strLD == "Q§TL")
             {
                 birthYear += " So_QDTL, ";
@@ -53,26 +53,26 @@ namespace LIS
             // Every text value has its single quotes doubled so it stays inside its SQL literal.
             // For example, O'Neil is written as 'O''Neil'.
             birthYear = birthYear + " Values('" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "',";
-            if (CodeValueTextBox.Text.Trim() != String.Empty)
+            if (orgUserTypeCodeTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " '" + CodeValueTextBox.Text.Trim().Replace("'", "''") + "', ";
+                birthYear = birthYear + " '" + orgUserTypeCodeTextBox.Text.Trim().Replace("'", "''") + "', ";
             }
             else
             {
                 // With no type code entered, a new entry gets MA_DTSD '3', the same default
-                // BuildUpdateBusinessQuery uses and that ResetFormFields puts in CodeComboBox.
+                // BuildUpdateBusinessQuery uses and that ResetFormFields puts in orgUserTypeComboBox.
                 birthYear += " '3',";
             }
             // This is the Ma_CSD value, the key that the update statements later match on together
             // with Ma_Xa.
-            birthYear = birthYear + " '" + emergencyPhoneTextBox.Text.Trim().Replace("'", "''") + "' ";
+            birthYear = birthYear + " '" + ownerCodeTextBox.Text.Trim().Replace("'", "''") + "' ";
             // The organisation name fills HO_CSD and TenTC, while TEN_CSD stays null. An empty
             // name stores a single dot in both, so they are never null on insert.
-            if (reportSubjectTextBox.Text.Trim() != String.Empty)
+            if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", '" + reportSubjectTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
                 birthYear += ", null ";
-                birthYear = birthYear + ", '" + reportSubjectTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -80,65 +80,65 @@ namespace LIS
                 birthYear += ", null ";
                 birthYear += ", '.' ";
             }
-            if (DepartmentComboBox.Text.Trim() != String.Empty)
+            if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", '" + DepartmentComboBox.Text.Trim().Replace("'", "''") + "' ";
+                birthYear = birthYear + ", '" + orgPaperTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
                 birthYear += ", null ";
             }
-            if (NextTextBox.Text.Trim() != String.Empty)
+            if (foundingDecisionTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + NextTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",null";
             }
-            if (prescriptionDoseTextBox.Text.Trim() != String.Empty)
+            if (orgIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + prescriptionDoseTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + orgIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",null";
             }
-            if (prescriptionTextBox.Text.Trim() != String.Empty)
+            if (orgIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + prescriptionTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + orgIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",null";
             }
-            if (prescriptionRouteComboBox.Text.Trim() != String.Empty)
+            if (orgPlaceNameComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + prescriptionRouteComboBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + orgPlaceNameComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",null";
             }
-            if (prescriptionCountTextBox.Text.Trim() != String.Empty)
+            if (orgAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + prescriptionCountTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + orgAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",null";
             }
-            if (prescriptionRouteTextBox.Text.Trim() != String.Empty)
+            if (orgHouseNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + prescriptionRouteTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + orgHouseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",null";
             }
-            if (prescriptionSignTextBox.Text.Trim() != String.Empty)
+            if (orgTelephoneTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + prescriptionSignTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,'" + orgTelephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -152,7 +152,7 @@ namespace LIS
             birthYear += " ,  False ";
             // Concatenating a bool writes True or False as text, and the statement relies on the
             // database reading that as a boolean literal. This value fills DN.
-            birthYear = birthYear + " ,  " + prescriptionSignCheckBox.Checked;
+            birthYear = birthYear + " ,  " + orgBusinessCheckBox.Checked;
             birthYear += " ,  True  )";
             return birthYear;
         }
@@ -172,10 +172,10 @@ namespace LIS
             // accept as boolean values.
             birthYear = birthYear + "  ChuHo = " + householdCheck.Checked;
             birthYear = birthYear + ", Gioi_Tinh =  " + maleCheck.Checked;
-            birthYear = birthYear + ", VoChong = " + cardCheckBox.Checked;
-            birthYear = birthYear + ", DongChuSuDung =  " + urgentCheckBox.Checked;
-            birthYear = birthYear + ", GioiTinhDongSuDung = " + agreeCheckBox.Checked;
-            birthYear = birthYear + ", DN = " + fastingCheckBox.Checked;
+            birthYear = birthYear + ", VoChong = " + hasSpouseCheckBox.Checked;
+            birthYear = birthYear + ", DongChuSuDung =  " + coOwnerCheckBox.Checked;
+            birthYear = birthYear + ", GioiTinhDongSuDung = " + coOwnerFemaleCheckBox.Checked;
+            birthYear = birthYear + ", DN = " + personBusinessCheckBox.Checked;
 
             if (surnameBox.Text.Trim() != String.Empty)
             {
@@ -193,212 +193,212 @@ namespace LIS
             {
                 birthYear += ", Ten_CSD = null ";
             }
-            if (CodeTextBox.Text.Trim() != String.Empty)
+            if (idNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", So_CMND = '" + CodeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", So_CMND = '" + idNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", So_CMND = null ";
             }
-            if (zipTextBox.Text.Trim() != String.Empty)
+            if (idIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Ngay_cap = '" + zipTextBox.Text.Replace("'", "''") + "'";
+                birthYear = birthYear + ", Ngay_cap = '" + idIssueDateTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Ngay_cap = null ";
             }
-            if (insuranceNoTextBox.Text.Trim() != String.Empty)
+            if (idIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Cap_Tai = '" + insuranceNoTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", Cap_Tai = '" + idIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Cap_Tai = null ";
             }
-            if (emergencyTextBox.Text.Trim() != String.Empty)
+            if (birthYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Nam_Sinh = '" + emergencyTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", Nam_Sinh = '" + birthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Nam_Sinh = null ";
             }
 
-            if (miscOtherTextBox.Text.Trim() != String.Empty)
+            if (deathYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NamMat = '" + miscOtherTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", NamMat = '" + deathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NamMat = null ";
             }
-            if (ItemTextBox.Text.Trim() != String.Empty)
+            if (spouseIdNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", CMNDVC = '" + ItemTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", CMNDVC = '" + spouseIdNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", CMNDVC = null ";
             }
-            if (reportCommentTextBox.Text.Trim() != String.Empty)
+            if (spouseIdIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NgayCapVC = '" + reportCommentTextBox.Text.Replace("'", "''") + "'";
+                birthYear = birthYear + ", NgayCapVC = '" + spouseIdIssueDateTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NgayCapVC = null ";
             }
-            if (reportSubtitleTextBox.Text.Trim() != String.Empty)
+            if (spouseIdIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", CapTaiVC = '" + reportSubtitleTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", CapTaiVC = '" + spouseIdIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", CapTaiVC = null ";
             }
-            if (jobTitleTextBox.Text.Trim() != String.Empty)
+            if (spouseBirthYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NamSinhVC = '" + jobTitleTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", NamSinhVC = '" + spouseBirthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NamSinhVC = null ";
             }
-            if (reportRecipientTextBox.Text.Trim() != String.Empty)
+            if (householdBookTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",So_HoKhau = '" + reportRecipientTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",So_HoKhau = '" + householdBookTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", So_HoKhau = null ";
             }
-            if (districtTextBox.Text.Trim() != String.Empty)
+            if (householdBookDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NgayCapHK = '" + districtTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", NgayCapHK = '" + householdBookDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NgayCapHK = null ";
             }
 
-            if (bloodTypeComboBox.Text != String.Empty)
+            if (placeNameComboBox.Text != String.Empty)
             {
-                birthYear = birthYear + ", Dia_DanhO = '" + bloodTypeComboBox.Text.Replace("'", "''") + "' ";
+                birthYear = birthYear + ", Dia_DanhO = '" + placeNameComboBox.Text.Replace("'", "''") + "' ";
             }
             else
             {
                 birthYear += ", Dia_DanhO = null ";
             }
-            if (relativeTextBox.Text.Trim() != String.Empty)
+            if (ownerAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Dia_Chi = '" + relativeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", Dia_Chi = '" + ownerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Dia_Chi = null ";
             }
-            if (insuranceTextBox.Text.Trim() != String.Empty)
+            if (spouseNameTextBox.Text.Trim() != String.Empty)
             {
                 // The column name is bracketed because it contains parentheses and a slash. The
                 // same spouse name is written to it and to HoTenVoChong, so both columns stay
                 // equal after every update.
-                birthYear = birthYear + ",  [HO_TEN(V/C)] = '" + insuranceTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear = birthYear + ",  HoTenVoChong = '" + insuranceTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  [HO_TEN(V/C)] = '" + spouseNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  HoTenVoChong = '" + spouseNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", [HO_TEN(V/C)] = null ";
                 birthYear += ", HoTenVoChong = null ";
             }
-            if (weightTextBox.Text.Trim() != String.Empty)
+            if (spouseAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  DiaChiVC = '" + weightTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  DiaChiVC = '" + spouseAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DiaChiVC = null ";
             }
-            if (miscResultTextBox.Text.Trim() != String.Empty)
+            if (spouseNationalityTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  QuocTichVC = '" + miscResultTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  QuocTichVC = '" + spouseNationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", QuocTichVC = null ";
             }
 
-            if (reportLayoutComboBox.Text.Trim() != String.Empty)
+            if (idTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  LoaiGiayTo1 = '" + reportLayoutComboBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  LoaiGiayTo1 = '" + idTypeComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", LoaiGiayTo1 = null ";
             }
 
-            if (reportFormatComboBox.Text.Trim() != String.Empty)
+            if (spouseIdTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  LoaiGiayTo2 = '" + reportFormatComboBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  LoaiGiayTo2 = '" + spouseIdTypeComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", LoaiGiayTo2 = null ";
             }
-            if (miscFlagTextBox.Text.Trim() != String.Empty)
+            if (spouseDeathYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NamMatVC = '" + miscFlagTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", NamMatVC = '" + spouseDeathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NamMatVC = null ";
             }
-            if (refundStatusTextBox.Text.Trim() != String.Empty)
+            if (telephoneTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", DienThoai = '" + refundStatusTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", DienThoai = '" + telephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DienThoai = null ";
             }
-            if (reportSubjectTextBox.Text.Trim() != String.Empty)
+            if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  TenTC = '" + reportSubjectTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", TenTC = null ";
             }
-            if (relativeNameTextBox.Text.Trim() != String.Empty)
+            if (houseNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", SoNha = '" + relativeNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", SoNha = '" + houseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", SoNha = null ";
             }
-            if (commentTextBox.Text.Trim() != String.Empty)
+            if (nationalityTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",QuocTich = '" + commentTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",QuocTich = '" + nationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 // A blank nationality field stores the same literal that ResetFormFields puts back
-                // into commentTextBox, so a reset form and a blank field save the same value.
+                // into nationalityTextBox, so a reset form and a blank field save the same value.
                 birthYear += ", QuocTich = 'ViÖt Nam' ";
             }
-            if (cityTextBox.Text.Trim() != String.Empty)
+            if (ownerOccupationTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NgheNghiep = '" + cityTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", NgheNghiep = '" + ownerOccupationTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NgheNghiep = null ";
             }
-            if (TypeValueTextBox.Text.Trim() != String.Empty)
+            if (userTypeCodeTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,Ma_DTSD = '" + TypeValueTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,Ma_DTSD = '" + userTypeCodeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -409,13 +409,13 @@ namespace LIS
 
             // The test is on the visible Text, but the value stored is SelectedValue. A blank
             // combo saves '1', which matches the 1 ResetFormFields selects.
-            if (prescriptionTypeComboBox.Text != "")
-                birthYear += ", MSDanToc1 = '" + Convert.ToString(prescriptionTypeComboBox.SelectedValue).Replace("'", "''") + "'";
+            if (ethnicityComboBox.Text != "")
+                birthYear += ", MSDanToc1 = '" + Convert.ToString(ethnicityComboBox.SelectedValue).Replace("'", "''") + "'";
             else
                 birthYear += ", MSDanToc1 = '1'";
 
-            if (prescriptionFlagComboBox.Text != "")
-                birthYear += ", MSDanToc2 = '" + Convert.ToString(prescriptionFlagComboBox.SelectedValue).Replace("'", "''") + "'";
+            if (spouseEthnicityComboBox.Text != "")
+                birthYear += ", MSDanToc2 = '" + Convert.ToString(spouseEthnicityComboBox.SelectedValue).Replace("'", "''") + "'";
             else
                 birthYear += ", MSDanToc2 = '1'";
 
@@ -435,14 +435,14 @@ namespace LIS
             // This builds the update for an organisation entry. Only the columns named here
             // change; spouse, household and person flag columns keep their stored values.
             birthYear = " Update CHUSD Set ";
-            birthYear = birthYear + " DN = " + prescriptionSignCheckBox.Checked;
-            if (reportSubjectTextBox.Text.Trim() != String.Empty)
+            birthYear = birthYear + " DN = " + orgBusinessCheckBox.Checked;
+            if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
                 // The organisation name goes into both HO_CSD and TenTC, and Ten_CSD is always
                 // cleared, matching how BuildInsertQuery stores an organisation.
-                birthYear = birthYear + ", HO_CSD = '" + reportSubjectTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", HO_CSD = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
                 birthYear += ", Ten_CSD = null ";
-                birthYear = birthYear + ", TenTC = '" + reportSubjectTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -450,32 +450,32 @@ namespace LIS
                 birthYear += ", Ten_CSD = null ";
                 birthYear += ", TenTC = null ";
             }
-            // NextTextBox always goes into So_CMND. The block below may also copy it into one
+            // foundingDecisionTextBox always goes into So_CMND. The block below may also copy it into one
             // type-specific column.
-            if (NextTextBox.Text.Trim() != "")
+            if (foundingDecisionTextBox.Text.Trim() != "")
             {
-                birthYear = birthYear + ", So_CMND = '" + NextTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", So_CMND = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", So_CMND = null ";
             }
             String strLD = "";
-            if (DepartmentComboBox.Text.Trim() != String.Empty)
+            if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
             {
-                strLD = DepartmentComboBox.Text.Trim();
+                strLD = orgPaperTypeComboBox.Text.Trim();
             }
             // Only the two literal types write So_QDTL or GiayPhepDKKD. For any other type, both
-            // columns keep whatever they held before, even when NextTextBox is blank.
-            if (NextTextBox.Text.Trim() != String.Empty)
+            // columns keep whatever they held before, even when foundingDecisionTextBox is blank.
+            if (foundingDecisionTextBox.Text.Trim() != String.Empty)
             {
                 if (strLD == "Q§TL")
                 {
-                    birthYear = birthYear + ", So_QDTL = '" + NextTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear = birthYear + ", So_QDTL = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else if (strLD == "GPKD")
                 {
-                    birthYear = birthYear + ", GiayPhepDKKD = '" + NextTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear = birthYear + ", GiayPhepDKKD = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
             }
             else
@@ -489,66 +489,66 @@ namespace LIS
                     birthYear += ", GiayPhepDKKD =  null ";
                 }
             }
-            if (prescriptionDoseTextBox.Text.Trim() != String.Empty)
+            if (orgIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Ngay_cap = '" + prescriptionDoseTextBox.Text.Replace("'", "''") + "'";
+                birthYear = birthYear + ", Ngay_cap = '" + orgIssueDateTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Ngay_cap = null ";
             }
-            if (prescriptionTextBox.Text.Trim() != String.Empty)
+            if (orgIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Cap_Tai = '" + prescriptionTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", Cap_Tai = '" + orgIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Cap_Tai = null ";
             }
-            if (prescriptionRouteComboBox.Text != String.Empty)
+            if (orgPlaceNameComboBox.Text != String.Empty)
             {
-                birthYear = birthYear + ", Dia_DanhO = '" + prescriptionRouteComboBox.Text.Replace("'", "''") + "' ";
+                birthYear = birthYear + ", Dia_DanhO = '" + orgPlaceNameComboBox.Text.Replace("'", "''") + "' ";
             }
             else
             {
                 birthYear += ", Dia_DanhO = null ";
             }
-            if (prescriptionCountTextBox.Text.Trim() != String.Empty)
+            if (orgAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Dia_Chi = '" + prescriptionCountTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", Dia_Chi = '" + orgAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", Dia_Chi = null ";
             }
-            if (DepartmentComboBox.Text.Trim() != String.Empty)
+            if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  LoaiGiayTo1 = '" + DepartmentComboBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ",  LoaiGiayTo1 = '" + orgPaperTypeComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", LoaiGiayTo1 = null ";
             }
-            if (prescriptionSignTextBox.Text.Trim() != String.Empty)
+            if (orgTelephoneTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", DienThoai = '" + prescriptionSignTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", DienThoai = '" + orgTelephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DienThoai = null ";
             }
-            if (prescriptionRouteTextBox.Text.Trim() != String.Empty)
+            if (orgHouseNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", SoNha = '" + prescriptionRouteTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + ", SoNha = '" + orgHouseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", SoNha = null ";
             }
             // A blank type code saves MA_DTSD '3', the same default as on insert.
-            if (CodeValueTextBox.Text.Trim() != String.Empty)
+            if (orgUserTypeCodeTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,Ma_DTSD = '" + CodeValueTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear = birthYear + " ,Ma_DTSD = '" + orgUserTypeCodeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -574,57 +574,57 @@ namespace LIS
             surnameBox.Text = null;
             givenNameBox.Text = null;
             summaryMiscLabel.Text = null;
-            CodeTextBox.Text = null;
-            emergencyTextBox.Text = null;
-            miscOtherTextBox.Text = null;
-            zipTextBox.Text = null;
+            idNumberTextBox.Text = null;
+            birthYearTextBox.Text = null;
+            deathYearTextBox.Text = null;
+            idIssueDateTextBox.Text = null;
             // Cap_Tai is preset to the province name read from the database instead of being
             // cleared, so a new entry starts with it filled in.
-            insuranceNoTextBox.Text = lib.GetProvinceName(processData.oConnect);
-            reportRecipientTextBox.Text = null;
+            idIssuePlaceTextBox.Text = lib.GetProvinceName(processData.oConnect);
+            householdBookTextBox.Text = null;
             // This is the same nationality literal the update writes when the field is blank.
-            commentTextBox.Text = "ViÖt Nam";
-            miscResultTextBox.Text = null;
-            relativeTextBox.Text = null;
-            relativeNameTextBox.Text = null;
-            insuranceTextBox.Text = null;
-            jobTitleTextBox.Text = null;
-            miscFlagTextBox.Text = null;
-            ItemTextBox.Text = null;
-            reportCommentTextBox.Text = null;
-            reportSubtitleTextBox.Text = null;
-            weightTextBox.Text = null;
-            refundStatusTextBox.Text = null;
-            cityTextBox.Text = null;
+            nationalityTextBox.Text = "ViÖt Nam";
+            spouseNationalityTextBox.Text = null;
+            ownerAddressTextBox.Text = null;
+            houseNumberTextBox.Text = null;
+            spouseNameTextBox.Text = null;
+            spouseBirthYearTextBox.Text = null;
+            spouseDeathYearTextBox.Text = null;
+            spouseIdNumberTextBox.Text = null;
+            spouseIdIssueDateTextBox.Text = null;
+            spouseIdIssuePlaceTextBox.Text = null;
+            spouseAddressTextBox.Text = null;
+            telephoneTextBox.Text = null;
+            ownerOccupationTextBox.Text = null;
 
 
             // The defaults for a person entry: type '1', document kind CMND on both document
             // combos, and the household, gender, spouse and DN checkboxes ticked.
-            TypeComboBox.SelectedValue = "1";
-            reportLayoutComboBox.Text = "CMND";
-            reportFormatComboBox.Text = "CMND";
+            userTypeComboBox.SelectedValue = "1";
+            idTypeComboBox.Text = "CMND";
+            spouseIdTypeComboBox.Text = "CMND";
             householdCheck.Checked = true;
             maleCheck.Checked = true;
-            cardCheckBox.Checked = true;
-            agreeCheckBox.Checked = false;
-            fastingCheckBox.Checked = true;
-            urgentCheckBox.Checked = false;
-            reportSubjectTextBox.Text = null;
-            // The organisation type code defaults to '3'. An empty DepartmentComboBox makes the
+            hasSpouseCheckBox.Checked = true;
+            coOwnerFemaleCheckBox.Checked = false;
+            personBusinessCheckBox.Checked = true;
+            coOwnerCheckBox.Checked = false;
+            organisationNameTextBox.Text = null;
+            // The organisation type code defaults to '3'. An empty orgPaperTypeComboBox makes the
             // insert store the document number in So_CMND.
-            CodeComboBox.SelectedValue = "3";
-            DepartmentComboBox.Text = "";
-            prescriptionDoseTextBox.Text = null;
-            prescriptionTextBox.Text = null;
-            prescriptionSignCheckBox.Checked = true;
-            prescriptionSignTextBox.Text = null;
-            NextTextBox.Text = null;
-            prescriptionRouteTextBox.Text = null;
-            prescriptionCountTextBox.Text = null;
+            orgUserTypeComboBox.SelectedValue = "3";
+            orgPaperTypeComboBox.Text = "";
+            orgIssueDateTextBox.Text = null;
+            orgIssuePlaceTextBox.Text = null;
+            orgBusinessCheckBox.Checked = true;
+            orgTelephoneTextBox.Text = null;
+            foundingDecisionTextBox.Text = null;
+            orgHouseNumberTextBox.Text = null;
+            orgAddressTextBox.Text = null;
             // These are set as the integer 1, while the update compares against the stored string
             // '1'. Both produce the same text once converted into the statement.
-            prescriptionTypeComboBox.SelectedValue = 1;
-            prescriptionFlagComboBox.SelectedValue = 1;
+            ethnicityComboBox.SelectedValue = 1;
+            spouseEthnicityComboBox.SelectedValue = 1;
             processData.oConnect.Close();
         }
 

@@ -31,7 +31,7 @@ namespace LIS
       command = new OleDbCommand();
 
       mapSheetBox.Text = mapNumber;
-      contactNoteTextBox.Text = parcelNumber;
+      parcelCodeTextBox.Text = parcelNumber;
 
       processData.oConnect.Open();
       try
@@ -52,115 +52,115 @@ namespace LIS
         LandRecordQueries c = new LandRecordQueries();
         //THông tin về thửa đất
         summaryExtraLabel.Text = "Mã thửa đất: " + c.BuildRecordCode(mapNumber, parcelNumber);
-        resultGroup.Text = "Hồ sơ quét thửa đất số:   " + parcelNumber + " (" + mapNumber + ")";
+        scannedPapersGroupBox.Text = "Hồ sơ quét thửa đất số:   " + parcelNumber + " (" + mapNumber + ")";
         billingRemarkLabel.Text = "Tờ bản đồ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
         billingRefLabel.Text = "Tờ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
-        miscComboBox.SelectedValue = (String)reader["LoaiDon"].ToString();
+        applicationTypeComboBox.SelectedValue = (String)reader["LoaiDon"].ToString();
         areaBox.Text = reader["Dien_Tich"].ToString();
-        statusTextBox.Text = reader["DienTichPhapLy"].ToString();
+        legalAreaTextBox.Text = reader["DienTichPhapLy"].ToString();
         strMaDoiTuongSD = reader["Ma_MDSD"].ToString();
         //VanDeVe nguon gốc sử dụng
-        exportCellTextBox.Text = reader["NguonGoc"].ToString();
-        exportDelimiterTextBox.Text = reader["Ma_MDSD"].ToString();
-        exportTemplateTextBox.Text = reader["MDSDQuyHoach"].ToString();
+        landUseOriginTextBox.Text = reader["NguonGoc"].ToString();
+        purposeCodeTextBox.Text = reader["Ma_MDSD"].ToString();
+        plannedPurposeTextBox.Text = reader["MDSDQuyHoach"].ToString();
         certUseBoxOne.Text = reader["MDSDKiemKe"].ToString();
         detailedPurposeTextBox.Text = reader["MDSDChiTiet"].ToString();
-        unitTextBox.Text = reader["MDSDCu"].ToString();
-        notesTextBox.Text = reader["ToCu"].ToString();
-        balanceTextBox.Text = reader["ThuaCu"].ToString();
-        referralTextBox.Text = reader["ThuaSo"].ToString();
-        discountTextBox.Text = reader["DienTichCu"].ToString();
-        exportSuffixTextBox.Text = reader["HanSuDung"].ToString();
-        exportHeaderTextBox.Text = reader["NguonGocTat"].ToString();
-        billingDateTextBox.Text = reader["HanCheQSDD"].ToString();
-        reportPageTextBox.Text = reader["HanCheQSDThuaLienKe"].ToString();
-        paidTextBox.Text = reader["SoPhatHanhCu"].ToString();
-        totalTextBox.Text = reader["SoVaoSoGCNCu"].ToString();
-        instructionTextBox.Text = reader["NgayCapCu"].ToString();
-        routeTextBox.Text = reader["CoQuanCapCu"].ToString();
-        miscTextBox.Text = reader["NamThanhLapBDCu"].ToString();
-        exportRowTextBox.Text = reader["LyDo"].ToString();
-        dosageTextBox.Text = reader["GiayToKemTheo"].ToString();
-        medicineTextBox.Text = reader["QuaTrinhThayDoi"].ToString();
-        reportSizeTextBox.Text = reader["NgayDangKyLanDau"].ToString();
-        onsetTextBox.Text = reader["NgayCapGCN"].ToString();
-        reportSendToTextBox.Text = reader["NgayVaoSoDiaChinh"].ToString();
-        RemarkTextBox.Text = reader["SoPhatHanhGCN"].ToString();
-        symptomTextBox.Text = reader["SoGCN"].ToString();
-        reportStyleComboBox.Text = reader["NoiCapGCN"].ToString();
-        exportEncodingComboBox.SelectedValue = reader["HinhThucSoHuu"].ToString();
-        miscExtraTextBox.Text = reader["CanCuPhapLy"].ToString();
-        exportColumnTextBox.Text = reader["ThoiDiemBienDong"].ToString();
-        doctorLookupExtraTextBox.Text = reader["ThoiDiemSuDungDat"].ToString();
-        frequencyTextBox.Text = reader["GhiChu"].ToString();
-        priceTextBox.Text = reader["DienTichThoCu"].ToString();
-        quantityTextBox.Text = reader["HanSuDungCu"].ToString();
+        oldPurposeTextBox.Text = reader["MDSDCu"].ToString();
+        oldMapSheetTextBox.Text = reader["ToCu"].ToString();
+        oldParcelTextBox.Text = reader["ThuaCu"].ToString();
+        parcelNumberTextBox.Text = reader["ThuaSo"].ToString();
+        oldAreaTextBox.Text = reader["DienTichCu"].ToString();
+        usePeriodTextBox.Text = reader["HanSuDung"].ToString();
+        originCodeTextBox.Text = reader["NguonGocTat"].ToString();
+        useRightLimitTextBox.Text = reader["HanCheQSDD"].ToString();
+        adjacentLimitTextBox.Text = reader["HanCheQSDThuaLienKe"].ToString();
+        oldSerialNumberTextBox.Text = reader["SoPhatHanhCu"].ToString();
+        oldRegisterNumberTextBox.Text = reader["SoVaoSoGCNCu"].ToString();
+        oldIssueDateTextBox.Text = reader["NgayCapCu"].ToString();
+        oldIssuerTextBox.Text = reader["CoQuanCapCu"].ToString();
+        oldMapYearTextBox.Text = reader["NamThanhLapBDCu"].ToString();
+        changeReasonTextBox.Text = reader["LyDo"].ToString();
+        attachedPapersTextBox.Text = reader["GiayToKemTheo"].ToString();
+        changeHistoryTextBox.Text = reader["QuaTrinhThayDoi"].ToString();
+        firstRegistrationDateTextBox.Text = reader["NgayDangKyLanDau"].ToString();
+        certificateDateTextBox.Text = reader["NgayCapGCN"].ToString();
+        registerDateTextBox.Text = reader["NgayVaoSoDiaChinh"].ToString();
+        serialNumberTextBox.Text = reader["SoPhatHanhGCN"].ToString();
+        certificateNumberTextBox.Text = reader["SoGCN"].ToString();
+        certificateIssuerComboBox.Text = reader["NoiCapGCN"].ToString();
+        ownershipFormComboBox.SelectedValue = reader["HinhThucSoHuu"].ToString();
+        legalBasisTextBox.Text = reader["CanCuPhapLy"].ToString();
+        changeDateTextBox.Text = reader["ThoiDiemBienDong"].ToString();
+        useStartDateTextBox.Text = reader["ThoiDiemSuDungDat"].ToString();
+        parcelNoteTextBox.Text = reader["GhiChu"].ToString();
+        oldResidentialAreaTextBox.Text = reader["DienTichThoCu"].ToString();
+        oldUsePeriodTextBox.Text = reader["HanSuDungCu"].ToString();
         // Convert.ToBoolean on a string accepts only "True" or "False" in any case. A null field
         // gives an empty string and throws FormatException, as do "0" and "1".
-        chronicCheckBox.Checked = Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
-        AutoCheckBox.Checked = Convert.ToBoolean(reader["DaDangKy"].ToString());
-        exportHeaderCheckBox.Checked = Convert.ToBoolean(reader["KhuDanCu"].ToString());
-        doctorLookupSearchTextBox.Text = reader["ChuyenMotPhanDT"].ToString();
-        doctorLookupFilterTextBox.Text = reader["ThuaCuTach"].ToString();
-        quantityTextBox.Text = reader["HanSuDungCu"].ToString();
-        noteTextBox.Text = reader["NguoiSDCu"].ToString();
-        refundAmountTextBox.Text = reader["DiaChiCu"].ToString();
-        prescriptionTypeTextBox.Text = reader["DiaChiChuCu"].ToString();
-        refundTextBox.Text = reader["ChuaDuDieuKien"].ToString();
-        reportStyleTextBox.Text = reader["GiayToVeNguonGoc"].ToString();
-        prescriptionFilterTextBox.Text = reader["NghiaVuTaiChinh"].ToString();
+        eligibleCheckBox.Checked = Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
+        registeredCheckBox.Checked = Convert.ToBoolean(reader["DaDangKy"].ToString());
+        residentialAreaCheckBox.Checked = Convert.ToBoolean(reader["KhuDanCu"].ToString());
+        partAreaTransferTextBox.Text = reader["ChuyenMotPhanDT"].ToString();
+        splitFromParcelTextBox.Text = reader["ThuaCuTach"].ToString();
+        oldUsePeriodTextBox.Text = reader["HanSuDungCu"].ToString();
+        oldOwnerTextBox.Text = reader["NguoiSDCu"].ToString();
+        oldLandAddressTextBox.Text = reader["DiaChiCu"].ToString();
+        oldOwnerAddressTextBox.Text = reader["DiaChiChuCu"].ToString();
+        notEligibleTextBox.Text = reader["ChuaDuDieuKien"].ToString();
+        originPapersTextBox.Text = reader["GiayToVeNguonGoc"].ToString();
+        financialDutyTextBox.Text = reader["NghiaVuTaiChinh"].ToString();
         // The place name is shown as text, and its id is resolved through a separate lookup on the
         // same open connection.
         if (reader["Dia_Danh"].ToString() != string.Empty)
         {
-          contactTypeComboBox.Text = reader["Dia_Danh"].ToString();
-          contactTextBox.Text = c.GetPlaceNameId(processData.oConnect, reader["Dia_Danh"].ToString());
+          parcelPlaceNameComboBox.Text = reader["Dia_Danh"].ToString();
+          parcelPlaceCodeTextBox.Text = c.GetPlaceNameId(processData.oConnect, reader["Dia_Danh"].ToString());
         }
         else
         {
-          contactTextBox.Text = string.Empty;
-          contactTypeComboBox.Text = string.Empty;
+          parcelPlaceCodeTextBox.Text = string.Empty;
+          parcelPlaceNameComboBox.Text = string.Empty;
         }
         if (reader["KyHieuBienDong"].ToString() != string.Empty)
         {
-          exportCaptionTextBox.Text = reader["KyHieuBienDong"].ToString();
+          changeSymbolTextBox.Text = reader["KyHieuBienDong"].ToString();
           // If the lookup returns an empty code, the combo keeps whatever selection it already
           // had.
           string strBienDong = c.GetChangeTypeCode(processData.oConnect, reader["KyHieuBienDong"].ToString());
           {
             if (strBienDong != "")
-            { exportCaptionComboBox.SelectedValue = strBienDong; }
+            { changeTypeComboBox.SelectedValue = strBienDong; }
           }
         }
         else
         {
-          exportCaptionTextBox.Text = string.Empty;
-          exportCaptionComboBox.Text = string.Empty;
+          changeSymbolTextBox.Text = string.Empty;
+          changeTypeComboBox.Text = string.Empty;
         }
         if (reader["MSLoaiGCN"].ToString() != string.Empty)
         {
-          miscStatusComboBox.SelectedValue = reader["MSLoaiGCN"].ToString();
+          certificateTypeComboBox.SelectedValue = reader["MSLoaiGCN"].ToString();
         }
         // Both "1" and "-1" are read as set, so either numeric form of true in the field ticks the
         // box.
         if (reader["TachHop"].ToString() == "1" || reader["TachHop"].ToString() == "-1")
         {
-          printCheckBox.Checked = true;
+          splitMergeCheckBox.Checked = true;
         }
         else
         {
-          printCheckBox.Checked = false;
+          splitMergeCheckBox.Checked = false;
         }
 
         // A stored barcode always wins. Otherwise a placeholder is built only when the parcel
         // qualifies for a certificate.
         if (reader["MaVach"].ToString() != string.Empty)
         {
-          remarkBox.Text = reader["MaVach"].ToString();
+          barcodeTextBox.Text = reader["MaVach"].ToString();
         }
         else
         {
-          if (chronicCheckBox.Checked)
+          if (eligibleCheckBox.Checked)
           {
             // For the year 2024, Substring(2) gives "24". With commune code "12345" the short form
             // is "1234524xxxxxx", and the long form puts the province code in front.
@@ -169,49 +169,49 @@ namespace LIS
             // "CH". Every other case uses the province-plus-commune form.
             if (patientName == "1")
             {
-              if (reportStyleComboBox.Text.Trim() == "CH")
+              if (certificateIssuerComboBox.Text.Trim() == "CH")
               {
-                remarkBox.Text = LIS.Components.GlobalDefining.strMaXa + dtime.Year.ToString().Substring(2) + "xxxxxx";
+                barcodeTextBox.Text = LIS.Components.GlobalDefining.strMaXa + dtime.Year.ToString().Substring(2) + "xxxxxx";
               }
               else
-              { remarkBox.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + dtime.Year.ToString().Substring(2) + "xxxxxx"; }
+              { barcodeTextBox.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + dtime.Year.ToString().Substring(2) + "xxxxxx"; }
             }
             else
             {
-              remarkBox.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + dtime.Year.ToString().Substring(2) + "xxxxxx";
+              barcodeTextBox.Text = LIS.Components.GlobalDefining.strMaTinh + LIS.Components.GlobalDefining.strMaXa + dtime.Year.ToString().Substring(2) + "xxxxxx";
             }
           }
           else
-          { remarkBox.Text = "";}
+          { barcodeTextBox.Text = "";}
         }
 
         if (reader["SoHoSoGoc"].ToString() != "")
         {
-          durationTextBox.Text = reader["SoHoSoGoc"].ToString();
+          originalFileNumberTextBox.Text = reader["SoHoSoGoc"].ToString();
         }
         else
         {
           // If no original file number is stored, it is taken from the end of the barcode text
           // just set above, which may be the placeholder.
-          durationTextBox.Text = ExtractTrailingCode(remarkBox.Text);
+          originalFileNumberTextBox.Text = ExtractTrailingCode(barcodeTextBox.Text);
         }
 
-        // This is looked up from the Ma_MDSD code, so it must run after exportDelimiterTextBox is
+        // This is looked up from the Ma_MDSD code, so it must run after purposeCodeTextBox is
         // filled.
-        ethnicComboBox.Text = c.GetLandTypeName(processData.oConnect, exportDelimiterTextBox.Text);
-        genderComboBox.SelectedValue = exportHeaderTextBox.Text.Trim();
+        purposeComboBox.Text = c.GetLandTypeName(processData.oConnect, purposeCodeTextBox.Text);
+        originComboBox.SelectedValue = originCodeTextBox.Text.Trim();
 
         isUpdated = true;
-        areaLabel.Visible = false;
-        PaidTextBox.Visible = false;
-        exportNumberCheckBox.Checked = false;
-        exportNumberCheckBox.Visible = true;
-        exportDateTagLabel.Visible = true;
-        DeductionGroupBox.Visible = false;
-        prescriptionCheckBox.Visible = false;
-        prescriptionNoteLabel.Visible = false;
-        gcnSharedCheck.Visible = false;
-        mainPurposeLabel.Visible = false;
+        purpose1AreaLabel.Visible = false;
+        purpose1AreaTextBox.Visible = false;
+        multiplePurposesCheckBox.Checked = false;
+        multiplePurposesCheckBox.Visible = true;
+        splitInfoLabel.Visible = true;
+        purpose2GroupBox.Visible = false;
+        hasPurpose3CheckBox.Visible = false;
+        purpose3NoteLabel.Visible = false;
+        mainPurpose3CheckBox.Visible = false;
+        mainPurpose3Label.Visible = false;
         
         // A parcel with several land uses stores them joined by "+", for example "ONT+CLN". Codes
         // of three characters or fewer are treated as a single use, and the split-purpose panel
@@ -308,9 +308,9 @@ namespace LIS
            
             if(iCount >1)
             {
-              DeductionGroupBox.Visible = true;
-              areaLabel.Visible = true;
-              PaidTextBox.Visible = true;
+              purpose2GroupBox.Visible = true;
+              purpose1AreaLabel.Visible = true;
+              purpose1AreaTextBox.Visible = true;
               // A value that fails TryParse leaves its area at 0, so the derived areas below still
               // compute.
               bool bl = double.TryParse(reader["Dien_Tich"].ToString(), out dblDTSD);
@@ -322,50 +322,50 @@ namespace LIS
 
               // The combined values written earlier are replaced with the first use only, and the
               // use, term and origin come from the residential-land columns.
-              exportDelimiterTextBox.Text = strToThua;
+              purposeCodeTextBox.Text = strToThua;
               certUseBoxOne.Text = strMDSDKK1;
-              exportTemplateTextBox.Text = strMDSDQH1;
+              plannedPurposeTextBox.Text = strMDSDQH1;
               detailedPurposeTextBox.Text = reader["MDSDDatO"].ToString();
-              exportSuffixTextBox.Text = reader["HanSuDungDatO"].ToString();
-              exportHeaderTextBox.Text = reader["NguonGocDatO"].ToString();
+              usePeriodTextBox.Text = reader["HanSuDungDatO"].ToString();
+              originCodeTextBox.Text = reader["NguonGocDatO"].ToString();
 
-              exportFooterCheckBox.Checked = bSDDO;
+              sharedUseCheckBox.Checked = bSDDO;
               mainPurposeCheckBox.Checked = bLDat;
 
-              PaidTextBox.Text = dblDTR.ToString();
+              purpose1AreaTextBox.Text = dblDTR.ToString();
               // The type name and origin are looked up again because the first use's code has just
               // changed.
-              ethnicComboBox.Text = c.GetLandTypeName(processData.oConnect, exportDelimiterTextBox.Text);
-              genderComboBox.SelectedValue = exportHeaderTextBox.Text.Trim();
+              purposeComboBox.Text = c.GetLandTypeName(processData.oConnect, purposeCodeTextBox.Text);
+              originComboBox.SelectedValue = originCodeTextBox.Text.Trim();
 
-              FirstLookupComboBox.Text = strToThua2;
-              FirstResultTextBox.Text = strMDSDKK2;
-              patientLookupPhoneTextBox.Text = strMDSDQH2;
-              detailBox.Text = reader["MDSDChiTiet"].ToString();
-              patientLookupFilterTextBox.Text = reader["HanSuDung"].ToString();
-              areaVisibleCheck.Checked = bSDTAT;
+              purpose2ComboBox.Text = strToThua2;
+              certUse2TextBox.Text = strMDSDKK2;
+              plannedPurpose2TextBox.Text = strMDSDQH2;
+              detailedPurpose2TextBox.Text = reader["MDSDChiTiet"].ToString();
+              usePeriod2TextBox.Text = reader["HanSuDung"].ToString();
+              sharedUse2CheckBox.Checked = bSDTAT;
               mainPurpose2CheckBox.Checked = bLDat2;
-              BalanceTextBox.Text = dblDTSuDung.ToString();
+              purpose2AreaTextBox.Text = dblDTSuDung.ToString();
               origin2ComboBox.Text = reader["NguonGocTat"].ToString();
               if (iCount > 2)
               { 
                 // The three-use layout is applied before its fields are filled.
                 SetPurposeTwoThreeLayout();
-                SecondLookupComboBox.Text = strToThua3;
-                SecondResultTextBox.Text = strMDSDKK3;
-                doctorLookupPhoneTextBox.Text = strMDSDQH3;
+                purpose3ComboBox.Text = strToThua3;
+                certUse3TextBox.Text = strMDSDKK3;
+                plannedPurpose3TextBox.Text = strMDSDQH3;
                 detailedPurpose3TextBox.Text = reader["MDSDChiTiet2"].ToString();
-                doctorLookupFlagCheckBox.Checked = bSDXay;
-                gcnSharedCheck.Checked = bLDat3;
+                sharedUse3CheckBox.Checked = bSDXay;
+                mainPurpose3CheckBox.Checked = bLDat3;
 
                 // With three uses, DienTich2 is the third use's area and is also taken off. For
                 // example, 500 - 200 - 100 = 200.
                 dblDTSuDung = dblDTSD - dblDTR - dblDTChung;
-                BalanceTextBox.Text = dblDTSuDung.ToString();
-                DiscountTextBox.Text = dblDTChung.ToString();
+                purpose2AreaTextBox.Text = dblDTSuDung.ToString();
+                purpose3AreaTextBox.Text = dblDTChung.ToString();
                 origin2ComboBox.Text = reader["NguonGocTat"].ToString();
-                doctorLookupCombo.Text = reader["NguonGocTat2"].ToString();
-                doctorLookupCodeTextBox.Text = reader["HanSuDung2"].ToString();
+                origin3ComboBox.Text = reader["NguonGocTat2"].ToString();
+                usePeriod3TextBox.Text = reader["HanSuDung2"].ToString();
               }
               else // khong tach thua
                 SetPurposeTwoLayout();
@@ -376,12 +376,12 @@ namespace LIS
         floorCount.Text = reader["SoTang"].ToString();
         buildingArea.Text = reader["DienTichXayDung"].ToString();
         floorArea.Text = reader["DienTichSan"].ToString();
-        miscFooterOtherTextBox.Text = reader["HinhThucSoHuuChung"].ToString();
-        miscFooterExtraTextBox.Text = reader["HinhThucSoHuuRieng"].ToString();
+        sharedOwnershipForm.Text = reader["HinhThucSoHuuChung"].ToString();
+        privateOwnershipForm.Text = reader["HinhThucSoHuuRieng"].ToString();
         gradeBox.Text = reader["CapHang"].ToString();
         completionYear.Text = reader["NamHoanThanhXayDung"].ToString();
-        miscFooterCodeTextBox.Text = reader["ThoiHanSoHuu"].ToString();
-        billingTotalTextBox.Text = reader["SoTangCu"].ToString();
+        ownershipTerm.Text = reader["ThoiHanSoHuu"].ToString();
+        oldFloorCount.Text = reader["SoTangCu"].ToString();
         oldBuildingArea.Text = reader["DienTichXayDungCu"].ToString();
         oldFloorArea.Text = reader["DienTichSanCu"].ToString();
         oldSharedOwnershipForm.Text = reader["HinhThucSoHuuChungCu"].ToString();
@@ -394,63 +394,63 @@ namespace LIS
         // selected, and then the name is written back as the combo text.
         if (reader["LoaiNha"].ToString() != string.Empty)
         {
-          miscFooterStatusTextBox.Text = c.GetHouseTypeCode(processData.oConnect, reader["LoaiNha"].ToString());
-          houseTypeCombo.SelectedValue = miscFooterStatusTextBox.Text;
+          houseTypeCode.Text = c.GetHouseTypeCode(processData.oConnect, reader["LoaiNha"].ToString());
+          houseTypeCombo.SelectedValue = houseTypeCode.Text;
           houseTypeCombo.Text = reader["LoaiNha"].ToString();
         }
         else
         {
-          miscFooterStatusTextBox.Text = string.Empty;
+          houseTypeCode.Text = string.Empty;
           houseTypeCombo.Text = string.Empty;
         }
 
         if (reader["KetCau"].ToString() != string.Empty)
         {
-          billingTaxTextBox.Text = c.GetStructureTypeCode(processData.oConnect, reader["KetCau"].ToString());
-          miscFooterComboBox.SelectedValue = billingTaxTextBox.Text;
-          miscFooterComboBox.Text = reader["KetCau"].ToString();
+          structureCode.Text = c.GetStructureTypeCode(processData.oConnect, reader["KetCau"].ToString());
+          structureCombo.SelectedValue = structureCode.Text;
+          structureCombo.Text = reader["KetCau"].ToString();
         }
         else
         {
-          billingTaxTextBox.Text = string.Empty;
-          miscFooterComboBox.Text = string.Empty;
+          structureCode.Text = string.Empty;
+          structureCombo.Text = string.Empty;
         }
 
         if (reader["LoaiNhaCu"].ToString() != string.Empty)
         {
-          stockNoteTextBox.Text = c.GetHouseTypeCode(processData.oConnect, reader["LoaiNhaCu"].ToString());
+          oldHouseTypeCode.Text = c.GetHouseTypeCode(processData.oConnect, reader["LoaiNhaCu"].ToString());
           int iTemp = 0;
           // If the looked-up code is not an integer, iTemp stays 0 and the combo is asked to
           // select "0".
-          bool bl = int.TryParse(stockNoteTextBox.Text, out iTemp);
+          bool bl = int.TryParse(oldHouseTypeCode.Text, out iTemp);
           oldHouseTypeCombo.SelectedValue = iTemp.ToString();
           oldHouseTypeCombo.Text = reader["LoaiNhaCu"].ToString();
         }
         else
         {
-          stockNoteTextBox.Text = string.Empty;
+          oldHouseTypeCode.Text = string.Empty;
           oldHouseTypeCombo.Text = string.Empty;
         }
 
         if (reader["KetCauCu"].ToString() != string.Empty)
         {
-          billingCodeTextBox.Text = c.GetStructureTypeCode(processData.oConnect, reader["KetCauCu"].ToString());
-          oldStructureCombo.SelectedValue = billingCodeTextBox.Text;
+          oldStructureCode.Text = c.GetStructureTypeCode(processData.oConnect, reader["KetCauCu"].ToString());
+          oldStructureCombo.SelectedValue = oldStructureCode.Text;
           oldStructureCombo.Text = reader["KetCauCu"].ToString();
         }
         else
         {
-          billingCodeTextBox.Text = string.Empty;
+          oldStructureCode.Text = string.Empty;
           oldStructureCombo.Text = string.Empty;
         }
 
-        billingPhoneTextBox.Text = reader["DienTichCoCay"].ToString();
-        billingAddressTextBox.Text = reader["LoaiCayGanVoiDat"].ToString();
-        billingNameTextBox.Text = reader["NguonGocTaoLapCay"].ToString();
-        billingEmailTextBox.Text = reader["ThongTinCayTrenGCNCu"].ToString();
-        billingNoteTextBox.Text = reader["ThongTinCayCoThayDoi"].ToString();
+        treeAreaTextBox.Text = reader["DienTichCoCay"].ToString();
+        treeTypeTextBox.Text = reader["LoaiCayGanVoiDat"].ToString();
+        treeOriginTextBox.Text = reader["NguonGocTaoLapCay"].ToString();
+        oldCertTreeTextBox.Text = reader["ThongTinCayTrenGCNCu"].ToString();
+        treeChangeTextBox.Text = reader["ThongTinCayCoThayDoi"].ToString();
         forestArea.Text = reader["DienTichCoRung"].ToString();
-        refundBalanceTextBox.Text = reader["DienTichRungChung"].ToString();
+        sharedForestArea.Text = reader["DienTichRungChung"].ToString();
         privateForestArea.Text = reader["DienTichRungRieng"].ToString();
 
         forestOwnershipTerm.Text = reader["ThoiHanSoHuuRung"].ToString();
@@ -463,17 +463,17 @@ namespace LIS
 
         forestSelfFundedCheck.Checked = Convert.ToBoolean(reader["TuTrongRung"].ToString());
         stateAllocatedCheck.Checked = Convert.ToBoolean(reader["NhaNuocGiaoKTT"].ToString());
-        summaryCheckBox.Checked = Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
+        forestTransferredCheck.Checked = Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
 
         // With no forest status code, the selection is cleared rather than left at its previous
         // value.
         if (reader["MSTrangThaiRung"].ToString() != string.Empty)
         {
-          summaryTypeComboBox.SelectedValue = reader["MSTrangThaiRung"].ToString();
+          forestStatusComboBox.SelectedValue = reader["MSTrangThaiRung"].ToString();
         }
         else
         {
-          summaryTypeComboBox.SelectedIndex = -1;
+          forestStatusComboBox.SelectedIndex = -1;
         }
 
         // The paper grid is loaded only after every field is filled and only when a row was found.

@@ -9,7 +9,7 @@ namespace LIS
 	{
 		private void FocusOnEnter01(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				doctorLookupPhoneTextBox.Focus();
+				plannedPurpose3TextBox.Focus();
 			}
 		}
 
@@ -21,39 +21,39 @@ namespace LIS
 
 		private void FocusOnEnter03(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = doctorLookupFlagCheckBox.Focus();
+				bool ret = sharedUse3CheckBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter04(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				doctorLookupExtraTextBox.Focus();
+				useStartDateTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter05(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = exportCaptionTextBox.Focus();
+				bool ret = changeSymbolTextBox.Focus();
 			}
 		}
 
 		private void LookupCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = exportColumnTextBox.Focus();
-				if (exportCaptionTextBox.Text != string.Empty) {
+				bool ret = changeDateTextBox.Focus();
+				if (changeSymbolTextBox.Text != string.Empty) {
 					try {
-						string dv = GetChangeTypeId(exportCaptionTextBox.Text);
+						string dv = GetChangeTypeId(changeSymbolTextBox.Text);
 						if (dv != "") {
-							exportCaptionComboBox.SelectedValue = dv;
+							changeTypeComboBox.SelectedValue = dv;
 						} else {
-							exportCaptionComboBox.Text = "";
-							exportCaptionComboBox.SelectedIndex = -1;
-							exportCaptionTextBox.Text = "";
-							exportCaptionTextBox.Focus();
+							changeTypeComboBox.Text = "";
+							changeTypeComboBox.SelectedIndex = -1;
+							changeSymbolTextBox.Text = "";
+							changeSymbolTextBox.Focus();
 						}
 					} catch {
-						exportCaptionTextBox.Text = "";
-						bool ret2 = exportCaptionTextBox.Focus();
+						changeSymbolTextBox.Text = "";
+						bool ret2 = changeSymbolTextBox.Focus();
 					}
 				}
 			}
@@ -61,21 +61,21 @@ namespace LIS
 
 		private void LookupCodeOnKeyPressEnter(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			if (eventArgs.KeyChar == '\r') {
-				bool ret = exportColumnTextBox.Focus();
-				if (exportCaptionTextBox.Text != string.Empty) {
+				bool ret = changeDateTextBox.Focus();
+				if (changeSymbolTextBox.Text != string.Empty) {
 					try {
-						string dv = GetChangeTypeId(exportCaptionTextBox.Text);
+						string dv = GetChangeTypeId(changeSymbolTextBox.Text);
 						if (dv != "") {
-							exportCaptionComboBox.SelectedValue = dv;
+							changeTypeComboBox.SelectedValue = dv;
 						} else {
-							exportCaptionComboBox.Text = "";
-							exportCaptionComboBox.SelectedIndex = -1;
-							exportCaptionTextBox.Text = "";
-							bool ret2 = exportCaptionTextBox.Focus();
+							changeTypeComboBox.Text = "";
+							changeTypeComboBox.SelectedIndex = -1;
+							changeSymbolTextBox.Text = "";
+							bool ret2 = changeSymbolTextBox.Focus();
 						}
 					} catch {
-						exportCaptionTextBox.Text = "";
-						exportCaptionTextBox.Focus();
+						changeSymbolTextBox.Text = "";
+						changeSymbolTextBox.Focus();
 					}
 				}
 			}
@@ -83,19 +83,19 @@ namespace LIS
 
 		private void FocusOnEnter06(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = exportColumnTextBox.Focus();
+				bool ret = changeDateTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter07(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				doctorLookupSearchTextBox.Focus();
+				partAreaTransferTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter08(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = printCheckBox.Focus();
+				bool ret = splitMergeCheckBox.Focus();
 			}
 		}
 
@@ -109,37 +109,37 @@ namespace LIS
 
 		private void FocusOnEnter09(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				exportRowTextBox.Focus();
+				changeReasonTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter10(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = medicineTextBox.Focus();
+				bool ret = changeHistoryTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter11(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				balanceTextBox.Focus();
+				oldParcelTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter12(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				discountTextBox.Focus();
+				oldAreaTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter13(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = priceTextBox.Focus();
+				bool ret = oldResidentialAreaTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter14(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				unitTextBox.Focus();
+				oldPurposeTextBox.Focus();
 			}
 		}
 
@@ -153,126 +153,126 @@ namespace LIS
 
 		private void FocusOnEnter15(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = quantityTextBox.Focus();
+				bool ret = oldUsePeriodTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter16(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = refundAmountTextBox.Focus();
+				bool ret = oldLandAddressTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter17(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = miscTextBox.Focus();
+				bool ret = oldMapYearTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter18(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = paidTextBox.Focus();
+				bool ret = oldSerialNumberTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter19(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				totalTextBox.Focus();
+				oldRegisterNumberTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter20(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = instructionTextBox.Focus();
+				bool ret = oldIssueDateTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter21(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = routeTextBox.Focus();
+				bool ret = oldIssuerTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter22(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				doctorLookupSortTextBox.Focus();
+				oldBarcodeTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter23(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = noteTextBox.Focus();
+				bool ret = oldOwnerTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter24(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = prescriptionTypeTextBox.Focus();
+				bool ret = oldOwnerAddressTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter25(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = miscComboBox.Focus();
+				bool ret = applicationTypeComboBox.Focus();
 			}
 		}
 
 		private void FocusWithoutKeyCheck(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
-			bool ret = xpButtonRemoveTreatment.Focus();
+			bool ret = xpButtonSaveHouse.Focus();
 		}
 
 		private void FocusOnEnter26(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = reportSendToTextBox.Focus();
+				bool ret = registerDateTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter27(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = reportStyleTextBox.Focus();
+				bool ret = originPapersTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter28(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = refundTextBox.Focus();
+				bool ret = notEligibleTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter29(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				chronicCheckBox.Focus();
+				eligibleCheckBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter30(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				miscStatusComboBox.Focus();
+				certificateTypeComboBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter31(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = RemarkTextBox.Focus();
+				bool ret = serialNumberTextBox.Focus();
 			}
 		}
 
 		private void FocusOnEnter32(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = symptomTextBox.Focus();
+				bool ret = certificateNumberTextBox.Focus();
 			}
 		}
 
 		private void FormatAmountOnEnterThenFocus(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				if (!IsNonZeroNumber(remarkBox.Text.Trim())) {
-					if (symptomTextBox.Text.Trim() != "" && symptomTextBox.Text.Trim() != "0") {
-						remarkBox.Text = BuildRecordCode(symptomTextBox.Text.Trim());
+				if (!IsNonZeroNumber(barcodeTextBox.Text.Trim())) {
+					if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0") {
+						barcodeTextBox.Text = BuildRecordCode(certificateNumberTextBox.Text.Trim());
 					} else {
-						remarkBox.Text = BuildPlaceholderCode();
+						barcodeTextBox.Text = BuildPlaceholderCode();
 					}
 				}
-				bool ret = onsetTextBox.Focus();
+				bool ret = certificateDateTextBox.Focus();
 			}
 		}
 
@@ -282,14 +282,14 @@ namespace LIS
 
 		private void FocusOnEnter33(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = remarkBox.Focus();
+				bool ret = barcodeTextBox.Focus();
 			}
 		}
 
 		private void FillDefaultTextOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				if (durationTextBox.Text.Trim() == "") durationTextBox.Text = ExtractTrailingCode(remarkBox.Text);
-				bool ret = durationTextBox.Focus();
+				if (originalFileNumberTextBox.Text.Trim() == "") originalFileNumberTextBox.Text = ExtractTrailingCode(barcodeTextBox.Text);
+				bool ret = originalFileNumberTextBox.Focus();
 			}
 		}
 
@@ -299,7 +299,7 @@ namespace LIS
 
 		private void FocusOnEnter34(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = reportStyleComboBox.Focus();
+				bool ret = certificateIssuerComboBox.Focus();
 			}
 		}
 
@@ -309,36 +309,36 @@ namespace LIS
 
 		private void FocusOnEnter35(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				prescriptionFilterTextBox.Focus();
+				financialDutyTextBox.Focus();
 			}
 		}
 
 		private void FormatAmountOnLeave(object eventSender, System.EventArgs eventArgs) {
-			if (!IsNonZeroNumber(remarkBox.Text.Trim())) {
-				if (symptomTextBox.Text.Trim() != "" && symptomTextBox.Text.Trim() != "0") {
-					remarkBox.Text = BuildRecordCode(symptomTextBox.Text.Trim());
+			if (!IsNonZeroNumber(barcodeTextBox.Text.Trim())) {
+				if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0") {
+					barcodeTextBox.Text = BuildRecordCode(certificateNumberTextBox.Text.Trim());
 				} else {
-					remarkBox.Text = BuildPlaceholderCode();
+					barcodeTextBox.Text = BuildPlaceholderCode();
 				}
 			}
-			bool ret = prescriptionFilterTextBox.Focus();
+			bool ret = financialDutyTextBox.Focus();
 		}
 
 		private void FocusOnEnter36(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = miscFooterStatusTextBox.Focus();
+				bool ret = houseTypeCode.Focus();
 			}
 		}
 
 		private void SetHouseTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = gradeBox.Focus();
-				if (miscFooterStatusTextBox.Text != string.Empty) {
+				if (houseTypeCode.Text != string.Empty) {
 					try {
-						houseTypeCombo.SelectedValue = miscFooterStatusTextBox.Text;
+						houseTypeCombo.SelectedValue = houseTypeCode.Text;
 					} catch {
 						System.Windows.Forms.DialogResult result1 = System.Windows.Forms.MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-						bool ret2 = miscFooterStatusTextBox.Focus();
+						bool ret2 = houseTypeCode.Focus();
 					}
 				}
 			}
@@ -346,13 +346,13 @@ namespace LIS
 
 		private void SetStructureTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				miscFooterStatusTextBox.Focus();
-				if (billingTaxTextBox.Text != string.Empty) {
+				houseTypeCode.Focus();
+				if (structureCode.Text != string.Empty) {
 					try {
-						miscFooterComboBox.SelectedValue = billingTaxTextBox.Text;
+						structureCombo.SelectedValue = structureCode.Text;
 					} catch {
 						System.Windows.Forms.DialogResult result1 = System.Windows.Forms.MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-						bool ret2 = billingTaxTextBox.Focus();
+						bool ret2 = structureCode.Focus();
 					}
 				}
 			}
@@ -378,19 +378,19 @@ namespace LIS
 
 		private void FocusOnEnter40(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = miscFooterOtherTextBox.Focus();
+				bool ret = sharedOwnershipForm.Focus();
 			}
 		}
 
 		private void FocusOnEnter41(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = miscFooterExtraTextBox.Focus();
+				bool ret = privateOwnershipForm.Focus();
 			}
 		}
 
 		private void FocusOnEnter42(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				billingTaxTextBox.Focus();
+				structureCode.Focus();
 			}
 		}
 

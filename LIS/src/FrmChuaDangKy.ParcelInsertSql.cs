@@ -22,14 +22,14 @@ namespace LIS
             birthYear += " HanCheQSDThuaLienKe ,NgayDangKyLanDau, NgayVaoSoDiaChinh, GiayToVeNguonGoc   ,";
             birthYear += " MaVach, MaVachCu, ChuyenMotPhanDT,TachHop,NamThanhLapBDCu,MSLoaiGCN, CanCuPhapLy,NghiaVuTaiChinh, ";
             birthYear += " DaDangKy, KhuDanCu, MucDichChinh, SuDungChung, DuDieuKienCapGiay ) ";
-            birthYear += " Values( '" + ownerCode + "','" + mapSheetBox.Text.Trim().Replace("'", "''") + "','" + contactNoteTextBox.Text.Trim().Replace("'", "''") + "'";
+            birthYear += " Values( '" + ownerCode + "','" + mapSheetBox.Text.Trim().Replace("'", "''") + "','" + parcelCodeTextBox.Text.Trim().Replace("'", "''") + "'";
             birthYear += " ,'" + GlobalDefining.strMaXa + "'";
-            if (contactTypeComboBox.Text != string.Empty)
+            if (parcelPlaceNameComboBox.Text != string.Empty)
             {
-                birthYear += " ,'" + contactTypeComboBox.Text.Replace("'", "''") + "'";
+                birthYear += " ,'" + parcelPlaceNameComboBox.Text.Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (exportDelimiterTextBox.Text.Trim() != string.Empty)
+            if (purposeCodeTextBox.Text.Trim() != string.Empty)
             {
                 birthYear += " ,'" + BuildLandTypeLabel() + "'";
                 birthYear += " ,'" + BuildLandTypeCodes() + "'";
@@ -43,12 +43,12 @@ namespace LIS
                 birthYear += " ,'" + BuildSecondaryLandTypeText() + "'";
             }
             else birthYear += ", null ";
-            if (exportTemplateTextBox.Text.Trim() != string.Empty)
+            if (plannedPurposeTextBox.Text.Trim() != string.Empty)
             {
                 birthYear += " ,'" + BuildTertiaryLandTypeText() + "'";
             }
             else birthYear += ", null ";
-            if (!DeductionGroupBox.Visible)
+            if (!purpose2GroupBox.Visible)
             {
                 birthYear += ",null ";
                 birthYear += ", '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
@@ -57,7 +57,7 @@ namespace LIS
             else
             {
                 birthYear += ", '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear += ", '" + detailBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + detailedPurpose2TextBox.Text.Trim().Replace("'", "''") + "'";
                 birthYear += ", '" + detailedPurpose3TextBox.Text.Trim().Replace("'", "''") + "'";
             }
             if (areaBox.Text.Trim() != string.Empty)
@@ -65,52 +65,52 @@ namespace LIS
                 birthYear += " ,'" + areaBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else birthYear += ",null ";
-            if (unitTextBox.Text.Trim() != string.Empty)
+            if (oldPurposeTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + unitTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (notesTextBox.Text.Trim() != string.Empty)
+            if (oldMapSheetTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + notesTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + oldMapSheetTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",  null ";
-            if (balanceTextBox.Text.Trim() != string.Empty)
+            if (oldParcelTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ",'" + balanceTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ",'" + oldParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ", null ";
-            if (doctorLookupFilterTextBox.Text.Trim() != string.Empty)
+            if (splitFromParcelTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ",'" + doctorLookupFilterTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ",'" + splitFromParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ", null ";
-            if (discountTextBox.Text.Trim() != string.Empty)
+            if (oldAreaTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + discountTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + oldAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ", null ";
-            if (noteTextBox.Text.Trim() != string.Empty)
+            if (oldOwnerTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + noteTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + oldOwnerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ", null ";
             string ownerSummary = BuildOwnerSummary();
-            if (!DeductionGroupBox.Visible)
+            if (!purpose2GroupBox.Visible)
             {
                 if (ownerSummary.Trim() != string.Empty)
                 {
                     birthYear += " ,'" + ownerSummary.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ",null";
-                if (exportCellTextBox.Text.Trim() != string.Empty)
+                if (landUseOriginTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += " ,'" + exportCellTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += " ,'" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ",null";
-                if (exportHeaderTextBox.Text != "")
+                if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",'" + exportHeaderTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ",'" + originCodeTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ", null ";
                 birthYear += ", null ";
@@ -122,14 +122,14 @@ namespace LIS
             }
             else
             {
-                if (patientLookupFilterTextBox.Text.Trim() != "")
+                if (usePeriod2TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", '" + patientLookupFilterTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ", '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
                 }
                 else birthYear += ",  null";
-                if (exportCellTextBox.Text.Trim() != "")
+                if (landUseOriginTextBox.Text.Trim() != "")
                 {
-                    birthYear += ",  '" + exportCellTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ",  '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ", null";
                 if (origin2ComboBox.Text != "")
@@ -137,228 +137,228 @@ namespace LIS
                     birthYear += ", '" + origin2ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ",   null ";
-                if (exportHeaderTextBox.Text != "")
+                if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",   '" + exportHeaderTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ",   '" + originCodeTextBox.Text.Replace("'", "''") + "'";
                 }
                 else birthYear += ",   null ";
-                if (doctorLookupCombo.Text != "")
+                if (origin3ComboBox.Text != "")
                 {
-                    birthYear += ", '" + doctorLookupCombo.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ", '" + origin3ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ",   null ";
-                if (exportSuffixTextBox.Text != "")
+                if (usePeriodTextBox.Text != "")
                 {
-                    birthYear += ",  '" + exportSuffixTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ",  '" + usePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else birthYear += ",  null ";
-                if (doctorLookupCodeTextBox.Text.Trim() != "")
+                if (usePeriod3TextBox.Text.Trim() != "")
                 {
-                    birthYear += ",'" + doctorLookupCodeTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ",'" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
                 }
                 else birthYear += ", null";
-                if (PaidTextBox.Text.Trim() != "")
+                if (purpose1AreaTextBox.Text.Trim() != "")
                 {
                     double paidArea = 0;
-                    bool paidParsed = double.TryParse(PaidTextBox.Text.Trim(), out paidArea);
+                    bool paidParsed = double.TryParse(purpose1AreaTextBox.Text.Trim(), out paidArea);
                     birthYear += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", paidArea) + " ";
                 }
                 else birthYear += ",  0 ";
-                if (DiscountTextBox.Text.Trim() != "")
+                if (purpose3AreaTextBox.Text.Trim() != "")
                 {
                     double discountArea = 0;
-                    bool discountParsed = double.TryParse(DiscountTextBox.Text.Trim(), out discountArea);
+                    bool discountParsed = double.TryParse(purpose3AreaTextBox.Text.Trim(), out discountArea);
                     birthYear += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", discountArea) + " ";
                 }
                 else birthYear += ",  0 ";
             }
-            if (billingDateTextBox.Text.Trim() != string.Empty)
+            if (useRightLimitTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + billingDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + useRightLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (referralTextBox.Text.Trim() != string.Empty)
+            if (parcelNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + referralTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + parcelNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (paidTextBox.Text.Trim() != string.Empty)
+            if (oldSerialNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + paidTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldSerialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (totalTextBox.Text.Trim() != string.Empty)
+            if (oldRegisterNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + totalTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldRegisterNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (instructionTextBox.Text.Trim() != string.Empty)
+            if (oldIssueDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + instructionTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (routeTextBox.Text.Trim() != string.Empty)
+            if (oldIssuerTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + routeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldIssuerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (exportRowTextBox.Text.Trim() != string.Empty)
+            if (changeReasonTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + exportRowTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + changeReasonTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (dosageTextBox.Text.Trim() != string.Empty)
+            if (attachedPapersTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + dosageTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + attachedPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (medicineTextBox.Text.Trim() != string.Empty)
+            if (changeHistoryTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + medicineTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + changeHistoryTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (RemarkTextBox.Text.Trim() != string.Empty)
+            if (serialNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + RemarkTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + serialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (symptomTextBox.Text.Trim() != string.Empty)
+            if (certificateNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + symptomTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + certificateNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (onsetTextBox.Text.Trim() != string.Empty)
+            if (certificateDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + onsetTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + certificateDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (durationTextBox.Text.Trim() != string.Empty)
+            if (originalFileNumberTextBox.Text.Trim() != string.Empty)
             {
                 long i = 0;
-                bool ss = long.TryParse(durationTextBox.Text.Trim(), out i);
+                bool ss = long.TryParse(originalFileNumberTextBox.Text.Trim(), out i);
                 if (i != 0)
                 {
-                    birthYear += " ,'" + durationTextBox.Text.Trim() + "'";
+                    birthYear += " ,'" + originalFileNumberTextBox.Text.Trim() + "'";
                 }
                 else birthYear += ",null";
             }
             else birthYear += ",null ";
-            if (reportStyleComboBox.Text.Trim() != string.Empty)
+            if (certificateIssuerComboBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + reportStyleComboBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + certificateIssuerComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null  ";
-            if (frequencyTextBox.Text.Trim() != string.Empty)
+            if (parcelNoteTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + frequencyTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + parcelNoteTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (exportColumnTextBox.Text.Trim() != string.Empty)
+            if (changeDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + exportColumnTextBox.Text.Trim().Replace("'", "''") + "' ";
+                birthYear += " ,'" + changeDateTextBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else birthYear += ",null ";
-            if (priceTextBox.Text.Trim() != string.Empty)
+            if (oldResidentialAreaTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + priceTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldResidentialAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (quantityTextBox.Text.Trim() != string.Empty)
+            if (oldUsePeriodTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + quantityTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + oldUsePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (miscComboBox.Text.Trim() != string.Empty)
+            if (applicationTypeComboBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", " + miscComboBox.SelectedValue.ToString() + " ";
+                birthYear += ", " + applicationTypeComboBox.SelectedValue.ToString() + " ";
             }
             else birthYear += ", 0";
-            if (exportEncodingComboBox.Text.Trim() != string.Empty)
+            if (ownershipFormComboBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", " + exportEncodingComboBox.SelectedValue.ToString() + " ";
+                birthYear += ", " + ownershipFormComboBox.SelectedValue.ToString() + " ";
             }
             else birthYear += ", 5 ";
-            if (exportCaptionTextBox.Text.Trim() != string.Empty)
+            if (changeSymbolTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + exportCaptionTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + changeSymbolTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (reportPageTextBox.Text.Trim() != string.Empty)
+            if (adjacentLimitTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + reportPageTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + adjacentLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (reportSizeTextBox.Text.Trim() != string.Empty)
+            if (firstRegistrationDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + reportSizeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + firstRegistrationDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (reportSendToTextBox.Text.Trim() != string.Empty)
+            if (registerDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + reportSendToTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null";
-            if (reportStyleTextBox.Text.Trim() != string.Empty)
+            if (originPapersTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + reportStyleTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += " ,'" + originPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else birthYear += ",null ";
-            if (remarkBox.Text.Trim() != string.Empty)
+            if (barcodeTextBox.Text.Trim() != string.Empty)
             {
                 long remarkNumber = 0;
-                bool remarkParsed = long.TryParse(remarkBox.Text.Trim(), out remarkNumber);
+                bool remarkParsed = long.TryParse(barcodeTextBox.Text.Trim(), out remarkNumber);
                 if (remarkNumber != 0)
                 {
-                    birthYear += " ,'" + remarkBox.Text.Trim() + "'";
+                    birthYear += " ,'" + barcodeTextBox.Text.Trim() + "'";
                 }
                 else birthYear += ",null";
             }
             else birthYear += ",null";
-            if (doctorLookupSortTextBox.Text.Trim() != string.Empty)
+            if (oldBarcodeTextBox.Text.Trim() != string.Empty)
             {
                 long sortNumber = 0;
-                bool sortParsed = long.TryParse(doctorLookupSortTextBox.Text.Trim(), out sortNumber);
+                bool sortParsed = long.TryParse(oldBarcodeTextBox.Text.Trim(), out sortNumber);
                 if (sortNumber != 0)
                 {
-                    birthYear += " ,'" + doctorLookupSortTextBox.Text.Trim() + "'";
+                    birthYear += " ,'" + oldBarcodeTextBox.Text.Trim() + "'";
                 }
                 else birthYear += ",null";
             }
             else birthYear += ",null";
-            if (doctorLookupSearchTextBox.Text.Trim() != string.Empty)
+            if (partAreaTransferTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ",'" + doctorLookupSearchTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ",'" + partAreaTransferTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", null ";
             }
-            if (printCheckBox.Checked)
+            if (splitMergeCheckBox.Checked)
                 birthYear += " , 1 ";
             else birthYear += " , 0 ";
-            if (miscTextBox.Text.Trim() != string.Empty)
-                birthYear += ",'" + miscTextBox.Text.Trim().Replace("'", "''") + "'";
+            if (oldMapYearTextBox.Text.Trim() != string.Empty)
+                birthYear += ",'" + oldMapYearTextBox.Text.Trim().Replace("'", "''") + "'";
             else
                 birthYear += ", null ";
-            if (miscStatusComboBox.Text != "")
-                birthYear += ",'" + miscStatusComboBox.SelectedValue + "'";
+            if (certificateTypeComboBox.Text != "")
+                birthYear += ",'" + certificateTypeComboBox.SelectedValue + "'";
             else
                 birthYear += ", '11' ";
-            if (miscExtraTextBox.Text.Trim() != string.Empty)
-                birthYear += ",'" + miscExtraTextBox.Text.Trim().Replace("'", "''") + "'";
+            if (legalBasisTextBox.Text.Trim() != string.Empty)
+                birthYear += ",'" + legalBasisTextBox.Text.Trim().Replace("'", "''") + "'";
             else
                 birthYear += ", null ";
-            if (prescriptionFilterTextBox.Text.Trim() != string.Empty)
-                birthYear += ",'" + prescriptionFilterTextBox.Text.Trim().Replace("'", "''") + "'";
+            if (financialDutyTextBox.Text.Trim() != string.Empty)
+                birthYear += ",'" + financialDutyTextBox.Text.Trim().Replace("'", "''") + "'";
             else
                 birthYear += ", null ";
-            if (AutoCheckBox.Checked)
+            if (registeredCheckBox.Checked)
                 birthYear += " , True ";
             else birthYear += " , False ";
-            birthYear += " , " + exportHeaderCheckBox.Checked.ToString();
+            birthYear += " , " + residentialAreaCheckBox.Checked.ToString();
             birthYear += ",  '" + BuildCheckFlagsAlt() + "'";
             birthYear += ",  '" + BuildCheckFlags() + "'";
-            if (chronicCheckBox.Checked)
+            if (eligibleCheckBox.Checked)
                 birthYear += " , True )";
             else birthYear += " , False )";
             return birthYear;

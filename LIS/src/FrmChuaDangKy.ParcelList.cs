@@ -14,19 +14,19 @@ namespace LIS
         {
 			query = "Select SH_BD, Ma_Thua From ThuaDat Where Ma_CSD ='" + EscapeSqlLiteral(ownerCode) + "' and Ma_Xa = '" + EscapeSqlLiteral(LIS.Components.GlobalDefining.strMaXa) + "' ";
             processData.ConnectDB(query);
-            contactListView.Items.Clear();
+            parcelListView.Items.Clear();
 			ListViewLoader oBinding = new ListViewLoader();
-            oBinding.FillListView(contactListView, processData.oDataSet.Tables[0]);
+            oBinding.FillListView(parcelListView, processData.oDataSet.Tables[0]);
 			LandRecordQueries oUpdate = new LandRecordQueries();
 			infoLabel.Text = oUpdate.GetAreaByOwnerCode(processData.oConnect, ownerCode);
 			parcelCountLabel.Text = "Tổng Thửa:    " + oUpdate.CountParcelsByOwnerCode(processData.oConnect, ownerCode);
-            emergencyPhoneTextBox.Text = ownerCode;
-			if (contactListView.Items.Count > 0)
+            ownerCodeTextBox.Text = ownerCode;
+			if (parcelListView.Items.Count > 0)
 			{
-                contactListView.Items[0].Selected = true;
-                mapNumber = contactListView.Items[0].Text;
+                parcelListView.Items[0].Selected = true;
+                mapNumber = parcelListView.Items[0].Text;
                 // Column 1 holds Ma_Thua because the query selects SH_BD then Ma_Thua.
-                parcelNumber = contactListView.Items[0].SubItems[1].Text;
+                parcelNumber = parcelListView.Items[0].SubItems[1].Text;
 			}
         }
         /// <summary>
@@ -37,24 +37,24 @@ namespace LIS
         {
 			query = "Select SH_BD, Ma_Thua From ThuaDat Where Ma_CSD ='" + EscapeSqlLiteral(ownerCode) + "' and Ma_Xa = '" + EscapeSqlLiteral(LIS.Components.GlobalDefining.strMaXa) + "' ";
             processData.ConnectDB(query);
-            contactListView.Items.Clear();
+            parcelListView.Items.Clear();
 			ListViewLoader oBinding = new ListViewLoader();
-			oBinding.FillListView(contactListView, processData.oDataSet.Tables[0]);
+			oBinding.FillListView(parcelListView, processData.oDataSet.Tables[0]);
 			LandRecordQueries oUpdate = new LandRecordQueries();
 			infoLabel.Text = oUpdate.GetAreaByOwnerCode(processData.oConnect, ownerCode);
 			parcelCountLabel.Text = "Tổng Thửa:    " + oUpdate.CountParcelsByOwnerCode(processData.oConnect, ownerCode);
-            emergencyPhoneTextBox.Text = ownerCode;
-			if (contactListView.Items.Count > 0)
+            ownerCodeTextBox.Text = ownerCode;
+			if (parcelListView.Items.Count > 0)
 			{
-				oBinding.SelectItemByTextAndSubItem(contactListView, strSBD, strSTH);
+				oBinding.SelectItemByTextAndSubItem(parcelListView, strSBD, strSTH);
 			}
         }
 		private void OnParcelSelected(object sender, EventArgs e)
 		{
-            if (contactListView.SelectedItems.Count > 0)
+            if (parcelListView.SelectedItems.Count > 0)
             {
-                mapNumber = contactListView.Items[contactListView.SelectedIndices[0]].Text;
-                parcelNumber = contactListView.Items[contactListView.SelectedIndices[0]].SubItems[1].Text;
+                mapNumber = parcelListView.Items[parcelListView.SelectedIndices[0]].Text;
+                parcelNumber = parcelListView.Items[parcelListView.SelectedIndices[0]].SubItems[1].Text;
                 // The previous parcel's data is cleared and released before the new details are
                 // filled.
                 dataSet.Clear();

@@ -95,7 +95,7 @@ namespace LIS
             {
                 // When the number in the box still equals the selected parcel, this is a plain
                 // update. Any other value renumbers the parcel, and the old number disappears.
-                if (contactNoteTextBox.Text.Trim() == parcelNumber)
+                if (parcelCodeTextBox.Text.Trim() == parcelNumber)
                 {
                     if ((ValidateArea()))
                     {
@@ -103,7 +103,7 @@ namespace LIS
                         if (blResult)
                         {
                             SaveAreas();
-                            UpdateRegistration(AutoCheckBox.Checked, mapNumber, parcelNumber);
+                            UpdateRegistration(registeredCheckBox.Checked, mapNumber, parcelNumber);
                             MessageBox.Show("Da cap nhat thong tin Thua dat nay!", GlobalDefining.messCaption);
                         }
                         else
@@ -119,7 +119,7 @@ namespace LIS
                         // Renumbering replaces the old parcel, so it needs explicit confirmation.
                         // Area validation runs first, so the prompt never appears for invalid
                         // input.
-                        if (MessageBox.Show("Ban co dong y thay the thua " + parcelNumber + " bang thua so " + contactNoteTextBox.Text + " khong ?"
+                        if (MessageBox.Show("Ban co dong y thay the thua " + parcelNumber + " bang thua so " + parcelCodeTextBox.Text + " khong ?"
                                 + "\n" + "Neu dong y thi thua so " + parcelNumber + " thuoc to ban do " + mapNumber + " se mat."
                                 , GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                         {
@@ -129,7 +129,7 @@ namespace LIS
                                 SaveAreas();
                                 // The new number is passed so the registration rows follow the
                                 // renumbered parcel.
-                                UpdateRegistration(AutoCheckBox.Checked, mapNumber, parcelNumber, contactNoteTextBox.Text);
+                                UpdateRegistration(registeredCheckBox.Checked, mapNumber, parcelNumber, parcelCodeTextBox.Text);
                                 LoadParcels();
                                 MessageBox.Show("Da cap nhat thong tin Thua dat nay!", GlobalDefining.messCaption);
                             }
@@ -138,7 +138,7 @@ namespace LIS
                                 // A failed update is reported as the target number possibly being
                                 // taken already.
                                 MessageBox.Show("Chua cap nhat duoc, vui long lam lai.\n"
-                                    + "Kiem tra lai xem thua " + contactNoteTextBox.Text + "(" + mapSheetBox.Text + ") da co nen khong the thay the duoc! ", GlobalDefining.messCaption);
+                                    + "Kiem tra lai xem thua " + parcelCodeTextBox.Text + "(" + mapSheetBox.Text + ") da co nen khong the thay the duoc! ", GlobalDefining.messCaption);
                             }
                         }
                     }
@@ -161,7 +161,7 @@ namespace LIS
                     // OleDb binds "?" parameters by position, so the order here must match the
                     // placeholders: map sheet, parcel number, then commune.
                     command.Parameters.AddWithValue("?", mapSheetBox.Text.Trim());
-                    command.Parameters.AddWithValue("?", contactNoteTextBox.Text.Trim());
+                    command.Parameters.AddWithValue("?", parcelCodeTextBox.Text.Trim());
                     command.Parameters.AddWithValue("?", GlobalDefining.strMaXa);
                     reader = command.ExecuteReader();
                     if (reader.Read())
@@ -180,10 +180,10 @@ namespace LIS
                             // The handover moves the parcel and its land-use rows to ownerCode,
                             // the currently selected owner. Registration rows are not touched
                             // here.
-                            ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), contactNoteTextBox.Text.Trim());
+                            ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                             query = "Update MucDichSuDung set MSChu = ? Where MSXa = ? ";
                             query += " and SoHieuToBanDo = ? and SoThuTuThua = ?";
-                            bool b1 = ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), contactNoteTextBox.Text.Trim());
+                            bool b1 = ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                             // isUpdated is set whether or not the statements succeeded, because
                             // ExecuteWithParameters reports failure only through its return value.
                             isUpdated = true;
@@ -200,7 +200,7 @@ namespace LIS
                             if (blResult)
                             {
                                 SaveRegistrationRows();
-                                InsertRegistration(false, mapSheetBox.Text.Trim(), contactNoteTextBox.Text.Trim(), RemarkTextBox.Text.Trim(), remarkBox.Text.Trim());
+                                InsertRegistration(false, mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim(), serialNumberTextBox.Text.Trim(), barcodeTextBox.Text.Trim());
                                 MessageBox.Show("Đã lưu thông tin thửa đất mới này!", GlobalDefining.messCaption);
                             }
                             else
@@ -214,7 +214,7 @@ namespace LIS
                     command.Dispose();
                     reader.Close();
                     processData.oConnect.Close();
-                    LoadParcels(mapSheetBox.Text.Trim(), contactNoteTextBox.Text.Trim());
+                    LoadParcels(mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                 }
                 catch
                 {
@@ -241,16 +241,16 @@ namespace LIS
             double dblDTAo = 0;
             // A failed parse leaves the area at 0, so text that is not a number counts as "no
             // area". That deletes an existing row or skips the insert.
-            bool b1 = double.TryParse(BalanceTextBox.Text.Trim(), out dblDTVuon);
-            double.TryParse(DiscountTextBox.Text.Trim(), out dblDTAo);
+            bool b1 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblDTVuon);
+            double.TryParse(purpose3AreaTextBox.Text.Trim(), out dblDTAo);
             bool e1;
-            // While the deduction group is shown, the first slot takes its area from PaidTextBox
+            // While the deduction group is shown, the first slot takes its area from purpose1AreaTextBox
             // rather than the parcel's total area.
-            if (DeductionGroupBox.Visible == false)
+            if (purpose2GroupBox.Visible == false)
                 e1 = double.TryParse(areaBox.Text.Trim(), out dblDienTich);
             else
-                e1 = double.TryParse(PaidTextBox.Text.Trim(), out dblDienTich);
-            if (jobNoteTextBox.Text != "")
+                e1 = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dblDienTich);
+            if (purposeNumber3TextBox.Text != "")
             {
                 if (dblDienTich > 0)
                 {
@@ -258,7 +258,7 @@ namespace LIS
                 }
                 else
                 {
-                    DeleteLandUse(jobNoteTextBox.Text);
+                    DeleteLandUse(purposeNumber3TextBox.Text);
                 }
             }
             else
@@ -266,10 +266,10 @@ namespace LIS
                 // Lưu thêm
                 if (dblDienTich > 0)
                 {
-                    InsertLandUse(mapNumber, parcelNumber, PaidTextBox.Text, exportDelimiterTextBox.Text, certUseBoxOne.Text, exportTemplateTextBox.Text, detailedPurposeTextBox.Text, exportSuffixTextBox.Text, exportHeaderTextBox.Text, exportFooterCheckBox.Checked, mainPurposeCheckBox.Checked);
+                    InsertLandUse(mapNumber, parcelNumber, purpose1AreaTextBox.Text, purposeCodeTextBox.Text, certUseBoxOne.Text, plannedPurposeTextBox.Text, detailedPurposeTextBox.Text, usePeriodTextBox.Text, originCodeTextBox.Text, sharedUseCheckBox.Checked, mainPurposeCheckBox.Checked);
                 }
             }
-            if (jobTextBox.Text != "")
+            if (purposeNumber2TextBox.Text != "")
             {
                 if (dblDTVuon > 0)
                 {
@@ -277,7 +277,7 @@ namespace LIS
                 }
                 else
                 {
-                    DeleteLandUse(jobTextBox.Text);
+                    DeleteLandUse(purposeNumber2TextBox.Text);
                 }
             }
             else
@@ -285,10 +285,10 @@ namespace LIS
                 // Lưu thêm
                 if (dblDTVuon > 0)
                 {
-                    InsertLandUse(mapNumber, parcelNumber, BalanceTextBox.Text, FirstLookupComboBox.Text, FirstResultTextBox.Text, patientLookupPhoneTextBox.Text, detailBox.Text, patientLookupFilterTextBox.Text, origin2ComboBox.Text, areaVisibleCheck.Checked, mainPurpose2CheckBox.Checked);
+                    InsertLandUse(mapNumber, parcelNumber, purpose2AreaTextBox.Text, purpose2ComboBox.Text, certUse2TextBox.Text, plannedPurpose2TextBox.Text, detailedPurpose2TextBox.Text, usePeriod2TextBox.Text, origin2ComboBox.Text, sharedUse2CheckBox.Checked, mainPurpose2CheckBox.Checked);
                 }
             }
-            if (ethnicTextBox.Text != "")
+            if (purposeNumber1TextBox.Text != "")
             {
                 if (dblDTAo > 0)
                 {
@@ -296,7 +296,7 @@ namespace LIS
                 }
                 else
                 {
-                    DeleteLandUse(ethnicTextBox.Text);
+                    DeleteLandUse(purposeNumber1TextBox.Text);
                 }
             }
             else
@@ -304,7 +304,7 @@ namespace LIS
                 // Lưu thêm
                 if (dblDTAo > 0)
                 {
-                    InsertLandUse(mapNumber, parcelNumber, DiscountTextBox.Text, SecondLookupComboBox.Text, SecondResultTextBox.Text, doctorLookupPhoneTextBox.Text, detailedPurpose3TextBox.Text, doctorLookupCodeTextBox.Text, doctorLookupCombo.Text, doctorLookupFlagCheckBox.Checked, gcnSharedCheck.Checked);
+                    InsertLandUse(mapNumber, parcelNumber, purpose3AreaTextBox.Text, purpose3ComboBox.Text, certUse3TextBox.Text, plannedPurpose3TextBox.Text, detailedPurpose3TextBox.Text, usePeriod3TextBox.Text, origin3ComboBox.Text, sharedUse3CheckBox.Checked, mainPurpose3CheckBox.Checked);
                 }
             }
         }
@@ -466,30 +466,30 @@ namespace LIS
             // Without a valid total area above zero, the remainder is not written. The third slot
             // is still deleted below.
             bool e1 = double.TryParse(areaBox.Text.Trim(), out dblDienTich);
-            double.TryParse(PaidTextBox.Text.Trim(), out dblDTTach);
+            double.TryParse(purpose1AreaTextBox.Text.Trim(), out dblDTTach);
             if (dblDienTich > 0)
             {
                 // The remainder is the total minus the split-off part, for example 500 - 120 =
                 // 380. If the split text does not parse, its value is 0 and the whole area stays.
                 dblTmp = dblDienTich - dblDTTach;
                 // The remainder goes into the second slot's area box and into that slot's row,
-                // found by the id in jobTextBox.
-                BalanceTextBox.Text = dblTmp.ToString();
+                // found by the id in purposeNumber2TextBox.
+                purpose2AreaTextBox.Text = dblTmp.ToString();
                 birthYear = "update MucDichSuDung set DienTich = ? Where MSMucDichSuDung = ?";
                 birthYear += " and MSXa = ?";
-                bool blResult = ExecuteWithParameters(birthYear, dblTmp, jobTextBox.Text, GlobalDefining.strMaXa);
+                bool blResult = ExecuteWithParameters(birthYear, dblTmp, purposeNumber2TextBox.Text, GlobalDefining.strMaXa);
                 birthYear = "Update ThuaDat set Ma_MDSD = ? ";
                 birthYear += " Where SH_BD = ? and Ma_Thua = ?";
                 birthYear += " and Ma_Xa = ?";
                 // The parcel's purpose code becomes the first and second slot types joined by "+",
                 // for example "X+Y".
-                bool b4 = ExecuteWithParameters(birthYear, exportDelimiterTextBox.Text + "+" + FirstLookupComboBox.Text, mapSheetBox.Text, contactNoteTextBox.Text, GlobalDefining.strMaXa);
+                bool b4 = ExecuteWithParameters(birthYear, purposeCodeTextBox.Text + "+" + purpose2ComboBox.Text, mapSheetBox.Text, parcelCodeTextBox.Text, GlobalDefining.strMaXa);
             }
             // The third slot's row is deleted on every split, whether or not the remainder was
             // written.
             birthYear = "Delete from MucDichSuDung Where MSMucDichSuDung = ?";
             birthYear += " and MSXa = ?";
-            ExecuteWithParameters(birthYear, ethnicTextBox.Text, GlobalDefining.strMaXa);
+            ExecuteWithParameters(birthYear, purposeNumber1TextBox.Text, GlobalDefining.strMaXa);
             LoadParcels();
         }
     }

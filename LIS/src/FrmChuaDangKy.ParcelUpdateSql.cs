@@ -18,10 +18,10 @@ namespace LIS
             double dDienTichPhapLy2 = 0;
 
             bool bConvert = double.TryParse(areaBox.Text.Trim(), out dDienTich);
-            double.TryParse(PaidTextBox.Text.Trim(), out dDienTichTho);
-            bool bConvertTHO2 = double.TryParse(BalanceTextBox.Text.Trim(), out dDienTichTho2);
-            bool bConvertN2 = double.TryParse(DiscountTextBox.Text.Trim(), out dDienTichDat2);
-            bool bConvert2 = double.TryParse(statusTextBox.Text.Trim(), out dDienTichPhapLy2);
+            double.TryParse(purpose1AreaTextBox.Text.Trim(), out dDienTichTho);
+            bool bConvertTHO2 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dDienTichTho2);
+            bool bConvertN2 = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dDienTichDat2);
+            bool bConvert2 = double.TryParse(legalAreaTextBox.Text.Trim(), out dDienTichPhapLy2);
             dDienTich = Math.Round(dDienTich, 1);
             dDienTichTho = Math.Round(dDienTichTho, 1);
             dDienTichTho2 = Math.Round(dDienTichTho2, 1);
@@ -29,18 +29,18 @@ namespace LIS
             dDienTichPhapLy2 = Math.Round(dDienTichPhapLy2, 1);
             birthYear = @"Update ThuaDat Set Dien_Tich = '" + dDienTich + "'";
             birthYear += ", DienTichPhapLy = " + dDienTichPhapLy2.ToString(CultureInfo.InvariantCulture);
-            birthYear += ", Ma_Thua = " + long.Parse(contactNoteTextBox.Text.Trim()).ToString();
+            birthYear += ", Ma_Thua = " + long.Parse(parcelCodeTextBox.Text.Trim()).ToString();
 
-            if (contactTypeComboBox.Text != "")
+            if (parcelPlaceNameComboBox.Text != "")
             {
-                birthYear += ",  Dia_Danh = '" + contactTypeComboBox.Text.Replace("'", "''") + "'";
+                birthYear += ",  Dia_Danh = '" + parcelPlaceNameComboBox.Text.Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ",  Dia_Danh = null ";
 
             }
-            if (exportDelimiterTextBox.Text.Trim() != "")
+            if (purposeCodeTextBox.Text.Trim() != "")
             {
                 birthYear += ", Ma_MDSD = '" + BuildLandTypeLabel() + "'";
                 birthYear += ", Ma_LD = '" + BuildLandTypeCodes() + "'";
@@ -58,7 +58,7 @@ namespace LIS
                 birthYear += ", MDSDKiemKe = null ";
 
             }
-            if (exportTemplateTextBox.Text.Trim() != "")
+            if (plannedPurposeTextBox.Text.Trim() != "")
             {
                 birthYear += ", MDSDQuyHoach = '" + BuildTertiaryLandTypeText() + "'";
             }
@@ -67,7 +67,7 @@ namespace LIS
                 birthYear += ", MDSDQuyHoach = null ";
 
             }
-            if (!DeductionGroupBox.Visible)
+            if (!purpose2GroupBox.Visible)
             {
                 //Mục đích sử dụng chi tiết
                 if (detailedPurposeTextBox.Text.Trim() != "")
@@ -84,27 +84,27 @@ namespace LIS
                 birthYear += ",  MDSDChiTiet2 = null ";
 
 
-                if (exportSuffixTextBox.Text.Trim() != "")
+                if (usePeriodTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", HanSuDung = '" + exportSuffixTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ", HanSuDung = '" + usePeriodTextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
                     birthYear += ", HanSuDung = null";
 
                 }
-                if (exportCellTextBox.Text.Trim() != "")
+                if (landUseOriginTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", NguonGoc = '" + exportCellTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ", NguonGoc = '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     birthYear += ", NguonGoc = null";
 
                 }
-                if (exportHeaderTextBox.Text != "")
+                if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",  NguonGocTat = '" + exportHeaderTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ",  NguonGocTat = '" + originCodeTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -129,9 +129,9 @@ namespace LIS
                     birthYear += ", MDSDDatO = null ";
 
                 }
-                if (detailBox.Text.Trim() != "")
+                if (detailedPurpose2TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", MDSDChiTiet = '" + detailBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ", MDSDChiTiet = '" + detailedPurpose2TextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -148,18 +148,18 @@ namespace LIS
                     birthYear += ", MDSDChiTiet2 = null ";
                 }
 
-                if (exportCellTextBox.Text.Trim() != "")
+                if (landUseOriginTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", NguonGoc = '" + exportCellTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ", NguonGoc = '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     birthYear += ", NguonGoc = null";
 
                 }
-                if (exportHeaderTextBox.Text != "")
+                if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",  NguonGocDatO = '" + exportHeaderTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ",  NguonGocDatO = '" + originCodeTextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -175,18 +175,18 @@ namespace LIS
                     birthYear += ",  NguonGocTat = null ";
 
                 }
-                if (doctorLookupCombo.Text != "")
+                if (origin3ComboBox.Text != "")
                 {
-                    birthYear += ",  NguonGocTat2 = '" + doctorLookupCombo.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ",  NguonGocTat2 = '" + origin3ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     birthYear += ",  NguonGocTat2 = null ";
 
                 }
-                if (exportSuffixTextBox.Text != "")
+                if (usePeriodTextBox.Text != "")
                 {
-                    birthYear += ",  HanSuDungDatO = '" + exportSuffixTextBox.Text.Trim().Replace("'", "''") + "'";
+                    birthYear += ",  HanSuDungDatO = '" + usePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -196,24 +196,24 @@ namespace LIS
 
 
 
-                if (patientLookupFilterTextBox.Text.Trim() != "")
+                if (usePeriod2TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", HanSuDung = '" + patientLookupFilterTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ", HanSuDung = '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
                     birthYear += ", HanSuDung = null";
 
                 }
-                if (doctorLookupCodeTextBox.Text.Trim() != "")
+                if (usePeriod3TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", HanSuDung2 = '" + doctorLookupCodeTextBox.Text.Replace("'", "''") + "'";
+                    birthYear += ", HanSuDung2 = '" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
                     birthYear += ", HanSuDung2 = null";
                 }
-                if (PaidTextBox.Text.Trim() != "")
+                if (purpose1AreaTextBox.Text.Trim() != "")
                 {
                     birthYear += ", DienTichTho = " + dDienTichTho.ToString(CultureInfo.InvariantCulture) + " ";
                 }
@@ -222,7 +222,7 @@ namespace LIS
                     birthYear += ", DienTichTho = null";
                 }
 
-                if (DiscountTextBox.Text.Trim() != "")
+                if (purpose3AreaTextBox.Text.Trim() != "")
                 {
                     birthYear += ", DienTich2 = " + dDienTichDat2.ToString(CultureInfo.InvariantCulture) + " ";
                 }
@@ -231,139 +231,139 @@ namespace LIS
                     birthYear += ", DienTich2 = null";
                 }
             }
-            if (unitTextBox.Text.Trim() != "")
+            if (oldPurposeTextBox.Text.Trim() != "")
             {
-                birthYear += ", MDSDCu = '" + unitTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", MDSDCu = '" + oldPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", MDSDCu = null";
 
             }
-            if (notesTextBox.Text.Trim() != "")
+            if (oldMapSheetTextBox.Text.Trim() != "")
             {
-                birthYear += ", ToCu = '" + notesTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ToCu = '" + oldMapSheetTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ToCu = null";
 
             }
-            if (balanceTextBox.Text.Trim() != "")
+            if (oldParcelTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThuaCu = '" + balanceTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ThuaCu = '" + oldParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ThuaCu = null";
 
             }
-            if (referralTextBox.Text.Trim() != "")
+            if (parcelNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThuaSo = '" + referralTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ThuaSo = '" + parcelNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ThuaSo = null";
 
             }
-            if (discountTextBox.Text.Trim() != "")
+            if (oldAreaTextBox.Text.Trim() != "")
             {
-                birthYear += ", DienTichCu = '" + discountTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", DienTichCu = '" + oldAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DienTichCu = null";
             }
-            if (noteTextBox.Text.Trim() != "")
+            if (oldOwnerTextBox.Text.Trim() != "")
             {
-                birthYear += ", NguoiSDCu = '" + noteTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NguoiSDCu = '" + oldOwnerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NguoiSDCu = null";
             }
-            if (refundAmountTextBox.Text.Trim() != "")
+            if (oldLandAddressTextBox.Text.Trim() != "")
             {
-                birthYear += ", DiaChiCu = '" + refundAmountTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", DiaChiCu = '" + oldLandAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DiaChiCu = null";
             }
 
-            if (prescriptionTypeTextBox.Text.Trim() != "")
+            if (oldOwnerAddressTextBox.Text.Trim() != "")
             {
 
-                birthYear += ", DiaChiChuCu = '" + prescriptionTypeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", DiaChiChuCu = '" + oldOwnerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DiaChiChuCu = null";
             }
-            if (reportStyleTextBox.Text.Trim() != "")
+            if (originPapersTextBox.Text.Trim() != "")
             {
-                birthYear += ", GiayToVeNguonGoc = '" + reportStyleTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", GiayToVeNguonGoc = '" + originPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", GiayToVeNguonGoc = null";
             }
-            if (billingDateTextBox.Text.Trim() != "")
+            if (useRightLimitTextBox.Text.Trim() != "")
             {
-                birthYear += ", HanCheQSDD = '" + billingDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", HanCheQSDD = '" + useRightLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", HanCheQSDD = null";
 
             }
-            if (reportPageTextBox.Text.Trim() != "")
+            if (adjacentLimitTextBox.Text.Trim() != "")
             {
-                birthYear += ", HanCheQSDThuaLienKe = '" + reportPageTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", HanCheQSDThuaLienKe = '" + adjacentLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", HanCheQSDThuaLienKe = null";
 
             }
-            if (paidTextBox.Text.Trim() != "")
+            if (oldSerialNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoPhatHanhCu = '" + paidTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", SoPhatHanhCu = '" + oldSerialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", SoPhatHanhCu = null";
             }
-            if (totalTextBox.Text.Trim() != "")
+            if (oldRegisterNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoVaoSoGCNCu = '" + totalTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", SoVaoSoGCNCu = '" + oldRegisterNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", SoVaoSoGCNCu = null";
             }
-            if (instructionTextBox.Text.Trim() != "")
+            if (oldIssueDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayCapCu = '" + instructionTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NgayCapCu = '" + oldIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
 
                 birthYear += ", NgayCapCu = null";
             }
-            if (routeTextBox.Text.Trim() != "")
+            if (oldIssuerTextBox.Text.Trim() != "")
             {
 
-                birthYear += ", CoQuanCapCu = '" + routeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", CoQuanCapCu = '" + oldIssuerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", CoQuanCapCu = null";
             }
-            if (miscTextBox.Text.Trim() != "")
+            if (oldMapYearTextBox.Text.Trim() != "")
             {
-                birthYear += ", NamThanhLapBDCu = '" + miscTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NamThanhLapBDCu = '" + oldMapYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -372,18 +372,18 @@ namespace LIS
             }
 
             //Nọi dung cần BS
-            if (exportRowTextBox.Text.Trim() != "")
+            if (changeReasonTextBox.Text.Trim() != "")
             {
-                birthYear += ", LyDo = '" + exportRowTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", LyDo = '" + changeReasonTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", LyDo = null";
             }
             //Noi dung chua du dieu kien
-            if (refundTextBox.Text.Trim() != "")
+            if (notEligibleTextBox.Text.Trim() != "")
             {
-                birthYear += ", ChuaDuDieuKien = '" + refundTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ChuaDuDieuKien = '" + notEligibleTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -391,18 +391,18 @@ namespace LIS
             }
 
             //Giay to kem theo
-            if (dosageTextBox.Text.Trim() != "")
+            if (attachedPapersTextBox.Text.Trim() != "")
             {
-                birthYear += ", GiayToKemTheo = '" + dosageTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", GiayToKemTheo = '" + attachedPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", GiayToKemTheo = null";
 
             }
-            if (medicineTextBox.Text.Trim() != "")
+            if (changeHistoryTextBox.Text.Trim() != "")
             {
-                birthYear += ", QuaTrinhThayDoi = '" + medicineTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", QuaTrinhThayDoi = '" + changeHistoryTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -411,55 +411,55 @@ namespace LIS
 
 
 
-            if (RemarkTextBox.Text.Trim() != "")
+            if (serialNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoPhatHanhGCN = '" + RemarkTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", SoPhatHanhGCN = '" + serialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", SoPhatHanhGCN = null";
             }
-            if (reportSizeTextBox.Text.Trim() != "")
+            if (firstRegistrationDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayDangKyLanDau = '" + reportSizeTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NgayDangKyLanDau = '" + firstRegistrationDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NgayDangKyLanDau = null";
 
             }
-            if (onsetTextBox.Text.Trim() != "")
+            if (certificateDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayCapGCN = '" + onsetTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NgayCapGCN = '" + certificateDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NgayCapGCN = null";
             }
-            if (reportSendToTextBox.Text.Trim() != "")
+            if (registerDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayVaoSoDiaChinh = '" + reportSendToTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NgayVaoSoDiaChinh = '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NgayVaoSoDiaChinh = null";
             }
-            if (symptomTextBox.Text.Trim() != "")
+            if (certificateNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoGCN = '" + symptomTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", SoGCN = '" + certificateNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", SoGCN = null";
             }
-            if (durationTextBox.Text.Trim() != "")
+            if (originalFileNumberTextBox.Text.Trim() != "")
             {
                 //Giữ lại kiểm tra vì chổ này dữ liệu ban đầu là bằng "" (empty)
                 long sohosogoc = 0;
-                bool blnChk_hsg = long.TryParse(durationTextBox.Text.Trim(), out sohosogoc);
+                bool blnChk_hsg = long.TryParse(originalFileNumberTextBox.Text.Trim(), out sohosogoc);
                 if (sohosogoc != 0)
                 {
-                    birthYear += ", SoHoSoGoc = '" + durationTextBox.Text.Trim() + "'";
+                    birthYear += ", SoHoSoGoc = '" + originalFileNumberTextBox.Text.Trim() + "'";
                 }
                 else
                 {
@@ -470,98 +470,98 @@ namespace LIS
             {
                 birthYear += ", SoHoSoGoc = null";
             }
-            if (frequencyTextBox.Text.Trim() != "")
+            if (parcelNoteTextBox.Text.Trim() != "")
             {
-                birthYear += ", GhiChu = '" + frequencyTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", GhiChu = '" + parcelNoteTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", GhiChu = null";
             }
-            if (exportColumnTextBox.Text.Trim() != "")
+            if (changeDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThoiDiemBienDong = '" + exportColumnTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ThoiDiemBienDong = '" + changeDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ThoiDiemBienDong = null";
             }
-            if (doctorLookupExtraTextBox.Text.Trim() != "")
+            if (useStartDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThoiDiemSuDungDat = '" + doctorLookupExtraTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ThoiDiemSuDungDat = '" + useStartDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ThoiDiemSuDungDat = null";
             }
-            if (priceTextBox.Text.Trim() != "")
+            if (oldResidentialAreaTextBox.Text.Trim() != "")
             {
-                birthYear += ", DienTichThoCu = '" + priceTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", DienTichThoCu = '" + oldResidentialAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", DienTichThoCu = null";
             }
-            if (quantityTextBox.Text.Trim() != "")
+            if (oldUsePeriodTextBox.Text.Trim() != "")
             {
-                birthYear += ", HanSuDungCu = '" + quantityTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", HanSuDungCu = '" + oldUsePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", HanSuDungCu = null";
             }
-            if (doctorLookupSearchTextBox.Text.Trim() != "")
+            if (partAreaTransferTextBox.Text.Trim() != "")
             {
-                birthYear += ", ChuyenMotPhanDT = '" + doctorLookupSearchTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ChuyenMotPhanDT = '" + partAreaTransferTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ChuyenMotPhanDT = null";
             }
-            if (doctorLookupFilterTextBox.Text.Trim() != "")
+            if (splitFromParcelTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThuaCuTach = '" + doctorLookupFilterTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", ThuaCuTach = '" + splitFromParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", ThuaCuTach = null";
             }
-            if (miscExtraTextBox.Text.Trim() != "")
+            if (legalBasisTextBox.Text.Trim() != "")
             {
-                birthYear += ", CanCuPhapLy = '" + miscExtraTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", CanCuPhapLy = '" + legalBasisTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", CanCuPhapLy = null";
             }
-            if (prescriptionFilterTextBox.Text.Trim() != "")
+            if (financialDutyTextBox.Text.Trim() != "")
             {
-                birthYear += ", NghiaVuTaiChinh = '" + prescriptionFilterTextBox.Text.Trim().Replace("'", "''") + "'";
+                birthYear += ", NghiaVuTaiChinh = '" + financialDutyTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 birthYear += ", NghiaVuTaiChinh = null";
             }
 
-            if (miscStatusComboBox.Text != "")
+            if (certificateTypeComboBox.Text != "")
             {
-                birthYear += ", MSLoaiGCN = '" + miscStatusComboBox.SelectedValue + "'";
+                birthYear += ", MSLoaiGCN = '" + certificateTypeComboBox.SelectedValue + "'";
             }
             else
             {
                 birthYear += ", MSLoaiGCN = '11'";
             }
 
-            if (reportStyleComboBox.Text != "")
+            if (certificateIssuerComboBox.Text != "")
             {
-                birthYear += ", NoiCapGCN = '" + reportStyleComboBox.Text.Replace("'", "''") + "'";
-                if (reportStyleComboBox.Text == "CH")
+                birthYear += ", NoiCapGCN = '" + certificateIssuerComboBox.Text.Replace("'", "''") + "'";
+                if (certificateIssuerComboBox.Text == "CH")
                 {
                     birthYear += ", DonViCap = 0 ";
                 }
                 else
                 {
-                    if (reportStyleComboBox.Text == "CT")
+                    if (certificateIssuerComboBox.Text == "CT")
                     {
                         birthYear += ", DonViCap = 1 ";
 
@@ -579,13 +579,13 @@ namespace LIS
                 birthYear += ", NoiCapGCN = null ";
             }
 
-            if (remarkBox.Text.Trim() != "")
+            if (barcodeTextBox.Text.Trim() != "")
             {
                 long txtMaVachtam = 0;
-                bool blnChk_MaVach = long.TryParse(remarkBox.Text.Trim(), out txtMaVachtam);
+                bool blnChk_MaVach = long.TryParse(barcodeTextBox.Text.Trim(), out txtMaVachtam);
                 if (txtMaVachtam != 0)
                 {
-                    birthYear += ", MaVach = '" + remarkBox.Text.Trim() + "'";
+                    birthYear += ", MaVach = '" + barcodeTextBox.Text.Trim() + "'";
                 }
                 else
                 {
@@ -599,13 +599,13 @@ namespace LIS
 
 
 
-            if (doctorLookupSortTextBox.Text.Trim() != "")
+            if (oldBarcodeTextBox.Text.Trim() != "")
             {
                 long txtMaVachCutam = 0;
-                bool blnChk_MaVachCu = long.TryParse(doctorLookupSortTextBox.Text.Trim(), out txtMaVachCutam);
+                bool blnChk_MaVachCu = long.TryParse(oldBarcodeTextBox.Text.Trim(), out txtMaVachCutam);
                 if (txtMaVachCutam != 0)
                 {
-                    birthYear += ", MaVachCu = '" + doctorLookupSortTextBox.Text.Trim() + "'";
+                    birthYear += ", MaVachCu = '" + oldBarcodeTextBox.Text.Trim() + "'";
                 }
                 else
                 {
@@ -617,18 +617,18 @@ namespace LIS
                 birthYear += ", MaVachCu = null";
             }
 
-            birthYear += ", DuDieuKienCapGiay = " + chronicCheckBox.Checked.ToString();
-            birthYear += ", DaDangKy = " + AutoCheckBox.Checked.ToString();
-            birthYear += ", KhuDanCu = " + exportHeaderCheckBox.Checked.ToString();
+            birthYear += ", DuDieuKienCapGiay = " + eligibleCheckBox.Checked.ToString();
+            birthYear += ", DaDangKy = " + registeredCheckBox.Checked.ToString();
+            birthYear += ", KhuDanCu = " + residentialAreaCheckBox.Checked.ToString();
 
-            if (printCheckBox.Checked)
+            if (splitMergeCheckBox.Checked)
                 birthYear += ", TachHop = 1 ";
             else
                 birthYear += ", TachHop = 0 ";
 
-            if (exportCaptionTextBox.Text != "")
+            if (changeSymbolTextBox.Text != "")
             {
-                birthYear += ", KyHieuBienDong = '" + exportCaptionTextBox.Text.Replace("'", "''") + "'";
+                birthYear += ", KyHieuBienDong = '" + changeSymbolTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
@@ -637,8 +637,8 @@ namespace LIS
 
             birthYear += ", SuDungChung = '" + BuildCheckFlags() + "'";
             birthYear += ", MucDichChinh = '" + BuildCheckFlagsAlt() + "'";
-            birthYear += ", HinhThucSoHuu = " + exportEncodingComboBox.SelectedValue.ToString();
-            birthYear += ", LoaiDon = " + miscComboBox.SelectedValue.ToString();
+            birthYear += ", HinhThucSoHuu = " + ownershipFormComboBox.SelectedValue.ToString();
+            birthYear += ", LoaiDon = " + applicationTypeComboBox.SelectedValue.ToString();
             birthYear += @"  Where ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
             return birthYear;
         }

@@ -11,41 +11,41 @@ namespace LIS
     {
         private void SetPurposeTwoThreeLayout()
         {
-            prescriptionCheckBox.Visible = false;
-            prescriptionNoteLabel.Visible = false;
-            prescriptionCheckBox.Checked = false;
-            DeductionGroupBox.Text = "Mục đích sử dụng 2, 3";
+            hasPurpose3CheckBox.Visible = false;
+            purpose3NoteLabel.Visible = false;
+            hasPurpose3CheckBox.Checked = false;
+            purpose2GroupBox.Text = "Mục đích sử dụng 2, 3";
             SetPurposeThreeControlsVisible(true);
         }
 
         private void SetPurposeTwoLayout()
         {
-            prescriptionCheckBox.Visible = true;
-            prescriptionNoteLabel.Visible = true;
-            DeductionGroupBox.Text = "Mục đích sử dụng 2";
+            hasPurpose3CheckBox.Visible = true;
+            purpose3NoteLabel.Visible = true;
+            purpose2GroupBox.Text = "Mục đích sử dụng 2";
             SetPurposeThreeControlsVisible(false);
         }
 
         private void SetPurposeThreeControlsVisible(bool visible)
         {
-            gcnSharedCheck.Visible = visible;
-            mainPurposeLabel.Visible = visible;
-            SecondLookupComboBox.Visible = visible;
-            doctorLookupPhoneTextBox.Visible = visible;
-            SecondResultTextBox.Visible = visible;
+            mainPurpose3CheckBox.Visible = visible;
+            mainPurpose3Label.Visible = visible;
+            purpose3ComboBox.Visible = visible;
+            plannedPurpose3TextBox.Visible = visible;
+            certUse3TextBox.Visible = visible;
             detailedPurpose3TextBox.Visible = visible;
-            doctorLookupCodeTextBox.Visible = visible;
-            DiscountTextBox.Visible = visible;
-            doctorLookupCombo.Visible = visible;
-            actionButton.Visible = visible;
-            captionOne.Visible = visible;
-            doctorLookupActiveCheckBox.Visible = visible;
-            doctorLookupNameLabel.Visible = visible;
-            captionFive.Visible = visible;
-            captionTwo.Visible = visible;
-            captionThree.Visible = visible;
-            captionFour.Visible = visible;
-            doctorLookupFlagLabel.Visible = visible;
+            usePeriod3TextBox.Visible = visible;
+            purpose3AreaTextBox.Visible = visible;
+            origin3ComboBox.Visible = visible;
+            xpButtonSavePurposes.Visible = visible;
+            purpose3Label.Visible = visible;
+            origin3Label.Visible = visible;
+            usePeriod3Label.Visible = visible;
+            detailedPurpose3Label.Visible = visible;
+            purpose3AreaLabel.Visible = visible;
+            certUse3Label.Visible = visible;
+            plannedPurpose3Label.Visible = visible;
+            sharedUse3Label.Visible = visible;
         }
 
         private static String QuoteOrNull(String value)
@@ -64,17 +64,17 @@ namespace LIS
             birthYear += ",  DiaChiNha = " + QuoteOrNull(houseAddress.Text);
             birthYear += ",  DienTichSan = " + QuoteOrNull(floorArea.Text.Trim());
             birthYear += ",  SoTang = " + QuoteOrNull(floorCount.Text.Trim());
-            birthYear += ",  HinhThucSoHuuChung = " + QuoteOrNull(miscFooterOtherTextBox.Text.Trim());
-            birthYear += ",  HinhThucSoHuuRieng = " + QuoteOrNull(miscFooterExtraTextBox.Text.Trim());
-            birthYear += ",  KetCau = " + QuoteOrNull(miscFooterComboBox.Text.Trim());
+            birthYear += ",  HinhThucSoHuuChung = " + QuoteOrNull(sharedOwnershipForm.Text.Trim());
+            birthYear += ",  HinhThucSoHuuRieng = " + QuoteOrNull(privateOwnershipForm.Text.Trim());
+            birthYear += ",  KetCau = " + QuoteOrNull(structureCombo.Text.Trim());
             birthYear += ",  LoaiNha = " + QuoteOrNull(houseTypeCombo.Text.Trim());
             birthYear += ",  CapHang = " + QuoteOrNull(gradeBox.Text.Trim());
             birthYear += ",  NamHoanThanhXayDung = " + QuoteOrNull(completionYear.Text.Trim());
-            birthYear += ", ThoiHanSoHuu = " + QuoteOrNull(miscFooterCodeTextBox.Text.Trim());
+            birthYear += ", ThoiHanSoHuu = " + QuoteOrNull(ownershipTerm.Text.Trim());
             birthYear += ",  DienTichXayDungCu = " + QuoteOrNull(oldBuildingArea.Text.Trim());
             birthYear += ",  DiaChiNhaCu = " + QuoteOrNull(oldHouseAddress.Text);
             birthYear += ",  DienTichSanCu = " + QuoteOrNull(oldFloorArea.Text.Trim());
-            birthYear += ",  SoTangCu = " + QuoteOrNull(billingTotalTextBox.Text.Trim());
+            birthYear += ",  SoTangCu = " + QuoteOrNull(oldFloorCount.Text.Trim());
             birthYear += ",  HinhThucSoHuuChungCu = " + QuoteOrNull(oldSharedOwnershipForm.Text.Trim());
             birthYear += ",  HinhThucSoHuuRiengCu = " + QuoteOrNull(oldPrivateOwnershipForm.Text.Trim());
             birthYear += ",  KetCauCu = " + QuoteOrNull(oldStructureCombo.Text.Trim());
@@ -90,7 +90,7 @@ namespace LIS
         {
             birthYear = "Update ThuaDat Set ";
             birthYear += "  DienTichCoRung = " + QuoteOrNull(forestArea.Text.Trim());
-            birthYear += ",  DienTichRungChung = " + QuoteOrNull(refundBalanceTextBox.Text.Trim());
+            birthYear += ",  DienTichRungChung = " + QuoteOrNull(sharedForestArea.Text.Trim());
             birthYear += ",  DienTichRungRieng = " + QuoteOrNull(privateForestArea.Text.Trim());
             birthYear += ",  ThoiHanSoHuuRung = " + QuoteOrNull(forestOwnershipTerm.Text.Trim());
             birthYear += ",  MSTrangThaiRung = " + QuoteOrNull(forestStatusCode.Text.Trim());
@@ -100,12 +100,12 @@ namespace LIS
             birthYear += ",  ThongTinRungCoThayDoi = " + QuoteOrNull(forestChangeInfo.Text.Trim());
             birthYear += ",  TuTrongRung = " + (forestSelfFundedCheck.Checked ? "1 " : "0 ");
             birthYear += ",  NhaNuocGiaoKTT = " + (stateAllocatedCheck.Checked ? "1 " : "0 ");
-            birthYear += ",  NhanChuyenQuyen = " + (summaryCheckBox.Checked ? "1 " : "0 ");
-            birthYear += ",  DienTichCoCay = " + QuoteOrNull(billingPhoneTextBox.Text.Trim());
-            birthYear += ",  LoaiCayGanVoiDat = " + QuoteOrNull(billingAddressTextBox.Text.Trim());
-            birthYear += ",  NguonGocTaoLapCay = " + QuoteOrNull(billingNameTextBox.Text.Trim());
-            birthYear += ",  ThongTinCayTrenGCNCu = " + QuoteOrNull(billingEmailTextBox.Text.Trim());
-            birthYear += ",  ThongTinCayCoThayDoi = " + QuoteOrNull(billingNoteTextBox.Text.Trim());
+            birthYear += ",  NhanChuyenQuyen = " + (forestTransferredCheck.Checked ? "1 " : "0 ");
+            birthYear += ",  DienTichCoCay = " + QuoteOrNull(treeAreaTextBox.Text.Trim());
+            birthYear += ",  LoaiCayGanVoiDat = " + QuoteOrNull(treeTypeTextBox.Text.Trim());
+            birthYear += ",  NguonGocTaoLapCay = " + QuoteOrNull(treeOriginTextBox.Text.Trim());
+            birthYear += ",  ThongTinCayTrenGCNCu = " + QuoteOrNull(oldCertTreeTextBox.Text.Trim());
+            birthYear += ",  ThongTinCayCoThayDoi = " + QuoteOrNull(treeChangeTextBox.Text.Trim());
             birthYear += "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
             return birthYear;
         }

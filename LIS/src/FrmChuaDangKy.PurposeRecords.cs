@@ -62,66 +62,66 @@ namespace LIS
                 if (count > 0)
                 {
                     DataRow dataRow = dataTable.Rows[0];
-                    this.jobNoteTextBox.Text = dataRow["MSMucDichSuDung"].ToString();
-                    this.exportDelimiterTextBox.Text = dataRow["MucDichSuDung"].ToString();
+                    this.purposeNumber3TextBox.Text = dataRow["MSMucDichSuDung"].ToString();
+                    this.purposeCodeTextBox.Text = dataRow["MucDichSuDung"].ToString();
                     this.certUseBoxOne.Text = dataRow["MucDichSuDungGCN"].ToString();
-                    this.exportTemplateTextBox.Text = dataRow["MucDichSuDungQuyHoach"].ToString();
+                    this.plannedPurposeTextBox.Text = dataRow["MucDichSuDungQuyHoach"].ToString();
                     this.detailedPurposeTextBox.Text = dataRow["MucDichSuDungChiTiet"].ToString();
-                    this.exportSuffixTextBox.Text = dataRow["HanSuDung"].ToString();
-                    this.exportHeaderTextBox.Text = dataRow["NguonGoc"].ToString();
+                    this.usePeriodTextBox.Text = dataRow["HanSuDung"].ToString();
+                    this.originCodeTextBox.Text = dataRow["NguonGoc"].ToString();
                     value = false;
                     // TryParse sets the out value to false when the text is not "True" or "False"
                     // (case ignored), so an empty or null column unticks the box.
                     bool.TryParse(dataRow["SuDungChung"].ToString(), out value);
-                    this.exportFooterCheckBox.Checked = value;
+                    this.sharedUseCheckBox.Checked = value;
                     value2 = false;
                     bool flag = bool.TryParse(dataRow["MucDichChinh"].ToString(), out value2);
                     this.mainPurposeCheckBox.Checked = value2;
-                    this.PaidTextBox.Text = dataRow["DienTich"].ToString();
+                    this.purpose1AreaTextBox.Text = dataRow["DienTich"].ToString();
                     // The land-type name is looked up from the purpose code that was just written
                     // to the text box, so that assignment has to come first.
-                    this.ethnicComboBox.Text = landRecordQueries.GetLandTypeName(
-                        this.processData.oConnect, this.exportDelimiterTextBox.Text);
-                    this.genderComboBox.SelectedValue = this.exportHeaderTextBox.Text.Trim();
+                    this.purposeComboBox.Text = landRecordQueries.GetLandTypeName(
+                        this.processData.oConnect, this.purposeCodeTextBox.Text);
+                    this.originComboBox.SelectedValue = this.originCodeTextBox.Text.Trim();
                     // With a single purpose the area fields stay hidden. The second block turns
                     // them back on when there are more rows.
-                    this.areaLabel.Visible = false;
-                    this.PaidTextBox.Visible = false;
+                    this.purpose1AreaLabel.Visible = false;
+                    this.purpose1AreaTextBox.Visible = false;
 
                     // The single-row layout is applied only when exactly one record exists. The
                     // two- and three-row layouts are handled further down.
                     if (count == 1)
                     {
-                        this.exportNumberCheckBox.Checked = false;
-                        this.exportNumberCheckBox.Visible = true;
-                        this.exportDateTagLabel.Visible = true;
-                        this.DeductionGroupBox.Visible = false;
-                        this.prescriptionCheckBox.Visible = false;
-                        this.prescriptionNoteLabel.Visible = false;
-                        this.gcnSharedCheck.Visible = false;
-                        this.mainPurposeLabel.Visible = false;
+                        this.multiplePurposesCheckBox.Checked = false;
+                        this.multiplePurposesCheckBox.Visible = true;
+                        this.splitInfoLabel.Visible = true;
+                        this.purpose2GroupBox.Visible = false;
+                        this.hasPurpose3CheckBox.Visible = false;
+                        this.purpose3NoteLabel.Visible = false;
+                        this.mainPurpose3CheckBox.Visible = false;
+                        this.mainPurpose3Label.Visible = false;
                     }
                 }
 
                 if (count > 1)
                 {
-                    this.DeductionGroupBox.Visible = true;
-                    this.areaLabel.Visible = true;
-                    this.PaidTextBox.Visible = true;
+                    this.purpose2GroupBox.Visible = true;
+                    this.purpose1AreaLabel.Visible = true;
+                    this.purpose1AreaTextBox.Visible = true;
                     DataRow dataRow = dataTable.Rows[1];
-                    this.jobTextBox.Text = dataRow["MSMucDichSuDung"].ToString();
-                    this.FirstLookupComboBox.Text = dataRow["MucDichSuDung"].ToString();
-                    this.FirstResultTextBox.Text = dataRow["MucDichSuDungGCN"].ToString();
-                    this.patientLookupPhoneTextBox.Text = dataRow["MucDichSuDungQuyHoach"].ToString();
-                    this.detailBox.Text = dataRow["MucDichSuDungChiTiet"].ToString();
-                    this.patientLookupFilterTextBox.Text = dataRow["HanSuDung"].ToString();
+                    this.purposeNumber2TextBox.Text = dataRow["MSMucDichSuDung"].ToString();
+                    this.purpose2ComboBox.Text = dataRow["MucDichSuDung"].ToString();
+                    this.certUse2TextBox.Text = dataRow["MucDichSuDungGCN"].ToString();
+                    this.plannedPurpose2TextBox.Text = dataRow["MucDichSuDungQuyHoach"].ToString();
+                    this.detailedPurpose2TextBox.Text = dataRow["MucDichSuDungChiTiet"].ToString();
+                    this.usePeriod2TextBox.Text = dataRow["HanSuDung"].ToString();
                     value = false;
                     bool flag = bool.TryParse(dataRow["SuDungChung"].ToString(), out value);
-                    this.areaVisibleCheck.Checked = value;
+                    this.sharedUse2CheckBox.Checked = value;
                     value2 = false;
                     bool flag2 = bool.TryParse(dataRow["MucDichChinh"].ToString(), out value2);
                     this.mainPurpose2CheckBox.Checked = value2;
-                    this.BalanceTextBox.Text = dataRow["DienTich"].ToString();
+                    this.purpose2AreaTextBox.Text = dataRow["DienTich"].ToString();
                     this.origin2ComboBox.Text = dataRow["NguonGoc"].ToString();
 
                     // The third entry is filled only when a third row exists. Otherwise the
@@ -130,20 +130,20 @@ namespace LIS
                     {
                         this.SetPurposeTwoThreeLayout();
                         dataRow = dataTable.Rows[2];
-                        this.ethnicTextBox.Text = dataRow["MSMucDichSuDung"].ToString();
-                        this.SecondLookupComboBox.Text = dataRow["MucDichSuDung"].ToString();
-                        this.SecondResultTextBox.Text = dataRow["MucDichSuDungGCN"].ToString();
-                        this.doctorLookupPhoneTextBox.Text = dataRow["MucDichSuDungQuyHoach"].ToString();
+                        this.purposeNumber1TextBox.Text = dataRow["MSMucDichSuDung"].ToString();
+                        this.purpose3ComboBox.Text = dataRow["MucDichSuDung"].ToString();
+                        this.certUse3TextBox.Text = dataRow["MucDichSuDungGCN"].ToString();
+                        this.plannedPurpose3TextBox.Text = dataRow["MucDichSuDungQuyHoach"].ToString();
                         this.detailedPurpose3TextBox.Text = dataRow["MucDichSuDungChiTiet"].ToString();
-                        this.doctorLookupCodeTextBox.Text = dataRow["HanSuDung"].ToString();
+                        this.usePeriod3TextBox.Text = dataRow["HanSuDung"].ToString();
                         value = false;
                         bool.TryParse(dataRow["SuDungChung"].ToString(), out value);
-                        this.doctorLookupFlagCheckBox.Checked = value;
+                        this.sharedUse3CheckBox.Checked = value;
                         value2 = false;
                         bool.TryParse(dataRow["MucDichChinh"].ToString(), out value2);
-                        this.gcnSharedCheck.Checked = value2;
-                        this.DiscountTextBox.Text = dataRow["DienTich"].ToString();
-                        this.doctorLookupCombo.Text = dataRow["NguonGoc"].ToString();
+                        this.mainPurpose3CheckBox.Checked = value2;
+                        this.purpose3AreaTextBox.Text = dataRow["DienTich"].ToString();
+                        this.origin3ComboBox.Text = dataRow["NguonGoc"].ToString();
                     }
                     else
                     {

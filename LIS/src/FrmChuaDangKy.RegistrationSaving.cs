@@ -52,32 +52,32 @@ namespace LIS
             double dblOther = 0;
             // A failed parse leaves the value at 0, so blank or non-numeric boxes count as zero.
             double.TryParse(areaBox.Text.Trim(), out dblTienSD);
-            bool re = double.TryParse(PaidTextBox.Text.Trim(), out dblTKSD);
-            bool isNumber2 = double.TryParse(BalanceTextBox.Text.Trim(), out dblCLN);
-            bool isNumber = double.TryParse(DiscountTextBox.Text.Trim(), out dblOther);
+            bool re = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dblTKSD);
+            bool isNumber2 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblCLN);
+            bool isNumber = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dblOther);
 
             // The split is written only when the total area is positive. The delete further down
             // runs on every click either way.
             if (dblTienSD > 0)
             {
-                if (DeductionGroupBox.Visible)
+                if (purpose2GroupBox.Visible)
                 {
-                    if (!DiscountTextBox.Visible)
+                    if (!purpose3AreaTextBox.Visible)
                     {
                         // With a single purpose, the whole area goes to the first purpose and the
                         // balance box is set to zero.
                         dblTKSD = dblTienSD;
-                        BalanceTextBox.Text = "0";
+                        purpose2AreaTextBox.Text = "0";
 
                         // The parcel is matched on map sheet, parcel number and the current
                         // commune code.
-                        birthYear = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(exportDelimiterTextBox.Text) + "' ";
-                        birthYear = birthYear + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(contactNoteTextBox.Text);
+                        birthYear = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(purposeCodeTextBox.Text) + "' ";
+                        birthYear = birthYear + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(parcelCodeTextBox.Text);
                         birthYear = birthYear + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                         bool blnNew = processData.DoSQL(birthYear);
 
-                        birthYear = "update MucDichSuDung set DienTich = " + dblTienSD.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(jobNoteTextBox.Text);
+                        birthYear = "update MucDichSuDung set DienTich = " + dblTienSD.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(purposeNumber3TextBox.Text);
                         birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         bool blnNew2 = processData.DoSQL(birthYear);
                     }
@@ -87,17 +87,17 @@ namespace LIS
                         // For example, an area of 500 with 320 paid gives 180, which is also shown
                         // in the discount box.
                         dblCLN = dblTienSD - dblTKSD;
-                        DiscountTextBox.Text = dblCLN.ToString();
+                        purpose3AreaTextBox.Text = dblCLN.ToString();
 
                         // The parcel's use code is stored as a combined value, the first purpose
                         // code and the second joined by "+".
-                        birthYear = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(exportDelimiterTextBox.Text) + "+" + EscapeSql(SecondLookupComboBox.Text) + "' ";
-                        birthYear = birthYear + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(contactNoteTextBox.Text);
+                        birthYear = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(purposeCodeTextBox.Text) + "+" + EscapeSql(purpose3ComboBox.Text) + "' ";
+                        birthYear = birthYear + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(parcelCodeTextBox.Text);
                         birthYear = birthYear + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                         bool blnNew = processData.DoSQL(birthYear);
 
-                        birthYear = "update MucDichSuDung set DienTich = " + dblCLN.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(ethnicTextBox.Text);
+                        birthYear = "update MucDichSuDung set DienTich = " + dblCLN.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(purposeNumber1TextBox.Text);
                         birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         bool blnNew2 = processData.DoSQL(birthYear);
 
@@ -107,8 +107,8 @@ namespace LIS
 
 
             // This runs on every click, whatever the area or visibility, and removes the row whose
-            // id is typed in jobTextBox.
-            birthYear = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(jobTextBox.Text);
+            // id is typed in purposeNumber2TextBox.
+            birthYear = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(purposeNumber2TextBox.Text);
             birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
 
             processData.DoSQL(birthYear);
@@ -157,32 +157,32 @@ namespace LIS
             double clTKs = 0;
             string tag = "BCS";
             // The first land-use row falls back to the tag "BCS" when no code is entered.
-            if (exportDelimiterTextBox.Text.Trim() != "")
-                tag = exportDelimiterTextBox.Text.Trim();
-            Double.TryParse(BalanceTextBox.Text.Trim(), out tkSd);
-            Double.TryParse(DiscountTextBox.Text.Trim(), out clTKs);
+            if (purposeCodeTextBox.Text.Trim() != "")
+                tag = purposeCodeTextBox.Text.Trim();
+            Double.TryParse(purpose2AreaTextBox.Text.Trim(), out tkSd);
+            Double.TryParse(purpose3AreaTextBox.Text.Trim(), out clTKs);
 
             double iSDate = 0;
             // Without the deduction group, the first row takes the full area. With it, the first
             // row takes only the paid part.
-            if (!DeductionGroupBox.Visible)
+            if (!purpose2GroupBox.Visible)
             {
                 Double.TryParse(areaBox.Text.Trim(), out iSDate);
             }
             else
-                Double.TryParse(PaidTextBox.Text.Trim(), out iSDate);
+                Double.TryParse(purpose1AreaTextBox.Text.Trim(), out iSDate);
 
-            InsertLandUse(mapSheetBox.Text, contactNoteTextBox.Text, iSDate.ToString(), tag, certUseBoxOne.Text, exportTemplateTextBox.Text, detailedPurposeTextBox.Text, exportSuffixTextBox.Text, exportHeaderTextBox.Text, exportFooterCheckBox.Checked, mainPurposeCheckBox.Checked);
+            InsertLandUse(mapSheetBox.Text, parcelCodeTextBox.Text, iSDate.ToString(), tag, certUseBoxOne.Text, plannedPurposeTextBox.Text, detailedPurposeTextBox.Text, usePeriodTextBox.Text, originCodeTextBox.Text, sharedUseCheckBox.Checked, mainPurposeCheckBox.Checked);
             
             // The second and third land-use rows are added only when their own area parses to a
             // value above zero.
             if (tkSd > 0)
             {
-                InsertLandUse(mapSheetBox.Text, contactNoteTextBox.Text, BalanceTextBox.Text, FirstLookupComboBox.Text, FirstResultTextBox.Text, patientLookupPhoneTextBox.Text, detailBox.Text, patientLookupFilterTextBox.Text, origin2ComboBox.Text, areaVisibleCheck.Checked, mainPurpose2CheckBox.Checked);
+                InsertLandUse(mapSheetBox.Text, parcelCodeTextBox.Text, purpose2AreaTextBox.Text, purpose2ComboBox.Text, certUse2TextBox.Text, plannedPurpose2TextBox.Text, detailedPurpose2TextBox.Text, usePeriod2TextBox.Text, origin2ComboBox.Text, sharedUse2CheckBox.Checked, mainPurpose2CheckBox.Checked);
             }
             if (clTKs > 0)
             {
-                InsertLandUse(mapSheetBox.Text, contactNoteTextBox.Text, DiscountTextBox.Text, SecondLookupComboBox.Text, SecondResultTextBox.Text, doctorLookupPhoneTextBox.Text, detailedPurpose3TextBox.Text, doctorLookupCodeTextBox.Text, doctorLookupCombo.Text, doctorLookupFlagCheckBox.Checked, gcnSharedCheck.Checked);
+                InsertLandUse(mapSheetBox.Text, parcelCodeTextBox.Text, purpose3AreaTextBox.Text, purpose3ComboBox.Text, certUse3TextBox.Text, plannedPurpose3TextBox.Text, detailedPurpose3TextBox.Text, usePeriod3TextBox.Text, origin3ComboBox.Text, sharedUse3CheckBox.Checked, mainPurpose3CheckBox.Checked);
             }
         }
 
@@ -192,13 +192,13 @@ namespace LIS
 
             // Type value "3" always prints the basic new-certificate form, whatever the owner
             // type. A null SelectedValue throws here.
-            if (miscComboBox.SelectedValue.ToString() != "3")
+            if (applicationTypeComboBox.SelectedValue.ToString() != "3")
             {
                 // Owner type "1" takes the per-province forms below. Any other value takes the
                 // organisation forms.
                 if (patientName == "1")
                 {
-                    if (!urgentCheckBox.Checked)
+                    if (!coOwnerCheckBox.Checked)
                     {
                         switch (GlobalDefining.strMaTinh)
                         {
@@ -236,7 +236,7 @@ namespace LIS
                                 {
                                     // This branch is reached only while the box is unchecked, so
                                     // here it always picks rDonCapMoi.
-                                    if (!urgentCheckBox.Checked)
+                                    if (!coOwnerCheckBox.Checked)
                                     { rpt = new Reports.rDonCapMoi(); }
                                     else { rpt = new Reports.rDonCapMoiDSD(); }
                                     break;
@@ -308,7 +308,7 @@ namespace LIS
             // override.
             if (patientName == "1")
             {
-                if (!urgentCheckBox.Checked)
+                if (!coOwnerCheckBox.Checked)
                 {
                     switch (GlobalDefining.strMaTinh)
                     {
@@ -334,7 +334,7 @@ namespace LIS
                         case "70":
                             // Reached only with the box unchecked, so this always picks
                             // rDonCapDoi.
-                            if (urgentCheckBox.Checked)
+                            if (coOwnerCheckBox.Checked)
                             { rpt = new Reports.rDonCapDoiDSD(); }
                             else { rpt = new Reports.rDonCapDoi(); }
                             break;
@@ -428,16 +428,16 @@ namespace LIS
             // moves the row to the new parcel number.
             birthYear = "Update DangKy set DangKy = " + blnMuc.ToString() + ", SoThuTuThua = " + SqlNumber(strMaThuaMoi);
             // An empty issue-number box clears the stored value to NULL.
-            if (RemarkTextBox.Text.Trim() != "") { birthYear = birthYear + ", SoPhatHanh = '" + EscapeSql(RemarkTextBox.Text.Trim()) + "'"; }
+            if (serialNumberTextBox.Text.Trim() != "") { birthYear = birthYear + ", SoPhatHanh = '" + EscapeSql(serialNumberTextBox.Text.Trim()) + "'"; }
             else { birthYear = birthYear + ", SoPhatHanh = null "; }
-            if (remarkBox.Text.Trim() != "")
+            if (barcodeTextBox.Text.Trim() != "")
             {
                 long longMaVach = 0;
                 // Non-numeric, overflowing or zero barcode text leaves the value at 0, and the
                 // column is set to NULL.
-                bool r = long.TryParse(remarkBox.Text.Trim(), out longMaVach);
+                bool r = long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
                 if (longMaVach != 0)
-                {birthYear = birthYear + ", MaVach = '" + EscapeSql(remarkBox.Text.Trim()) + "'"; }
+                {birthYear = birthYear + ", MaVach = '" + EscapeSql(barcodeTextBox.Text.Trim()) + "'"; }
                 else { birthYear = birthYear + ", MaVach = null"; }
             }
             else { birthYear = birthYear + ", MaVach = null"; }
@@ -451,12 +451,12 @@ namespace LIS
         {
            
             birthYear = "Update DangKy set DangKy = " + blnMuc.ToString() + " ";
-            if (RemarkTextBox.Text.Trim() != "") { birthYear = birthYear + ", SoPhatHanh = '" + EscapeSql(RemarkTextBox.Text.Trim()) + "'"; }
+            if (serialNumberTextBox.Text.Trim() != "") { birthYear = birthYear + ", SoPhatHanh = '" + EscapeSql(serialNumberTextBox.Text.Trim()) + "'"; }
             else { birthYear = birthYear + ", SoPhatHanh = null "; }
-            if (remarkBox.Text.Trim() != "")
+            if (barcodeTextBox.Text.Trim() != "")
             {
                 long longMaVach = 0;
-                bool r = long.TryParse(remarkBox.Text.Trim(), out longMaVach);
+                bool r = long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
                 if (longMaVach != 0)
                 { birthYear = birthYear + ", MaVach = '" + longMaVach.ToString() + "'"; }
                 else { birthYear = birthYear + ", MaVach = null"; }

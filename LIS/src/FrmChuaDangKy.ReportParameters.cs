@@ -36,12 +36,12 @@ namespace LIS
             }
             int m = 0;
             int stt1 = 0;
-            while (stt1 < contactListView.Items.Count)
+            while (stt1 < parcelListView.Items.Count)
             {
-                if (contactListView.Items[stt1].Selected == true && m < 6)
+                if (parcelListView.Items[stt1].Selected == true && m < 6)
                 {
-                    arrtemp[m, 0] = contactListView.Items[stt1].SubItems[0].Text;
-                    arrtemp[m, 1] = contactListView.Items[stt1].SubItems[1].Text;
+                    arrtemp[m, 0] = parcelListView.Items[stt1].SubItems[0].Text;
+                    arrtemp[m, 1] = parcelListView.Items[stt1].SubItems[1].Text;
                     // m rather than stt1 decides the separator, so unselected items earlier in the
                     // list never cause a leading comma.
                     if (m > 0)

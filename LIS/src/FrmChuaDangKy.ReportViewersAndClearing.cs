@@ -192,7 +192,7 @@ namespace LIS
 
         /// <summary>
         /// Picks the report layout from three things: the record kind (patientName), the
-        /// urgentCheckBox state and the province code. The caption text only matters for some
+        /// coOwnerCheckBox state and the province code. The caption text only matters for some
         /// provinces. Every path assigns rpt before the final ShowReport.
         /// </summary>
         private void PrintFluctuationReport(object sender, EventArgs e)
@@ -200,11 +200,11 @@ namespace LIS
             CrystalDecisions.CrystalReports.Engine.ReportClass rpt;
             if (patientName == "1")
             {
-                if (!urgentCheckBox.Checked)
+                if (!coOwnerCheckBox.Checked)
                 {
                     // Trimmed so that a caption with surrounding spaces still matches "DT" and the
                     // other document-type codes below.
-                    string laGiayChung = exportCaptionTextBox.Text.Trim();
+                    string laGiayChung = changeSymbolTextBox.Text.Trim();
                     switch (GlobalDefining.strMaTinh)
                     {
                         case "14":
@@ -409,7 +409,7 @@ namespace LIS
 
         /// <summary>
         /// Builds the same title and name text as ShowResidentOpinion. It then passes the person
-        /// count, which defaults to "1" when CodeValueTextBox is empty.
+        /// count, which defaults to "1" when orgUserTypeCodeTextBox is empty.
         /// </summary>
         private void ShowMultiParcelList(object sender, EventArgs e)
         {
@@ -444,9 +444,9 @@ namespace LIS
 
             // Only the empty text is replaced. Whitespace or non-numeric text is passed through
             // unchanged.
-            if (CodeValueTextBox.Text.ToString() != "")
+            if (orgUserTypeCodeTextBox.Text.ToString() != "")
             {
-                songuoi = CodeValueTextBox.Text.ToString();
+                songuoi = orgUserTypeCodeTextBox.Text.ToString();
             }
             else
             {
@@ -457,7 +457,7 @@ namespace LIS
                             , tk
                             , address
                             , communeFullName
-                            , urgentCheckBox.Checked
+                            , coOwnerCheckBox.Checked
                             , statusText
                             , songuoi);
             return;
@@ -521,7 +521,7 @@ namespace LIS
             // Every other combination puts the province code first.
             if (patientName == "1")
             {
-                if (reportStyleComboBox.Text == "CH")
+                if (certificateIssuerComboBox.Text == "CH")
                 {
                     // Substring(2) takes the two-digit year from a four-digit year string, so 2015
                     // gives "15". Because the year comes from DateTime.Now, a code built on
@@ -552,7 +552,7 @@ namespace LIS
             DateTime ma = DateTime.Now;
             if (patientName == "1")
             {
-                if (reportStyleComboBox.Text == "CH")
+                if (certificateIssuerComboBox.Text == "CH")
                 {
                     SoSeri = GlobalDefining.strMaXa + ma.Year.ToString().Substring(2) + strsoSeri;
                 }
@@ -575,105 +575,105 @@ namespace LIS
         {
 
             mapSheetBox.Text = null;
-            contactNoteTextBox.Text = null;
+            parcelCodeTextBox.Text = null;
             areaBox.Text = null;
             // The legacy-encoded text has to stay byte for byte as it is, because a font-specific
             // encoding renders it. Retyping it in Unicode would change what is displayed.
-            exportCellTextBox.Text = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-            genderComboBox.Text = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-            exportHeaderTextBox.Text = "CNQ-KTT";
-            unitTextBox.Text = null;
-            notesTextBox.Text = null;
-            balanceTextBox.Text = null;
-            referralTextBox.Text = null;
-            discountTextBox.Text = null;
-            exportSuffixTextBox.Text = null;
-            refundAmountTextBox.Text = null;
-            prescriptionTypeTextBox.Text = null;
-            noteTextBox.Text = null;
-            billingDateTextBox.Text = null;
-            reportPageTextBox.Text = null;
-            paidTextBox.Text = null;
-            totalTextBox.Text = null;
-            instructionTextBox.Text = null;
-            routeTextBox.Text = null;
-            exportRowTextBox.Text = null;
-            medicineTextBox.Text = null;
-            frequencyTextBox.Text = null;
-            priceTextBox.Text = null;
-            quantityTextBox.Text = null;
-            doctorLookupSearchTextBox.Text = null;
-            doctorLookupFilterTextBox.Text = null;
-            quantityTextBox.Text = null;
-            doctorLookupExtraTextBox.Text = null;
-            miscTextBox.Text = null;
-            remarkBox.Text = null;
-            doctorLookupSortTextBox.Text = null;
-            reportSizeTextBox.Text = null;
-            onsetTextBox.Text = null;
-            reportSendToTextBox.Text = null;
-            durationTextBox.Text = null;
-            RemarkTextBox.Text = null;
-            symptomTextBox.Text = null;
-            durationTextBox.Text = null;
-            exportColumnTextBox.Text = null;
-            exportCaptionTextBox.Text = null;
-            reportStyleTextBox.Text = null;
-            refundTextBox.Text = null;
+            landUseOriginTextBox.Text = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
+            originComboBox.Text = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
+            originCodeTextBox.Text = "CNQ-KTT";
+            oldPurposeTextBox.Text = null;
+            oldMapSheetTextBox.Text = null;
+            oldParcelTextBox.Text = null;
+            parcelNumberTextBox.Text = null;
+            oldAreaTextBox.Text = null;
+            usePeriodTextBox.Text = null;
+            oldLandAddressTextBox.Text = null;
+            oldOwnerAddressTextBox.Text = null;
+            oldOwnerTextBox.Text = null;
+            useRightLimitTextBox.Text = null;
+            adjacentLimitTextBox.Text = null;
+            oldSerialNumberTextBox.Text = null;
+            oldRegisterNumberTextBox.Text = null;
+            oldIssueDateTextBox.Text = null;
+            oldIssuerTextBox.Text = null;
+            changeReasonTextBox.Text = null;
+            changeHistoryTextBox.Text = null;
+            parcelNoteTextBox.Text = null;
+            oldResidentialAreaTextBox.Text = null;
+            oldUsePeriodTextBox.Text = null;
+            partAreaTransferTextBox.Text = null;
+            splitFromParcelTextBox.Text = null;
+            oldUsePeriodTextBox.Text = null;
+            useStartDateTextBox.Text = null;
+            oldMapYearTextBox.Text = null;
+            barcodeTextBox.Text = null;
+            oldBarcodeTextBox.Text = null;
+            firstRegistrationDateTextBox.Text = null;
+            certificateDateTextBox.Text = null;
+            registerDateTextBox.Text = null;
+            originalFileNumberTextBox.Text = null;
+            serialNumberTextBox.Text = null;
+            certificateNumberTextBox.Text = null;
+            originalFileNumberTextBox.Text = null;
+            changeDateTextBox.Text = null;
+            changeSymbolTextBox.Text = null;
+            originPapersTextBox.Text = null;
+            notEligibleTextBox.Text = null;
 
             // SelectedValue is set before Text, so the displayed text is overwritten even when the
             // value matches no item.
-            miscStatusComboBox.SelectedValue = "11";
-            miscStatusComboBox.Text = "GCN 2014 theo N§ 43/N§-CP";
-            miscComboBox.SelectedValue = 0;
+            certificateTypeComboBox.SelectedValue = "11";
+            certificateTypeComboBox.Text = "GCN 2014 theo N§ 43/N§-CP";
+            applicationTypeComboBox.SelectedValue = 0;
             // This value drives the serial-code builders. With "CH", codes for "1" records leave
             // out the province code.
-            reportStyleComboBox.Text = "CH";
-            AutoCheckBox.Checked = true;
-            chronicCheckBox.Checked = true;
-            printCheckBox.Checked = false;
-            exportHeaderCheckBox.Checked = true;
-            prescriptionFilterTextBox.Text = null;
-            exportEncodingComboBox.SelectedValue = "5";
-            DeductionGroupBox.Visible = false;
-            miscExtraTextBox.Text = null;
+            certificateIssuerComboBox.Text = "CH";
+            registeredCheckBox.Checked = true;
+            eligibleCheckBox.Checked = true;
+            splitMergeCheckBox.Checked = false;
+            residentialAreaCheckBox.Checked = true;
+            financialDutyTextBox.Text = null;
+            ownershipFormComboBox.SelectedValue = "5";
+            purpose2GroupBox.Visible = false;
+            legalBasisTextBox.Text = null;
             
             ClearSecondaryFields();
         }
 
         private void ClearSecondaryFields()
         {
-            exportNumberCheckBox.Checked = false;
-            prescriptionCheckBox.Checked = false;
-            exportDelimiterTextBox.Text = "";
-            exportTemplateTextBox.Text = null;
+            multiplePurposesCheckBox.Checked = false;
+            hasPurpose3CheckBox.Checked = false;
+            purposeCodeTextBox.Text = "";
+            plannedPurposeTextBox.Text = null;
             certUseBoxOne.Text = null;
             detailedPurposeTextBox.Text = null;
 
-            exportHeaderTextBox.Text = "CNQ-KTT";
+            originCodeTextBox.Text = "CNQ-KTT";
 
-            exportSuffixTextBox.Text = null;
-            PaidTextBox.Text = null;
-            FirstLookupComboBox.Text = null;
-            patientLookupPhoneTextBox.Text = null;
-            FirstResultTextBox.Text = null;
-            detailBox.Text = null;
-            patientLookupFilterTextBox.Text = null;
-            BalanceTextBox.Text = null;
+            usePeriodTextBox.Text = null;
+            purpose1AreaTextBox.Text = null;
+            purpose2ComboBox.Text = null;
+            plannedPurpose2TextBox.Text = null;
+            certUse2TextBox.Text = null;
+            detailedPurpose2TextBox.Text = null;
+            usePeriod2TextBox.Text = null;
+            purpose2AreaTextBox.Text = null;
             origin2ComboBox.Text = null;
-            SecondLookupComboBox.Text = null;
-            doctorLookupPhoneTextBox.Text = null;
-            SecondResultTextBox.Text = null;
+            purpose3ComboBox.Text = null;
+            plannedPurpose3TextBox.Text = null;
+            certUse3TextBox.Text = null;
             detailedPurpose3TextBox.Text = null;
-            doctorLookupCodeTextBox.Text = null;
-            DiscountTextBox.Text = null;
-            doctorLookupCombo.Text = null;
-            exportFooterCheckBox.Checked = false;
-            areaVisibleCheck.Checked = false;
-            doctorLookupFlagCheckBox.Checked = false;
-            jobNoteTextBox.Text = null;
-            jobTextBox.Text = null;
-            ethnicTextBox.Text = null;
+            usePeriod3TextBox.Text = null;
+            purpose3AreaTextBox.Text = null;
+            origin3ComboBox.Text = null;
+            sharedUseCheckBox.Checked = false;
+            sharedUse2CheckBox.Checked = false;
+            sharedUse3CheckBox.Checked = false;
+            purposeNumber3TextBox.Text = null;
+            purposeNumber2TextBox.Text = null;
+            purposeNumber1TextBox.Text = null;
 
         }
     }

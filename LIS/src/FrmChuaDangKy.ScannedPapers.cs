@@ -82,7 +82,7 @@ namespace LIS
                             // A scanned-record row is looked up by map sheet and parcel number. It
                             // is inserted here only when none exists, then read back to get its
                             // generated id.
-                            strMSHoSoQuet = FindRecordId(mapSheetBox.Text.Trim(), contactNoteTextBox.Text.Trim());
+                            strMSHoSoQuet = FindRecordId(mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                             
                             if(strMSHoSoQuet == "")
                             {
@@ -95,20 +95,20 @@ namespace LIS
                                 birthYear = "Insert into HoSoQuet(MSXa, SoHieuToBanDo,SoThuTuThua,SoHieuToBanDoCu, SoThuTuThuaCu, LoaiGiay";
                                 birthYear += ", SoGiayChungNhan, NgayCap,SoVaoSo,  SoVaoSoCu, NgayVaoSoCu, MSChuSD, HoTen, SoCMND) ";
                                 birthYear = birthYear + " values('" + GlobalDefining.strMaXa + "'";
-                                birthYear = birthYear + ", " + SqlIntegerOrEmpty(mapSheetBox.Text) + ", " + SqlIntegerOrEmpty(contactNoteTextBox.Text);
+                                birthYear = birthYear + ", " + SqlIntegerOrEmpty(mapSheetBox.Text) + ", " + SqlIntegerOrEmpty(parcelCodeTextBox.Text);
 
                                 
-                                if (notesTextBox.Text.Trim() != "")
+                                if (oldMapSheetTextBox.Text.Trim() != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(notesTextBox.Text.Trim()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(oldMapSheetTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
                                     birthYear += ",null ";
                                 }
-                                if (balanceTextBox.Text.Trim() != "")
+                                if (oldParcelTextBox.Text.Trim() != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(balanceTextBox.Text.Trim()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(oldParcelTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
@@ -117,9 +117,9 @@ namespace LIS
                                 // The test is on the combo's display text but the value written is
                                 // SelectedValue. A typed text with no selected item would throw on
                                 // ToString.
-                                if (miscStatusComboBox.Text != "")
+                                if (certificateTypeComboBox.Text != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(miscStatusComboBox.SelectedValue.ToString()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(certificateTypeComboBox.SelectedValue.ToString()) + "' ";
                                 }
                                 else
                                 {
@@ -127,43 +127,43 @@ namespace LIS
                                 }
                                 // An empty field and a "0" are both stored as null, so a zero
                                 // number is never written for these columns.
-                                if (RemarkTextBox.Text.Trim() != "" && RemarkTextBox.Text.Trim() != "0")
+                                if (serialNumberTextBox.Text.Trim() != "" && serialNumberTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(RemarkTextBox.Text.Trim()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(serialNumberTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
                                     birthYear += ",null ";
                                 }
-                                if (onsetTextBox.Text.Trim() != "" && onsetTextBox.Text.Trim() != "0")
+                                if (certificateDateTextBox.Text.Trim() != "" && certificateDateTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(onsetTextBox.Text.Trim()) + "' ";
-                                }
-                                else
-                                {
-                                    birthYear += ",null ";
-                                }
-
-                                if (symptomTextBox.Text.Trim() != "" && symptomTextBox.Text.Trim() != "0")
-                                {
-                                    birthYear = birthYear + ",'" + SqlText(symptomTextBox.Text.Trim()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(certificateDateTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
                                     birthYear += ",null ";
                                 }
 
-                                if (totalTextBox.Text.Trim() != "" && totalTextBox.Text.Trim() != "0")
+                                if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(totalTextBox.Text.Trim()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(certificateNumberTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
                                     birthYear += ",null ";
                                 }
-                                if (instructionTextBox.Text.Trim() != "" && instructionTextBox.Text.Trim() != "0")
+
+                                if (oldRegisterNumberTextBox.Text.Trim() != "" && oldRegisterNumberTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(instructionTextBox.Text.Trim()) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(oldRegisterNumberTextBox.Text.Trim()) + "' ";
+                                }
+                                else
+                                {
+                                    birthYear += ",null ";
+                                }
+                                if (oldIssueDateTextBox.Text.Trim() != "" && oldIssueDateTextBox.Text.Trim() != "0")
+                                {
+                                    birthYear = birthYear + ",'" + SqlText(oldIssueDateTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
@@ -171,7 +171,7 @@ namespace LIS
                                 }
                                     // This value has no empty check, so an empty box is saved as
                                     // an empty string and not as null.
-                                    birthYear = birthYear + ",'" + SqlText(emergencyPhoneTextBox.Text) + "' ";
+                                    birthYear = birthYear + ",'" + SqlText(ownerCodeTextBox.Text) + "' ";
                                 if (strMSChuSuDung != "")
                                 {
                                     birthYear = birthYear + ",'" + strMSChuSuDung + "' ";
@@ -180,9 +180,9 @@ namespace LIS
                                 {
                                     birthYear += ",null ";
                                 }
-                                if (CodeTextBox.Text != "")
+                                if (idNumberTextBox.Text != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(CodeTextBox.Text.Trim()) + "' )";
+                                    birthYear = birthYear + ",'" + SqlText(idNumberTextBox.Text.Trim()) + "' )";
                                 }
                                 else
                                 {
@@ -193,7 +193,7 @@ namespace LIS
                                 // Read the id back after the insert. If the insert failed this
                                 // stays empty, and the Paper INSERT below then carries an empty
                                 // MSHoSoQuet.
-                                strMSHoSoQuet = FindRecordId(mapSheetBox.Text.Trim(), contactNoteTextBox.Text.Trim());
+                                strMSHoSoQuet = FindRecordId(mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                             }
                             // Xac dinh ten file
                             string strPath = "", strFileName="";
@@ -201,13 +201,13 @@ namespace LIS
                             int iRow, iCol;
                             string strFilePath;
                             // Storage layout: <paper path>\<commune code>, plus a <map
-                            // sheet>-<parcel> subfolder when activeRadioButton is checked. The
+                            // sheet>-<parcel> subfolder when subFolderYesRadioButton is checked. The
                             // database path built below must mirror this.
                             strPath = GlobalDefining.strPaperPath + "\\" + GlobalDefining.strMaXa;
                             // Neu co chua tu so thu tu thua thi create them 1 thu muc nua
-                            if(activeRadioButton.Checked)
+                            if(subFolderYesRadioButton.Checked)
                             {
-                                strPath = strPath + "\\" + mapSheetBox.Text + "-" + contactNoteTextBox.Text;
+                                strPath = strPath + "\\" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text;
                             }
                             if (!Directory.Exists(strPath))
                             {
@@ -231,15 +231,15 @@ namespace LIS
                                 strFileName = GlobalDefining.strMaXa + "-";
                                 strFileName = strFileName + paperGrid.Rows[i].Cells[4].Value.ToString();
                             // Them so thua dat
-                            if (maleRadioButton.Checked)
+                            if (serialInFileNameYesRadioButton.Checked)
                             {
-                                if (RemarkTextBox.Text.Trim() != "" && RemarkTextBox.Text.Trim() != "0")
+                                if (serialNumberTextBox.Text.Trim() != "" && serialNumberTextBox.Text.Trim() != "0")
                                 {
-                                    strFileName = strFileName + "-" + RemarkTextBox.Text.Trim();
+                                    strFileName = strFileName + "-" + serialNumberTextBox.Text.Trim();
                                 }
-                                else if (symptomTextBox.Text.Trim() != "" && symptomTextBox.Text.Trim() != "0")
+                                else if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0")
                                 {
-                                    strFileName = strFileName + "-" + symptomTextBox.Text.Trim();
+                                    strFileName = strFileName + "-" + certificateNumberTextBox.Text.Trim();
                                 }
                                 else
                                 {
@@ -247,24 +247,24 @@ namespace LIS
                                     // and parcel. This keeps papers of different parcels apart
                                     // inside a shared commune folder.
                                     strFileName = GlobalDefining.strMaXa;
-                                    strFileName = strFileName + "-" + mapSheetBox.Text + "-" + contactNoteTextBox.Text;
+                                    strFileName = strFileName + "-" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text;
                                     strFileName = strFileName + "-" + paperGrid.Rows[i].Cells[4].Value.ToString();
                                 }
                             }
                             else
                             {
-                                if (paidTextBox.Text.Trim() != "" && paidTextBox.Text.Trim() != "0")
+                                if (oldSerialNumberTextBox.Text.Trim() != "" && oldSerialNumberTextBox.Text.Trim() != "0")
                                 {
-                                    strFileName = strFileName + "-" + paidTextBox.Text.Trim();
+                                    strFileName = strFileName + "-" + oldSerialNumberTextBox.Text.Trim();
                                 }
-                                else if (symptomTextBox.Text.Trim() != "" && symptomTextBox.Text.Trim() != "0")
+                                else if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0")
                                 {
-                                    strFileName = strFileName + "-" + symptomTextBox.Text.Trim();
+                                    strFileName = strFileName + "-" + certificateNumberTextBox.Text.Trim();
                                 }
                                 else
                                 {
                                     strFileName = GlobalDefining.strMaXa;
-                                    strFileName = strFileName + "-" + mapSheetBox.Text + "-" + contactNoteTextBox.Text;
+                                    strFileName = strFileName + "-" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text;
                                     strFileName = strFileName + "-" + paperGrid.Rows[i].Cells[4].Value.ToString();
                                 }
 
@@ -287,9 +287,9 @@ namespace LIS
                                 System.IO.File.Copy(dlg.FileName, strFilePath, true); 
                                 // Path luu vao csdl
                                 string strPath1 = "/" + GlobalDefining.strMaXa + "/" + strFileName;
-                                if (activeRadioButton.Checked)
+                                if (subFolderYesRadioButton.Checked)
                                 {
-                                    strPath1 = "/" + GlobalDefining.strMaXa + "/" + mapSheetBox.Text + "-" + contactNoteTextBox.Text+ "/" + strFileName;
+                                    strPath1 = "/" + GlobalDefining.strMaXa + "/" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text+ "/" + strFileName;
                                 }
                                 // The values follow the column list (MSXa, MSHoSoQuet, Num,
                                 // LoaiGiayTo, FileName, FilePath). birthYear already holds the
@@ -315,9 +315,9 @@ namespace LIS
                                 // Copy file vao thu muc chi dinh
                                 System.IO.File.Copy(paperGrid.Rows[i].Cells[3].Value.ToString().Trim(), strFilePath, true);
                                 string strPath2 = "/" + GlobalDefining.strMaXa + "/" + strFileName;
-                                if (activeRadioButton.Checked)
+                                if (subFolderYesRadioButton.Checked)
                                 {
-                                    strPath2 = "/" + GlobalDefining.strMaXa + "/" + mapSheetBox.Text + "-" + contactNoteTextBox.Text + "/" + strFileName;
+                                    strPath2 = "/" + GlobalDefining.strMaXa + "/" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text + "/" + strFileName;
                                 }
                                 birthYear = "update Paper set Num = " + iRow;
                                 if (paperGrid.Rows[i].Cells[4].Value.ToString().Trim() != "")
@@ -705,7 +705,7 @@ namespace LIS
             if (result == DialogResult.OK)
             {
                 int iSubFolder = 1;
-                if (!activeRadioButton.Checked)
+                if (!subFolderYesRadioButton.Checked)
                 {
                     iSubFolder = 0;
                     // The choice of subfolder is stored globally and in the database so that later
@@ -718,7 +718,7 @@ namespace LIS
                     GlobalDefining.strSubFolder = "1";
                 }
                 string strAng = exportFolderDialog.SelectedPath;
-                resultTextBox.Text = strAng;
+                scanFolderTextBox.Text = strAng;
 
                 if (strAng != "")
                 {

@@ -27,8 +27,8 @@ namespace LIS
             string strThuaSo = surnameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
             string strTenChuHo = strThuaSo;
             string strXungho = "hộ ông(bà)";
-            string strDiaChi = textFormatter.ConvertToUnicode(contactTypeComboBox.Text.Trim() + "," + provinceName);
-            String strSearch = bloodTypeComboBox.Text;
+            string strDiaChi = textFormatter.ConvertToUnicode(parcelPlaceNameComboBox.Text.Trim() + "," + provinceName);
+            String strSearch = placeNameComboBox.Text;
             string strDienTich = areaBox.Text;
 
             // An empty selection falls back to "CN".
@@ -161,7 +161,7 @@ namespace LIS
             } // end foreach
             // The output name is built from map sheet and parcel text, for example
             // "12-345-TBCQ.doc". Printing the same parcel again overwrites the earlier notice.
-            string fileName = mapSheetBox.Text + "-" + contactNoteTextBox.Text;
+            string fileName = mapSheetBox.Text + "-" + parcelCodeTextBox.Text;
 
             // SaveAs fails if the folder is missing, so the per-commune ThongBao folder is created
             // first.
@@ -445,7 +445,7 @@ namespace LIS
             // Both values go through ToNumericLiteral before being concatenated, so only a number
             // can reach the SQL text. Empty or non-numeric map sheet or parcel text throws a
             // FormatException here.
-            birthYear += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + ToRoundTripNumericLiteral(mapSheetBox.Text) + " and SoThuTuThua = " + ToRoundTripNumericLiteral(contactNoteTextBox.Text);
+            birthYear += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + ToRoundTripNumericLiteral(mapSheetBox.Text) + " and SoThuTuThua = " + ToRoundTripNumericLiteral(parcelCodeTextBox.Text);
             // Rows sort by Num and then by LichSu, so history entries follow the current paper
             // with the same number.
             birthYear += "  order by Num, LichSu ";

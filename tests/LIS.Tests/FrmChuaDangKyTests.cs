@@ -95,19 +95,19 @@ namespace LIS.Tests
         {
             SeedCommune();
             Open();
-            Ui.Click(this.form, "xpButtonApply");
-            string code = Text("emergencyPhoneTextBox");
+            Ui.Click(this.form, "xpButtonNewOwner");
+            string code = Text("ownerCodeTextBox");
             Type("surnameBox", "Le");
             Type("givenNameBox", "Hoa");
             // A woman: the gender box beside the name, found by what it reads, is unticked.
             Ui.Find<Control>(this.form, "surnameBox").Parent.Controls.OfType<CheckBox>().Single(c => c.Text == "Nam").Checked = false;
-            Ui.Click(this.form, "xpButtonCancel");
+            Ui.Click(this.form, "xpButtonAddOwner");
 
             var row = TestDatabase.Query("SELECT Ho_CSD, Ten_CSD, DN, Gioi_Tinh FROM CHUSD WHERE Ma_CSD = ? AND Ma_Xa = ?", code, this.maXa).Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal("Hoa", row["Ten_CSD"].ToString());
             Assert.False(Convert.ToBoolean(row["DN"]));
             Assert.False(Convert.ToBoolean(row["Gioi_Tinh"]));
-            Assert.Contains(Ui.Find<ListView>(this.form, "patientListView").Items.Cast<ListViewItem>(), i => i.Text == code);
+            Assert.Contains(Ui.Find<ListView>(this.form, "ownerListView").Items.Cast<ListViewItem>(), i => i.Text == code);
         }
 
         [Fact]
@@ -116,12 +116,12 @@ namespace LIS.Tests
             SeedCommune();
             TestDatabase.Exec("INSERT INTO CHUSD (Ma_Xa, Ma_CSD, Ho_CSD, Ten_CSD, MA_DTSD, DN) VALUES (?, ?, ?, ?, ?, ?)", this.maXa, "7", "Tran", "Binh", "1", false);
             Open();
-            Ui.Click(this.form, "xpButtonSend");
+            Ui.Click(this.form, "xpButtonNewParcel");
             Type("mapSheetBox", "3");
-            Type("contactNoteTextBox", "46");
+            Type("parcelCodeTextBox", "46");
             Type("areaBox", "150.5");
-            Type("exportDelimiterTextBox", "ONT");
-            Ui.Click(this.form, "xpButtonNew");
+            Type("purposeCodeTextBox", "ONT");
+            Ui.Click(this.form, "xpButtonSaveParcel");
 
             var rows = TestDatabase.Query("SELECT Ma_CSD, Dien_Tich FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ? AND Ma_Xa = ?", 3, 46, this.maXa);
             Assert.Equal("7", rows.Rows[0]["Ma_CSD"].ToString());
@@ -147,13 +147,13 @@ namespace LIS.Tests
             TestDatabase.Exec("INSERT INTO LoaiHinhThucSoHuu (MSLoaiHinhThucSoHuu, LoaiHinhThucSoHuu, ThuTu) VALUES (?, ?, ?)", 5, "Rieng", 1);
             Open();
             Ui.Messages.Clear();
-            ListView parcels = Ui.Find<ListView>(this.form, "contactListView");
+            ListView parcels = Ui.Find<ListView>(this.form, "parcelListView");
             foreach (ListViewItem parcel in parcels.Items)
             {
                 parcels.SelectedItems.Clear();
                 parcel.Selected = true;
                 Type("areaBox", "300");
-                Ui.Click(this.form, "xpButtonNew");
+                Ui.Click(this.form, "xpButtonSaveParcel");
             }
 
             Assert.Equal(2, Ui.Messages.Count(m => m == "Da cap nhat thong tin Thua dat nay!"));
@@ -167,12 +167,12 @@ namespace LIS.Tests
         {
             SeedOwnerAndParcel();
             Open();
-            ((CheckBox)Ui.Find<Control>(this.form, "fastingCheckBox")).Checked = true;
-            Ui.Click(this.form, "xpButtonOk");
+            ((CheckBox)Ui.Find<Control>(this.form, "personBusinessCheckBox")).Checked = true;
+            Ui.Click(this.form, "xpButtonUpdateOwner");
 
             Assert.True(Convert.ToBoolean(TestDatabase.Query("SELECT DN FROM CHUSD WHERE Ma_CSD = ?", "7").Rows[0][0]));
             Assert.True(Convert.ToBoolean(TestDatabase.Query("SELECT DaDangKy FROM ThuaDat WHERE Ma_CSD = ?", "7").Rows[0][0]));
-            Assert.Empty(Ui.Find<ListView>(this.form, "patientListView").Items);
+            Assert.Empty(Ui.Find<ListView>(this.form, "ownerListView").Items);
         }
 
         [Fact]
@@ -180,7 +180,7 @@ namespace LIS.Tests
         {
             SeedOwnerAndParcel();
             Open();
-            Ui.Click(this.form, "xpButtonFind");
+            Ui.Click(this.form, "xpButtonDeleteOwner");
 
             Assert.True(TestDatabase.Query("SELECT Ma_CSD FROM CHUSD WHERE Ma_CSD = ?", "7").Rows.Count == 0, string.Join(" | ", Ui.Messages));
             Assert.Equal("-1", TestDatabase.Query("SELECT Ma_CSD FROM ThuaDat WHERE SH_BD = ? AND Ma_Thua = ?", 3, 45).Rows[0][0].ToString());
@@ -192,7 +192,7 @@ namespace LIS.Tests
             SeedOwnerAndParcel();
             TestDatabase.Exec("INSERT INTO LoaiDon (LoaiDon, TenLoaiDon) VALUES (?, ?)", 0, "Cap moi");
             Open();
-            Ui.Click(this.form, "xpButtonReview");
+            Ui.Click(this.form, "xpButtonPrintNewApplication");
 
             frmReport viewer = Application.OpenForms.OfType<frmReport>().Last();
             var report = (CrystalDecisions.CrystalReports.Engine.ReportClass)viewer.cRV.ReportSource;
@@ -205,17 +205,17 @@ namespace LIS.Tests
             SeedOwnerAndParcel();
             TestDatabase.InstallTemplates();
             Open();
-            try { Ui.Click(this.form, "xpButtonRefundApprove"); }
+            try { Ui.Click(this.form, "xpButtonRegistrationNotice"); }
             catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }   // no program opens .doc here
 
             Assert.Single(Written(this.maXa + "\\ThongBaoDangKy"), f => f.EndsWith("-TBCapGiay.doc"));
         }
 
         [Theory]
-        [InlineData("xpButtonExportAll", "GiaoNhanDienTich", "")]
-        [InlineData("xpButtonExportAll", "GiaoNhanDienTich", "89")]
-        [InlineData("xpButtonExportStart", "TKDienTichTheoChu", "")]
-        [InlineData("xpButtonExportStop", "PhieuXetDuyet", "")]
+        [InlineData("xpButtonExportHandover", "GiaoNhanDienTich", "")]
+        [InlineData("xpButtonExportHandover", "GiaoNhanDienTich", "89")]
+        [InlineData("xpButtonExportAreaByOwner", "TKDienTichTheoChu", "")]
+        [InlineData("xpButtonExportApprovalList", "PhieuXetDuyet", "")]
         public void ExcelExport_WritesTheWorkbook(string button, string folder, string province)
         {
             // Province 89 gets the land confirmation sheet (FrmChuaDangKy.ExportLandConfirmationXls) instead of the handover one.
@@ -233,7 +233,7 @@ namespace LIS.Tests
             SeedOwnerAndParcel();
             TestDatabase.Exec("UPDATE CHUSD SET Dia_danho = ? WHERE Ma_CSD = ?", "Thon 1", "7");
             Open();
-            Ui.Click(this.form, "xpButtonExportAll");
+            Ui.Click(this.form, "xpButtonExportHandover");
 
             string file = Written(this.maXa + "\\GiaoNhanDienTich").Single(f => f.EndsWith(".xls"));
             Assert.Contains("Địa chỉ: Thon 1", File.ReadAllText(file));
@@ -244,15 +244,15 @@ namespace LIS.Tests
         {
             SeedOwnerAndParcel();   // LoaiDon 0: a new certificate
             Open();
-            Ui.Click(this.form, "xpButtonExportStop");
+            Ui.Click(this.form, "xpButtonExportApprovalList");
 
             string file = Written(this.maXa + "\\PhieuXetDuyet").Single(f => f.EndsWith(".xls"));
             Assert.Contains("<Data ss:Type='String'>CM</Data>", File.ReadAllText(file));
         }
 
         [Theory]
-        [InlineData("xpButtonRefundOne", "frmDonViDoVe")]
-        [InlineData("xpButtonRefundAll", "frmDonViKiemDinh")]
+        [InlineData("xpButtonSurveyors", "frmDonViDoVe")]
+        [InlineData("xpButtonInspectors", "frmDonViKiemDinh")]
         public void UnitButtons_OpenTheirCatalogs(string button, string catalog)
         {
             SeedCommune();
@@ -272,7 +272,7 @@ namespace LIS.Tests
             DataGridView grid = Ui.Find<DataGridView>(this.form, "paperGrid");
             Assert.Equal("a.pdf", grid.Rows[0].Cells[2].Value.ToString());
             grid.Rows[0].Cells[4].Value = "GCN";
-            Ui.Click(this.form, "xpButtonExportDone");
+            Ui.Click(this.form, "xpButtonSaveScans");
 
             Assert.Equal("GCN", TestDatabase.Query("SELECT LoaiGiayTo FROM Paper WHERE MSPaper = ?", 1).Rows[0][0].ToString());
         }
