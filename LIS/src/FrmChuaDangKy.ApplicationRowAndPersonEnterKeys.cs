@@ -238,91 +238,91 @@ namespace LIS
         /// Each Enter handler below moves focus to a fixed next control. This sets the data-entry
         /// order, so renaming or reordering controls changes the tab path.
         /// </summary>
-        private void OnFirstNameEnterKey(object sender, KeyEventArgs e)
+        private void FocusGivenNameBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 givenNameBox.Focus();
             }
         }
-        private void OnSecondNameEnterKey(object sender, KeyEventArgs e)
+        private void FocusBirthYearTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 birthYearTextBox.Focus();
             }
         }
-        private void OnBirthYearOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusDeathYearTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 deathYearTextBox.Focus();
             }
         }
-        private void OnIdCardPlaceOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusIdTypeComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 idTypeComboBox.Focus();
             }
         }
-        private void OnIdCardNumberOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusIdNumberTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 idNumberTextBox.Focus();
             }
         }
-        private void OnIssueDateOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusIdIssueDateTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 idIssueDateTextBox.Focus();
             }
         }
-        private void OnIssuePlaceOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusIdIssuePlaceTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 idIssuePlaceTextBox.Focus();
             }
         }
-        private void OnSpouseNameOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusEthnicityComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 ethnicityComboBox.Focus();
             }
         }
-        private void OnAddressOneEnterKey(object sender, KeyEventArgs e)
+        private void FocusHouseNumberTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 houseNumberTextBox.Focus();
             }
         }
-        private void OnAddressTwoEnterKey(object sender, KeyEventArgs e)
+        private void FocusSpouseAddressTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 spouseAddressTextBox.Focus();
             }
         }
-        private void OnAddressNoteEnterKey(object sender, KeyEventArgs e)
+        private void FocusOwnerAddressTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 ownerAddressTextBox.Focus();
             }
         }
-        private void OnCommuneEnterKey(object sender, KeyEventArgs e)
+        private void FocusPlaceCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 placeCodeTextBox.Focus();
             }
         }
-        private void OnCommuneCodeEnterKey(object sender, KeyEventArgs e)
+        private void ApplyPlaceCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -370,7 +370,7 @@ namespace LIS
                 }
             }
         }
-        private void OnCommuneCodeKeyPress(object sender, KeyPressEventArgs e)
+        private void ApplyPlaceCodeOnKeyPressEnter(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)13)
             {
@@ -411,14 +411,14 @@ namespace LIS
                 }
             } 
         }
-        private void OnDistrictEnterKey(object sender, KeyEventArgs e)
+        private void FocusNationalityTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 nationalityTextBox.Focus();
             }
         }
-        private void OnHamletEnterKey(object sender, KeyEventArgs e)
+        private void FocusTelephoneAndCopyHamletAddressOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -431,42 +431,42 @@ namespace LIS
                 }
             }
         }
-        private void OnLandAreaEnterKey(object sender, KeyEventArgs e)
+        private void FocusHouseholdBookTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 householdBookTextBox.Focus();
             }
         }
-        private void OnOldLandAreaEnterKey(object sender, KeyEventArgs e)
+        private void FocusHouseholdBookDateTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 householdBookDateTextBox.Focus();
             }
         }
-        private void OnLandCodeEnterKey(object sender, KeyEventArgs e)
+        private void FocusOwnerOccupationTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 ownerOccupationTextBox.Focus();
             }
         }
-        private void OnSecondOwnerNameEnterKey(object sender, KeyEventArgs e)
+        private void FocusSpouseNameTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 spouseNameTextBox.Focus();
             }
         }
-        private void OnBirthYearTwoEnterKey(object sender, KeyEventArgs e)
+        private void FocusSpouseBirthYearTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 spouseBirthYearTextBox.Focus();
             }
         }
-        private void OnIdCardTwoEnterKey(object sender, KeyEventArgs e)
+        private void FocusSpouseDeathYearTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

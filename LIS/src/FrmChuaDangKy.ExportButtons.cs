@@ -7,12 +7,12 @@ namespace LIS
 {
     public partial class FrmChuaDangKy : Form
     {
-        private void RunPrimaryAction(object sender, EventArgs e)
+        private void RegistrationNoticeClick(object sender, EventArgs e)
         {
             CreateRegistrationNotice();
         }
 
-        private void RouteByProvinceCode(object sender, EventArgs e)
+        private void ExportHandoverClick(object sender, EventArgs e)
         {
             // Only province code "89" gets the land confirmation export; every other code,
             // including null or empty, saves the handover workbook instead.
@@ -26,10 +26,7 @@ namespace LIS
             }
         }
 
-        /// <summary>
-        /// Despite the handler name, this runs the owner-grouped area export.
-        /// </summary>
-        private void RunCancelAction(object sender, EventArgs e)
+        private void ExportAreaByOwnerClick(object sender, EventArgs e)
         {
             ExportLandAreaByOwner();
         }

@@ -6,7 +6,7 @@ namespace LIS
 {
 	public partial class FrmChuaDangKy : System.Windows.Forms.Form
 	{
-		private void OnExemptCheckBoxChanged(object sender, EventArgs e)
+		private void OnNoHouseCheckedChanged(object sender, EventArgs e)
 		{
 			if (noHouseCheckBox.Checked)
 			{
@@ -24,7 +24,7 @@ namespace LIS
 				forestGroupBox.Visible = true;
 			}
 		}
-		private void OnTypeSelectionChanged(object sender, EventArgs e)
+		private void OnUserTypeSelected(object sender, EventArgs e)
 		{
 			// SelectedValue is null until a value member is bound and an item chosen; it then
 			// shows as empty text.
@@ -32,7 +32,7 @@ namespace LIS
 			ConfirmButton.Focus();
 
 		}
-		private void OnCodeSelectionChanged(object sender, EventArgs e)
+		private void OnOrgUserTypeSelected(object sender, EventArgs e)
 		{
 			orgUserTypeCodeTextBox.Text = Convert.ToString(orgUserTypeComboBox.SelectedValue);
 			orgPaperTypeComboBox.Focus();
@@ -68,27 +68,27 @@ namespace LIS
 			}
 			return state;
 		}
-		private void OnNextTextBoxEnter(object sender, EventArgs e)
+		private void FocusFoundingDecisionTextBoxOnLabelClick(object sender, EventArgs e)
 		{
 			foundingDecisionTextBox.Focus();
 		}
 
-		private void OnCodeTextBoxEnter(object sender, EventArgs e)
+		private void FocusIdNumberTextBoxOnLabelClick(object sender, EventArgs e)
 		{
 			bool OK = idNumberTextBox.Focus();
 		}
 
-		private void OnItemTextBoxEnter(object sender, EventArgs e)
+		private void FocusSpouseIdNumberTextBoxOnLabelClick(object sender, EventArgs e)
 		{
 			bool OK = spouseIdNumberTextBox.Focus();
 		}
 
-		private void OnAutoCheckBoxEnter(object sender, EventArgs e)
+		private void FocusRegisteredCheckBoxOnLabelClick(object sender, EventArgs e)
 		{
 			bool OK = registeredCheckBox.Focus();
 		}
 
-		private void RecalculateBalance()
+		private void RecalculateAreasAfterPurpose1()
 		{
 			Double tongcongdouble = 0;
 			Double benhnhantra = 0;
@@ -107,7 +107,7 @@ namespace LIS
 			{
 				if (purpose2GroupBox.Visible)
 				{
-					// With purpose3AreaTextBox hidden, balance = total - paid, e.g. 120.5 - 80.25 =
+					// With purpose3AreaTextBox hidden, area 2 = total - area 1, e.g. 120.5 - 80.25 =
 					// 40.25, shown as 40.2 or 40.3 after Math.Round with banker's rounding.
 					if (purpose3AreaTextBox.Visible == false)
 					{
@@ -117,8 +117,8 @@ namespace LIS
 					}
 					else
 					{
-						// With the discount field shown, that field takes the remainder instead:
-						// total - paid - balance.
+						// With the purpose 3 area shown, that field takes the remainder instead:
+						// total - area 1 - area 2.
 						conlai = tongcongdouble - benhnhantra - baotra;
 						conlai = Math.Round(conlai, 1);
 						purpose3AreaTextBox.Text = conlai.ToString();
@@ -128,7 +128,7 @@ namespace LIS
 			}
 		}
 
-		private void RecalculatePaid()
+		private void RecalculateAreasAfterPurpose2()
 		{
 			Double tongcongdouble = 0;
 			Double benhnhantra = 0;
@@ -143,7 +143,7 @@ namespace LIS
 			if (tongcongdouble > 0)
 			{
 
-				// Unlike RecalculateBalance, this runs whether or not purpose2GroupBox is
+				// Unlike RecalculateAreasAfterPurpose1, this runs whether or not purpose2GroupBox is
 				// visible.
 				if (purpose3AreaTextBox.Visible == false)
 				{
@@ -160,7 +160,7 @@ namespace LIS
 			}
 		}
 
-		private void RecalculateBalanceSimple()
+		private void RecalculatePurpose2Area()
 		{
 			Double tongcongdouble = 0;
 			Double benhnhantra = 0;
@@ -181,21 +181,21 @@ namespace LIS
 			}
 		}
 
-		private void OnFirstLookupEnter(object sender, EventArgs e)
+		private void OnPurpose2Selected(object sender, EventArgs e)
 		{
-			// Focus moves to the balance field before the code lookup, so the lookup runs after
+			// Focus moves to the purpose 2 area before the code lookup, so the lookup runs after
 			// any handlers triggered by that focus change.
 			bool OK = purpose2AreaTextBox.Focus();
 			certUse2TextBox.Text = GetLandTypeGcnCode(purpose2ComboBox.Text);
 		}
 
-		private void OnSecondLookupEnter(object sender, EventArgs e)
+		private void OnPurpose3Selected(object sender, EventArgs e)
 		{
 			bool OK = purpose3AreaTextBox.Focus();
 			certUse3TextBox.Text = GetLandTypeGcnCode(purpose3ComboBox.Text);
 		}
 
-		private void OnRemarkTextBoxEnter(object sender, EventArgs e)
+		private void FocusSerialNumberTextBoxOnLabelClick(object sender, EventArgs e)
 		{
 			bool OK = serialNumberTextBox.Focus();
 		}

@@ -15,7 +15,7 @@ namespace LIS
         /// through untouched. Changing a target reorders data entry, and a target that is hidden or
         /// disabled leaves focus where it was, because Focus() then returns false.
         /// </summary>
-        private void MoveFocusOnEnter01(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusGradeBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -23,7 +23,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter02(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusCompletionYearOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -31,7 +31,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter03(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOwnershipTermOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -39,7 +39,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter04(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldHouseAddressOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -47,7 +47,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter05(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldFloorCountOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -55,7 +55,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter06(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldBuildingAreaOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -63,7 +63,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter07(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldFloorAreaOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -71,7 +71,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter08(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldSharedOwnershipFormOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -79,7 +79,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter09(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldPrivateOwnershipFormOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -87,7 +87,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter10(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldStructureCodeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -95,7 +95,7 @@ namespace LIS
             }
         }
 
-        private void ApplyStructureTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void ApplyOldStructureCodeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -125,7 +125,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter11(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldHouseTypeCodeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -138,7 +138,7 @@ namespace LIS
         /// oldHouseTypeCode and moves on to oldGradeBox. An empty box skips the lookup, so the
         /// current selection stays.
         /// </summary>
-        private void ApplyHouseTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void ApplyOldHouseTypeCodeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -160,7 +160,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter12(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldGradeBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -168,7 +168,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter13(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldCompletionYearOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -176,7 +176,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter14(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldOwnershipTermOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -184,7 +184,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter15(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusStockNameTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -192,7 +192,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter16(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeAreaTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -200,7 +200,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter17(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeTypeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -212,12 +212,12 @@ namespace LIS
         /// Key presses are forwarded to HandleNumericKeyPress, so any filtering or Enter handling
         /// that method does applies to every control wired to this handler.
         /// </summary>
-        private void ForwardKeyPressToEnterHandler(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInParcelCodeTextBox(object sender, KeyPressEventArgs e)
         {
             this.HandleNumericKeyPress(sender, e);
         }
 
-        private void MoveFocusOnEnter18(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeOriginTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -225,7 +225,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter19(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldCertTreeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -233,7 +233,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter20(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeChangeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -241,7 +241,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter21(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusXpButtonSaveForestTreesOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -255,7 +255,7 @@ namespace LIS
         /// selected, for example while the list is rebound, where SelectedValue.ToString() could
         /// throw.
         /// </summary>
-        private void CopySelectedValueToTextBox01(object sender, System.EventArgs e)
+        private void CopyStructureCodeOnSelect(object sender, System.EventArgs e)
         {
             if (!(this.structureCombo.SelectedIndex == -1))
             {
@@ -263,7 +263,7 @@ namespace LIS
             }
         }
 
-        private void CopySelectedValueToTextBox02(object sender, System.EventArgs e)
+        private void CopyHouseTypeCodeOnSelect(object sender, System.EventArgs e)
         {
             if (!(this.houseTypeCombo.SelectedIndex == -1))
             {
@@ -271,27 +271,27 @@ namespace LIS
             }
         }
 
-        private void CopySelectedValueToTextBox03(object sender, System.EventArgs e)
+        private void CopyOldHouseTypeCodeOnSelect(object sender, System.EventArgs e)
         {
             if (!(this.oldHouseTypeCombo.SelectedIndex == -1))
             {
-                // This write changes oldHouseTypeCode, the box ApplyHouseTypeOnEnter reads.
+                // This write changes oldHouseTypeCode, the box ApplyOldHouseTypeCodeOnEnter reads.
                 // Picking from the list and typing a code therefore keep the two in step.
                 this.oldHouseTypeCode.Text = this.oldHouseTypeCombo.SelectedValue.ToString();
             }
         }
 
-        private void CopySelectedValueToTextBox04(object sender, System.EventArgs e)
+        private void CopyOldStructureCodeOnSelect(object sender, System.EventArgs e)
         {
             if (!(this.oldStructureCombo.SelectedIndex == -1))
             {
-                // This keeps oldStructureCode, the code box read by ApplyStructureTypeOnEnter,
+                // This keeps oldStructureCode, the code box read by ApplyOldStructureCodeOnEnter,
                 // in step with the structure list.
                 this.oldStructureCode.Text = this.oldStructureCombo.SelectedValue.ToString();
             }
         }
 
-        private void MoveFocusOnEnter22(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogDetailTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -299,7 +299,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter23(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusDebugCheckBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -307,7 +307,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter24(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogTargetTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -315,7 +315,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter25(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogMessageTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -323,7 +323,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter26(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogFatalTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -331,7 +331,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter27(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTraceCheckBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -339,7 +339,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter28(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogSourceTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -347,7 +347,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter29(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogErrorTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -355,7 +355,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter30(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogCodeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -363,7 +363,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter31(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogWarnTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -371,7 +371,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter32(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogInfoTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -379,7 +379,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter33(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogExtraTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -387,7 +387,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter34(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusHouseAddressOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -400,7 +400,7 @@ namespace LIS
         /// with a message and runs no query. Otherwise one update is built and run, and the bool
         /// from DoSQL picks the success or failure message.
         /// </summary>
-        private void SaveAreaInformation(object sender, System.EventArgs e)
+        private void SaveHouseClick(object sender, System.EventArgs e)
         {
             // Trim() makes an area of only spaces count as empty. Any other text is passed on
             // unchecked.
@@ -426,7 +426,7 @@ namespace LIS
         /// Saves forest and perennial-crop details. The save is refused only when both forestArea
         /// and treeAreaTextBox are blank, so one filled area is enough.
         /// </summary>
-        private void SaveForestAndPerennialInfo(object sender, System.EventArgs e)
+        private void SaveForestAndTreesClick(object sender, System.EventArgs e)
         {
             // Both boxes must be blank after trimming to block the save, so either one alone lets
             // it go ahead.
@@ -449,36 +449,36 @@ namespace LIS
         }
 
         /// <summary>
-        /// Unlike CopySelectedValueToTextBox01 to 04, handlers 05 to 10 have no SelectedIndex
+        /// Unlike the four house and structure handlers above, these code-copying handlers have no SelectedIndex
         /// check. They read SelectedValue directly, so a list with no selection reaches ToString()
         /// on whatever SelectedValue returns.
         /// </summary>
-        private void CopySelectedValueToTextBox05(object sender, System.EventArgs e)
+        private void CopyDecisionTypeCodeOnSelect(object sender, System.EventArgs e)
         {
             this.decisionTypeCodeTextBox.Text = this.decisionTypeComboBox.SelectedValue.ToString();
         }
 
-        private void CopySelectedValueToTextBox06(object sender, System.EventArgs e)
+        private void CopyInspectorCodeOnSelect(object sender, System.EventArgs e)
         {
             this.inspectorCodeTextBox.Text = this.inspectorComboBox.SelectedValue.ToString();
         }
 
-        private void CopySelectedValueToTextBox07(object sender, System.EventArgs e)
+        private void CopyVerifierCodeOnSelect(object sender, System.EventArgs e)
         {
             this.verifierCodeTextBox.Text = this.verifierComboBox.SelectedValue.ToString();
         }
 
-        private void CopySelectedValueToTextBox08(object sender, System.EventArgs e)
+        private void CopyApproverCodeOnSelect(object sender, System.EventArgs e)
         {
             this.approverCodeTextBox.Text = this.approverComboBox.SelectedValue.ToString();
         }
 
-        private void CopySelectedValueToTextBox09(object sender, System.EventArgs e)
+        private void CopySurveyorCodeOnSelect(object sender, System.EventArgs e)
         {
             this.surveyorCodeTextBox.Text = this.surveyorComboBox.SelectedValue.ToString();
         }
 
-        private void CopySelectedValueToTextBox10(object sender, System.EventArgs e)
+        private void CopySurveyDocumentCodeOnSelect(object sender, System.EventArgs e)
         {
             this.surveyDocumentCodeTextBox.Text = this.surveyDocumentComboBox.SelectedValue.ToString();
         }
@@ -512,7 +512,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter35(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusBillingRateTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -520,7 +520,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter36(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusBillingDiscountTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -528,7 +528,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter37(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusBillingPaidTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -536,7 +536,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter38(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusBillingBalanceTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -544,7 +544,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter39(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusDecisionTypeCodeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -552,7 +552,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter40(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportPrintTextBoxFromReportCopyTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -560,7 +560,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter41(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusLogTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -568,7 +568,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter42(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusApproverCodeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -576,7 +576,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter43(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusExportLogTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -584,7 +584,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter44(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportPrintTextBoxFromReportBodyTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -592,7 +592,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter45(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportCopyTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -600,7 +600,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter46(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportBodyTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -608,7 +608,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter47(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportHeaderTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -616,7 +616,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter48(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportFooterTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -624,7 +624,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter49(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportSignTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -632,7 +632,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter50(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportDateTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -640,7 +640,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusOnEnter51(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusReportNoteTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

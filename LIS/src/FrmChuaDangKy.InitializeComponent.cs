@@ -627,7 +627,7 @@ namespace LIS
             this.xpButtonUpdateOwner.Name = "xpButtonUpdateOwner";
             this.xpButtonUpdateOwner.TabIndex = 4;
             this.xpButtonUpdateOwner.Click += new System.EventHandler(this.OnUpdateOwnerClick);
-            this.xpButtonUpdateOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey19);
+            this.xpButtonUpdateOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusConfirmButtonFromXpButtonUpdateOwnerOnEnter);
             // 
             // xpButtonDeleteOwner
             // 
@@ -637,7 +637,7 @@ namespace LIS
             this.xpButtonDeleteOwner.Name = "xpButtonDeleteOwner";
             this.xpButtonDeleteOwner.TabIndex = 5;
             this.xpButtonDeleteOwner.Click += new System.EventHandler(this.OnDeleteOwnerClick);
-            this.xpButtonDeleteOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey08);
+            this.xpButtonDeleteOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusConfirmButtonFromXpButtonDeleteOwnerOnEnter);
             // 
             // ConfirmButton
             // 
@@ -1127,7 +1127,7 @@ namespace LIS
             this.surnameBox.Size = new System.Drawing.Size(182, 20);
             this.surnameBox.Name = "surnameBox";
             this.surnameBox.TabIndex = 3;
-            this.surnameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFirstNameEnterKey);
+            this.surnameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusGivenNameBoxOnEnter);
             // 
             // surnameLabel
             // 
@@ -1143,7 +1143,7 @@ namespace LIS
             this.givenNameBox.Size = new System.Drawing.Size(182, 20);
             this.givenNameBox.Name = "givenNameBox";
             this.givenNameBox.TabIndex = 5;
-            this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey06);
+            this.givenNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUserTypeCodeTextBoxOnEnter);
             // 
             // givenNameLabel
             // 
@@ -1161,8 +1161,8 @@ namespace LIS
             this.userTypeComboBox.ValueMember = "Ma_DTSD";
             this.userTypeComboBox.Name = "userTypeComboBox";
             this.userTypeComboBox.TabIndex = 7;
-            this.userTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnTypeSelectionChanged);
-            this.userTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardPlaceOneEnterKey);
+            this.userTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnUserTypeSelected);
+            this.userTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIdTypeComboBoxOnEnter);
             // 
             // userTypeLabel
             // 
@@ -1178,7 +1178,7 @@ namespace LIS
             this.userTypeCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.userTypeCodeTextBox.Name = "userTypeCodeTextBox";
             this.userTypeCodeTextBox.TabIndex = 9;
-            this.userTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextToSelectedValueOnEnter);
+            this.userTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyUserTypeCodeOnEnter);
             // 
             // userTypeCodeLabel
             // 
@@ -1194,7 +1194,7 @@ namespace LIS
             this.idTypeComboBox.Size = new System.Drawing.Size(182, 20);
             this.idTypeComboBox.Name = "idTypeComboBox";
             this.idTypeComboBox.TabIndex = 11;
-            this.idTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardNumberOneEnterKey);
+            this.idTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIdNumberTextBoxOnEnter);
             // 
             // idTypeLabel
             // 
@@ -1210,7 +1210,7 @@ namespace LIS
             this.idNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.idNumberTextBox.Name = "idNumberTextBox";
             this.idNumberTextBox.TabIndex = 13;
-            this.idNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssueDateOneEnterKey);
+            this.idNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIdIssueDateTextBoxOnEnter);
             // 
             // idNumberLabel
             // 
@@ -1219,7 +1219,7 @@ namespace LIS
             this.idNumberLabel.Text = "Số CMND";
             this.idNumberLabel.Name = "idNumberLabel";
             this.idNumberLabel.TabIndex = 12;
-            this.idNumberLabel.Click += new System.EventHandler(this.OnCodeTextBoxEnter);
+            this.idNumberLabel.Click += new System.EventHandler(this.FocusIdNumberTextBoxOnLabelClick);
             // 
             // idIssueDateTextBox
             // 
@@ -1227,7 +1227,7 @@ namespace LIS
             this.idIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.idIssueDateTextBox.Name = "idIssueDateTextBox";
             this.idIssueDateTextBox.TabIndex = 15;
-            this.idIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIssuePlaceOneEnterKey);
+            this.idIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIdIssuePlaceTextBoxOnEnter);
             // 
             // idIssueDateLabel
             // 
@@ -1243,7 +1243,7 @@ namespace LIS
             this.idIssuePlaceTextBox.Size = new System.Drawing.Size(182, 20);
             this.idIssuePlaceTextBox.Name = "idIssuePlaceTextBox";
             this.idIssuePlaceTextBox.TabIndex = 17;
-            this.idIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondNameEnterKey);
+            this.idIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBirthYearTextBoxOnEnter);
             // 
             // idIssuePlaceLabel
             // 
@@ -1259,7 +1259,7 @@ namespace LIS
             this.birthYearTextBox.Size = new System.Drawing.Size(182, 20);
             this.birthYearTextBox.Name = "birthYearTextBox";
             this.birthYearTextBox.TabIndex = 19;
-            this.birthYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearOneEnterKey);
+            this.birthYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDeathYearTextBoxOnEnter);
             // 
             // birthYearLabel
             // 
@@ -1275,7 +1275,7 @@ namespace LIS
             this.deathYearTextBox.Size = new System.Drawing.Size(182, 20);
             this.deathYearTextBox.Name = "deathYearTextBox";
             this.deathYearTextBox.TabIndex = 21;
-            this.deathYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDistrictEnterKey);
+            this.deathYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNationalityTextBoxOnEnter);
             // 
             // deathYearLabel
             // 
@@ -1292,7 +1292,7 @@ namespace LIS
             this.maleCheck.Text = "Nam";
             this.maleCheck.Name = "maleCheck";
             this.maleCheck.TabIndex = 22;
-            this.maleCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSpouseNameOneEnterKey);
+            this.maleCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEthnicityComboBoxOnEnter);
             // 
             // ethnicityComboBox
             // 
@@ -1302,7 +1302,7 @@ namespace LIS
             this.ethnicityComboBox.ValueMember = "MSDanToc";
             this.ethnicityComboBox.Name = "ethnicityComboBox";
             this.ethnicityComboBox.TabIndex = 24;
-            this.ethnicityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneCodeEnterKey);
+            this.ethnicityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyPlaceCodeOnEnter);
             // 
             // ethnicityLabel
             // 
@@ -1318,7 +1318,7 @@ namespace LIS
             this.nationalityTextBox.Size = new System.Drawing.Size(182, 20);
             this.nationalityTextBox.Name = "nationalityTextBox";
             this.nationalityTextBox.TabIndex = 26;
-            this.nationalityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandCodeEnterKey);
+            this.nationalityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerOccupationTextBoxOnEnter);
             // 
             // nationalityLabel
             // 
@@ -1334,7 +1334,7 @@ namespace LIS
             this.ownerOccupationTextBox.Size = new System.Drawing.Size(182, 20);
             this.ownerOccupationTextBox.Name = "ownerOccupationTextBox";
             this.ownerOccupationTextBox.TabIndex = 28;
-            this.ownerOccupationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnLandAreaEnterKey);
+            this.ownerOccupationTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseholdBookTextBoxOnEnter);
             // 
             // occupationLabel
             // 
@@ -1350,7 +1350,7 @@ namespace LIS
             this.householdBookTextBox.Size = new System.Drawing.Size(182, 20);
             this.householdBookTextBox.Name = "householdBookTextBox";
             this.householdBookTextBox.TabIndex = 30;
-            this.householdBookTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnOldLandAreaEnterKey);
+            this.householdBookTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseholdBookDateTextBoxOnEnter);
             // 
             // householdBookLabel
             // 
@@ -1366,7 +1366,7 @@ namespace LIS
             this.householdBookDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.householdBookDateTextBox.Name = "householdBookDateTextBox";
             this.householdBookDateTextBox.TabIndex = 32;
-            this.householdBookDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCommuneEnterKey);
+            this.householdBookDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlaceCodeTextBoxOnEnter);
             // 
             // householdBookDateLabel
             // 
@@ -1384,8 +1384,8 @@ namespace LIS
             this.placeNameComboBox.ValueMember = "DD_ID";
             this.placeNameComboBox.Name = "placeNameComboBox";
             this.placeNameComboBox.TabIndex = 34;
-            this.placeNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnLandUseSelectionChanged);
-            this.placeNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnHamletEnterKey);
+            this.placeNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnPlaceNameSelected);
+            this.placeNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTelephoneAndCopyHamletAddressOnEnter);
             // 
             // placeNameLabel
             // 
@@ -1401,7 +1401,7 @@ namespace LIS
             this.placeCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.placeCodeTextBox.Name = "placeCodeTextBox";
             this.placeCodeTextBox.TabIndex = 36;
-            this.placeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressNoteEnterKey);
+            this.placeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerAddressTextBoxOnEnter);
             // 
             // placeCodeLabel
             // 
@@ -1417,7 +1417,7 @@ namespace LIS
             this.ownerAddressTextBox.Size = new System.Drawing.Size(182, 20);
             this.ownerAddressTextBox.Name = "ownerAddressTextBox";
             this.ownerAddressTextBox.TabIndex = 38;
-            this.ownerAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressOneEnterKey);
+            this.ownerAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseNumberTextBoxOnEnter);
             // 
             // ownerAddressLabel
             // 
@@ -1464,7 +1464,7 @@ namespace LIS
             this.householdCheck.Text = "Chủ hộ";
             this.householdCheck.Name = "householdCheck";
             this.householdCheck.TabIndex = 43;
-            this.householdCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSecondOwnerNameEnterKey);
+            this.householdCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseNameTextBoxOnEnter);
             // 
             // spouseNameTextBox
             // 
@@ -1472,7 +1472,7 @@ namespace LIS
             this.spouseNameTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseNameTextBox.Name = "spouseNameTextBox";
             this.spouseNameTextBox.TabIndex = 45;
-            this.spouseNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnBirthYearTwoEnterKey);
+            this.spouseNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseBirthYearTextBoxOnEnter);
             // 
             // spouseNameLabel
             // 
@@ -1488,7 +1488,7 @@ namespace LIS
             this.spouseBirthYearTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseBirthYearTextBox.Name = "spouseBirthYearTextBox";
             this.spouseBirthYearTextBox.TabIndex = 47;
-            this.spouseBirthYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnIdCardTwoEnterKey);
+            this.spouseBirthYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseDeathYearTextBoxOnEnter);
             // 
             // spouseBirthYearLabel
             // 
@@ -1519,7 +1519,7 @@ namespace LIS
             this.spouseIdTypeComboBox.Size = new System.Drawing.Size(182, 20);
             this.spouseIdTypeComboBox.Name = "spouseIdTypeComboBox";
             this.spouseIdTypeComboBox.TabIndex = 51;
-            this.spouseIdTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey02);
+            this.spouseIdTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseIdNumberTextBoxOnEnter);
             // 
             // spouseIdTypeLabel
             // 
@@ -1535,7 +1535,7 @@ namespace LIS
             this.spouseIdNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseIdNumberTextBox.Name = "spouseIdNumberTextBox";
             this.spouseIdNumberTextBox.TabIndex = 53;
-            this.spouseIdNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey03);
+            this.spouseIdNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseIdIssueDateTextBoxOnEnter);
             // 
             // spouseIdNumberLabel
             // 
@@ -1544,7 +1544,7 @@ namespace LIS
             this.spouseIdNumberLabel.Text = "CMND VC";
             this.spouseIdNumberLabel.Name = "spouseIdNumberLabel";
             this.spouseIdNumberLabel.TabIndex = 52;
-            this.spouseIdNumberLabel.Click += new System.EventHandler(this.OnItemTextBoxEnter);
+            this.spouseIdNumberLabel.Click += new System.EventHandler(this.FocusSpouseIdNumberTextBoxOnLabelClick);
             // 
             // spouseIdIssueDateTextBox
             // 
@@ -1552,7 +1552,7 @@ namespace LIS
             this.spouseIdIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseIdIssueDateTextBox.Name = "spouseIdIssueDateTextBox";
             this.spouseIdIssueDateTextBox.TabIndex = 55;
-            this.spouseIdIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey04);
+            this.spouseIdIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseIdIssuePlaceTextBoxOnEnter);
             // 
             // spouseIdIssueDateLabel
             // 
@@ -1568,8 +1568,8 @@ namespace LIS
             this.spouseIdIssuePlaceTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseIdIssuePlaceTextBox.Name = "spouseIdIssuePlaceTextBox";
             this.spouseIdIssuePlaceTextBox.TabIndex = 57;
-            this.spouseIdIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAddressTwoEnterKey);
-            this.spouseIdIssuePlaceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnCommuneCodeKeyPress);
+            this.spouseIdIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseAddressTextBoxOnEnter);
+            this.spouseIdIssuePlaceTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ApplyPlaceCodeOnKeyPressEnter);
             // 
             // spouseIdIssuePlaceLabel
             // 
@@ -1585,7 +1585,7 @@ namespace LIS
             this.spouseAddressTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseAddressTextBox.Name = "spouseAddressTextBox";
             this.spouseAddressTextBox.TabIndex = 59;
-            this.spouseAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey07);
+            this.spouseAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseNationalityTextBoxOnEnter);
             // 
             // spouseAddressLabel
             // 
@@ -1601,7 +1601,7 @@ namespace LIS
             this.spouseNationalityTextBox.Size = new System.Drawing.Size(182, 20);
             this.spouseNationalityTextBox.Name = "spouseNationalityTextBox";
             this.spouseNationalityTextBox.TabIndex = 61;
-            this.spouseNationalityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey05);
+            this.spouseNationalityTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSpouseEthnicityComboBoxOnEnter);
             // 
             // spouseNationalityLabel
             // 
@@ -1619,7 +1619,7 @@ namespace LIS
             this.spouseEthnicityComboBox.ValueMember = "MSDanToc";
             this.spouseEthnicityComboBox.Name = "spouseEthnicityComboBox";
             this.spouseEthnicityComboBox.TabIndex = 63;
-            this.spouseEthnicityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey01);
+            this.spouseEthnicityComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHasSpouseCheckBoxOnEnter);
             // 
             // spouseEthnicityLabel
             // 
@@ -1684,8 +1684,8 @@ namespace LIS
             this.orgUserTypeComboBox.ValueMember = "Ma_DTSD";
             this.orgUserTypeComboBox.Name = "orgUserTypeComboBox";
             this.orgUserTypeComboBox.TabIndex = 3;
-            this.orgUserTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnCodeSelectionChanged);
-            this.orgUserTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey11);
+            this.orgUserTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnOrgUserTypeSelected);
+            this.orgUserTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgPaperTypeComboBoxFromOrgUserTypeComboBoxOnEnter);
             // 
             // orgUserTypeLabel
             // 
@@ -1701,7 +1701,7 @@ namespace LIS
             this.orgUserTypeCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgUserTypeCodeTextBox.Name = "orgUserTypeCodeTextBox";
             this.orgUserTypeCodeTextBox.TabIndex = 5;
-            this.orgUserTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey10);
+            this.orgUserTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgPaperTypeComboBoxFromOrgUserTypeCodeTextBoxOnEnter);
             // 
             // orgUserTypeCodeLabel
             // 
@@ -1717,7 +1717,7 @@ namespace LIS
             this.orgPaperTypeComboBox.Size = new System.Drawing.Size(182, 20);
             this.orgPaperTypeComboBox.Name = "orgPaperTypeComboBox";
             this.orgPaperTypeComboBox.TabIndex = 7;
-            this.orgPaperTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey12);
+            this.orgPaperTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFoundingDecisionTextBoxOnEnter);
             // 
             // orgPaperTypeLabel
             // 
@@ -1733,7 +1733,7 @@ namespace LIS
             this.foundingDecisionTextBox.Size = new System.Drawing.Size(182, 20);
             this.foundingDecisionTextBox.Name = "foundingDecisionTextBox";
             this.foundingDecisionTextBox.TabIndex = 9;
-            this.foundingDecisionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey13);
+            this.foundingDecisionTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgIssueDateTextBoxOnEnter);
             // 
             // foundingDecisionLabel
             // 
@@ -1742,7 +1742,7 @@ namespace LIS
             this.foundingDecisionLabel.Text = "Số QĐ thành lập";
             this.foundingDecisionLabel.Name = "foundingDecisionLabel";
             this.foundingDecisionLabel.TabIndex = 8;
-            this.foundingDecisionLabel.Click += new System.EventHandler(this.OnNextTextBoxEnter);
+            this.foundingDecisionLabel.Click += new System.EventHandler(this.FocusFoundingDecisionTextBoxOnLabelClick);
             // 
             // orgIssueDateTextBox
             // 
@@ -1750,7 +1750,7 @@ namespace LIS
             this.orgIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgIssueDateTextBox.Name = "orgIssueDateTextBox";
             this.orgIssueDateTextBox.TabIndex = 11;
-            this.orgIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey14);
+            this.orgIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgIssuePlaceTextBoxOnEnter);
             // 
             // orgIssueDateLabel
             // 
@@ -1766,7 +1766,7 @@ namespace LIS
             this.orgIssuePlaceTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgIssuePlaceTextBox.Name = "orgIssuePlaceTextBox";
             this.orgIssuePlaceTextBox.TabIndex = 13;
-            this.orgIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey18);
+            this.orgIssuePlaceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgAddressTextBoxOnEnter);
             // 
             // orgIssuePlaceLabel
             // 
@@ -1784,8 +1784,8 @@ namespace LIS
             this.orgPlaceNameComboBox.ValueMember = "DD_ID";
             this.orgPlaceNameComboBox.Name = "orgPlaceNameComboBox";
             this.orgPlaceNameComboBox.TabIndex = 15;
-            this.orgPlaceNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnSourceSelected);
-            this.orgPlaceNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey16);
+            this.orgPlaceNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnOrgPlaceNameSelected);
+            this.orgPlaceNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgPlaceCodeTextBoxOnEnter);
             // 
             // orgPlaceNameLabel
             // 
@@ -1801,7 +1801,7 @@ namespace LIS
             this.orgPlaceCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgPlaceCodeTextBox.Name = "orgPlaceCodeTextBox";
             this.orgPlaceCodeTextBox.TabIndex = 17;
-            this.orgPlaceCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AssignSelectedValueThenFocus);
+            this.orgPlaceCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyOrgPlaceCodeOnEnter);
             // 
             // orgPlaceCodeLabel
             // 
@@ -1817,7 +1817,7 @@ namespace LIS
             this.orgAddressTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgAddressTextBox.Name = "orgAddressTextBox";
             this.orgAddressTextBox.TabIndex = 19;
-            this.orgAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey15);
+            this.orgAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgHouseNumberTextBoxOnEnter);
             // 
             // orgAddressLabel
             // 
@@ -1833,7 +1833,7 @@ namespace LIS
             this.orgHouseNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgHouseNumberTextBox.Name = "orgHouseNumberTextBox";
             this.orgHouseNumberTextBox.TabIndex = 21;
-            this.orgHouseNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey17);
+            this.orgHouseNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgTelephoneTextBoxOnEnter);
             // 
             // orgHouseNumberLabel
             // 
@@ -1849,7 +1849,7 @@ namespace LIS
             this.orgTelephoneTextBox.Size = new System.Drawing.Size(182, 20);
             this.orgTelephoneTextBox.Name = "orgTelephoneTextBox";
             this.orgTelephoneTextBox.TabIndex = 23;
-            this.orgTelephoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey09);
+            this.orgTelephoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrgBusinessCheckBoxOnEnter);
             // 
             // orgTelephoneLabel
             // 
@@ -1874,7 +1874,7 @@ namespace LIS
             this.mapSheetBox.Name = "mapSheetBox";
             this.mapSheetBox.TabIndex = 1;
             this.mapSheetBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleNumericKeyPress);
-            this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey27);
+            this.mapSheetBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelCodeTextBoxOnEnter);
             // 
             // mapSheetLabel
             // 
@@ -1890,7 +1890,7 @@ namespace LIS
             this.parcelCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.parcelCodeTextBox.Name = "parcelCodeTextBox";
             this.parcelCodeTextBox.TabIndex = 3;
-            this.parcelCodeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToEnterHandler);
+            this.parcelCodeTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInParcelCodeTextBox);
             // 
             // parcelCodeLabel
             // 
@@ -1906,8 +1906,8 @@ namespace LIS
             this.areaBox.Size = new System.Drawing.Size(182, 20);
             this.areaBox.Name = "areaBox";
             this.areaBox.TabIndex = 5;
-            this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
-            this.areaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
+            this.areaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInAreaBox);
+            this.areaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicationTypeComboBoxOnEnter);
             // 
             // parcelAreaLabel
             // 
@@ -1951,8 +1951,8 @@ namespace LIS
             this.parcelPlaceNameComboBox.ValueMember = "DD_ID";
             this.parcelPlaceNameComboBox.Name = "parcelPlaceNameComboBox";
             this.parcelPlaceNameComboBox.TabIndex = 10;
-            this.parcelPlaceNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnComboSelectionChanged);
-            this.parcelPlaceNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey29);
+            this.parcelPlaceNameComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnParcelPlaceNameSelected);
+            this.parcelPlaceNameComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelPlaceCodeTextBoxOnEnter);
             // 
             // parcelPlaceNameLabel
             // 
@@ -1968,7 +1968,7 @@ namespace LIS
             this.parcelPlaceCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.parcelPlaceCodeTextBox.Name = "parcelPlaceCodeTextBox";
             this.parcelPlaceCodeTextBox.TabIndex = 12;
-            this.parcelPlaceCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey28);
+            this.parcelPlaceCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelNumberTextBoxOnEnter);
             // 
             // parcelPlaceCodeLabel
             // 
@@ -1984,7 +1984,7 @@ namespace LIS
             this.parcelNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.parcelNumberTextBox.Name = "parcelNumberTextBox";
             this.parcelNumberTextBox.TabIndex = 14;
-            this.parcelNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
+            this.parcelNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEligibleCheckBoxOnEnter);
             // 
             // parcelNumberLabel
             // 
@@ -2001,7 +2001,7 @@ namespace LIS
             this.eligibleCheckBox.Text = "Đủ ĐK cấp GCN";
             this.eligibleCheckBox.Name = "eligibleCheckBox";
             this.eligibleCheckBox.TabIndex = 15;
-            this.eligibleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
+            this.eligibleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificateNumberTextBoxOnEnter);
             // 
             // certificateNumberTextBox
             // 
@@ -2009,7 +2009,7 @@ namespace LIS
             this.certificateNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.certificateNumberTextBox.Name = "certificateNumberTextBox";
             this.certificateNumberTextBox.TabIndex = 17;
-            this.certificateNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatAmountOnEnterThenFocus);
+            this.certificateNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillBarcodeOnEnter);
             // 
             // certificateNumberLabel
             // 
@@ -2025,7 +2025,7 @@ namespace LIS
             this.certificateDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.certificateDateTextBox.Name = "certificateDateTextBox";
             this.certificateDateTextBox.TabIndex = 19;
-            this.certificateDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillDefaultTextOnEnter);
+            this.certificateDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillOriginalFileNumberOnEnter);
             // 
             // certificateDateLabel
             // 
@@ -2041,7 +2041,7 @@ namespace LIS
             this.originalFileNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.originalFileNumberTextBox.Name = "originalFileNumberTextBox";
             this.originalFileNumberTextBox.TabIndex = 21;
-            this.originalFileNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
+            this.originalFileNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBarcodeTextBoxOnEnter);
             // 
             // originalFileNumberLabel
             // 
@@ -2057,8 +2057,8 @@ namespace LIS
             this.barcodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.barcodeTextBox.Name = "barcodeTextBox";
             this.barcodeTextBox.TabIndex = 23;
-            this.barcodeTextBox.Leave += new System.EventHandler(this.FormatAmountOnLeave);
-            this.barcodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
+            this.barcodeTextBox.Leave += new System.EventHandler(this.FillBarcodeOnLeave);
+            this.barcodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSerialNumberTextBoxOnEnter);
             // 
             // barcodeLabel
             // 
@@ -2074,7 +2074,7 @@ namespace LIS
             this.serialNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.serialNumberTextBox.Name = "serialNumberTextBox";
             this.serialNumberTextBox.TabIndex = 25;
-            this.serialNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
+            this.serialNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChangeHistoryTextBoxOnEnter);
             // 
             // serialNumberLabel
             // 
@@ -2083,7 +2083,7 @@ namespace LIS
             this.serialNumberLabel.Text = "Số phát hành";
             this.serialNumberLabel.Name = "serialNumberLabel";
             this.serialNumberLabel.TabIndex = 24;
-            this.serialNumberLabel.Click += new System.EventHandler(this.OnRemarkTextBoxEnter);
+            this.serialNumberLabel.Click += new System.EventHandler(this.FocusSerialNumberTextBoxOnLabelClick);
             // 
             // changeHistoryTextBox
             // 
@@ -2121,7 +2121,7 @@ namespace LIS
             this.parcelNoteTextBox.Size = new System.Drawing.Size(182, 20);
             this.parcelNoteTextBox.Name = "parcelNoteTextBox";
             this.parcelNoteTextBox.TabIndex = 31;
-            this.parcelNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
+            this.parcelNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldIssuerTextBoxOnEnter);
             // 
             // parcelNoteLabel
             // 
@@ -2137,7 +2137,7 @@ namespace LIS
             this.oldIssuerTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldIssuerTextBox.Name = "oldIssuerTextBox";
             this.oldIssuerTextBox.TabIndex = 33;
-            this.oldIssuerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
+            this.oldIssuerTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldIssueDateTextBoxOnEnter);
             // 
             // oldIssuerLabel
             // 
@@ -2153,7 +2153,7 @@ namespace LIS
             this.oldIssueDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldIssueDateTextBox.Name = "oldIssueDateTextBox";
             this.oldIssueDateTextBox.TabIndex = 35;
-            this.oldIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
+            this.oldIssueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldUsePeriodTextBoxOnEnter);
             // 
             // oldIssueDateLabel
             // 
@@ -2169,7 +2169,7 @@ namespace LIS
             this.oldUsePeriodTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldUsePeriodTextBox.Name = "oldUsePeriodTextBox";
             this.oldUsePeriodTextBox.TabIndex = 37;
-            this.oldUsePeriodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
+            this.oldUsePeriodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldPurposeTextBoxOnEnter);
             // 
             // oldUsePeriodLabel
             // 
@@ -2185,7 +2185,7 @@ namespace LIS
             this.oldPurposeTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldPurposeTextBox.Name = "oldPurposeTextBox";
             this.oldPurposeTextBox.TabIndex = 39;
-            this.oldPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
+            this.oldPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldResidentialAreaTextBoxOnEnter);
             // 
             // oldPurposeLabel
             // 
@@ -2201,8 +2201,8 @@ namespace LIS
             this.oldResidentialAreaTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldResidentialAreaTextBox.Name = "oldResidentialAreaTextBox";
             this.oldResidentialAreaTextBox.TabIndex = 41;
-            this.oldResidentialAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
-            this.oldResidentialAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
+            this.oldResidentialAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldResidentialAreaTextBox);
+            this.oldResidentialAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldAreaTextBoxOnEnter);
             // 
             // oldResidentialAreaLabel
             // 
@@ -2218,8 +2218,8 @@ namespace LIS
             this.oldAreaTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldAreaTextBox.Name = "oldAreaTextBox";
             this.oldAreaTextBox.TabIndex = 43;
-            this.oldAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
-            this.oldAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
+            this.oldAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldAreaTextBox);
+            this.oldAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldRegisterNumberTextBoxOnEnter);
             // 
             // oldAreaLabel
             // 
@@ -2235,7 +2235,7 @@ namespace LIS
             this.oldRegisterNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldRegisterNumberTextBox.Name = "oldRegisterNumberTextBox";
             this.oldRegisterNumberTextBox.TabIndex = 45;
-            this.oldRegisterNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
+            this.oldRegisterNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldSerialNumberTextBoxOnEnter);
             // 
             // oldRegisterNumberLabel
             // 
@@ -2251,7 +2251,7 @@ namespace LIS
             this.oldSerialNumberTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldSerialNumberTextBox.Name = "oldSerialNumberTextBox";
             this.oldSerialNumberTextBox.TabIndex = 47;
-            this.oldSerialNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
+            this.oldSerialNumberTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldParcelTextBoxOnEnter);
             // 
             // oldSerialNumberLabel
             // 
@@ -2267,8 +2267,8 @@ namespace LIS
             this.oldParcelTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldParcelTextBox.Name = "oldParcelTextBox";
             this.oldParcelTextBox.TabIndex = 49;
-            this.oldParcelTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
-            this.oldParcelTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
+            this.oldParcelTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldParcelTextBox);
+            this.oldParcelTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldOwnerTextBoxOnEnter);
             // 
             // oldParcelLabel
             // 
@@ -2299,8 +2299,8 @@ namespace LIS
             this.oldMapSheetTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldMapSheetTextBox.Name = "oldMapSheetTextBox";
             this.oldMapSheetTextBox.TabIndex = 53;
-            this.oldMapSheetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
-            this.oldMapSheetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
+            this.oldMapSheetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldMapSheetTextBox);
+            this.oldMapSheetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSplitMergeCheckBoxOnEnter);
             // 
             // oldMapSheetLabel
             // 
@@ -2317,7 +2317,7 @@ namespace LIS
             this.splitMergeCheckBox.Text = "Tách/hợp thửa";
             this.splitMergeCheckBox.Name = "splitMergeCheckBox";
             this.splitMergeCheckBox.TabIndex = 54;
-            this.splitMergeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
+            this.splitMergeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldMapYearTextBoxOnEnter);
             // 
             // oldMapYearTextBox
             // 
@@ -2325,7 +2325,7 @@ namespace LIS
             this.oldMapYearTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldMapYearTextBox.Name = "oldMapYearTextBox";
             this.oldMapYearTextBox.TabIndex = 56;
-            this.oldMapYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey44);
+            this.oldMapYearTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedUseCheckBoxFromOldMapYearTextBoxOnEnter);
             // 
             // oldMapYearLabel
             // 
@@ -2341,7 +2341,7 @@ namespace LIS
             this.legalBasisTextBox.Size = new System.Drawing.Size(182, 20);
             this.legalBasisTextBox.Name = "legalBasisTextBox";
             this.legalBasisTextBox.TabIndex = 58;
-            this.legalBasisTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
+            this.legalBasisTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificateTypeComboBoxOnEnter);
             // 
             // legalBasisLabel
             // 
@@ -2359,7 +2359,7 @@ namespace LIS
             this.certificateTypeComboBox.ValueMember = "MSLoaiGCN";
             this.certificateTypeComboBox.Name = "certificateTypeComboBox";
             this.certificateTypeComboBox.TabIndex = 60;
-            this.certificateTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey32);
+            this.certificateTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUseRightLimitTextBoxOnEnter);
             // 
             // certificateTypeLabel
             // 
@@ -2375,7 +2375,7 @@ namespace LIS
             this.useRightLimitTextBox.Size = new System.Drawing.Size(182, 20);
             this.useRightLimitTextBox.Name = "useRightLimitTextBox";
             this.useRightLimitTextBox.TabIndex = 62;
-            this.useRightLimitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
+            this.useRightLimitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNotEligibleTextBoxOnEnter);
             // 
             // useRightLimitLabel
             // 
@@ -2391,7 +2391,7 @@ namespace LIS
             this.notEligibleTextBox.Size = new System.Drawing.Size(182, 20);
             this.notEligibleTextBox.Name = "notEligibleTextBox";
             this.notEligibleTextBox.TabIndex = 64;
-            this.notEligibleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
+            this.notEligibleTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldLandAddressTextBoxOnEnter);
             // 
             // notEligibleLabel
             // 
@@ -2407,7 +2407,7 @@ namespace LIS
             this.oldLandAddressTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldLandAddressTextBox.Name = "oldLandAddressTextBox";
             this.oldLandAddressTextBox.TabIndex = 66;
-            this.oldLandAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey31);
+            this.oldLandAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegisteredCheckBoxOnEnter);
             // 
             // oldLandAddressLabel
             // 
@@ -2423,7 +2423,7 @@ namespace LIS
             this.registeredCheckBox.Size = new System.Drawing.Size(20, 20);
             this.registeredCheckBox.Name = "registeredCheckBox";
             this.registeredCheckBox.TabIndex = 68;
-            this.registeredCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
+            this.registeredCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegisterDateTextBoxOnEnter);
             // 
             // registeredLabel
             // 
@@ -2432,7 +2432,7 @@ namespace LIS
             this.registeredLabel.Text = "Đã đăng ký";
             this.registeredLabel.Name = "registeredLabel";
             this.registeredLabel.TabIndex = 67;
-            this.registeredLabel.Click += new System.EventHandler(this.OnAutoCheckBoxEnter);
+            this.registeredLabel.Click += new System.EventHandler(this.FocusRegisteredCheckBoxOnLabelClick);
             // 
             // registerDateTextBox
             // 
@@ -2440,7 +2440,7 @@ namespace LIS
             this.registerDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.registerDateTextBox.Name = "registerDateTextBox";
             this.registerDateTextBox.TabIndex = 70;
-            this.registerDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
+            this.registerDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificateIssuerComboBoxOnEnter);
             // 
             // registerDateLabel
             // 
@@ -2456,7 +2456,7 @@ namespace LIS
             this.certificateIssuerComboBox.Size = new System.Drawing.Size(182, 20);
             this.certificateIssuerComboBox.Name = "certificateIssuerComboBox";
             this.certificateIssuerComboBox.TabIndex = 72;
-            this.certificateIssuerComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
+            this.certificateIssuerComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginPapersTextBoxOnEnter);
             // 
             // certificateIssuerLabel
             // 
@@ -2472,7 +2472,7 @@ namespace LIS
             this.originPapersTextBox.Size = new System.Drawing.Size(182, 20);
             this.originPapersTextBox.Name = "originPapersTextBox";
             this.originPapersTextBox.TabIndex = 74;
-            this.originPapersTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey33);
+            this.originPapersTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAdjacentLimitTextBoxOnEnter);
             // 
             // originPapersLabel
             // 
@@ -2488,7 +2488,7 @@ namespace LIS
             this.firstRegistrationDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.firstRegistrationDateTextBox.Name = "firstRegistrationDateTextBox";
             this.firstRegistrationDateTextBox.TabIndex = 76;
-            this.firstRegistrationDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey30);
+            this.firstRegistrationDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnershipFormComboBoxOnEnter);
             // 
             // firstRegistrationDateLabel
             // 
@@ -2504,8 +2504,8 @@ namespace LIS
             this.adjacentLimitTextBox.Size = new System.Drawing.Size(182, 20);
             this.adjacentLimitTextBox.Name = "adjacentLimitTextBox";
             this.adjacentLimitTextBox.TabIndex = 78;
-            this.adjacentLimitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TrySetSelectedValueWithMessage);
-            this.adjacentLimitTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TrySetSelectedValueWithMessageOnKeyPress);
+            this.adjacentLimitTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyParcelPlaceCodeOnEnter);
+            this.adjacentLimitTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ApplyParcelPlaceCodeOnKeyPressEnter);
             // 
             // adjacentLimitLabel
             // 
@@ -2523,7 +2523,7 @@ namespace LIS
             this.ownershipFormComboBox.ValueMember = "MSLoaiHinhThucSoHuu";
             this.ownershipFormComboBox.Name = "ownershipFormComboBox";
             this.ownershipFormComboBox.TabIndex = 80;
-            this.ownershipFormComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey34);
+            this.ownershipFormComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusResidentialAreaCheckBoxOnEnter);
             // 
             // ownershipFormLabel
             // 
@@ -2540,7 +2540,7 @@ namespace LIS
             this.residentialAreaCheckBox.Text = "Khu dân cư";
             this.residentialAreaCheckBox.Name = "residentialAreaCheckBox";
             this.residentialAreaCheckBox.TabIndex = 81;
-            this.residentialAreaCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey38);
+            this.residentialAreaCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedUseCheckBoxFromResidentialAreaCheckBoxOnEnter);
             // 
             // sharedUseCheckBox
             // 
@@ -2549,7 +2549,7 @@ namespace LIS
             this.sharedUseCheckBox.Text = "Sử dụng chung";
             this.sharedUseCheckBox.Name = "sharedUseCheckBox";
             this.sharedUseCheckBox.TabIndex = 82;
-            this.sharedUseCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey37);
+            this.sharedUseCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurposeTextBoxOnEnter);
             // 
             // detailedPurposeTextBox
             // 
@@ -2557,7 +2557,7 @@ namespace LIS
             this.detailedPurposeTextBox.Size = new System.Drawing.Size(182, 20);
             this.detailedPurposeTextBox.Name = "detailedPurposeTextBox";
             this.detailedPurposeTextBox.TabIndex = 84;
-            this.detailedPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey35);
+            this.detailedPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertUseBoxOneOnEnter);
             // 
             // detailedPurposeLabel
             // 
@@ -2573,7 +2573,7 @@ namespace LIS
             this.certUseBoxOne.Size = new System.Drawing.Size(182, 20);
             this.certUseBoxOne.Name = "certUseBoxOne";
             this.certUseBoxOne.TabIndex = 86;
-            this.certUseBoxOne.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter01);
+            this.certUseBoxOne.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsePeriodAndRecalculateOnEnter);
             // 
             // certUseLabelOne
             // 
@@ -2589,7 +2589,7 @@ namespace LIS
             this.usePeriodTextBox.Size = new System.Drawing.Size(182, 20);
             this.usePeriodTextBox.Name = "usePeriodTextBox";
             this.usePeriodTextBox.TabIndex = 88;
-            this.usePeriodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey36);
+            this.usePeriodTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlannedPurposeTextBoxOnEnter);
             // 
             // usePeriodLabel
             // 
@@ -2605,7 +2605,7 @@ namespace LIS
             this.plannedPurposeTextBox.Size = new System.Drawing.Size(182, 20);
             this.plannedPurposeTextBox.Name = "plannedPurposeTextBox";
             this.plannedPurposeTextBox.TabIndex = 90;
-            this.plannedPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
+            this.plannedPurposeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChangeDateTextBoxOnEnter);
             // 
             // plannedPurposeLabel
             // 
@@ -2624,7 +2624,7 @@ namespace LIS
             this.changeTypeComboBox.Name = "changeTypeComboBox";
             this.changeTypeComboBox.TabIndex = 92;
             this.changeTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnChangeTypeSelected);
-            this.changeTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
+            this.changeTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChangeSymbolTextBoxOnEnter);
             // 
             // changeTypeLabel
             // 
@@ -2640,8 +2640,8 @@ namespace LIS
             this.changeSymbolTextBox.Size = new System.Drawing.Size(182, 20);
             this.changeSymbolTextBox.Name = "changeSymbolTextBox";
             this.changeSymbolTextBox.TabIndex = 94;
-            this.changeSymbolTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LookupCodeOnEnter);
-            this.changeSymbolTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LookupCodeOnKeyPressEnter);
+            this.changeSymbolTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyChangeSymbolOnEnter);
+            this.changeSymbolTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ApplyChangeSymbolOnKeyPressEnter);
             // 
             // changeSymbolLabel
             // 
@@ -2657,7 +2657,7 @@ namespace LIS
             this.changeDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.changeDateTextBox.Name = "changeDateTextBox";
             this.changeDateTextBox.TabIndex = 96;
-            this.changeDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
+            this.changeDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChangeReasonTextBoxOnEnter);
             // 
             // changeDateLabel
             // 
@@ -2688,7 +2688,7 @@ namespace LIS
             this.landUseOriginTextBox.Size = new System.Drawing.Size(182, 20);
             this.landUseOriginTextBox.Name = "landUseOriginTextBox";
             this.landUseOriginTextBox.TabIndex = 100;
-            this.landUseOriginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
+            this.landUseOriginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPartAreaTransferTextBoxOnEnter);
             // 
             // landUseOriginLabel
             // 
@@ -2719,7 +2719,7 @@ namespace LIS
             this.splitFromParcelTextBox.Size = new System.Drawing.Size(182, 20);
             this.splitFromParcelTextBox.Name = "splitFromParcelTextBox";
             this.splitFromParcelTextBox.TabIndex = 104;
-            this.splitFromParcelTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
+            this.splitFromParcelTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldBarcodeTextBoxOnEnter);
             // 
             // splitFromParcelLabel
             // 
@@ -2735,7 +2735,7 @@ namespace LIS
             this.oldBarcodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldBarcodeTextBox.Name = "oldBarcodeTextBox";
             this.oldBarcodeTextBox.TabIndex = 106;
-            this.oldBarcodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
+            this.oldBarcodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUseStartDateTextBoxOnEnter);
             // 
             // oldBarcodeLabel
             // 
@@ -2768,8 +2768,8 @@ namespace LIS
             this.originComboBox.ValueMember = "NguonGocTat";
             this.originComboBox.Name = "originComboBox";
             this.originComboBox.TabIndex = 110;
-            this.originComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnAreaInputChanged);
-            this.originComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey39);
+            this.originComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnOriginSelected);
+            this.originComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginCodeTextBoxOnEnter);
             // 
             // originLabel
             // 
@@ -2785,7 +2785,7 @@ namespace LIS
             this.originCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.originCodeTextBox.Name = "originCodeTextBox";
             this.originCodeTextBox.TabIndex = 112;
-            this.originCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplySelectionAndFocusOnEnter);
+            this.originCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyOriginCodeOnEnter);
             // 
             // originCodeLabel
             // 
@@ -2819,7 +2819,7 @@ namespace LIS
             this.purposeCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.purposeCodeTextBox.Name = "purposeCodeTextBox";
             this.purposeCodeTextBox.TabIndex = 116;
-            this.purposeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetFormattedTextOnEnter);
+            this.purposeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyPurposeCodeOnEnter);
             // 
             // purposeCodeLabel
             // 
@@ -2865,7 +2865,7 @@ namespace LIS
             this.purposeNumber3TextBox.Size = new System.Drawing.Size(182, 20);
             this.purposeNumber3TextBox.Name = "purposeNumber3TextBox";
             this.purposeNumber3TextBox.TabIndex = 122;
-            this.purposeNumber3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
+            this.purposeNumber3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldOwnerAddressTextBoxOnEnter);
             // 
             // purposeNumber3Label
             // 
@@ -2881,7 +2881,7 @@ namespace LIS
             this.oldOwnerAddressTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldOwnerAddressTextBox.Name = "oldOwnerAddressTextBox";
             this.oldOwnerAddressTextBox.TabIndex = 124;
-            this.oldOwnerAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
+            this.oldOwnerAddressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFinancialDutyTextBoxOnEnter);
             // 
             // oldOwnerAddressLabel
             // 
@@ -2913,7 +2913,7 @@ namespace LIS
             this.mainPurposeCheckBox.Text = "Mục đích chính";
             this.mainPurposeCheckBox.Name = "mainPurposeCheckBox";
             this.mainPurposeCheckBox.TabIndex = 127;
-            this.mainPurposeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextIfHiddenThenFocus);
+            this.mainPurposeCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillPurpose1AreaOnEnter);
             // 
             // legalAreaTextBox
             // 
@@ -2921,7 +2921,7 @@ namespace LIS
             this.legalAreaTextBox.Size = new System.Drawing.Size(182, 20);
             this.legalAreaTextBox.Name = "legalAreaTextBox";
             this.legalAreaTextBox.TabIndex = 129;
-            this.legalAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
+            this.legalAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInLegalAreaTextBox);
             // 
             // legalAreaLabel
             // 
@@ -2939,7 +2939,7 @@ namespace LIS
             this.verifierComboBox.ValueMember = "MSNguoiDung";
             this.verifierComboBox.Name = "verifierComboBox";
             this.verifierComboBox.TabIndex = 131;
-            this.verifierComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox07);
+            this.verifierComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopyVerifierCodeOnSelect);
             // 
             // verifierLabel
             // 
@@ -2972,8 +2972,8 @@ namespace LIS
             this.approverComboBox.ValueMember = "MSNguoiDung";
             this.approverComboBox.Name = "approverComboBox";
             this.approverComboBox.TabIndex = 135;
-            this.approverComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox08);
-            this.approverComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter42);
+            this.approverComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopyApproverCodeOnSelect);
+            this.approverComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApproverCodeTextBoxOnEnter);
             // 
             // approverLabel
             // 
@@ -3006,7 +3006,7 @@ namespace LIS
             this.surveyDocumentComboBox.ValueMember = "MSTaiLieuDodac";
             this.surveyDocumentComboBox.Name = "surveyDocumentComboBox";
             this.surveyDocumentComboBox.TabIndex = 139;
-            this.surveyDocumentComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox10);
+            this.surveyDocumentComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySurveyDocumentCodeOnSelect);
             // 
             // surveyDocumentLabel
             // 
@@ -3039,7 +3039,7 @@ namespace LIS
             this.surveyorComboBox.ValueMember = "MSDonViDoVe";
             this.surveyorComboBox.Name = "surveyorComboBox";
             this.surveyorComboBox.TabIndex = 143;
-            this.surveyorComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox09);
+            this.surveyorComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySurveyorCodeOnSelect);
             // 
             // surveyorLabel
             // 
@@ -3072,7 +3072,7 @@ namespace LIS
             this.inspectorComboBox.ValueMember = "MSCoQuanKiemDinh";
             this.inspectorComboBox.Name = "inspectorComboBox";
             this.inspectorComboBox.TabIndex = 147;
-            this.inspectorComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox06);
+            this.inspectorComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopyInspectorCodeOnSelect);
             // 
             // inspectorLabel
             // 
@@ -3105,8 +3105,8 @@ namespace LIS
             this.decisionTypeComboBox.ValueMember = "MSLoaiQuyetDinh";
             this.decisionTypeComboBox.Name = "decisionTypeComboBox";
             this.decisionTypeComboBox.TabIndex = 151;
-            this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox05);
-            this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter39);
+            this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.CopyDecisionTypeCodeOnSelect);
+            this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionTypeCodeTextBoxOnEnter);
             // 
             // decisionTypeLabel
             // 
@@ -3147,7 +3147,7 @@ namespace LIS
             this.purpose1AreaTextBox.Visible = false;
             this.purpose1AreaTextBox.Name = "purpose1AreaTextBox";
             this.purpose1AreaTextBox.TabIndex = 155;
-            this.purpose1AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
+            this.purpose1AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPurpose1AreaTextBox);
             // 
             // multiplePurposesCheckBox
             // 
@@ -3213,8 +3213,8 @@ namespace LIS
             this.purpose2ComboBox.ValueMember = "MDSuDung";
             this.purpose2ComboBox.Name = "purpose2ComboBox";
             this.purpose2ComboBox.TabIndex = 1;
-            this.purpose2ComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFirstLookupEnter);
-            this.purpose2ComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatTextOnEnter01);
+            this.purpose2ComboBox.SelectedIndexChanged += new System.EventHandler(this.OnPurpose2Selected);
+            this.purpose2ComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillCertUse2OnEnter);
             // 
             // purpose2Label
             // 
@@ -3231,8 +3231,8 @@ namespace LIS
             this.purpose2AreaTextBox.Name = "purpose2AreaTextBox";
             this.purpose2AreaTextBox.TabIndex = 3;
             this.purpose2AreaTextBox.Leave += new System.EventHandler(this.OnSecondAreaChanged);
-            this.purpose2AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
-            this.purpose2AreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey41);
+            this.purpose2AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPurpose2AreaTextBox);
+            this.purpose2AreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertUse2TextBoxOnEnter);
             // 
             // purpose2AreaLabel
             // 
@@ -3248,7 +3248,7 @@ namespace LIS
             this.certUse2TextBox.Size = new System.Drawing.Size(182, 20);
             this.certUse2TextBox.Name = "certUse2TextBox";
             this.certUse2TextBox.TabIndex = 5;
-            this.certUse2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey42);
+            this.certUse2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlannedPurpose2TextBoxOnEnter);
             // 
             // certUse2Label
             // 
@@ -3264,7 +3264,7 @@ namespace LIS
             this.plannedPurpose2TextBox.Size = new System.Drawing.Size(182, 20);
             this.plannedPurpose2TextBox.Name = "plannedPurpose2TextBox";
             this.plannedPurpose2TextBox.TabIndex = 7;
-            this.plannedPurpose2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey43);
+            this.plannedPurpose2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurpose2TextBoxOnEnter);
             // 
             // plannedPurpose2Label
             // 
@@ -3280,7 +3280,7 @@ namespace LIS
             this.detailedPurpose2TextBox.Size = new System.Drawing.Size(182, 20);
             this.detailedPurpose2TextBox.Name = "detailedPurpose2TextBox";
             this.detailedPurpose2TextBox.TabIndex = 9;
-            this.detailedPurpose2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter02);
+            this.detailedPurpose2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsePeriod2AndRecalculateOnEnter);
             // 
             // detailedPurpose2Label
             // 
@@ -3296,7 +3296,7 @@ namespace LIS
             this.usePeriod2TextBox.Size = new System.Drawing.Size(182, 20);
             this.usePeriod2TextBox.Name = "usePeriod2TextBox";
             this.usePeriod2TextBox.TabIndex = 11;
-            this.usePeriod2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey40);
+            this.usePeriod2TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrigin2ComboBoxOnEnter);
             // 
             // usePeriod2Label
             // 
@@ -3346,7 +3346,7 @@ namespace LIS
             this.hasPurpose3CheckBox.Text = "Co MĐSD 3";
             this.hasPurpose3CheckBox.Name = "hasPurpose3CheckBox";
             this.hasPurpose3CheckBox.TabIndex = 16;
-            this.hasPurpose3CheckBox.CheckedChanged += new System.EventHandler(this.OnOptionCheckedChanged);
+            this.hasPurpose3CheckBox.CheckedChanged += new System.EventHandler(this.OnHasPurpose3CheckedChanged);
             // 
             // purpose3NoteLabel
             // 
@@ -3365,8 +3365,8 @@ namespace LIS
             this.purpose3ComboBox.ValueMember = "MDSuDung";
             this.purpose3ComboBox.Name = "purpose3ComboBox";
             this.purpose3ComboBox.TabIndex = 19;
-            this.purpose3ComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSecondLookupEnter);
-            this.purpose3ComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormatTextOnEnter02);
+            this.purpose3ComboBox.SelectedIndexChanged += new System.EventHandler(this.OnPurpose3Selected);
+            this.purpose3ComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillCertUse3OnEnter);
             // 
             // purpose3Label
             // 
@@ -3385,8 +3385,8 @@ namespace LIS
             this.purpose3AreaTextBox.Name = "purpose3AreaTextBox";
             this.purpose3AreaTextBox.TabIndex = 21;
             this.purpose3AreaTextBox.Leave += new System.EventHandler(this.OnThirdAreaChanged);
-            this.purpose3AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
-            this.purpose3AreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey46);
+            this.purpose3AreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPurpose3AreaTextBox);
+            this.purpose3AreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertUse3TextBoxOnEnter);
             // 
             // purpose3AreaLabel
             // 
@@ -3404,7 +3404,7 @@ namespace LIS
             this.certUse3TextBox.Visible = false;
             this.certUse3TextBox.Name = "certUse3TextBox";
             this.certUse3TextBox.TabIndex = 23;
-            this.certUse3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
+            this.certUse3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlannedPurpose3TextBoxOnEnter);
             // 
             // certUse3Label
             // 
@@ -3422,7 +3422,7 @@ namespace LIS
             this.plannedPurpose3TextBox.Visible = false;
             this.plannedPurpose3TextBox.Name = "plannedPurpose3TextBox";
             this.plannedPurpose3TextBox.TabIndex = 25;
-            this.plannedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
+            this.plannedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurpose3TextBoxOnEnter);
             // 
             // plannedPurpose3Label
             // 
@@ -3440,7 +3440,7 @@ namespace LIS
             this.detailedPurpose3TextBox.Visible = false;
             this.detailedPurpose3TextBox.Name = "detailedPurpose3TextBox";
             this.detailedPurpose3TextBox.TabIndex = 27;
-            this.detailedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunActionOnEnter03);
+            this.detailedPurpose3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsePeriod3AndRecalculateOnEnter);
             // 
             // detailedPurpose3Label
             // 
@@ -3458,7 +3458,7 @@ namespace LIS
             this.usePeriod3TextBox.Visible = false;
             this.usePeriod3TextBox.Name = "usePeriod3TextBox";
             this.usePeriod3TextBox.TabIndex = 29;
-            this.usePeriod3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey45);
+            this.usePeriod3TextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOrigin3ComboBoxOnEnter);
             // 
             // usePeriod3Label
             // 
@@ -3495,7 +3495,7 @@ namespace LIS
             this.mainPurpose3CheckBox.Visible = false;
             this.mainPurpose3CheckBox.Name = "mainPurpose3CheckBox";
             this.mainPurpose3CheckBox.TabIndex = 33;
-            this.mainPurpose3CheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
+            this.mainPurpose3CheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedUse3CheckBoxOnEnter);
             // 
             // mainPurpose3Label
             // 
@@ -3550,7 +3550,7 @@ namespace LIS
             this.xpButtonNewParcel.Name = "xpButtonNewParcel";
             this.xpButtonNewParcel.TabIndex = 159;
             this.xpButtonNewParcel.Click += new System.EventHandler(this.ClearEntryClick);
-            this.xpButtonNewParcel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey26);
+            this.xpButtonNewParcel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusXpButtonSaveParcelOnEnter);
             // 
             // xpButtonSaveParcel
             // 
@@ -3652,7 +3652,7 @@ namespace LIS
             this.noHouseCheckBox.Text = "Không có nhà ở";
             this.noHouseCheckBox.Name = "noHouseCheckBox";
             this.noHouseCheckBox.TabIndex = 0;
-            this.noHouseCheckBox.CheckedChanged += new System.EventHandler(this.OnExemptCheckBoxChanged);
+            this.noHouseCheckBox.CheckedChanged += new System.EventHandler(this.OnNoHouseCheckedChanged);
             // 
             // forestGroupBox
             // 
@@ -3807,7 +3807,7 @@ namespace LIS
             this.forestArea.Size = new System.Drawing.Size(92, 20);
             this.forestArea.Name = "forestArea";
             this.forestArea.TabIndex = 16;
-            this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
+            this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInForestArea);
             // 
             // forestAreaLabel
             // 
@@ -3838,8 +3838,8 @@ namespace LIS
             this.sharedForestArea.Size = new System.Drawing.Size(92, 20);
             this.sharedForestArea.Name = "sharedForestArea";
             this.sharedForestArea.TabIndex = 20;
-            this.sharedForestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
-            this.sharedForestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetHouseTypeCodeOnEnter);
+            this.sharedForestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInSharedForestArea);
+            this.sharedForestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyHouseTypeCodeOnEnter);
             // 
             // sharedForestAreaLabel
             // 
@@ -3855,8 +3855,8 @@ namespace LIS
             this.privateForestArea.Size = new System.Drawing.Size(92, 20);
             this.privateForestArea.Name = "privateForestArea";
             this.privateForestArea.TabIndex = 22;
-            this.privateForestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress12);
-            this.privateForestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter01);
+            this.privateForestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPrivateForestArea);
+            this.privateForestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusGradeBoxOnEnter);
             // 
             // privateForestAreaLabel
             // 
@@ -3906,7 +3906,7 @@ namespace LIS
             this.gradeBox.Size = new System.Drawing.Size(92, 20);
             this.gradeBox.Name = "gradeBox";
             this.gradeBox.TabIndex = 1;
-            this.gradeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter03);
+            this.gradeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnershipTermOnEnter);
             // 
             // gradeLabel
             // 
@@ -3922,7 +3922,7 @@ namespace LIS
             this.ownershipTerm.Size = new System.Drawing.Size(92, 20);
             this.ownershipTerm.Name = "ownershipTerm";
             this.ownershipTerm.TabIndex = 3;
-            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter02);
+            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCompletionYearOnEnter);
             // 
             // ownershipTermLabel
             // 
@@ -3938,8 +3938,8 @@ namespace LIS
             this.completionYear.Size = new System.Drawing.Size(92, 20);
             this.completionYear.Name = "completionYear";
             this.completionYear.TabIndex = 5;
-            this.completionYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress13);
-            this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter39);
+            this.completionYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInCompletionYear);
+            this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorAreaOnEnter);
             // 
             // completionYearLabel
             // 
@@ -3955,8 +3955,8 @@ namespace LIS
             this.floorArea.Size = new System.Drawing.Size(92, 20);
             this.floorArea.Name = "floorArea";
             this.floorArea.TabIndex = 7;
-            this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress14);
-            this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter41);
+            this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInFloorArea);
+            this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPrivateOwnershipFormOnEnter);
             // 
             // floorAreaLabel
             // 
@@ -3972,7 +3972,7 @@ namespace LIS
             this.privateOwnershipForm.Size = new System.Drawing.Size(92, 20);
             this.privateOwnershipForm.Name = "privateOwnershipForm";
             this.privateOwnershipForm.TabIndex = 9;
-            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
+            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedOwnershipFormOnEnter);
             // 
             // privateOwnershipFormLabel
             // 
@@ -3988,7 +3988,7 @@ namespace LIS
             this.sharedOwnershipForm.Size = new System.Drawing.Size(92, 20);
             this.sharedOwnershipForm.Name = "sharedOwnershipForm";
             this.sharedOwnershipForm.TabIndex = 11;
-            this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter42);
+            this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusStructureCodeOnEnter);
             // 
             // sharedOwnershipFormLabel
             // 
@@ -4006,8 +4006,8 @@ namespace LIS
             this.structureCombo.ValueMember = "MSLoaiKetCau";
             this.structureCombo.Name = "structureCombo";
             this.structureCombo.TabIndex = 13;
-            this.structureCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox01);
-            this.structureCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
+            this.structureCombo.SelectionChangeCommitted += new System.EventHandler(this.CopyStructureCodeOnSelect);
+            this.structureCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBuildingAreaOnEnter);
             // 
             // structureLabel
             // 
@@ -4023,7 +4023,7 @@ namespace LIS
             this.structureCode.Size = new System.Drawing.Size(92, 20);
             this.structureCode.Name = "structureCode";
             this.structureCode.TabIndex = 15;
-            this.structureCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetStructureTypeCodeOnEnter);
+            this.structureCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyStructureCodeOnEnter);
             // 
             // structureCodeLabel
             // 
@@ -4041,8 +4041,8 @@ namespace LIS
             this.houseTypeCombo.ValueMember = "MSLoaiNha";
             this.houseTypeCombo.Name = "houseTypeCombo";
             this.houseTypeCombo.TabIndex = 17;
-            this.houseTypeCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox02);
-            this.houseTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter36);
+            this.houseTypeCombo.SelectionChangeCommitted += new System.EventHandler(this.CopyHouseTypeCodeOnSelect);
+            this.houseTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseTypeCodeOnEnter);
             // 
             // houseTypeLabel
             // 
@@ -4058,7 +4058,7 @@ namespace LIS
             this.houseTypeCode.Size = new System.Drawing.Size(92, 20);
             this.houseTypeCode.Name = "houseTypeCode";
             this.houseTypeCode.TabIndex = 19;
-            this.houseTypeCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
+            this.houseTypeCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorCountOnEnter);
             // 
             // houseTypeCodeLabel
             // 
@@ -4074,8 +4074,8 @@ namespace LIS
             this.buildingArea.Size = new System.Drawing.Size(92, 20);
             this.buildingArea.Name = "buildingArea";
             this.buildingArea.TabIndex = 21;
-            this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress15);
-            this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter34);
+            this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInBuildingArea);
+            this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseAddressOnEnter);
             // 
             // buildingAreaLabel
             // 
@@ -4091,8 +4091,8 @@ namespace LIS
             this.floorCount.Size = new System.Drawing.Size(92, 20);
             this.floorCount.Name = "floorCount";
             this.floorCount.TabIndex = 23;
-            this.floorCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler01);
-            this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter12);
+            this.floorCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInFloorCount);
+            this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldGradeBoxOnEnter);
             // 
             // floorCountLabel
             // 
@@ -4108,7 +4108,7 @@ namespace LIS
             this.houseAddress.Size = new System.Drawing.Size(92, 20);
             this.houseAddress.Name = "houseAddress";
             this.houseAddress.TabIndex = 25;
-            this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyHouseTypeOnEnter);
+            this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyOldHouseTypeCodeOnEnter);
             // 
             // houseAddressLabel
             // 
@@ -4158,7 +4158,7 @@ namespace LIS
             this.oldGradeBox.Size = new System.Drawing.Size(92, 20);
             this.oldGradeBox.Name = "oldGradeBox";
             this.oldGradeBox.TabIndex = 1;
-            this.oldGradeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter14);
+            this.oldGradeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldOwnershipTermOnEnter);
             // 
             // oldGradeLabel
             // 
@@ -4174,7 +4174,7 @@ namespace LIS
             this.oldOwnershipTerm.Size = new System.Drawing.Size(92, 20);
             this.oldOwnershipTerm.Name = "oldOwnershipTerm";
             this.oldOwnershipTerm.TabIndex = 3;
-            this.oldOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter13);
+            this.oldOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldCompletionYearOnEnter);
             // 
             // oldOwnershipTermLabel
             // 
@@ -4190,8 +4190,8 @@ namespace LIS
             this.oldCompletionYear.Size = new System.Drawing.Size(92, 20);
             this.oldCompletionYear.Name = "oldCompletionYear";
             this.oldCompletionYear.TabIndex = 5;
-            this.oldCompletionYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler02);
-            this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter07);
+            this.oldCompletionYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldCompletionYear);
+            this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldFloorAreaOnEnter);
             // 
             // oldCompletionYearLabel
             // 
@@ -4207,8 +4207,8 @@ namespace LIS
             this.oldFloorArea.Size = new System.Drawing.Size(92, 20);
             this.oldFloorArea.Name = "oldFloorArea";
             this.oldFloorArea.TabIndex = 7;
-            this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler03);
-            this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter09);
+            this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldFloorArea);
+            this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldPrivateOwnershipFormOnEnter);
             // 
             // oldFloorAreaLabel
             // 
@@ -4224,7 +4224,7 @@ namespace LIS
             this.oldPrivateOwnershipForm.Size = new System.Drawing.Size(92, 20);
             this.oldPrivateOwnershipForm.Name = "oldPrivateOwnershipForm";
             this.oldPrivateOwnershipForm.TabIndex = 9;
-            this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter08);
+            this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldSharedOwnershipFormOnEnter);
             // 
             // oldPrivateOwnershipFormLabel
             // 
@@ -4257,8 +4257,8 @@ namespace LIS
             this.oldStructureCombo.ValueMember = "MSLoaiKetCau";
             this.oldStructureCombo.Name = "oldStructureCombo";
             this.oldStructureCombo.TabIndex = 13;
-            this.oldStructureCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox04);
-            this.oldStructureCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter10);
+            this.oldStructureCombo.SelectionChangeCommitted += new System.EventHandler(this.CopyOldStructureCodeOnSelect);
+            this.oldStructureCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldStructureCodeOnEnter);
             // 
             // oldStructureLabel
             // 
@@ -4274,7 +4274,7 @@ namespace LIS
             this.oldStructureCode.Size = new System.Drawing.Size(92, 20);
             this.oldStructureCode.Name = "oldStructureCode";
             this.oldStructureCode.TabIndex = 15;
-            this.oldStructureCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter11);
+            this.oldStructureCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldHouseTypeCodeOnEnter);
             // 
             // oldStructureCodeLabel
             // 
@@ -4292,8 +4292,8 @@ namespace LIS
             this.oldHouseTypeCombo.ValueMember = "MSLoaiNha";
             this.oldHouseTypeCombo.Name = "oldHouseTypeCombo";
             this.oldHouseTypeCombo.TabIndex = 17;
-            this.oldHouseTypeCombo.SelectionChangeCommitted += new System.EventHandler(this.CopySelectedValueToTextBox03);
-            this.oldHouseTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyStructureTypeOnEnter);
+            this.oldHouseTypeCombo.SelectionChangeCommitted += new System.EventHandler(this.CopyOldHouseTypeCodeOnSelect);
+            this.oldHouseTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyOldStructureCodeOnEnter);
             // 
             // oldHouseTypeLabel
             // 
@@ -4309,7 +4309,7 @@ namespace LIS
             this.oldHouseTypeCode.Size = new System.Drawing.Size(92, 20);
             this.oldHouseTypeCode.Name = "oldHouseTypeCode";
             this.oldHouseTypeCode.TabIndex = 19;
-            this.oldHouseTypeCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter06);
+            this.oldHouseTypeCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldBuildingAreaOnEnter);
             // 
             // oldHouseTypeCodeLabel
             // 
@@ -4325,8 +4325,8 @@ namespace LIS
             this.oldBuildingArea.Size = new System.Drawing.Size(92, 20);
             this.oldBuildingArea.Name = "oldBuildingArea";
             this.oldBuildingArea.TabIndex = 21;
-            this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler04);
-            this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter04);
+            this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldBuildingArea);
+            this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldHouseAddressOnEnter);
             // 
             // oldBuildingAreaLabel
             // 
@@ -4342,7 +4342,7 @@ namespace LIS
             this.oldHouseAddress.Size = new System.Drawing.Size(92, 20);
             this.oldHouseAddress.Name = "oldHouseAddress";
             this.oldHouseAddress.TabIndex = 23;
-            this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter05);
+            this.oldHouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldFloorCountOnEnter);
             // 
             // oldHouseAddressLabel
             // 
@@ -4358,8 +4358,8 @@ namespace LIS
             this.oldFloorCount.Size = new System.Drawing.Size(92, 20);
             this.oldFloorCount.Name = "oldFloorCount";
             this.oldFloorCount.TabIndex = 25;
-            this.oldFloorCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressToHandler05);
-            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter18);
+            this.oldFloorCount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldFloorCount);
+            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeOriginTextBoxOnEnter);
             // 
             // oldFloorCountLabel
             // 
@@ -4393,7 +4393,7 @@ namespace LIS
             this.treeOriginTextBox.Size = new System.Drawing.Size(182, 20);
             this.treeOriginTextBox.Name = "treeOriginTextBox";
             this.treeOriginTextBox.TabIndex = 1;
-            this.treeOriginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter17);
+            this.treeOriginTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeTypeTextBoxOnEnter);
             // 
             // treeOriginLabel
             // 
@@ -4409,7 +4409,7 @@ namespace LIS
             this.treeTypeTextBox.Size = new System.Drawing.Size(182, 20);
             this.treeTypeTextBox.Name = "treeTypeTextBox";
             this.treeTypeTextBox.TabIndex = 3;
-            this.treeTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter16);
+            this.treeTypeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeAreaTextBoxOnEnter);
             // 
             // treeTypeLabel
             // 
@@ -4425,7 +4425,7 @@ namespace LIS
             this.treeAreaTextBox.Size = new System.Drawing.Size(182, 20);
             this.treeAreaTextBox.Name = "treeAreaTextBox";
             this.treeAreaTextBox.TabIndex = 5;
-            this.treeAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter19);
+            this.treeAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldCertTreeTextBoxOnEnter);
             // 
             // treeAreaLabel
             // 
@@ -4441,7 +4441,7 @@ namespace LIS
             this.oldCertTreeTextBox.Size = new System.Drawing.Size(182, 20);
             this.oldCertTreeTextBox.Name = "oldCertTreeTextBox";
             this.oldCertTreeTextBox.TabIndex = 7;
-            this.oldCertTreeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter20);
+            this.oldCertTreeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeChangeTextBoxOnEnter);
             // 
             // oldCertTreeLabel
             // 
@@ -4457,7 +4457,7 @@ namespace LIS
             this.treeChangeTextBox.Size = new System.Drawing.Size(182, 20);
             this.treeChangeTextBox.Name = "treeChangeTextBox";
             this.treeChangeTextBox.TabIndex = 9;
-            this.treeChangeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWithoutKeyCheck);
+            this.treeChangeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusXpButtonSaveHouseOnKeyDown);
             // 
             // treeChangeLabel
             // 
@@ -4482,8 +4482,8 @@ namespace LIS
             this.xpButtonSaveHouse.Text = "Lưu nhà ở";
             this.xpButtonSaveHouse.Name = "xpButtonSaveHouse";
             this.xpButtonSaveHouse.TabIndex = 3;
-            this.xpButtonSaveHouse.Click += new System.EventHandler(this.SaveAreaInformation);
-            this.xpButtonSaveHouse.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter21);
+            this.xpButtonSaveHouse.Click += new System.EventHandler(this.SaveHouseClick);
+            this.xpButtonSaveHouse.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusXpButtonSaveForestTreesOnEnter);
             // 
             // xpButtonSaveForestTrees
             // 
@@ -4492,7 +4492,7 @@ namespace LIS
             this.xpButtonSaveForestTrees.Text = "Lưu rừng, cây";
             this.xpButtonSaveForestTrees.Name = "xpButtonSaveForestTrees";
             this.xpButtonSaveForestTrees.TabIndex = 4;
-            this.xpButtonSaveForestTrees.Click += new System.EventHandler(this.SaveForestAndPerennialInfo);
+            this.xpButtonSaveForestTrees.Click += new System.EventHandler(this.SaveForestAndTreesClick);
             // 
             // xpButtonPrintNewApplication
             // 
@@ -4546,7 +4546,7 @@ namespace LIS
             this.xpButtonRegistrationNotice.Text = "Thông báo đăng ký";
             this.xpButtonRegistrationNotice.Name = "xpButtonRegistrationNotice";
             this.xpButtonRegistrationNotice.TabIndex = 5;
-            this.xpButtonRegistrationNotice.Click += new System.EventHandler(this.RunPrimaryAction);
+            this.xpButtonRegistrationNotice.Click += new System.EventHandler(this.RegistrationNoticeClick);
             // 
             // xpButtonTransferNotice
             // 
@@ -4555,7 +4555,7 @@ namespace LIS
             this.xpButtonTransferNotice.Text = "Thông báo chuyển quyền";
             this.xpButtonTransferNotice.Name = "xpButtonTransferNotice";
             this.xpButtonTransferNotice.TabIndex = 6;
-            this.xpButtonTransferNotice.Click += new System.EventHandler(this.InvokeSecondaryAction);
+            this.xpButtonTransferNotice.Click += new System.EventHandler(this.TransferNoticeClick);
             // 
             // xpButtonReissueNotice
             // 
@@ -4564,7 +4564,7 @@ namespace LIS
             this.xpButtonReissueNotice.Text = "Thông báo cấp đổi";
             this.xpButtonReissueNotice.Name = "xpButtonReissueNotice";
             this.xpButtonReissueNotice.TabIndex = 7;
-            this.xpButtonReissueNotice.Click += new System.EventHandler(this.ForwardClickAction);
+            this.xpButtonReissueNotice.Click += new System.EventHandler(this.ReissueNoticeClick);
             // 
             // xpButtonPurposeChangeNotice
             // 
@@ -4573,7 +4573,7 @@ namespace LIS
             this.xpButtonPurposeChangeNotice.Text = "Thông báo chuyển mục đích";
             this.xpButtonPurposeChangeNotice.Name = "xpButtonPurposeChangeNotice";
             this.xpButtonPurposeChangeNotice.TabIndex = 8;
-            this.xpButtonPurposeChangeNotice.Click += new System.EventHandler(this.InvokeTertiaryAction);
+            this.xpButtonPurposeChangeNotice.Click += new System.EventHandler(this.PurposeChangeNoticeClick);
             // 
             // xpButtonSubmission
             // 
@@ -4582,7 +4582,7 @@ namespace LIS
             this.xpButtonSubmission.Text = "Tờ trình";
             this.xpButtonSubmission.Name = "xpButtonSubmission";
             this.xpButtonSubmission.TabIndex = 9;
-            this.xpButtonSubmission.Click += new System.EventHandler(this.OnYesClick);
+            this.xpButtonSubmission.Click += new System.EventHandler(this.SubmissionClick);
             // 
             // xpButtonDecision
             // 
@@ -4591,7 +4591,7 @@ namespace LIS
             this.xpButtonDecision.Text = "Quyết định";
             this.xpButtonDecision.Name = "xpButtonDecision";
             this.xpButtonDecision.TabIndex = 10;
-            this.xpButtonDecision.Click += new System.EventHandler(this.OnNoClick);
+            this.xpButtonDecision.Click += new System.EventHandler(this.DecisionClick);
             // 
             // xpButtonTransferSlip
             // 
@@ -4618,7 +4618,7 @@ namespace LIS
             this.xpButtonExportHandover.Text = "Xuất giao nhận diện tích (Excel)";
             this.xpButtonExportHandover.Name = "xpButtonExportHandover";
             this.xpButtonExportHandover.TabIndex = 13;
-            this.xpButtonExportHandover.Click += new System.EventHandler(this.RouteByProvinceCode);
+            this.xpButtonExportHandover.Click += new System.EventHandler(this.ExportHandoverClick);
             // 
             // xpButtonExportAreaByOwner
             // 
@@ -4627,7 +4627,7 @@ namespace LIS
             this.xpButtonExportAreaByOwner.Text = "Xuất diện tích theo chủ (Excel)";
             this.xpButtonExportAreaByOwner.Name = "xpButtonExportAreaByOwner";
             this.xpButtonExportAreaByOwner.TabIndex = 14;
-            this.xpButtonExportAreaByOwner.Click += new System.EventHandler(this.RunCancelAction);
+            this.xpButtonExportAreaByOwner.Click += new System.EventHandler(this.ExportAreaByOwnerClick);
             // 
             // xpButtonExportApprovalList
             // 
@@ -4636,7 +4636,7 @@ namespace LIS
             this.xpButtonExportApprovalList.Text = "Xuất danh sách xét duyệt (Excel)";
             this.xpButtonExportApprovalList.Name = "xpButtonExportApprovalList";
             this.xpButtonExportApprovalList.TabIndex = 15;
-            this.xpButtonExportApprovalList.Click += new System.EventHandler(this.OnCancelClick);
+            this.xpButtonExportApprovalList.Click += new System.EventHandler(this.ExportApprovalListClick);
             // 
             // scannedPapersGroupBox
             // 
@@ -4693,7 +4693,7 @@ namespace LIS
             this.xpButtonChooseScanFolder.Name = "xpButtonChooseScanFolder";
             this.xpButtonChooseScanFolder.TabIndex = 4;
             this.xpButtonChooseScanFolder.Click += new System.EventHandler(this.ChooseStorageFolder);
-            this.xpButtonChooseScanFolder.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey25);
+            this.xpButtonChooseScanFolder.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAddressTextBoxOnEnter);
             // 
             // subFolderGroupBox
             // 
@@ -4756,7 +4756,7 @@ namespace LIS
             this.xpButtonSaveScans.Name = "xpButtonSaveScans";
             this.xpButtonSaveScans.TabIndex = 7;
             this.xpButtonSaveScans.Click += new System.EventHandler(this.OnSaveAllButtonClick);
-            this.xpButtonSaveScans.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey20);
+            this.xpButtonSaveScans.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCodeTextBoxOnEnter);
             // 
             // codeTextBox
             // 
@@ -4764,7 +4764,7 @@ namespace LIS
             this.codeTextBox.Size = new System.Drawing.Size(182, 20);
             this.codeTextBox.Name = "codeTextBox";
             this.codeTextBox.TabIndex = 0;
-            this.codeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter51);
+            this.codeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportNoteTextBoxOnEnter);
             // 
             // addressTextBox
             // 
@@ -4772,7 +4772,7 @@ namespace LIS
             this.addressTextBox.Size = new System.Drawing.Size(182, 20);
             this.addressTextBox.Name = "addressTextBox";
             this.addressTextBox.TabIndex = 1;
-            this.addressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter50);
+            this.addressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportDateTextBoxOnEnter);
             // 
             // reportNoteTextBox
             // 
@@ -4780,7 +4780,7 @@ namespace LIS
             this.reportNoteTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportNoteTextBox.Name = "reportNoteTextBox";
             this.reportNoteTextBox.TabIndex = 2;
-            this.reportNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter49);
+            this.reportNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportSignTextBoxOnEnter);
             // 
             // reportDateTextBox
             // 
@@ -4788,7 +4788,7 @@ namespace LIS
             this.reportDateTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportDateTextBox.Name = "reportDateTextBox";
             this.reportDateTextBox.TabIndex = 3;
-            this.reportDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter48);
+            this.reportDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportFooterTextBoxOnEnter);
             // 
             // reportSignTextBox
             // 
@@ -4796,7 +4796,7 @@ namespace LIS
             this.reportSignTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportSignTextBox.Name = "reportSignTextBox";
             this.reportSignTextBox.TabIndex = 4;
-            this.reportSignTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter47);
+            this.reportSignTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportHeaderTextBoxOnEnter);
             // 
             // reportFooterTextBox
             // 
@@ -4804,7 +4804,7 @@ namespace LIS
             this.reportFooterTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportFooterTextBox.Name = "reportFooterTextBox";
             this.reportFooterTextBox.TabIndex = 5;
-            this.reportFooterTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter46);
+            this.reportFooterTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportBodyTextBoxOnEnter);
             // 
             // reportHeaderTextBox
             // 
@@ -4812,7 +4812,7 @@ namespace LIS
             this.reportHeaderTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportHeaderTextBox.Name = "reportHeaderTextBox";
             this.reportHeaderTextBox.TabIndex = 6;
-            this.reportHeaderTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter45);
+            this.reportHeaderTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportCopyTextBoxOnEnter);
             // 
             // reportBodyTextBox
             // 
@@ -4820,7 +4820,7 @@ namespace LIS
             this.reportBodyTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportBodyTextBox.Name = "reportBodyTextBox";
             this.reportBodyTextBox.TabIndex = 7;
-            this.reportBodyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter44);
+            this.reportBodyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportPrintTextBoxFromReportBodyTextBoxOnEnter);
             // 
             // reportCopyTextBox
             // 
@@ -4828,7 +4828,7 @@ namespace LIS
             this.reportCopyTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportCopyTextBox.Name = "reportCopyTextBox";
             this.reportCopyTextBox.TabIndex = 8;
-            this.reportCopyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter40);
+            this.reportCopyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusReportPrintTextBoxFromReportCopyTextBoxOnEnter);
             // 
             // reportPrintTextBox
             // 
@@ -4844,7 +4844,7 @@ namespace LIS
             this.reportExportTextBox.Size = new System.Drawing.Size(182, 20);
             this.reportExportTextBox.Name = "reportExportTextBox";
             this.reportExportTextBox.TabIndex = 10;
-            this.reportExportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter43);
+            this.reportExportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusExportLogTextBoxOnEnter);
             // 
             // exportLogTextBox
             // 
@@ -4852,7 +4852,7 @@ namespace LIS
             this.exportLogTextBox.Size = new System.Drawing.Size(182, 20);
             this.exportLogTextBox.Name = "exportLogTextBox";
             this.exportLogTextBox.TabIndex = 11;
-            this.exportLogTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter41);
+            this.exportLogTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogTextBoxOnEnter);
             // 
             // logTextBox
             // 
@@ -4860,7 +4860,7 @@ namespace LIS
             this.logTextBox.Size = new System.Drawing.Size(182, 20);
             this.logTextBox.Name = "logTextBox";
             this.logTextBox.TabIndex = 12;
-            this.logTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter25);
+            this.logTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogMessageTextBoxOnEnter);
             // 
             // logMessageTextBox
             // 
@@ -4868,7 +4868,7 @@ namespace LIS
             this.logMessageTextBox.Size = new System.Drawing.Size(182, 20);
             this.logMessageTextBox.Name = "logMessageTextBox";
             this.logMessageTextBox.TabIndex = 13;
-            this.logMessageTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter28);
+            this.logMessageTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogSourceTextBoxOnEnter);
             // 
             // logSourceTextBox
             // 
@@ -4876,7 +4876,7 @@ namespace LIS
             this.logSourceTextBox.Size = new System.Drawing.Size(182, 20);
             this.logSourceTextBox.Name = "logSourceTextBox";
             this.logSourceTextBox.TabIndex = 14;
-            this.logSourceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter24);
+            this.logSourceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogTargetTextBoxOnEnter);
             // 
             // logTargetTextBox
             // 
@@ -4884,7 +4884,7 @@ namespace LIS
             this.logTargetTextBox.Size = new System.Drawing.Size(182, 20);
             this.logTargetTextBox.Name = "logTargetTextBox";
             this.logTargetTextBox.TabIndex = 15;
-            this.logTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter30);
+            this.logTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogCodeTextBoxOnEnter);
             // 
             // logCodeTextBox
             // 
@@ -4892,7 +4892,7 @@ namespace LIS
             this.logCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.logCodeTextBox.Name = "logCodeTextBox";
             this.logCodeTextBox.TabIndex = 16;
-            this.logCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter22);
+            this.logCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogDetailTextBoxOnEnter);
             // 
             // logDetailTextBox
             // 
@@ -4900,7 +4900,7 @@ namespace LIS
             this.logDetailTextBox.Size = new System.Drawing.Size(182, 20);
             this.logDetailTextBox.Name = "logDetailTextBox";
             this.logDetailTextBox.TabIndex = 17;
-            this.logDetailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter33);
+            this.logDetailTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogExtraTextBoxOnEnter);
             // 
             // logExtraTextBox
             // 
@@ -4908,7 +4908,7 @@ namespace LIS
             this.logExtraTextBox.Size = new System.Drawing.Size(182, 20);
             this.logExtraTextBox.Name = "logExtraTextBox";
             this.logExtraTextBox.TabIndex = 18;
-            this.logExtraTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter32);
+            this.logExtraTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogInfoTextBoxOnEnter);
             // 
             // logInfoTextBox
             // 
@@ -4916,7 +4916,7 @@ namespace LIS
             this.logInfoTextBox.Size = new System.Drawing.Size(182, 20);
             this.logInfoTextBox.Name = "logInfoTextBox";
             this.logInfoTextBox.TabIndex = 19;
-            this.logInfoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter31);
+            this.logInfoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogWarnTextBoxOnEnter);
             // 
             // logWarnTextBox
             // 
@@ -4924,7 +4924,7 @@ namespace LIS
             this.logWarnTextBox.Size = new System.Drawing.Size(182, 20);
             this.logWarnTextBox.Name = "logWarnTextBox";
             this.logWarnTextBox.TabIndex = 20;
-            this.logWarnTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter29);
+            this.logWarnTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogErrorTextBoxOnEnter);
             // 
             // logErrorTextBox
             // 
@@ -4932,7 +4932,7 @@ namespace LIS
             this.logErrorTextBox.Size = new System.Drawing.Size(182, 20);
             this.logErrorTextBox.Name = "logErrorTextBox";
             this.logErrorTextBox.TabIndex = 21;
-            this.logErrorTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter26);
+            this.logErrorTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLogFatalTextBoxOnEnter);
             // 
             // logFatalTextBox
             // 
@@ -4940,7 +4940,7 @@ namespace LIS
             this.logFatalTextBox.Size = new System.Drawing.Size(182, 20);
             this.logFatalTextBox.Name = "logFatalTextBox";
             this.logFatalTextBox.TabIndex = 22;
-            this.logFatalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter27);
+            this.logFatalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTraceCheckBoxOnEnter);
             // 
             // traceCheckBox
             // 
@@ -4949,7 +4949,7 @@ namespace LIS
             this.traceCheckBox.Text = "Ghi vết";
             this.traceCheckBox.Name = "traceCheckBox";
             this.traceCheckBox.TabIndex = 23;
-            this.traceCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter23);
+            this.traceCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDebugCheckBoxOnEnter);
             // 
             // debugCheckBox
             // 
@@ -4958,7 +4958,7 @@ namespace LIS
             this.debugCheckBox.Text = "Gỡ lỗi";
             this.debugCheckBox.Name = "debugCheckBox";
             this.debugCheckBox.TabIndex = 24;
-            this.debugCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey22);
+            this.debugCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMiscValueTextBoxOnEnter);
             // 
             // miscValueTextBox
             // 
@@ -4966,7 +4966,7 @@ namespace LIS
             this.miscValueTextBox.Size = new System.Drawing.Size(182, 20);
             this.miscValueTextBox.Name = "miscValueTextBox";
             this.miscValueTextBox.TabIndex = 25;
-            this.miscValueTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey24);
+            this.miscValueTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMiscCodeTextBoxOnEnter);
             // 
             // miscCodeTextBox
             // 
@@ -4974,7 +4974,7 @@ namespace LIS
             this.miscCodeTextBox.Size = new System.Drawing.Size(182, 20);
             this.miscCodeTextBox.Name = "miscCodeTextBox";
             this.miscCodeTextBox.TabIndex = 26;
-            this.miscCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey21);
+            this.miscCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMiscNameTextBoxOnEnter);
             // 
             // miscNameTextBox
             // 
@@ -4982,7 +4982,7 @@ namespace LIS
             this.miscNameTextBox.Size = new System.Drawing.Size(182, 20);
             this.miscNameTextBox.Name = "miscNameTextBox";
             this.miscNameTextBox.TabIndex = 27;
-            this.miscNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter15);
+            this.miscNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusStockNameTextBoxOnEnter);
             // 
             // stockNameTextBox
             // 
@@ -4990,7 +4990,7 @@ namespace LIS
             this.stockNameTextBox.Size = new System.Drawing.Size(182, 20);
             this.stockNameTextBox.Name = "stockNameTextBox";
             this.stockNameTextBox.TabIndex = 28;
-            this.stockNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter37);
+            this.stockNameTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBillingPaidTextBoxOnEnter);
             // 
             // billingPaidTextBox
             // 
@@ -4998,7 +4998,7 @@ namespace LIS
             this.billingPaidTextBox.Size = new System.Drawing.Size(182, 20);
             this.billingPaidTextBox.Name = "billingPaidTextBox";
             this.billingPaidTextBox.TabIndex = 29;
-            this.billingPaidTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter38);
+            this.billingPaidTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBillingBalanceTextBoxOnEnter);
             // 
             // billingBalanceTextBox
             // 
@@ -5006,7 +5006,7 @@ namespace LIS
             this.billingBalanceTextBox.Size = new System.Drawing.Size(182, 20);
             this.billingBalanceTextBox.Name = "billingBalanceTextBox";
             this.billingBalanceTextBox.TabIndex = 30;
-            this.billingBalanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter35);
+            this.billingBalanceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBillingRateTextBoxOnEnter);
             // 
             // billingRateTextBox
             // 
@@ -5014,7 +5014,7 @@ namespace LIS
             this.billingRateTextBox.Size = new System.Drawing.Size(182, 20);
             this.billingRateTextBox.Name = "billingRateTextBox";
             this.billingRateTextBox.TabIndex = 31;
-            this.billingRateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusOnEnter36);
+            this.billingRateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBillingDiscountTextBoxOnEnter);
             // 
             // billingDiscountTextBox
             // 
@@ -5022,7 +5022,7 @@ namespace LIS
             this.billingDiscountTextBox.Size = new System.Drawing.Size(182, 20);
             this.billingDiscountTextBox.Name = "billingDiscountTextBox";
             this.billingDiscountTextBox.TabIndex = 32;
-            this.billingDiscountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnterKey23);
+            this.billingDiscountTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRefundReasonTextBoxOnEnter);
             // 
             // refundReasonTextBox
             // 

@@ -27,7 +27,7 @@ namespace LIS
             }
         }
 
-        private void OnOptionCheckedChanged(object sender, EventArgs e)
+        private void OnHasPurpose3CheckedChanged(object sender, EventArgs e)
         {
             if (hasPurpose3CheckBox.Checked)
             {
@@ -680,7 +680,7 @@ namespace LIS
 
         }
 
-        private void OnAreaInputChanged(object sender, EventArgs e)
+        private void OnOriginSelected(object sender, EventArgs e)
         {
             // boCheckCbo gates these handlers so that loading the combo does not overwrite texts
             // or move focus.
@@ -753,7 +753,7 @@ namespace LIS
             LoadData(birthYear,"","");
         }
 
-        private void OnLandUseSelectionChanged(object sender, EventArgs e)
+        private void OnPlaceNameSelected(object sender, EventArgs e)
         {
             try
             {
@@ -804,7 +804,7 @@ namespace LIS
             }
         }
 
-        private void OnComboSelectionChanged(object sender, EventArgs e)
+        private void OnParcelPlaceNameSelected(object sender, EventArgs e)
         {
             try
             {
@@ -828,7 +828,7 @@ namespace LIS
             catch { }
         }
 
-        private void OnSourceSelected(object sender, EventArgs e)
+        private void OnOrgPlaceNameSelected(object sender, EventArgs e)
         {
             try
             {

@@ -11,37 +11,37 @@ namespace LIS
         /// (Keys.Return is the same key as Keys.Enter). Other keys pass through untouched. The
         /// handler that is wired to a field sets the tab-like order of data entry.
         /// </summary>
-        private void FocusOnEnterKey01(object sender, KeyEventArgs e)
+        private void FocusHasSpouseCheckBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) hasSpouseCheckBox.Focus();
         }
 
-        private void FocusOnEnterKey02(object sender, KeyEventArgs e)
+        private void FocusSpouseIdNumberTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) spouseIdNumberTextBox.Focus();
         }
 
-        private void FocusOnEnterKey03(object sender, KeyEventArgs e)
+        private void FocusSpouseIdIssueDateTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) spouseIdIssueDateTextBox.Focus();
         }
 
-        private void FocusOnEnterKey04(object sender, KeyEventArgs e)
+        private void FocusSpouseIdIssuePlaceTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) spouseIdIssuePlaceTextBox.Focus();
         }
 
-        private void FocusOnEnterKey05(object sender, KeyEventArgs e)
+        private void FocusSpouseEthnicityComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) spouseEthnicityComboBox.Focus();
         }
 
-        private void FocusOnEnterKey06(object sender, KeyEventArgs e)
+        private void FocusUserTypeCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) userTypeCodeTextBox.Focus();
         }
 
-        private void FocusOnEnterKey07(object sender, KeyEventArgs e)
+        private void FocusSpouseNationalityTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) spouseNationalityTextBox.Focus();
         }
@@ -51,7 +51,7 @@ namespace LIS
         /// empty userTypeCodeTextBox leaves the previous selection untouched, so clearing the box
         /// never clears the combo.
         /// </summary>
-        private void CopyTextToSelectedValueOnEnter(object sender, KeyEventArgs e)
+        private void ApplyUserTypeCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -63,51 +63,51 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnterKey08(object sender, KeyEventArgs e)
+        private void FocusConfirmButtonFromXpButtonDeleteOwnerOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) ConfirmButton.Focus();
         }
 
-        private void FocusOnEnterKey09(object sender, KeyEventArgs e)
+        private void FocusOrgBusinessCheckBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgBusinessCheckBox.Focus();
         }
 
-        private void FocusOnEnterKey10(object sender, KeyEventArgs e)
+        private void FocusOrgPaperTypeComboBoxFromOrgUserTypeCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgPaperTypeComboBox.Focus();
         }
 
         /// <summary>
-        /// Handlers 10 and 11 both lead to orgPaperTypeComboBox, so two fields converge on the same
+        /// The user type code box and the user type list both lead to orgPaperTypeComboBox, so two fields converge on the same
         /// next stop.
         /// </summary>
-        private void FocusOnEnterKey11(object sender, KeyEventArgs e)
+        private void FocusOrgPaperTypeComboBoxFromOrgUserTypeComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgPaperTypeComboBox.Focus();
         }
 
-        private void FocusOnEnterKey12(object sender, KeyEventArgs e)
+        private void FocusFoundingDecisionTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) foundingDecisionTextBox.Focus();
         }
 
-        private void FocusOnEnterKey13(object sender, KeyEventArgs e)
+        private void FocusOrgIssueDateTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgIssueDateTextBox.Focus();
         }
 
-        private void FocusOnEnterKey14(object sender, KeyEventArgs e)
+        private void FocusOrgIssuePlaceTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgIssuePlaceTextBox.Focus();
         }
 
-        private void FocusOnEnterKey15(object sender, KeyEventArgs e)
+        private void FocusOrgHouseNumberTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgHouseNumberTextBox.Focus();
         }
 
-        private void FocusOnEnterKey16(object sender, KeyEventArgs e)
+        private void FocusOrgPlaceCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgPlaceCodeTextBox.Focus();
         }
@@ -116,7 +116,7 @@ namespace LIS
         /// Unlike the other copy handlers, this one assigns the remark text as the route value even
         /// when the text is empty.
         /// </summary>
-        private void AssignSelectedValueThenFocus(object sender, KeyEventArgs e)
+        private void ApplyOrgPlaceCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -125,71 +125,71 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnterKey17(object sender, KeyEventArgs e)
+        private void FocusOrgTelephoneTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgTelephoneTextBox.Focus();
         }
 
-        private void FocusOnEnterKey18(object sender, KeyEventArgs e)
+        private void FocusOrgAddressTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) orgAddressTextBox.Focus();
         }
 
         /// <summary>
-        /// Handlers 08 and 19 both end at ConfirmButton, so Enter from either field lands on the
-        /// button.
+        /// The delete and update owner buttons both move on to ConfirmButton, so Enter from either
+        /// lands on that button.
         /// </summary>
-        private void FocusOnEnterKey19(object sender, KeyEventArgs e)
+        private void FocusConfirmButtonFromXpButtonUpdateOwnerOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) ConfirmButton.Focus();
         }
 
-        private void FocusOnEnterKey20(object sender, KeyEventArgs e)
+        private void FocusCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) codeTextBox.Focus();
         }
 
-        private void FocusOnEnterKey21(object sender, KeyEventArgs e)
+        private void FocusMiscNameTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) miscNameTextBox.Focus();
         }
 
-        private void FocusOnEnterKey22(object sender, KeyEventArgs e)
+        private void FocusMiscValueTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) miscValueTextBox.Focus();
         }
 
-        private void FocusOnEnterKey23(object sender, KeyEventArgs e)
+        private void FocusRefundReasonTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) refundReasonTextBox.Focus();
         }
 
-        private void FocusOnEnterKey24(object sender, KeyEventArgs e)
+        private void FocusMiscCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) miscCodeTextBox.Focus();
         }
 
-        private void FocusOnEnterKey25(object sender, KeyEventArgs e)
+        private void FocusAddressTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) addressTextBox.Focus();
         }
 
-        private void FocusOnEnterKey26(object sender, KeyEventArgs e)
+        private void FocusXpButtonSaveParcelOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) xpButtonSaveParcel.Focus();
         }
 
-        private void FocusOnEnterKey27(object sender, KeyEventArgs e)
+        private void FocusParcelCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) parcelCodeTextBox.Focus();
         }
 
-        private void FocusOnEnterKey28(object sender, KeyEventArgs e)
+        private void FocusParcelNumberTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) parcelNumberTextBox.Focus();
         }
 
-        private void FocusOnEnterKey29(object sender, KeyEventArgs e)
+        private void FocusParcelPlaceCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) parcelPlaceCodeTextBox.Focus();
         }
@@ -199,7 +199,7 @@ namespace LIS
         /// code can't be applied, the catch has to pull focus back to parcelPlaceCodeTextBox so the user
         /// can retype it. An empty parcelPlaceCodeTextBox skips the lookup and keeps the current selection.
         /// </summary>
-        private void TrySetSelectedValueWithMessage(object sender, KeyEventArgs e)
+        private void ApplyParcelPlaceCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -222,11 +222,11 @@ namespace LIS
         }
 
         /// <summary>
-        /// KeyPress twin of TrySetSelectedValueWithMessage. It matches the carriage-return
+        /// KeyPress twin of ApplyParcelPlaceCodeOnEnter. It matches the carriage-return
         /// character instead of Keys.Return but follows the same steps: move focus, try the code,
         /// and on failure show the message and return focus.
         /// </summary>
-        private void TrySetSelectedValueWithMessageOnKeyPress(object sender, KeyPressEventArgs e)
+        private void ApplyParcelPlaceCodeOnKeyPressEnter(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -246,12 +246,12 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnterKey30(object sender, KeyEventArgs e)
+        private void FocusOwnershipFormComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) ownershipFormComboBox.Focus();
         }
 
-        private void FocusOnEnterKey31(object sender, KeyEventArgs e)
+        private void FocusRegisteredCheckBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) registeredCheckBox.Focus();
         }
@@ -260,16 +260,16 @@ namespace LIS
         /// The numeric key filtering lives in HandleNumericKeyPress. Forwarders 01 to 05 only pass
         /// the event along, so a change there affects every field they are attached to.
         /// </summary>
-        private void ForwardKeyPressToHandler01(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInFloorCount(object sender, KeyPressEventArgs e)
         {
             HandleNumericKeyPress(sender, e);
         }
 
         /// <summary>
-        /// areaBox is copied into purpose1AreaTextBox only while the deduction group is hidden. When the
+        /// areaBox is copied into purpose1AreaTextBox only while the purpose 2 group is hidden. When the
         /// group is visible, purpose1AreaTextBox keeps its own value.
         /// </summary>
-        private void CopyTextIfHiddenThenFocus(object sender, KeyEventArgs e)
+        private void FillPurpose1AreaOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -281,22 +281,22 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnterKey32(object sender, KeyEventArgs e)
+        private void FocusUseRightLimitTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) useRightLimitTextBox.Focus();
         }
 
-        private void ForwardKeyPressToHandler02(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInOldCompletionYear(object sender, KeyPressEventArgs e)
         {
             HandleNumericKeyPress(sender, e);
         }
 
-        private void FocusOnEnterKey33(object sender, KeyEventArgs e)
+        private void FocusAdjacentLimitTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) adjacentLimitTextBox.Focus();
         }
 
-        private void FocusOnEnterKey34(object sender, KeyEventArgs e)
+        private void FocusResidentialAreaCheckBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) residentialAreaCheckBox.Focus();
         }
@@ -305,7 +305,7 @@ namespace LIS
         /// Focus goes to certUseBoxOne in both branches. The ethnic selection and the certificate
         /// text are filled only when a delimiter code has been typed.
         /// </summary>
-        private void SetFormattedTextOnEnter(object sender, KeyEventArgs e)
+        private void ApplyPurposeCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) certUseBoxOne.Focus();
             if (e.KeyCode == Keys.Return)
@@ -321,44 +321,44 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnterKey35(object sender, KeyEventArgs e)
+        private void FocusCertUseBoxOneOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) certUseBoxOne.Focus();
         }
 
-        private void FocusOnEnterKey36(object sender, KeyEventArgs e)
+        private void FocusPlannedPurposeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) plannedPurposeTextBox.Focus();
         }
 
-        private void FocusOnEnterKey37(object sender, KeyEventArgs e)
+        private void FocusDetailedPurposeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) detailedPurposeTextBox.Focus();
         }
 
-        private void FocusOnEnterKey38(object sender, KeyEventArgs e)
+        private void FocusSharedUseCheckBoxFromResidentialAreaCheckBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) sharedUseCheckBox.Focus();
         }
 
         /// <summary>
-        /// The balance is recalculated on every Enter here, even when nothing has been typed.
+        /// The purpose areas are recalculated on every Enter here, even when nothing has been typed.
         /// </summary>
-        private void FocusAndRunActionOnEnter01(object sender, KeyEventArgs e)
+        private void FocusUsePeriodAndRecalculateOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 usePeriodTextBox.Focus();
-                RecalculateBalance();
+                RecalculateAreasAfterPurpose1();
             }
         }
 
-        private void ForwardKeyPressToHandler03(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInOldFloorArea(object sender, KeyPressEventArgs e)
         {
             HandleNumericKeyPress(sender, e);
         }
 
-        private void FocusOnEnterKey39(object sender, KeyEventArgs e)
+        private void FocusOriginCodeTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) originCodeTextBox.Focus();
         }
@@ -366,9 +366,9 @@ namespace LIS
         /// <summary>
         /// The header text becomes the gender selection with no empty check. The area text is
         /// rebuilt only when autoFillOriginCheckBox is ticked. The next field depends on whether
-        /// the deduction group is showing.
+        /// the purpose 2 group is showing.
         /// </summary>
-        private void ApplySelectionAndFocusOnEnter(object sender, KeyEventArgs e)
+        private void ApplyOriginCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -390,8 +390,8 @@ namespace LIS
         }
 
         /// <summary>
-        /// Same focus choice as ApplySelectionAndFocusOnEnter, but nothing is assigned. It suits
-        /// fields that only need to skip past the hidden deduction group.
+        /// Same focus choice as ApplyOriginCodeOnEnter, but nothing is assigned. It suits
+        /// fields that only need to skip past the hidden purpose 2 group.
         /// </summary>
         private void FocusVisibleOrAlternateOnEnter(object sender, KeyEventArgs e)
         {
@@ -412,7 +412,7 @@ namespace LIS
         /// This reads the combo's displayed Text rather than its SelectedValue. A blank combo
         /// leaves certUse2TextBox unchanged.
         /// </summary>
-        private void FormatTextOnEnter01(object sender, KeyEventArgs e)
+        private void FillCertUse2OnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -425,58 +425,58 @@ namespace LIS
         }
 
         /// <summary>
-        /// The paid amount is recalculated after focus has already moved on to
+        /// The purpose areas are recalculated after focus has already moved on to
         /// usePeriod2TextBox.
         /// </summary>
-        private void FocusAndRunActionOnEnter02(object sender, KeyEventArgs e)
+        private void FocusUsePeriod2AndRecalculateOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 usePeriod2TextBox.Focus();
-                RecalculatePaid();
+                RecalculateAreasAfterPurpose2();
             }
         }
 
-        private void ForwardKeyPressToHandler04(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInOldBuildingArea(object sender, KeyPressEventArgs e)
         {
             HandleNumericKeyPress(sender, e);
         }
 
-        private void ForwardKeyPressToHandler05(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInOldFloorCount(object sender, KeyPressEventArgs e)
         {
             HandleNumericKeyPress(sender, e);
         }
 
-        private void FocusOnEnterKey40(object sender, KeyEventArgs e)
+        private void FocusOrigin2ComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) origin2ComboBox.Focus();
         }
 
-        private void FocusOnEnterKey41(object sender, KeyEventArgs e)
+        private void FocusCertUse2TextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) certUse2TextBox.Focus();
         }
 
-        private void FocusOnEnterKey42(object sender, KeyEventArgs e)
+        private void FocusPlannedPurpose2TextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) plannedPurpose2TextBox.Focus();
         }
 
-        private void FocusOnEnterKey43(object sender, KeyEventArgs e)
+        private void FocusDetailedPurpose2TextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) detailedPurpose2TextBox.Focus();
         }
 
-        private void FocusOnEnterKey44(object sender, KeyEventArgs e)
+        private void FocusSharedUseCheckBoxFromOldMapYearTextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) sharedUseCheckBox.Focus();
         }
 
         /// <summary>
-        /// Mirrors FormatTextOnEnter01 for the second lookup pair. A blank purpose3ComboBox
+        /// Mirrors FillCertUse2OnEnter for the second lookup pair. A blank purpose3ComboBox
         /// leaves certUse3TextBox unchanged.
         /// </summary>
-        private void FormatTextOnEnter02(object sender, KeyEventArgs e)
+        private void FillCertUse3OnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -489,24 +489,24 @@ namespace LIS
         }
 
         /// <summary>
-        /// This uses RecalculateBalanceSimple, not RecalculateBalance, even though both handlers
+        /// This uses RecalculatePurpose2Area, not RecalculateAreasAfterPurpose1, even though both handlers
         /// run on Enter.
         /// </summary>
-        private void FocusAndRunActionOnEnter03(object sender, KeyEventArgs e)
+        private void FocusUsePeriod3AndRecalculateOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 usePeriod3TextBox.Focus();
-                RecalculateBalanceSimple();
+                RecalculatePurpose2Area();
             }
         }
 
-        private void FocusOnEnterKey45(object sender, KeyEventArgs e)
+        private void FocusOrigin3ComboBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) origin3ComboBox.Focus();
         }
 
-        private void FocusOnEnterKey46(object sender, KeyEventArgs e)
+        private void FocusCertUse3TextBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return) certUse3TextBox.Focus();
         }

@@ -7,37 +7,37 @@ namespace LIS
 {
 	public partial class FrmChuaDangKy : System.Windows.Forms.Form
 	{
-		private void FocusOnEnter01(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusPlannedPurpose3TextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				plannedPurpose3TextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter02(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusDetailedPurpose3TextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				detailedPurpose3TextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter03(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusSharedUse3CheckBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = sharedUse3CheckBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter04(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusUseStartDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				useStartDateTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter05(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusChangeSymbolTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = changeSymbolTextBox.Focus();
 			}
 		}
 
-		private void LookupCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void ApplyChangeSymbolOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = changeDateTextBox.Focus();
 				if (changeSymbolTextBox.Text != string.Empty) {
@@ -59,7 +59,7 @@ namespace LIS
 			}
 		}
 
-		private void LookupCodeOnKeyPressEnter(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void ApplyChangeSymbolOnKeyPressEnter(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			if (eventArgs.KeyChar == '\r') {
 				bool ret = changeDateTextBox.Focus();
 				if (changeSymbolTextBox.Text != string.Empty) {
@@ -81,189 +81,189 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter06(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusChangeDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = changeDateTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter07(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusPartAreaTransferTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				partAreaTransferTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter08(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusSplitMergeCheckBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = splitMergeCheckBox.Focus();
 			}
 		}
 
-		private void ForwardKeyPress01(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInAreaBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress02(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInOldResidentialAreaTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void FocusOnEnter09(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusChangeReasonTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				changeReasonTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter10(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusChangeHistoryTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = changeHistoryTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter11(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldParcelTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				oldParcelTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter12(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldAreaTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				oldAreaTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter13(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldResidentialAreaTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldResidentialAreaTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter14(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldPurposeTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				oldPurposeTextBox.Focus();
 			}
 		}
 
-		private void ForwardKeyPress03(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInOldAreaTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress04(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInOldParcelTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void FocusOnEnter15(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldUsePeriodTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldUsePeriodTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter16(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldLandAddressTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldLandAddressTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter17(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldMapYearTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldMapYearTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter18(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldSerialNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldSerialNumberTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter19(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldRegisterNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				oldRegisterNumberTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter20(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldIssueDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldIssueDateTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter21(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldIssuerTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldIssuerTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter22(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldBarcodeTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				oldBarcodeTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter23(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldOwnerTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldOwnerTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter24(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOldOwnerAddressTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = oldOwnerAddressTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter25(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusApplicationTypeComboBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = applicationTypeComboBox.Focus();
 			}
 		}
 
-		private void FocusWithoutKeyCheck(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusXpButtonSaveHouseOnKeyDown(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			bool ret = xpButtonSaveHouse.Focus();
 		}
 
-		private void FocusOnEnter26(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusRegisterDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = registerDateTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter27(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusOriginPapersTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = originPapersTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter28(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusNotEligibleTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = notEligibleTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter29(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusEligibleCheckBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				eligibleCheckBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter30(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusCertificateTypeComboBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				certificateTypeComboBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter31(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusSerialNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = serialNumberTextBox.Focus();
 			}
 		}
 
-		private void FocusOnEnter32(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusCertificateNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = certificateNumberTextBox.Focus();
 			}
 		}
 
-		private void FormatAmountOnEnterThenFocus(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FillBarcodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				if (!IsNonZeroNumber(barcodeTextBox.Text.Trim())) {
 					if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0") {
@@ -276,44 +276,44 @@ namespace LIS
 			}
 		}
 
-		private void ForwardKeyPress05(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInOldMapSheetTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void FocusOnEnter33(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusBarcodeTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = barcodeTextBox.Focus();
 			}
 		}
 
-		private void FillDefaultTextOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FillOriginalFileNumberOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				if (originalFileNumberTextBox.Text.Trim() == "") originalFileNumberTextBox.Text = ExtractTrailingCode(barcodeTextBox.Text);
 				bool ret = originalFileNumberTextBox.Focus();
 			}
 		}
 
-		private void ForwardKeyPress06(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInLegalAreaTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void FocusOnEnter34(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusCertificateIssuerComboBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = certificateIssuerComboBox.Focus();
 			}
 		}
 
-		private void ForwardKeyPress07(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInPurpose1AreaTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void FocusOnEnter35(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusFinancialDutyTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				financialDutyTextBox.Focus();
 			}
 		}
 
-		private void FormatAmountOnLeave(object eventSender, System.EventArgs eventArgs) {
+		private void FillBarcodeOnLeave(object eventSender, System.EventArgs eventArgs) {
 			if (!IsNonZeroNumber(barcodeTextBox.Text.Trim())) {
 				if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0") {
 					barcodeTextBox.Text = BuildRecordCode(certificateNumberTextBox.Text.Trim());
@@ -324,13 +324,13 @@ namespace LIS
 			bool ret = financialDutyTextBox.Focus();
 		}
 
-		private void FocusOnEnter36(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusHouseTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = houseTypeCode.Focus();
 			}
 		}
 
-		private void SetHouseTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void ApplyHouseTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = gradeBox.Focus();
 				if (houseTypeCode.Text != string.Empty) {
@@ -344,7 +344,7 @@ namespace LIS
 			}
 		}
 
-		private void SetStructureTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void ApplyStructureCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				houseTypeCode.Focus();
 				if (structureCode.Text != string.Empty) {
@@ -358,71 +358,71 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter37(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusFloorCountOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = floorCount.Focus();
 			}
 		}
 
-		private void FocusOnEnter38(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusBuildingAreaOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = buildingArea.Focus();
 			}
 		}
 
-		private void FocusOnEnter39(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusFloorAreaOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				floorArea.Focus();
 			}
 		}
 
-		private void FocusOnEnter40(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusSharedOwnershipFormOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = sharedOwnershipForm.Focus();
 			}
 		}
 
-		private void FocusOnEnter41(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusPrivateOwnershipFormOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				bool ret = privateOwnershipForm.Focus();
 			}
 		}
 
-		private void FocusOnEnter42(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
+		private void FocusStructureCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				structureCode.Focus();
 			}
 		}
 
-		private void ForwardKeyPress08(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInPurpose2AreaTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress09(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInPurpose3AreaTextBox(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress10(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInForestArea(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress11(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInSharedForestArea(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress12(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInPrivateForestArea(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress13(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInCompletionYear(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress14(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInFloorArea(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 
-		private void ForwardKeyPress15(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
+		private void FilterDecimalKeyPressInBuildingArea(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			HandleNumericKeyPress(eventSender, eventArgs);
 		}
 	}

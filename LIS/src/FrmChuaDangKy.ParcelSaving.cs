@@ -244,7 +244,7 @@ namespace LIS
             bool b1 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblDTVuon);
             double.TryParse(purpose3AreaTextBox.Text.Trim(), out dblDTAo);
             bool e1;
-            // While the deduction group is shown, the first slot takes its area from purpose1AreaTextBox
+            // While the purpose 2 group is shown, the first slot takes its area from purpose1AreaTextBox
             // rather than the parcel's total area.
             if (purpose2GroupBox.Visible == false)
                 e1 = double.TryParse(areaBox.Text.Trim(), out dblDienTich);

@@ -65,7 +65,7 @@ namespace LIS
                     if (!purpose3AreaTextBox.Visible)
                     {
                         // With a single purpose, the whole area goes to the first purpose and the
-                        // balance box is set to zero.
+                        // purpose 2 area box is set to zero.
                         dblTKSD = dblTienSD;
                         purpose2AreaTextBox.Text = "0";
 
@@ -83,9 +83,9 @@ namespace LIS
                     }
                     else
                     {
-                        // With two purposes, the second one gets what is left after the paid part.
-                        // For example, an area of 500 with 320 paid gives 180, which is also shown
-                        // in the discount box.
+                        // With two purposes, the second one gets what is left after the first part.
+                        // For example, an area of 500 with 320 in the first gives 180, which is also shown
+                        // in the purpose 3 area box.
                         dblCLN = dblTienSD - dblTKSD;
                         purpose3AreaTextBox.Text = dblCLN.ToString();
 
@@ -163,8 +163,8 @@ namespace LIS
             Double.TryParse(purpose3AreaTextBox.Text.Trim(), out clTKs);
 
             double iSDate = 0;
-            // Without the deduction group, the first row takes the full area. With it, the first
-            // row takes only the paid part.
+            // Without the purpose 2 group, the first row takes the full area. With it, the first
+            // row takes only the first purpose's area.
             if (!purpose2GroupBox.Visible)
             {
                 Double.TryParse(areaBox.Text.Trim(), out iSDate);
@@ -387,11 +387,11 @@ namespace LIS
             frmTachHop.loadDataParaTachHop(mapNumber, parcelNumber);
 
         }
-        private void InvokeSecondaryAction(object sender, EventArgs e)
+        private void TransferNoticeClick(object sender, EventArgs e)
         {
             PrintTransferNotice();
         }
-        private void ForwardClickAction(object sender, EventArgs e)
+        private void ReissueNoticeClick(object sender, EventArgs e)
         {
             CreateSecondCertificateNotice();        
         }
@@ -402,9 +402,9 @@ namespace LIS
              // shown whose wording depends on update or insert mode.
              if ((mapNumber != string.Empty) && (parcelNumber != string.Empty))
              {
-                 // The balance is recalculated before saving so the stored values match the
+                 // The purpose areas are recalculated before saving so the stored values match the
                  // current entries.
-                 RecalculateBalance();
+                 RecalculateAreasAfterPurpose1();
                  SaveParcel(isUpdated);
              }
              else
@@ -480,7 +480,7 @@ namespace LIS
             isUpdated = false;
         }
        
-        private void InvokeTertiaryAction(object sender, EventArgs e)
+        private void PurposeChangeNoticeClick(object sender, EventArgs e)
         {
             CreatePurposeChangeNotice();
         }

@@ -14,7 +14,7 @@ namespace LIS
         /// Produces the decision document; the same flow as the proposal except for the template
         /// and the saved file suffix.
         /// </summary>
-        private void OnNoClick(object sender, EventArgs e)
+        private void DecisionClick(object sender, EventArgs e)
         {
             GenerateDocument(false);
         }
@@ -22,7 +22,7 @@ namespace LIS
         /// <summary>
         /// Produces the proposal document.
         /// </summary>
-        private void OnYesClick(object sender, EventArgs e)
+        private void SubmissionClick(object sender, EventArgs e)
         {
             GenerateDocument(true);
         }

@@ -601,7 +601,7 @@ namespace LIS
             }
         }
 
-        private void OnCancelClick(object sender, EventArgs e)
+        private void ExportApprovalListClick(object sender, EventArgs e)
         {
             BuildApprovalSheet();
         }

@@ -616,10 +616,6 @@ namespace LIS
         private Label exportFooterLabel;
         private TextBox purposeCodeTextBox;
         private TextBox detailedPurposeTextBox;
-        /// <summary>
-        /// purpose1AreaTextBox is a different control from oldSerialNumberTextBox and billingPaidTextBox. Each has to
-        /// be read or cleared on its own.
-        /// </summary>
         private TextBox purpose1AreaTextBox;
         private TextBox certUseBoxOne;
         private TextBox usePeriodTextBox;
@@ -646,10 +642,6 @@ namespace LIS
         private CheckBox sharedUse2CheckBox;
         private MultiColumnComboBox origin2ComboBox;
         private Label patientLookupLabel;
-        /// <summary>
-        /// purpose2AreaTextBox, oldParcelTextBox, billingBalanceTextBox and sharedForestArea are four
-        /// separate controls, and none of them follows the others.
-        /// </summary>
         private TextBox purpose2AreaTextBox;
         private TextBox usePeriod2TextBox;
         private Label patientLookupHintLabel;
