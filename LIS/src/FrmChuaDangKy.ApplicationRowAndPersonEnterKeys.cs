@@ -9,66 +9,66 @@ namespace LIS
     {
         
         /// <summary>
-        /// Adds exactly one new row to patientTable per call. A single reused string builds the
+        /// Adds exactly one new row to registrationTable per call. A single reused string builds the
         /// successive display fields, so each step must finish writing its column before the string
         /// is overwritten.
         /// </summary>
         private void BuildApplicationRow()
         {
             LandRecordQueries queries = new LandRecordQueries();
-            selectedRow = patientTable.NewRow();
-            selectedRow["MaCSD"] = ownerCode;
-            selectedRow["MaXa"] = LIS.Components.GlobalDefining.strMaXa;
+            registrationRow = registrationTable.NewRow();
+            registrationRow["MaCSD"] = ownerCode;
+            registrationRow["MaXa"] = LIS.Components.GlobalDefining.strMaXa;
 
                 // The title depends on two checkboxes. Household plus male gives "Hộ ông: ", and
                 // neither gives "Bà: ".
                 if (householdCheck.Checked)
                 { if(maleCheck.Checked)
-                { birthYear = "Hộ ông: ";
+                { sqlText = "Hộ ông: ";
                 }
                 else 
-                    birthYear = "Hộ bà: "; 
+                    sqlText = "Hộ bà: "; 
                 }
                 else
                 {if(maleCheck.Checked)
-                    birthYear = "Ông: ";
+                    sqlText = "Ông: ";
                     else 
-                        birthYear ="Bà: ";
+                        sqlText ="Bà: ";
                 }
                 
-                selectedRow["TieuDeHoTen1"] = birthYear ;
+                registrationRow["TieuDeHoTen1"] = sqlText ;
                 
-                birthYear = surnameBox.Text + " " + givenNameBox.Text;
-                selectedRow["HoTen1"] = textFormatter.Caseinput(birthYear).ToUpper();
-                birthYear = "Sinh năm: ";
+                sqlText = surnameBox.Text + " " + givenNameBox.Text;
+                registrationRow["HoTen1"] = textFormatter.Caseinput(sqlText).ToUpper();
+                sqlText = "Sinh năm: ";
                 // An empty owner field is replaced by 13 spaces so the labels keep their printed
                 // positions. For example, a missing ID number still leaves "CMND số: " followed by
                 // a blank gap.
                 if (birthYearTextBox.Text.Trim() != string.Empty)
-                {   birthYear += birthYearTextBox.Text.Trim();
+                {   sqlText += birthYearTextBox.Text.Trim();
                 }
                 else
-                    birthYear += "             ";
-                birthYear += "     CMND số: ";
+                    sqlText += "             ";
+                sqlText += "     CMND số: ";
                 if (idNumberTextBox.Text.Trim() != string.Empty)
-                { birthYear += idNumberTextBox.Text.Trim();
+                { sqlText += idNumberTextBox.Text.Trim();
                 }
                 else
-                    birthYear += "             ";
-                birthYear += "    cấp ngày: ";
+                    sqlText += "             ";
+                sqlText += "    cấp ngày: ";
                 if (idIssueDateTextBox.Text.Trim() != string.Empty)
-                { birthYear += idIssueDateTextBox.Text.Trim();
+                { sqlText += idIssueDateTextBox.Text.Trim();
                 }
                 else
-                    birthYear += "             ";
-                birthYear += "     tại Công an ";
+                    sqlText += "             ";
+                sqlText += "     tại Công an ";
                 if (idIssuePlaceTextBox.Text.Trim() != string.Empty)
-                { birthYear += textFormatter.Caseinput(idIssuePlaceTextBox.Text.Trim());
+                { sqlText += textFormatter.Caseinput(idIssuePlaceTextBox.Text.Trim());
                     
                 }
                 else
-                    birthYear += "             ";
-                selectedRow["ThongTinChu1"] = birthYear ;
+                    sqlText += "             ";
+                registrationRow["ThongTinChu1"] = sqlText ;
                 // When the spouse name is empty, the spouse title is blank. The spouse detail line
                 // below is still built with blank padding.
                 if (spouseNameTextBox.Text.Trim() != string.Empty)
@@ -77,147 +77,147 @@ namespace LIS
                     // An owner marked male gets "Bà ".
                     if (householdCheck.Checked)
                     {
-                       birthYear = "Họ tên vợ hoặc chồng của chủ hộ: " ;
+                       sqlText = "Họ tên vợ hoặc chồng của chủ hộ: " ;
                        if(maleCheck.Checked)
-                        birthYear +="Bà ";
+                        sqlText +="Bà ";
                        else
-                           birthYear +="Ông ";
+                           sqlText +="Ông ";
                     }
                     else
                     {
                         if (hasSpouseCheckBox.Checked)
                         {
-                            birthYear = "Họ tên vợ hoặc chồng: ";
+                            sqlText = "Họ tên vợ hoặc chồng: ";
                             if(maleCheck.Checked)
-                          birthYear +="Bà ";
+                          sqlText +="Bà ";
                         else
-                            birthYear +="Ông ";
+                            sqlText +="Ông ";
                         }
                         else
                         {
-                        birthYear = "";
+                        sqlText = "";
                         if(coOwnerFemaleCheckBox.Checked)
-                            birthYear += "Ông ";
+                            sqlText += "Ông ";
                         else
-                            birthYear += "Bà ";
+                            sqlText += "Bà ";
                         }
                     }
                 }
                 else
-                    birthYear = "" ;
-                selectedRow["TieuDeHoTen2"] = birthYear;
-                selectedRow["HoTen2"] = textFormatter.Caseinput(spouseNameTextBox.Text).ToUpper();
-                birthYear = "Sinh năm: ";
+                    sqlText = "" ;
+                registrationRow["TieuDeHoTen2"] = sqlText;
+                registrationRow["HoTen2"] = textFormatter.Caseinput(spouseNameTextBox.Text).ToUpper();
+                sqlText = "Sinh năm: ";
                 if (spouseBirthYearTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += spouseBirthYearTextBox.Text.Trim();
+                    sqlText += spouseBirthYearTextBox.Text.Trim();
                 }
                 else
-                    birthYear += "             ";
-                birthYear += "     CMND số: ";
+                    sqlText += "             ";
+                sqlText += "     CMND số: ";
                 if (spouseIdNumberTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += spouseIdNumberTextBox.Text.Trim();
+                    sqlText += spouseIdNumberTextBox.Text.Trim();
                 }
                 else
-                    birthYear += "             ";
-                birthYear += "    cấp ngày: ";
+                    sqlText += "             ";
+                sqlText += "    cấp ngày: ";
                 if (spouseIdIssueDateTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += spouseIdIssueDateTextBox.Text.Trim();
+                    sqlText += spouseIdIssueDateTextBox.Text.Trim();
                 }
                 else
-                    birthYear += "             ";
-                birthYear += "     tại Công an ";
+                    sqlText += "             ";
+                sqlText += "     tại Công an ";
                 if (spouseIdIssuePlaceTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear +=  textFormatter.Caseinput(spouseIdIssuePlaceTextBox.Text.Trim());
+                    sqlText +=  textFormatter.Caseinput(spouseIdIssuePlaceTextBox.Text.Trim());
                 }
                 else
-                    birthYear += "             ";
-                selectedRow["ThongTinChu2"] =  birthYear;
+                    sqlText += "             ";
+                registrationRow["ThongTinChu2"] =  sqlText;
 
                 // The address text is compared against three fixed spellings. A match means the
                 // typed hamlet text is used as it stands, with no appended address. Any other
                 // value gets the optional house/street prefix and the address suffix.
                 if (placeNameComboBox.Text== "X©m canh" || placeNameComboBox.Text== "x©m canh" || placeNameComboBox.Text== "X©m Canh")
-                    birthYear = ownerAddressTextBox.Text;
+                    sqlText = ownerAddressTextBox.Text;
                 else
                 { if (houseNumberTextBox.Text.Trim() != string.Empty)
-                    birthYear = houseNumberTextBox.Text.Trim() + " ";
+                    sqlText = houseNumberTextBox.Text.Trim() + " ";
                 else
-                    birthYear = "";
-                birthYear = birthYear + placeNameComboBox.Text + " " + address;
+                    sqlText = "";
+                sqlText = sqlText + placeNameComboBox.Text + " " + address;
                 }
-                selectedRow["DiaChi1"] =   textFormatter.Caseinput(birthYear);
-                selectedRow["DiaChiDat"] = textFormatter.Caseinput(parcelPlaceNameComboBox.Text + " " + address);
+                registrationRow["DiaChi1"] =   textFormatter.Caseinput(sqlText);
+                registrationRow["DiaChiDat"] = textFormatter.Caseinput(parcelPlaceNameComboBox.Text + " " + address);
                 // A typed address 2 wins. Otherwise DiaChi2 reuses the same text that was just
                 // stored in DiaChi1.
                 if (spouseAddressTextBox.Text.Trim()!=string.Empty)
-                    selectedRow["DiaChi2"] = textFormatter.Caseinput(spouseAddressTextBox.Text.Trim()); 
+                    registrationRow["DiaChi2"] = textFormatter.Caseinput(spouseAddressTextBox.Text.Trim()); 
                 else
-                    selectedRow["DiaChi2"] = textFormatter.Caseinput(birthYear);
+                    registrationRow["DiaChi2"] = textFormatter.Caseinput(sqlText);
                 // The certificate name defaults to the owner's full name when its own box is
                 // empty. Unlike other checks, this one does not trim, so a box holding only spaces
                 // counts as filled.
                 if (organisationNameTextBox.Text != string.Empty)
-                    birthYear = textFormatter.Caseinput(organisationNameTextBox.Text);
+                    sqlText = textFormatter.Caseinput(organisationNameTextBox.Text);
                 else
-                    birthYear = textFormatter.Caseinput(surnameBox.Text + " " + givenNameBox.Text);
-                selectedRow["TENTC"] = textFormatter.Caseinput(birthYear.ToUpper());
-                selectedRow["ToBanDo"] = mapNumber;
-                selectedRow["ThuaSo"] = parcelNumber;
+                    sqlText = textFormatter.Caseinput(surnameBox.Text + " " + givenNameBox.Text);
+                registrationRow["TENTC"] = textFormatter.Caseinput(sqlText.ToUpper());
+                registrationRow["ToBanDo"] = mapNumber;
+                registrationRow["ThuaSo"] = parcelNumber;
                 // Empty area becomes 0. Non-empty text goes through double.Parse, which throws on
                 // input the key filter lets through, such as a lone ".". The parse also uses the
                 // current culture's decimal separator.
                 if (areaBox.Text.Trim() != string.Empty)
-                selectedRow["DienTich"] = double.Parse(areaBox.Text.Trim());
+                registrationRow["DienTich"] = double.Parse(areaBox.Text.Trim());
                 else
-                    selectedRow["DienTich"] = 0;
-                selectedRow["NguonGoc"] = textFormatter.Caseinput(landUseOriginTextBox.Text);
-                selectedRow["MDSuDung"] = textFormatter.Caseinput(birthYear);
+                    registrationRow["DienTich"] = 0;
+                registrationRow["NguonGoc"] = textFormatter.Caseinput(landUseOriginTextBox.Text);
+                registrationRow["MDSuDung"] = textFormatter.Caseinput(sqlText);
                 // A selected value of "0" forces an empty usage term, even when the term box has
                 // text.
                 if (applicationTypeComboBox.SelectedValue.ToString() == "0")
                 {
-                        selectedRow["HanSuDung"] = "" ;
+                        registrationRow["HanSuDung"] = "" ;
                 }
                 else
                 {if (usePeriodTextBox.Text.Trim() != string.Empty)
-                    selectedRow["HanSuDung"] = textFormatter.Caseinput(usePeriodTextBox.Text);
+                    registrationRow["HanSuDung"] = textFormatter.Caseinput(usePeriodTextBox.Text);
                 else
-                    selectedRow["HanSuDung"] = "";
+                    registrationRow["HanSuDung"] = "";
                 }
-                selectedRow["HanCheQSD"] = textFormatter.Caseinput(useRightLimitTextBox.Text);
+                registrationRow["HanCheQSD"] = textFormatter.Caseinput(useRightLimitTextBox.Text);
                 
-                selectedRow["ToCu"] = oldMapSheetTextBox.Text;
-                selectedRow["ThuaCu"] = oldParcelTextBox.Text;
+                registrationRow["ToCu"] = oldMapSheetTextBox.Text;
+                registrationRow["ThuaCu"] = oldParcelTextBox.Text;
 
                 // Same empty-to-zero rule as the current area. The previous land area and previous
                 // residential area are parsed independently.
                 if (oldAreaTextBox.Text.Trim() != string.Empty)
-                    selectedRow["DienTichCu"] = double.Parse(oldAreaTextBox.Text.Trim());
+                    registrationRow["DienTichCu"] = double.Parse(oldAreaTextBox.Text.Trim());
                 else
-                    selectedRow["DienTichCu"] = 0;
+                    registrationRow["DienTichCu"] = 0;
                 if (oldResidentialAreaTextBox.Text.Trim() != string.Empty)
-                    selectedRow["DienTichThoCu"] = double.Parse(oldResidentialAreaTextBox.Text.Trim());
+                    registrationRow["DienTichThoCu"] = double.Parse(oldResidentialAreaTextBox.Text.Trim());
                 else
-                    selectedRow["DienTichThoCu"] = 0;
-                selectedRow["MDSDCu"] = oldPurposeTextBox.Text;
-                selectedRow["SoPhatHanhCu"] = oldSerialNumberTextBox.Text;
-                selectedRow["SoVaoSoGCNCu"] = oldRegisterNumberTextBox.Text;
-                selectedRow["CoQuanCapCu"] = textFormatter.Caseinput(oldIssuerTextBox.Text);
-                selectedRow["NgayCapCu"] = oldIssueDateTextBox.Text;
-                selectedRow["HanSuDungCu"] = oldUsePeriodTextBox.Text;
-                selectedRow["LyDo"] = textFormatter.Caseinput(changeReasonTextBox.Text);
-                selectedRow["GiayToKemTheo"] = textFormatter.Caseinput(attachedPapersTextBox.Text);
+                    registrationRow["DienTichThoCu"] = 0;
+                registrationRow["MDSDCu"] = oldPurposeTextBox.Text;
+                registrationRow["SoPhatHanhCu"] = oldSerialNumberTextBox.Text;
+                registrationRow["SoVaoSoGCNCu"] = oldRegisterNumberTextBox.Text;
+                registrationRow["CoQuanCapCu"] = textFormatter.Caseinput(oldIssuerTextBox.Text);
+                registrationRow["NgayCapCu"] = oldIssueDateTextBox.Text;
+                registrationRow["HanSuDungCu"] = oldUsePeriodTextBox.Text;
+                registrationRow["LyDo"] = textFormatter.Caseinput(changeReasonTextBox.Text);
+                registrationRow["GiayToKemTheo"] = textFormatter.Caseinput(attachedPapersTextBox.Text);
                  // The three administrative names are read through DatabaseHelper.oConnect each
                  // time a row is built. The district and province names are upper-cased, and the
                  // commune name is not.
-                 selectedRow["TenXa"] = textFormatter.Caseinput(queries.GetAdminUnitTitle(DatabaseHelper.oConnect));
-                 selectedRow["TenHuyen"] = textFormatter.Caseinput(queries.GetDistrictTitle(DatabaseHelper.oConnect)).ToUpper();
-                 selectedRow["TenTinh"]= textFormatter.Caseinput(queries.GetProvinceTitle(DatabaseHelper.oConnect)).ToUpper();
-                patientTable.Rows.Add(selectedRow);
+                 registrationRow["TenXa"] = textFormatter.Caseinput(queries.GetAdminUnitTitle(DatabaseHelper.oConnect));
+                 registrationRow["TenHuyen"] = textFormatter.Caseinput(queries.GetDistrictTitle(DatabaseHelper.oConnect)).ToUpper();
+                 registrationRow["TenTinh"]= textFormatter.Caseinput(queries.GetProvinceTitle(DatabaseHelper.oConnect)).ToUpper();
+                registrationTable.Rows.Add(registrationRow);
         }
         private void HandleNumericKeyPress(object sender, KeyPressEventArgs e)
         {

@@ -874,20 +874,20 @@ namespace LIS
                 outFile.WriteLine(" <Cell ss:StyleID='s79'/> ");
                 outFile.WriteLine(" </Row> ");
 
-                // The query text is built in the birthYear field, which holds only the SQL string
+                // The query text is built in the sqlText field, which holds only the SQL string
                 // here.
-                birthYear = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu, ";
-                birthYear = birthYear + " ToCu, ThuaCu, DienTichCu, MDSDCu, SoPhatHanhCu, SoVaoSoGCNCu, NgayCapCu, LoaiDon, NguonGoc, DuDieuKienCapGiay  ";
+                sqlText = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu, ";
+                sqlText = sqlText + " ToCu, ThuaCu, DienTichCu, MDSDCu, SoPhatHanhCu, SoVaoSoGCNCu, NgayCapCu, LoaiDon, NguonGoc, DuDieuKienCapGiay  ";
                 // Only parcels of the current commune that belong to this owner code are listed.
                 // With no matching rows the table has a header and no body, and the parcel count
                 // shows 0.
-                birthYear = birthYear + " from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                sqlText = sqlText + " from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 // Single quotes in the owner code are doubled before the value goes into the SQL
                 // literal, so a quote in the text cannot end the string early.
-                birthYear = birthYear + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
+                sqlText = sqlText + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
                 // ConnectDB runs the query and fills processData.oDataSet, and the first table of
                 // that dataset is read.
-                processData.ConnectDB(birthYear);
+                processData.ConnectDB(sqlText);
                 // When the query returns no table, the loop is skipped and the footer is still
                 // written, so the file is always a complete workbook.
                 if (processData.oDataSet.Tables.Count > 0)

@@ -820,13 +820,13 @@ FileTK.WriteLine(" <Cell ss:StyleID='s80'/> ");
 FileTK.WriteLine(" </Row> "); 
 // Parcels are selected for the current commune code only. Their column order here is independent
 // of the order in which they are written out.
-birthYear=" Select SH_BD, Ma_Thua, Dien_Tich,DienTichTho,  Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '"+LIS.Components.GlobalDefining.strMaXa+"'";
+sqlText=" Select SH_BD, Ma_Thua, Dien_Tich,DienTichTho,  Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '"+LIS.Components.GlobalDefining.strMaXa+"'";
 // The owner code comes from this text box, with each single quote doubled so a name containing an
 // apostrophe stays inside the string literal.
-birthYear=birthYear+" and Ma_CSD = '"+ownerCodeTextBox.Text.Replace("'","''")+"'";
+sqlText=sqlText+" and Ma_CSD = '"+ownerCodeTextBox.Text.Replace("'","''")+"'";
 // The results land in processData.oDataSet. The check below guards against the call leaving no
 // table, in which case no parcel rows are written.
-processData.ConnectDB(birthYear);
+processData.ConnectDB(sqlText);
 if(processData.oDataSet.Tables.Count>0)
 {
 DataTable dtTable = processData.oDataSet.Tables[0];

@@ -73,7 +73,7 @@ namespace LIS
         }
         /// <summary>
         /// Builds the UPDATE for the first input group. The statement is accumulated in the
-        /// birthYear field, which is overwritten on every call.
+        /// sqlText field, which is overwritten on every call.
         /// </summary>
         string BuildUpdateSqlOne()
         {
@@ -84,55 +84,55 @@ namespace LIS
                 double.TryParse(areaBox.Text.Trim(), out Chung);
             else
                 double.TryParse(purpose1AreaTextBox.Text.Trim(), out Chung);
-            this.birthYear = "Update MucDichSuDung Set ";
-            this.birthYear += " DienTich = " + Chung.ToString(CultureInfo.InvariantCulture) + " ";
-            // If this throws, birthYear keeps the partial statement built so far.
-            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
+            this.sqlText = "Update MucDichSuDung Set ";
+            this.sqlText += " DienTich = " + Chung.ToString(CultureInfo.InvariantCulture) + " ";
+            // If this throws, sqlText keeps the partial statement built so far.
+            this.sqlText += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
             if (purposeCodeTextBox.Text != "")
             {
                 // Single quotes are doubled so the text stays inside the SQL string literal.
-                this.birthYear += ",  MucDichSuDung = '" + purposeCodeTextBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  MucDichSuDung = '" + purposeCodeTextBox.Text.Replace("'", "''") + "'";
                 // GetLandTypeCode receives the text before quotes are doubled, and its result is
                 // inserted between quotes as returned.
-                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(purposeCodeTextBox.Text) + "'";
+                this.sqlText += ", MaLoaiDat = '" + GetLandTypeCode(purposeCodeTextBox.Text) + "'";
             }
-            else this.birthYear += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+            else this.sqlText += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             // The certificate purpose is chosen in this order: the explicit entry first, then a
             // code derived from the purpose, then 'BCS'.
             if (certUseBoxOne.Text != "")
-                this.birthYear += ",  MucDichSuDungGCN = '" + certUseBoxOne.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  MucDichSuDungGCN = '" + certUseBoxOne.Text.Replace("'", "''") + "'";
             else
             {
                 if (purposeCodeTextBox.Text != "")
-                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purposeCodeTextBox.Text.Replace("'", "''")) + "'";
-                else this.birthYear += ",  MucDichSuDungGCN = 'BCS' ";
+                    this.sqlText += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purposeCodeTextBox.Text.Replace("'", "''")) + "'";
+                else this.sqlText += ",  MucDichSuDungGCN = 'BCS' ";
             }
             if (plannedPurposeTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungQuyHoach = '" + plannedPurposeTextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  MucDichSuDungQuyHoach = null ";
+                this.sqlText += ",  MucDichSuDungQuyHoach = '" + plannedPurposeTextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  MucDichSuDungQuyHoach = null ";
             if (detailedPurposeTextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungChiTiet = '" + detailedPurposeTextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  MucDichSuDungChiTiet = null ";
+                this.sqlText += ",  MucDichSuDungChiTiet = '" + detailedPurposeTextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  MucDichSuDungChiTiet = null ";
             if (usePeriodTextBox.Text != "")
-                this.birthYear += ",  HanSuDung = '" + usePeriodTextBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  HanSuDung = '" + usePeriodTextBox.Text.Replace("'", "''") + "'";
             else
             {
                 // The comparison is exact and case-sensitive. Only ONT or ODT with no usage term
                 // entered get the fixed term; any other purpose gets null.
                 if (purposeCodeTextBox.Text != "ONT" && purposeCodeTextBox.Text != "ODT")
-                    this.birthYear += ",  HanSuDung = null ";
+                    this.sqlText += ",  HanSuDung = null ";
                 else
-                    this.birthYear += ", HanSuDung = 'L©u dµi' ";
+                    this.sqlText += ", HanSuDung = 'L©u dµi' ";
             }
             if (originCodeTextBox.Text != "")
-                this.birthYear += ",  NguonGoc = '" + originCodeTextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  NguonGoc = null ";
+                this.sqlText += ",  NguonGoc = '" + originCodeTextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  NguonGoc = null ";
             // bool.ToString yields True or False, which is written unquoted into the statement.
-            this.birthYear += ",  SuDungChung =  " + sharedUseCheckBox.Checked.ToString();
-            this.birthYear += ",  MucDichChinh =  " + mainPurposeCheckBox.Checked.ToString();
+            this.sqlText += ",  SuDungChung =  " + sharedUseCheckBox.Checked.ToString();
+            this.sqlText += ",  MucDichChinh =  " + mainPurposeCheckBox.Checked.ToString();
             // The row key must parse as a number, or a FormatException is thrown.
-            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber3TextBox.Text);
-            return this.birthYear;
+            this.sqlText += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber3TextBox.Text);
+            return this.sqlText;
         }
         /// <summary>
         /// This is the second group. Unlike the first, the area is written as a quoted string from
@@ -140,89 +140,89 @@ namespace LIS
         /// </summary>
         string BuildUpdateSqlTwo()
         {
-            this.birthYear = "Update MucDichSuDung Set DienTich = '" + purpose2AreaTextBox.Text.Trim().Replace("'", "''") + "'";
+            this.sqlText = "Update MucDichSuDung Set DienTich = '" + purpose2AreaTextBox.Text.Trim().Replace("'", "''") + "'";
             // All three groups take the parcel order number from the same parcelCodeTextBox.
-            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
+            this.sqlText += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
             if (purpose2ComboBox.Text != "")
             {
-                this.birthYear += ",  MucDichSuDung = '" + purpose2ComboBox.Text.Replace("'", "''") + "'";
-                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(purpose2ComboBox.Text) + "'";
+                this.sqlText += ",  MucDichSuDung = '" + purpose2ComboBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ", MaLoaiDat = '" + GetLandTypeCode(purpose2ComboBox.Text) + "'";
             }
-            else this.birthYear += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+            else this.sqlText += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             if (certUse2TextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungGCN = '" + certUse2TextBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  MucDichSuDungGCN = '" + certUse2TextBox.Text.Replace("'", "''") + "'";
             else
             {
                 if (purpose2ComboBox.Text != "")
-                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purpose2ComboBox.Text.Replace("'", "''")) + "'";
-                else this.birthYear += ",  MucDichSuDungGCN = 'BCS' ";
+                    this.sqlText += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purpose2ComboBox.Text.Replace("'", "''")) + "'";
+                else this.sqlText += ",  MucDichSuDungGCN = 'BCS' ";
             }
             if (plannedPurpose2TextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungQuyHoach = '" + plannedPurpose2TextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  MucDichSuDungQuyHoach = null ";
+                this.sqlText += ",  MucDichSuDungQuyHoach = '" + plannedPurpose2TextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  MucDichSuDungQuyHoach = null ";
             if (detailedPurpose2TextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungChiTiet = '" + detailedPurpose2TextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  MucDichSuDungChiTiet = null ";
+                this.sqlText += ",  MucDichSuDungChiTiet = '" + detailedPurpose2TextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  MucDichSuDungChiTiet = null ";
             if (usePeriod2TextBox.Text != "")
-                this.birthYear += ",  HanSuDung = '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  HanSuDung = '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
             else
             {
                 if (purpose2ComboBox.Text != "ONT" && purpose2ComboBox.Text != "ODT")
-                    this.birthYear += ",  HanSuDung = null ";
-                else this.birthYear += ", HanSuDung = 'L©u dµi' ";
+                    this.sqlText += ",  HanSuDung = null ";
+                else this.sqlText += ", HanSuDung = 'L©u dµi' ";
             }
             if (origin2ComboBox.Text != "")
-                this.birthYear += ",  NguonGoc = '" + origin2ComboBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  NguonGoc = null ";
-            this.birthYear += ",  SuDungChung =  " + sharedUse2CheckBox.Checked.ToString();
-            this.birthYear += ",  MucDichChinh =  " + mainPurpose2CheckBox.Checked.ToString();
+                this.sqlText += ",  NguonGoc = '" + origin2ComboBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  NguonGoc = null ";
+            this.sqlText += ",  SuDungChung =  " + sharedUse2CheckBox.Checked.ToString();
+            this.sqlText += ",  MucDichChinh =  " + mainPurpose2CheckBox.Checked.ToString();
             // The second group's row key comes from purposeNumber2TextBox, not purposeNumber3TextBox.
-            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber2TextBox.Text);
-            return this.birthYear;
+            this.sqlText += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber2TextBox.Text);
+            return this.sqlText;
         }
         /// <summary>
         /// This is the third group. The area is taken as a quoted string from purpose3AreaTextBox.
         /// </summary>
         string BuildUpdateSqlThree()
         {
-            this.birthYear = "Update MucDichSuDung Set DienTich = '" + purpose3AreaTextBox.Text.Trim().Replace("'", "''") + "'";
-            this.birthYear += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
+            this.sqlText = "Update MucDichSuDung Set DienTich = '" + purpose3AreaTextBox.Text.Trim().Replace("'", "''") + "'";
+            this.sqlText += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);
             if (purpose3ComboBox.Text != "")
             {
-                this.birthYear += ",  MucDichSuDung = '" + purpose3ComboBox.Text.Replace("'", "''") + "'";
-                this.birthYear += ", MaLoaiDat = '" + GetLandTypeCode(purpose3ComboBox.Text) + "'";
+                this.sqlText += ",  MucDichSuDung = '" + purpose3ComboBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ", MaLoaiDat = '" + GetLandTypeCode(purpose3ComboBox.Text) + "'";
             }
-            else this.birthYear += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
+            else this.sqlText += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
             if (certUse3TextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungGCN = '" + certUse3TextBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  MucDichSuDungGCN = '" + certUse3TextBox.Text.Replace("'", "''") + "'";
             else
             {
                 if (purpose3ComboBox.Text != "")
-                    this.birthYear += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purpose3ComboBox.Text.Replace("'", "''")) + "'";
-                else this.birthYear += ",  MucDichSuDungGCN = 'BCS' ";
+                    this.sqlText += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purpose3ComboBox.Text.Replace("'", "''")) + "'";
+                else this.sqlText += ",  MucDichSuDungGCN = 'BCS' ";
             }
             if (plannedPurpose3TextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungQuyHoach = '" + plannedPurpose3TextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  MucDichSuDungQuyHoach = null ";
+                this.sqlText += ",  MucDichSuDungQuyHoach = '" + plannedPurpose3TextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  MucDichSuDungQuyHoach = null ";
             if (detailedPurpose3TextBox.Text != "")
-                this.birthYear += ",  MucDichSuDungChiTiet = '" + detailedPurpose3TextBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  MucDichSuDungChiTiet = null ";
+                this.sqlText += ",  MucDichSuDungChiTiet = '" + detailedPurpose3TextBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  MucDichSuDungChiTiet = null ";
             if (usePeriod3TextBox.Text != "")
-                this.birthYear += ",  HanSuDung = '" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
+                this.sqlText += ",  HanSuDung = '" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
             else
             {
                 if (purpose3ComboBox.Text != "ONT" && purpose3ComboBox.Text != "ODT")
-                    this.birthYear += ",  HanSuDung = null ";
-                else this.birthYear += ", HanSuDung = 'L©u dµi' ";
+                    this.sqlText += ",  HanSuDung = null ";
+                else this.sqlText += ", HanSuDung = 'L©u dµi' ";
             }
             if (origin3ComboBox.Text != "")
-                this.birthYear += ",  NguonGoc = '" + origin3ComboBox.Text.Replace("'", "''") + "'";
-            else this.birthYear += ",  NguonGoc = null ";
-            this.birthYear += ",  SuDungChung =  " + sharedUse3CheckBox.Checked.ToString();
-            this.birthYear += ",  MucDichChinh =  " + mainPurpose3CheckBox.Checked.ToString();
+                this.sqlText += ",  NguonGoc = '" + origin3ComboBox.Text.Replace("'", "''") + "'";
+            else this.sqlText += ",  NguonGoc = null ";
+            this.sqlText += ",  SuDungChung =  " + sharedUse3CheckBox.Checked.ToString();
+            this.sqlText += ",  MucDichChinh =  " + mainPurpose3CheckBox.Checked.ToString();
             // The third group's row key comes from purposeNumber1TextBox.
-            this.birthYear += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber1TextBox.Text);
-            return this.birthYear;
+            this.sqlText += " Where MSMucDichSuDung = " + ToNumericLiteral(purposeNumber1TextBox.Text);
+            return this.sqlText;
         }
     }
 

@@ -80,8 +80,8 @@ namespace LIS
         {
             string chuoi = "";
             // Quotes are doubled so the code stays inside the SQL string literal.
-            birthYear = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + (sTien ?? "").Replace("'", "''") + "'";
-            processData.ConnectDB(birthYear);
+            sqlText = "Select Ten_LD   From LoaiDat  Where  MDSuDungGCN = '" + (sTien ?? "").Replace("'", "''") + "'";
+            processData.ConnectDB(sqlText);
             if (processData.oDataSet.Tables.Count > 0)
             {
                 DataTable table = processData.oDataSet.Tables[0];
@@ -107,8 +107,8 @@ namespace LIS
             string chuoi = "";
             // Unlike GetOriginName2's counterpart above, this line calls Trim on sTien directly,
             // so sTien must not be null.
-            birthYear = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + sTien.Trim().Replace("'", "''") + "'";
-            processData.ConnectDB(birthYear);
+            sqlText = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + sTien.Trim().Replace("'", "''") + "'";
+            processData.ConnectDB(sqlText);
             if (processData.oDataSet.Tables.Count > 0)
             {
                 DataTable table = processData.oDataSet.Tables[0];

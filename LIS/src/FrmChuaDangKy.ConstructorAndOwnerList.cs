@@ -144,7 +144,7 @@ namespace LIS
                 adminUnit = clsUtilityKetNoiData.GetAdminUnitPrefix(processData.oConnect);
                 districtFullName = clsUtilityKetNoiData.GetDistrictTitle(processData.oConnect);
                 districtName = clsUtilityKetNoiData.GetDistrictName(processData.oConnect);
-                statusText = clsUtilityKetNoiData.GetProvinceCode(processData.oConnect);
+                provinceCode = clsUtilityKetNoiData.GetProvinceCode(processData.oConnect);
                 titleLabel.Text = "Chưa đăng ký - " + textFormatter.ConvertToUnicode(address);
             }
             catch { }
@@ -161,7 +161,7 @@ namespace LIS
             catch { }
 
             dataSet = new DsDangKy();
-            patientTable = dataSet.Tables.Add("DangKy");
+            registrationTable = dataSet.Tables.Add("DangKy");
             bHienXong = true;
             LoadData("", "", "");
         }

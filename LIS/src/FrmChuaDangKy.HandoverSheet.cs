@@ -27,7 +27,7 @@ namespace LIS
             double tongDT1 = 0;
             int rowcount = 0;
             string ldsd = placeNameComboBox.Text.Trim();
-            if (statusText == "40") ldsd = " . . . . . . . . . . . . . . . . . . .";
+            if (provinceCode == "40") ldsd = " . . . . . . . . . . . . . . . . . . .";
             if (ldsd == "") ldsd = " . . . . . . . . . . . . . . . . . . .";
             // The combo text picks the subfolder. An empty selection falls back to "CN", so the
             // folder name is never empty.
@@ -422,9 +422,9 @@ namespace LIS
                 // Span='7' covers columns 15 to 22, which brings the column definitions to the 22
                 // declared in ExpandedColumnCount.
                 sw.WriteLine("  <Column ss:StyleID='s27' ss:AutoFitWidth='0' ss:Span='7'/>");
-                // When statusText is "40", an appendix label is printed right-aligned instead of
+                // When provinceCode is "40", an appendix label is printed right-aligned instead of
                 // the two-line national heading.
-                if (statusText != "40")
+                if (provinceCode != "40")
                 {
                     sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s146'> ");
                     sw.WriteLine(" <Cell ss:MergeAcross='7' ss:StyleID='s145'> <Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell>   ");
@@ -474,9 +474,9 @@ namespace LIS
                 sw.WriteLine(" <Cell ss:StyleID='s35'/>");
                 sw.WriteLine(" <Cell ss:MergeAcross='6' ss:StyleID='s36'> <Data ss:Type='String'>PHIẾU GIAO NHẬN DIỆN TÍCH, LOẠI ĐẤT,</Data></Cell>   ");
                 sw.WriteLine(" </Row> ");
-                // Only statusText "0" uses the current-use layout. Every other value, including
+                // Only provinceCode "0" uses the current-use layout. Every other value, including
                 // "40", takes the cadastral-survey layout in the else branch.
-                if (statusText == "0")
+                if (provinceCode == "0")
                 {
 
                     sw.WriteLine(" <Row ss:AutoFitHeight='0'> ");
@@ -641,7 +641,7 @@ namespace LIS
                     sw.WriteLine(" </Row> ");
                     // The owner-number line appears only in the "40" layout, directly under the
                     // title.
-                    if (statusText == "40")
+                    if (provinceCode == "40")
                     {
                         sw.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s146'> ");
                         sw.WriteLine(" <Cell ss:MergeAcross='7' ss:StyleID='s150'> <Data ss:Type='String'>Số chủ: . . . . . . .</Data></Cell>   ");
@@ -677,7 +677,7 @@ namespace LIS
                     sw.WriteLine(" <Cell ss:StyleID='s37'/>");
                     // The label says "household head" for "40" and "land user" otherwise. The same
                     // switch is repeated at the column headers and the signature block.
-                    if (statusText != "40")
+                    if (provinceCode != "40")
                     {
                         sw.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>Họ tên chủ sử dụng: </Data></Cell>   ");
                     }
@@ -885,7 +885,7 @@ namespace LIS
                 sw.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385140'> <Data ss:Type='String'>STT</Data></Cell>   ");
                 sw.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385000'> <Data ss:Type='String'>Số tờ BĐĐC</Data></Cell>   ");
                 sw.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385020'> <Data ss:Type='String'>Số thửa chính thức</Data></Cell>   ");
-                if (statusText != "40")
+                if (provinceCode != "40")
                 {
                     // The fifth column header is "location" for the non-"40" layouts and "field
                     // name" for "40". The data under it is Dia_Danh in both cases.
@@ -898,7 +898,7 @@ namespace LIS
                 }
                 sw.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385040'> <Data ss:Type='String'>Diện tích (m2)</Data></Cell>   ");
                 sw.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385060'> <Data ss:Type='String'>Mục đích sử dụng</Data></Cell>   ");
-                if (statusText != "40")
+                if (provinceCode != "40")
                 {
                     sw.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385120'> <Data ss:Type='String'>Ghi chú</Data></Cell>   ");
 
@@ -946,14 +946,14 @@ namespace LIS
                 sw.WriteLine(" </Row> ");
 
                 int rowcount1 = 0;
-                // The query text is kept in the birthYear field and handed to ConnectDB. It
+                // The query text is kept in the sqlText field and handed to ConnectDB. It
                 // selects the parcels for the current commune and the land-user code typed in
                 // ownerCodeTextBox.
-                this.birthYear = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                this.sqlText = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 // Single quotes in the typed code are doubled so they stay inside the SQL string
                 // literal.
-                this.birthYear = this.birthYear + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
-                this.processData.ConnectDB(this.birthYear);
+                this.sqlText = this.sqlText + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
+                this.processData.ConnectDB(this.sqlText);
                 // If no table comes back, no parcel rows are written, and both the count and the
                 // total area stay 0.
                 if (this.processData.oDataSet.Tables.Count > 0)
@@ -1005,7 +1005,7 @@ namespace LIS
                     }
 
                 }
-                if (statusText == "40")
+                if (provinceCode == "40")
                 {
                     // The "40" form pads the parcel table to 15 rows with bordered blank rows.
                     // With 15 or more parcels the loop writes nothing.
@@ -1172,7 +1172,7 @@ namespace LIS
                 sw.WriteLine(" <Row ss:AutoFitHeight='0'  ss:StyleID='s138'> ");
                 sw.WriteLine(" <Cell ss:StyleID='s35'/>");
                 sw.WriteLine(" <Cell ss:MergeAcross='2' ss:StyleID='s60'><Data ss:Type='String'>Cán bộ đo đạc</Data></Cell> ");
-                if (statusText != "40")
+                if (provinceCode != "40")
                 {
                     sw.WriteLine(" <Cell ss:StyleID='s60'><Data ss:Type='String'>Chủ sử dụng</Data></Cell> ");
                 }

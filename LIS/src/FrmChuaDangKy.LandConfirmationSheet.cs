@@ -32,7 +32,7 @@ namespace LIS
             int tongthua = 0;
 
             string diachi = placeNameComboBox.Text.Trim();
-            if (statusText == "40")
+            if (provinceCode == "40")
                 diachi = " . . . . . . . . . . . . . . . . . . .";
             else if (diachi == "")
                 diachi = " . . . . . . . . . . . . . . . . . . .";
@@ -443,9 +443,9 @@ namespace LIS
                 writer.WriteLine("  <Column ss:StyleID='s26' ss:AutoFitWidth='0' ss:Width='65.25' ss:Span='1'/>");
                 writer.WriteLine("  <Column ss:Index='14' ss:StyleID='s26' ss:AutoFitWidth='0'/>");
                 writer.WriteLine("  <Column ss:StyleID='s27' ss:AutoFitWidth='0' ss:Span='7'/>");
-                // When statusText is "40", the two national heading rows are replaced by a single
+                // When provinceCode is "40", the two national heading rows are replaced by a single
                 // right-aligned appendix label. That also changes the fixed row count by one.
-                if (statusText != "40")
+                if (provinceCode != "40")
                 {
                     writer.WriteLine(" <Row ss:AutoFitHeight='0' ss:StyleID='s146'> ");
                     writer.WriteLine(" <Cell ss:MergeAcross='7' ss:StyleID='s145'> <Data ss:Type='String'>CỘNG HÒA XÃ HỘI CHỦ NGHĨA VIỆT NAM</Data></Cell>   ");
@@ -687,9 +687,9 @@ namespace LIS
                 writer.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385040'> <Data ss:Type='String'>Diện tích (m2)</Data></Cell>   ");
                 writer.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385080'> <Data ss:Type='String'>Địa chỉ thửa đất</Data></Cell>   ");
                 writer.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385060'> <Data ss:Type='String'>Mục đích sử dụng</Data></Cell>   ");
-                // The last header column reads "Ghi chú" normally and "Ký nhận" when statusText is
+                // The last header column reads "Ghi chú" normally and "Ký nhận" when provinceCode is
                 // "40". The parcel rows leave that column empty in both cases.
-                if (statusText != "40")
+                if (provinceCode != "40")
                 {
                     writer.WriteLine(" <Cell ss:MergeDown='1' ss:StyleID='m53385120'> <Data ss:Type='String'>Ghi chú</Data></Cell>   ");
                 }
@@ -736,10 +736,10 @@ namespace LIS
                 int sott = 0;
                 // Single quotes in the commune code and in the user code are doubled so each value
                 // stays one SQL string literal.
-                birthYear = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
-                birthYear = birthYear + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
+                sqlText = " Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, Dia_Danh, GhiChu  from ThuaDat Where Ma_Xa = '" + GlobalDefining.strMaXa.Replace("'", "''") + "'";
+                sqlText = sqlText + " and Ma_CSD = '" + ownerCodeTextBox.Text.Replace("'", "''") + "'";
                 // The query result is read back from processData.oDataSet.
-                processData.ConnectDB(birthYear);
+                processData.ConnectDB(sqlText);
                 // With no result table, no parcel rows are written, and the totals row shows 0
                 // parcels and 0 area.
                 if (processData.oDataSet.Tables.Count > 0)

@@ -75,7 +75,7 @@ namespace LIS
             // so the certificate field is never blanked.
             string MaLD = MaLoaiDat;
 
-            // A query of its own: InsertLandUse has its insert in birthYear while it calls this.
+            // A query of its own: InsertLandUse has its insert in sqlText while it calls this.
             string strSQL = "Select MDSuDungGCN " +
                       "   From LoaiDat " +
                       " Where  MDSuDung = '" + MaLoaiDat.Replace("'", "''") + "'";
@@ -303,11 +303,11 @@ namespace LIS
             // Returns an empty string when no change type has this symbol.
             string MaBD = "";
 
-            birthYear = "Select MSLoaiBienDong " +
+            sqlText = "Select MSLoaiBienDong " +
                       "   From LoaiBienDong " +
                       " Where  KyHieuBienDong = '" + strKytu.Replace("'", "''") + "'";
 
-            DatabaseHelper.ConnectDB(birthYear);
+            DatabaseHelper.ConnectDB(sqlText);
 
             if (DatabaseHelper.oDataSet.Tables.Count > 0)
             {
@@ -337,11 +337,11 @@ namespace LIS
                 return MaBD;
             }
 
-            birthYear = "Select KyHieuBienDong " +
+            sqlText = "Select KyHieuBienDong " +
                       "   From LoaiBienDong " +
                       " Where  MSLoaiBienDong = " + maLoaiBD;
 
-            DatabaseHelper.ConnectDB(birthYear);
+            DatabaseHelper.ConnectDB(sqlText);
 
             if (DatabaseHelper.oDataSet.Tables.Count > 0)
             {
@@ -566,11 +566,11 @@ namespace LIS
             Int32 So_Don = 0;
             string strDon = "0";
 
-            birthYear = "Select Max(DonDangKy) as ddk " +
+            sqlText = "Select Max(DonDangKy) as ddk " +
                       "   From DangKy " +
                       " Where  MSXa = '" + ("" + GlobalDefining.strMaXa).Replace("'", "''") + "'";
 
-            DatabaseHelper.ConnectDB(birthYear);
+            DatabaseHelper.ConnectDB(sqlText);
 
             if (DatabaseHelper.oDataSet.Tables.Count > 0)
             {
@@ -657,11 +657,11 @@ namespace LIS
             // text always holds something.
             string Ten = NguonGoc;
 
-            birthYear = "Select NguonGoc " +
+            sqlText = "Select NguonGoc " +
                       "   From NguonGoc " +
                       " Where  NguonGocTat = '" + NguonGoc.Replace("'", "''") + "'";
 
-            DatabaseHelper.ConnectDB(birthYear);
+            DatabaseHelper.ConnectDB(sqlText);
 
             if (DatabaseHelper.oDataSet.Tables.Count > 0)
             {
@@ -739,7 +739,7 @@ namespace LIS
 
         private void OnVillageFilterChanged(object sender, EventArgs e)
         {
-            birthYear = "";
+            sqlText = "";
 
             // Any entry other than the all-villages item resets the form and adds a village
             // condition. The all-villages item loads without a filter.
@@ -748,9 +748,9 @@ namespace LIS
                 ResetFormFields();
                 // The value is appended as " and ..." so that LoadData can add it after its own
                 // WHERE condition.
-                birthYear = birthYear + " and  Dia_DanhO = '" + hamletFilterComboBox.Text.Trim().Replace("'", "''") + "' ";
+                sqlText = sqlText + " and  Dia_DanhO = '" + hamletFilterComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
-            LoadData(birthYear,"","");
+            LoadData(sqlText,"","");
         }
 
         private void OnPlaceNameSelected(object sender, EventArgs e)

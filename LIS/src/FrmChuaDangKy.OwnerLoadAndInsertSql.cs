@@ -26,9 +26,9 @@ namespace LIS
             reader = command.ExecuteReader();
             if (reader.Read())
             {
-                patientName = reader["MA_DTSD"].ToString();
+                userTypeCode = reader["MA_DTSD"].ToString();
 
-                if (patientName != "1")
+                if (userTypeCode != "1")
                 {
                     TabPage tp = ownerKindTabControl.TabPages[1];
                     ownerKindTabControl.SelectedTab = tp;
@@ -44,7 +44,7 @@ namespace LIS
                 }
                 LandRecordQueries obj = new LandRecordQueries();
 
-                if (patientName == "1")
+                if (userTypeCode == "1")
                 {
                     surnameBox.Text = reader["Ho_CSD"].ToString();
                     givenNameBox.Text = reader["Ten_CSD"].ToString();
@@ -78,7 +78,7 @@ namespace LIS
                     coOwnerFemaleCheckBox.Checked = System.Convert.ToBoolean(reader["GioiTinhDongSuDung"].ToString());
                     personBusinessCheckBox.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
                     coOwnerCheckBox.Checked = System.Convert.ToBoolean(reader["DongChuSuDung"].ToString());
-                    patientName = reader["MA_DTSD"].ToString();
+                    userTypeCode = reader["MA_DTSD"].ToString();
                     if (reader["Dia_danho"].ToString() != string.Empty)
                     {
                         placeCodeTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
@@ -234,277 +234,277 @@ namespace LIS
         }
         private string BuildInsertSql(bool b)
         {
-            birthYear = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD,Ma_CSD, HO_CSD, TEN_CSD, LoaiGiayTo1, So_CMND,Ngay_cap,Cap_Tai,Nam_Sinh,So_HoKhau,NgayCapHK,Dia_danho,DIA_CHI,";
-            birthYear += "  [HO_TEN(V/C)],DiaChiVC, NamSinhVC, LoaiGiayTo2, CMNDVC,NgayCapVC, CapTaiVC,SoNha, TenTC,  ";
-            birthYear += "  DongChuSuDung,QuocTich, NgheNghiep, QuocTichVC, NamMat, NamMatVC, DienThoai, CHUHO, VoChong, GioiTinhDongSuDung,DN, MSDanToc1, MSDanToc2,Gioi_Tinh)";
-            birthYear = birthYear + " Values('" + GlobalDefining.strMaXa.Replace("'", "''") + "',";
+            sqlText = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD,Ma_CSD, HO_CSD, TEN_CSD, LoaiGiayTo1, So_CMND,Ngay_cap,Cap_Tai,Nam_Sinh,So_HoKhau,NgayCapHK,Dia_danho,DIA_CHI,";
+            sqlText += "  [HO_TEN(V/C)],DiaChiVC, NamSinhVC, LoaiGiayTo2, CMNDVC,NgayCapVC, CapTaiVC,SoNha, TenTC,  ";
+            sqlText += "  DongChuSuDung,QuocTich, NgheNghiep, QuocTichVC, NamMat, NamMatVC, DienThoai, CHUHO, VoChong, GioiTinhDongSuDung,DN, MSDanToc1, MSDanToc2,Gioi_Tinh)";
+            sqlText = sqlText + " Values('" + GlobalDefining.strMaXa.Replace("'", "''") + "',";
             if (userTypeCodeTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " '" + userTypeCodeTextBox.Text.Trim().Replace("'", "''") + "', ";
+                sqlText = sqlText + " '" + userTypeCodeTextBox.Text.Trim().Replace("'", "''") + "', ";
             }
             else
             {
-                birthYear = birthYear + " '1'," + ""; // Thu tuc khac thi ma doi tuong = 1
+                sqlText = sqlText + " '1'," + ""; // Thu tuc khac thi ma doi tuong = 1
             }
-            birthYear = birthYear + " '" + ownerCodeTextBox.Text.Trim().Replace("'", "''") + "' ";
+            sqlText = sqlText + " '" + ownerCodeTextBox.Text.Trim().Replace("'", "''") + "' ";
 
             if (surnameBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + ", '" + surnameBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", '" + surnameBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ", '.' ";
+                sqlText = sqlText + ", '.' ";
             }
             if (givenNameBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + ", '" + givenNameBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", '" + givenNameBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ", '.' ";
+                sqlText = sqlText + ", '.' ";
             }
 
             if (idTypeComboBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + ", '" + idTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
+                sqlText = sqlText + ", '" + idTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
-                birthYear = birthYear + ", 'CMND' ";
+                sqlText = sqlText + ", 'CMND' ";
             }
 
             if (idNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + idNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + idNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (idIssueDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + idIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + idIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (idIssuePlaceTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + idIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + idIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
 
             if (birthYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + birthYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + birthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
 
             if (householdBookTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + householdBookTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + householdBookTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (householdBookDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + householdBookDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + householdBookDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (placeNameComboBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + placeNameComboBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + placeNameComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
 
             if (ownerAddressTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + ownerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + ownerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
 
             if (spouseNameTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseNameTextBox.Text.Trim().Replace("'","''") + "'";
+                sqlText = sqlText + " ,'" + spouseNameTextBox.Text.Trim().Replace("'","''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (spouseAddressTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseAddressTextBox.Text.Trim().Replace("'","''") + "'";
+                sqlText = sqlText + " ,'" + spouseAddressTextBox.Text.Trim().Replace("'","''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (spouseBirthYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseBirthYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + spouseBirthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
 
 
             if (spouseIdTypeComboBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + ", '" + spouseIdTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
+                sqlText = sqlText + ", '" + spouseIdTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
-                birthYear = birthYear + ", 'CMND' ";
+                sqlText = sqlText + ", 'CMND' ";
             }
             if (spouseIdNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseIdNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + spouseIdNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (spouseIdIssueDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseIdIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + spouseIdIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (spouseIdIssuePlaceTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseIdIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + spouseIdIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (houseNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + houseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + houseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (organisationNameTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
 
             if (coOwnerCheckBox.Checked)
             {
-                birthYear = birthYear + " , 1 ";
+                sqlText = sqlText + " , 1 ";
             }
             else
             {
-                birthYear = birthYear + ", 0 ";
+                sqlText = sqlText + ", 0 ";
             }
             if (nationalityTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + nationalityTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + nationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",'ViÖt Nam' ";
+                sqlText = sqlText + ",'ViÖt Nam' ";
             }
             if (ownerOccupationTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + ownerOccupationTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + ownerOccupationTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (spouseNationalityTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseNationalityTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + spouseNationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (deathYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + deathYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + deathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (spouseDeathYearTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + spouseDeathYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + spouseDeathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (telephoneTextBox.Text.Trim() != string.Empty)
             {
-                birthYear = birthYear + " ,'" + telephoneTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + telephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear = birthYear + ",null";
+                sqlText = sqlText + ",null";
             }
             if (b)
             {
-                birthYear = birthYear + " ,  " + householdCheck.Checked.ToString();
+                sqlText = sqlText + " ,  " + householdCheck.Checked.ToString();
             }
             else
             {
-                birthYear = birthYear + " ,  " + (!householdCheck.Checked).ToString();
+                sqlText = sqlText + " ,  " + (!householdCheck.Checked).ToString();
             }
-            birthYear = birthYear + " ,  " + hasSpouseCheckBox.Checked.ToString();
-            birthYear = birthYear + " ,  " + coOwnerFemaleCheckBox.Checked.ToString();
-            birthYear = birthYear + " ,  " + personBusinessCheckBox.Checked.ToString();
+            sqlText = sqlText + " ,  " + hasSpouseCheckBox.Checked.ToString();
+            sqlText = sqlText + " ,  " + coOwnerFemaleCheckBox.Checked.ToString();
+            sqlText = sqlText + " ,  " + personBusinessCheckBox.Checked.ToString();
 
 
             if (ethnicityComboBox.Text != "")
             {
-                birthYear = birthYear + ", " + ethnicityComboBox.SelectedValue + " ";
+                sqlText = sqlText + ", " + ethnicityComboBox.SelectedValue + " ";
             }
             else
             {
-                birthYear = birthYear + ", 1 ";
+                sqlText = sqlText + ", 1 ";
             }
             if (spouseEthnicityComboBox.Text != "")
             {
-                birthYear = birthYear + ", " + spouseEthnicityComboBox.SelectedValue + " ";
+                sqlText = sqlText + ", " + spouseEthnicityComboBox.SelectedValue + " ";
             }
             else
             {
-                birthYear = birthYear + ", 1 ";
+                sqlText = sqlText + ", 1 ";
             }
 
-            birthYear = birthYear + " ,  " + maleCheck.Checked.ToString() + ")";
-            return birthYear;
+            sqlText = sqlText + " ,  " + maleCheck.Checked.ToString() + ")";
+            return sqlText;
         }
     }
 }

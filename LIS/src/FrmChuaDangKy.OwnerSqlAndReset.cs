@@ -24,9 +24,9 @@ namespace LIS
             {
                 strLD = orgPaperTypeComboBox.Text.Trim();
             }
-            // birthYear is a shared field used as the statement buffer. Each builder overwrites it
+            // sqlText is a shared field used as the statement buffer. Each builder overwrites it
             // here before appending, so text from an earlier call never leaks into this statement.
-            birthYear = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD, Ma_CSD, HO_CSD, TEN_CSD, TenTC, LoaiGiayTo1, ";
+            sqlText = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD, Ma_CSD, HO_CSD, TEN_CSD, TenTC, LoaiGiayTo1, ";
 
             // The document column depends on the exact trimmed, case-sensitive text of
             // orgPaperTypeComboBox. Only these two literals pick So_QDTL or GiayPhepDKKD; any other
@@ -34,127 +34,127 @@ namespace LIS
             // foundingDecisionTextBox in this slot either way.
             if (strLD == "Q§TL")
             {
-                birthYear += " So_QDTL, ";
+                sqlText += " So_QDTL, ";
             }
             else if (strLD == "GPKD")
             {
-                birthYear += " GiayPhepDKKD, ";
+                sqlText += " GiayPhepDKKD, ";
             }
             else
             {
-                birthYear += " So_CMND, ";
+                sqlText += " So_CMND, ";
             }
-            birthYear += " Ngay_cap,Cap_Tai, ";
+            sqlText += " Ngay_cap,Cap_Tai, ";
             // The column list has 19 entries and the value list below must supply them in the same
             // order. Adding or moving a column here means adding or moving its value at the same
             // place, or the values shift into the wrong columns.
-            birthYear +=
+            sqlText +=
                 " Dia_danho, DIA_CHI, SoNha,  DienThoai, CHUHO, VoChong, GioiTinhDongSuDung, DN, Gioi_Tinh)";
             // Every text value has its single quotes doubled so it stays inside its SQL literal.
             // For example, O'Neil is written as 'O''Neil'.
-            birthYear = birthYear + " Values('" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "',";
+            sqlText = sqlText + " Values('" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "',";
             if (orgUserTypeCodeTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " '" + orgUserTypeCodeTextBox.Text.Trim().Replace("'", "''") + "', ";
+                sqlText = sqlText + " '" + orgUserTypeCodeTextBox.Text.Trim().Replace("'", "''") + "', ";
             }
             else
             {
                 // With no type code entered, a new entry gets MA_DTSD '3', the same default
                 // BuildUpdateBusinessQuery uses and that ResetFormFields puts in orgUserTypeComboBox.
-                birthYear += " '3',";
+                sqlText += " '3',";
             }
             // This is the Ma_CSD value, the key that the update statements later match on together
             // with Ma_Xa.
-            birthYear = birthYear + " '" + ownerCodeTextBox.Text.Trim().Replace("'", "''") + "' ";
+            sqlText = sqlText + " '" + ownerCodeTextBox.Text.Trim().Replace("'", "''") + "' ";
             // The organisation name fills HO_CSD and TenTC, while TEN_CSD stays null. An empty
             // name stores a single dot in both, so they are never null on insert.
             if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear += ", null ";
-                birthYear = birthYear + ", '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", null ";
+                sqlText = sqlText + ", '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", '.' ";
-                birthYear += ", null ";
-                birthYear += ", '.' ";
+                sqlText += ", '.' ";
+                sqlText += ", null ";
+                sqlText += ", '.' ";
             }
             if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", '" + orgPaperTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
+                sqlText = sqlText + ", '" + orgPaperTypeComboBox.Text.Trim().Replace("'", "''") + "' ";
             }
             else
             {
-                birthYear += ", null ";
+                sqlText += ", null ";
             }
             if (foundingDecisionTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             if (orgIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + orgIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + orgIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             if (orgIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + orgIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + orgIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             if (orgPlaceNameComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + orgPlaceNameComboBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + orgPlaceNameComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             if (orgAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + orgAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + orgAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             if (orgHouseNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + orgHouseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + orgHouseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             if (orgTelephoneTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,'" + orgTelephoneTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,'" + orgTelephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",null";
+                sqlText += ",null";
             }
             // These literal flags fill CHUHO, VoChong and GioiTinhDongSuDung in that order. The
             // final True fills Gioi_Tinh, so an organisation row is always inserted with these
             // fixed values.
-            birthYear += " ,  False ";
-            birthYear += " ,  True ";
-            birthYear += " ,  False ";
+            sqlText += " ,  False ";
+            sqlText += " ,  True ";
+            sqlText += " ,  False ";
             // Concatenating a bool writes True or False as text, and the statement relies on the
             // database reading that as a boolean literal. This value fills DN.
-            birthYear = birthYear + " ,  " + orgBusinessCheckBox.Checked;
-            birthYear += " ,  True  )";
-            return birthYear;
+            sqlText = sqlText + " ,  " + orgBusinessCheckBox.Checked;
+            sqlText += " ,  True  )";
+            return sqlText;
         }
 
         /// <summary>
@@ -166,264 +166,264 @@ namespace LIS
             // This builds the update for a person's entry. Each column is set from its field, or
             // to null (or a fixed default) when the field is blank after trimming, so clearing a
             // field clears the stored value.
-            birthYear = " Update CHUSD Set ";
+            sqlText = " Update CHUSD Set ";
 
             // The checkbox states go in as the bare words True or False, which the database must
             // accept as boolean values.
-            birthYear = birthYear + "  ChuHo = " + householdCheck.Checked;
-            birthYear = birthYear + ", Gioi_Tinh =  " + maleCheck.Checked;
-            birthYear = birthYear + ", VoChong = " + hasSpouseCheckBox.Checked;
-            birthYear = birthYear + ", DongChuSuDung =  " + coOwnerCheckBox.Checked;
-            birthYear = birthYear + ", GioiTinhDongSuDung = " + coOwnerFemaleCheckBox.Checked;
-            birthYear = birthYear + ", DN = " + personBusinessCheckBox.Checked;
+            sqlText = sqlText + "  ChuHo = " + householdCheck.Checked;
+            sqlText = sqlText + ", Gioi_Tinh =  " + maleCheck.Checked;
+            sqlText = sqlText + ", VoChong = " + hasSpouseCheckBox.Checked;
+            sqlText = sqlText + ", DongChuSuDung =  " + coOwnerCheckBox.Checked;
+            sqlText = sqlText + ", GioiTinhDongSuDung = " + coOwnerFemaleCheckBox.Checked;
+            sqlText = sqlText + ", DN = " + personBusinessCheckBox.Checked;
 
             if (surnameBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", HO_CSD = '" + surnameBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", HO_CSD = '" + surnameBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", HO_CSD = null ";
+                sqlText += ", HO_CSD = null ";
             }
             if (givenNameBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Ten_CSD = '" + givenNameBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", Ten_CSD = '" + givenNameBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Ten_CSD = null ";
+                sqlText += ", Ten_CSD = null ";
             }
             if (idNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", So_CMND = '" + idNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", So_CMND = '" + idNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", So_CMND = null ";
+                sqlText += ", So_CMND = null ";
             }
             if (idIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Ngay_cap = '" + idIssueDateTextBox.Text.Replace("'", "''") + "'";
+                sqlText = sqlText + ", Ngay_cap = '" + idIssueDateTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Ngay_cap = null ";
+                sqlText += ", Ngay_cap = null ";
             }
             if (idIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Cap_Tai = '" + idIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", Cap_Tai = '" + idIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Cap_Tai = null ";
+                sqlText += ", Cap_Tai = null ";
             }
             if (birthYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Nam_Sinh = '" + birthYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", Nam_Sinh = '" + birthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Nam_Sinh = null ";
+                sqlText += ", Nam_Sinh = null ";
             }
 
             if (deathYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NamMat = '" + deathYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", NamMat = '" + deathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NamMat = null ";
+                sqlText += ", NamMat = null ";
             }
             if (spouseIdNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", CMNDVC = '" + spouseIdNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", CMNDVC = '" + spouseIdNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", CMNDVC = null ";
+                sqlText += ", CMNDVC = null ";
             }
             if (spouseIdIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NgayCapVC = '" + spouseIdIssueDateTextBox.Text.Replace("'", "''") + "'";
+                sqlText = sqlText + ", NgayCapVC = '" + spouseIdIssueDateTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NgayCapVC = null ";
+                sqlText += ", NgayCapVC = null ";
             }
             if (spouseIdIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", CapTaiVC = '" + spouseIdIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", CapTaiVC = '" + spouseIdIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", CapTaiVC = null ";
+                sqlText += ", CapTaiVC = null ";
             }
             if (spouseBirthYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NamSinhVC = '" + spouseBirthYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", NamSinhVC = '" + spouseBirthYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NamSinhVC = null ";
+                sqlText += ", NamSinhVC = null ";
             }
             if (householdBookTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",So_HoKhau = '" + householdBookTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",So_HoKhau = '" + householdBookTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", So_HoKhau = null ";
+                sqlText += ", So_HoKhau = null ";
             }
             if (householdBookDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NgayCapHK = '" + householdBookDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", NgayCapHK = '" + householdBookDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NgayCapHK = null ";
+                sqlText += ", NgayCapHK = null ";
             }
 
             if (placeNameComboBox.Text != String.Empty)
             {
-                birthYear = birthYear + ", Dia_DanhO = '" + placeNameComboBox.Text.Replace("'", "''") + "' ";
+                sqlText = sqlText + ", Dia_DanhO = '" + placeNameComboBox.Text.Replace("'", "''") + "' ";
             }
             else
             {
-                birthYear += ", Dia_DanhO = null ";
+                sqlText += ", Dia_DanhO = null ";
             }
             if (ownerAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Dia_Chi = '" + ownerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", Dia_Chi = '" + ownerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Dia_Chi = null ";
+                sqlText += ", Dia_Chi = null ";
             }
             if (spouseNameTextBox.Text.Trim() != String.Empty)
             {
                 // The column name is bracketed because it contains parentheses and a slash. The
                 // same spouse name is written to it and to HoTenVoChong, so both columns stay
                 // equal after every update.
-                birthYear = birthYear + ",  [HO_TEN(V/C)] = '" + spouseNameTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear = birthYear + ",  HoTenVoChong = '" + spouseNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  [HO_TEN(V/C)] = '" + spouseNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  HoTenVoChong = '" + spouseNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", [HO_TEN(V/C)] = null ";
-                birthYear += ", HoTenVoChong = null ";
+                sqlText += ", [HO_TEN(V/C)] = null ";
+                sqlText += ", HoTenVoChong = null ";
             }
             if (spouseAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  DiaChiVC = '" + spouseAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  DiaChiVC = '" + spouseAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DiaChiVC = null ";
+                sqlText += ", DiaChiVC = null ";
             }
             if (spouseNationalityTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  QuocTichVC = '" + spouseNationalityTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  QuocTichVC = '" + spouseNationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", QuocTichVC = null ";
+                sqlText += ", QuocTichVC = null ";
             }
 
             if (idTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  LoaiGiayTo1 = '" + idTypeComboBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  LoaiGiayTo1 = '" + idTypeComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", LoaiGiayTo1 = null ";
+                sqlText += ", LoaiGiayTo1 = null ";
             }
 
             if (spouseIdTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  LoaiGiayTo2 = '" + spouseIdTypeComboBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  LoaiGiayTo2 = '" + spouseIdTypeComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", LoaiGiayTo2 = null ";
+                sqlText += ", LoaiGiayTo2 = null ";
             }
             if (spouseDeathYearTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NamMatVC = '" + spouseDeathYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", NamMatVC = '" + spouseDeathYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NamMatVC = null ";
+                sqlText += ", NamMatVC = null ";
             }
             if (telephoneTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", DienThoai = '" + telephoneTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", DienThoai = '" + telephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DienThoai = null ";
+                sqlText += ", DienThoai = null ";
             }
             if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", TenTC = null ";
+                sqlText += ", TenTC = null ";
             }
             if (houseNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", SoNha = '" + houseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", SoNha = '" + houseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", SoNha = null ";
+                sqlText += ", SoNha = null ";
             }
             if (nationalityTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",QuocTich = '" + nationalityTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",QuocTich = '" + nationalityTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 // A blank nationality field stores the same literal that ResetFormFields puts back
                 // into nationalityTextBox, so a reset form and a blank field save the same value.
-                birthYear += ", QuocTich = 'ViÖt Nam' ";
+                sqlText += ", QuocTich = 'ViÖt Nam' ";
             }
             if (ownerOccupationTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", NgheNghiep = '" + ownerOccupationTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", NgheNghiep = '" + ownerOccupationTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NgheNghiep = null ";
+                sqlText += ", NgheNghiep = null ";
             }
             if (userTypeCodeTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,Ma_DTSD = '" + userTypeCodeTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,Ma_DTSD = '" + userTypeCodeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 // A blank type code saves the person entry as MA_DTSD '1'; the organisation paths
                 // use '3'.
-                birthYear += " ,Ma_DTSD ='1'";
+                sqlText += " ,Ma_DTSD ='1'";
             }
 
             // The test is on the visible Text, but the value stored is SelectedValue. A blank
             // combo saves '1', which matches the 1 ResetFormFields selects.
             if (ethnicityComboBox.Text != "")
-                birthYear += ", MSDanToc1 = '" + Convert.ToString(ethnicityComboBox.SelectedValue).Replace("'", "''") + "'";
+                sqlText += ", MSDanToc1 = '" + Convert.ToString(ethnicityComboBox.SelectedValue).Replace("'", "''") + "'";
             else
-                birthYear += ", MSDanToc1 = '1'";
+                sqlText += ", MSDanToc1 = '1'";
 
             if (spouseEthnicityComboBox.Text != "")
-                birthYear += ", MSDanToc2 = '" + Convert.ToString(spouseEthnicityComboBox.SelectedValue).Replace("'", "''") + "'";
+                sqlText += ", MSDanToc2 = '" + Convert.ToString(spouseEthnicityComboBox.SelectedValue).Replace("'", "''") + "'";
             else
-                birthYear += ", MSDanToc2 = '1'";
+                sqlText += ", MSDanToc2 = '1'";
 
             // The update is limited to the row whose Ma_CSD is ownerCode within the current Ma_Xa.
             // The same code under another Ma_Xa is left untouched, and if no row matches, nothing
             // changes.
-            birthYear = birthYear + "  Where Ma_CSD = '" + Convert.ToString(ownerCode).Replace("'", "''") + "' and Ma_Xa = '" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "'";
-            return birthYear;
+            sqlText = sqlText + "  Where Ma_CSD = '" + Convert.ToString(ownerCode).Replace("'", "''") + "' and Ma_Xa = '" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "'";
+            return sqlText;
         }
 
         /// <summary>
@@ -434,31 +434,31 @@ namespace LIS
         {
             // This builds the update for an organisation entry. Only the columns named here
             // change; spouse, household and person flag columns keep their stored values.
-            birthYear = " Update CHUSD Set ";
-            birthYear = birthYear + " DN = " + orgBusinessCheckBox.Checked;
+            sqlText = " Update CHUSD Set ";
+            sqlText = sqlText + " DN = " + orgBusinessCheckBox.Checked;
             if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
                 // The organisation name goes into both HO_CSD and TenTC, and Ten_CSD is always
                 // cleared, matching how BuildInsertQuery stores an organisation.
-                birthYear = birthYear + ", HO_CSD = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear += ", Ten_CSD = null ";
-                birthYear = birthYear + ", TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", HO_CSD = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", Ten_CSD = null ";
+                sqlText = sqlText + ", TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", HO_CSD = null ";
-                birthYear += ", Ten_CSD = null ";
-                birthYear += ", TenTC = null ";
+                sqlText += ", HO_CSD = null ";
+                sqlText += ", Ten_CSD = null ";
+                sqlText += ", TenTC = null ";
             }
             // foundingDecisionTextBox always goes into So_CMND. The block below may also copy it into one
             // type-specific column.
             if (foundingDecisionTextBox.Text.Trim() != "")
             {
-                birthYear = birthYear + ", So_CMND = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", So_CMND = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", So_CMND = null ";
+                sqlText += ", So_CMND = null ";
             }
             String strLD = "";
             if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
@@ -471,93 +471,93 @@ namespace LIS
             {
                 if (strLD == "Q§TL")
                 {
-                    birthYear = birthYear + ", So_QDTL = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText = sqlText + ", So_QDTL = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else if (strLD == "GPKD")
                 {
-                    birthYear = birthYear + ", GiayPhepDKKD = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText = sqlText + ", GiayPhepDKKD = '" + foundingDecisionTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
             }
             else
             {
                 if (strLD == "Q§TL")
                 {
-                    birthYear += ", So_QDTL =  null ";
+                    sqlText += ", So_QDTL =  null ";
                 }
                 else if (strLD == "GPKD")
                 {
-                    birthYear += ", GiayPhepDKKD =  null ";
+                    sqlText += ", GiayPhepDKKD =  null ";
                 }
             }
             if (orgIssueDateTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Ngay_cap = '" + orgIssueDateTextBox.Text.Replace("'", "''") + "'";
+                sqlText = sqlText + ", Ngay_cap = '" + orgIssueDateTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Ngay_cap = null ";
+                sqlText += ", Ngay_cap = null ";
             }
             if (orgIssuePlaceTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Cap_Tai = '" + orgIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", Cap_Tai = '" + orgIssuePlaceTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Cap_Tai = null ";
+                sqlText += ", Cap_Tai = null ";
             }
             if (orgPlaceNameComboBox.Text != String.Empty)
             {
-                birthYear = birthYear + ", Dia_DanhO = '" + orgPlaceNameComboBox.Text.Replace("'", "''") + "' ";
+                sqlText = sqlText + ", Dia_DanhO = '" + orgPlaceNameComboBox.Text.Replace("'", "''") + "' ";
             }
             else
             {
-                birthYear += ", Dia_DanhO = null ";
+                sqlText += ", Dia_DanhO = null ";
             }
             if (orgAddressTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", Dia_Chi = '" + orgAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", Dia_Chi = '" + orgAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", Dia_Chi = null ";
+                sqlText += ", Dia_Chi = null ";
             }
             if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ",  LoaiGiayTo1 = '" + orgPaperTypeComboBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ",  LoaiGiayTo1 = '" + orgPaperTypeComboBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", LoaiGiayTo1 = null ";
+                sqlText += ", LoaiGiayTo1 = null ";
             }
             if (orgTelephoneTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", DienThoai = '" + orgTelephoneTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", DienThoai = '" + orgTelephoneTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DienThoai = null ";
+                sqlText += ", DienThoai = null ";
             }
             if (orgHouseNumberTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + ", SoNha = '" + orgHouseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + ", SoNha = '" + orgHouseNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", SoNha = null ";
+                sqlText += ", SoNha = null ";
             }
             // A blank type code saves MA_DTSD '3', the same default as on insert.
             if (orgUserTypeCodeTextBox.Text.Trim() != String.Empty)
             {
-                birthYear = birthYear + " ,Ma_DTSD = '" + orgUserTypeCodeTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText = sqlText + " ,Ma_DTSD = '" + orgUserTypeCodeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += " ,Ma_DTSD = '3'";
+                sqlText += " ,Ma_DTSD = '3'";
             }
 
             // Same row scope as BuildUpdateQuery: ownerCode within the current Ma_Xa.
-            birthYear = birthYear + "  Where Ma_CSD = '" + Convert.ToString(ownerCode).Replace("'", "''") + "' and Ma_Xa = '" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "'";
-            return birthYear;
+            sqlText = sqlText + "  Where Ma_CSD = '" + Convert.ToString(ownerCode).Replace("'", "''") + "' and Ma_Xa = '" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "'";
+            return sqlText;
         }
 
         /// <summary>

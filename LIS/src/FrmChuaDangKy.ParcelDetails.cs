@@ -165,9 +165,9 @@ namespace LIS
             // For the year 2024, Substring(2) gives "24". With commune code "12345" the short form
             // is "1234524xxxxxx", and the long form puts the province code in front.
             DateTime dtime = System.DateTime.Now;
-            // The province code is left out only when patientName is "1" and the issuing place is
+            // The province code is left out only when userTypeCode is "1" and the issuing place is
             // "CH". Every other case uses the province-plus-commune form.
-            if (patientName == "1")
+            if (userTypeCode == "1")
             {
               if (certificateIssuerComboBox.Text.Trim() == "CH")
               {

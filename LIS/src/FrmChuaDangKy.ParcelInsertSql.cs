@@ -12,356 +12,356 @@ namespace LIS
     {
         private string BuildInsertThuaDatSql()
         {
-            birthYear = "Insert into ThuaDat(Ma_CSD, SH_BD, Ma_Thua, Ma_Xa,Dia_Danh, MA_MDSD, Ma_LD, MDSDKiemKe, MDSDQuyHoach, ";
-            birthYear += " MDSDDatO, MDSDChiTiet, MDSDChiTiet2, Dien_Tich, ";
-            birthYear += " MDSDCu,ToCu,ThuaCu,ThuaCuTach,DienTichCu, NguoiSDCu, HanSuDung,";
-            birthYear += " NguonGoc, NguonGocTat,  NguonGocDatO, NguonGocTat2, HanSuDungDatO,  HanSuDung2, DienTichTho, DienTich2,  ";
-            birthYear += " HanCheQSDD, ThuaSo, SoPhatHanhCu, SoVaoSoGCNCu, NgayCapCu, CoQuanCapCu, LyDo,";
-            birthYear += " GiayToKemTheo,QuaTrinhThayDoi, SoPhatHanhGCN, SoGCN,NgayCapGCN, SoHoSoGoc, NoiCapGCN,  ";
-            birthYear += " GhiChu, ThoiDiemBienDong,DienTichThoCu,HanSuDungCu,LoaiDon,HinhThucSoHuu,KyHieuBienDong, ";
-            birthYear += " HanCheQSDThuaLienKe ,NgayDangKyLanDau, NgayVaoSoDiaChinh, GiayToVeNguonGoc   ,";
-            birthYear += " MaVach, MaVachCu, ChuyenMotPhanDT,TachHop,NamThanhLapBDCu,MSLoaiGCN, CanCuPhapLy,NghiaVuTaiChinh, ";
-            birthYear += " DaDangKy, KhuDanCu, MucDichChinh, SuDungChung, DuDieuKienCapGiay ) ";
-            birthYear += " Values( '" + ownerCode + "','" + mapSheetBox.Text.Trim().Replace("'", "''") + "','" + parcelCodeTextBox.Text.Trim().Replace("'", "''") + "'";
-            birthYear += " ,'" + GlobalDefining.strMaXa + "'";
+            sqlText = "Insert into ThuaDat(Ma_CSD, SH_BD, Ma_Thua, Ma_Xa,Dia_Danh, MA_MDSD, Ma_LD, MDSDKiemKe, MDSDQuyHoach, ";
+            sqlText += " MDSDDatO, MDSDChiTiet, MDSDChiTiet2, Dien_Tich, ";
+            sqlText += " MDSDCu,ToCu,ThuaCu,ThuaCuTach,DienTichCu, NguoiSDCu, HanSuDung,";
+            sqlText += " NguonGoc, NguonGocTat,  NguonGocDatO, NguonGocTat2, HanSuDungDatO,  HanSuDung2, DienTichTho, DienTich2,  ";
+            sqlText += " HanCheQSDD, ThuaSo, SoPhatHanhCu, SoVaoSoGCNCu, NgayCapCu, CoQuanCapCu, LyDo,";
+            sqlText += " GiayToKemTheo,QuaTrinhThayDoi, SoPhatHanhGCN, SoGCN,NgayCapGCN, SoHoSoGoc, NoiCapGCN,  ";
+            sqlText += " GhiChu, ThoiDiemBienDong,DienTichThoCu,HanSuDungCu,LoaiDon,HinhThucSoHuu,KyHieuBienDong, ";
+            sqlText += " HanCheQSDThuaLienKe ,NgayDangKyLanDau, NgayVaoSoDiaChinh, GiayToVeNguonGoc   ,";
+            sqlText += " MaVach, MaVachCu, ChuyenMotPhanDT,TachHop,NamThanhLapBDCu,MSLoaiGCN, CanCuPhapLy,NghiaVuTaiChinh, ";
+            sqlText += " DaDangKy, KhuDanCu, MucDichChinh, SuDungChung, DuDieuKienCapGiay ) ";
+            sqlText += " Values( '" + ownerCode + "','" + mapSheetBox.Text.Trim().Replace("'", "''") + "','" + parcelCodeTextBox.Text.Trim().Replace("'", "''") + "'";
+            sqlText += " ,'" + GlobalDefining.strMaXa + "'";
             if (parcelPlaceNameComboBox.Text != string.Empty)
             {
-                birthYear += " ,'" + parcelPlaceNameComboBox.Text.Replace("'", "''") + "'";
+                sqlText += " ,'" + parcelPlaceNameComboBox.Text.Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (purposeCodeTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + BuildLandTypeLabel() + "'";
-                birthYear += " ,'" + BuildLandTypeCodes() + "'";
+                sqlText += " ,'" + BuildLandTypeLabel() + "'";
+                sqlText += " ,'" + BuildLandTypeCodes() + "'";
             }
             else
             {
-                birthYear += ", 'BCS', '55' ";
+                sqlText += ", 'BCS', '55' ";
             }
             if (certUseBoxOne.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + BuildSecondaryLandTypeText() + "'";
+                sqlText += " ,'" + BuildSecondaryLandTypeText() + "'";
             }
-            else birthYear += ", null ";
+            else sqlText += ", null ";
             if (plannedPurposeTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + BuildTertiaryLandTypeText() + "'";
+                sqlText += " ,'" + BuildTertiaryLandTypeText() + "'";
             }
-            else birthYear += ", null ";
+            else sqlText += ", null ";
             if (!purpose2GroupBox.Visible)
             {
-                birthYear += ",null ";
-                birthYear += ", '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear += ",null ";
+                sqlText += ",null ";
+                sqlText += ", '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",null ";
             }
             else
             {
-                birthYear += ", '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear += ", '" + detailedPurpose2TextBox.Text.Trim().Replace("'", "''") + "'";
-                birthYear += ", '" + detailedPurpose3TextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + detailedPurpose2TextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + detailedPurpose3TextBox.Text.Trim().Replace("'", "''") + "'";
             }
             if (areaBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + areaBox.Text.Trim().Replace("'", "''") + "' ";
+                sqlText += " ,'" + areaBox.Text.Trim().Replace("'", "''") + "' ";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (oldPurposeTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (oldMapSheetTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + oldMapSheetTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + oldMapSheetTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",  null ";
+            else sqlText += ",  null ";
             if (oldParcelTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ",'" + oldParcelTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",'" + oldParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ", null ";
+            else sqlText += ", null ";
             if (splitFromParcelTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ",'" + splitFromParcelTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",'" + splitFromParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ", null ";
+            else sqlText += ", null ";
             if (oldAreaTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + oldAreaTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + oldAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ", null ";
+            else sqlText += ", null ";
             if (oldOwnerTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + oldOwnerTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + oldOwnerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ", null ";
+            else sqlText += ", null ";
             string ownerSummary = BuildOwnerSummary();
             if (!purpose2GroupBox.Visible)
             {
                 if (ownerSummary.Trim() != string.Empty)
                 {
-                    birthYear += " ,'" + ownerSummary.Trim().Replace("'", "''") + "'";
+                    sqlText += " ,'" + ownerSummary.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ",null";
+                else sqlText += ",null";
                 if (landUseOriginTextBox.Text.Trim() != string.Empty)
                 {
-                    birthYear += " ,'" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += " ,'" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ",null";
+                else sqlText += ",null";
                 if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",'" + originCodeTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",'" + originCodeTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ", null ";
-                birthYear += ", null ";
-                birthYear += ", null ";
-                birthYear += ", null ";
-                birthYear += ", null ";
-                birthYear += ", 0 ";
-                birthYear += ", 0 ";
+                else sqlText += ", null ";
+                sqlText += ", null ";
+                sqlText += ", null ";
+                sqlText += ", null ";
+                sqlText += ", null ";
+                sqlText += ", 0 ";
+                sqlText += ", 0 ";
             }
             else
             {
                 if (usePeriod2TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ", '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
                 }
-                else birthYear += ",  null";
+                else sqlText += ",  null";
                 if (landUseOriginTextBox.Text.Trim() != "")
                 {
-                    birthYear += ",  '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",  '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ", null";
+                else sqlText += ", null";
                 if (origin2ComboBox.Text != "")
                 {
-                    birthYear += ", '" + origin2ComboBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", '" + origin2ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ",   null ";
+                else sqlText += ",   null ";
                 if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",   '" + originCodeTextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ",   '" + originCodeTextBox.Text.Replace("'", "''") + "'";
                 }
-                else birthYear += ",   null ";
+                else sqlText += ",   null ";
                 if (origin3ComboBox.Text != "")
                 {
-                    birthYear += ", '" + origin3ComboBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", '" + origin3ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ",   null ";
+                else sqlText += ",   null ";
                 if (usePeriodTextBox.Text != "")
                 {
-                    birthYear += ",  '" + usePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",  '" + usePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
-                else birthYear += ",  null ";
+                else sqlText += ",  null ";
                 if (usePeriod3TextBox.Text.Trim() != "")
                 {
-                    birthYear += ",'" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ",'" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
                 }
-                else birthYear += ", null";
+                else sqlText += ", null";
                 if (purpose1AreaTextBox.Text.Trim() != "")
                 {
                     double paidArea = 0;
                     bool paidParsed = double.TryParse(purpose1AreaTextBox.Text.Trim(), out paidArea);
-                    birthYear += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", paidArea) + " ";
+                    sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", paidArea) + " ";
                 }
-                else birthYear += ",  0 ";
+                else sqlText += ",  0 ";
                 if (purpose3AreaTextBox.Text.Trim() != "")
                 {
                     double discountArea = 0;
                     bool discountParsed = double.TryParse(purpose3AreaTextBox.Text.Trim(), out discountArea);
-                    birthYear += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", discountArea) + " ";
+                    sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", discountArea) + " ";
                 }
-                else birthYear += ",  0 ";
+                else sqlText += ",  0 ";
             }
             if (useRightLimitTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + useRightLimitTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + useRightLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (parcelNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + parcelNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + parcelNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (oldSerialNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldSerialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldSerialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (oldRegisterNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldRegisterNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldRegisterNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (oldIssueDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (oldIssuerTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldIssuerTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldIssuerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (changeReasonTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + changeReasonTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + changeReasonTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (attachedPapersTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + attachedPapersTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + attachedPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (changeHistoryTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + changeHistoryTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + changeHistoryTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (serialNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + serialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + serialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (certificateNumberTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + certificateNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + certificateNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (certificateDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + certificateDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + certificateDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (originalFileNumberTextBox.Text.Trim() != string.Empty)
             {
                 long i = 0;
                 bool ss = long.TryParse(originalFileNumberTextBox.Text.Trim(), out i);
                 if (i != 0)
                 {
-                    birthYear += " ,'" + originalFileNumberTextBox.Text.Trim() + "'";
+                    sqlText += " ,'" + originalFileNumberTextBox.Text.Trim() + "'";
                 }
-                else birthYear += ",null";
+                else sqlText += ",null";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (certificateIssuerComboBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + certificateIssuerComboBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + certificateIssuerComboBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null  ";
+            else sqlText += ",null  ";
             if (parcelNoteTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + parcelNoteTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + parcelNoteTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (changeDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + changeDateTextBox.Text.Trim().Replace("'", "''") + "' ";
+                sqlText += " ,'" + changeDateTextBox.Text.Trim().Replace("'", "''") + "' ";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (oldResidentialAreaTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldResidentialAreaTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldResidentialAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (oldUsePeriodTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + oldUsePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + oldUsePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (applicationTypeComboBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", " + applicationTypeComboBox.SelectedValue.ToString() + " ";
+                sqlText += ", " + applicationTypeComboBox.SelectedValue.ToString() + " ";
             }
-            else birthYear += ", 0";
+            else sqlText += ", 0";
             if (ownershipFormComboBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", " + ownershipFormComboBox.SelectedValue.ToString() + " ";
+                sqlText += ", " + ownershipFormComboBox.SelectedValue.ToString() + " ";
             }
-            else birthYear += ", 5 ";
+            else sqlText += ", 5 ";
             if (changeSymbolTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + changeSymbolTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + changeSymbolTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (adjacentLimitTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + adjacentLimitTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + adjacentLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (firstRegistrationDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + firstRegistrationDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + firstRegistrationDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (registerDateTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ", '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (originPapersTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += " ,'" + originPapersTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += " ,'" + originPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
-            else birthYear += ",null ";
+            else sqlText += ",null ";
             if (barcodeTextBox.Text.Trim() != string.Empty)
             {
                 long remarkNumber = 0;
                 bool remarkParsed = long.TryParse(barcodeTextBox.Text.Trim(), out remarkNumber);
                 if (remarkNumber != 0)
                 {
-                    birthYear += " ,'" + barcodeTextBox.Text.Trim() + "'";
+                    sqlText += " ,'" + barcodeTextBox.Text.Trim() + "'";
                 }
-                else birthYear += ",null";
+                else sqlText += ",null";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (oldBarcodeTextBox.Text.Trim() != string.Empty)
             {
                 long sortNumber = 0;
                 bool sortParsed = long.TryParse(oldBarcodeTextBox.Text.Trim(), out sortNumber);
                 if (sortNumber != 0)
                 {
-                    birthYear += " ,'" + oldBarcodeTextBox.Text.Trim() + "'";
+                    sqlText += " ,'" + oldBarcodeTextBox.Text.Trim() + "'";
                 }
-                else birthYear += ",null";
+                else sqlText += ",null";
             }
-            else birthYear += ",null";
+            else sqlText += ",null";
             if (partAreaTransferTextBox.Text.Trim() != string.Empty)
             {
-                birthYear += ",'" + partAreaTransferTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",'" + partAreaTransferTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", null ";
+                sqlText += ", null ";
             }
             if (splitMergeCheckBox.Checked)
-                birthYear += " , 1 ";
-            else birthYear += " , 0 ";
+                sqlText += " , 1 ";
+            else sqlText += " , 0 ";
             if (oldMapYearTextBox.Text.Trim() != string.Empty)
-                birthYear += ",'" + oldMapYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",'" + oldMapYearTextBox.Text.Trim().Replace("'", "''") + "'";
             else
-                birthYear += ", null ";
+                sqlText += ", null ";
             if (certificateTypeComboBox.Text != "")
-                birthYear += ",'" + certificateTypeComboBox.SelectedValue + "'";
+                sqlText += ",'" + certificateTypeComboBox.SelectedValue + "'";
             else
-                birthYear += ", '11' ";
+                sqlText += ", '11' ";
             if (legalBasisTextBox.Text.Trim() != string.Empty)
-                birthYear += ",'" + legalBasisTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",'" + legalBasisTextBox.Text.Trim().Replace("'", "''") + "'";
             else
-                birthYear += ", null ";
+                sqlText += ", null ";
             if (financialDutyTextBox.Text.Trim() != string.Empty)
-                birthYear += ",'" + financialDutyTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ",'" + financialDutyTextBox.Text.Trim().Replace("'", "''") + "'";
             else
-                birthYear += ", null ";
+                sqlText += ", null ";
             if (registeredCheckBox.Checked)
-                birthYear += " , True ";
-            else birthYear += " , False ";
-            birthYear += " , " + residentialAreaCheckBox.Checked.ToString();
-            birthYear += ",  '" + BuildCheckFlagsAlt() + "'";
-            birthYear += ",  '" + BuildCheckFlags() + "'";
+                sqlText += " , True ";
+            else sqlText += " , False ";
+            sqlText += " , " + residentialAreaCheckBox.Checked.ToString();
+            sqlText += ",  '" + BuildCheckFlagsAlt() + "'";
+            sqlText += ",  '" + BuildCheckFlags() + "'";
             if (eligibleCheckBox.Checked)
-                birthYear += " , True )";
-            else birthYear += " , False )";
-            return birthYear;
+                sqlText += " , True )";
+            else sqlText += " , False )";
+            return sqlText;
         }
     }
 }

@@ -364,13 +364,13 @@ namespace LIS
             dblDienTich = Math.Round(dblDienTich, 1);
             if (dblDienTich > 0)
             {
-                birthYear = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat, "
+                sqlText = "Insert into MucDichSuDung(MSXa, MSChu, DienTich, SoHieuToBanDo, SoThuTuThua, MucDichSuDung, MaLoaiDat, "
                         + " MucDichSuDungGCN,  MucDichSuDungQuyHoach,  MucDichSuDungChiTiet, HanSuDung, NguonGoc, MucDichChinh, SuDungChung ) Values( ";
-                birthYear += "?, ?, ?";
-                birthYear += " , ?, ?";
-                birthYear += ", ?, ?, ?, ?, ?, ?, ?";
-                birthYear += ",  ?";
-                birthYear += ", ?)";
+                sqlText += "?, ?, ?";
+                sqlText += " , ?, ?";
+                sqlText += ", ?, ?, ?, ?, ?, ?, ?";
+                sqlText += ",  ?";
+                sqlText += ", ?)";
                 object ldd;
                 object maLdd;
                 // With no original land type given, fixed default codes are used for both the type
@@ -450,7 +450,7 @@ namespace LIS
                 }
                 // The arguments bind in this order to the placeholders of the insert above, so any
                 // change to the column list must be matched here.
-                ExecuteWithParameters(birthYear, GlobalDefining.strMaXa, ownerCode, dblDienTich, mapNumber, parcelNumber,
+                ExecuteWithParameters(sqlText, GlobalDefining.strMaXa, ownerCode, dblDienTich, mapNumber, parcelNumber,
                     ldd, maLdd, mdsd, maLoaiDat, hanSuDung, mdCapGiay, htSuDung, blSuDungRieng, blSuDung);
             }
         }
@@ -475,21 +475,21 @@ namespace LIS
                 // The remainder goes into the second slot's area box and into that slot's row,
                 // found by the id in purposeNumber2TextBox.
                 purpose2AreaTextBox.Text = dblTmp.ToString();
-                birthYear = "update MucDichSuDung set DienTich = ? Where MSMucDichSuDung = ?";
-                birthYear += " and MSXa = ?";
-                bool blResult = ExecuteWithParameters(birthYear, dblTmp, purposeNumber2TextBox.Text, GlobalDefining.strMaXa);
-                birthYear = "Update ThuaDat set Ma_MDSD = ? ";
-                birthYear += " Where SH_BD = ? and Ma_Thua = ?";
-                birthYear += " and Ma_Xa = ?";
+                sqlText = "update MucDichSuDung set DienTich = ? Where MSMucDichSuDung = ?";
+                sqlText += " and MSXa = ?";
+                bool blResult = ExecuteWithParameters(sqlText, dblTmp, purposeNumber2TextBox.Text, GlobalDefining.strMaXa);
+                sqlText = "Update ThuaDat set Ma_MDSD = ? ";
+                sqlText += " Where SH_BD = ? and Ma_Thua = ?";
+                sqlText += " and Ma_Xa = ?";
                 // The parcel's purpose code becomes the first and second slot types joined by "+",
                 // for example "X+Y".
-                bool b4 = ExecuteWithParameters(birthYear, purposeCodeTextBox.Text + "+" + purpose2ComboBox.Text, mapSheetBox.Text, parcelCodeTextBox.Text, GlobalDefining.strMaXa);
+                bool b4 = ExecuteWithParameters(sqlText, purposeCodeTextBox.Text + "+" + purpose2ComboBox.Text, mapSheetBox.Text, parcelCodeTextBox.Text, GlobalDefining.strMaXa);
             }
             // The third slot's row is deleted on every split, whether or not the remainder was
             // written.
-            birthYear = "Delete from MucDichSuDung Where MSMucDichSuDung = ?";
-            birthYear += " and MSXa = ?";
-            ExecuteWithParameters(birthYear, purposeNumber1TextBox.Text, GlobalDefining.strMaXa);
+            sqlText = "Delete from MucDichSuDung Where MSMucDichSuDung = ?";
+            sqlText += " and MSXa = ?";
+            ExecuteWithParameters(sqlText, purposeNumber1TextBox.Text, GlobalDefining.strMaXa);
             LoadParcels();
         }
     }

@@ -27,44 +27,44 @@ namespace LIS
             dDienTichTho2 = Math.Round(dDienTichTho2, 1);
             dDienTichDat2 = Math.Round(dDienTichDat2, 1);
             dDienTichPhapLy2 = Math.Round(dDienTichPhapLy2, 1);
-            birthYear = @"Update ThuaDat Set Dien_Tich = '" + dDienTich + "'";
-            birthYear += ", DienTichPhapLy = " + dDienTichPhapLy2.ToString(CultureInfo.InvariantCulture);
-            birthYear += ", Ma_Thua = " + long.Parse(parcelCodeTextBox.Text.Trim()).ToString();
+            sqlText = @"Update ThuaDat Set Dien_Tich = '" + dDienTich + "'";
+            sqlText += ", DienTichPhapLy = " + dDienTichPhapLy2.ToString(CultureInfo.InvariantCulture);
+            sqlText += ", Ma_Thua = " + long.Parse(parcelCodeTextBox.Text.Trim()).ToString();
 
             if (parcelPlaceNameComboBox.Text != "")
             {
-                birthYear += ",  Dia_Danh = '" + parcelPlaceNameComboBox.Text.Replace("'", "''") + "'";
+                sqlText += ",  Dia_Danh = '" + parcelPlaceNameComboBox.Text.Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ",  Dia_Danh = null ";
+                sqlText += ",  Dia_Danh = null ";
 
             }
             if (purposeCodeTextBox.Text.Trim() != "")
             {
-                birthYear += ", Ma_MDSD = '" + BuildLandTypeLabel() + "'";
-                birthYear += ", Ma_LD = '" + BuildLandTypeCodes() + "'";
+                sqlText += ", Ma_MDSD = '" + BuildLandTypeLabel() + "'";
+                sqlText += ", Ma_LD = '" + BuildLandTypeCodes() + "'";
             }
             else
             {
-                birthYear += ", Ma_MDSD = 'BCS', Ma_LD = '55'  ";
+                sqlText += ", Ma_MDSD = 'BCS', Ma_LD = '55'  ";
             }
             if (certUseBoxOne.Text.Trim() != "")
             {
-                birthYear += ", MDSDKiemKe = '" + BuildSecondaryLandTypeText() + "'";
+                sqlText += ", MDSDKiemKe = '" + BuildSecondaryLandTypeText() + "'";
             }
             else
             {
-                birthYear += ", MDSDKiemKe = null ";
+                sqlText += ", MDSDKiemKe = null ";
 
             }
             if (plannedPurposeTextBox.Text.Trim() != "")
             {
-                birthYear += ", MDSDQuyHoach = '" + BuildTertiaryLandTypeText() + "'";
+                sqlText += ", MDSDQuyHoach = '" + BuildTertiaryLandTypeText() + "'";
             }
             else
             {
-                birthYear += ", MDSDQuyHoach = null ";
+                sqlText += ", MDSDQuyHoach = null ";
 
             }
             if (!purpose2GroupBox.Visible)
@@ -72,125 +72,125 @@ namespace LIS
                 //Mục đích sử dụng chi tiết
                 if (detailedPurposeTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", MDSDChiTiet = '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", MDSDChiTiet = '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", MDSDChiTiet = null ";
+                    sqlText += ", MDSDChiTiet = null ";
 
                 }
 
-                birthYear += ",  MDSDDatO = null ";
-                birthYear += ",  MDSDChiTiet2 = null ";
+                sqlText += ",  MDSDDatO = null ";
+                sqlText += ",  MDSDChiTiet2 = null ";
 
 
                 if (usePeriodTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", HanSuDung = '" + usePeriodTextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ", HanSuDung = '" + usePeriodTextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", HanSuDung = null";
+                    sqlText += ", HanSuDung = null";
 
                 }
                 if (landUseOriginTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", NguonGoc = '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", NguonGoc = '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", NguonGoc = null";
+                    sqlText += ", NguonGoc = null";
 
                 }
                 if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",  NguonGocTat = '" + originCodeTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",  NguonGocTat = '" + originCodeTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ",  NguonGocTat = null ";
+                    sqlText += ",  NguonGocTat = null ";
 
                 }
-                birthYear += ",  NguonGocDatO = null ";
-                birthYear += ",  NguonGocTat2 = null ";
-                birthYear += ",  HanSuDungDatO = null ";
-                birthYear += ",  HanSuDung2 = null ";
-                birthYear += ",  DienTich2 = null ";
+                sqlText += ",  NguonGocDatO = null ";
+                sqlText += ",  NguonGocTat2 = null ";
+                sqlText += ",  HanSuDungDatO = null ";
+                sqlText += ",  HanSuDung2 = null ";
+                sqlText += ",  DienTich2 = null ";
             }
             else
             {
                 //Mục đích sử dụng chi tiết
                 if (detailedPurposeTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", MDSDDatO = '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", MDSDDatO = '" + detailedPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", MDSDDatO = null ";
+                    sqlText += ", MDSDDatO = null ";
 
                 }
                 if (detailedPurpose2TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", MDSDChiTiet = '" + detailedPurpose2TextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", MDSDChiTiet = '" + detailedPurpose2TextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", MDSDChiTiet = null ";
+                    sqlText += ", MDSDChiTiet = null ";
 
                 }
 
                 if (detailedPurpose3TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", MDSDChiTiet2 = '" + detailedPurpose3TextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", MDSDChiTiet2 = '" + detailedPurpose3TextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", MDSDChiTiet2 = null ";
+                    sqlText += ", MDSDChiTiet2 = null ";
                 }
 
                 if (landUseOriginTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", NguonGoc = '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ", NguonGoc = '" + landUseOriginTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", NguonGoc = null";
+                    sqlText += ", NguonGoc = null";
 
                 }
                 if (originCodeTextBox.Text != "")
                 {
-                    birthYear += ",  NguonGocDatO = '" + originCodeTextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ",  NguonGocDatO = '" + originCodeTextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ",  NguonGocDatO = null ";
+                    sqlText += ",  NguonGocDatO = null ";
 
                 }
                 if (origin2ComboBox.Text != "")
                 {
-                    birthYear += ",  NguonGocTat = '" + origin2ComboBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",  NguonGocTat = '" + origin2ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ",  NguonGocTat = null ";
+                    sqlText += ",  NguonGocTat = null ";
 
                 }
                 if (origin3ComboBox.Text != "")
                 {
-                    birthYear += ",  NguonGocTat2 = '" + origin3ComboBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",  NguonGocTat2 = '" + origin3ComboBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ",  NguonGocTat2 = null ";
+                    sqlText += ",  NguonGocTat2 = null ";
 
                 }
                 if (usePeriodTextBox.Text != "")
                 {
-                    birthYear += ",  HanSuDungDatO = '" + usePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
+                    sqlText += ",  HanSuDungDatO = '" + usePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ",  HanSuDungDatO = null ";
+                    sqlText += ",  HanSuDungDatO = null ";
 
                 }
 
@@ -198,259 +198,259 @@ namespace LIS
 
                 if (usePeriod2TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", HanSuDung = '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ", HanSuDung = '" + usePeriod2TextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", HanSuDung = null";
+                    sqlText += ", HanSuDung = null";
 
                 }
                 if (usePeriod3TextBox.Text.Trim() != "")
                 {
-                    birthYear += ", HanSuDung2 = '" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
+                    sqlText += ", HanSuDung2 = '" + usePeriod3TextBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
-                    birthYear += ", HanSuDung2 = null";
+                    sqlText += ", HanSuDung2 = null";
                 }
                 if (purpose1AreaTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", DienTichTho = " + dDienTichTho.ToString(CultureInfo.InvariantCulture) + " ";
+                    sqlText += ", DienTichTho = " + dDienTichTho.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
-                    birthYear += ", DienTichTho = null";
+                    sqlText += ", DienTichTho = null";
                 }
 
                 if (purpose3AreaTextBox.Text.Trim() != "")
                 {
-                    birthYear += ", DienTich2 = " + dDienTichDat2.ToString(CultureInfo.InvariantCulture) + " ";
+                    sqlText += ", DienTich2 = " + dDienTichDat2.ToString(CultureInfo.InvariantCulture) + " ";
                 }
                 else
                 {
-                    birthYear += ", DienTich2 = null";
+                    sqlText += ", DienTich2 = null";
                 }
             }
             if (oldPurposeTextBox.Text.Trim() != "")
             {
-                birthYear += ", MDSDCu = '" + oldPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", MDSDCu = '" + oldPurposeTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", MDSDCu = null";
+                sqlText += ", MDSDCu = null";
 
             }
             if (oldMapSheetTextBox.Text.Trim() != "")
             {
-                birthYear += ", ToCu = '" + oldMapSheetTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ToCu = '" + oldMapSheetTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ToCu = null";
+                sqlText += ", ToCu = null";
 
             }
             if (oldParcelTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThuaCu = '" + oldParcelTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ThuaCu = '" + oldParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ThuaCu = null";
+                sqlText += ", ThuaCu = null";
 
             }
             if (parcelNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThuaSo = '" + parcelNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ThuaSo = '" + parcelNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ThuaSo = null";
+                sqlText += ", ThuaSo = null";
 
             }
             if (oldAreaTextBox.Text.Trim() != "")
             {
-                birthYear += ", DienTichCu = '" + oldAreaTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", DienTichCu = '" + oldAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DienTichCu = null";
+                sqlText += ", DienTichCu = null";
             }
             if (oldOwnerTextBox.Text.Trim() != "")
             {
-                birthYear += ", NguoiSDCu = '" + oldOwnerTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NguoiSDCu = '" + oldOwnerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NguoiSDCu = null";
+                sqlText += ", NguoiSDCu = null";
             }
             if (oldLandAddressTextBox.Text.Trim() != "")
             {
-                birthYear += ", DiaChiCu = '" + oldLandAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", DiaChiCu = '" + oldLandAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DiaChiCu = null";
+                sqlText += ", DiaChiCu = null";
             }
 
             if (oldOwnerAddressTextBox.Text.Trim() != "")
             {
 
-                birthYear += ", DiaChiChuCu = '" + oldOwnerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", DiaChiChuCu = '" + oldOwnerAddressTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DiaChiChuCu = null";
+                sqlText += ", DiaChiChuCu = null";
             }
             if (originPapersTextBox.Text.Trim() != "")
             {
-                birthYear += ", GiayToVeNguonGoc = '" + originPapersTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", GiayToVeNguonGoc = '" + originPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", GiayToVeNguonGoc = null";
+                sqlText += ", GiayToVeNguonGoc = null";
             }
             if (useRightLimitTextBox.Text.Trim() != "")
             {
-                birthYear += ", HanCheQSDD = '" + useRightLimitTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", HanCheQSDD = '" + useRightLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", HanCheQSDD = null";
+                sqlText += ", HanCheQSDD = null";
 
             }
             if (adjacentLimitTextBox.Text.Trim() != "")
             {
-                birthYear += ", HanCheQSDThuaLienKe = '" + adjacentLimitTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", HanCheQSDThuaLienKe = '" + adjacentLimitTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", HanCheQSDThuaLienKe = null";
+                sqlText += ", HanCheQSDThuaLienKe = null";
 
             }
             if (oldSerialNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoPhatHanhCu = '" + oldSerialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", SoPhatHanhCu = '" + oldSerialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", SoPhatHanhCu = null";
+                sqlText += ", SoPhatHanhCu = null";
             }
             if (oldRegisterNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoVaoSoGCNCu = '" + oldRegisterNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", SoVaoSoGCNCu = '" + oldRegisterNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", SoVaoSoGCNCu = null";
+                sqlText += ", SoVaoSoGCNCu = null";
             }
             if (oldIssueDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayCapCu = '" + oldIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NgayCapCu = '" + oldIssueDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
 
-                birthYear += ", NgayCapCu = null";
+                sqlText += ", NgayCapCu = null";
             }
             if (oldIssuerTextBox.Text.Trim() != "")
             {
 
-                birthYear += ", CoQuanCapCu = '" + oldIssuerTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", CoQuanCapCu = '" + oldIssuerTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", CoQuanCapCu = null";
+                sqlText += ", CoQuanCapCu = null";
             }
             if (oldMapYearTextBox.Text.Trim() != "")
             {
-                birthYear += ", NamThanhLapBDCu = '" + oldMapYearTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NamThanhLapBDCu = '" + oldMapYearTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NamThanhLapBDCu = null";
+                sqlText += ", NamThanhLapBDCu = null";
 
             }
 
             //Nọi dung cần BS
             if (changeReasonTextBox.Text.Trim() != "")
             {
-                birthYear += ", LyDo = '" + changeReasonTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", LyDo = '" + changeReasonTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", LyDo = null";
+                sqlText += ", LyDo = null";
             }
             //Noi dung chua du dieu kien
             if (notEligibleTextBox.Text.Trim() != "")
             {
-                birthYear += ", ChuaDuDieuKien = '" + notEligibleTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ChuaDuDieuKien = '" + notEligibleTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ChuaDuDieuKien = null";
+                sqlText += ", ChuaDuDieuKien = null";
             }
 
             //Giay to kem theo
             if (attachedPapersTextBox.Text.Trim() != "")
             {
-                birthYear += ", GiayToKemTheo = '" + attachedPapersTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", GiayToKemTheo = '" + attachedPapersTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", GiayToKemTheo = null";
+                sqlText += ", GiayToKemTheo = null";
 
             }
             if (changeHistoryTextBox.Text.Trim() != "")
             {
-                birthYear += ", QuaTrinhThayDoi = '" + changeHistoryTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", QuaTrinhThayDoi = '" + changeHistoryTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", QuaTrinhThayDoi = null";
+                sqlText += ", QuaTrinhThayDoi = null";
             }
 
 
 
             if (serialNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoPhatHanhGCN = '" + serialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", SoPhatHanhGCN = '" + serialNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", SoPhatHanhGCN = null";
+                sqlText += ", SoPhatHanhGCN = null";
             }
             if (firstRegistrationDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayDangKyLanDau = '" + firstRegistrationDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NgayDangKyLanDau = '" + firstRegistrationDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NgayDangKyLanDau = null";
+                sqlText += ", NgayDangKyLanDau = null";
 
             }
             if (certificateDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayCapGCN = '" + certificateDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NgayCapGCN = '" + certificateDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NgayCapGCN = null";
+                sqlText += ", NgayCapGCN = null";
             }
             if (registerDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", NgayVaoSoDiaChinh = '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NgayVaoSoDiaChinh = '" + registerDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NgayVaoSoDiaChinh = null";
+                sqlText += ", NgayVaoSoDiaChinh = null";
             }
             if (certificateNumberTextBox.Text.Trim() != "")
             {
-                birthYear += ", SoGCN = '" + certificateNumberTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", SoGCN = '" + certificateNumberTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", SoGCN = null";
+                sqlText += ", SoGCN = null";
             }
             if (originalFileNumberTextBox.Text.Trim() != "")
             {
@@ -459,116 +459,116 @@ namespace LIS
                 bool blnChk_hsg = long.TryParse(originalFileNumberTextBox.Text.Trim(), out sohosogoc);
                 if (sohosogoc != 0)
                 {
-                    birthYear += ", SoHoSoGoc = '" + originalFileNumberTextBox.Text.Trim() + "'";
+                    sqlText += ", SoHoSoGoc = '" + originalFileNumberTextBox.Text.Trim() + "'";
                 }
                 else
                 {
-                    birthYear += ", SoHoSoGoc = null";
+                    sqlText += ", SoHoSoGoc = null";
                 }
             }
             else
             {
-                birthYear += ", SoHoSoGoc = null";
+                sqlText += ", SoHoSoGoc = null";
             }
             if (parcelNoteTextBox.Text.Trim() != "")
             {
-                birthYear += ", GhiChu = '" + parcelNoteTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", GhiChu = '" + parcelNoteTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", GhiChu = null";
+                sqlText += ", GhiChu = null";
             }
             if (changeDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThoiDiemBienDong = '" + changeDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ThoiDiemBienDong = '" + changeDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ThoiDiemBienDong = null";
+                sqlText += ", ThoiDiemBienDong = null";
             }
             if (useStartDateTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThoiDiemSuDungDat = '" + useStartDateTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ThoiDiemSuDungDat = '" + useStartDateTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ThoiDiemSuDungDat = null";
+                sqlText += ", ThoiDiemSuDungDat = null";
             }
             if (oldResidentialAreaTextBox.Text.Trim() != "")
             {
-                birthYear += ", DienTichThoCu = '" + oldResidentialAreaTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", DienTichThoCu = '" + oldResidentialAreaTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", DienTichThoCu = null";
+                sqlText += ", DienTichThoCu = null";
             }
             if (oldUsePeriodTextBox.Text.Trim() != "")
             {
-                birthYear += ", HanSuDungCu = '" + oldUsePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", HanSuDungCu = '" + oldUsePeriodTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", HanSuDungCu = null";
+                sqlText += ", HanSuDungCu = null";
             }
             if (partAreaTransferTextBox.Text.Trim() != "")
             {
-                birthYear += ", ChuyenMotPhanDT = '" + partAreaTransferTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ChuyenMotPhanDT = '" + partAreaTransferTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ChuyenMotPhanDT = null";
+                sqlText += ", ChuyenMotPhanDT = null";
             }
             if (splitFromParcelTextBox.Text.Trim() != "")
             {
-                birthYear += ", ThuaCuTach = '" + splitFromParcelTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", ThuaCuTach = '" + splitFromParcelTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", ThuaCuTach = null";
+                sqlText += ", ThuaCuTach = null";
             }
             if (legalBasisTextBox.Text.Trim() != "")
             {
-                birthYear += ", CanCuPhapLy = '" + legalBasisTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", CanCuPhapLy = '" + legalBasisTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", CanCuPhapLy = null";
+                sqlText += ", CanCuPhapLy = null";
             }
             if (financialDutyTextBox.Text.Trim() != "")
             {
-                birthYear += ", NghiaVuTaiChinh = '" + financialDutyTextBox.Text.Trim().Replace("'", "''") + "'";
+                sqlText += ", NghiaVuTaiChinh = '" + financialDutyTextBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", NghiaVuTaiChinh = null";
+                sqlText += ", NghiaVuTaiChinh = null";
             }
 
             if (certificateTypeComboBox.Text != "")
             {
-                birthYear += ", MSLoaiGCN = '" + certificateTypeComboBox.SelectedValue + "'";
+                sqlText += ", MSLoaiGCN = '" + certificateTypeComboBox.SelectedValue + "'";
             }
             else
             {
-                birthYear += ", MSLoaiGCN = '11'";
+                sqlText += ", MSLoaiGCN = '11'";
             }
 
             if (certificateIssuerComboBox.Text != "")
             {
-                birthYear += ", NoiCapGCN = '" + certificateIssuerComboBox.Text.Replace("'", "''") + "'";
+                sqlText += ", NoiCapGCN = '" + certificateIssuerComboBox.Text.Replace("'", "''") + "'";
                 if (certificateIssuerComboBox.Text == "CH")
                 {
-                    birthYear += ", DonViCap = 0 ";
+                    sqlText += ", DonViCap = 0 ";
                 }
                 else
                 {
                     if (certificateIssuerComboBox.Text == "CT")
                     {
-                        birthYear += ", DonViCap = 1 ";
+                        sqlText += ", DonViCap = 1 ";
 
                     }
                     else
                     {
-                        birthYear += ", DonViCap = 2 ";
+                        sqlText += ", DonViCap = 2 ";
 
                     }
                 }
@@ -576,7 +576,7 @@ namespace LIS
             }
             else
             {
-                birthYear += ", NoiCapGCN = null ";
+                sqlText += ", NoiCapGCN = null ";
             }
 
             if (barcodeTextBox.Text.Trim() != "")
@@ -585,16 +585,16 @@ namespace LIS
                 bool blnChk_MaVach = long.TryParse(barcodeTextBox.Text.Trim(), out txtMaVachtam);
                 if (txtMaVachtam != 0)
                 {
-                    birthYear += ", MaVach = '" + barcodeTextBox.Text.Trim() + "'";
+                    sqlText += ", MaVach = '" + barcodeTextBox.Text.Trim() + "'";
                 }
                 else
                 {
-                    birthYear += ", MaVach = null";
+                    sqlText += ", MaVach = null";
                 }
             }
             else
             {
-                birthYear += ", MaVach = null";
+                sqlText += ", MaVach = null";
             }
 
 
@@ -605,42 +605,42 @@ namespace LIS
                 bool blnChk_MaVachCu = long.TryParse(oldBarcodeTextBox.Text.Trim(), out txtMaVachCutam);
                 if (txtMaVachCutam != 0)
                 {
-                    birthYear += ", MaVachCu = '" + oldBarcodeTextBox.Text.Trim() + "'";
+                    sqlText += ", MaVachCu = '" + oldBarcodeTextBox.Text.Trim() + "'";
                 }
                 else
                 {
-                    birthYear += ", MaVachCu = null";
+                    sqlText += ", MaVachCu = null";
                 }
             }
             else
             {
-                birthYear += ", MaVachCu = null";
+                sqlText += ", MaVachCu = null";
             }
 
-            birthYear += ", DuDieuKienCapGiay = " + eligibleCheckBox.Checked.ToString();
-            birthYear += ", DaDangKy = " + registeredCheckBox.Checked.ToString();
-            birthYear += ", KhuDanCu = " + residentialAreaCheckBox.Checked.ToString();
+            sqlText += ", DuDieuKienCapGiay = " + eligibleCheckBox.Checked.ToString();
+            sqlText += ", DaDangKy = " + registeredCheckBox.Checked.ToString();
+            sqlText += ", KhuDanCu = " + residentialAreaCheckBox.Checked.ToString();
 
             if (splitMergeCheckBox.Checked)
-                birthYear += ", TachHop = 1 ";
+                sqlText += ", TachHop = 1 ";
             else
-                birthYear += ", TachHop = 0 ";
+                sqlText += ", TachHop = 0 ";
 
             if (changeSymbolTextBox.Text != "")
             {
-                birthYear += ", KyHieuBienDong = '" + changeSymbolTextBox.Text.Replace("'", "''") + "'";
+                sqlText += ", KyHieuBienDong = '" + changeSymbolTextBox.Text.Replace("'", "''") + "'";
             }
             else
             {
-                birthYear += ", KyHieuBienDong = null ";
+                sqlText += ", KyHieuBienDong = null ";
             }
 
-            birthYear += ", SuDungChung = '" + BuildCheckFlags() + "'";
-            birthYear += ", MucDichChinh = '" + BuildCheckFlagsAlt() + "'";
-            birthYear += ", HinhThucSoHuu = " + ownershipFormComboBox.SelectedValue.ToString();
-            birthYear += ", LoaiDon = " + applicationTypeComboBox.SelectedValue.ToString();
-            birthYear += @"  Where ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
-            return birthYear;
+            sqlText += ", SuDungChung = '" + BuildCheckFlags() + "'";
+            sqlText += ", MucDichChinh = '" + BuildCheckFlagsAlt() + "'";
+            sqlText += ", HinhThucSoHuu = " + ownershipFormComboBox.SelectedValue.ToString();
+            sqlText += ", LoaiDon = " + applicationTypeComboBox.SelectedValue.ToString();
+            sqlText += @"  Where ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
+            return sqlText;
         }
     }
 }

@@ -59,55 +59,55 @@ namespace LIS
 
         private string BuildUpdateBuildingQuery()
         {
-            birthYear = "Update ThuaDat Set ";
-            birthYear += "  DienTichXayDung = " + QuoteOrNull(buildingArea.Text.Trim());
-            birthYear += ",  DiaChiNha = " + QuoteOrNull(houseAddress.Text);
-            birthYear += ",  DienTichSan = " + QuoteOrNull(floorArea.Text.Trim());
-            birthYear += ",  SoTang = " + QuoteOrNull(floorCount.Text.Trim());
-            birthYear += ",  HinhThucSoHuuChung = " + QuoteOrNull(sharedOwnershipForm.Text.Trim());
-            birthYear += ",  HinhThucSoHuuRieng = " + QuoteOrNull(privateOwnershipForm.Text.Trim());
-            birthYear += ",  KetCau = " + QuoteOrNull(structureCombo.Text.Trim());
-            birthYear += ",  LoaiNha = " + QuoteOrNull(houseTypeCombo.Text.Trim());
-            birthYear += ",  CapHang = " + QuoteOrNull(gradeBox.Text.Trim());
-            birthYear += ",  NamHoanThanhXayDung = " + QuoteOrNull(completionYear.Text.Trim());
-            birthYear += ", ThoiHanSoHuu = " + QuoteOrNull(ownershipTerm.Text.Trim());
-            birthYear += ",  DienTichXayDungCu = " + QuoteOrNull(oldBuildingArea.Text.Trim());
-            birthYear += ",  DiaChiNhaCu = " + QuoteOrNull(oldHouseAddress.Text);
-            birthYear += ",  DienTichSanCu = " + QuoteOrNull(oldFloorArea.Text.Trim());
-            birthYear += ",  SoTangCu = " + QuoteOrNull(oldFloorCount.Text.Trim());
-            birthYear += ",  HinhThucSoHuuChungCu = " + QuoteOrNull(oldSharedOwnershipForm.Text.Trim());
-            birthYear += ",  HinhThucSoHuuRiengCu = " + QuoteOrNull(oldPrivateOwnershipForm.Text.Trim());
-            birthYear += ",  KetCauCu = " + QuoteOrNull(oldStructureCombo.Text.Trim());
-            birthYear += ",  LoaiNhaCu = " + QuoteOrNull(oldHouseTypeCombo.Text.Trim());
-            birthYear += ",  CapHangCu = " + QuoteOrNull(oldGradeBox.Text.Trim());
-            birthYear += ",  NamHoanThanhXayDungCu = " + QuoteOrNull(oldCompletionYear.Text.Trim());
-            birthYear += ", ThoiHanSoHuuCu = " + QuoteOrNull(oldOwnershipTerm.Text.Trim());
-            birthYear += "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
-            return birthYear;
+            sqlText = "Update ThuaDat Set ";
+            sqlText += "  DienTichXayDung = " + QuoteOrNull(buildingArea.Text.Trim());
+            sqlText += ",  DiaChiNha = " + QuoteOrNull(houseAddress.Text);
+            sqlText += ",  DienTichSan = " + QuoteOrNull(floorArea.Text.Trim());
+            sqlText += ",  SoTang = " + QuoteOrNull(floorCount.Text.Trim());
+            sqlText += ",  HinhThucSoHuuChung = " + QuoteOrNull(sharedOwnershipForm.Text.Trim());
+            sqlText += ",  HinhThucSoHuuRieng = " + QuoteOrNull(privateOwnershipForm.Text.Trim());
+            sqlText += ",  KetCau = " + QuoteOrNull(structureCombo.Text.Trim());
+            sqlText += ",  LoaiNha = " + QuoteOrNull(houseTypeCombo.Text.Trim());
+            sqlText += ",  CapHang = " + QuoteOrNull(gradeBox.Text.Trim());
+            sqlText += ",  NamHoanThanhXayDung = " + QuoteOrNull(completionYear.Text.Trim());
+            sqlText += ", ThoiHanSoHuu = " + QuoteOrNull(ownershipTerm.Text.Trim());
+            sqlText += ",  DienTichXayDungCu = " + QuoteOrNull(oldBuildingArea.Text.Trim());
+            sqlText += ",  DiaChiNhaCu = " + QuoteOrNull(oldHouseAddress.Text);
+            sqlText += ",  DienTichSanCu = " + QuoteOrNull(oldFloorArea.Text.Trim());
+            sqlText += ",  SoTangCu = " + QuoteOrNull(oldFloorCount.Text.Trim());
+            sqlText += ",  HinhThucSoHuuChungCu = " + QuoteOrNull(oldSharedOwnershipForm.Text.Trim());
+            sqlText += ",  HinhThucSoHuuRiengCu = " + QuoteOrNull(oldPrivateOwnershipForm.Text.Trim());
+            sqlText += ",  KetCauCu = " + QuoteOrNull(oldStructureCombo.Text.Trim());
+            sqlText += ",  LoaiNhaCu = " + QuoteOrNull(oldHouseTypeCombo.Text.Trim());
+            sqlText += ",  CapHangCu = " + QuoteOrNull(oldGradeBox.Text.Trim());
+            sqlText += ",  NamHoanThanhXayDungCu = " + QuoteOrNull(oldCompletionYear.Text.Trim());
+            sqlText += ", ThoiHanSoHuuCu = " + QuoteOrNull(oldOwnershipTerm.Text.Trim());
+            sqlText += "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
+            return sqlText;
         }
 
         private string BuildUpdateForestQuery()
         {
-            birthYear = "Update ThuaDat Set ";
-            birthYear += "  DienTichCoRung = " + QuoteOrNull(forestArea.Text.Trim());
-            birthYear += ",  DienTichRungChung = " + QuoteOrNull(sharedForestArea.Text.Trim());
-            birthYear += ",  DienTichRungRieng = " + QuoteOrNull(privateForestArea.Text.Trim());
-            birthYear += ",  ThoiHanSoHuuRung = " + QuoteOrNull(forestOwnershipTerm.Text.Trim());
-            birthYear += ",  MSTrangThaiRung = " + QuoteOrNull(forestStatusCode.Text.Trim());
-            birthYear += ",  HoSoGiaoRung = " + QuoteOrNull(forestAssignmentRecord.Text.Trim());
-            birthYear += ",  NguonVonTrongRung = " + QuoteOrNull(forestFundSource.Text.Trim());
-            birthYear += ",  ThongTinRungTrenGCNCu = " + QuoteOrNull(forestCertInfoOld.Text.Trim());
-            birthYear += ",  ThongTinRungCoThayDoi = " + QuoteOrNull(forestChangeInfo.Text.Trim());
-            birthYear += ",  TuTrongRung = " + (forestSelfFundedCheck.Checked ? "1 " : "0 ");
-            birthYear += ",  NhaNuocGiaoKTT = " + (stateAllocatedCheck.Checked ? "1 " : "0 ");
-            birthYear += ",  NhanChuyenQuyen = " + (forestTransferredCheck.Checked ? "1 " : "0 ");
-            birthYear += ",  DienTichCoCay = " + QuoteOrNull(treeAreaTextBox.Text.Trim());
-            birthYear += ",  LoaiCayGanVoiDat = " + QuoteOrNull(treeTypeTextBox.Text.Trim());
-            birthYear += ",  NguonGocTaoLapCay = " + QuoteOrNull(treeOriginTextBox.Text.Trim());
-            birthYear += ",  ThongTinCayTrenGCNCu = " + QuoteOrNull(oldCertTreeTextBox.Text.Trim());
-            birthYear += ",  ThongTinCayCoThayDoi = " + QuoteOrNull(treeChangeTextBox.Text.Trim());
-            birthYear += "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
-            return birthYear;
+            sqlText = "Update ThuaDat Set ";
+            sqlText += "  DienTichCoRung = " + QuoteOrNull(forestArea.Text.Trim());
+            sqlText += ",  DienTichRungChung = " + QuoteOrNull(sharedForestArea.Text.Trim());
+            sqlText += ",  DienTichRungRieng = " + QuoteOrNull(privateForestArea.Text.Trim());
+            sqlText += ",  ThoiHanSoHuuRung = " + QuoteOrNull(forestOwnershipTerm.Text.Trim());
+            sqlText += ",  MSTrangThaiRung = " + QuoteOrNull(forestStatusCode.Text.Trim());
+            sqlText += ",  HoSoGiaoRung = " + QuoteOrNull(forestAssignmentRecord.Text.Trim());
+            sqlText += ",  NguonVonTrongRung = " + QuoteOrNull(forestFundSource.Text.Trim());
+            sqlText += ",  ThongTinRungTrenGCNCu = " + QuoteOrNull(forestCertInfoOld.Text.Trim());
+            sqlText += ",  ThongTinRungCoThayDoi = " + QuoteOrNull(forestChangeInfo.Text.Trim());
+            sqlText += ",  TuTrongRung = " + (forestSelfFundedCheck.Checked ? "1 " : "0 ");
+            sqlText += ",  NhaNuocGiaoKTT = " + (stateAllocatedCheck.Checked ? "1 " : "0 ");
+            sqlText += ",  NhanChuyenQuyen = " + (forestTransferredCheck.Checked ? "1 " : "0 ");
+            sqlText += ",  DienTichCoCay = " + QuoteOrNull(treeAreaTextBox.Text.Trim());
+            sqlText += ",  LoaiCayGanVoiDat = " + QuoteOrNull(treeTypeTextBox.Text.Trim());
+            sqlText += ",  NguonGocTaoLapCay = " + QuoteOrNull(treeOriginTextBox.Text.Trim());
+            sqlText += ",  ThongTinCayTrenGCNCu = " + QuoteOrNull(oldCertTreeTextBox.Text.Trim());
+            sqlText += ",  ThongTinCayCoThayDoi = " + QuoteOrNull(treeChangeTextBox.Text.Trim());
+            sqlText += "  Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;
+            return sqlText;
         }
     }
 }

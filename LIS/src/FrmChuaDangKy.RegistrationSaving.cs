@@ -71,15 +71,15 @@ namespace LIS
 
                         // The parcel is matched on map sheet, parcel number and the current
                         // commune code.
-                        birthYear = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(purposeCodeTextBox.Text) + "' ";
-                        birthYear = birthYear + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(parcelCodeTextBox.Text);
-                        birthYear = birthYear + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                        sqlText = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(purposeCodeTextBox.Text) + "' ";
+                        sqlText = sqlText + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(parcelCodeTextBox.Text);
+                        sqlText = sqlText + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                        bool blnNew = processData.DoSQL(birthYear);
+                        bool blnNew = processData.DoSQL(sqlText);
 
-                        birthYear = "update MucDichSuDung set DienTich = " + dblTienSD.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(purposeNumber3TextBox.Text);
-                        birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                        bool blnNew2 = processData.DoSQL(birthYear);
+                        sqlText = "update MucDichSuDung set DienTich = " + dblTienSD.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(purposeNumber3TextBox.Text);
+                        sqlText = sqlText + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+                        bool blnNew2 = processData.DoSQL(sqlText);
                     }
                     else
                     {
@@ -91,15 +91,15 @@ namespace LIS
 
                         // The parcel's use code is stored as a combined value, the first purpose
                         // code and the second joined by "+".
-                        birthYear = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(purposeCodeTextBox.Text) + "+" + EscapeSql(purpose3ComboBox.Text) + "' ";
-                        birthYear = birthYear + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(parcelCodeTextBox.Text);
-                        birthYear = birthYear + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
+                        sqlText = "Update ThuaDat set Ma_MDSD = '" + EscapeSql(purposeCodeTextBox.Text) + "+" + EscapeSql(purpose3ComboBox.Text) + "' ";
+                        sqlText = sqlText + " Where SH_BD = " + SqlNumber(mapSheetBox.Text) + " and Ma_Thua = " + SqlNumber(parcelCodeTextBox.Text);
+                        sqlText = sqlText + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                        bool blnNew = processData.DoSQL(birthYear);
+                        bool blnNew = processData.DoSQL(sqlText);
 
-                        birthYear = "update MucDichSuDung set DienTich = " + dblCLN.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(purposeNumber1TextBox.Text);
-                        birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-                        bool blnNew2 = processData.DoSQL(birthYear);
+                        sqlText = "update MucDichSuDung set DienTich = " + dblCLN.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + SqlNumber(purposeNumber1TextBox.Text);
+                        sqlText = sqlText + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+                        bool blnNew2 = processData.DoSQL(sqlText);
 
                     }
                 }
@@ -108,10 +108,10 @@ namespace LIS
 
             // This runs on every click, whatever the area or visibility, and removes the row whose
             // id is typed in purposeNumber2TextBox.
-            birthYear = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(purposeNumber2TextBox.Text);
-            birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+            sqlText = "Delete from MucDichSuDung Where MSMucDichSuDung = " + SqlNumber(purposeNumber2TextBox.Text);
+            sqlText = sqlText + " and MSXa = '" + GlobalDefining.strMaXa + "'";
 
-            processData.DoSQL(birthYear);
+            processData.DoSQL(sqlText);
    
             // Reloads the parcel list so the grid shows the rows just written.
             LoadParcels();
@@ -120,35 +120,35 @@ namespace LIS
 
         private void InsertRegistration(bool blnMuc, string strSHBD, string strMaThua, string strSoPhatHanh, string strMaVach)
         {
-            birthYear = "Insert into DangKy(MSXa, MSChu, DonDangKy, SoHieuToBanDo, SoThuTuThua, ";
-            birthYear += " SoPhatHanh,  Mavach ) Values( ";
+            sqlText = "Insert into DangKy(MSXa, MSChu, DonDangKy, SoHieuToBanDo, SoThuTuThua, ";
+            sqlText += " SoPhatHanh,  Mavach ) Values( ";
 
             // The application number comes from GetNextRegistrationNumber at the moment the row is
             // built.
-            birthYear = birthYear + "'" + GlobalDefining.strMaXa + "', '" + EscapeSql(ownerCode) + "', " + GetNextRegistrationNumber();
-            birthYear = birthYear + " , " + SqlNumber(strSHBD) + ", " + SqlNumber(strMaThua);
+            sqlText = sqlText + "'" + GlobalDefining.strMaXa + "', '" + EscapeSql(ownerCode) + "', " + GetNextRegistrationNumber();
+            sqlText = sqlText + " , " + SqlNumber(strSHBD) + ", " + SqlNumber(strMaThua);
             // Both an empty string and "0" mean no issue number, and the column is set to NULL.
             if (strSoPhatHanh != "" && strSoPhatHanh != "0")
             {
-                birthYear = birthYear + ", '" + EscapeSql(strSoPhatHanh) + "' ";
+                sqlText = sqlText + ", '" + EscapeSql(strSoPhatHanh) + "' ";
             }
             else
             {
-                 birthYear += ", null ";
+                 sqlText += ", null ";
             }
             // The barcode follows the same rule: "" or "0" is stored as NULL.
             if (strMaVach != "" && strMaVach != "0")
             {
-                birthYear = birthYear + ", '" + EscapeSql(strMaVach) + "' ";
+                sqlText = sqlText + ", '" + EscapeSql(strMaVach) + "' ";
             }
             else
             {
-                birthYear += ", null ";
+                sqlText += ", null ";
             }
            
-            birthYear += " )";
+            sqlText += " )";
 
-            processData.DoSQL(birthYear);
+            processData.DoSQL(sqlText);
         }
 
         private void SaveRegistrationRows()
@@ -196,7 +196,7 @@ namespace LIS
             {
                 // Owner type "1" takes the per-province forms below. Any other value takes the
                 // organisation forms.
-                if (patientName == "1")
+                if (userTypeCode == "1")
                 {
                     if (!coOwnerCheckBox.Checked)
                     {
@@ -306,7 +306,7 @@ namespace LIS
             ReportClass rpt;
             // Same owner-type split as the new-certificate form, but there is no "3" type
             // override.
-            if (patientName == "1")
+            if (userTypeCode == "1")
             {
                 if (!coOwnerCheckBox.Checked)
                 {
@@ -426,10 +426,10 @@ namespace LIS
            
             // The bool is written as the text True or False inside the SQL. This overload also
             // moves the row to the new parcel number.
-            birthYear = "Update DangKy set DangKy = " + blnMuc.ToString() + ", SoThuTuThua = " + SqlNumber(strMaThuaMoi);
+            sqlText = "Update DangKy set DangKy = " + blnMuc.ToString() + ", SoThuTuThua = " + SqlNumber(strMaThuaMoi);
             // An empty issue-number box clears the stored value to NULL.
-            if (serialNumberTextBox.Text.Trim() != "") { birthYear = birthYear + ", SoPhatHanh = '" + EscapeSql(serialNumberTextBox.Text.Trim()) + "'"; }
-            else { birthYear = birthYear + ", SoPhatHanh = null "; }
+            if (serialNumberTextBox.Text.Trim() != "") { sqlText = sqlText + ", SoPhatHanh = '" + EscapeSql(serialNumberTextBox.Text.Trim()) + "'"; }
+            else { sqlText = sqlText + ", SoPhatHanh = null "; }
             if (barcodeTextBox.Text.Trim() != "")
             {
                 long longMaVach = 0;
@@ -437,36 +437,36 @@ namespace LIS
                 // column is set to NULL.
                 bool r = long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
                 if (longMaVach != 0)
-                {birthYear = birthYear + ", MaVach = '" + EscapeSql(barcodeTextBox.Text.Trim()) + "'"; }
-                else { birthYear = birthYear + ", MaVach = null"; }
+                {sqlText = sqlText + ", MaVach = '" + EscapeSql(barcodeTextBox.Text.Trim()) + "'"; }
+                else { sqlText = sqlText + ", MaVach = null"; }
             }
-            else { birthYear = birthYear + ", MaVach = null"; }
-             birthYear = birthYear + " Where SoHieuToBanDo = " + SqlNumber(strSHBD) + " and SoThuTuThua = " + SqlNumber(strMaThua);
-            birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+            else { sqlText = sqlText + ", MaVach = null"; }
+             sqlText = sqlText + " Where SoHieuToBanDo = " + SqlNumber(strSHBD) + " and SoThuTuThua = " + SqlNumber(strMaThua);
+            sqlText = sqlText + " and MSXa = '" + GlobalDefining.strMaXa + "'";
            
-            processData.DoSQL(birthYear);
+            processData.DoSQL(sqlText);
         }
 
         private void UpdateRegistration(Boolean blnMuc, string strSHBD, string strMaThua)
         {
            
-            birthYear = "Update DangKy set DangKy = " + blnMuc.ToString() + " ";
-            if (serialNumberTextBox.Text.Trim() != "") { birthYear = birthYear + ", SoPhatHanh = '" + EscapeSql(serialNumberTextBox.Text.Trim()) + "'"; }
-            else { birthYear = birthYear + ", SoPhatHanh = null "; }
+            sqlText = "Update DangKy set DangKy = " + blnMuc.ToString() + " ";
+            if (serialNumberTextBox.Text.Trim() != "") { sqlText = sqlText + ", SoPhatHanh = '" + EscapeSql(serialNumberTextBox.Text.Trim()) + "'"; }
+            else { sqlText = sqlText + ", SoPhatHanh = null "; }
             if (barcodeTextBox.Text.Trim() != "")
             {
                 long longMaVach = 0;
                 bool r = long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
                 if (longMaVach != 0)
-                { birthYear = birthYear + ", MaVach = '" + longMaVach.ToString() + "'"; }
-                else { birthYear = birthYear + ", MaVach = null"; }
+                { sqlText = sqlText + ", MaVach = '" + longMaVach.ToString() + "'"; }
+                else { sqlText = sqlText + ", MaVach = null"; }
             }
-            else { birthYear = birthYear + ", MaVach = null"; }
+            else { sqlText = sqlText + ", MaVach = null"; }
             // Matches the existing row by map sheet, parcel number and commune. The parcel number
             // is left unchanged here.
-            birthYear = birthYear + " Where SoHieuToBanDo = " + SqlNumber(strSHBD) + " and SoThuTuThua = " + SqlNumber(strMaThua);
-            birthYear = birthYear + " and MSXa = '" + GlobalDefining.strMaXa + "'";
-            processData.DoSQL(birthYear);
+            sqlText = sqlText + " Where SoHieuToBanDo = " + SqlNumber(strSHBD) + " and SoThuTuThua = " + SqlNumber(strMaThua);
+            sqlText = sqlText + " and MSXa = '" + GlobalDefining.strMaXa + "'";
+            processData.DoSQL(sqlText);
            
         }
 

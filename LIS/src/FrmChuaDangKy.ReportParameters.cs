@@ -63,16 +63,16 @@ namespace LIS
                     // integer, the lookup is skipped. The sheet and parcel still appear in the
                     // lists and m still advances, so that row keeps only columns 0 and 1.
                     bool bHopLe = int.TryParse(arrtemp[m, 0], out iToBanDo) & int.TryParse(arrtemp[m, 1], out iThua);
-                    // The SQL text is stored in the birthYear field, which ConnectDB then runs. It
+                    // The SQL text is stored in the sqlText field, which ConnectDB then runs. It
                     // joins ThuaDat to LoaiDat on the use code.
-                    birthYear = " Select Ma_MDSD, Dia_Danh, Dien_Tich, Th_Han, HanSuDung, NguonGoc "
+                    sqlText = " Select Ma_MDSD, Dia_Danh, Dien_Tich, Th_Han, HanSuDung, NguonGoc "
                     + "   From ThuaDat a, LoaiDat b  "
                     + " Where "
                     + " a.Ma_MDSD = b.MDSuDung "
                     + " and SH_BD = " + iToBanDo + " and Ma_Thua = " + iThua;
                     if (m < 6 && bHopLe)
                     {
-                        processData.ConnectDB(birthYear);
+                        processData.ConnectDB(sqlText);
                         if (processData.oDataSet.Tables.Count > 0)
                         {
                             // This counts every lookup that returned a table, even one with no
@@ -240,138 +240,138 @@ namespace LIS
             frm.Show();
         }
         /// <summary>
-        /// This adds the entry-table columns to patientTable. Column names must be unique within a
+        /// This adds the entry-table columns to registrationTable. Column names must be unique within a
         /// DataTable, so calling this twice on the same table throws a DuplicateNameException.
         /// </summary>
         private void DefineTableColumns()
         {
             DataColumn oField;
 
-            oField = patientTable.Columns.Add("MaCSD", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("MaCSD", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("MaXa", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("MaXa", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("TieuDeHoTen1", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("TieuDeHoTen1", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("HoTen1", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("HoTen1", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("ThongTinChu1", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("ThongTinChu1", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("TieuDeHoTen2", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("TieuDeHoTen2", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("HoTen2", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("HoTen2", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("ThongTinChu2", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("ThongTinChu2", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("HoKhau", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("HoKhau", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("DiaChi1", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("DiaChi1", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("DiaChi2", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("DiaChi2", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("TENTC", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("TENTC", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("ToBanDo", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("ToBanDo", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("ThuaSo", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("ThuaSo", System.Type.GetType("System.String"));
 
             // Area columns are typed Double so their values can be summed and formatted as
             // numbers. All other fields, dates included, are stored as strings.
-            oField = patientTable.Columns.Add("DienTich", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DienTich", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DienTichTho", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DienTichTho", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DTSuDungRieng", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DTSuDungRieng", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DTSuDungChung", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DTSuDungChung", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DiaChiDat", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("DiaChiDat", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("MDSuDung", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("MDSuDung", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("HanCheQSD", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("HanCheQSD", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("HanSuDung", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("HanSuDung", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("NguonGoc", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("NguonGoc", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("ToCu", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("ToCu", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("ThuaCu", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("ThuaCu", System.Type.GetType("System.String"));
 
             // The "Cu" columns hold the earlier certificate's details alongside the current ones
             // above.
-            oField = patientTable.Columns.Add("DienTichCu", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DienTichCu", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DienTichThoCu", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DienTichThoCu", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("MDSDCu", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("MDSDCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("SoPhatHanhCu", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("SoPhatHanhCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("SoVaoSoGCNCu", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("SoVaoSoGCNCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("CoQuanCapCu", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("CoQuanCapCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("NgayCapCu", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("NgayCapCu", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("HanSuDungCu", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("HanSuDungCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("TenCongTrinh", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("TenCongTrinh", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("DiaChiNha", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("DiaChiNha", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("DTXayDung", System.Type.GetType("System.Double"));
+            registrationTable.Columns.Add("DTXayDung", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DTSoHuuChung", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DTSoHuuChung", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("DTSoHuuRieng", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DTSoHuuRieng", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("KetCau", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("KetCau", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("CapHang", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("CapHang", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("SoTang", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("SoTang", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("NamHTXayDung", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("NamHTXayDung", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("ThoiHanSoHuu", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("ThoiHanSoHuu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("DienTichCoRung", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DienTichCoRung", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("NguonVonTrongRung", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("NguonVonTrongRung", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("TuTrongRung", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("TuTrongRung", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("NhanChuyenQuyen", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("NhanChuyenQuyen", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("NhaNuocGiaoKTT", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("NhaNuocGiaoKTT", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("ThongTinRungTrenGCNCu", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("ThongTinRungTrenGCNCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("ThongTinRungCoThayDoi", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("ThongTinRungCoThayDoi", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("DienTichCoCay", System.Type.GetType("System.Double"));
+            oField = registrationTable.Columns.Add("DienTichCoCay", System.Type.GetType("System.Double"));
 
-            oField = patientTable.Columns.Add("LoaiCayGanVoiDat", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("LoaiCayGanVoiDat", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("NguonGocTaoLapCay", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("NguonGocTaoLapCay", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("ThongTinCayTrenGCNCu", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("ThongTinCayTrenGCNCu", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("ThongTinCayCoThayDoi", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("ThongTinCayCoThayDoi", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("LyDo", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("LyDo", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("GiayToKemTheo", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("GiayToKemTheo", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("TenXa", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("TenXa", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("TenHuyen", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("TenHuyen", System.Type.GetType("System.String"));
 
-            patientTable.Columns.Add("TenTinh", System.Type.GetType("System.String"));
+            registrationTable.Columns.Add("TenTinh", System.Type.GetType("System.String"));
 
-            oField = patientTable.Columns.Add("NguoiDangKy", System.Type.GetType("System.String"));
+            oField = registrationTable.Columns.Add("NguoiDangKy", System.Type.GetType("System.String"));
         }
     }
 }

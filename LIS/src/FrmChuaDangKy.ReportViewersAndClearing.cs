@@ -191,14 +191,14 @@ namespace LIS
         }
 
         /// <summary>
-        /// Picks the report layout from three things: the record kind (patientName), the
+        /// Picks the report layout from three things: the record kind (userTypeCode), the
         /// coOwnerCheckBox state and the province code. The caption text only matters for some
         /// provinces. Every path assigns rpt before the final ShowReport.
         /// </summary>
         private void PrintFluctuationReport(object sender, EventArgs e)
         {            
             CrystalDecisions.CrystalReports.Engine.ReportClass rpt;
-            if (patientName == "1")
+            if (userTypeCode == "1")
             {
                 if (!coOwnerCheckBox.Checked)
                 {
@@ -458,7 +458,7 @@ namespace LIS
                             , address
                             , communeFullName
                             , coOwnerCheckBox.Checked
-                            , statusText
+                            , provinceCode
                             , songuoi);
             return;
         }
@@ -519,7 +519,7 @@ namespace LIS
             }
             // For "1" records whose style is "CH", the province code is left out of the serial.
             // Every other combination puts the province code first.
-            if (patientName == "1")
+            if (userTypeCode == "1")
             {
                 if (certificateIssuerComboBox.Text == "CH")
                 {
@@ -550,7 +550,7 @@ namespace LIS
             string strsoSeri = "xxxxxx";
 
             DateTime ma = DateTime.Now;
-            if (patientName == "1")
+            if (userTypeCode == "1")
             {
                 if (certificateIssuerComboBox.Text == "CH")
                 {

@@ -92,104 +92,104 @@ namespace LIS
                                 // The INSERT lists fourteen columns. The text boxes below must
                                 // append exactly fourteen values in this order, or the statement
                                 // fails.
-                                birthYear = "Insert into HoSoQuet(MSXa, SoHieuToBanDo,SoThuTuThua,SoHieuToBanDoCu, SoThuTuThuaCu, LoaiGiay";
-                                birthYear += ", SoGiayChungNhan, NgayCap,SoVaoSo,  SoVaoSoCu, NgayVaoSoCu, MSChuSD, HoTen, SoCMND) ";
-                                birthYear = birthYear + " values('" + GlobalDefining.strMaXa + "'";
-                                birthYear = birthYear + ", " + SqlIntegerOrEmpty(mapSheetBox.Text) + ", " + SqlIntegerOrEmpty(parcelCodeTextBox.Text);
+                                sqlText = "Insert into HoSoQuet(MSXa, SoHieuToBanDo,SoThuTuThua,SoHieuToBanDoCu, SoThuTuThuaCu, LoaiGiay";
+                                sqlText += ", SoGiayChungNhan, NgayCap,SoVaoSo,  SoVaoSoCu, NgayVaoSoCu, MSChuSD, HoTen, SoCMND) ";
+                                sqlText = sqlText + " values('" + GlobalDefining.strMaXa + "'";
+                                sqlText = sqlText + ", " + SqlIntegerOrEmpty(mapSheetBox.Text) + ", " + SqlIntegerOrEmpty(parcelCodeTextBox.Text);
 
                                 
                                 if (oldMapSheetTextBox.Text.Trim() != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(oldMapSheetTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(oldMapSheetTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                 if (oldParcelTextBox.Text.Trim() != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(oldParcelTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(oldParcelTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                 // The test is on the combo's display text but the value written is
                                 // SelectedValue. A typed text with no selected item would throw on
                                 // ToString.
                                 if (certificateTypeComboBox.Text != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(certificateTypeComboBox.SelectedValue.ToString()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(certificateTypeComboBox.SelectedValue.ToString()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                 // An empty field and a "0" are both stored as null, so a zero
                                 // number is never written for these columns.
                                 if (serialNumberTextBox.Text.Trim() != "" && serialNumberTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(serialNumberTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(serialNumberTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                 if (certificateDateTextBox.Text.Trim() != "" && certificateDateTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(certificateDateTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(certificateDateTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
 
                                 if (certificateNumberTextBox.Text.Trim() != "" && certificateNumberTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(certificateNumberTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(certificateNumberTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
 
                                 if (oldRegisterNumberTextBox.Text.Trim() != "" && oldRegisterNumberTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(oldRegisterNumberTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(oldRegisterNumberTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                 if (oldIssueDateTextBox.Text.Trim() != "" && oldIssueDateTextBox.Text.Trim() != "0")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(oldIssueDateTextBox.Text.Trim()) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(oldIssueDateTextBox.Text.Trim()) + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                     // This value has no empty check, so an empty box is saved as
                                     // an empty string and not as null.
-                                    birthYear = birthYear + ",'" + SqlText(ownerCodeTextBox.Text) + "' ";
+                                    sqlText = sqlText + ",'" + SqlText(ownerCodeTextBox.Text) + "' ";
                                 if (strMSChuSuDung != "")
                                 {
-                                    birthYear = birthYear + ",'" + strMSChuSuDung + "' ";
+                                    sqlText = sqlText + ",'" + strMSChuSuDung + "' ";
                                 }
                                 else
                                 {
-                                    birthYear += ",null ";
+                                    sqlText += ",null ";
                                 }
                                 if (idNumberTextBox.Text != "")
                                 {
-                                    birthYear = birthYear + ",'" + SqlText(idNumberTextBox.Text.Trim()) + "' )";
+                                    sqlText = sqlText + ",'" + SqlText(idNumberTextBox.Text.Trim()) + "' )";
                                 }
                                 else
                                 {
-                                    birthYear += ",null )";
+                                    sqlText += ",null )";
                                 }
 
-                                bool bRes = processData.DoSQL(birthYear);
+                                bool bRes = processData.DoSQL(sqlText);
                                 // Read the id back after the insert. If the insert failed this
                                 // stays empty, and the Paper INSERT below then carries an empty
                                 // MSHoSoQuet.
@@ -213,7 +213,7 @@ namespace LIS
                             {
                                 DirectoryInfo DIF = Directory.CreateDirectory(strPath);
                             }
-                            birthYear = "";
+                            sqlText = "";
                             strName = "";
                             iRow = 0;
                             bool bValue = int.TryParse(paperGrid.Rows[i].Cells[1].Value.ToString().Trim(), out iRow);
@@ -279,9 +279,9 @@ namespace LIS
                             // it is inserted. Otherwise the existing record is updated.
                             if (paperGrid.Rows[i].Cells[0].Value.ToString().Trim() == "")
                             {
-                                birthYear = "Insert into Paper(MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath) ";
-                                birthYear = birthYear + " values('" + GlobalDefining.strMaXa + "'";
-                                birthYear = birthYear + "," + strMSHoSoQuet;
+                                sqlText = "Insert into Paper(MSXa, MSHoSoQuet, Num, LoaiGiayTo, FileName, FilePath) ";
+                                sqlText = sqlText + " values('" + GlobalDefining.strMaXa + "'";
+                                sqlText = sqlText + "," + strMSHoSoQuet;
                                 strName = "";
                                 // Copy file vao thu muc chi dinh
                                 System.IO.File.Copy(dlg.FileName, strFilePath, true); 
@@ -292,9 +292,9 @@ namespace LIS
                                     strPath1 = "/" + GlobalDefining.strMaXa + "/" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text+ "/" + strFileName;
                                 }
                                 // The values follow the column list (MSXa, MSHoSoQuet, Num,
-                                // LoaiGiayTo, FileName, FilePath). birthYear already holds the
+                                // LoaiGiayTo, FileName, FilePath). sqlText already holds the
                                 // first two.
-                                strName = birthYear + ", " + iRow;
+                                strName = sqlText + ", " + iRow;
                                 if (paperGrid.Rows[i].Cells[4].Value.ToString().Trim() != "")
                                 {
                                     strName = strName + ", '" + SqlText(paperGrid.Rows[i].Cells[4].Value.ToString().Trim()) + "'";
@@ -319,25 +319,25 @@ namespace LIS
                                 {
                                     strPath2 = "/" + GlobalDefining.strMaXa + "/" + mapSheetBox.Text + "-" + parcelCodeTextBox.Text + "/" + strFileName;
                                 }
-                                birthYear = "update Paper set Num = " + iRow;
+                                sqlText = "update Paper set Num = " + iRow;
                                 if (paperGrid.Rows[i].Cells[4].Value.ToString().Trim() != "")
                                 {
-                                    birthYear = birthYear + ", LoaiGiayTo = '" + SqlText(paperGrid.Rows[i].Cells[4].Value.ToString().Trim()) + "'";
+                                    sqlText = sqlText + ", LoaiGiayTo = '" + SqlText(paperGrid.Rows[i].Cells[4].Value.ToString().Trim()) + "'";
                                 }
                                 else
                                 {
-                                    birthYear += ", LoaiGiayTo = null ";
+                                    sqlText += ", LoaiGiayTo = null ";
                                 }
-                                birthYear = birthYear + ", FileName = '" + SqlText(strFileName) + "'";
-                                birthYear = birthYear + ",  FilePath = '" + SqlText(strPath2) + "'";
+                                sqlText = sqlText + ", FileName = '" + SqlText(strFileName) + "'";
+                                sqlText = sqlText + ",  FilePath = '" + SqlText(strPath2) + "'";
                                 bool bLichSu = false;
                                 // A LichSu cell that does not parse as "True" or "False" is saved
                                 // as false.
                                 bool bValue1 = bool.TryParse(paperGrid.Rows[i].Cells[5].Value.ToString(), out bLichSu);
-                                birthYear = birthYear + ", LichSu = " + bLichSu;
-                                birthYear = birthYear + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
+                                sqlText = sqlText + ", LichSu = " + bLichSu;
+                                sqlText = sqlText + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
 
-                                bool bRes = processData.DoSQL(birthYear);
+                                bool bRes = processData.DoSQL(sqlText);
                                 iNumPaper ++;
                             }
                             // Reloading the grid replaces cell 3 with the stored path and cell 9
@@ -403,10 +403,10 @@ namespace LIS
                                 }
                                 // The file is removed before the record. If the SQL then fails,
                                 // the record points to a file that is gone.
-                                birthYear = "Delete from Paper ";
-                                birthYear = birthYear + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
+                                sqlText = "Delete from Paper ";
+                                sqlText = sqlText + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
 
-                                bool bRes = processData.DoSQL(birthYear);
+                                bool bRes = processData.DoSQL(sqlText);
                                 LoadPaperGrid();
                             }
                             catch
@@ -510,9 +510,9 @@ namespace LIS
                     strPath1 = "\\HoSo\\" + strDongBo  + "\\" + strFileName;
                     strFileName = strPath + "\\" + strFileName;
                     System.IO.File.Copy(objTextbox.Text.Trim(), strFileName, true);
-                    birthYear = "Update HoSo set " + strColName + " = '" + SqlText(strPath1) + "'";
-                    birthYear = birthYear + " Where MSHoSo = " + SqlNumber(strMSHoSo);
-                    bool bRes = processData.DoSQL(birthYear);
+                    sqlText = "Update HoSo set " + strColName + " = '" + SqlText(strPath1) + "'";
+                    sqlText = sqlText + " Where MSHoSo = " + SqlNumber(strMSHoSo);
+                    bool bRes = processData.DoSQL(sqlText);
                     objTextbox.Text = strPath1;
                 }
             }
@@ -563,58 +563,58 @@ namespace LIS
             {
                 if (rowPaper.Cells[9].Value != null)
                 {
-                    birthYear = "Update Paper set ";
+                    sqlText = "Update Paper set ";
                     if (rowPaper.Cells[1].Value != null)
                     {
                         // A non-numeric sequence cell turns into empty SQL ("Num = "), and that
                         // statement fails.
-                        birthYear = birthYear + " Num = " + SqlIntegerOrEmpty(rowPaper.Cells[1].Value.ToString());
+                        sqlText = sqlText + " Num = " + SqlIntegerOrEmpty(rowPaper.Cells[1].Value.ToString());
                     }
                     else
                      {
-                        birthYear += " Num = null";
+                        sqlText += " Num = null";
                     }
 
                     if (rowPaper.Cells[2].Value != null)
                     {
-                        birthYear = birthYear + ", FileName = '" + SqlText(rowPaper.Cells[2].Value.ToString()) + "'";
+                        sqlText = sqlText + ", FileName = '" + SqlText(rowPaper.Cells[2].Value.ToString()) + "'";
                     }
                     else
                      {
-                        birthYear += ", Filename = null";
+                        sqlText += ", Filename = null";
                     }
 
                     if (rowPaper.Cells[3].Value != null)
                     {
-                        birthYear = birthYear + ", FilePath = '" + SqlText(rowPaper.Cells[3].Value.ToString()) + "'";
+                        sqlText = sqlText + ", FilePath = '" + SqlText(rowPaper.Cells[3].Value.ToString()) + "'";
                     }
                     else
                      {
-                        birthYear += ", FilePath = null";
+                        sqlText += ", FilePath = null";
                     }
 
                     if (rowPaper.Cells[4].Value != null)
                     {
-                        birthYear = birthYear + ", LoaiGiayTo = '" + SqlText(rowPaper.Cells[4].Value.ToString()) + "'";
+                        sqlText = sqlText + ", LoaiGiayTo = '" + SqlText(rowPaper.Cells[4].Value.ToString()) + "'";
                     }
                     else
                      {
-                        birthYear += ", LoaiGiayTo = null";
+                        sqlText += ", LoaiGiayTo = null";
                     }
                     if(rowPaper.Cells[5].Value != null)
                     {
                         bool bLichSu = false;
                         bool bValue = bool.TryParse(rowPaper.Cells[5].Value.ToString(), out bLichSu);
-                        birthYear = birthYear + ", LichSu = " + bLichSu;
+                        sqlText = sqlText + ", LichSu = " + bLichSu;
                     }
                     else
                     {
-                        birthYear += ", LichSu = false ";
+                        sqlText += ", LichSu = false ";
                     }
                     
-                    birthYear = birthYear + " Where MSPaper = " + SqlIntegerOrEmpty(rowPaper.Cells[9].Value.ToString());
+                    sqlText = sqlText + " Where MSPaper = " + SqlIntegerOrEmpty(rowPaper.Cells[9].Value.ToString());
 
-                    bool bRes = processData.DoSQL(birthYear);
+                    bool bRes = processData.DoSQL(sqlText);
                     
                 }
             } // End For
@@ -628,8 +628,8 @@ namespace LIS
         private string GetMaxRecordId()
         {
             string strRes = "0";
-            birthYear = "SELECT Max(MSHoSoQuet) as maxHoSoQuet from HoSoQuet";
-            processData.ConnectDB(birthYear);
+            sqlText = "SELECT Max(MSHoSoQuet) as maxHoSoQuet from HoSoQuet";
+            processData.ConnectDB(sqlText);
             if (processData.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = processData.oDataSet.Tables[0];
@@ -652,9 +652,9 @@ namespace LIS
         private string FindRecordId(string strSoHieuToBanDo, string strSoThuTuThua)
         {
             string strRes = "";
-            birthYear = "SELECT MSHoSoQuet from HoSoQuet Where SoHieuToBanDo = " + SqlIntegerOrEmpty(strSoHieuToBanDo);
-            birthYear += " and SoThuTuThua = " + SqlIntegerOrEmpty(strSoThuTuThua);
-            processData.ConnectDB(birthYear);
+            sqlText = "SELECT MSHoSoQuet from HoSoQuet Where SoHieuToBanDo = " + SqlIntegerOrEmpty(strSoHieuToBanDo);
+            sqlText += " and SoThuTuThua = " + SqlIntegerOrEmpty(strSoThuTuThua);
+            processData.ConnectDB(sqlText);
             if (processData.oDataSet.Tables.Count > 0)
             {
                 DataTable dt = processData.oDataSet.Tables[0];
@@ -725,17 +725,17 @@ namespace LIS
                     // Tries an insert first and falls back to an update of this commune's row.
                     // strPaperPath changes only if one of them succeeds, though the text box shows
                     // the new folder either way.
-                    birthYear = "Insert into Paperpath(MSXa, SubFolder, PaperPath) Values('" + GlobalDefining.strMaXa + "', " + iSubFolder + ", '" + SqlText(strAng) + "')";
-                    bool bRes = processData.DoSQL(birthYear);
+                    sqlText = "Insert into Paperpath(MSXa, SubFolder, PaperPath) Values('" + GlobalDefining.strMaXa + "', " + iSubFolder + ", '" + SqlText(strAng) + "')";
+                    bool bRes = processData.DoSQL(sqlText);
                     if (bRes)
                     {
                         GlobalDefining.strPaperPath = strAng;
                     }
                     else
                     {
-                        birthYear = "Update Paperpath set PaperPath = '" + SqlText(strAng) + "', SubFolder =  " + iSubFolder;
-                        birthYear = birthYear + " Where MSXa = '" + GlobalDefining.strMaXa + "'";
-                        bRes = processData.DoSQL(birthYear);
+                        sqlText = "Update Paperpath set PaperPath = '" + SqlText(strAng) + "', SubFolder =  " + iSubFolder;
+                        sqlText = sqlText + " Where MSXa = '" + GlobalDefining.strMaXa + "'";
+                        bRes = processData.DoSQL(sqlText);
                         if (bRes)
                         {
                             GlobalDefining.strPaperPath = strAng;

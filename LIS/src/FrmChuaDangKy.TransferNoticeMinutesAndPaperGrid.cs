@@ -440,17 +440,17 @@ namespace LIS
             paperGrid.Rows.Clear();
             paperGrid.Columns.Clear();
 
-            birthYear = "  Select a.MSHoSoQuet, Num, FileName,FilePath, GhiChu,LoaiGiayTo,  LichSu, MSPaper   ";
-            birthYear += " from Paper a, HoSoQuet b  ";
+            sqlText = "  Select a.MSHoSoQuet, Num, FileName,FilePath, GhiChu,LoaiGiayTo,  LichSu, MSPaper   ";
+            sqlText += " from Paper a, HoSoQuet b  ";
             // Both values go through ToNumericLiteral before being concatenated, so only a number
             // can reach the SQL text. Empty or non-numeric map sheet or parcel text throws a
             // FormatException here.
-            birthYear += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + ToRoundTripNumericLiteral(mapSheetBox.Text) + " and SoThuTuThua = " + ToRoundTripNumericLiteral(parcelCodeTextBox.Text);
+            sqlText += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + ToRoundTripNumericLiteral(mapSheetBox.Text) + " and SoThuTuThua = " + ToRoundTripNumericLiteral(parcelCodeTextBox.Text);
             // Rows sort by Num and then by LichSu, so history entries follow the current paper
             // with the same number.
-            birthYear += "  order by Num, LichSu ";
+            sqlText += "  order by Num, LichSu ";
 
-            processData.ConnectDB(birthYear);
+            processData.ConnectDB(sqlText);
 
             // The first result table is renamed so it can be fetched by name on the next line.
             processData.oDataSet.Tables[0].TableName = "GiayTo";

@@ -17,8 +17,8 @@ namespace LIS
         /// before building the next one.
         /// </summary>
         private string query;
-        private string patientName;
-        private string birthYear;
+        private string userTypeCode;
+        private string sqlText;
         private string address;
         private string provinceName;
         private string commune;
@@ -27,7 +27,7 @@ namespace LIS
         private string districtFullName;
         private string districtName;
         private string remarks;
-        private string statusText;
+        private string provinceCode;
         /// <summary>
         /// An OleDbCommand and an OleDbDataReader kept as fields share one connection. OleDb allows
         /// only one open reader per connection, so close this reader before executing another
@@ -40,17 +40,17 @@ namespace LIS
         /// </summary>
         private OleDbDataReader reader;
         /// <summary>
-        /// The DataSet is the container that patientTable and selectedRow are taken from. Replace
+        /// The DataSet is the container that registrationTable and registrationRow are taken from. Replace
         /// or refill all three together, or they stop agreeing.
         /// </summary>
         private DsDangKy dataSet;
-        private System.Data.DataTable patientTable;
+        private System.Data.DataTable registrationTable;
         /// <summary>
         /// A DataRow belongs to the DataTable it came from. This reference stays valid only while
-        /// that row is still in patientTable. After the table is cleared or refilled, the row is
+        /// that row is still in registrationTable. After the table is cleared or refilled, the row is
         /// detached, and reading its values can throw.
         /// </summary>
-        private DataRow selectedRow;
+        private DataRow registrationRow;
         private Data.FontConverter textFormatter;
         /// <summary>
         /// An int rather than a bool, so it can hold more than two states. Code that compares
