@@ -90,20 +90,20 @@ namespace LIS
 
 		private void RecalculateAreasAfterPurpose1()
 		{
-			Double tongcongdouble = 0;
-			Double benhnhantra = 0;
-			Double baotra = 0;
-			Double conlai = 0;
+			Double totalArea = 0;
+			Double area1 = 0;
+			Double area2 = 0;
+			Double area3 = 0;
 
 			// TryParse leaves 0 in the target on failure, so blank or non-numeric fields count as
 			// zero.
-			bool OK = Double.TryParse(areaBox.Text.Trim(), out tongcongdouble);
-			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out benhnhantra);
-			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out baotra);
-			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out conlai);
+			bool OK = Double.TryParse(areaBox.Text.Trim(), out totalArea);
+			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
+			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
+			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
 
 			// A zero, negative or unparsable total leaves every field untouched.
-			if (tongcongdouble > 0)
+			if (totalArea > 0)
 			{
 				if (purpose2GroupBox.Visible)
 				{
@@ -111,17 +111,17 @@ namespace LIS
 					// 40.25, shown as 40.2 or 40.3 after Math.Round with banker's rounding.
 					if (purpose3AreaTextBox.Visible == false)
 					{
-						baotra = tongcongdouble - benhnhantra;
-						baotra = Math.Round(baotra, 1);
-						purpose2AreaTextBox.Text = baotra.ToString();
+						area2 = totalArea - area1;
+						area2 = Math.Round(area2, 1);
+						purpose2AreaTextBox.Text = area2.ToString();
 					}
 					else
 					{
 						// With the purpose 3 area shown, that field takes the remainder instead:
 						// total - area 1 - area 2.
-						conlai = tongcongdouble - benhnhantra - baotra;
-						conlai = Math.Round(conlai, 1);
-						purpose3AreaTextBox.Text = conlai.ToString();
+						area3 = totalArea - area1 - area2;
+						area3 = Math.Round(area3, 1);
+						purpose3AreaTextBox.Text = area3.ToString();
 					}
 				}
 
@@ -130,54 +130,54 @@ namespace LIS
 
 		private void RecalculateAreasAfterPurpose2()
 		{
-			Double tongcongdouble = 0;
-			Double benhnhantra = 0;
-			Double baotra = 0;
-			Double conlai = 0;
+			Double totalArea = 0;
+			Double area1 = 0;
+			Double area2 = 0;
+			Double area3 = 0;
 
-			bool OK = Double.TryParse(areaBox.Text.Trim(), out tongcongdouble);
-			Double.TryParse(purpose1AreaTextBox.Text.Trim(), out benhnhantra);
-			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out baotra);
-			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out conlai);
+			bool OK = Double.TryParse(areaBox.Text.Trim(), out totalArea);
+			Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
+			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
+			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
 
-			if (tongcongdouble > 0)
+			if (totalArea > 0)
 			{
 
 				// Unlike RecalculateAreasAfterPurpose1, this runs whether or not purpose2GroupBox is
 				// visible.
 				if (purpose3AreaTextBox.Visible == false)
 				{
-					benhnhantra = tongcongdouble - baotra;
-					benhnhantra = Math.Round(benhnhantra, 1);
-					purpose1AreaTextBox.Text = benhnhantra.ToString();
+					area1 = totalArea - area2;
+					area1 = Math.Round(area1, 1);
+					purpose1AreaTextBox.Text = area1.ToString();
 				}
 				else
 				{
-					conlai = tongcongdouble - benhnhantra - baotra;
-					conlai = Math.Round(conlai, 1);
-					purpose3AreaTextBox.Text = conlai.ToString();
+					area3 = totalArea - area1 - area2;
+					area3 = Math.Round(area3, 1);
+					purpose3AreaTextBox.Text = area3.ToString();
 				}
 			}
 		}
 
 		private void RecalculatePurpose2Area()
 		{
-			Double tongcongdouble = 0;
-			Double benhnhantra = 0;
-			Double baotra = 0;
-			Double conlai = 0;
+			Double totalArea = 0;
+			Double area1 = 0;
+			Double area2 = 0;
+			Double area3 = 0;
 
-			bool OK = Double.TryParse(areaBox.Text.Trim(), out tongcongdouble);
-			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out benhnhantra);
-			Double.TryParse(purpose2AreaTextBox.Text.Trim(), out baotra);
-			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out conlai);
+			bool OK = Double.TryParse(areaBox.Text.Trim(), out totalArea);
+			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
+			Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
+			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
 
-			if (tongcongdouble > 0)
+			if (totalArea > 0)
 			{
 				// Not rounded, so floating-point residue such as 0.30000000000000004 can reach the
 				// text box.
-				baotra = tongcongdouble - benhnhantra - conlai;
-				purpose2AreaTextBox.Text = baotra.ToString();
+				area2 = totalArea - area1 - area3;
+				purpose2AreaTextBox.Text = area2.ToString();
 			}
 		}
 
