@@ -364,7 +364,7 @@ namespace LIS
                     }
                     catch
                     {
-                        DialogResult dlr = MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!",LIS.Components.GlobalDefining.messCaption);
+                        MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!",LIS.Components.GlobalDefining.messCaption);
                         placeCodeTextBox.Focus();
                     }
                 }

@@ -920,8 +920,8 @@ namespace LIS
                         // TryParse leaves the total at 0 when the area is empty, null (DBNull
                         // gives an empty string) or not a number, so a parcel with no old area
                         // reads as 0 and takes the branch that leaves the difference cells blank.
-                        bool Flb_DuDieuKienCapGiay = double.TryParse(vRow["Dien_Tich"].ToString(), out TongDienTich);
-                        bool Flb_DuDieuKienCapGiay_Cu = double.TryParse(vRow["DienTichCu"].ToString(), out TongDienTich_Cu);
+                        double.TryParse(vRow["Dien_Tich"].ToString(), out TongDienTich);
+                        double.TryParse(vRow["DienTichCu"].ToString(), out TongDienTich_Cu);
                         // The difference is new area minus old area, so a positive value means the
                         // parcel grew. For example, 152.5 new and 150 old gives 2.5.
                         double DienTich = TongDienTich - TongDienTich_Cu;

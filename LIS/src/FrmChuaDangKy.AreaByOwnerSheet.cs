@@ -1133,7 +1133,7 @@ FileTK.Close();
                     {
                     // This one message covers every failure inside the try block, whether it comes
                     // from creating the file, querying the data, or opening the result.
-                    DialogResult rs = MessageBox.Show("Vui lòng dong het cac file Excel lai!",LIS.Components.GlobalDefining.messCaption);
+                    MessageBox.Show("Vui lòng dong het cac file Excel lai!",LIS.Components.GlobalDefining.messCaption);
                     }
             }
 			

@@ -30,10 +30,10 @@ namespace LIS
             double dthuc = 0;
             double kekhai = 0;
             double dtchung = 0;
-            bool dt1 = double.TryParse(areaBox.Text.Trim(), out dt);
-            bool dt2 = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dthuc);
-            bool dt3 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out kekhai);
-            bool dt4 = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dtchung);
+            double.TryParse(areaBox.Text.Trim(), out dt);
+            double.TryParse(purpose1AreaTextBox.Text.Trim(), out dthuc);
+            double.TryParse(purpose2AreaTextBox.Text.Trim(), out kekhai);
+            double.TryParse(purpose3AreaTextBox.Text.Trim(), out dtchung);
             // The check is strictly greater than zero, so an area of exactly 0 is rejected and the
             // error box is shown.
             if (dt > 0)
@@ -57,17 +57,17 @@ namespace LIS
             double dthuc = 0;
             double kekhai = 0;
             double dtchung = 0;
-            bool dt1 = double.TryParse(areaBox.Text.Trim(), out dt);
-            bool dt2 = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dthuc);
-            bool dt3 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out kekhai);
-            bool dt4 = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dtchung);
+            double.TryParse(areaBox.Text.Trim(), out dt);
+            double.TryParse(purpose1AreaTextBox.Text.Trim(), out dthuc);
+            double.TryParse(purpose2AreaTextBox.Text.Trim(), out kekhai);
+            double.TryParse(purpose3AreaTextBox.Text.Trim(), out dtchung);
             if (dt > 0)
             {
             }
             else
             {
                 chk = false;
-                DialogResult result = MessageBox.Show("Vui long xem lai dien tich ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Vui long xem lai dien tich ! ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return chk;
         }

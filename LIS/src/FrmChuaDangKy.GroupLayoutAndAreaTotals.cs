@@ -75,17 +75,17 @@ namespace LIS
 
 		private void FocusIdNumberTextBoxOnLabelClick(object sender, EventArgs e)
 		{
-			bool OK = idNumberTextBox.Focus();
+			idNumberTextBox.Focus();
 		}
 
 		private void FocusSpouseIdNumberTextBoxOnLabelClick(object sender, EventArgs e)
 		{
-			bool OK = spouseIdNumberTextBox.Focus();
+			spouseIdNumberTextBox.Focus();
 		}
 
 		private void FocusRegisteredCheckBoxOnLabelClick(object sender, EventArgs e)
 		{
-			bool OK = registeredCheckBox.Focus();
+			registeredCheckBox.Focus();
 		}
 
 		private void RecalculateAreasAfterPurpose1()
@@ -97,10 +97,10 @@ namespace LIS
 
 			// TryParse leaves 0 in the target on failure, so blank or non-numeric fields count as
 			// zero.
-			bool OK = Double.TryParse(areaBox.Text.Trim(), out totalArea);
-			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
-			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
-			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
+			Double.TryParse(areaBox.Text.Trim(), out totalArea);
+			Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
+			Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
+			Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
 
 			// A zero, negative or unparsable total leaves every field untouched.
 			if (totalArea > 0)
@@ -135,10 +135,10 @@ namespace LIS
 			Double area2 = 0;
 			Double area3 = 0;
 
-			bool OK = Double.TryParse(areaBox.Text.Trim(), out totalArea);
+			Double.TryParse(areaBox.Text.Trim(), out totalArea);
 			Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
-			bool OK3 = Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
-			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
+			Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
+			Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
 
 			if (totalArea > 0)
 			{
@@ -167,10 +167,10 @@ namespace LIS
 			Double area2 = 0;
 			Double area3 = 0;
 
-			bool OK = Double.TryParse(areaBox.Text.Trim(), out totalArea);
-			bool OK2 = Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
+			Double.TryParse(areaBox.Text.Trim(), out totalArea);
+			Double.TryParse(purpose1AreaTextBox.Text.Trim(), out area1);
 			Double.TryParse(purpose2AreaTextBox.Text.Trim(), out area2);
-			bool OK4 = Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
+			Double.TryParse(purpose3AreaTextBox.Text.Trim(), out area3);
 
 			if (totalArea > 0)
 			{
@@ -185,19 +185,19 @@ namespace LIS
 		{
 			// Focus moves to the purpose 2 area before the code lookup, so the lookup runs after
 			// any handlers triggered by that focus change.
-			bool OK = purpose2AreaTextBox.Focus();
+			purpose2AreaTextBox.Focus();
 			certUse2TextBox.Text = GetLandTypeGcnCode(purpose2ComboBox.Text);
 		}
 
 		private void OnPurpose3Selected(object sender, EventArgs e)
 		{
-			bool OK = purpose3AreaTextBox.Focus();
+			purpose3AreaTextBox.Focus();
 			certUse3TextBox.Text = GetLandTypeGcnCode(purpose3ComboBox.Text);
 		}
 
 		private void FocusSerialNumberTextBoxOnLabelClick(object sender, EventArgs e)
 		{
-			bool OK = serialNumberTextBox.Focus();
+			serialNumberTextBox.Focus();
 		}
 
 		private void OnPlaceholderEvent(object sender, EventArgs e)

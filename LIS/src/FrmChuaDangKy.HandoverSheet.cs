@@ -969,7 +969,7 @@ namespace LIS
                         // adds nothing to the total. Its stored value is still written into the
                         // area cell, with the invariant culture. Parsing follows the current
                         // culture. For example, areas 120.5 and 80 give a total of 200.5.
-                        bool ok = double.TryParse(dvr1["Dien_Tich"].ToString(), out tongDT1);
+                        double.TryParse(dvr1["Dien_Tich"].ToString(), out tongDT1);
                         tongDT = tongDT + tongDT1;
                         sw.WriteLine("<Row ss:AutoFitHeight='0' ss:StyleID='s22'>");
                         sw.WriteLine("<Cell ss:StyleID='s41'/> ");

@@ -35,7 +35,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.ownershipTerm.Focus();
+                this.ownershipTerm.Focus();
             }
         }
 
@@ -43,7 +43,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldHouseAddress.Focus();
+                this.oldHouseAddress.Focus();
             }
         }
 
@@ -51,7 +51,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldFloorCount.Focus();
+                this.oldFloorCount.Focus();
             }
         }
 
@@ -59,7 +59,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldBuildingArea.Focus();
+                this.oldBuildingArea.Focus();
             }
         }
 
@@ -67,7 +67,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldFloorArea.Focus();
+                this.oldFloorArea.Focus();
             }
         }
 
@@ -75,7 +75,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldSharedOwnershipForm.Focus();
+                this.oldSharedOwnershipForm.Focus();
             }
         }
 
@@ -83,7 +83,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldPrivateOwnershipForm.Focus();
+                this.oldPrivateOwnershipForm.Focus();
             }
         }
 
@@ -116,7 +116,7 @@ namespace LIS
                     {
                         // The message tells the user that no structure type has this code and asks
                         // them to choose again.
-                        DialogResult dlr = MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
+                        MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         // Focus returns to the code box after the message so the user can type the
                         // code again.
                         this.oldStructureCode.Focus();
@@ -129,7 +129,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldHouseTypeCode.Focus();
+                this.oldHouseTypeCode.Focus();
             }
         }
 
@@ -142,7 +142,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldGradeBox.Focus();
+                this.oldGradeBox.Focus();
                 if (this.oldHouseTypeCode.Text != string.Empty)
                 {
                     try
@@ -154,7 +154,7 @@ namespace LIS
                     catch
                     {
                         MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        bool blnfocus1 = this.oldHouseTypeCode.Focus();
+                        this.oldHouseTypeCode.Focus();
                     }
                 }
             }
@@ -164,7 +164,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldGradeBox.Focus();
+                this.oldGradeBox.Focus();
             }
         }
 
@@ -172,7 +172,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.oldCompletionYear.Focus();
+                this.oldCompletionYear.Focus();
             }
         }
 
@@ -221,7 +221,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.treeOriginTextBox.Focus();
+                this.treeOriginTextBox.Focus();
             }
         }
 
@@ -237,7 +237,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.treeChangeTextBox.Focus();
+                this.treeChangeTextBox.Focus();
             }
         }
 
@@ -245,7 +245,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.xpButtonSaveForestTrees.Focus();
+                this.xpButtonSaveForestTrees.Focus();
             }
         }
 
@@ -295,7 +295,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logDetailTextBox.Focus();
+                this.logDetailTextBox.Focus();
             }
         }
 
@@ -311,7 +311,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logTargetTextBox.Focus();
+                this.logTargetTextBox.Focus();
             }
         }
 
@@ -319,7 +319,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logMessageTextBox.Focus();
+                this.logMessageTextBox.Focus();
             }
         }
 
@@ -327,7 +327,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logFatalTextBox.Focus();
+                this.logFatalTextBox.Focus();
             }
         }
 
@@ -335,7 +335,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.traceCheckBox.Focus();
+                this.traceCheckBox.Focus();
             }
         }
 
@@ -343,7 +343,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logSourceTextBox.Focus();
+                this.logSourceTextBox.Focus();
             }
         }
 
@@ -351,7 +351,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logErrorTextBox.Focus();
+                this.logErrorTextBox.Focus();
             }
         }
 
@@ -367,7 +367,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logWarnTextBox.Focus();
+                this.logWarnTextBox.Focus();
             }
         }
 
@@ -375,7 +375,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logInfoTextBox.Focus();
+                this.logInfoTextBox.Focus();
             }
         }
 
@@ -383,7 +383,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logExtraTextBox.Focus();
+                this.logExtraTextBox.Focus();
             }
         }
 
@@ -391,7 +391,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.houseAddress.Focus();
+                this.houseAddress.Focus();
             }
         }
 
@@ -532,7 +532,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.billingPaidTextBox.Focus();
+                this.billingPaidTextBox.Focus();
             }
         }
 
@@ -548,7 +548,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.decisionTypeCodeTextBox.Focus();
+                this.decisionTypeCodeTextBox.Focus();
             }
         }
 
@@ -556,7 +556,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.reportPrintTextBox.Focus();
+                this.reportPrintTextBox.Focus();
             }
         }
 
@@ -564,7 +564,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.logTextBox.Focus();
+                this.logTextBox.Focus();
             }
         }
 
@@ -572,7 +572,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.approverCodeTextBox.Focus();
+                this.approverCodeTextBox.Focus();
             }
         }
 
@@ -580,7 +580,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.exportLogTextBox.Focus();
+                this.exportLogTextBox.Focus();
             }
         }
 
@@ -596,7 +596,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.reportCopyTextBox.Focus();
+                this.reportCopyTextBox.Focus();
             }
         }
 
@@ -604,7 +604,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.reportBodyTextBox.Focus();
+                this.reportBodyTextBox.Focus();
             }
         }
 
@@ -612,7 +612,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.reportHeaderTextBox.Focus();
+                this.reportHeaderTextBox.Focus();
             }
         }
 
@@ -620,7 +620,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.reportFooterTextBox.Focus();
+                this.reportFooterTextBox.Focus();
             }
         }
 
@@ -628,7 +628,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool blnfocus = this.reportSignTextBox.Focus();
+                this.reportSignTextBox.Focus();
             }
         }
 

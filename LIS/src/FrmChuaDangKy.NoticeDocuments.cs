@@ -520,7 +520,7 @@ namespace LIS
             wordApp.Quit(ref missing, ref missing, ref missing);
             
             //clean up the Word objects from memory
-            int tg = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDocument);
           
             System.Diagnostics.Process p = System.Diagnostics.Process.Start(strPath + "\\" + sDT + "-TBCMD.doc");

@@ -315,7 +315,7 @@ namespace LIS
               // compute.
               bool bl = double.TryParse(reader["Dien_Tich"].ToString(), out dblDTSD);
               double.TryParse(reader["DienTichTho"].ToString(), out dblDTR);
-              bool bl2 = double.TryParse(reader["DienTich2"].ToString(), out dblDTChung);
+              double.TryParse(reader["DienTich2"].ToString(), out dblDTChung);
               // The second use's area is the total minus the residential area. For example, 500 -
               // 200 = 300.
               dblDTSuDung = dblDTSD - dblDTR;

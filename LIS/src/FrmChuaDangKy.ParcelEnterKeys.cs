@@ -21,7 +21,7 @@ namespace LIS
 
 		private void FocusSharedUse3CheckBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = sharedUse3CheckBox.Focus();
+				sharedUse3CheckBox.Focus();
 			}
 		}
 
@@ -33,13 +33,13 @@ namespace LIS
 
 		private void FocusChangeSymbolTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = changeSymbolTextBox.Focus();
+				changeSymbolTextBox.Focus();
 			}
 		}
 
 		private void ApplyChangeSymbolOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = changeDateTextBox.Focus();
+				changeDateTextBox.Focus();
 				if (changeSymbolTextBox.Text != string.Empty) {
 					try {
 						string dv = GetChangeTypeId(changeSymbolTextBox.Text);
@@ -53,7 +53,7 @@ namespace LIS
 						}
 					} catch {
 						changeSymbolTextBox.Text = "";
-						bool ret2 = changeSymbolTextBox.Focus();
+						changeSymbolTextBox.Focus();
 					}
 				}
 			}
@@ -61,7 +61,7 @@ namespace LIS
 
 		private void ApplyChangeSymbolOnKeyPressEnter(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs) {
 			if (eventArgs.KeyChar == '\r') {
-				bool ret = changeDateTextBox.Focus();
+				changeDateTextBox.Focus();
 				if (changeSymbolTextBox.Text != string.Empty) {
 					try {
 						string dv = GetChangeTypeId(changeSymbolTextBox.Text);
@@ -71,7 +71,7 @@ namespace LIS
 							changeTypeComboBox.Text = "";
 							changeTypeComboBox.SelectedIndex = -1;
 							changeSymbolTextBox.Text = "";
-							bool ret2 = changeSymbolTextBox.Focus();
+							changeSymbolTextBox.Focus();
 						}
 					} catch {
 						changeSymbolTextBox.Text = "";
@@ -83,7 +83,7 @@ namespace LIS
 
 		private void FocusChangeDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = changeDateTextBox.Focus();
+				changeDateTextBox.Focus();
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace LIS
 
 		private void FocusSplitMergeCheckBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = splitMergeCheckBox.Focus();
+				splitMergeCheckBox.Focus();
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace LIS
 
 		private void FocusChangeHistoryTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = changeHistoryTextBox.Focus();
+				changeHistoryTextBox.Focus();
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace LIS
 
 		private void FocusOldResidentialAreaTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldResidentialAreaTextBox.Focus();
+				oldResidentialAreaTextBox.Focus();
 			}
 		}
 
@@ -153,25 +153,25 @@ namespace LIS
 
 		private void FocusOldUsePeriodTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldUsePeriodTextBox.Focus();
+				oldUsePeriodTextBox.Focus();
 			}
 		}
 
 		private void FocusOldLandAddressTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldLandAddressTextBox.Focus();
+				oldLandAddressTextBox.Focus();
 			}
 		}
 
 		private void FocusOldMapYearTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldMapYearTextBox.Focus();
+				oldMapYearTextBox.Focus();
 			}
 		}
 
 		private void FocusOldSerialNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldSerialNumberTextBox.Focus();
+				oldSerialNumberTextBox.Focus();
 			}
 		}
 
@@ -183,13 +183,13 @@ namespace LIS
 
 		private void FocusOldIssueDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldIssueDateTextBox.Focus();
+				oldIssueDateTextBox.Focus();
 			}
 		}
 
 		private void FocusOldIssuerTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldIssuerTextBox.Focus();
+				oldIssuerTextBox.Focus();
 			}
 		}
 
@@ -201,41 +201,41 @@ namespace LIS
 
 		private void FocusOldOwnerTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldOwnerTextBox.Focus();
+				oldOwnerTextBox.Focus();
 			}
 		}
 
 		private void FocusOldOwnerAddressTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = oldOwnerAddressTextBox.Focus();
+				oldOwnerAddressTextBox.Focus();
 			}
 		}
 
 		private void FocusApplicationTypeComboBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = applicationTypeComboBox.Focus();
+				applicationTypeComboBox.Focus();
 			}
 		}
 
 		private void FocusXpButtonSaveHouseOnKeyDown(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
-			bool ret = xpButtonSaveHouse.Focus();
+			xpButtonSaveHouse.Focus();
 		}
 
 		private void FocusRegisterDateTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = registerDateTextBox.Focus();
+				registerDateTextBox.Focus();
 			}
 		}
 
 		private void FocusOriginPapersTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = originPapersTextBox.Focus();
+				originPapersTextBox.Focus();
 			}
 		}
 
 		private void FocusNotEligibleTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = notEligibleTextBox.Focus();
+				notEligibleTextBox.Focus();
 			}
 		}
 
@@ -253,13 +253,13 @@ namespace LIS
 
 		private void FocusSerialNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = serialNumberTextBox.Focus();
+				serialNumberTextBox.Focus();
 			}
 		}
 
 		private void FocusCertificateNumberTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = certificateNumberTextBox.Focus();
+				certificateNumberTextBox.Focus();
 			}
 		}
 
@@ -272,7 +272,7 @@ namespace LIS
 						barcodeTextBox.Text = BuildPlaceholderCode();
 					}
 				}
-				bool ret = certificateDateTextBox.Focus();
+				certificateDateTextBox.Focus();
 			}
 		}
 
@@ -282,14 +282,14 @@ namespace LIS
 
 		private void FocusBarcodeTextBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = barcodeTextBox.Focus();
+				barcodeTextBox.Focus();
 			}
 		}
 
 		private void FillOriginalFileNumberOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
 				if (originalFileNumberTextBox.Text.Trim() == "") originalFileNumberTextBox.Text = ExtractTrailingCode(barcodeTextBox.Text);
-				bool ret = originalFileNumberTextBox.Focus();
+				originalFileNumberTextBox.Focus();
 			}
 		}
 
@@ -299,7 +299,7 @@ namespace LIS
 
 		private void FocusCertificateIssuerComboBoxOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = certificateIssuerComboBox.Focus();
+				certificateIssuerComboBox.Focus();
 			}
 		}
 
@@ -321,24 +321,24 @@ namespace LIS
 					barcodeTextBox.Text = BuildPlaceholderCode();
 				}
 			}
-			bool ret = financialDutyTextBox.Focus();
+			financialDutyTextBox.Focus();
 		}
 
 		private void FocusHouseTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = houseTypeCode.Focus();
+				houseTypeCode.Focus();
 			}
 		}
 
 		private void ApplyHouseTypeCodeOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = gradeBox.Focus();
+				gradeBox.Focus();
 				if (houseTypeCode.Text != string.Empty) {
 					try {
 						houseTypeCombo.SelectedValue = houseTypeCode.Text;
 					} catch {
-						System.Windows.Forms.DialogResult result1 = System.Windows.Forms.MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-						bool ret2 = houseTypeCode.Focus();
+						System.Windows.Forms.MessageBox.Show("Không có mã số loại nhà này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
+						houseTypeCode.Focus();
 					}
 				}
 			}
@@ -351,8 +351,8 @@ namespace LIS
 					try {
 						structureCombo.SelectedValue = structureCode.Text;
 					} catch {
-						System.Windows.Forms.DialogResult result1 = System.Windows.Forms.MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
-						bool ret2 = structureCode.Focus();
+						System.Windows.Forms.MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", LIS.Components.GlobalDefining.messCaption);
+						structureCode.Focus();
 					}
 				}
 			}
@@ -360,13 +360,13 @@ namespace LIS
 
 		private void FocusFloorCountOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = floorCount.Focus();
+				floorCount.Focus();
 			}
 		}
 
 		private void FocusBuildingAreaOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = buildingArea.Focus();
+				buildingArea.Focus();
 			}
 		}
 
@@ -378,13 +378,13 @@ namespace LIS
 
 		private void FocusSharedOwnershipFormOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = sharedOwnershipForm.Focus();
+				sharedOwnershipForm.Focus();
 			}
 		}
 
 		private void FocusPrivateOwnershipFormOnEnter(object eventSender, System.Windows.Forms.KeyEventArgs eventArgs) {
 			if (eventArgs.KeyCode == System.Windows.Forms.Keys.Return) {
-				bool ret = privateOwnershipForm.Focus();
+				privateOwnershipForm.Focus();
 			}
 		}
 

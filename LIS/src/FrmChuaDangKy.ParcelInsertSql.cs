@@ -160,14 +160,14 @@ namespace LIS
                 if (purpose1AreaTextBox.Text.Trim() != "")
                 {
                     double paidArea = 0;
-                    bool paidParsed = double.TryParse(purpose1AreaTextBox.Text.Trim(), out paidArea);
+                    double.TryParse(purpose1AreaTextBox.Text.Trim(), out paidArea);
                     sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", paidArea) + " ";
                 }
                 else sqlText += ",  0 ";
                 if (purpose3AreaTextBox.Text.Trim() != "")
                 {
                     double discountArea = 0;
-                    bool discountParsed = double.TryParse(purpose3AreaTextBox.Text.Trim(), out discountArea);
+                    double.TryParse(purpose3AreaTextBox.Text.Trim(), out discountArea);
                     sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", discountArea) + " ";
                 }
                 else sqlText += ",  0 ";
@@ -235,7 +235,7 @@ namespace LIS
             if (originalFileNumberTextBox.Text.Trim() != string.Empty)
             {
                 long i = 0;
-                bool ss = long.TryParse(originalFileNumberTextBox.Text.Trim(), out i);
+                long.TryParse(originalFileNumberTextBox.Text.Trim(), out i);
                 if (i != 0)
                 {
                     sqlText += " ,'" + originalFileNumberTextBox.Text.Trim() + "'";
@@ -306,7 +306,7 @@ namespace LIS
             if (barcodeTextBox.Text.Trim() != string.Empty)
             {
                 long remarkNumber = 0;
-                bool remarkParsed = long.TryParse(barcodeTextBox.Text.Trim(), out remarkNumber);
+                long.TryParse(barcodeTextBox.Text.Trim(), out remarkNumber);
                 if (remarkNumber != 0)
                 {
                     sqlText += " ,'" + barcodeTextBox.Text.Trim() + "'";
@@ -317,7 +317,7 @@ namespace LIS
             if (oldBarcodeTextBox.Text.Trim() != string.Empty)
             {
                 long sortNumber = 0;
-                bool sortParsed = long.TryParse(oldBarcodeTextBox.Text.Trim(), out sortNumber);
+                long.TryParse(oldBarcodeTextBox.Text.Trim(), out sortNumber);
                 if (sortNumber != 0)
                 {
                     sqlText += " ,'" + oldBarcodeTextBox.Text.Trim() + "'";

@@ -183,7 +183,7 @@ namespace LIS
                             ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                             query = "Update MucDichSuDung set MSChu = ? Where MSXa = ? ";
                             query += " and SoHieuToBanDo = ? and SoThuTuThua = ?";
-                            bool b1 = ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
+                            ExecuteWithParameters(query, ownerCode, GlobalDefining.strMaXa, mapSheetBox.Text.Trim(), parcelCodeTextBox.Text.Trim());
                             // isUpdated is set whether or not the statements succeeded, because
                             // ExecuteWithParameters reports failure only through its return value.
                             isUpdated = true;
@@ -205,7 +205,7 @@ namespace LIS
                             }
                             else
                             {
-                                DialogResult dlResult = MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", GlobalDefining.messCaption);
+                                MessageBox.Show("Chưa thêm được thửa đất, vui lòng làm lại !", GlobalDefining.messCaption);
                             }
                         }
                     }
@@ -241,7 +241,7 @@ namespace LIS
             double dblDTAo = 0;
             // A failed parse leaves the area at 0, so text that is not a number counts as "no
             // area". That deletes an existing row or skips the insert.
-            bool b1 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblDTVuon);
+            double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblDTVuon);
             double.TryParse(purpose3AreaTextBox.Text.Trim(), out dblDTAo);
             bool e1;
             // While the purpose 2 group is shown, the first slot takes its area from purpose1AreaTextBox
@@ -273,7 +273,7 @@ namespace LIS
             {
                 if (dblDTVuon > 0)
                 {
-                    bool t4 = processData.DoSQL(BuildUpdateSqlTwo());
+                    processData.DoSQL(BuildUpdateSqlTwo());
                 }
                 else
                 {
@@ -313,7 +313,7 @@ namespace LIS
         /// </summary>
         private void DeleteLandUse(string strTextDt)
         {
-            bool blResult = ExecuteWithParameters("Delete from MucDichSuDung Where MSMucDichSuDung = ?", strTextDt);
+            ExecuteWithParameters("Delete from MucDichSuDung Where MSMucDichSuDung = ?", strTextDt);
         }
         /// <summary>
         /// Thực thi câu lệnh SQL với các tham số theo thứ tự.
@@ -358,7 +358,7 @@ namespace LIS
         {
             double dblDienTich = 0;
             //Làm tròn tới 1 số
-            bool blResult = double.TryParse(strDienTich, out dblDienTich);
+            double.TryParse(strDienTich, out dblDienTich);
             // The area is rounded to one decimal before the check, so 12.34 is stored as 12.3 and
             // 0.04 rounds to 0, which inserts nothing.
             dblDienTich = Math.Round(dblDienTich, 1);
@@ -465,7 +465,7 @@ namespace LIS
             double dblTmp = 0;
             // Without a valid total area above zero, the remainder is not written. The third slot
             // is still deleted below.
-            bool e1 = double.TryParse(areaBox.Text.Trim(), out dblDienTich);
+            double.TryParse(areaBox.Text.Trim(), out dblDienTich);
             double.TryParse(purpose1AreaTextBox.Text.Trim(), out dblDTTach);
             if (dblDienTich > 0)
             {
@@ -477,13 +477,13 @@ namespace LIS
                 purpose2AreaTextBox.Text = dblTmp.ToString();
                 sqlText = "update MucDichSuDung set DienTich = ? Where MSMucDichSuDung = ?";
                 sqlText += " and MSXa = ?";
-                bool blResult = ExecuteWithParameters(sqlText, dblTmp, purposeNumber2TextBox.Text, GlobalDefining.strMaXa);
+                ExecuteWithParameters(sqlText, dblTmp, purposeNumber2TextBox.Text, GlobalDefining.strMaXa);
                 sqlText = "Update ThuaDat set Ma_MDSD = ? ";
                 sqlText += " Where SH_BD = ? and Ma_Thua = ?";
                 sqlText += " and Ma_Xa = ?";
                 // The parcel's purpose code becomes the first and second slot types joined by "+",
                 // for example "X+Y".
-                bool b4 = ExecuteWithParameters(sqlText, purposeCodeTextBox.Text + "+" + purpose2ComboBox.Text, mapSheetBox.Text, parcelCodeTextBox.Text, GlobalDefining.strMaXa);
+                ExecuteWithParameters(sqlText, purposeCodeTextBox.Text + "+" + purpose2ComboBox.Text, mapSheetBox.Text, parcelCodeTextBox.Text, GlobalDefining.strMaXa);
             }
             // The third slot's row is deleted on every split, whether or not the remainder was
             // written.

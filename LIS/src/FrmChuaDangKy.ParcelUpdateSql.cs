@@ -17,11 +17,11 @@ namespace LIS
             double dDienTichDat2 = 0;
             double dDienTichPhapLy2 = 0;
 
-            bool bConvert = double.TryParse(areaBox.Text.Trim(), out dDienTich);
+            double.TryParse(areaBox.Text.Trim(), out dDienTich);
             double.TryParse(purpose1AreaTextBox.Text.Trim(), out dDienTichTho);
-            bool bConvertTHO2 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dDienTichTho2);
-            bool bConvertN2 = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dDienTichDat2);
-            bool bConvert2 = double.TryParse(legalAreaTextBox.Text.Trim(), out dDienTichPhapLy2);
+            double.TryParse(purpose2AreaTextBox.Text.Trim(), out dDienTichTho2);
+            double.TryParse(purpose3AreaTextBox.Text.Trim(), out dDienTichDat2);
+            double.TryParse(legalAreaTextBox.Text.Trim(), out dDienTichPhapLy2);
             dDienTich = Math.Round(dDienTich, 1);
             dDienTichTho = Math.Round(dDienTichTho, 1);
             dDienTichTho2 = Math.Round(dDienTichTho2, 1);
@@ -456,7 +456,7 @@ namespace LIS
             {
                 //Giữ lại kiểm tra vì chổ này dữ liệu ban đầu là bằng "" (empty)
                 long sohosogoc = 0;
-                bool blnChk_hsg = long.TryParse(originalFileNumberTextBox.Text.Trim(), out sohosogoc);
+                long.TryParse(originalFileNumberTextBox.Text.Trim(), out sohosogoc);
                 if (sohosogoc != 0)
                 {
                     sqlText += ", SoHoSoGoc = '" + originalFileNumberTextBox.Text.Trim() + "'";
@@ -582,7 +582,7 @@ namespace LIS
             if (barcodeTextBox.Text.Trim() != "")
             {
                 long txtMaVachtam = 0;
-                bool blnChk_MaVach = long.TryParse(barcodeTextBox.Text.Trim(), out txtMaVachtam);
+                long.TryParse(barcodeTextBox.Text.Trim(), out txtMaVachtam);
                 if (txtMaVachtam != 0)
                 {
                     sqlText += ", MaVach = '" + barcodeTextBox.Text.Trim() + "'";
@@ -602,7 +602,7 @@ namespace LIS
             if (oldBarcodeTextBox.Text.Trim() != "")
             {
                 long txtMaVachCutam = 0;
-                bool blnChk_MaVachCu = long.TryParse(oldBarcodeTextBox.Text.Trim(), out txtMaVachCutam);
+                long.TryParse(oldBarcodeTextBox.Text.Trim(), out txtMaVachCutam);
                 if (txtMaVachCutam != 0)
                 {
                     sqlText += ", MaVachCu = '" + oldBarcodeTextBox.Text.Trim() + "'";

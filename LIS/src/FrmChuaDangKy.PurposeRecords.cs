@@ -119,7 +119,7 @@ namespace LIS
                     bool flag = bool.TryParse(dataRow["SuDungChung"].ToString(), out value);
                     this.sharedUse2CheckBox.Checked = value;
                     value2 = false;
-                    bool flag2 = bool.TryParse(dataRow["MucDichChinh"].ToString(), out value2);
+                    bool.TryParse(dataRow["MucDichChinh"].ToString(), out value2);
                     this.mainPurpose2CheckBox.Checked = value2;
                     this.purpose2AreaTextBox.Text = dataRow["DienTich"].ToString();
                     this.origin2ComboBox.Text = dataRow["NguonGoc"].ToString();

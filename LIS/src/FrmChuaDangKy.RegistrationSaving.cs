@@ -52,9 +52,9 @@ namespace LIS
             double dblOther = 0;
             // A failed parse leaves the value at 0, so blank or non-numeric boxes count as zero.
             double.TryParse(areaBox.Text.Trim(), out dblTienSD);
-            bool re = double.TryParse(purpose1AreaTextBox.Text.Trim(), out dblTKSD);
-            bool isNumber2 = double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblCLN);
-            bool isNumber = double.TryParse(purpose3AreaTextBox.Text.Trim(), out dblOther);
+            double.TryParse(purpose1AreaTextBox.Text.Trim(), out dblTKSD);
+            double.TryParse(purpose2AreaTextBox.Text.Trim(), out dblCLN);
+            double.TryParse(purpose3AreaTextBox.Text.Trim(), out dblOther);
 
             // The split is written only when the total area is positive. The delete further down
             // runs on every click either way.
@@ -435,7 +435,7 @@ namespace LIS
                 long longMaVach = 0;
                 // Non-numeric, overflowing or zero barcode text leaves the value at 0, and the
                 // column is set to NULL.
-                bool r = long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
+                long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
                 if (longMaVach != 0)
                 {sqlText = sqlText + ", MaVach = '" + EscapeSql(barcodeTextBox.Text.Trim()) + "'"; }
                 else { sqlText = sqlText + ", MaVach = null"; }
@@ -456,7 +456,7 @@ namespace LIS
             if (barcodeTextBox.Text.Trim() != "")
             {
                 long longMaVach = 0;
-                bool r = long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
+                long.TryParse(barcodeTextBox.Text.Trim(), out longMaVach);
                 if (longMaVach != 0)
                 { sqlText = sqlText + ", MaVach = '" + longMaVach.ToString() + "'"; }
                 else { sqlText = sqlText + ", MaVach = null"; }

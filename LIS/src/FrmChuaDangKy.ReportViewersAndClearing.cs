@@ -471,7 +471,7 @@ namespace LIS
         {
             bool bm = false;
             long result = 0;
-            bool b = long.TryParse(soPH, out result);
+            long.TryParse(soPH, out result);
             if (result != 0)
                 bm = true;
             return bm;
@@ -492,7 +492,7 @@ namespace LIS
             long intso = 0;
             // When parsing fails, intso stays 0. That makes the method return "", the same as for
             // an input of "0".
-            bool isNumSeri = long.TryParse(so, out intso);
+            long.TryParse(so, out intso);
             strsoSeri = intso.ToString();
             // Each branch pads to six digits. Values of 100000 or more are used as they are, so
             // the code grows longer than six digits. Negative values are below 10, so they get

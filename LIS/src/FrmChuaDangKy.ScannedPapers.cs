@@ -216,7 +216,7 @@ namespace LIS
                             sqlText = "";
                             strName = "";
                             iRow = 0;
-                            bool bValue = int.TryParse(paperGrid.Rows[i].Cells[1].Value.ToString().Trim(), out iRow);
+                            int.TryParse(paperGrid.Rows[i].Cells[1].Value.ToString().Trim(), out iRow);
                             // A sequence cell that does not parse falls back to the newly computed
                             // next number.
                             if(iRow ==0 ) iRow = iNumPaper;
@@ -333,7 +333,7 @@ namespace LIS
                                 bool bLichSu = false;
                                 // A LichSu cell that does not parse as "True" or "False" is saved
                                 // as false.
-                                bool bValue1 = bool.TryParse(paperGrid.Rows[i].Cells[5].Value.ToString(), out bLichSu);
+                                bool.TryParse(paperGrid.Rows[i].Cells[5].Value.ToString(), out bLichSu);
                                 sqlText = sqlText + ", LichSu = " + bLichSu;
                                 sqlText = sqlText + " Where MSPaper = " + SqlIntegerOrEmpty(paperGrid.Rows[i].Cells[9].Value.ToString().Trim());
 
@@ -512,7 +512,7 @@ namespace LIS
                     System.IO.File.Copy(objTextbox.Text.Trim(), strFileName, true);
                     sqlText = "Update HoSo set " + strColName + " = '" + SqlText(strPath1) + "'";
                     sqlText = sqlText + " Where MSHoSo = " + SqlNumber(strMSHoSo);
-                    bool bRes = processData.DoSQL(sqlText);
+                    processData.DoSQL(sqlText);
                     objTextbox.Text = strPath1;
                 }
             }
@@ -535,7 +535,7 @@ namespace LIS
                 {
                     if (rowPaper.Cells[1].Value != null)
                     {
-                        bool bVale = int.TryParse(rowPaper.Cells[1].Value.ToString(), out iNum);
+                        int.TryParse(rowPaper.Cells[1].Value.ToString(), out iNum);
                         if (iNum > iMax)
                         {
                             iMax = iNum;
@@ -604,7 +604,7 @@ namespace LIS
                     if(rowPaper.Cells[5].Value != null)
                     {
                         bool bLichSu = false;
-                        bool bValue = bool.TryParse(rowPaper.Cells[5].Value.ToString(), out bLichSu);
+                        bool.TryParse(rowPaper.Cells[5].Value.ToString(), out bLichSu);
                         sqlText = sqlText + ", LichSu = " + bLichSu;
                     }
                     else
@@ -614,12 +614,12 @@ namespace LIS
                     
                     sqlText = sqlText + " Where MSPaper = " + SqlIntegerOrEmpty(rowPaper.Cells[9].Value.ToString());
 
-                    bool bRes = processData.DoSQL(sqlText);
+                    processData.DoSQL(sqlText);
                     
                 }
             } // End For
             // The message always shows. Results of the individual updates are not checked.
-            DialogResult dlResult = MessageBox.Show("Da cap nhat thong tin ho so quet!", GlobalDefining.messCaption);
+            MessageBox.Show("Da cap nhat thong tin ho so quet!", GlobalDefining.messCaption);
         }
         /// <summary>
         /// Returns the highest HoSoQuet id as text, or "0" when the table is empty or the query
@@ -769,7 +769,7 @@ namespace LIS
                 strMSSoThuTu = _MSSoThuTu.Substring(_MSSoThuTu.Length - 6);
             }
             Int64 temp = 0;
-            bool bValue = Int64.TryParse(strMSSoThuTu, out temp);
+            Int64.TryParse(strMSSoThuTu, out temp);
             if (temp == 0) strMSSoThuTu = " ";
             return strMSSoThuTu;
         }

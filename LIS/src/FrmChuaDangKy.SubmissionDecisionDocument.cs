@@ -530,7 +530,7 @@ namespace LIS
                     throw;
                 }
                 ((_Application)wordApp).Quit(ref missing, ref missing, ref missing);
-                int result = System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(wordApp);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(wordDocument);
 
                 // The saved file is opened with the program Windows links to .doc files, after the

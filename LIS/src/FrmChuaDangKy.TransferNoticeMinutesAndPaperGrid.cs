@@ -467,7 +467,7 @@ namespace LIS
             MSHoSoQuet.Width = 80;
             MSHoSoQuet.DataPropertyName = "MSHoSoQuet";
 
-            int colMSHoSoQuet = paperGrid.Columns.Add(MSHoSoQuet);
+            paperGrid.Columns.Add(MSHoSoQuet);
             paperGrid.Columns[0].Visible = false;
 
             DataGridViewTextBoxColumn Num = new DataGridViewTextBoxColumn();
@@ -482,14 +482,14 @@ namespace LIS
             FileName.HeaderText = "Tên file";
             FileName.Width = 268;
             FileName.DataPropertyName = "FileName";
-            int TenFile = paperGrid.Columns.Add(FileName);
+            paperGrid.Columns.Add(FileName);
             paperGrid.Columns[2].ReadOnly = true;
 
             DataGridViewTextBoxColumn FilePath = new DataGridViewTextBoxColumn();
             FilePath.HeaderText = "Đường dẫn";
             FilePath.Width = 438;
             FilePath.DataPropertyName = "FilePath";
-            int Dduongdan = paperGrid.Columns.Add(FilePath);
+            paperGrid.Columns.Add(FilePath);
 
             paperGrid.Columns[3].ReadOnly = true;
 
@@ -529,7 +529,7 @@ namespace LIS
             M.DataPropertyName = "";
             M.CellTemplate.Style.BackColor = Color.Blue;
             M.UseColumnTextForButtonValue = true;
-            int colM = paperGrid.Columns.Add(M);
+            paperGrid.Columns.Add(M);
             paperGrid.Columns[7].Visible = true;
 
             DataGridViewButtonColumn btn2 = new DataGridViewButtonColumn();
@@ -540,14 +540,14 @@ namespace LIS
             btn2.Name = "btn";
             btn2.CellTemplate.Style.BackColor = Color.Red;
             btn2.UseColumnTextForButtonValue = true;
-            int colBtn2 = paperGrid.Columns.Add(btn2);
+            paperGrid.Columns.Add(btn2);
 
             DataGridViewTextBoxColumn MSPaper = new DataGridViewTextBoxColumn();
             MSPaper.HeaderText = "Mã số";
             MSPaper.Width = 80;
             MSPaper.DataPropertyName = "MSPaper";
 
-            int colMSPaper = paperGrid.Columns.Add(MSPaper);
+            paperGrid.Columns.Add(MSPaper);
             paperGrid.Columns[9].Visible = false;
 
             // The per-commune scan folder is created on first load so later file copies have a
