@@ -45,7 +45,7 @@ namespace LIS
       command.Parameters.AddWithValue("@Ma_Thua", strSoThuTu);
       // A null commune code is sent as an empty string rather than null, so the query always gets
       // a value for Ma_Xa.
-      command.Parameters.AddWithValue("@Ma_Xa", (object)GlobalDefining.strMaXa ?? string.Empty);
+      command.Parameters.AddWithValue("@Ma_Xa", GlobalDefining.strMaXa ?? string.Empty);
       reader = command.ExecuteReader();
       if (reader.Read())
       {
@@ -55,7 +55,7 @@ namespace LIS
         scannedPapersGroupBox.Text = "Hồ sơ quét thửa đất số:   " + parcelNumber + " (" + mapNumber + ")";
         billingRemarkLabel.Text = "Tờ bản đồ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
         billingRefLabel.Text = "Tờ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
-        applicationTypeComboBox.SelectedValue = (String)reader["LoaiDon"].ToString();
+        applicationTypeComboBox.SelectedValue = reader["LoaiDon"].ToString();
         areaBox.Text = reader["Dien_Tich"].ToString();
         legalAreaTextBox.Text = reader["DienTichPhapLy"].ToString();
         strMaDoiTuongSD = reader["Ma_MDSD"].ToString();

@@ -444,9 +444,9 @@ namespace LIS
 
             // Only the empty text is replaced. Whitespace or non-numeric text is passed through
             // unchanged.
-            if (orgUserTypeCodeTextBox.Text.ToString() != "")
+            if (orgUserTypeCodeTextBox.Text != "")
             {
-                songuoi = orgUserTypeCodeTextBox.Text.ToString();
+                songuoi = orgUserTypeCodeTextBox.Text;
             }
             else
             {
