@@ -57,16 +57,16 @@ namespace LIS
             string strAddress = strTinh_Thanh_Pho;
             // Only these three spellings of the selection switch the address to the free-text
             // field. Any other casing goes to the else branch and is built from the selection plus
-            // remarks.
+            // addressCommune.
             if (strAddress == "X©m canh" || strAddress == "X©m Canh" || strAddress == "x©m canh")
             {
                 strAddress = ownerAddressTextBox.Text;
             }
             else
             {
-                // For all other selections the address reads selection, then remarks, prefixed by
+                // For all other selections the address reads selection, then addressCommune, prefixed by
                 // the relative-name text when that field is not blank.
-                strAddress = strAddress + ", " + remarks;
+                strAddress = strAddress + ", " + addressCommune;
                 if (houseNumberTextBox.Text.Trim() != "")
                 {
                     strAddress = houseNumberTextBox.Text + " " + strAddress;

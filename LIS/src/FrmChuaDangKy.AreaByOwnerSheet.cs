@@ -68,12 +68,12 @@ namespace LIS
                 if(tendv=="X©m canh" || tendv== "X©m Canh" || tendv== "x©m canh") 
                 {
                     // For these values, the unit line is just the relative text box, with no
-                    // remarks and no prefix.
+                    // commune and no prefix.
                     tendv=ownerAddressTextBox.Text;
                 }
                 else{
-                    // Otherwise the unit line is the combo text followed by ", " and the remarks.
-                    tendv=tendv+", "+remarks;
+                    // Otherwise the unit line is the combo text followed by ", " and the commune.
+                    tendv=tendv+", "+addressCommune;
                         // When a relative name is given, it goes in front, separated by one space.
                         // An empty or blank box adds nothing.
                         if(houseNumberTextBox.Text.Trim()!="")

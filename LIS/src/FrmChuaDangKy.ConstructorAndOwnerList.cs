@@ -140,7 +140,7 @@ namespace LIS
                 communeFullName = clsUtilityKetNoiData.GetAdminUnitTitle(processData.oConnect);
                 communeName = clsUtilityKetNoiData.GetAdminUnitTitleShort(processData.oConnect);
                 commune = clsUtilityKetNoiData.GetCommuneName(processData.oConnect);
-                remarks = commune;
+                addressCommune = commune;
                 adminUnit = clsUtilityKetNoiData.GetAdminUnitPrefix(processData.oConnect);
                 districtFullName = clsUtilityKetNoiData.GetDistrictTitle(processData.oConnect);
                 districtName = clsUtilityKetNoiData.GetDistrictName(processData.oConnect);

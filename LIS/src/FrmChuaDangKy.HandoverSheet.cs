@@ -56,7 +56,7 @@ namespace LIS
             }
             else
             {
-                ldsd = ldsd + ", " + remarks;
+                ldsd = ldsd + ", " + addressCommune;
             }
             ldsd = System.Security.SecurityElement.Escape(textFormatter.loadChu(ldsd));
             if (!householdCheck.Checked)

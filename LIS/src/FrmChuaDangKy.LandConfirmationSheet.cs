@@ -73,8 +73,8 @@ namespace LIS
             }
             else
             {
-                // Every other address gets the remarks text appended after a comma.
-                diachi = diachi + ", " + remarks;
+                // Every other address gets the commune appended after a comma.
+                diachi = diachi + ", " + addressCommune;
             }
             // From here on diachi is Unicode, ready to be written into the sheet.
             diachi = System.Security.SecurityElement.Escape(textFormatter.ConvertTCVN3ToUnicode(diachi));

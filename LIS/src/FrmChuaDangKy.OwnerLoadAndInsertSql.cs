@@ -42,7 +42,7 @@ namespace LIS
                     TabPage tp = ownerKindTabControl.TabPages[0];
                     ownerKindTabControl.SelectedTab = tp;
                 }
-                LandRecordQueries obj = new LandRecordQueries();
+                LandRecordQueries landRecordQueries = new LandRecordQueries();
 
                 if (userTypeCode == "1")
                 {
@@ -81,7 +81,7 @@ namespace LIS
                     userTypeCode = reader["MA_DTSD"].ToString();
                     if (reader["Dia_danho"].ToString() != string.Empty)
                     {
-                        placeCodeTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
+                        placeCodeTextBox.Text = landRecordQueries.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
                         placeNameComboBox.SelectedValue = placeCodeTextBox.Text;
                         placeNameComboBox.Text = reader["Dia_danho"].ToString();
                         if (placeNameComboBox.Text.Trim() == "x©m canh" || placeNameComboBox.Text.Trim() == "X©m canh" || placeNameComboBox.Text.Trim() == "X©m Canh") { if (reader["DIA_CHI"].ToString() != "") ownerAddressTextBox.Text = reader["DIA_CHI"].ToString(); }
@@ -197,7 +197,7 @@ namespace LIS
 
                     if (reader["Dia_danho"].ToString() != string.Empty)
                     {
-                        orgPlaceCodeTextBox.Text = obj.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
+                        orgPlaceCodeTextBox.Text = landRecordQueries.GetPlaceNameId(processData.oConnect, reader["Dia_danho"].ToString());
                         orgPlaceNameComboBox.SelectedValue = orgPlaceCodeTextBox.Text;
                         orgPlaceNameComboBox.Text = reader["Dia_danho"].ToString();
                         if (orgPlaceNameComboBox.Text.Trim() == "x©m canh" || orgPlaceNameComboBox.Text.Trim() == "X©m canh" || orgPlaceNameComboBox.Text.Trim() == "X©m Canh") { if (reader["DIA_CHI"].ToString() != "") orgAddressTextBox.Text = reader["DIA_CHI"].ToString(); }

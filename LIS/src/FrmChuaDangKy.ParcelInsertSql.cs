@@ -159,16 +159,16 @@ namespace LIS
                 else sqlText += ", null";
                 if (purpose1AreaTextBox.Text.Trim() != "")
                 {
-                    double paidArea = 0;
-                    double.TryParse(purpose1AreaTextBox.Text.Trim(), out paidArea);
-                    sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", paidArea) + " ";
+                    double purpose1Area = 0;
+                    double.TryParse(purpose1AreaTextBox.Text.Trim(), out purpose1Area);
+                    sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", purpose1Area) + " ";
                 }
                 else sqlText += ",  0 ";
                 if (purpose3AreaTextBox.Text.Trim() != "")
                 {
-                    double discountArea = 0;
-                    double.TryParse(purpose3AreaTextBox.Text.Trim(), out discountArea);
-                    sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", discountArea) + " ";
+                    double purpose3Area = 0;
+                    double.TryParse(purpose3AreaTextBox.Text.Trim(), out purpose3Area);
+                    sqlText += ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", purpose3Area) + " ";
                 }
                 else sqlText += ",  0 ";
             }
@@ -305,9 +305,9 @@ namespace LIS
             else sqlText += ",null ";
             if (barcodeTextBox.Text.Trim() != string.Empty)
             {
-                long remarkNumber = 0;
-                long.TryParse(barcodeTextBox.Text.Trim(), out remarkNumber);
-                if (remarkNumber != 0)
+                long barcodeNumber = 0;
+                long.TryParse(barcodeTextBox.Text.Trim(), out barcodeNumber);
+                if (barcodeNumber != 0)
                 {
                     sqlText += " ,'" + barcodeTextBox.Text.Trim() + "'";
                 }
@@ -316,9 +316,9 @@ namespace LIS
             else sqlText += ",null";
             if (oldBarcodeTextBox.Text.Trim() != string.Empty)
             {
-                long sortNumber = 0;
-                long.TryParse(oldBarcodeTextBox.Text.Trim(), out sortNumber);
-                if (sortNumber != 0)
+                long oldBarcodeNumber = 0;
+                long.TryParse(oldBarcodeTextBox.Text.Trim(), out oldBarcodeNumber);
+                if (oldBarcodeNumber != 0)
                 {
                     sqlText += " ,'" + oldBarcodeTextBox.Text.Trim() + "'";
                 }

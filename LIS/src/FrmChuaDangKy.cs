@@ -26,7 +26,7 @@ namespace LIS
         private string communeFullName;
         private string districtFullName;
         private string districtName;
-        private string remarks;
+        private string addressCommune;
         private string provinceCode;
         /// <summary>
         /// An OleDbCommand and an OleDbDataReader kept as fields share one connection. OleDb allows
@@ -234,10 +234,6 @@ namespace LIS
         private TextBox certificateDateTextBox;
         private TextBox originalFileNumberTextBox;
         private TextBox barcodeTextBox;
-        /// <summary>
-        /// serialNumberTextBox and barcodeTextBox are separate controls, and remarks is a third value held as
-        /// a string. Updating one does not update the others.
-        /// </summary>
         private TextBox serialNumberTextBox;
         private Label orgTelephoneLabel;
         private Panel treatmentPanel;
