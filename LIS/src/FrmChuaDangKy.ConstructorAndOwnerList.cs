@@ -9,7 +9,7 @@ namespace LIS
 {
     /// <summary>
     /// Chưa đăng ký: constructor, loading of the lookups and of the list of owners not yet
-    /// registered (DN = 0), and the owner buttons. Counterpart of frmDangKy_Import.cs.
+    /// registered (DN = 0), and the owner buttons. Counterpart of the owner list and buttons of FrmDangKy.
     /// </summary>
     public partial class FrmChuaDangKy : System.Windows.Forms.Form
     {
