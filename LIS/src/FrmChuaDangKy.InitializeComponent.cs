@@ -17,8 +17,8 @@ namespace LIS
             this.components = new System.ComponentModel.Container();
             this.headerPanel = new System.Windows.Forms.Panel();
             this.titleLabel = new System.Windows.Forms.Label();
-            this.summaryExtraLabel = new System.Windows.Forms.Label();
-            this.summaryMiscLabel = new System.Windows.Forms.Label();
+            this.parcelCodeHeaderLabel = new System.Windows.Forms.Label();
+            this.ownerNameHeaderLabel = new System.Windows.Forms.Label();
             this.searchPanel = new System.Windows.Forms.Panel();
             this.hamletFilterComboBox = new System.Windows.Forms.ComboBox();
             this.ownerListView = new System.Windows.Forms.ListView();
@@ -435,7 +435,7 @@ namespace LIS
             this.oldCertTreeLabel = new System.Windows.Forms.Label();
             this.treeChangeTextBox = new System.Windows.Forms.TextBox();
             this.treeChangeLabel = new System.Windows.Forms.Label();
-            this.billingRemarkLabel = new System.Windows.Forms.Label();
+            this.houseTabParcelLabel = new System.Windows.Forms.Label();
             this.xpButtonSaveHouse = new MyXPButton();
             this.xpButtonSaveForestTrees = new MyXPButton();
             this.xpButtonPrintNewApplication = new MyXPButton();
@@ -456,7 +456,7 @@ namespace LIS
             this.xpButtonExportApprovalList = new MyXPButton();
             this.scannedPapersGroupBox = new System.Windows.Forms.GroupBox();
             this.paperGrid = new System.Windows.Forms.DataGridView();
-            this.billingRefLabel = new System.Windows.Forms.Label();
+            this.scanTabParcelLabel = new System.Windows.Forms.Label();
             this.scanFolderTextBox = new System.Windows.Forms.TextBox();
             this.scanFolderLabel = new System.Windows.Forms.Label();
             this.xpButtonChooseScanFolder = new MyXPButton();
@@ -529,8 +529,8 @@ namespace LIS
             // headerPanel
             // 
             this.headerPanel.Controls.Add(this.titleLabel);
-            this.headerPanel.Controls.Add(this.summaryExtraLabel);
-            this.headerPanel.Controls.Add(this.summaryMiscLabel);
+            this.headerPanel.Controls.Add(this.parcelCodeHeaderLabel);
+            this.headerPanel.Controls.Add(this.ownerNameHeaderLabel);
             this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.headerPanel.Size = new System.Drawing.Size(1260, 28);
             this.headerPanel.Name = "headerPanel";
@@ -543,21 +543,21 @@ namespace LIS
             this.titleLabel.Name = "titleLabel";
             this.titleLabel.TabIndex = 0;
             // 
-            // summaryExtraLabel
+            // parcelCodeHeaderLabel
             // 
-            this.summaryExtraLabel.Dock = System.Windows.Forms.DockStyle.Right;
-            this.summaryExtraLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.summaryExtraLabel.Size = new System.Drawing.Size(220, 28);
-            this.summaryExtraLabel.Name = "summaryExtraLabel";
-            this.summaryExtraLabel.TabIndex = 1;
+            this.parcelCodeHeaderLabel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.parcelCodeHeaderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.parcelCodeHeaderLabel.Size = new System.Drawing.Size(220, 28);
+            this.parcelCodeHeaderLabel.Name = "parcelCodeHeaderLabel";
+            this.parcelCodeHeaderLabel.TabIndex = 1;
             // 
-            // summaryMiscLabel
+            // ownerNameHeaderLabel
             // 
-            this.summaryMiscLabel.Dock = System.Windows.Forms.DockStyle.Right;
-            this.summaryMiscLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.summaryMiscLabel.Size = new System.Drawing.Size(320, 28);
-            this.summaryMiscLabel.Name = "summaryMiscLabel";
-            this.summaryMiscLabel.TabIndex = 2;
+            this.ownerNameHeaderLabel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.ownerNameHeaderLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.ownerNameHeaderLabel.Size = new System.Drawing.Size(320, 28);
+            this.ownerNameHeaderLabel.Name = "ownerNameHeaderLabel";
+            this.ownerNameHeaderLabel.TabIndex = 2;
             // 
             // searchPanel
             // 
@@ -903,7 +903,7 @@ namespace LIS
             // 
             this.houseForestTreeTab.Controls.Add(this.houseForestGroupBox);
             this.houseForestTreeTab.Controls.Add(this.perennialTreeGroupBox);
-            this.houseForestTreeTab.Controls.Add(this.billingRemarkLabel);
+            this.houseForestTreeTab.Controls.Add(this.houseTabParcelLabel);
             this.houseForestTreeTab.Controls.Add(this.xpButtonSaveHouse);
             this.houseForestTreeTab.Controls.Add(this.xpButtonSaveForestTrees);
             this.houseForestTreeTab.Text = "Nhà ở, rừng, cây";
@@ -4467,13 +4467,13 @@ namespace LIS
             this.treeChangeLabel.Name = "treeChangeLabel";
             this.treeChangeLabel.TabIndex = 8;
             // 
-            // billingRemarkLabel
+            // houseTabParcelLabel
             // 
-            this.billingRemarkLabel.Location = new System.Drawing.Point(400, 374);
-            this.billingRemarkLabel.Size = new System.Drawing.Size(500, 20);
-            this.billingRemarkLabel.Text = "";
-            this.billingRemarkLabel.Name = "billingRemarkLabel";
-            this.billingRemarkLabel.TabIndex = 2;
+            this.houseTabParcelLabel.Location = new System.Drawing.Point(400, 374);
+            this.houseTabParcelLabel.Size = new System.Drawing.Size(500, 20);
+            this.houseTabParcelLabel.Text = "";
+            this.houseTabParcelLabel.Name = "houseTabParcelLabel";
+            this.houseTabParcelLabel.TabIndex = 2;
             // 
             // xpButtonSaveHouse
             // 
@@ -4641,7 +4641,7 @@ namespace LIS
             // scannedPapersGroupBox
             // 
             this.scannedPapersGroupBox.Controls.Add(this.paperGrid);
-            this.scannedPapersGroupBox.Controls.Add(this.billingRefLabel);
+            this.scannedPapersGroupBox.Controls.Add(this.scanTabParcelLabel);
             this.scannedPapersGroupBox.Controls.Add(this.scanFolderLabel);
             this.scannedPapersGroupBox.Controls.Add(this.scanFolderTextBox);
             this.scannedPapersGroupBox.Controls.Add(this.xpButtonChooseScanFolder);
@@ -4662,13 +4662,13 @@ namespace LIS
             this.paperGrid.TabIndex = 0;
             this.paperGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnPaperGridCellClick);
             // 
-            // billingRefLabel
+            // scanTabParcelLabel
             // 
-            this.billingRefLabel.Location = new System.Drawing.Point(8, 18);
-            this.billingRefLabel.Size = new System.Drawing.Size(500, 18);
-            this.billingRefLabel.Text = "";
-            this.billingRefLabel.Name = "billingRefLabel";
-            this.billingRefLabel.TabIndex = 1;
+            this.scanTabParcelLabel.Location = new System.Drawing.Point(8, 18);
+            this.scanTabParcelLabel.Size = new System.Drawing.Size(500, 18);
+            this.scanTabParcelLabel.Text = "";
+            this.scanTabParcelLabel.Name = "scanTabParcelLabel";
+            this.scanTabParcelLabel.TabIndex = 1;
             // 
             // scanFolderTextBox
             // 

@@ -34,7 +34,7 @@ namespace LIS
                     ownerKindTabControl.SelectedTab = tp;
                     if (organisationNameTextBox.Text != string.Empty)
                     {
-                        summaryMiscLabel.Text = organisationNameTextBox.Text;
+                        ownerNameHeaderLabel.Text = organisationNameTextBox.Text;
                     }
                 }
                 else
@@ -48,7 +48,7 @@ namespace LIS
                 {
                     surnameBox.Text = reader["Ho_CSD"].ToString();
                     givenNameBox.Text = reader["Ten_CSD"].ToString();
-                    summaryMiscLabel.Text = surnameBox.Text + " " + givenNameBox.Text;
+                    ownerNameHeaderLabel.Text = surnameBox.Text + " " + givenNameBox.Text;
                     idNumberTextBox.Text = reader["SO_CMND"].ToString();
                     birthYearTextBox.Text = reader["NAM_SINH"].ToString();
                     deathYearTextBox.Text = reader["NamMat"].ToString();
@@ -112,7 +112,7 @@ namespace LIS
                     {
                         organisationNameTextBox.Text = reader["TenTC"].ToString();
                     }
-                    summaryMiscLabel.Text = organisationNameTextBox.Text;
+                    ownerNameHeaderLabel.Text = organisationNameTextBox.Text;
                     if (reader["SO_CMND"].ToString() != "")
                     {
                         foundingDecisionTextBox.Text = reader["SO_CMND"].ToString();
@@ -211,7 +211,7 @@ namespace LIS
                     orgHouseNumberTextBox.Text = reader["SoNha"].ToString();
                 }
 
-                summaryExtraLabel.Text = null;
+                parcelCodeHeaderLabel.Text = null;
                 mapNumber = null;
                 parcelNumber = null;
                 xpButtonAddOwner.Enabled = false;

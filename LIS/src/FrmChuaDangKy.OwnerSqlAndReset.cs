@@ -573,7 +573,7 @@ namespace LIS
             processData.oConnect.Open();
             surnameBox.Text = null;
             givenNameBox.Text = null;
-            summaryMiscLabel.Text = null;
+            ownerNameHeaderLabel.Text = null;
             idNumberTextBox.Text = null;
             birthYearTextBox.Text = null;
             deathYearTextBox.Text = null;

@@ -51,10 +51,10 @@ namespace LIS
       {
         LandRecordQueries c = new LandRecordQueries();
         //THông tin về thửa đất
-        summaryExtraLabel.Text = "Mã thửa đất: " + c.BuildRecordCode(mapNumber, parcelNumber);
+        parcelCodeHeaderLabel.Text = "Mã thửa đất: " + c.BuildRecordCode(mapNumber, parcelNumber);
         scannedPapersGroupBox.Text = "Hồ sơ quét thửa đất số:   " + parcelNumber + " (" + mapNumber + ")";
-        billingRemarkLabel.Text = "Tờ bản đồ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
-        billingRefLabel.Text = "Tờ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
+        houseTabParcelLabel.Text = "Tờ bản đồ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
+        scanTabParcelLabel.Text = "Tờ số: " + mapNumber + ", thửa đất số: " + parcelNumber;
         applicationTypeComboBox.SelectedValue = reader["LoaiDon"].ToString();
         areaBox.Text = reader["Dien_Tich"].ToString();
         legalAreaTextBox.Text = reader["DienTichPhapLy"].ToString();

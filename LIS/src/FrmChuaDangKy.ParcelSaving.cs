@@ -175,7 +175,7 @@ namespace LIS
                         if (strDN == "True") strDK = " (Thua nay da Dang ky)";
                         query = "Update ThuaDat set Ma_CSD = ? Where Ma_Xa = ? ";
                         query += " and SH_BD = ? and Ma_Thua = ?";
-                        if (MessageBox.Show("Ban muon chuyen Thua dat nay" + strDK + " tu " + textFormatter.ConvertToUnicode(strTemp) + "  sang " + textFormatter.ConvertToUnicode(summaryMiscLabel.Text) + " khong ?", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                        if (MessageBox.Show("Ban muon chuyen Thua dat nay" + strDK + " tu " + textFormatter.ConvertToUnicode(strTemp) + "  sang " + textFormatter.ConvertToUnicode(ownerNameHeaderLabel.Text) + " khong ?", GlobalDefining.messCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                         {
                             // The handover moves the parcel and its land-use rows to ownerCode,
                             // the currently selected owner. Registration rows are not touched

@@ -401,8 +401,8 @@ namespace LIS
         private Label decisionTypeCodeLabel;
         private Label purpose2Label;
         private Label purpose2AreaLabel;
-        private Label summaryExtraLabel;
-        private Label summaryMiscLabel;
+        private Label parcelCodeHeaderLabel;
+        private Label ownerNameHeaderLabel;
         private GroupBox houseForestGroupBox;
         private Label infoLabel;
         private Label certUse2Label;
@@ -506,9 +506,9 @@ namespace LIS
         private CheckBox billingPaidCheckBox;
         private CheckBox billingCancelCheckBox;
         private TextBox billingRemarkTextBox;
-        private Label billingRemarkLabel;
+        private Label houseTabParcelLabel;
         private TextBox approverCodeTextBox;
-        private Label billingRefLabel;
+        private Label scanTabParcelLabel;
         private Button billingSaveButton;
         private Button billingPrintButton;
         private Button billingCloseButton;
