@@ -31,10 +31,10 @@ namespace LIS
             this.infoLabel = new System.Windows.Forms.Label();
             this.parcelCountLabel = new System.Windows.Forms.Label();
             this.codeColumn = new System.Windows.Forms.ColumnHeader();
-            this.nameColumn = new System.Windows.Forms.ColumnHeader();
-            this.dateColumn = new System.Windows.Forms.ColumnHeader();
-            this.contactNameColumn = new System.Windows.Forms.ColumnHeader();
-            this.contactPhoneColumn = new System.Windows.Forms.ColumnHeader();
+            this.surnameColumn = new System.Windows.Forms.ColumnHeader();
+            this.givenNameColumn = new System.Windows.Forms.ColumnHeader();
+            this.mapSheetColumn = new System.Windows.Forms.ColumnHeader();
+            this.parcelColumn = new System.Windows.Forms.ColumnHeader();
             this.mainTabs = new System.Windows.Forms.TabControl();
             this.ownerTab = new System.Windows.Forms.TabPage();
             this.parcelTab = new System.Windows.Forms.TabPage();
@@ -595,8 +595,8 @@ namespace LIS
             this.ownerListView.View = System.Windows.Forms.View.Details;
             this.ownerListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.codeColumn,
-            this.nameColumn,
-            this.dateColumn});
+            this.surnameColumn,
+            this.givenNameColumn});
             this.ownerListView.Name = "ownerListView";
             this.ownerListView.TabIndex = 1;
             this.ownerListView.SelectedIndexChanged += new System.EventHandler(this.OnOwnerSelected);
@@ -655,8 +655,8 @@ namespace LIS
             this.parcelListView.HideSelection = false;
             this.parcelListView.View = System.Windows.Forms.View.Details;
             this.parcelListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.contactNameColumn,
-            this.contactPhoneColumn});
+            this.mapSheetColumn,
+            this.parcelColumn});
             this.parcelListView.Name = "parcelListView";
             this.parcelListView.TabIndex = 7;
             this.parcelListView.SelectedIndexChanged += new System.EventHandler(this.OnParcelSelected);
@@ -682,25 +682,25 @@ namespace LIS
             this.codeColumn.Text = "Mã";
             this.codeColumn.Width = 80;
             // 
-            // nameColumn
+            // surnameColumn
             // 
-            this.nameColumn.Text = "Họ";
-            this.nameColumn.Width = 90;
+            this.surnameColumn.Text = "Họ";
+            this.surnameColumn.Width = 90;
             // 
-            // dateColumn
+            // givenNameColumn
             // 
-            this.dateColumn.Text = "Tên";
-            this.dateColumn.Width = 90;
+            this.givenNameColumn.Text = "Tên";
+            this.givenNameColumn.Width = 90;
             // 
-            // contactNameColumn
+            // mapSheetColumn
             // 
-            this.contactNameColumn.Text = "Tờ bản đồ";
-            this.contactNameColumn.Width = 80;
+            this.mapSheetColumn.Text = "Tờ bản đồ";
+            this.mapSheetColumn.Width = 80;
             // 
-            // contactPhoneColumn
+            // parcelColumn
             // 
-            this.contactPhoneColumn.Text = "Thửa";
-            this.contactPhoneColumn.Width = 80;
+            this.parcelColumn.Text = "Thửa";
+            this.parcelColumn.Width = 80;
             // 
             // mainTabs
             // 

@@ -97,7 +97,7 @@ namespace LIS
         private TabPage parcelTab;
         private TabPage printExportTab;
         private ColumnHeader codeColumn;
-        private ColumnHeader nameColumn;
+        private ColumnHeader surnameColumn;
         private ListView ownerListView;
         private Panel buttonPanel;
         private Button printButton;
@@ -134,7 +134,7 @@ namespace LIS
         private MyXPButton xpButtonAddOwner;
         private MyXPButton xpButtonNewOwner;
         private ComboBox hamletFilterComboBox;
-        private ColumnHeader dateColumn;
+        private ColumnHeader givenNameColumn;
         private ColumnHeader doctorColumn;
         private ColumnHeader statusColumn;
         private MyXPButton xpButtonSaveParcel;
@@ -202,8 +202,8 @@ namespace LIS
         private CheckBox hasSpouseCheckBox;
         private GroupBox personalGroup;
         private ListView parcelListView;
-        private ColumnHeader contactNameColumn;
-        private ColumnHeader contactPhoneColumn;
+        private ColumnHeader mapSheetColumn;
+        private ColumnHeader parcelColumn;
         private GroupBox contactGroup;
         private ComboBox parcelPlaceNameComboBox;
         private TextBox parcelPlaceCodeTextBox;
