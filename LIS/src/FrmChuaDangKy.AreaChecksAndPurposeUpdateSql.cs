@@ -75,7 +75,7 @@ namespace LIS
         /// Builds the UPDATE for the first input group. The statement is accumulated in the
         /// sqlText field, which is overwritten on every call.
         /// </summary>
-        string BuildUpdateSqlOne()
+        string BuildPurpose1UpdateSql()
         {
             // The area comes from purpose1AreaTextBox when purpose2GroupBox is shown, and from areaBox
             // otherwise. If parsing fails, the area stays 0.
@@ -138,7 +138,7 @@ namespace LIS
         /// This is the second group. Unlike the first, the area is written as a quoted string from
         /// purpose2AreaTextBox with no numeric parsing.
         /// </summary>
-        string BuildUpdateSqlTwo()
+        string BuildPurpose2UpdateSql()
         {
             this.sqlText = "Update MucDichSuDung Set DienTich = '" + purpose2AreaTextBox.Text.Trim().Replace("'", "''") + "'";
             // All three groups take the parcel order number from the same parcelCodeTextBox.
@@ -183,7 +183,7 @@ namespace LIS
         /// <summary>
         /// This is the third group. The area is taken as a quoted string from purpose3AreaTextBox.
         /// </summary>
-        string BuildUpdateSqlThree()
+        string BuildPurpose3UpdateSql()
         {
             this.sqlText = "Update MucDichSuDung Set DienTich = '" + purpose3AreaTextBox.Text.Trim().Replace("'", "''") + "'";
             this.sqlText += ", SoThuTuThua = " + ToNumericLiteral(parcelCodeTextBox.Text);

@@ -38,7 +38,7 @@ namespace LIS
             // A code shorter than four characters is taken as one land type and gives only its
             // name, with no area.
             if (sTien1.Length < 4)
-                chuoi = GetLandTypeName2(sTien1);
+                chuoi = GetLandTypeNameByGcnCode(sTien1);
             else
             {
                 string chuoi1 = "", chuoi2 = "", chuoi3 = "";
@@ -54,18 +54,18 @@ namespace LIS
                 // remainder.
                 if (chuoi3 == "" && chuoi2 == "")
                 {
-                    s1 = GetLandTypeName2(chuoi1) + " " + sDienTich + separator;
+                    s1 = GetLandTypeNameByGcnCode(chuoi1) + " " + sDienTich + separator;
                 }
                 else
                 {
                     if (chuoi2 != "" && chuoi3 == "")
                     {
-                        s1 = GetLandTypeName2(chuoi1) + " " + sDienTich + separator + "; " + GetLandTypeName2(chuoi2) + " " + sCongThem + separator + ".";
+                        s1 = GetLandTypeNameByGcnCode(chuoi1) + " " + sDienTich + separator + "; " + GetLandTypeNameByGcnCode(chuoi2) + " " + sCongThem + separator + ".";
                     }
                     else
                     {
-                        s1 = GetLandTypeName2(chuoi1) + " " + sDienTich + separator + "; " + GetLandTypeName2(chuoi2) + " " + sHieuSoM2 + separator + "; ";
-                        s1 = s1 + GetLandTypeName2(chuoi3) + " " + sCongThem + separator + ".";
+                        s1 = GetLandTypeNameByGcnCode(chuoi1) + " " + sDienTich + separator + "; " + GetLandTypeNameByGcnCode(chuoi2) + " " + sHieuSoM2 + separator + "; ";
+                        s1 = s1 + GetLandTypeNameByGcnCode(chuoi3) + " " + sCongThem + separator + ".";
                     }
                 }
                 chuoi = s1;
@@ -76,7 +76,7 @@ namespace LIS
         /// <summary>
         /// Lấy tên loại đất theo mã mục đích sử dụng
         /// </summary>
-        private string GetLandTypeName2(string sTien)
+        private string GetLandTypeNameByGcnCode(string sTien)
         {
             string chuoi = "";
             // Quotes are doubled so the code stays inside the SQL string literal.
@@ -102,10 +102,10 @@ namespace LIS
         /// <summary>
         /// Lấy tên nguồn gốc sử dụng theo mã viết tắt
         /// </summary>
-        private string GetOriginName2(string sTien)
+        private string GetOriginNameOrEmpty(string sTien)
         {
             string chuoi = "";
-            // Unlike GetOriginName2's counterpart above, this line calls Trim on sTien directly,
+            // Unlike GetLandTypeNameByGcnCode above, this line calls Trim on sTien directly,
             // so sTien must not be null.
             sqlText = "Select NguonGoc  From NguonGoc  Where  NguonGocTat = '" + sTien.Trim().Replace("'", "''") + "'";
             processData.ConnectDB(sqlText);

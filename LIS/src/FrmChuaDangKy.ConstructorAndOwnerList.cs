@@ -246,7 +246,7 @@ namespace LIS
                 return;
             }
             string strMaCSD = ownerCodeTextBox.Text.Trim();
-            bool kq = processData.DoSQL(TabState == 1 ? BuildInsertSql(true) : BuildInsertQuery(true));
+            bool kq = processData.DoSQL(TabState == 1 ? BuildPersonInsertSql(true) : BuildOrganisationInsertSql(true));
             if (kq)
             {
                 MessageBox.Show(TabState == 1 ? "Da them Chu su dung moi nay!" : "Da them To chuc moi nay!", GlobalDefining.messCaption);
@@ -271,7 +271,7 @@ namespace LIS
             }
             TabState = GetTabState();
             bool bDangKy = TabState == 1 ? personBusinessCheckBox.Checked : orgBusinessCheckBox.Checked;
-            bool kq = processData.DoSQL(TabState == 1 ? BuildUpdateQuery() : BuildUpdateBusinessQuery());
+            bool kq = processData.DoSQL(TabState == 1 ? BuildPersonUpdateSql() : BuildOrganisationUpdateSql());
             if (!kq)
             {
                 MessageBox.Show("Chua cap nhat duoc, vui long lam lai !", GlobalDefining.messCaption);

@@ -215,7 +215,7 @@ namespace LIS
         /// Produces one flag per part: "0"/"1" for the main part, then "+0"/"+1" for each split
         /// when the split section is visible. Example: "1+0+1".
         /// </summary>
-        private string BuildCheckFlags()
+        private string BuildSharedUseFlags()
         {
             string Nha = "0";
             if (sharedUseCheckBox.Checked) Nha = "1";
@@ -242,9 +242,9 @@ namespace LIS
             return Nha;
         }
 
-        private string BuildCheckFlagsAlt()
+        private string BuildMainPurposeFlags()
         {
-            // Same layout as BuildCheckFlags, but the main flag is "1" unless mainPurposeCheckBox
+            // Same layout as BuildSharedUseFlags, but the main flag is "1" unless mainPurposeCheckBox
             // is unchecked.
             string rule_sd = "1";
             if (!mainPurposeCheckBox.Checked) rule_sd = "0";

@@ -232,7 +232,7 @@ namespace LIS
                 processData.oConnect.Close();
             }
         }
-        private string BuildInsertSql(bool b)
+        private string BuildPersonInsertSql(bool b)
         {
             sqlText = " INSERT INTO CHUSD ( Ma_Xa, MA_DTSD,Ma_CSD, HO_CSD, TEN_CSD, LoaiGiayTo1, So_CMND,Ngay_cap,Cap_Tai,Nam_Sinh,So_HoKhau,NgayCapHK,Dia_danho,DIA_CHI,";
             sqlText += "  [HO_TEN(V/C)],DiaChiVC, NamSinhVC, LoaiGiayTo2, CMNDVC,NgayCapVC, CapTaiVC,SoNha, TenTC,  ";

@@ -17,7 +17,7 @@ namespace LIS
         ///     Lenh Insert Chu Su dung
         /// </summary>
         /// <returns></returns>
-        private string BuildInsertQuery(bool NamSinh)
+        private string BuildOrganisationInsertSql(bool NamSinh)
         {
             string strLD = "";
             if (orgPaperTypeComboBox.Text.Trim() != String.Empty)
@@ -60,7 +60,7 @@ namespace LIS
             else
             {
                 // With no type code entered, a new entry gets MA_DTSD '3', the same default
-                // BuildUpdateBusinessQuery uses and that ResetFormFields puts in orgUserTypeComboBox.
+                // BuildOrganisationUpdateSql uses and that ResetFormFields puts in orgUserTypeComboBox.
                 sqlText += " '3',";
             }
             // This is the Ma_CSD value, the key that the update statements later match on together
@@ -161,7 +161,7 @@ namespace LIS
         ///     Lenh Sua Chu Su dung Co Chu SD
         /// </summary>
         /// <returns></returns>
-        private string BuildUpdateQuery()
+        private string BuildPersonUpdateSql()
         {
             // This builds the update for a person's entry. Each column is set from its field, or
             // to null (or a fixed default) when the field is blank after trimming, so clearing a
@@ -430,7 +430,7 @@ namespace LIS
         ///     Lenh Sua Chu Su dung Khong Chu SD
         /// </summary>
         /// <returns></returns>
-        private string BuildUpdateBusinessQuery()
+        private string BuildOrganisationUpdateSql()
         {
             // This builds the update for an organisation entry. Only the columns named here
             // change; spouse, household and person flag columns keep their stored values.
@@ -439,7 +439,7 @@ namespace LIS
             if (organisationNameTextBox.Text.Trim() != String.Empty)
             {
                 // The organisation name goes into both HO_CSD and TenTC, and Ten_CSD is always
-                // cleared, matching how BuildInsertQuery stores an organisation.
+                // cleared, matching how BuildOrganisationInsertSql stores an organisation.
                 sqlText = sqlText + ", HO_CSD = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
                 sqlText += ", Ten_CSD = null ";
                 sqlText = sqlText + ", TenTC = '" + organisationNameTextBox.Text.Trim().Replace("'", "''") + "'";
@@ -555,7 +555,7 @@ namespace LIS
                 sqlText += " ,Ma_DTSD = '3'";
             }
 
-            // Same row scope as BuildUpdateQuery: ownerCode within the current Ma_Xa.
+            // Same row scope as BuildPersonUpdateSql: ownerCode within the current Ma_Xa.
             sqlText = sqlText + "  Where Ma_CSD = '" + Convert.ToString(ownerCode).Replace("'", "''") + "' and Ma_Xa = '" + Convert.ToString(GlobalDefining.strMaXa).Replace("'", "''") + "'";
             return sqlText;
         }

@@ -356,8 +356,8 @@ namespace LIS
                 sqlText += " , True ";
             else sqlText += " , False ";
             sqlText += " , " + residentialAreaCheckBox.Checked.ToString();
-            sqlText += ",  '" + BuildCheckFlagsAlt() + "'";
-            sqlText += ",  '" + BuildCheckFlags() + "'";
+            sqlText += ",  '" + BuildMainPurposeFlags() + "'";
+            sqlText += ",  '" + BuildSharedUseFlags() + "'";
             if (eligibleCheckBox.Checked)
                 sqlText += " , True )";
             else sqlText += " , False )";

@@ -254,7 +254,7 @@ namespace LIS
             {
                 if (dblDienTich > 0)
                 {
-                    processData.DoSQL(BuildUpdateSqlOne());
+                    processData.DoSQL(BuildPurpose1UpdateSql());
                 }
                 else
                 {
@@ -273,7 +273,7 @@ namespace LIS
             {
                 if (dblDTVuon > 0)
                 {
-                    processData.DoSQL(BuildUpdateSqlTwo());
+                    processData.DoSQL(BuildPurpose2UpdateSql());
                 }
                 else
                 {
@@ -292,7 +292,7 @@ namespace LIS
             {
                 if (dblDTAo > 0)
                 {
-                    processData.DoSQL(BuildUpdateSqlThree());
+                    processData.DoSQL(BuildPurpose3UpdateSql());
                 }
                 else
                 {

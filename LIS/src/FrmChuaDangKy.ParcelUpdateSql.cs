@@ -635,8 +635,8 @@ namespace LIS
                 sqlText += ", KyHieuBienDong = null ";
             }
 
-            sqlText += ", SuDungChung = '" + BuildCheckFlags() + "'";
-            sqlText += ", MucDichChinh = '" + BuildCheckFlagsAlt() + "'";
+            sqlText += ", SuDungChung = '" + BuildSharedUseFlags() + "'";
+            sqlText += ", MucDichChinh = '" + BuildMainPurposeFlags() + "'";
             sqlText += ", HinhThucSoHuu = " + ownershipFormComboBox.SelectedValue.ToString();
             sqlText += ", LoaiDon = " + applicationTypeComboBox.SelectedValue.ToString();
             sqlText += @"  Where ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + mapNumber + " and Ma_Thua = " + parcelNumber;

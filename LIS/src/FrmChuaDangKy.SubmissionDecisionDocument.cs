@@ -94,7 +94,7 @@ namespace LIS
                 else
                 {
                     strHanSuDung = reader["HanSuDung"].ToString().Trim();
-                    strNguonGoc = GetOriginName2(reader["NguonGocTat"].ToString().Trim());
+                    strNguonGoc = GetOriginNameOrEmpty(reader["NguonGocTat"].ToString().Trim());
                 }
 
                 strLoaiGiayTO = "Số " + reader["LoaiGiayTo1"].ToString().Trim();
@@ -604,7 +604,7 @@ namespace LIS
             //Truong hop doi voi MDSD
             if (strMucDich11 == "" && strMucDich21 == "")
             {
-                strMDSD = GetLandTypeName2(strMucDich2) + ": " + strHanSuDungDatO;
+                strMDSD = GetLandTypeNameByGcnCode(strMucDich2) + ": " + strHanSuDungDatO;
             }
             else
             {
@@ -612,15 +612,15 @@ namespace LIS
                 // purpose, each with its term, instead of purpose names.
                 if (strMucDich21 != strMucDich2)
                 {
-                    string strMucDichSuatrinh = GetLandTypeName2(strMucDich21);
-                    string strMucDichKhongThungTrinh = GetLandTypeName2(strMucDich11);
+                    string strMucDichSuatrinh = GetLandTypeNameByGcnCode(strMucDich21);
+                    string strMucDichKhongThungTrinh = GetLandTypeNameByGcnCode(strMucDich11);
                     if (strMucDich21 != "" && strMucDich11 == "")
                     {
-                        strMDSD = GetLandTypeName2(strMucDich2) + ": " + strHanSuDungDatO + "; " + strMucDichSuatrinh + ": " + strHanSuDung + ".";
+                        strMDSD = GetLandTypeNameByGcnCode(strMucDich2) + ": " + strHanSuDungDatO + "; " + strMucDichSuatrinh + ": " + strHanSuDung + ".";
                     }
                     else
                     {
-                        strMDSD = GetLandTypeName2(strMucDich2) + ": " + strHanSuDungDatO + "; " + strMucDichSuatrinh + ": " + strHanSuDung2;
+                        strMDSD = GetLandTypeNameByGcnCode(strMucDich2) + ": " + strHanSuDungDatO + "; " + strMucDichSuatrinh + ": " + strHanSuDung2;
                         strMDSD = strMDSD + "; " + strMucDichKhongThungTrinh + ": " + strHanSuDung + "  ";
                     }
 
@@ -666,34 +666,34 @@ namespace LIS
             {
                 // With only one purpose in the code, the main origin is used and no areas are
                 // shown.
-                strMDSD = " " + GetOriginName2(strNguonGoc3); 
+                strMDSD = " " + GetOriginNameOrEmpty(strNguonGoc3); 
             }
             else
             {
-                string strTenMucDich1 = GetLandTypeName2(strMucDich21);
-                string strTenMucDich2 = GetLandTypeName2(strMucDich11);
+                string strTenMucDich1 = GetLandTypeNameByGcnCode(strMucDich21);
+                string strTenMucDich2 = GetLandTypeNameByGcnCode(strMucDich11);
                 if (strMucDich21 != "" && strMucDich11 == "")
                 {
-                    strMDSD = " " + GetOriginName2(strNguonGoccoLai) + " " + strDienTich1 + separator + " " + GetLandTypeName2(strMucDich2);
+                    strMDSD = " " + GetOriginNameOrEmpty(strNguonGoccoLai) + " " + strDienTich1 + separator + " " + GetLandTypeNameByGcnCode(strMucDich2);
                     strMDSD += "; ";
-                    strMDSD = strMDSD + " " + GetOriginName2(strNguonGoc3) + " " + strDienTich3 + separator + " " + strTenMucDich1;
+                    strMDSD = strMDSD + " " + GetOriginNameOrEmpty(strNguonGoc3) + " " + strDienTich3 + separator + " " + strTenMucDich1;
                 }
                 else
                 {
-                    strMDSD = " " + GetOriginName2(strNguonGoccoLai) + " " + strDienTich1 + separator + " " + GetLandTypeName2(strMucDich2);
+                    strMDSD = " " + GetOriginNameOrEmpty(strNguonGoccoLai) + " " + strDienTich1 + separator + " " + GetLandTypeNameByGcnCode(strMucDich2);
                     // The third origin is used only when given. If its name cannot be found, the
                     // main origin takes its place.
                     if (strNguonGoc32 != "")
                     {
-                        string strTempNguonGoc = GetOriginName2(strNguonGoc32);
+                        string strTempNguonGoc = GetOriginNameOrEmpty(strNguonGoc32);
                         if (strTempNguonGoc.Trim() == "")
-                            strTempNguonGoc = GetOriginName2(strNguonGoc3);
+                            strTempNguonGoc = GetOriginNameOrEmpty(strNguonGoc3);
                         strMDSD += "; ";
                         strMDSD = strMDSD + " " + strTempNguonGoc + " " + strDienTich2 + separator + " " + strTenMucDich2;
                     }
                     // No "; " is put before this last part, so it follows the previous text after
                     // a space only.
-                    strMDSD = strMDSD + " " + GetOriginName2(strNguonGoc3) + " " + strDienTich3 + separator + " " + strTenMucDich1;
+                    strMDSD = strMDSD + " " + GetOriginNameOrEmpty(strNguonGoc3) + " " + strDienTich3 + separator + " " + strTenMucDich1;
                                                                    
                 }
 
