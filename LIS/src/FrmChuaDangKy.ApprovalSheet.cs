@@ -65,7 +65,7 @@ namespace LIS
             else
             {
                 // For all other selections the address reads selection, then addressCommune, prefixed by
-                // the relative-name text when that field is not blank.
+                // the house number when that field is not blank.
                 strAddress = strAddress + ", " + addressCommune;
                 if (houseNumberTextBox.Text.Trim() != "")
                 {

@@ -67,14 +67,14 @@ namespace LIS
                 // spacing falls into the else branch.
                 if(tendv=="X©m canh" || tendv== "X©m Canh" || tendv== "x©m canh") 
                 {
-                    // For these values, the unit line is just the relative text box, with no
+                    // For these values, the unit line is just the owner address box, with no
                     // commune and no prefix.
                     tendv=ownerAddressTextBox.Text;
                 }
                 else{
                     // Otherwise the unit line is the combo text followed by ", " and the commune.
                     tendv=tendv+", "+addressCommune;
-                        // When a relative name is given, it goes in front, separated by one space.
+                        // When a house number is given, it goes in front, separated by one space.
                         // An empty or blank box adds nothing.
                         if(houseNumberTextBox.Text.Trim()!="")
                         {

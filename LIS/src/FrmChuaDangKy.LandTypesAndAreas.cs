@@ -769,7 +769,7 @@ namespace LIS
                     {
                         if (houseNumberTextBox.Text != "")
                         {
-                            // The location is joined as the relative name, then the land use text,
+                            // The location is joined as the house number, then the place name,
                             // then the province.
                             spouseAddressTextBox.Text = houseNumberTextBox.Text + "," + placeNameComboBox.Text + ", " + provinceName;
                         }
