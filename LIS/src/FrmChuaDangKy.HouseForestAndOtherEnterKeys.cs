@@ -10,7 +10,7 @@ namespace LIS
     public partial class FrmChuaDangKy : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Each MoveFocusOnEnterNN handler acts only on Enter (Keys.Return) and moves focus to one
+        /// Each Focus...OnEnter handler acts only on Enter (Keys.Return) and moves focus to one
         /// fixed control, so the chain of handlers sets the field order. Every other key passes
         /// through untouched. Changing a target reorders data entry, and a target that is hidden or
         /// disabled leaves focus where it was, because Focus() then returns false.
@@ -250,7 +250,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// The CopySelectedValueToTextBox handlers copy the selected entry's value into the paired
+        /// The Copy...CodeOnSelect handlers copy the selected entry's value into the paired
         /// code box, the reverse of typing a code. The -1 guard skips the moment when nothing is
         /// selected, for example while the list is rebound, where SelectedValue.ToString() could
         /// throw.

@@ -7,7 +7,7 @@ namespace LIS
 	public partial class FrmChuaDangKy : System.Windows.Forms.Form
 	{
         /// <summary>
-        /// Each FocusOnEnterKey handler moves focus to one fixed control when Enter is pressed
+        /// Each Focus...OnEnter handler moves focus to one fixed control when Enter is pressed
         /// (Keys.Return is the same key as Keys.Enter). Other keys pass through untouched. The
         /// handler that is wired to a field sets the tab-like order of data entry.
         /// </summary>
