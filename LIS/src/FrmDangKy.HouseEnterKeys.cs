@@ -9,28 +9,28 @@ namespace LIS
 	public partial class FrmDangKy : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Each FocusOnEnter handler moves focus to the next field only on Enter. Other keys pass
+		/// Each Focus...OnEnter handler moves focus to the next field only on Enter. Other keys pass
 		/// through, and the Focus result is not used.
 		/// </summary>
-		private void FocusOnEnter01(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusParcelInputOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				parcelInput.Focus();
 		}
 
-		private void FocusOnEnter02(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusDetailedPurposeBox3OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				detailedPurposeBox3.Focus();
 		}
 		
-		private void FocusOnEnter03(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusIsJointCheckOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				isJointCheck.Focus();
 		}
 
-		private void FocusOnEnter04(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtSDTOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -38,7 +38,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter05(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtThuaDatOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -120,40 +120,40 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter06(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtDiaChiOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				txtDiaChi.Focus();
 		}
 
-		private void FocusOnEnter07(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtCaoOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				txtCao.Focus();
 		}
 		
-		private void FocusOnEnter08(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusBtnCapNhatOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				btnCapNhat.Focus();
 		}
 
 		/// <summary>
-		/// Each ForwardKeyPress handler sends its field's keystrokes through the same numeric
+		/// Each FilterDecimalKeyPressIn... handler sends its field's keystrokes through the same numeric
 		/// filter, so each field can keep its own handler while the filtering rule lives in one
 		/// place.
 		/// </summary>
-		private void ForwardKeyPress01(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void FilterDecimalKeyPressInOldBuildingArea(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			FilterDecimalKeyPress(sender,e);
 		}
 
-		private void ForwardKeyPress02(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void FilterDecimalKeyPressInOldFloorArea(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			FilterDecimalKeyPress(sender,e);
 		}
 
-		private void FocusOnEnter09(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtDienGiaiOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -161,13 +161,13 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter10(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusCboMSGiayToOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				cboMSGiayTo.Focus();
 		}
 
-		private void FocusOnEnter11(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox11OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -175,13 +175,13 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter12(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox12OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				fieldBox12.Focus();
 		}
 
-		private void FocusOnEnter13(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox13OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -189,23 +189,23 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter14(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox14OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				fieldBox14.Focus();
 		}
 
-		private void ForwardKeyPress03(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void FilterDecimalKeyPressInTreeArea(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			FilterDecimalKeyPress(sender,e);
 		}
 
-		private void ForwardKeyPress04(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		private void FilterDecimalKeyPressInForestArea(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			FilterDecimalKeyPress(sender,e);
 		}
 
-		private void FocusOnEnter15(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox15OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -213,7 +213,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter16(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox16OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -221,7 +221,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter17(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox17OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -229,7 +229,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter18(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox18OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -237,7 +237,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter19(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox19OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -245,7 +245,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter20(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox20OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -253,7 +253,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter21(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox21OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -261,7 +261,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter22(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox22OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -269,7 +269,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter23(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox23OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -277,7 +277,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter24(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox24OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -285,7 +285,7 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter25(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusCmbRegistrationTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				cmbRegistrationType.Focus();
@@ -294,12 +294,12 @@ namespace LIS
 		/// <summary>
 		/// Unlike the other handlers, this one moves focus on every key, not only Enter.
 		/// </summary>
-		private void FocusOnly01(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusPreviousRecordButtonOnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			bool temp = previousRecordButton.Focus();
 		}
 
-		private void FocusOnEnter26(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox26OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -307,13 +307,13 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter27(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox27OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				fieldBox27.Focus();
 		}
 
-		private void FocusOnEnter28(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox28OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -321,13 +321,13 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter29(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox29OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				fieldBox29.Focus();
 		}
 
-		private void FocusOnEnter30(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusFieldBox30OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -335,13 +335,13 @@ namespace LIS
 			}
 		}
 
-		private void FocusOnEnter31(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtNoteOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 				txtNote.Focus();
 		}
 
-		private void FocusOnEnter32(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusTxtDienTichOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
@@ -370,12 +370,12 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPress05(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInBeforeCopyTextBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusOnEnter33(object sender, KeyEventArgs e)
+        private void FocusTxtMaHSOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -396,12 +396,12 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPress06(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInCopyTargetTextBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusOnEnter34(object sender, KeyEventArgs e)
+        private void FocusCmbSubjectCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -409,12 +409,12 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPress07(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtAreaPhapLy(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusOnEnter35(object sender, KeyEventArgs e)
+        private void FocusTxtCMNDOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -436,7 +436,7 @@ namespace LIS
             txtCMND.Focus();
         }
 
-        private void FocusOnEnter36(object sender, KeyEventArgs e)
+        private void FocusTxtMaLoaiNhaOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -494,7 +494,7 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnter37(object sender, KeyEventArgs e)
+        private void FocusFloorCountOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -502,7 +502,7 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnter38(object sender, KeyEventArgs e)
+        private void FocusBuildingAreaOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -510,7 +510,7 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnter39(object sender, KeyEventArgs e)
+        private void FocusFloorAreaOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -538,13 +538,13 @@ namespace LIS
             }
         }
 
-        private void FocusOnEnter40(object sender, KeyEventArgs e)
+        private void FocusPrivateOwnershipFormOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
                 privateOwnershipForm.Focus();
         }
 
-        private void FocusOnEnter41(object sender, KeyEventArgs e)
+        private void FocusTxtMaKetCauOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -552,37 +552,37 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPress08(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInOriginAreaTextBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPress09(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDTC(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPress10(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDTTC(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPress11(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInApplicantFax(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPress12(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInApplicantAddress(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPress13(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInAreaTextBox4(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPress14(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInAreaReportTextBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }

@@ -1791,7 +1791,7 @@ namespace LIS
             this.txtHo.Size = new System.Drawing.Size(96, 22);
             this.txtHo.TabIndex = 39;
             this.txtHo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFifthFieldOnEnter);
+            this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPhoneTextBoxOnEnter);
             this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPhoneFieldOnReturn);
             // 
             // label3
@@ -1825,7 +1825,7 @@ namespace LIS
             this.addressTextBox.Size = new System.Drawing.Size(96, 22);
             this.addressTextBox.TabIndex = 43;
             this.addressTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.addressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentiethFieldOnEnter);
+            this.addressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNameTextBoxOnEnter);
             // 
             // dateLabel
             // 
@@ -1890,8 +1890,8 @@ namespace LIS
             this.txtSoPhatHanhGCN.Size = new System.Drawing.Size(96, 22);
             this.txtSoPhatHanhGCN.TabIndex = 51;
             this.txtSoPhatHanhGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSoPhatHanhGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEighthFieldOnEnter);
-            this.txtSoPhatHanhGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNineteenthFieldOnEnter);
+            this.txtSoPhatHanhGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBtnConfirmOnEnter);
+            this.txtSoPhatHanhGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBtnConfirmOnEnterAgain);
             // 
             // searchButton
             // 
@@ -2980,7 +2980,7 @@ namespace LIS
             this.familyNameBox.Size = new System.Drawing.Size(130, 22);
             this.familyNameBox.TabIndex = 77;
             this.familyNameBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.familyNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToNameField);
+            this.familyNameBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusGivenNameBoxOnEnter);
             // 
             // label9
             // 
@@ -3031,7 +3031,7 @@ namespace LIS
             this.txtBirthYear.Size = new System.Drawing.Size(130, 22);
             this.txtBirthYear.TabIndex = 83;
             this.txtBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToDocumentField);
+            this.txtBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDeathYearOnEnter);
             // 
             // label12
             // 
@@ -3082,7 +3082,7 @@ namespace LIS
             this.txtIdIssuePlace.Size = new System.Drawing.Size(130, 22);
             this.txtIdIssuePlace.TabIndex = 89;
             this.txtIdIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtIdIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneName);
+            this.txtIdIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtNationalityOnEnter);
             // 
             // label15
             // 
@@ -3099,7 +3099,7 @@ namespace LIS
             this.txtNationality.Size = new System.Drawing.Size(130, 22);
             this.txtNationality.TabIndex = 91;
             this.txtNationality.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtNationality.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToParcelNumber);
+            this.txtNationality.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtHouseholdNumberOnEnter);
             // 
             // label16
             // 
@@ -3116,7 +3116,7 @@ namespace LIS
             this.txtHouseholdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtHouseholdNumber.TabIndex = 93;
             this.txtHouseholdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseholdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToMapSheet);
+            this.txtHouseholdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtHouseholdIssueDateOnEnter);
             // 
             // label17
             // 
@@ -3201,7 +3201,7 @@ namespace LIS
             this.txtSpouseBirthYear2.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseBirthYear2.TabIndex = 103;
             this.txtSpouseBirthYear2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseBirthYear2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToLastField);
+            this.txtSpouseBirthYear2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseDeathYearOnEnter);
             // 
             // label22
             // 
@@ -3218,7 +3218,7 @@ namespace LIS
             this.txtSpouseDeathYear.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseDeathYear.TabIndex = 105;
             this.txtSpouseDeathYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondFieldOnEnter);
+            this.txtSpouseDeathYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseIdNumberOnEnter);
             // 
             // label23
             // 
@@ -3235,7 +3235,7 @@ namespace LIS
             this.txtSpouseIdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseIdNumber.TabIndex = 107;
             this.txtSpouseIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdFieldOnEnter);
+            this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseBirthYearOnEnter);
             // 
             // label24
             // 
@@ -3252,7 +3252,7 @@ namespace LIS
             this.txtSpouseBirthYear.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseBirthYear.TabIndex = 109;
             this.txtSpouseBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourthFieldOnEnter);
+            this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseIssuePlaceOnEnter);
             // 
             // label25
             // 
@@ -3269,7 +3269,7 @@ namespace LIS
             this.txtSpouseIssuePlace.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseIssuePlace.TabIndex = 111;
             this.txtSpouseIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventhFieldOnEnter);
+            this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtPhone2OnEnter);
             // 
             // label26
             // 
@@ -3286,7 +3286,7 @@ namespace LIS
             this.txtPhone2.Size = new System.Drawing.Size(130, 22);
             this.txtPhone2.TabIndex = 113;
             this.txtPhone2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtPhone2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToUseArea);
+            this.txtPhone2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOccupationOnEnter);
             // 
             // label27
             // 
@@ -3320,7 +3320,7 @@ namespace LIS
             this.txtPhone.Size = new System.Drawing.Size(130, 22);
             this.txtPhone.TabIndex = 117;
             this.txtPhone.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondName);
+            this.txtPhone.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboIdType1OnEnter);
             // 
             // label29
             // 
@@ -3390,7 +3390,7 @@ namespace LIS
             this.maleCheckBox.TabIndex = 125;
             this.maleCheckBox.Text = "Nam";
             this.maleCheckBox.UseVisualStyleBackColor = true;
-            this.maleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFirstFieldOnEnter);
+            this.maleCheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChkIsMarriedOnEnter);
             // 
             // chkIsMarried
             // 
@@ -3428,7 +3428,7 @@ namespace LIS
             this.chkIsLandOwner.TabIndex = 129;
             this.chkIsLandOwner.Text = "Đồng chủ sử dụng";
             this.chkIsLandOwner.UseVisualStyleBackColor = true;
-            this.chkIsLandOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToCommuneCode);
+            this.chkIsLandOwner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtLocationCodeOnEnter);
             // 
             // label32
             // 
@@ -3465,7 +3465,7 @@ namespace LIS
             this.cboLocation.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLocation.DisplayMember = "Ten_DD";
             this.cboLocation.ValueMember = "DD_ID";
-            this.cboLocation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSixthFieldOnEnter);
+            this.cboLocation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtKindCodeOnEnter);
             this.cboLocation.SelectionChangeCommitted += new System.EventHandler(this.UpdateAddressText);
             // 
             // label34
@@ -3499,7 +3499,7 @@ namespace LIS
             this.txtEnterpriseName.Size = new System.Drawing.Size(130, 22);
             this.txtEnterpriseName.TabIndex = 137;
             this.txtEnterpriseName.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSecondAddress);
+            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtContactAddressOnEnter);
             // 
             // label36
             // 
@@ -3516,7 +3516,7 @@ namespace LIS
             this.txtContactAddress.Size = new System.Drawing.Size(130, 22);
             this.txtContactAddress.TabIndex = 139;
             this.txtContactAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtContactAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToRemarks);
+            this.txtContactAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboEthnicity1OnEnter);
             // 
             // label37
             // 
@@ -3535,7 +3535,7 @@ namespace LIS
             this.cboEthnicity1.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboEthnicity1.DisplayMember = "TenDanToc";
             this.cboEthnicity1.ValueMember = "MSDanToc";
-            this.cboEthnicity1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifthFieldOnEnter);
+            this.cboEthnicity1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboEthnicity2OnEnter);
             // 
             // label38
             // 
@@ -3554,8 +3554,8 @@ namespace LIS
             this.cboEthnicity2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboEthnicity2.DisplayMember = "TenDanToc";
             this.cboEthnicity2.ValueMember = "MSDanToc";
-            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTenthFieldOnEnter);
-            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEleventhFieldOnEnter);
+            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboEnterpriseIdTypeOnEnter);
+            this.cboEthnicity2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboEnterpriseIdTypeOnEnterAgain);
             // 
             // label39
             // 
@@ -3572,7 +3572,7 @@ namespace LIS
             this.cboEnterpriseIdType.Size = new System.Drawing.Size(130, 22);
             this.cboEnterpriseIdType.TabIndex = 145;
             this.cboEnterpriseIdType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboEnterpriseIdType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwelfthFieldOnEnter);
+            this.cboEnterpriseIdType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDecisionNoOnEnter);
             // 
             // label40
             // 
@@ -3589,7 +3589,7 @@ namespace LIS
             this.txtDecisionNo.Size = new System.Drawing.Size(130, 22);
             this.txtDecisionNo.TabIndex = 147;
             this.txtDecisionNo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDecisionNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirteenthFieldOnEnter);
+            this.txtDecisionNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDocumentDateOnEnter);
             // 
             // label41
             // 
@@ -3606,7 +3606,7 @@ namespace LIS
             this.txtDocumentDate.Size = new System.Drawing.Size(130, 22);
             this.txtDocumentDate.TabIndex = 149;
             this.txtDocumentDate.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDocumentDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFourteenthFieldOnEnter);
+            this.txtDocumentDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDecisionIssuerOnEnter);
             // 
             // label42
             // 
@@ -3624,7 +3624,7 @@ namespace LIS
             this.txtDecisionIssuer.TabIndex = 151;
             this.txtDecisionIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndFocusOnEnter);
-            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSeventeenthFieldOnEnter);
+            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtCommuneNoOnEnter);
             // 
             // label43
             // 
@@ -3675,7 +3675,7 @@ namespace LIS
             this.cboLandUseType2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLandUseType2.DisplayMember = "TEN_DTSD";
             this.cboLandUseType2.ValueMember = "Ma_DTSD";
-            this.cboLandUseType2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSixteenthFieldOnEnter);
+            this.cboLandUseType2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtLocationCode2OnEnter);
             this.cboLandUseType2.SelectionChangeCommitted += new System.EventHandler(this.SetProvinceText);
             // 
             // label46
@@ -3711,7 +3711,7 @@ namespace LIS
             this.cboLocation2.Font = new System.Drawing.Font(".VnTime", 10F);
             this.cboLocation2.DisplayMember = "Ten_DD";
             this.cboLocation2.ValueMember = "DD_ID";
-            this.cboLocation2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusEighteenthFieldOnEnter);
+            this.cboLocation2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtAddress2OnEnter);
             this.cboLocation2.SelectionChangeCommitted += new System.EventHandler(this.SyncSelectedCode);
             // 
             // label48
@@ -3729,7 +3729,7 @@ namespace LIS
             this.txtAddress2.Size = new System.Drawing.Size(130, 22);
             this.txtAddress2.TabIndex = 163;
             this.txtAddress2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtAddress2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNinthFieldOnEnter);
+            this.txtAddress2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChkIsEnterprise2OnEnter);
             // 
             // chkIsEnterprise2
             // 
@@ -3739,7 +3739,7 @@ namespace LIS
             this.chkIsEnterprise2.TabIndex = 164;
             this.chkIsEnterprise2.Text = "Doanh nghiệp";
             this.chkIsEnterprise2.UseVisualStyleBackColor = true;
-            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFifteenthFieldOnEnter);
+            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtHouseNumber22OnEnter);
             // 
             // label49
             // 
@@ -3756,7 +3756,7 @@ namespace LIS
             this.txtHouseNumber22.Size = new System.Drawing.Size(130, 22);
             this.txtHouseNumber22.TabIndex = 166;
             this.txtHouseNumber22.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseNumber22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlotFieldOnReturn);
+            this.txtHouseNumber22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRefreshButtonOnEnter);
             // 
             // lblOwnerName
             // 
@@ -3891,7 +3891,7 @@ namespace LIS
             this.docNumberBox.Size = new System.Drawing.Size(130, 22);
             this.docNumberBox.TabIndex = 178;
             this.docNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.docNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySeventhFieldOnEnter);
+            this.docNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelNumberBoxOnEnter);
             // 
             // label51
             // 
@@ -3948,7 +3948,7 @@ namespace LIS
             this.tbSoPhatHanhGCN1.Size = new System.Drawing.Size(130, 22);
             this.tbSoPhatHanhGCN1.TabIndex = 185;
             this.tbSoPhatHanhGCN1.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.tbSoPhatHanhGCN1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter25);
+            this.tbSoPhatHanhGCN1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCmbRegistrationTypeOnEnter);
             // 
             // label54
             // 
@@ -4001,7 +4001,7 @@ namespace LIS
             this.txtDienTichPhapLy.Size = new System.Drawing.Size(130, 22);
             this.txtDienTichPhapLy.TabIndex = 191;
             this.txtDienTichPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTichPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter1);
+            this.txtDienTichPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDienTichPhapLy);
             // 
             // label57
             // 
@@ -4066,7 +4066,7 @@ namespace LIS
             this.txtDienTichCu.Size = new System.Drawing.Size(130, 22);
             this.txtDienTichCu.TabIndex = 199;
             this.txtDienTichCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTichCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter2);
+            this.txtDienTichCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDienTichCu);
             // 
             // label61
             // 
@@ -4275,7 +4275,7 @@ namespace LIS
             this.txtNgayVaoSo.Size = new System.Drawing.Size(130, 22);
             this.txtNgayVaoSo.TabIndex = 225;
             this.txtNgayVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtNgayVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter31);
+            this.txtNgayVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtNoteOnEnter);
             // 
             // label74
             // 
@@ -4308,7 +4308,7 @@ namespace LIS
             this.txtSoGCN.Size = new System.Drawing.Size(130, 22);
             this.txtSoGCN.TabIndex = 229;
             this.txtSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter34);
+            this.txtSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCmbSubjectCodeOnEnter);
             // 
             // label76
             // 
@@ -4423,7 +4423,7 @@ namespace LIS
             this.txtDienTichThoCu.Size = new System.Drawing.Size(130, 22);
             this.txtDienTichThoCu.TabIndex = 243;
             this.txtDienTichThoCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTichThoCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter3);
+            this.txtDienTichThoCu.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDienTichThoCu);
             // 
             // label83
             // 
@@ -4465,7 +4465,7 @@ namespace LIS
             this.ckbDuDieuKienCapGCN.TabIndex = 248;
             this.ckbDuDieuKienCapGCN.Text = "Đủ ĐK cấp GCN";
             this.ckbDuDieuKienCapGCN.UseVisualStyleBackColor = true;
-            this.ckbDuDieuKienCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtiethFieldOnEnter);
+            this.ckbDuDieuKienCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusChkConfirmedOnEnter);
             // 
             // chkConfirmed
             // 
@@ -4796,7 +4796,7 @@ namespace LIS
             this.mainPurposeCheckBox2.TabIndex = 287;
             this.mainPurposeCheckBox2.Text = "Mục đích chính";
             this.mainPurposeCheckBox2.UseVisualStyleBackColor = true;
-            this.mainPurposeCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusProvinceFieldOnReturn);
+            this.mainPurposeCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseAddressOnEnter);
             // 
             // label101
             // 
@@ -4813,7 +4813,7 @@ namespace LIS
             this.houseAddress.Size = new System.Drawing.Size(130, 22);
             this.houseAddress.TabIndex = 289;
             this.houseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter37);
+            this.houseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorCountOnEnter);
             // 
             // label102
             // 
@@ -4830,7 +4830,7 @@ namespace LIS
             this.floorCount.Size = new System.Drawing.Size(130, 22);
             this.floorCount.TabIndex = 291;
             this.floorCount.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter38);
+            this.floorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBuildingAreaOnEnter);
             // 
             // label103
             // 
@@ -4847,8 +4847,8 @@ namespace LIS
             this.buildingArea.Size = new System.Drawing.Size(130, 22);
             this.buildingArea.TabIndex = 293;
             this.buildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter4);
-            this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter39);
+            this.buildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInBuildingArea);
+            this.buildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorAreaOnEnter);
             // 
             // label104
             // 
@@ -4865,7 +4865,7 @@ namespace LIS
             this.floorArea.Size = new System.Drawing.Size(130, 22);
             this.floorArea.TabIndex = 295;
             this.floorArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPressOnEnter5);
+            this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInFloorArea);
             this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyValueOnEnter);
             // 
             // label105
@@ -4883,7 +4883,7 @@ namespace LIS
             this.sharedOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.sharedOwnershipForm.TabIndex = 297;
             this.sharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter40);
+            this.sharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPrivateOwnershipFormOnEnter);
             // 
             // label106
             // 
@@ -4900,7 +4900,7 @@ namespace LIS
             this.privateOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.privateOwnershipForm.TabIndex = 299;
             this.privateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAreaFieldOnReturn);
+            this.privateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseGradeOnEnter);
             // 
             // label107
             // 
@@ -4917,7 +4917,7 @@ namespace LIS
             this.houseGrade.Size = new System.Drawing.Size(130, 22);
             this.houseGrade.TabIndex = 301;
             this.houseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.houseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerFieldOnReturn);
+            this.houseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCompletionYearOnEnter);
             // 
             // label108
             // 
@@ -4934,7 +4934,7 @@ namespace LIS
             this.completionYear.Size = new System.Drawing.Size(130, 22);
             this.completionYear.TabIndex = 303;
             this.completionYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSecondaryFieldOnReturn);
+            this.completionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnershipTermOnEnter);
             // 
             // label109
             // 
@@ -4951,7 +4951,7 @@ namespace LIS
             this.ownershipTerm.Size = new System.Drawing.Size(130, 22);
             this.ownershipTerm.TabIndex = 305;
             this.ownershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelFieldOnReturn);
+            this.ownershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldFloorCountOnEnter);
             // 
             // label110
             // 
@@ -4968,7 +4968,7 @@ namespace LIS
             this.oldFloorCount.Size = new System.Drawing.Size(130, 22);
             this.oldFloorCount.TabIndex = 307;
             this.oldFloorCount.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAddressFieldOnReturn);
+            this.oldFloorCount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldBuildingAreaOnEnter);
             // 
             // label111
             // 
@@ -4985,8 +4985,8 @@ namespace LIS
             this.oldBuildingArea.Size = new System.Drawing.Size(130, 22);
             this.oldBuildingArea.TabIndex = 309;
             this.oldBuildingArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress01);
-            this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOwnerNameFieldOnReturn);
+            this.oldBuildingArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldBuildingArea);
+            this.oldBuildingArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldFloorAreaOnEnter);
             // 
             // label112
             // 
@@ -5003,7 +5003,7 @@ namespace LIS
             this.oldFloorArea.Size = new System.Drawing.Size(130, 22);
             this.oldFloorArea.TabIndex = 311;
             this.oldFloorArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress02);
+            this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldFloorArea);
             this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndResetCodeOnReturn);
             // 
             // label113
@@ -5021,7 +5021,7 @@ namespace LIS
             this.oldSharedOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.oldSharedOwnershipForm.TabIndex = 313;
             this.oldSharedOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldSharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCopiedCodeFieldOnReturn);
+            this.oldSharedOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldPrivateOwnershipFormOnEnter);
             // 
             // label114
             // 
@@ -5038,7 +5038,7 @@ namespace LIS
             this.oldPrivateOwnershipForm.Size = new System.Drawing.Size(130, 22);
             this.oldPrivateOwnershipForm.TabIndex = 315;
             this.oldPrivateOwnershipForm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseAreaFieldOnReturn);
+            this.oldPrivateOwnershipForm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldHouseGradeOnEnter);
             // 
             // label115
             // 
@@ -5055,7 +5055,7 @@ namespace LIS
             this.oldHouseGrade.Size = new System.Drawing.Size(130, 22);
             this.oldHouseGrade.TabIndex = 317;
             this.oldHouseGrade.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldHouseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFloorFieldOnReturn);
+            this.oldHouseGrade.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldCompletionYearOnEnter);
             // 
             // label116
             // 
@@ -5072,7 +5072,7 @@ namespace LIS
             this.oldCompletionYear.Size = new System.Drawing.Size(130, 22);
             this.oldCompletionYear.TabIndex = 319;
             this.oldCompletionYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRoofFieldOnReturn);
+            this.oldCompletionYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldOwnershipTermOnEnter);
             // 
             // label117
             // 
@@ -5193,7 +5193,7 @@ namespace LIS
             this.oldHouseType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseType.DisplayMember = "LoaiNha";
             this.oldHouseType.ValueMember = "MSLoaiNha";
-            this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDocumentFieldOnReturn);
+            this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTotalTextBoxOnEnter);
             this.oldHouseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseCode);
             // 
             // label124
@@ -5230,7 +5230,7 @@ namespace LIS
             this.oldStructure.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldStructure.DisplayMember = "LoaiKetCau";
             this.oldStructure.ValueMember = "MSLoaiKetCau";
-            this.oldStructure.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestAreaFieldOnReturn);
+            this.oldStructure.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeAreaOnEnter);
             this.oldStructure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedStructureCode);
             // 
             // label126
@@ -5248,8 +5248,8 @@ namespace LIS
             this.treeArea.Size = new System.Drawing.Size(130, 22);
             this.treeArea.TabIndex = 339;
             this.treeArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress03);
-            this.treeArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPerennialFieldOnReturn);
+            this.treeArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTreeArea);
+            this.treeArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeTypeOnEnter);
             // 
             // label127
             // 
@@ -5266,7 +5266,7 @@ namespace LIS
             this.treeType.Size = new System.Drawing.Size(130, 22);
             this.treeType.TabIndex = 341;
             this.treeType.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandUseFieldOnReturn);
+            this.treeType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeOriginOnEnter);
             // 
             // label128
             // 
@@ -5283,7 +5283,7 @@ namespace LIS
             this.treeOrigin.Size = new System.Drawing.Size(130, 22);
             this.treeOrigin.TabIndex = 343;
             this.treeOrigin.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeOrigin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusLandNumberFieldOnReturn);
+            this.treeOrigin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeOldCertInfoOnEnter);
             // 
             // label129
             // 
@@ -5300,7 +5300,7 @@ namespace LIS
             this.treeOldCertInfo.Size = new System.Drawing.Size(130, 22);
             this.treeOldCertInfo.TabIndex = 345;
             this.treeOldCertInfo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.treeOldCertInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMapSheetFieldOnReturn);
+            this.treeOldCertInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeChangeInfoOnEnter);
             // 
             // label130
             // 
@@ -5333,7 +5333,7 @@ namespace LIS
             this.forestArea.Size = new System.Drawing.Size(130, 22);
             this.forestArea.TabIndex = 349;
             this.forestArea.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress04);
+            this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInForestArea);
             this.forestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterCopySource);
             // 
             // label132
@@ -5351,7 +5351,7 @@ namespace LIS
             this.beforeCopyTextBox.Size = new System.Drawing.Size(130, 22);
             this.beforeCopyTextBox.TabIndex = 351;
             this.beforeCopyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.beforeCopyTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress05);
+            this.beforeCopyTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInBeforeCopyTextBox);
             this.beforeCopyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusCopyTarget);
             // 
             // label133
@@ -5369,8 +5369,8 @@ namespace LIS
             this.copyTargetTextBox.Size = new System.Drawing.Size(130, 22);
             this.copyTargetTextBox.TabIndex = 353;
             this.copyTargetTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.copyTargetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress06);
-            this.copyTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestText);
+            this.copyTargetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInCopyTargetTextBox);
+            this.copyTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestOwnershipTermOnEnter);
             // 
             // label134
             // 
@@ -5387,7 +5387,7 @@ namespace LIS
             this.forestOwnershipTerm.Size = new System.Drawing.Size(130, 22);
             this.forestOwnershipTerm.TabIndex = 355;
             this.forestOwnershipTerm.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestRemark);
+            this.forestOwnershipTerm.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestAssignmentFileOnEnter);
             // 
             // label135
             // 
@@ -5437,7 +5437,7 @@ namespace LIS
             this.forestNoteTextBox.Size = new System.Drawing.Size(130, 22);
             this.forestNoteTextBox.TabIndex = 361;
             this.forestNoteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestStatusNote);
+            this.forestNoteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestChangeInfoOnEnter);
             // 
             // label138
             // 
@@ -5517,7 +5517,7 @@ namespace LIS
             this.txtAreaPhapLy.Size = new System.Drawing.Size(130, 22);
             this.txtAreaPhapLy.TabIndex = 370;
             this.txtAreaPhapLy.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtAreaPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress07);
+            this.txtAreaPhapLy.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtAreaPhapLy);
             // 
             // cbTachThuaHop
             // 
@@ -5979,7 +5979,7 @@ namespace LIS
             this.originAreaTextBox.Size = new System.Drawing.Size(130, 22);
             this.originAreaTextBox.TabIndex = 427;
             this.originAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress08);
+            this.originAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOriginAreaTextBox);
             // 
             // label167
             // 
@@ -6109,7 +6109,7 @@ namespace LIS
             this.txteForm3_dientcu.Size = new System.Drawing.Size(130, 22);
             this.txteForm3_dientcu.TabIndex = 443;
             this.txteForm3_dientcu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegionFieldOnReturn);
+            this.txteForm3_dientcu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldHouseAddressOnEnter);
             // 
             // label175
             // 
@@ -6160,7 +6160,7 @@ namespace LIS
             this.txtDTC.Size = new System.Drawing.Size(130, 22);
             this.txtDTC.TabIndex = 449;
             this.txtDTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress09);
+            this.txtDTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDTC);
             // 
             // label178
             // 
@@ -6177,7 +6177,7 @@ namespace LIS
             this.txtDTTC.Size = new System.Drawing.Size(130, 22);
             this.txtDTTC.TabIndex = 451;
             this.txtDTTC.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress10);
+            this.txtDTTC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDTTC);
             // 
             // label179
             // 
@@ -6332,7 +6332,7 @@ namespace LIS
             this.applicantName.Size = new System.Drawing.Size(130, 22);
             this.applicantName.TabIndex = 462;
             this.applicantName.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFourthFieldOnEnter);
+            this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantIssuerOnEnter);
             // 
             // label184
             // 
@@ -6350,7 +6350,7 @@ namespace LIS
             this.applicantIssuer.TabIndex = 464;
             this.applicantIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
             this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
-            this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextFieldOnEnter);
+            this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantRegNoOnEnter);
             // 
             // label185
             // 
@@ -6367,7 +6367,7 @@ namespace LIS
             this.applicantRegNo.Size = new System.Drawing.Size(130, 22);
             this.applicantRegNo.TabIndex = 466;
             this.applicantRegNo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFifthFieldOnEnter);
+            this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantEmailOnEnter);
             // 
             // label186
             // 
@@ -6384,7 +6384,7 @@ namespace LIS
             this.applicantEmail.Size = new System.Drawing.Size(130, 22);
             this.applicantEmail.TabIndex = 468;
             this.applicantEmail.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunHandlerOnEnter);
+            this.applicantEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantBankAndRecalculateAreaOnEnter);
             // 
             // label187
             // 
@@ -6401,7 +6401,7 @@ namespace LIS
             this.applicantBank.Size = new System.Drawing.Size(130, 22);
             this.applicantBank.TabIndex = 470;
             this.applicantBank.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySeventhFieldOnEnter);
+            this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDefaultCodeInputOnEnter);
             // 
             // label188
             // 
@@ -6434,7 +6434,7 @@ namespace LIS
             this.applicantFax.Size = new System.Drawing.Size(130, 22);
             this.applicantFax.TabIndex = 474;
             this.applicantFax.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress11);
+            this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInApplicantFax);
             // 
             // houseModeCheck
             // 
@@ -6480,8 +6480,8 @@ namespace LIS
             this.mainPurposeCheckBox3.TabIndex = 479;
             this.mainPurposeCheckBox3.Text = "Mục đích chính";
             this.mainPurposeCheckBox3.UseVisualStyleBackColor = true;
-            this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySixthFieldOnEnter);
-            this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortyFirstFieldOnEnter);
+            this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedUseCheckBoxOnEnter);
+            this.mainPurposeCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedUseCheckBoxOnEnterAgain);
             // 
             // secondaryLabel
             // 
@@ -6518,7 +6518,7 @@ namespace LIS
             this.classCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.classCombo.DisplayMember = "MDSuDung";
             this.classCombo.ValueMember = "MDSuDung";
-            this.classCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTextResultOnEnter);
+            this.classCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantBirthYearOnEnter);
             this.classCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
             // 
             // label191
@@ -6536,7 +6536,7 @@ namespace LIS
             this.applicantBirthYear.Size = new System.Drawing.Size(130, 22);
             this.applicantBirthYear.TabIndex = 485;
             this.applicantBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyNinthFieldOnEnter);
+            this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantTaxCodeOnEnter);
             // 
             // label192
             // 
@@ -6553,7 +6553,7 @@ namespace LIS
             this.applicantTaxCode.Size = new System.Drawing.Size(130, 22);
             this.applicantTaxCode.TabIndex = 487;
             this.applicantTaxCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortiethFieldOnEnter);
+            this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantIdOnEnter);
             // 
             // label193
             // 
@@ -6570,7 +6570,7 @@ namespace LIS
             this.applicantId.Size = new System.Drawing.Size(130, 22);
             this.applicantId.TabIndex = 489;
             this.applicantId.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunSecondHandlerOnEnter);
+            this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantPhoneAndRecalculateDeductionOnEnter);
             // 
             // label194
             // 
@@ -6613,8 +6613,8 @@ namespace LIS
             this.applicantAddress.Size = new System.Drawing.Size(130, 22);
             this.applicantAddress.TabIndex = 494;
             this.applicantAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyEighthFieldOnEnter);
-            this.applicantAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress12);
+            this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginSourceCombo2OnEnter);
+            this.applicantAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInApplicantAddress);
             // 
             // label196
             // 
@@ -6651,7 +6651,7 @@ namespace LIS
             this.courseCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             this.courseCombo.DisplayMember = "MDSuDung";
             this.courseCombo.ValueMember = "MDSuDung";
-            this.courseCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusResultFieldOnEnter);
+            this.courseCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBox3OnEnter);
             this.courseCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
             // 
             // label198
@@ -6669,7 +6669,7 @@ namespace LIS
             this.certificatePurposeBox3.Size = new System.Drawing.Size(130, 22);
             this.certificatePurposeBox3.TabIndex = 500;
             this.certificatePurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter01);
+            this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelInputOnEnter);
             // 
             // label199
             // 
@@ -6686,7 +6686,7 @@ namespace LIS
             this.parcelInput.Size = new System.Drawing.Size(130, 22);
             this.parcelInput.TabIndex = 502;
             this.parcelInput.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.parcelInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter02);
+            this.parcelInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurposeBox3OnEnter);
             // 
             // label200
             // 
@@ -6703,7 +6703,7 @@ namespace LIS
             this.detailedPurposeBox3.Size = new System.Drawing.Size(130, 22);
             this.detailedPurposeBox3.TabIndex = 504;
             this.detailedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter03);
+            this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIsJointCheckOnEnter);
             // 
             // isJointCheck
             // 
@@ -6730,8 +6730,8 @@ namespace LIS
             this.areaTextBox4.Size = new System.Drawing.Size(130, 22);
             this.areaTextBox4.TabIndex = 507;
             this.areaTextBox4.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFortySecondFieldOnEnter);
-            this.areaTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress13);
+            this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDistrictSelectorOnEnter);
+            this.areaTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInAreaTextBox4);
             // 
             // label202
             // 
@@ -6750,7 +6750,7 @@ namespace LIS
             this.districtSelector.Font = new System.Drawing.Font(".VnTime", 10F);
             this.districtSelector.DisplayMember = "NguonGocTat";
             this.districtSelector.ValueMember = "NguonGocTat";
-            this.districtSelector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndRunThirdHandlerOnEnter);
+            this.districtSelector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdUsageTermAndRecalculateAreaBOnEnter);
             // 
             // label203
             // 
@@ -7360,7 +7360,7 @@ namespace LIS
             this.textBox9.Size = new System.Drawing.Size(130, 22);
             this.textBox9.TabIndex = 569;
             this.textBox9.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.textBox9.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnly01);
+            this.textBox9.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPreviousRecordButtonOnKeyDown);
             // 
             // firstRecordButton
             // 
@@ -7567,7 +7567,7 @@ namespace LIS
             this.agencyComboBox.DisplayMember = "TenCoQuanKiemDinh";
             this.agencyComboBox.ValueMember = "MSCoQuanKiemDinh";
             this.agencyComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionAuthorityText);
-            this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionValueFieldOnReturn);
+            this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegistrationNoTextBoxOnEnter);
             // 
             // label211
             // 
@@ -7927,7 +7927,7 @@ namespace LIS
             this.afterUnitFieldTextBox.Size = new System.Drawing.Size(130, 22);
             this.afterUnitFieldTextBox.TabIndex = 634;
             this.afterUnitFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionPhoneFieldOnReturn);
+            this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBeforeAgencyFieldTextBoxOnEnter);
             this.afterUnitFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateAgency);
             // 
             // label226
@@ -7945,7 +7945,7 @@ namespace LIS
             this.beforeAgencyFieldTextBox.Size = new System.Drawing.Size(130, 22);
             this.beforeAgencyFieldTextBox.TabIndex = 636;
             this.beforeAgencyFieldTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.beforeAgencyFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionRemarkFieldOnReturn);
+            this.beforeAgencyFieldTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAfterRegistrationFieldTextBoxOnEnter);
             // 
             // label227
             // 
@@ -8292,7 +8292,7 @@ namespace LIS
             this.beforeCheckBoxTextBox.Size = new System.Drawing.Size(130, 22);
             this.beforeCheckBoxTextBox.TabIndex = 678;
             this.beforeCheckBoxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionStatusFieldOnReturn);
+            this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAgencyTextBoxOnEnter);
             this.beforeCheckBoxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateUnit);
             // 
             // noteLabel
@@ -8563,8 +8563,8 @@ namespace LIS
             this.areaReportTextBox.TabIndex = 710;
             this.areaReportTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetValueFromCheckboxOnEnter);
-            this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter08);
-            this.areaReportTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ForwardKeyPress14);
+            this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBtnCapNhatOnEnter);
+            this.areaReportTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInAreaReportTextBox);
             // 
             // btnCapNhat
             // 
@@ -8625,7 +8625,7 @@ namespace LIS
             this.cboLyDo.Size = new System.Drawing.Size(130, 22);
             this.cboLyDo.TabIndex = 717;
             this.cboLyDo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.cboLyDo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter10);
+            this.cboLyDo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboMSGiayToOnEnter);
             // 
             // lbl_cboMSGiayTo
             // 
@@ -8667,7 +8667,7 @@ namespace LIS
             this.chkNu.TabIndex = 722;
             this.chkNu.Text = "Nữ";
             this.chkNu.UseVisualStyleBackColor = true;
-            this.chkNu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyFirstFieldOnEnter);
+            this.chkNu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCommonAreaBoxOnEnter);
             // 
             // lbl_commonAreaBox
             // 
@@ -8684,7 +8684,7 @@ namespace LIS
             this.commonAreaBox.Size = new System.Drawing.Size(130, 22);
             this.commonAreaBox.TabIndex = 724;
             this.commonAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.commonAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressFirst);
+            this.commonAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInCommonAreaBox);
             this.commonAreaBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionAuthorityFieldOnReturn);
             // 
             // lbl_decisionAuthorityTextBox
@@ -8838,7 +8838,7 @@ namespace LIS
             this.decisionProvinceTextBox.TabIndex = 742;
             this.decisionProvinceTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionSignerFieldOnReturn);
-            this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionEmailFieldOnReturn);
+            this.decisionProvinceTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDecisionSignerTextBoxOnEnter);
             // 
             // lbl_decisionSignerTextBox
             // 
@@ -8923,7 +8923,7 @@ namespace LIS
             this.faxTextBox.Size = new System.Drawing.Size(130, 22);
             this.faxTextBox.TabIndex = 752;
             this.faxTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.faxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter11);
+            this.faxTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox11OnEnter);
             // 
             // lbl_fieldBox11
             // 
@@ -8940,7 +8940,7 @@ namespace LIS
             this.fieldBox11.Size = new System.Drawing.Size(130, 22);
             this.fieldBox11.TabIndex = 754;
             this.fieldBox11.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox11.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter12);
+            this.fieldBox11.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox12OnEnter);
             // 
             // lbl_fieldBox12
             // 
@@ -8957,7 +8957,7 @@ namespace LIS
             this.fieldBox12.Size = new System.Drawing.Size(130, 22);
             this.fieldBox12.TabIndex = 756;
             this.fieldBox12.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter13);
+            this.fieldBox12.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox13OnEnter);
             // 
             // lbl_fieldBox13
             // 
@@ -8974,7 +8974,7 @@ namespace LIS
             this.fieldBox13.Size = new System.Drawing.Size(130, 22);
             this.fieldBox13.TabIndex = 758;
             this.fieldBox13.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox13.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter14);
+            this.fieldBox13.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox14OnEnter);
             // 
             // lbl_fieldBox14
             // 
@@ -8991,7 +8991,7 @@ namespace LIS
             this.fieldBox14.Size = new System.Drawing.Size(130, 22);
             this.fieldBox14.TabIndex = 760;
             this.fieldBox14.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox14.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter15);
+            this.fieldBox14.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox15OnEnter);
             // 
             // lbl_fieldBox15
             // 
@@ -9008,7 +9008,7 @@ namespace LIS
             this.fieldBox15.Size = new System.Drawing.Size(130, 22);
             this.fieldBox15.TabIndex = 762;
             this.fieldBox15.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox15.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter16);
+            this.fieldBox15.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox16OnEnter);
             // 
             // lbl_fieldBox16
             // 
@@ -9025,7 +9025,7 @@ namespace LIS
             this.fieldBox16.Size = new System.Drawing.Size(130, 22);
             this.fieldBox16.TabIndex = 764;
             this.fieldBox16.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox16.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter17);
+            this.fieldBox16.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox17OnEnter);
             // 
             // lbl_fieldBox17
             // 
@@ -9042,7 +9042,7 @@ namespace LIS
             this.fieldBox17.Size = new System.Drawing.Size(130, 22);
             this.fieldBox17.TabIndex = 766;
             this.fieldBox17.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox17.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter18);
+            this.fieldBox17.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox18OnEnter);
             // 
             // lbl_fieldBox18
             // 
@@ -9059,7 +9059,7 @@ namespace LIS
             this.fieldBox18.Size = new System.Drawing.Size(130, 22);
             this.fieldBox18.TabIndex = 768;
             this.fieldBox18.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox18.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter19);
+            this.fieldBox18.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox19OnEnter);
             // 
             // lbl_fieldBox19
             // 
@@ -9076,7 +9076,7 @@ namespace LIS
             this.fieldBox19.Size = new System.Drawing.Size(130, 22);
             this.fieldBox19.TabIndex = 770;
             this.fieldBox19.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox19.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter20);
+            this.fieldBox19.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox20OnEnter);
             // 
             // lbl_fieldBox20
             // 
@@ -9093,7 +9093,7 @@ namespace LIS
             this.fieldBox20.Size = new System.Drawing.Size(130, 22);
             this.fieldBox20.TabIndex = 772;
             this.fieldBox20.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox20.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter21);
+            this.fieldBox20.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox21OnEnter);
             // 
             // lbl_fieldBox21
             // 
@@ -9110,7 +9110,7 @@ namespace LIS
             this.fieldBox21.Size = new System.Drawing.Size(130, 22);
             this.fieldBox21.TabIndex = 774;
             this.fieldBox21.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox21.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter22);
+            this.fieldBox21.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox22OnEnter);
             // 
             // lbl_fieldBox22
             // 
@@ -9127,7 +9127,7 @@ namespace LIS
             this.fieldBox22.Size = new System.Drawing.Size(130, 22);
             this.fieldBox22.TabIndex = 776;
             this.fieldBox22.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter23);
+            this.fieldBox22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox23OnEnter);
             // 
             // lbl_fieldBox23
             // 
@@ -9144,7 +9144,7 @@ namespace LIS
             this.fieldBox23.Size = new System.Drawing.Size(130, 22);
             this.fieldBox23.TabIndex = 778;
             this.fieldBox23.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox23.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter24);
+            this.fieldBox23.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox24OnEnter);
             // 
             // lbl_fieldBox24
             // 
@@ -9161,7 +9161,7 @@ namespace LIS
             this.fieldBox24.Size = new System.Drawing.Size(130, 22);
             this.fieldBox24.TabIndex = 780;
             this.fieldBox24.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter26);
+            this.fieldBox24.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox26OnEnter);
             // 
             // lbl_fieldBox26
             // 
@@ -9178,7 +9178,7 @@ namespace LIS
             this.fieldBox26.Size = new System.Drawing.Size(130, 22);
             this.fieldBox26.TabIndex = 782;
             this.fieldBox26.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox26.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter27);
+            this.fieldBox26.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox27OnEnter);
             // 
             // lbl_fieldBox27
             // 
@@ -9195,7 +9195,7 @@ namespace LIS
             this.fieldBox27.Size = new System.Drawing.Size(130, 22);
             this.fieldBox27.TabIndex = 784;
             this.fieldBox27.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox27.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter28);
+            this.fieldBox27.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox28OnEnter);
             // 
             // lbl_fieldBox28
             // 
@@ -9212,7 +9212,7 @@ namespace LIS
             this.fieldBox28.Size = new System.Drawing.Size(130, 22);
             this.fieldBox28.TabIndex = 786;
             this.fieldBox28.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox28.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter29);
+            this.fieldBox28.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox29OnEnter);
             // 
             // lbl_fieldBox29
             // 
@@ -9229,7 +9229,7 @@ namespace LIS
             this.fieldBox29.Size = new System.Drawing.Size(130, 22);
             this.fieldBox29.TabIndex = 788;
             this.fieldBox29.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox29.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter30);
+            this.fieldBox29.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusFieldBox30OnEnter);
             // 
             // lbl_fieldBox30
             // 
@@ -9246,7 +9246,7 @@ namespace LIS
             this.fieldBox30.Size = new System.Drawing.Size(130, 22);
             this.fieldBox30.TabIndex = 790;
             this.fieldBox30.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.fieldBox30.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusWallFieldOnReturn);
+            this.fieldBox30.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestTypeOnEnter);
             // 
             // lbl_forestType
             // 
@@ -9321,7 +9321,7 @@ namespace LIS
             this.issueDateTextBox.Size = new System.Drawing.Size(130, 22);
             this.issueDateTextBox.TabIndex = 799;
             this.issueDateTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.issueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyEighthFieldOnEnter);
+            this.issueDateTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusMapSheetBoxOnEnter);
             // 
             // lbl_mapSheetBox
             // 
@@ -9355,7 +9355,7 @@ namespace LIS
             this.noteTextBox.Size = new System.Drawing.Size(130, 22);
             this.noteTextBox.TabIndex = 803;
             this.noteTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.noteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusHouseTypeFieldOnReturn);
+            this.noteTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldHouseTypeCodeTextBoxOnEnter);
             // 
             // lbl_oldHouseTypeCodeTextBox
             // 
@@ -9470,7 +9470,7 @@ namespace LIS
             this.privateAreaBox.Size = new System.Drawing.Size(130, 22);
             this.privateAreaBox.TabIndex = 817;
             this.privateAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.privateAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RelayKeyPressSecond);
+            this.privateAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPrivateAreaBox);
             // 
             // rbtnHo
             // 
@@ -9654,7 +9654,7 @@ namespace LIS
             this.txt01NoiCapCMND.Size = new System.Drawing.Size(130, 22);
             this.txt01NoiCapCMND.TabIndex = 839;
             this.txt01NoiCapCMND.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txt01NoiCapCMND.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter35);
+            this.txt01NoiCapCMND.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtCMNDOnEnter);
             // 
             // lbl_txtCMND
             // 
@@ -9975,7 +9975,7 @@ namespace LIS
             this.txtCTDTCu.Size = new System.Drawing.Size(130, 22);
             this.txtCTDTCu.TabIndex = 879;
             this.txtCTDTCu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtCTDTCu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter07);
+            this.txtCTDTCu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtCaoOnEnter);
             // 
             // lbl_txtCao
             // 
@@ -10009,7 +10009,7 @@ namespace LIS
             this.txtChuSuDung.Size = new System.Drawing.Size(130, 22);
             this.txtChuSuDung.TabIndex = 883;
             this.txtChuSuDung.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtChuSuDung.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySixthFieldOnEnter);
+            this.txtChuSuDung.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtContactInfoOnEnter);
             // 
             // lbl_txtContactInfo
             // 
@@ -10042,7 +10042,7 @@ namespace LIS
             this.txtDTChung.Size = new System.Drawing.Size(130, 22);
             this.txtDTChung.TabIndex = 887;
             this.txtDTChung.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTChung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressFirst);
+            this.txtDTChung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDTChung);
             // 
             // lbl_txtDTRieng
             // 
@@ -10059,8 +10059,8 @@ namespace LIS
             this.txtDTRieng.Size = new System.Drawing.Size(130, 22);
             this.txtDTRieng.TabIndex = 889;
             this.txtDTRieng.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDTRieng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter06);
-            this.txtDTRieng.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressSecond);
+            this.txtDTRieng.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDiaChiOnEnter);
+            this.txtDTRieng.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDTRieng);
             // 
             // lbl_txtDiaChi
             // 
@@ -10077,7 +10077,7 @@ namespace LIS
             this.txtDiaChi.Size = new System.Drawing.Size(130, 22);
             this.txtDiaChi.TabIndex = 891;
             this.txtDiaChi.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDiaChi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter09);
+            this.txtDiaChi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDienGiaiOnEnter);
             // 
             // lbl_txtDienGiai
             // 
@@ -10094,7 +10094,7 @@ namespace LIS
             this.txtDienGiai.Size = new System.Drawing.Size(130, 22);
             this.txtDienGiai.TabIndex = 893;
             this.txtDienGiai.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienGiai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter32);
+            this.txtDienGiai.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtDienTichOnEnter);
             // 
             // lbl_txtDienTich
             // 
@@ -10111,7 +10111,7 @@ namespace LIS
             this.txtDienTich.Size = new System.Drawing.Size(130, 22);
             this.txtDienTich.TabIndex = 895;
             this.txtDienTich.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtDienTich.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressThird);
+            this.txtDienTich.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInTxtDienTich);
             // 
             // lbl_txtKyHieu
             // 
@@ -10128,7 +10128,7 @@ namespace LIS
             this.txtKyHieu.Size = new System.Drawing.Size(130, 22);
             this.txtKyHieu.TabIndex = 897;
             this.txtKyHieu.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtKyHieu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter33);
+            this.txtKyHieu.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtMaHSOnEnter);
             // 
             // lbl_txtMaHS
             // 
@@ -10146,7 +10146,7 @@ namespace LIS
             this.txtMaHS.TabIndex = 899;
             this.txtMaHS.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtMaHS.Leave += new System.EventHandler(this.FillDefaultOnLeave);
-            this.txtMaHS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter41);
+            this.txtMaHS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtMaKetCauOnEnter);
             // 
             // lbl_txtMaKetCau
             // 
@@ -10163,7 +10163,7 @@ namespace LIS
             this.txtMaKetCau.Size = new System.Drawing.Size(130, 22);
             this.txtMaKetCau.TabIndex = 901;
             this.txtMaKetCau.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter36);
+            this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtMaLoaiNhaOnEnter);
             this.txtMaKetCau.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeOnEnter);
             // 
             // lbl_txtMaLoaiNha
@@ -10263,7 +10263,7 @@ namespace LIS
             this.txtNoiCapGCN.Size = new System.Drawing.Size(130, 22);
             this.txtNoiCapGCN.TabIndex = 913;
             this.txtNoiCapGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtNoiCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFourthFieldOnEnter);
+            this.txtNoiCapGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOwnerAddressOnEnter);
             // 
             // lbl_txtOwnerAddress
             // 
@@ -10280,7 +10280,7 @@ namespace LIS
             this.txtOwnerAddress.Size = new System.Drawing.Size(130, 22);
             this.txtOwnerAddress.TabIndex = 915;
             this.txtOwnerAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtOwnerAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyFirstFieldOnEnter);
+            this.txtOwnerAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOwnerIdNumberOnEnter);
             // 
             // lbl_txtOwnerIdNumber
             // 
@@ -10297,7 +10297,7 @@ namespace LIS
             this.txtOwnerIdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtOwnerIdNumber.TabIndex = 917;
             this.txtOwnerIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtOwnerIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentySecondFieldOnEnter);
+            this.txtOwnerIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOwnerIssueDateOnEnter);
             // 
             // lbl_txtOwnerIssueDate
             // 
@@ -10314,7 +10314,7 @@ namespace LIS
             this.txtOwnerIssueDate.Size = new System.Drawing.Size(130, 22);
             this.txtOwnerIssueDate.TabIndex = 919;
             this.txtOwnerIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtOwnerIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyThirdFieldOnEnter);
+            this.txtOwnerIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOwnerIssuePlaceOnEnter);
             // 
             // lbl_txtOwnerIssuePlace
             // 
@@ -10331,7 +10331,7 @@ namespace LIS
             this.txtOwnerIssuePlace.Size = new System.Drawing.Size(130, 22);
             this.txtOwnerIssuePlace.TabIndex = 921;
             this.txtOwnerIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtOwnerIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTwentyNinthFieldOnEnter);
+            this.txtOwnerIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtPlaceCodeOnEnter);
             // 
             // lbl_txtPlaceCode
             // 
@@ -10350,7 +10350,7 @@ namespace LIS
             this.txtPlaceCode.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtPlaceCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndApplyPlaceCodeOnEnter);
             this.txtPlaceCode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FocusAndApplyPlaceCodeOnEnterKeyPress);
-            this.txtPlaceCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlaceCodeFieldOnEnter);
+            this.txtPlaceCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtPlaceDetailOnEnter);
             // 
             // lbl_txtPlaceDetail
             // 
@@ -10367,7 +10367,7 @@ namespace LIS
             this.txtPlaceDetail.Size = new System.Drawing.Size(130, 22);
             this.txtPlaceDetail.TabIndex = 925;
             this.txtPlaceDetail.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtPlaceDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter04);
+            this.txtPlaceDetail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSDTOnEnter);
             // 
             // lbl_txtSDT
             // 
@@ -10400,7 +10400,7 @@ namespace LIS
             this.txtSoVaoSoGCN.Size = new System.Drawing.Size(130, 22);
             this.txtSoVaoSoGCN.TabIndex = 929;
             this.txtSoVaoSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSoVaoSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOnEnter05);
+            this.txtSoVaoSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtThuaDatOnEnter);
             // 
             // lbl_txtThuaDat
             // 
@@ -10451,7 +10451,7 @@ namespace LIS
             this.txtVaoSo.Size = new System.Drawing.Size(130, 22);
             this.txtVaoSo.TabIndex = 935;
             this.txtVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtySecondFieldOnEnter);
+            this.txtVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsagePurposeBoxOnEnter);
             // 
             // lbl_usagePurposeBox
             // 
@@ -10468,7 +10468,7 @@ namespace LIS
             this.usagePurposeBox.Size = new System.Drawing.Size(130, 22);
             this.usagePurposeBox.TabIndex = 937;
             this.usagePurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.usagePurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirtyThirdFieldOnEnter);
+            this.usagePurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsageTermBoxOnEnter);
             // 
             // lbl_usageTermBox
             // 

@@ -9,10 +9,10 @@ namespace LIS
 		#region Private Event
 
         /// <summary>
-        /// The decimal key filter is shared with RelayKeyPressSecond, so both input groups accept
+        /// The decimal key filter is shared with FilterDecimalKeyPressInPrivateAreaBox, so both input groups accept
         /// the same characters.
         /// </summary>
-        private void RelayKeyPressFirst(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInCommonAreaBox(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
@@ -22,7 +22,7 @@ namespace LIS
         /// every other key. The target is the next field in entry order, which need not match the
         /// handler's name.
         /// </summary>
-        private void FocusAreaFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusHouseGradeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -30,7 +30,7 @@ namespace LIS
             }
         }
 
-        private void FocusOwnerFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusCompletionYearOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -38,7 +38,7 @@ namespace LIS
             }
         }
 
-        private void FocusSecondaryFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOwnershipTermOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -46,7 +46,7 @@ namespace LIS
             }
         }
 
-        private void FocusRegionFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldHouseAddressOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -54,7 +54,7 @@ namespace LIS
             }
         }
 
-        private void FocusParcelFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldFloorCountOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -62,7 +62,7 @@ namespace LIS
             }
         }
 
-        private void FocusAddressFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldBuildingAreaOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -70,7 +70,7 @@ namespace LIS
             }
         }
 
-        private void FocusOwnerNameFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldFloorAreaOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -101,7 +101,7 @@ namespace LIS
             }
         }
 
-        private void FocusCopiedCodeFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldPrivateOwnershipFormOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -109,7 +109,7 @@ namespace LIS
             }
         }
 
-        private void FocusDocumentFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTotalTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -152,7 +152,7 @@ namespace LIS
             }
         }
 
-        private void FocusHouseTypeFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldHouseTypeCodeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -190,7 +190,7 @@ namespace LIS
             }
         }
 
-        private void FocusHouseAreaFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldHouseGradeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -198,7 +198,7 @@ namespace LIS
             }
         }
 
-        private void FocusFloorFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldCompletionYearOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -206,7 +206,7 @@ namespace LIS
             }
         }
 
-        private void FocusRoofFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldOwnershipTermOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -214,7 +214,7 @@ namespace LIS
             }
         }
 
-        private void FocusWallFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusForestTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -222,7 +222,7 @@ namespace LIS
             }
         }
 
-        private void FocusForestAreaFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeAreaOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -230,7 +230,7 @@ namespace LIS
             }
         }
 
-        private void FocusPerennialFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeTypeOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -238,12 +238,12 @@ namespace LIS
             }
         }
 
-        private void RelayKeyPressSecond(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInPrivateAreaBox(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusLandUseFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeOriginOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -251,7 +251,7 @@ namespace LIS
             }
         }
 
-        private void FocusLandNumberFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeOldCertInfoOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -259,7 +259,7 @@ namespace LIS
             }
         }
 
-        private void FocusMapSheetFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTreeChangeInfoOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -271,7 +271,7 @@ namespace LIS
         /// The Enter chain for the tree group ends on refreshButton rather than on another input
         /// field.
         /// </summary>
-        private void FocusPlotFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusRefreshButtonOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -416,7 +416,7 @@ namespace LIS
             }
         }
 
-        private void FocusProvinceFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusHouseAddressOnEnter(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -577,7 +577,7 @@ namespace LIS
         /// This step leads back to registrationNoTextBox, whose validation handler then runs on the
         /// next Return.
         /// </summary>
-        private void FocusDecisionValueFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusRegistrationNoTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -593,7 +593,7 @@ namespace LIS
             }
         }
 
-        private void FocusDecisionRemarkFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusAfterRegistrationFieldTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -601,7 +601,7 @@ namespace LIS
             }
         }
 
-        private void FocusDecisionStatusFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusAgencyTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -609,7 +609,7 @@ namespace LIS
             }
         }
 
-        private void FocusDecisionPhoneFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusBeforeAgencyFieldTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -617,7 +617,7 @@ namespace LIS
             }
         }
 
-        private void FocusDecisionEmailFieldOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusDecisionSignerTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

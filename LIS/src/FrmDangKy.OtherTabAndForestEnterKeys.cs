@@ -275,18 +275,18 @@ namespace LIS
             }
         }
 
-        private void OnKeyPressFirst(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDTChung(object sender, KeyPressEventArgs e)
         {
             // The three numeric fields share one filter, so they all accept the same characters.
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void OnKeyPressSecond(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDTRieng(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void OnKeyPressThird(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDienTich(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
@@ -307,7 +307,7 @@ namespace LIS
             }
         }
 
-        private void OnEnterFocusForestText(object sender, KeyEventArgs e)
+        private void FocusForestOwnershipTermOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -351,7 +351,7 @@ namespace LIS
             }
         }
 
-        private void OnEnterFocusForestRemark(object sender, KeyEventArgs e)
+        private void FocusForestAssignmentFileOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -367,7 +367,7 @@ namespace LIS
             }
         }
 
-        private void OnEnterFocusForestStatusNote(object sender, KeyEventArgs e)
+        private void FocusForestChangeInfoOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

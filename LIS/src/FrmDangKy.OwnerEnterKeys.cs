@@ -318,7 +318,7 @@ namespace LIS
         /// The handlers in this region each move focus to a fixed next field when Enter is pressed.
         /// Any other key is ignored.
         /// </summary>
-        private void MoveFocusToNameField(object sender, KeyEventArgs e)
+        private void FocusGivenNameBoxOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -334,7 +334,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToDocumentField(object sender, KeyEventArgs e)
+        private void FocusTxtDeathYearOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -342,7 +342,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToSecondName(object sender, KeyEventArgs e)
+        private void FocusCboIdType1OnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -374,7 +374,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToRemarks(object sender, KeyEventArgs e)
+        private void FocusCboEthnicity1OnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -390,7 +390,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToSecondAddress(object sender, KeyEventArgs e)
+        private void FocusTxtContactAddressOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -406,7 +406,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToCommuneCode(object sender, KeyEventArgs e)
+        private void FocusTxtLocationCodeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -517,7 +517,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToCommuneName(object sender, KeyEventArgs e)
+        private void FocusTxtNationalityOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -541,7 +541,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToParcelNumber(object sender, KeyEventArgs e)
+        private void FocusTxtHouseholdNumberOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -549,7 +549,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToMapSheet(object sender, KeyEventArgs e)
+        private void FocusTxtHouseholdIssueDateOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -557,7 +557,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToUseArea(object sender, KeyEventArgs e)
+        private void FocusTxtOccupationOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -581,7 +581,7 @@ namespace LIS
             }
         }
 
-        private void MoveFocusToLastField(object sender, KeyEventArgs e)
+        private void FocusTxtSpouseDeathYearOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

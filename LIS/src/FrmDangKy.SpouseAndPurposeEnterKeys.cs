@@ -11,7 +11,7 @@ namespace LIS
         /// Focus returns false when the target is hidden or disabled. That result is never checked,
         /// so focus then stays where it was.
         /// </summary>
-        private void FocusFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusChkIsMarriedOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -19,7 +19,7 @@ namespace LIS
             }
         }
 
-        private void FocusSecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtSpouseIdNumberOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -27,7 +27,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirdFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtSpouseBirthYearOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -35,7 +35,7 @@ namespace LIS
             }
         }
 
-        private void FocusFourthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtSpouseIssuePlaceOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -43,7 +43,7 @@ namespace LIS
             }
         }
 
-        private void FocusFifthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCboEthnicity2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -51,7 +51,7 @@ namespace LIS
             }
         }
 
-        private void FocusSixthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtKindCodeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -59,7 +59,7 @@ namespace LIS
             }
         }
 
-        private void FocusSeventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtPhone2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -82,7 +82,7 @@ namespace LIS
             }
         }
 
-        private void FocusEighthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusBtnConfirmOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -91,7 +91,7 @@ namespace LIS
             }
         }
 
-        private void FocusNinthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusChkIsEnterprise2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -99,7 +99,7 @@ namespace LIS
             }
         }
 
-        private void FocusTenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCboEnterpriseIdTypeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -109,7 +109,7 @@ namespace LIS
             }
         }
 
-        private void FocusEleventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCboEnterpriseIdTypeOnEnterAgain(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -117,7 +117,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwelfthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtDecisionNoOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -125,7 +125,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtDocumentDateOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -133,7 +133,7 @@ namespace LIS
             }
         }
 
-        private void FocusFourteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtDecisionIssuerOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -141,7 +141,7 @@ namespace LIS
             }
         }
 
-        private void FocusFifteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtHouseNumber22OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -149,7 +149,7 @@ namespace LIS
             }
         }
 
-        private void FocusSixteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtLocationCode2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -168,7 +168,7 @@ namespace LIS
             }
         }
 
-        private void FocusSeventeenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtCommuneNoOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -176,7 +176,7 @@ namespace LIS
             }
         }
 
-        private void FocusEighteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtAddress2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -184,7 +184,7 @@ namespace LIS
             }
         }
 
-        private void FocusNineteenthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusBtnConfirmOnEnterAgain(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -193,7 +193,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentiethFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusNameTextBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -201,7 +201,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentyFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtOwnerIdNumberOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -209,7 +209,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentySecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtOwnerIssueDateOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -217,7 +217,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentyThirdFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtOwnerIssuePlaceOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -225,7 +225,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentyFourthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtOwnerAddressOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -233,7 +233,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentyFifthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusPhoneTextBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -241,7 +241,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentySixthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtContactInfoOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -249,7 +249,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentySeventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusParcelNumberBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -257,7 +257,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentyEighthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusMapSheetBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -265,7 +265,7 @@ namespace LIS
             }
         }
 
-        private void FocusTwentyNinthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtPlaceCodeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -325,7 +325,7 @@ namespace LIS
             }
         }
 
-        private void FocusPlaceCodeFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtPlaceDetailOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -333,7 +333,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtiethFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusChkConfirmedOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -345,7 +345,7 @@ namespace LIS
         /// Numeric area boxes share one key filter. This handler only forwards to
         /// FilterDecimalKeyPress so each box can be wired separately.
         /// </summary>
-        private void ForwardKeyPressOnEnter1(System.Object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDienTichPhapLy(System.Object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
@@ -365,7 +365,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtyFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCommonAreaBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -373,12 +373,12 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPressOnEnter2(System.Object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDienTichCu(System.Object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusThirtySecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusUsagePurposeBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -386,7 +386,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtyThirdFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusUsageTermBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -418,7 +418,7 @@ namespace LIS
             }
         }
 
-        private void FocusTextFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantRegNoOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -426,7 +426,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtyFourthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantIssuerOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -434,7 +434,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtyFifthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantEmailOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -442,7 +442,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtySixthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusSharedUseCheckBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -450,7 +450,7 @@ namespace LIS
             }
         }
 
-        private void FocusAndRunHandlerOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantBankAndRecalculateAreaOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -461,12 +461,12 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPressOnEnter3(System.Object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInTxtDienTichThoCu(System.Object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusThirtySeventhFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusDefaultCodeInputOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -530,7 +530,7 @@ namespace LIS
             }
         }
 
-        private void FocusAndRunSecondHandlerOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantPhoneAndRecalculateDeductionOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -540,17 +540,17 @@ namespace LIS
             }
         }
 
-        private void ForwardKeyPressOnEnter4(System.Object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInBuildingArea(System.Object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void ForwardKeyPressOnEnter5(System.Object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInFloorArea(System.Object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusThirtyEighthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusOriginSourceCombo2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -558,7 +558,7 @@ namespace LIS
             }
         }
 
-        private void FocusTextResultOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantBirthYearOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -566,7 +566,7 @@ namespace LIS
             }
         }
 
-        private void FocusThirtyNinthFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantTaxCodeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -574,7 +574,7 @@ namespace LIS
             }
         }
 
-        private void FocusFortiethFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusApplicantIdOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -582,12 +582,12 @@ namespace LIS
             }
         }
 
-        private void FocusFortyFirstFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusSharedUseCheckBoxOnEnterAgain(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 // Focus returns to sharedUseCheckBox, which is also reached from
-                // FocusThirtySixthFieldOnEnter, so the sequence loops back to that checkbox.
+                // FocusSharedUseCheckBoxOnEnter, so the sequence loops back to that checkbox.
                 sharedUseCheckBox.Focus();
             }
         }
@@ -606,7 +606,7 @@ namespace LIS
             }
         }
 
-        private void FocusAndRunThirdHandlerOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusThirdUsageTermAndRecalculateAreaBOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -617,7 +617,7 @@ namespace LIS
             }
         }
 
-        private void FocusFortySecondFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusDistrictSelectorOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -625,7 +625,7 @@ namespace LIS
             }
         }
 
-        private void FocusResultFieldOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCertificatePurposeBox3OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
