@@ -34,7 +34,7 @@ namespace LIS
             StrNum = StrNum.Trim();
             if (StrNum.Length < 4)
             {
-                Result = GetLandTypeName2(StrNum);
+                Result = GetGcnLandTypeName(StrNum);
             }
             else
             {
@@ -59,7 +59,7 @@ namespace LIS
                 // leftover areas in that order.
                 if (strSo3 == "" && strSo2 == "")
                 {
-                    strText = GetLandTypeName2(strSo1) + " " + Num2 + areaUnit;
+                    strText = GetGcnLandTypeName(strSo1) + " " + Num2 + areaUnit;
                 }
                 else
                 {
@@ -67,12 +67,12 @@ namespace LIS
                   
                     if (strSo2 != "" && strSo3 == "")
                     {
-                        strText = GetLandTypeName2(strSo1) + " " + Num2 + areaUnit + "; " + GetLandTypeName2(strSo2) + " " + Num4 + areaUnit + ".";
+                        strText = GetGcnLandTypeName(strSo1) + " " + Num2 + areaUnit + "; " + GetGcnLandTypeName(strSo2) + " " + Num4 + areaUnit + ".";
                     }
                     else
                     {
-                        strText = GetLandTypeName2(strSo1) + " " + Num2 + areaUnit + "; " + GetLandTypeName2(strSo2) + " " + Num3 + areaUnit + "; ";
-                        strText = strText + GetLandTypeName2(strSo3) + " " + Num4 + areaUnit + ".";
+                        strText = GetGcnLandTypeName(strSo1) + " " + Num2 + areaUnit + "; " + GetGcnLandTypeName(strSo2) + " " + Num3 + areaUnit + "; ";
+                        strText = strText + GetGcnLandTypeName(strSo3) + " " + Num4 + areaUnit + ".";
                     }
 
                 }
@@ -81,7 +81,7 @@ namespace LIS
             return Result;
         }
 
-        private string GetLandTypeName2(string s)
+        private string GetGcnLandTypeName(string s)
         {
             string Result = "";
             // Doubling single quotes keeps the code inside the SQL string literal. The shared
@@ -104,7 +104,7 @@ namespace LIS
             return Result;
         }
 
-        private string GetOriginName2(string s)
+        private string GetOriginNameInUnicode(string s)
         {
             string Result = "";
             

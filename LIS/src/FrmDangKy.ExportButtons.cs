@@ -6,7 +6,7 @@ namespace LIS
 {
     public partial class FrmDangKy : Form
     {
-        private void RunPrimaryAction(object sender, System.EventArgs e)
+        private void OnRegistrationNoticeClick(object sender, System.EventArgs e)
         {
             ExportRegistrationNotice();
         }
@@ -15,7 +15,7 @@ namespace LIS
         /// Picks the export by configured province code: "89" gets the alternative handover sheet,
         /// "44" the parcel summary workbook, any other code the standard handover sheet.
         /// </summary>
-        private void DispatchByProvinceCode(object sender, System.EventArgs e)
+        private void OnHandoverSheetClick(object sender, System.EventArgs e)
         {
             // Comparison is ordinal and exact, so a code with spaces or a null code falls through
             // to the standard handover sheet.
@@ -32,7 +32,7 @@ namespace LIS
             }
             else
             {
-                ExportHandoverSheet2();
+                ExportHandoverSheetProvince89();
             }
         }
 
@@ -45,7 +45,7 @@ namespace LIS
             ExportHandoverSheet();
         }
 
-        private void RunSecondaryAction(object sender, System.EventArgs e)
+        private void OnAreaByOwnerClick(object sender, System.EventArgs e)
         {
             ExportLandAreaByOwner();
         }

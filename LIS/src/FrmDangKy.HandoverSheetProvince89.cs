@@ -17,7 +17,7 @@ namespace LIS
         /// (XML) text into a .xls file, then opens it. Any exception inside the try block,
         /// including a write failure, only shows a message box.
         /// </summary>
-        private void ExportHandoverSheet2()
+        private void ExportHandoverSheetProvince89()
         {
             // The owner's full name is family name, one space, then given name, each trimmed
             // first. If the given name is empty, a trailing space is left.

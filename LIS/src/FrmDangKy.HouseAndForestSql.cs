@@ -11,7 +11,7 @@ namespace LIS
         /// Đặt lại các checkbox chế độ nhà/rừng, ẩn group box Mục đích sử dụng 2
         /// và xoá trắng các thông tin đã nhập
         /// </summary>
-        private void ResetForm2()
+        private void ResetPurposeFields()
         {
             this.houseModeCheck.Checked = false;
             this.houseModeCheck.Visible = true;

@@ -7020,7 +7020,7 @@ namespace LIS
             this.xpButton13.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.xpButton13.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.xpButton13.UseVisualStyleBackColor = true;
-            this.xpButton13.Click += new System.EventHandler(this.RunPrimaryAction);
+            this.xpButton13.Click += new System.EventHandler(this.OnRegistrationNoticeClick);
             // 
             // xpButton14
             // 
@@ -7033,7 +7033,7 @@ namespace LIS
             this.xpButton14.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.xpButton14.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.xpButton14.UseVisualStyleBackColor = true;
-            this.xpButton14.Click += new System.EventHandler(this.DispatchByProvinceCode);
+            this.xpButton14.Click += new System.EventHandler(this.OnHandoverSheetClick);
             // 
             // xpButton15
             // 
@@ -7046,7 +7046,7 @@ namespace LIS
             this.xpButton15.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.xpButton15.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.xpButton15.UseVisualStyleBackColor = true;
-            this.xpButton15.Click += new System.EventHandler(this.RunSecondaryAction);
+            this.xpButton15.Click += new System.EventHandler(this.OnAreaByOwnerClick);
             // 
             // xpButton16
             // 
@@ -7072,7 +7072,7 @@ namespace LIS
             this.xpButton17.BtnShape = LIS.Components.emunType.BtnShape.Rectangle;
             this.xpButton17.BtnStyle = LIS.Components.emunType.XPStyle.Default;
             this.xpButton17.UseVisualStyleBackColor = true;
-            this.xpButton17.Click += new System.EventHandler(this.DispatchByProvince);
+            this.xpButton17.Click += new System.EventHandler(this.OnReviewSheetClick);
             // 
             // xpButton18
             // 

@@ -31,7 +31,7 @@ namespace LIS
 		{
 			// Clears the form first, so slots not filled below keep their reset values rather than
 			// the previous parcel's data.
-			ResetForm2();
+			ResetPurposeFields();
 			bool sharedUse = false;
 			bool mainPurpose = false;
 			Data.LandRecordQueries landQueries = new Data.LandRecordQueries();

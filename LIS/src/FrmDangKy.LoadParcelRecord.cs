@@ -18,7 +18,7 @@ namespace LIS
             // the record as edited during loading; it is set true again only at the end.
             isDirty = false;
             ClearForm();
-            ResetForm2();
+            ResetPurposeFields();
           
             string  strMaMDSD = "";
             command = new OleDbCommand();

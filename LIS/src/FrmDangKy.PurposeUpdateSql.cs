@@ -81,7 +81,7 @@ namespace LIS
         /// Builds the UPDATE for the first purpose row. The result is stored in the shared sqlQuery
         /// field and also returned, so each builder overwrites the previous statement.
         /// </summary>
-        private string BuildUpdateSqlWithGroupBox()
+        private string BuildFirstPurposeUpdateSql()
         {
             double dientich = 0;
 
@@ -186,7 +186,7 @@ namespace LIS
         /// Builds the UPDATE for the second purpose row from its own controls, using the same
         /// fallback rules as the first.
         /// </summary>
-        private string BuildUpdateSqlSecond()
+        private string BuildSecondPurposeUpdateSql()
         {
             // Unlike the first builder, the area is written as a quoted string taken from the raw
             // text, with single quotes doubled.
@@ -261,7 +261,7 @@ namespace LIS
         /// Builds the UPDATE for the third purpose row with the same rules as the second. The area
         /// comes from areaTextBox4 and the key from msCodeBox3.
         /// </summary>
-        private string BuildUpdateSqlThird()
+        private string BuildThirdPurposeUpdateSql()
         {
             sqlQuery = "Update MucDichSuDung Set DienTich = '" + areaTextBox4.Text.Trim().Replace("'", "''") + "'";
 

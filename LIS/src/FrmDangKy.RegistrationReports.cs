@@ -453,7 +453,7 @@ namespace LIS {
         }
 
         /// <summary>
-        /// Returns the inputs to their defaults for a new record. ResetForm2 runs last, so anything
+        /// Returns the inputs to their defaults for a new record. ResetPurposeFields runs last, so anything
         /// it sets wins over the values assigned here.
         /// </summary>
         private void ClearForm() {
@@ -523,7 +523,7 @@ namespace LIS {
             forestModeCheck.Checked = false;
             txtSoVaoSoGCN.Text = null;
             txtSoPhatHanhGCN.Text = null;
-            ResetForm2();
+            ResetPurposeFields();
         }
 
 

@@ -13,7 +13,7 @@ namespace LIS
 {
     public partial class FrmDangKy : System.Windows.Forms.Form
     {
-        private void ExportParcelListToExcel2()
+        private void ExportReviewSheetProvince19()
         {
             // The applicant's full name is family name, a space, then given name. strNameReport
             // copies it here, before strTitle is converted on line 31, so the file name and the

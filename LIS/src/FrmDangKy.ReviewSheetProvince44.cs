@@ -17,7 +17,7 @@ namespace LIS
         /// file with an .xls extension, then opens that file with the program Windows associates
         /// with .xls. The output file is always replaced, never appended to.
         /// </summary>
-        private void ExportParcelListToExcel()
+        private void ExportReviewSheetProvince44()
         {
             string strHoten = familyNameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
             string file = "";

@@ -229,7 +229,7 @@ namespace LIS
 
         private void SaveLandUses()
         {
-            bool No_use = dataProcessor.DoSQL(BuildUpdateSqlWithGroupBox());
+            bool No_use = dataProcessor.DoSQL(BuildFirstPurposeUpdateSql());
             double tgdx = 0;
             double tgdos = 0;
             double tgdrs = 0;
@@ -249,7 +249,7 @@ namespace LIS
             {
                 if (tgdx > 0)
                 {
-                    bool result = dataProcessor.DoSQL(BuildUpdateSqlWithGroupBox());
+                    bool result = dataProcessor.DoSQL(BuildFirstPurposeUpdateSql());
                 }
                 else
                 {
@@ -269,7 +269,7 @@ namespace LIS
             {
                 if (tgdos > 0)
                 {
-                    bool result = dataProcessor.DoSQL(BuildUpdateSqlSecond());
+                    bool result = dataProcessor.DoSQL(BuildSecondPurposeUpdateSql());
                 }
                 else
                 {
@@ -288,7 +288,7 @@ namespace LIS
             {
                 if (tgdrs > 0)
                 {
-                    dataProcessor.DoSQL(BuildUpdateSqlThird());
+                    dataProcessor.DoSQL(BuildThirdPurposeUpdateSql());
                 }
                 else
                 {

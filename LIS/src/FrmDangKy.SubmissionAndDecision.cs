@@ -85,7 +85,7 @@ namespace LIS
                     hoSuDungDat = reader["HanSuDung"].ToString().Trim();
                     // The Vietnamese decimal comma is used in the printed area: "123.5" becomes
                     // "123,5".
-                    nguonGocHoSD = GetOriginName2(reader["NguonGocTat"].ToString().Trim()) + " " + dDienTich.ToString().Replace(".", ",") + areaUnit;
+                    nguonGocHoSD = GetOriginNameInUnicode(reader["NguonGocTat"].ToString().Trim()) + " " + dDienTich.ToString().Replace(".", ",") + areaUnit;
                 }
                 kyhieu_cmnd = "Số " + reader["LoaiGiayTo1"].ToString().Trim();
                 kyhieu_cmnd2 = "Số " + reader["LoaiGiayTo2"].ToString().Trim();
@@ -601,24 +601,24 @@ namespace LIS
 
             if (HSD3 == "" && HSD2 == "")
             {
-                HSD = GetLandTypeName2(HSD1) + ": " + strHanSuDung3;
+                HSD = GetGcnLandTypeName(HSD1) + ": " + strHanSuDung3;
             }
             else
                 if (HSD2 != HSD1)
                 {
-                    string strHSD2 = GetLandTypeName2(HSD2);
-                    string strHSD3 = GetLandTypeName2(HSD3);
+                    string strHSD2 = GetGcnLandTypeName(HSD2);
+                    string strHSD3 = GetGcnLandTypeName(HSD3);
                     // With two purposes the second one takes HanSuDung. With three purposes the
                     // second takes HanSuDung2, which was defaulted to HanSuDung, and the third
                     // takes HanSuDung.
                     if (HSD2 != "" && HSD3 == "")
                     {
-                        HSD = GetLandTypeName2(HSD1) + ": " + strHanSuDung3 + "; " +
+                        HSD = GetGcnLandTypeName(HSD1) + ": " + strHanSuDung3 + "; " +
                         strHSD2 + ": " + strHanSuDung + ".";
                     }
                     else
                     {
-                        HSD = GetLandTypeName2(HSD1) + ": " + strHanSuDung3 + "; " +
+                        HSD = GetGcnLandTypeName(HSD1) + ": " + strHanSuDung3 + "; " +
                             strHSD2 + ": " + strHanSuDung2;
                         HSD = HSD + "; " + strHSD3 + ": " + strHanSuDung + "  ";
                     }
@@ -668,36 +668,36 @@ namespace LIS
             // the middle slice is too short.
             if (HSD3 == "" && HSD2 == "" )
             {
-                HSD = " " + GetOriginName2(strNguonGocTat);
+                HSD = " " + GetOriginNameInUnicode(strNguonGocTat);
             }
             else
             {
-                string strHSD2 = GetLandTypeName2(HSD2);
-                string strHSD3 = GetLandTypeName2(HSD3);
+                string strHSD2 = GetGcnLandTypeName(HSD2);
+                string strHSD3 = GetGcnLandTypeName(HSD3);
                 // Two purposes: the first purpose gets the residential area and residential
                 // origin, and the second gets the remaining area with the general origin.
                 if (HSD2 != "" && HSD3 == "")
                 {
-                    HSD = " " + GetOriginName2(strNguonGocDatO) + " " + strDienTichTho + areaUnit + " " + GetLandTypeName2(HSD1);
+                    HSD = " " + GetOriginNameInUnicode(strNguonGocDatO) + " " + strDienTichTho + areaUnit + " " + GetGcnLandTypeName(HSD1);
                     HSD += "; ";
-                    HSD = HSD + " " + GetOriginName2(strNguonGocTat) + " " + strDienTichTemp + areaUnit + " " + strHSD2;
+                    HSD = HSD + " " + GetOriginNameInUnicode(strNguonGocTat) + " " + strDienTichTemp + areaUnit + " " + strHSD2;
 
                 }
                 else
                 {
-                    HSD = " " + GetOriginName2(strNguonGocDatO) + " " + strDienTichTho + areaUnit + " " + GetLandTypeName2(HSD1);
+                    HSD = " " + GetOriginNameInUnicode(strNguonGocDatO) + " " + strDienTichTho + areaUnit + " " + GetGcnLandTypeName(HSD1);
                     if (strNguonGocTat2 != "")
                     {
-                        string strSNguonGocTat2 = GetOriginName2(strNguonGocTat2);
+                        string strSNguonGocTat2 = GetOriginNameInUnicode(strNguonGocTat2);
                         // If the second-purpose origin code maps to a blank name, the general
                         // origin name is used in its place.
-                        if(strSNguonGocTat2.Trim()=="")  strSNguonGocTat2 = GetOriginName2(strNguonGocTat);   
+                        if(strSNguonGocTat2.Trim()=="")  strSNguonGocTat2 = GetOriginNameInUnicode(strNguonGocTat);   
                         HSD += "; ";
                         HSD = HSD + " " + strSNguonGocTat2 + " " + strDienTich2 + areaUnit + " " + strHSD3;
                     }
                     // Unlike the two-purpose branch, no "; " separator is added before this
                     // segment.
-                    HSD = HSD + " " + GetOriginName2(strNguonGocTat) + " " + strDienTichTemp + areaUnit + " " + strHSD2;
+                    HSD = HSD + " " + GetOriginNameInUnicode(strNguonGocTat) + " " + strDienTichTemp + areaUnit + " " + strHSD2;
                         
                 }   
                 

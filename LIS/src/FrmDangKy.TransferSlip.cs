@@ -548,7 +548,7 @@ namespace LIS
 
 		}
 
-		private void DispatchByProvince(object sender, System.EventArgs e)
+		private void OnReviewSheetClick(object sender, System.EventArgs e)
 		{
 			// Each province code selects its own export routine. Code "44" and code "19" each have
 			// a dedicated routine, and every other code writes the review workbook.
@@ -556,7 +556,7 @@ namespace LIS
 			{
 				if (GlobalDefining.strMaTinh == "19")
 				{
-					ExportParcelListToExcel2();
+					ExportReviewSheetProvince19();
 				}
 				else
 				{
@@ -565,7 +565,7 @@ namespace LIS
 			}
 			else
 			{
-				ExportParcelListToExcel();
+				ExportReviewSheetProvince44();
 			}
 
 		}
