@@ -15,17 +15,17 @@ namespace LIS
             double num3 = 0.0;
             double num4 = 0.0;
             double.TryParse(this.areaBox.Text.Trim(), out num);
-            double.TryParse(this.applicantFax.Text.Trim(), out num2);
-            double.TryParse(this.applicantAddress.Text.Trim(), out num3);
-            double.TryParse(this.areaTextBox4.Text.Trim(), out num4);
+            double.TryParse(this.purposeAreaBox.Text.Trim(), out num2);
+            double.TryParse(this.purposeAreaBox2.Text.Trim(), out num3);
+            double.TryParse(this.purposeAreaBox3.Text.Trim(), out num4);
             if (num > 0.0)
             {
                 num3 = num - num2;
-                this.applicantAddress.Text = num3.ToString();
+                this.purposeAreaBox2.Text = num3.ToString();
                 this.sqlQuery = "update MucDichSuDung set DienTich = " + num3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox2.Text;
                 this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 this.dataProcessor.DoSQL(this.sqlQuery);
-                this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.applicantName.Text + "+" + this.classCombo.Text + "' ";
+                this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "+" + this.purposeCombo2.Text + "' ";
                 this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                 this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 this.dataProcessor.DoSQL(this.sqlQuery);
@@ -43,18 +43,18 @@ namespace LIS
             double num3 = 0.0;
             double num4 = 0.0;
             double.TryParse(this.areaBox.Text.Trim(), out num);
-            double.TryParse(this.applicantFax.Text.Trim(), out num2);
-            double.TryParse(this.applicantAddress.Text.Trim(), out num3);
-            double.TryParse(this.areaTextBox4.Text.Trim(), out num4);
+            double.TryParse(this.purposeAreaBox.Text.Trim(), out num2);
+            double.TryParse(this.purposeAreaBox2.Text.Trim(), out num3);
+            double.TryParse(this.purposeAreaBox3.Text.Trim(), out num4);
             if (num > 0.0)
             {
                 if (this.grpAreaDetails.Visible)
                 {
-                    if (this.areaTextBox4.Visible)
+                    if (this.purposeAreaBox3.Visible)
                     {
                         num4 = num - num2;
-                        this.areaTextBox4.Text = num4.ToString();
-                        this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.applicantName.Text + "+" + this.courseCombo.Text + "' ";
+                        this.purposeAreaBox3.Text = num4.ToString();
+                        this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "+" + this.purposeCombo3.Text + "' ";
                         this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
@@ -65,12 +65,12 @@ namespace LIS
                     else
                     {
                         num2 = num;
-                        this.applicantAddress.Text = "0";
-                        this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.applicantName.Text + "' ";
+                        this.purposeAreaBox2.Text = "0";
+                        this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "' ";
                         this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
-                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.contactInput.Text;
+                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox1.Text;
                         this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                     }
@@ -87,12 +87,12 @@ namespace LIS
             double num = 0.0;
             double num2 = 0.0;
             string landUseCodeText = "BCS";
-            if (this.applicantName.Text.Trim() != "")
+            if (this.purposeCodeBox.Text.Trim() != "")
             {
-                landUseCodeText = this.applicantName.Text.Trim();
+                landUseCodeText = this.purposeCodeBox.Text.Trim();
             }
-            double.TryParse(this.applicantAddress.Text.Trim(), out num);
-            double.TryParse(this.areaTextBox4.Text.Trim(), out num2);
+            double.TryParse(this.purposeAreaBox2.Text.Trim(), out num);
+            double.TryParse(this.purposeAreaBox3.Text.Trim(), out num2);
             double num3 = 0.0;
             if (!this.grpAreaDetails.Visible)
             {
@@ -100,16 +100,16 @@ namespace LIS
             }
             else
             {
-                double.TryParse(this.applicantFax.Text.Trim(), out num3);
+                double.TryParse(this.purposeAreaBox.Text.Trim(), out num3);
             }
-            this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, num3.ToString(), landUseCodeText, this.applicantRegNo.Text, this.applicantIssuer.Text, this.applicantEmail.Text, this.applicantBank.Text, this.defaultCodeInput.Text, this.sharedUseCheckBox.Checked, this.mainPurposeCheckBox.Checked);
+            this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, num3.ToString(), landUseCodeText, this.certificatePurposeBox.Text, this.plannedPurposeBox.Text, this.detailedPurposeBox.Text, this.usageTermBox1.Text, this.originSourceBox.Text, this.sharedUseCheckBox.Checked, this.mainPurposeCheckBox.Checked);
             if (num > 0.0)
             {
-                this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, this.applicantAddress.Text, this.classCombo.Text, this.applicantBirthYear.Text, this.applicantTaxCode.Text, this.applicantId.Text, this.applicantPhone.Text, this.originSourceCombo2.Text, this.noteCheck.Checked, this.mainPurposeCheckBox2.Checked);
+                this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox2.Text, this.purposeCombo2.Text, this.certificatePurposeBox2.Text, this.plannedPurposeBox2.Text, this.detailedPurposeBox2.Text, this.usageTermBox2.Text, this.originSourceCombo2.Text, this.sharedUseCheckBox2.Checked, this.mainPurposeCheckBox2.Checked);
             }
             if (num2 > 0.0)
             {
-                this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, this.areaTextBox4.Text, this.courseCombo.Text, this.certificatePurposeBox3.Text, this.parcelInput.Text, this.detailedPurposeBox3.Text, this.thirdUsageTermTextBox.Text, this.districtSelector.Text, this.isJointCheck.Checked, this.mainPurposeCheckBox3.Checked);
+                this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox3.Text, this.purposeCombo3.Text, this.certificatePurposeBox3.Text, this.plannedPurposeBox3.Text, this.detailedPurposeBox3.Text, this.thirdUsageTermTextBox.Text, this.originSourceCombo3.Text, this.sharedUseCheckBox3.Checked, this.mainPurposeCheckBox3.Checked);
             }
         }
 

@@ -108,11 +108,11 @@ namespace LIS
                 + " and Ten_DD <> 'X©m canh' and Ten_DD <> 'x©m canh' and Ten_DD <> 'X©m Canh'  order by Ten_DD ");
 
             BindLookupList(purposeNameComboBox, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
-            BindLookupList(classCombo, "Select  MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
-            BindLookupList(courseCombo, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(purposeCombo2, "Select  MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
+            BindLookupList(purposeCombo3, "Select MDSuDung, trim(TEN_LD) as Ten  From LoaiDat Where ChiTiet = 1 order by ThuTu ");
 
             BindLookupList(originSourceCombo2, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
-            BindLookupList(districtSelector, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
+            BindLookupList(originSourceCombo3, "Select NguonGocTat, NguonGoc  From NguonGoc order by MSNguonGoc ");
             BindLookupList(sourceComboBox, "Select NguonGoctat, NguonGoc  From NguonGoc order by MSNguonGoc ");
 
             BindLookupList(cmbRegistrationType, "Select LoaiDon, TenLoaiDon  From LoaiDon order by LoaiDon ");

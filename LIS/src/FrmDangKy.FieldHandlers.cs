@@ -253,9 +253,9 @@ namespace LIS
         {
             double total = 0, first = 0, second = 0, third = 0;
             double.TryParse(areaBox.Text.Trim(), out total);
-            double.TryParse(applicantFax.Text.Trim(), out first);
-            double.TryParse(applicantAddress.Text.Trim(), out second);
-            double.TryParse(areaTextBox4.Text.Trim(), out third);
+            double.TryParse(purposeAreaBox.Text.Trim(), out first);
+            double.TryParse(purposeAreaBox2.Text.Trim(), out second);
+            double.TryParse(purposeAreaBox3.Text.Trim(), out third);
 
             if (total > 0)
             {
@@ -264,20 +264,20 @@ namespace LIS
                     // With two parts the second part takes the remainder, e.g. total 120.5 and
                     // first 80.2 give 40.3. With three parts, only the third part is recomputed
                     // from the total minus the first two.
-                    if (!areaTextBox4.Visible)
+                    if (!purposeAreaBox3.Visible)
                     {
                         second = total - first;
                         // Rounds to one decimal so the value shown does not carry floating-point
                         // residue such as 40.30000000000001.
                         second = Math.Round(second, 1);
-                        applicantAddress.Text = second.ToString();
+                        purposeAreaBox2.Text = second.ToString();
 
                     }
                     else
                     {
                         third = total - first - second;
                         third = Math.Round(third, 1);
-                        areaTextBox4.Text = third.ToString();
+                        purposeAreaBox3.Text = third.ToString();
                     }
                 }
             }
@@ -291,24 +291,24 @@ namespace LIS
         {
             double total = 0, first = 0, second = 0, third = 0;
             double.TryParse(areaBox.Text.Trim(), out total);
-            double.TryParse(applicantFax.Text.Trim(), out first);
-            double.TryParse(applicantAddress.Text.Trim(), out second);
-            double.TryParse(areaTextBox4.Text.Trim(), out third);
+            double.TryParse(purposeAreaBox.Text.Trim(), out first);
+            double.TryParse(purposeAreaBox2.Text.Trim(), out second);
+            double.TryParse(purposeAreaBox3.Text.Trim(), out third);
 
             if (total > 0)
             {
-                if (!areaTextBox4.Visible)
+                if (!purposeAreaBox3.Visible)
                 {
                     first = total - second;
                     first = Math.Round(first, 1);
-                    applicantFax.Text = first.ToString();
+                    purposeAreaBox.Text = first.ToString();
 
                 }
                 else
                 {
                     third = total - first - second;
                     third = Math.Round(third, 1);
-                    areaTextBox4.Text = third.ToString();
+                    purposeAreaBox3.Text = third.ToString();
                 }
             }
         }
@@ -320,14 +320,14 @@ namespace LIS
         {
             double total = 0, first = 0, second = 0, third = 0;
             double.TryParse(areaBox.Text.Trim(), out total);
-            double.TryParse(applicantFax.Text.Trim(), out first);
-            double.TryParse(applicantAddress.Text.Trim(), out second);
-            double.TryParse(areaTextBox4.Text.Trim(), out third);
+            double.TryParse(purposeAreaBox.Text.Trim(), out first);
+            double.TryParse(purposeAreaBox2.Text.Trim(), out second);
+            double.TryParse(purposeAreaBox3.Text.Trim(), out third);
             if (total > 0)
             {
 
                 second = total - first - third;
-                applicantAddress.Text = second.ToString();
+                purposeAreaBox2.Text = second.ToString();
             }
         }
         private void FocusConfirmCheck(object sender, EventArgs e)
@@ -341,15 +341,15 @@ namespace LIS
         private void FocusAreaAndFillLabel(object sender, EventArgs e)
         {
           
-            applicantAddress.Focus();
-            applicantBirthYear.Text = GetLandTypeGcnCode(classCombo.Text);
+            purposeAreaBox2.Focus();
+            certificatePurposeBox2.Text = GetLandTypeGcnCode(purposeCombo2.Text);
 
         }
         private void FocusAreaBAndFillLabel(object sender, EventArgs e)
         {
            
-            areaTextBox4.Focus();
-            certificatePurposeBox3.Text = GetLandTypeGcnCode(courseCombo.Text);
+            purposeAreaBox3.Focus();
+            certificatePurposeBox3.Text = GetLandTypeGcnCode(purposeCombo3.Text);
 
         }
         private void FocusNoteField(object sender, EventArgs e)

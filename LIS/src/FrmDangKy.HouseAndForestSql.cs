@@ -22,31 +22,31 @@ namespace LIS
             this.forestModeCheck.Checked = false;
 
             // Xoá trắng và đặt lại các giá trị
-            this.applicantName.Text = "";
-            this.applicantIssuer.Text = null;
-            this.applicantRegNo.Text = null;
-            this.applicantEmail.Text = null;
-            this.defaultCodeInput.Text = "CNQ-KTT";
-            this.applicantBank.Text = null;
-            this.applicantFax.Text = null;
-            this.classCombo.Text = null;
-            this.applicantTaxCode.Text = null;
-            this.applicantBirthYear.Text = null;
-            this.applicantId.Text = null;
-            this.applicantPhone.Text = null;
-            this.applicantAddress.Text = null;
+            this.purposeCodeBox.Text = "";
+            this.plannedPurposeBox.Text = null;
+            this.certificatePurposeBox.Text = null;
+            this.detailedPurposeBox.Text = null;
+            this.originSourceBox.Text = "CNQ-KTT";
+            this.usageTermBox1.Text = null;
+            this.purposeAreaBox.Text = null;
+            this.purposeCombo2.Text = null;
+            this.plannedPurposeBox2.Text = null;
+            this.certificatePurposeBox2.Text = null;
+            this.detailedPurposeBox2.Text = null;
+            this.usageTermBox2.Text = null;
+            this.purposeAreaBox2.Text = null;
             this.originSourceCombo2.Text = null;
-            this.courseCombo.Text = null;
-            this.parcelInput.Text = null;
+            this.purposeCombo3.Text = null;
+            this.plannedPurposeBox3.Text = null;
             this.certificatePurposeBox3.Text = null;
             this.detailedPurposeBox3.Text = null;
             this.thirdUsageTermTextBox.Text = null;
-            this.areaTextBox4.Text = null;
-            this.districtSelector.Text = null;
+            this.purposeAreaBox3.Text = null;
+            this.originSourceCombo3.Text = null;
             this.sharedUseCheckBox.Checked = false;
-            this.noteCheck.Checked = false;
-            this.isJointCheck.Checked = false;
-            this.contactInput.Text = null;
+            this.sharedUseCheckBox2.Checked = false;
+            this.sharedUseCheckBox3.Checked = false;
+            this.msCodeBox1.Text = null;
             this.msCodeBox2.Text = null;
             this.msCodeBox3.Text = null;
         }
@@ -65,13 +65,13 @@ namespace LIS
             this.mainPurposeCheckBox3.Visible = true;
             this.secondaryLabel.Visible = true;
             this.grpAreaDetails.Text = "Mục đích sử dụng 2, 3";
-            this.courseCombo.Visible = true;
-            this.parcelInput.Visible = true;
+            this.purposeCombo3.Visible = true;
+            this.plannedPurposeBox3.Visible = true;
             this.certificatePurposeBox3.Visible = true;
             this.detailedPurposeBox3.Visible = true;
             this.thirdUsageTermTextBox.Visible = true;
-            this.areaTextBox4.Visible = true;
-            this.districtSelector.Visible = true;
+            this.purposeAreaBox3.Visible = true;
+            this.originSourceCombo3.Visible = true;
             this.submitButton.Visible = true;
             this.applicantIdLabel.Visible = true;
             this.villageLabel.Visible = true;
@@ -94,13 +94,13 @@ namespace LIS
 
             // Ẩn các control Mục đích sử dụng 3
             this.grpAreaDetails.Text = "Mục đích sử dụng 2";
-            this.courseCombo.Visible = false;
-            this.parcelInput.Visible = false;
+            this.purposeCombo3.Visible = false;
+            this.plannedPurposeBox3.Visible = false;
             this.certificatePurposeBox3.Visible = false;
             this.detailedPurposeBox3.Visible = false;
             this.thirdUsageTermTextBox.Visible = false;
-            this.areaTextBox4.Visible = false;
-            this.districtSelector.Visible = false;
+            this.purposeAreaBox3.Visible = false;
+            this.originSourceCombo3.Visible = false;
             this.submitButton.Visible = false;
             this.applicantIdLabel.Visible = false;
             this.villageLabel.Visible = false;

@@ -12,10 +12,10 @@ namespace LIS
 		/// Each Focus...OnEnter handler moves focus to the next field only on Enter. Other keys pass
 		/// through, and the Focus result is not used.
 		/// </summary>
-		private void FocusParcelInputOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusPlannedPurposeBox3OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
-				parcelInput.Focus();
+				plannedPurposeBox3.Focus();
 		}
 
 		private void FocusDetailedPurposeBox3OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -24,10 +24,10 @@ namespace LIS
 				detailedPurposeBox3.Focus();
 		}
 		
-		private void FocusIsJointCheckOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusSharedUseCheckBox3OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
-				isJointCheck.Focus();
+				sharedUseCheckBox3.Focus();
 		}
 
 		private void FocusTxtSDTOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -567,17 +567,17 @@ namespace LIS
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FilterDecimalKeyPressInApplicantFax(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInPurposeAreaBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FilterDecimalKeyPressInApplicantAddress(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInPurposeAreaBox2(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FilterDecimalKeyPressInAreaTextBox4(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInPurposeAreaBox3(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }

@@ -865,16 +865,16 @@ namespace LIS
             this.checkBox7 = new System.Windows.Forms.CheckBox();
             this.label191 = new System.Windows.Forms.Label();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
-            this.defaultCodeInput = new System.Windows.Forms.TextBox();
+            this.originSourceBox = new System.Windows.Forms.TextBox();
             this.sharedUseCheckBox = new System.Windows.Forms.CheckBox();
             this.label192 = new System.Windows.Forms.Label();
-            this.applicantName = new System.Windows.Forms.TextBox();
-            this.applicantEmail = new System.Windows.Forms.TextBox();
-            this.applicantFax = new System.Windows.Forms.TextBox();
-            this.applicantRegNo = new System.Windows.Forms.TextBox();
-            this.applicantBank = new System.Windows.Forms.TextBox();
+            this.purposeCodeBox = new System.Windows.Forms.TextBox();
+            this.detailedPurposeBox = new System.Windows.Forms.TextBox();
+            this.purposeAreaBox = new System.Windows.Forms.TextBox();
+            this.certificatePurposeBox = new System.Windows.Forms.TextBox();
+            this.usageTermBox1 = new System.Windows.Forms.TextBox();
             this.label193 = new System.Windows.Forms.Label();
-            this.applicantIssuer = new System.Windows.Forms.TextBox();
+            this.plannedPurposeBox = new System.Windows.Forms.TextBox();
             this.label194 = new System.Windows.Forms.Label();
             this.multiRecordLabel = new System.Windows.Forms.Label();
             this.label195 = new System.Windows.Forms.Label();
@@ -891,32 +891,32 @@ namespace LIS
             this.textBox76 = new System.Windows.Forms.TextBox();
             this.label202 = new System.Windows.Forms.Label();
             this.grpAreaDetails = new System.Windows.Forms.GroupBox();
-            this.noteCheck = new System.Windows.Forms.CheckBox();
+            this.sharedUseCheckBox2 = new System.Windows.Forms.CheckBox();
             this.originSourceCombo2 = new LIS.Components.MultiColumnComboBox();
             this.label203 = new System.Windows.Forms.Label();
-            this.applicantAddress = new System.Windows.Forms.TextBox();
-            this.applicantPhone = new System.Windows.Forms.TextBox();
+            this.purposeAreaBox2 = new System.Windows.Forms.TextBox();
+            this.usageTermBox2 = new System.Windows.Forms.TextBox();
             this.label204 = new System.Windows.Forms.Label();
             this.label205 = new System.Windows.Forms.Label();
             this.label206 = new System.Windows.Forms.Label();
-            this.applicantId = new System.Windows.Forms.TextBox();
-            this.applicantBirthYear = new System.Windows.Forms.TextBox();
-            this.applicantTaxCode = new System.Windows.Forms.TextBox();
+            this.detailedPurposeBox2 = new System.Windows.Forms.TextBox();
+            this.certificatePurposeBox2 = new System.Windows.Forms.TextBox();
+            this.plannedPurposeBox2 = new System.Windows.Forms.TextBox();
             this.label207 = new System.Windows.Forms.Label();
             this.label208 = new System.Windows.Forms.Label();
             this.label209 = new System.Windows.Forms.Label();
             this.label210 = new System.Windows.Forms.Label();
-            this.districtSelector = new LIS.Components.MultiColumnComboBox();
+            this.originSourceCombo3 = new LIS.Components.MultiColumnComboBox();
             this.districtLabel = new System.Windows.Forms.Label();
-            this.areaTextBox4 = new System.Windows.Forms.TextBox();
+            this.purposeAreaBox3 = new System.Windows.Forms.TextBox();
             this.thirdUsageTermTextBox = new System.Windows.Forms.TextBox();
             this.wardLabel = new System.Windows.Forms.Label();
             this.villageLabel = new System.Windows.Forms.Label();
-            this.isJointCheck = new System.Windows.Forms.CheckBox();
+            this.sharedUseCheckBox3 = new System.Windows.Forms.CheckBox();
             this.landNoLabel = new System.Windows.Forms.Label();
             this.detailedPurposeBox3 = new System.Windows.Forms.TextBox();
             this.certificatePurposeBox3 = new System.Windows.Forms.TextBox();
-            this.parcelInput = new System.Windows.Forms.TextBox();
+            this.plannedPurposeBox3 = new System.Windows.Forms.TextBox();
             this.applicantIdLabel = new System.Windows.Forms.Label();
             this.applicantNameLabel = new System.Windows.Forms.Label();
             this.areaLabel = new System.Windows.Forms.Label();
@@ -927,13 +927,13 @@ namespace LIS
             this.textBox79 = new System.Windows.Forms.TextBox();
             this.label212 = new System.Windows.Forms.Label();
             this.textBox80 = new System.Windows.Forms.TextBox();
-            this.courseCombo = new LIS.Components.MultiColumnComboBox();
-            this.classCombo = new LIS.Components.MultiColumnComboBox();
+            this.purposeCombo3 = new LIS.Components.MultiColumnComboBox();
+            this.purposeCombo2 = new LIS.Components.MultiColumnComboBox();
             this.sourceComboBox = new System.Windows.Forms.ComboBox();
             this.purposeNameComboBox = new System.Windows.Forms.ComboBox();
             this.msCodeBox3 = new System.Windows.Forms.TextBox();
             this.msCodeBox2 = new System.Windows.Forms.TextBox();
-            this.contactInput = new System.Windows.Forms.TextBox();
+            this.msCodeBox1 = new System.Windows.Forms.TextBox();
             this.tabMain = new System.Windows.Forms.TabControl();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
@@ -6251,19 +6251,19 @@ namespace LIS
             this.grpAreaDetails.TabIndex = 460;
             this.grpAreaDetails.Text = "Mục đích sử dụng 2";
             this.grpAreaDetails.Controls.Add(this.label183);
-            this.grpAreaDetails.Controls.Add(this.applicantName);
+            this.grpAreaDetails.Controls.Add(this.purposeCodeBox);
             this.grpAreaDetails.Controls.Add(this.label184);
-            this.grpAreaDetails.Controls.Add(this.applicantIssuer);
+            this.grpAreaDetails.Controls.Add(this.plannedPurposeBox);
             this.grpAreaDetails.Controls.Add(this.label185);
-            this.grpAreaDetails.Controls.Add(this.applicantRegNo);
+            this.grpAreaDetails.Controls.Add(this.certificatePurposeBox);
             this.grpAreaDetails.Controls.Add(this.label186);
-            this.grpAreaDetails.Controls.Add(this.applicantEmail);
+            this.grpAreaDetails.Controls.Add(this.detailedPurposeBox);
             this.grpAreaDetails.Controls.Add(this.label187);
-            this.grpAreaDetails.Controls.Add(this.applicantBank);
+            this.grpAreaDetails.Controls.Add(this.usageTermBox1);
             this.grpAreaDetails.Controls.Add(this.label188);
-            this.grpAreaDetails.Controls.Add(this.defaultCodeInput);
+            this.grpAreaDetails.Controls.Add(this.originSourceBox);
             this.grpAreaDetails.Controls.Add(this.label189);
-            this.grpAreaDetails.Controls.Add(this.applicantFax);
+            this.grpAreaDetails.Controls.Add(this.purposeAreaBox);
             this.grpAreaDetails.Controls.Add(this.houseModeCheck);
             this.grpAreaDetails.Controls.Add(this.houseModeLabel);
             this.grpAreaDetails.Controls.Add(this.forestModeCheck);
@@ -6272,37 +6272,37 @@ namespace LIS
             this.grpAreaDetails.Controls.Add(this.secondaryLabel);
             this.grpAreaDetails.Controls.Add(this.sharedUseCheckBox);
             this.grpAreaDetails.Controls.Add(this.label190);
-            this.grpAreaDetails.Controls.Add(this.classCombo);
+            this.grpAreaDetails.Controls.Add(this.purposeCombo2);
             this.grpAreaDetails.Controls.Add(this.label191);
-            this.grpAreaDetails.Controls.Add(this.applicantBirthYear);
+            this.grpAreaDetails.Controls.Add(this.certificatePurposeBox2);
             this.grpAreaDetails.Controls.Add(this.label192);
-            this.grpAreaDetails.Controls.Add(this.applicantTaxCode);
+            this.grpAreaDetails.Controls.Add(this.plannedPurposeBox2);
             this.grpAreaDetails.Controls.Add(this.label193);
-            this.grpAreaDetails.Controls.Add(this.applicantId);
+            this.grpAreaDetails.Controls.Add(this.detailedPurposeBox2);
             this.grpAreaDetails.Controls.Add(this.label194);
-            this.grpAreaDetails.Controls.Add(this.applicantPhone);
-            this.grpAreaDetails.Controls.Add(this.noteCheck);
+            this.grpAreaDetails.Controls.Add(this.usageTermBox2);
+            this.grpAreaDetails.Controls.Add(this.sharedUseCheckBox2);
             this.grpAreaDetails.Controls.Add(this.label195);
-            this.grpAreaDetails.Controls.Add(this.applicantAddress);
+            this.grpAreaDetails.Controls.Add(this.purposeAreaBox2);
             this.grpAreaDetails.Controls.Add(this.label196);
             this.grpAreaDetails.Controls.Add(this.originSourceCombo2);
             this.grpAreaDetails.Controls.Add(this.label197);
-            this.grpAreaDetails.Controls.Add(this.courseCombo);
+            this.grpAreaDetails.Controls.Add(this.purposeCombo3);
             this.grpAreaDetails.Controls.Add(this.label198);
             this.grpAreaDetails.Controls.Add(this.certificatePurposeBox3);
             this.grpAreaDetails.Controls.Add(this.label199);
-            this.grpAreaDetails.Controls.Add(this.parcelInput);
+            this.grpAreaDetails.Controls.Add(this.plannedPurposeBox3);
             this.grpAreaDetails.Controls.Add(this.label200);
             this.grpAreaDetails.Controls.Add(this.detailedPurposeBox3);
-            this.grpAreaDetails.Controls.Add(this.isJointCheck);
+            this.grpAreaDetails.Controls.Add(this.sharedUseCheckBox3);
             this.grpAreaDetails.Controls.Add(this.label201);
-            this.grpAreaDetails.Controls.Add(this.areaTextBox4);
+            this.grpAreaDetails.Controls.Add(this.purposeAreaBox3);
             this.grpAreaDetails.Controls.Add(this.label202);
-            this.grpAreaDetails.Controls.Add(this.districtSelector);
+            this.grpAreaDetails.Controls.Add(this.originSourceCombo3);
             this.grpAreaDetails.Controls.Add(this.label203);
             this.grpAreaDetails.Controls.Add(this.thirdUsageTermTextBox);
             this.grpAreaDetails.Controls.Add(this.label204);
-            this.grpAreaDetails.Controls.Add(this.contactInput);
+            this.grpAreaDetails.Controls.Add(this.msCodeBox1);
             this.grpAreaDetails.Controls.Add(this.label205);
             this.grpAreaDetails.Controls.Add(this.msCodeBox2);
             this.grpAreaDetails.Controls.Add(this.label206);
@@ -6325,14 +6325,14 @@ namespace LIS
             this.label183.TabIndex = 461;
             this.label183.Text = "Mã MĐSD";
             // 
-            // applicantName
+            // purposeCodeBox
             // 
-            this.applicantName.Location = new System.Drawing.Point(106, 20);
-            this.applicantName.Name = "applicantName";
-            this.applicantName.Size = new System.Drawing.Size(130, 22);
-            this.applicantName.TabIndex = 462;
-            this.applicantName.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantIssuerOnEnter);
+            this.purposeCodeBox.Location = new System.Drawing.Point(106, 20);
+            this.purposeCodeBox.Name = "purposeCodeBox";
+            this.purposeCodeBox.Size = new System.Drawing.Size(130, 22);
+            this.purposeCodeBox.TabIndex = 462;
+            this.purposeCodeBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.purposeCodeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlannedPurposeBoxOnEnter);
             // 
             // label184
             // 
@@ -6342,15 +6342,15 @@ namespace LIS
             this.label184.TabIndex = 463;
             this.label184.Text = "MĐ quy hoạch";
             // 
-            // applicantIssuer
+            // plannedPurposeBox
             // 
-            this.applicantIssuer.Location = new System.Drawing.Point(346, 20);
-            this.applicantIssuer.Name = "applicantIssuer";
-            this.applicantIssuer.Size = new System.Drawing.Size(130, 22);
-            this.applicantIssuer.TabIndex = 464;
-            this.applicantIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
-            this.applicantIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantRegNoOnEnter);
+            this.plannedPurposeBox.Location = new System.Drawing.Point(346, 20);
+            this.plannedPurposeBox.Name = "plannedPurposeBox";
+            this.plannedPurposeBox.Size = new System.Drawing.Size(130, 22);
+            this.plannedPurposeBox.TabIndex = 464;
+            this.plannedPurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.plannedPurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
+            this.plannedPurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBoxOnEnter);
             // 
             // label185
             // 
@@ -6360,14 +6360,14 @@ namespace LIS
             this.label185.TabIndex = 465;
             this.label185.Text = "MĐ trên GCN";
             // 
-            // applicantRegNo
+            // certificatePurposeBox
             // 
-            this.applicantRegNo.Location = new System.Drawing.Point(586, 20);
-            this.applicantRegNo.Name = "applicantRegNo";
-            this.applicantRegNo.Size = new System.Drawing.Size(130, 22);
-            this.applicantRegNo.TabIndex = 466;
-            this.applicantRegNo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantRegNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantEmailOnEnter);
+            this.certificatePurposeBox.Location = new System.Drawing.Point(586, 20);
+            this.certificatePurposeBox.Name = "certificatePurposeBox";
+            this.certificatePurposeBox.Size = new System.Drawing.Size(130, 22);
+            this.certificatePurposeBox.TabIndex = 466;
+            this.certificatePurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.certificatePurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurposeBoxOnEnter);
             // 
             // label186
             // 
@@ -6377,14 +6377,14 @@ namespace LIS
             this.label186.TabIndex = 467;
             this.label186.Text = "MĐ chi tiết";
             // 
-            // applicantEmail
+            // detailedPurposeBox
             // 
-            this.applicantEmail.Location = new System.Drawing.Point(106, 48);
-            this.applicantEmail.Name = "applicantEmail";
-            this.applicantEmail.Size = new System.Drawing.Size(130, 22);
-            this.applicantEmail.TabIndex = 468;
-            this.applicantEmail.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantEmail.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantBankAndRecalculateAreaOnEnter);
+            this.detailedPurposeBox.Location = new System.Drawing.Point(106, 48);
+            this.detailedPurposeBox.Name = "detailedPurposeBox";
+            this.detailedPurposeBox.Size = new System.Drawing.Size(130, 22);
+            this.detailedPurposeBox.TabIndex = 468;
+            this.detailedPurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.detailedPurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsageTermBox1AndRecalculateAreaOnEnter);
             // 
             // label187
             // 
@@ -6394,14 +6394,14 @@ namespace LIS
             this.label187.TabIndex = 469;
             this.label187.Text = "Hạn sử dụng";
             // 
-            // applicantBank
+            // usageTermBox1
             // 
-            this.applicantBank.Location = new System.Drawing.Point(346, 48);
-            this.applicantBank.Name = "applicantBank";
-            this.applicantBank.Size = new System.Drawing.Size(130, 22);
-            this.applicantBank.TabIndex = 470;
-            this.applicantBank.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantBank.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDefaultCodeInputOnEnter);
+            this.usageTermBox1.Location = new System.Drawing.Point(346, 48);
+            this.usageTermBox1.Name = "usageTermBox1";
+            this.usageTermBox1.Size = new System.Drawing.Size(130, 22);
+            this.usageTermBox1.TabIndex = 470;
+            this.usageTermBox1.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.usageTermBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginSourceBoxOnEnter);
             // 
             // label188
             // 
@@ -6411,13 +6411,13 @@ namespace LIS
             this.label188.TabIndex = 471;
             this.label188.Text = "Nguồn gốc";
             // 
-            // defaultCodeInput
+            // originSourceBox
             // 
-            this.defaultCodeInput.Location = new System.Drawing.Point(586, 48);
-            this.defaultCodeInput.Name = "defaultCodeInput";
-            this.defaultCodeInput.Size = new System.Drawing.Size(130, 22);
-            this.defaultCodeInput.TabIndex = 472;
-            this.defaultCodeInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.originSourceBox.Location = new System.Drawing.Point(586, 48);
+            this.originSourceBox.Name = "originSourceBox";
+            this.originSourceBox.Size = new System.Drawing.Size(130, 22);
+            this.originSourceBox.TabIndex = 472;
+            this.originSourceBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label189
             // 
@@ -6427,14 +6427,14 @@ namespace LIS
             this.label189.TabIndex = 473;
             this.label189.Text = "Diện tích";
             // 
-            // applicantFax
+            // purposeAreaBox
             // 
-            this.applicantFax.Location = new System.Drawing.Point(106, 76);
-            this.applicantFax.Name = "applicantFax";
-            this.applicantFax.Size = new System.Drawing.Size(130, 22);
-            this.applicantFax.TabIndex = 474;
-            this.applicantFax.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantFax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInApplicantFax);
+            this.purposeAreaBox.Location = new System.Drawing.Point(106, 76);
+            this.purposeAreaBox.Name = "purposeAreaBox";
+            this.purposeAreaBox.Size = new System.Drawing.Size(130, 22);
+            this.purposeAreaBox.TabIndex = 474;
+            this.purposeAreaBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.purposeAreaBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPurposeAreaBox);
             // 
             // houseModeCheck
             // 
@@ -6509,17 +6509,17 @@ namespace LIS
             this.label190.TabIndex = 482;
             this.label190.Text = "Mục đích SD";
             // 
-            // classCombo
+            // purposeCombo2
             // 
-            this.classCombo.Location = new System.Drawing.Point(586, 132);
-            this.classCombo.Name = "classCombo";
-            this.classCombo.Size = new System.Drawing.Size(130, 22);
-            this.classCombo.TabIndex = 483;
-            this.classCombo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.classCombo.DisplayMember = "MDSuDung";
-            this.classCombo.ValueMember = "MDSuDung";
-            this.classCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantBirthYearOnEnter);
-            this.classCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
+            this.purposeCombo2.Location = new System.Drawing.Point(586, 132);
+            this.purposeCombo2.Name = "purposeCombo2";
+            this.purposeCombo2.Size = new System.Drawing.Size(130, 22);
+            this.purposeCombo2.TabIndex = 483;
+            this.purposeCombo2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.purposeCombo2.DisplayMember = "MDSuDung";
+            this.purposeCombo2.ValueMember = "MDSuDung";
+            this.purposeCombo2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBox2OnEnter);
+            this.purposeCombo2.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
             // 
             // label191
             // 
@@ -6529,14 +6529,14 @@ namespace LIS
             this.label191.TabIndex = 484;
             this.label191.Text = "MĐ trên GCN";
             // 
-            // applicantBirthYear
+            // certificatePurposeBox2
             // 
-            this.applicantBirthYear.Location = new System.Drawing.Point(106, 160);
-            this.applicantBirthYear.Name = "applicantBirthYear";
-            this.applicantBirthYear.Size = new System.Drawing.Size(130, 22);
-            this.applicantBirthYear.TabIndex = 485;
-            this.applicantBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantTaxCodeOnEnter);
+            this.certificatePurposeBox2.Location = new System.Drawing.Point(106, 160);
+            this.certificatePurposeBox2.Name = "certificatePurposeBox2";
+            this.certificatePurposeBox2.Size = new System.Drawing.Size(130, 22);
+            this.certificatePurposeBox2.TabIndex = 485;
+            this.certificatePurposeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.certificatePurposeBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlannedPurposeBox2OnEnter);
             // 
             // label192
             // 
@@ -6546,14 +6546,14 @@ namespace LIS
             this.label192.TabIndex = 486;
             this.label192.Text = "MĐ quy hoạch";
             // 
-            // applicantTaxCode
+            // plannedPurposeBox2
             // 
-            this.applicantTaxCode.Location = new System.Drawing.Point(346, 160);
-            this.applicantTaxCode.Name = "applicantTaxCode";
-            this.applicantTaxCode.Size = new System.Drawing.Size(130, 22);
-            this.applicantTaxCode.TabIndex = 487;
-            this.applicantTaxCode.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantTaxCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantIdOnEnter);
+            this.plannedPurposeBox2.Location = new System.Drawing.Point(346, 160);
+            this.plannedPurposeBox2.Name = "plannedPurposeBox2";
+            this.plannedPurposeBox2.Size = new System.Drawing.Size(130, 22);
+            this.plannedPurposeBox2.TabIndex = 487;
+            this.plannedPurposeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.plannedPurposeBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurposeBox2OnEnter);
             // 
             // label193
             // 
@@ -6563,14 +6563,14 @@ namespace LIS
             this.label193.TabIndex = 488;
             this.label193.Text = "MĐ chi tiết";
             // 
-            // applicantId
+            // detailedPurposeBox2
             // 
-            this.applicantId.Location = new System.Drawing.Point(586, 160);
-            this.applicantId.Name = "applicantId";
-            this.applicantId.Size = new System.Drawing.Size(130, 22);
-            this.applicantId.TabIndex = 489;
-            this.applicantId.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusApplicantPhoneAndRecalculateDeductionOnEnter);
+            this.detailedPurposeBox2.Location = new System.Drawing.Point(586, 160);
+            this.detailedPurposeBox2.Name = "detailedPurposeBox2";
+            this.detailedPurposeBox2.Size = new System.Drawing.Size(130, 22);
+            this.detailedPurposeBox2.TabIndex = 489;
+            this.detailedPurposeBox2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.detailedPurposeBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusUsageTermBox2AndRecalculateDeductionOnEnter);
             // 
             // label194
             // 
@@ -6580,23 +6580,23 @@ namespace LIS
             this.label194.TabIndex = 490;
             this.label194.Text = "Hạn sử dụng";
             // 
-            // applicantPhone
+            // usageTermBox2
             // 
-            this.applicantPhone.Location = new System.Drawing.Point(106, 188);
-            this.applicantPhone.Name = "applicantPhone";
-            this.applicantPhone.Size = new System.Drawing.Size(130, 22);
-            this.applicantPhone.TabIndex = 491;
-            this.applicantPhone.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.usageTermBox2.Location = new System.Drawing.Point(106, 188);
+            this.usageTermBox2.Name = "usageTermBox2";
+            this.usageTermBox2.Size = new System.Drawing.Size(130, 22);
+            this.usageTermBox2.TabIndex = 491;
+            this.usageTermBox2.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
-            // noteCheck
+            // sharedUseCheckBox2
             // 
-            this.noteCheck.Location = new System.Drawing.Point(246, 188);
-            this.noteCheck.Name = "noteCheck";
-            this.noteCheck.Size = new System.Drawing.Size(230, 22);
-            this.noteCheck.TabIndex = 492;
-            this.noteCheck.Text = "Sử dụng chung";
-            this.noteCheck.UseVisualStyleBackColor = true;
-            this.noteCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
+            this.sharedUseCheckBox2.Location = new System.Drawing.Point(246, 188);
+            this.sharedUseCheckBox2.Name = "sharedUseCheckBox2";
+            this.sharedUseCheckBox2.Size = new System.Drawing.Size(230, 22);
+            this.sharedUseCheckBox2.TabIndex = 492;
+            this.sharedUseCheckBox2.Text = "Sử dụng chung";
+            this.sharedUseCheckBox2.UseVisualStyleBackColor = true;
+            this.sharedUseCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
             // 
             // label195
             // 
@@ -6606,15 +6606,15 @@ namespace LIS
             this.label195.TabIndex = 493;
             this.label195.Text = "Diện tích";
             // 
-            // applicantAddress
+            // purposeAreaBox2
             // 
-            this.applicantAddress.Location = new System.Drawing.Point(586, 188);
-            this.applicantAddress.Name = "applicantAddress";
-            this.applicantAddress.Size = new System.Drawing.Size(130, 22);
-            this.applicantAddress.TabIndex = 494;
-            this.applicantAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.applicantAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginSourceCombo2OnEnter);
-            this.applicantAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInApplicantAddress);
+            this.purposeAreaBox2.Location = new System.Drawing.Point(586, 188);
+            this.purposeAreaBox2.Name = "purposeAreaBox2";
+            this.purposeAreaBox2.Size = new System.Drawing.Size(130, 22);
+            this.purposeAreaBox2.TabIndex = 494;
+            this.purposeAreaBox2.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.purposeAreaBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginSourceCombo2OnEnter);
+            this.purposeAreaBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPurposeAreaBox2);
             // 
             // label196
             // 
@@ -6642,17 +6642,17 @@ namespace LIS
             this.label197.TabIndex = 497;
             this.label197.Text = "Mục đích SD";
             // 
-            // courseCombo
+            // purposeCombo3
             // 
-            this.courseCombo.Location = new System.Drawing.Point(346, 216);
-            this.courseCombo.Name = "courseCombo";
-            this.courseCombo.Size = new System.Drawing.Size(130, 22);
-            this.courseCombo.TabIndex = 498;
-            this.courseCombo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.courseCombo.DisplayMember = "MDSuDung";
-            this.courseCombo.ValueMember = "MDSuDung";
-            this.courseCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBox3OnEnter);
-            this.courseCombo.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
+            this.purposeCombo3.Location = new System.Drawing.Point(346, 216);
+            this.purposeCombo3.Name = "purposeCombo3";
+            this.purposeCombo3.Size = new System.Drawing.Size(130, 22);
+            this.purposeCombo3.TabIndex = 498;
+            this.purposeCombo3.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.purposeCombo3.DisplayMember = "MDSuDung";
+            this.purposeCombo3.ValueMember = "MDSuDung";
+            this.purposeCombo3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBox3OnEnter);
+            this.purposeCombo3.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
             // 
             // label198
             // 
@@ -6669,7 +6669,7 @@ namespace LIS
             this.certificatePurposeBox3.Size = new System.Drawing.Size(130, 22);
             this.certificatePurposeBox3.TabIndex = 500;
             this.certificatePurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelInputOnEnter);
+            this.certificatePurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPlannedPurposeBox3OnEnter);
             // 
             // label199
             // 
@@ -6679,14 +6679,14 @@ namespace LIS
             this.label199.TabIndex = 501;
             this.label199.Text = "MĐ quy hoạch";
             // 
-            // parcelInput
+            // plannedPurposeBox3
             // 
-            this.parcelInput.Location = new System.Drawing.Point(106, 244);
-            this.parcelInput.Name = "parcelInput";
-            this.parcelInput.Size = new System.Drawing.Size(130, 22);
-            this.parcelInput.TabIndex = 502;
-            this.parcelInput.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.parcelInput.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurposeBox3OnEnter);
+            this.plannedPurposeBox3.Location = new System.Drawing.Point(106, 244);
+            this.plannedPurposeBox3.Name = "plannedPurposeBox3";
+            this.plannedPurposeBox3.Size = new System.Drawing.Size(130, 22);
+            this.plannedPurposeBox3.TabIndex = 502;
+            this.plannedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.plannedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDetailedPurposeBox3OnEnter);
             // 
             // label200
             // 
@@ -6703,17 +6703,17 @@ namespace LIS
             this.detailedPurposeBox3.Size = new System.Drawing.Size(130, 22);
             this.detailedPurposeBox3.TabIndex = 504;
             this.detailedPurposeBox3.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusIsJointCheckOnEnter);
+            this.detailedPurposeBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusSharedUseCheckBox3OnEnter);
             // 
-            // isJointCheck
+            // sharedUseCheckBox3
             // 
-            this.isJointCheck.Location = new System.Drawing.Point(486, 244);
-            this.isJointCheck.Name = "isJointCheck";
-            this.isJointCheck.Size = new System.Drawing.Size(230, 22);
-            this.isJointCheck.TabIndex = 505;
-            this.isJointCheck.Text = "Sử dụng chung";
-            this.isJointCheck.UseVisualStyleBackColor = true;
-            this.isJointCheck.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
+            this.sharedUseCheckBox3.Location = new System.Drawing.Point(486, 244);
+            this.sharedUseCheckBox3.Name = "sharedUseCheckBox3";
+            this.sharedUseCheckBox3.Size = new System.Drawing.Size(230, 22);
+            this.sharedUseCheckBox3.TabIndex = 505;
+            this.sharedUseCheckBox3.Text = "Sử dụng chung";
+            this.sharedUseCheckBox3.UseVisualStyleBackColor = true;
+            this.sharedUseCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
             // 
             // label201
             // 
@@ -6723,15 +6723,15 @@ namespace LIS
             this.label201.TabIndex = 506;
             this.label201.Text = "Diện tích";
             // 
-            // areaTextBox4
+            // purposeAreaBox3
             // 
-            this.areaTextBox4.Location = new System.Drawing.Point(106, 272);
-            this.areaTextBox4.Name = "areaTextBox4";
-            this.areaTextBox4.Size = new System.Drawing.Size(130, 22);
-            this.areaTextBox4.TabIndex = 507;
-            this.areaTextBox4.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.areaTextBox4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDistrictSelectorOnEnter);
-            this.areaTextBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInAreaTextBox4);
+            this.purposeAreaBox3.Location = new System.Drawing.Point(106, 272);
+            this.purposeAreaBox3.Name = "purposeAreaBox3";
+            this.purposeAreaBox3.Size = new System.Drawing.Size(130, 22);
+            this.purposeAreaBox3.TabIndex = 507;
+            this.purposeAreaBox3.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.purposeAreaBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOriginSourceCombo3OnEnter);
+            this.purposeAreaBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInPurposeAreaBox3);
             // 
             // label202
             // 
@@ -6741,16 +6741,16 @@ namespace LIS
             this.label202.TabIndex = 508;
             this.label202.Text = "Nguồn gốc";
             // 
-            // districtSelector
+            // originSourceCombo3
             // 
-            this.districtSelector.Location = new System.Drawing.Point(346, 272);
-            this.districtSelector.Name = "districtSelector";
-            this.districtSelector.Size = new System.Drawing.Size(130, 22);
-            this.districtSelector.TabIndex = 509;
-            this.districtSelector.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.districtSelector.DisplayMember = "NguonGocTat";
-            this.districtSelector.ValueMember = "NguonGocTat";
-            this.districtSelector.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdUsageTermAndRecalculateAreaBOnEnter);
+            this.originSourceCombo3.Location = new System.Drawing.Point(346, 272);
+            this.originSourceCombo3.Name = "originSourceCombo3";
+            this.originSourceCombo3.Size = new System.Drawing.Size(130, 22);
+            this.originSourceCombo3.TabIndex = 509;
+            this.originSourceCombo3.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.originSourceCombo3.DisplayMember = "NguonGocTat";
+            this.originSourceCombo3.ValueMember = "NguonGocTat";
+            this.originSourceCombo3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusThirdUsageTermAndRecalculateAreaBOnEnter);
             // 
             // label203
             // 
@@ -6776,13 +6776,13 @@ namespace LIS
             this.label204.TabIndex = 512;
             this.label204.Text = "MS MĐSD 1";
             // 
-            // contactInput
+            // msCodeBox1
             // 
-            this.contactInput.Location = new System.Drawing.Point(106, 300);
-            this.contactInput.Name = "contactInput";
-            this.contactInput.Size = new System.Drawing.Size(130, 22);
-            this.contactInput.TabIndex = 513;
-            this.contactInput.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.msCodeBox1.Location = new System.Drawing.Point(106, 300);
+            this.msCodeBox1.Name = "msCodeBox1";
+            this.msCodeBox1.Size = new System.Drawing.Size(130, 22);
+            this.msCodeBox1.TabIndex = 513;
+            this.msCodeBox1.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label205
             // 

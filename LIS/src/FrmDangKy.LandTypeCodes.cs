@@ -20,7 +20,7 @@ namespace LIS
 			{
 				grpAreaDetails.Visible = true;
 				multiRecordLabel.Visible = true;
-				applicantFax.Visible = true;
+				purposeAreaBox.Visible = true;
 				HideHousePurposeFields();
 
 			}
@@ -40,9 +40,9 @@ namespace LIS
 			// The land type text must be set before the certificate code lookup that reads it.
 			if (purposeNameComboBox.SelectedValue == null)
 				return;
-			applicantName.Text = purposeNameComboBox.SelectedValue.ToString();
-			applicantRegNo.Text = GetLandTypeGcnCode(applicantName.Text);
-			applicantIssuer.Focus();
+			purposeCodeBox.Text = purposeNameComboBox.SelectedValue.ToString();
+			certificatePurposeBox.Text = GetLandTypeGcnCode(purposeCodeBox.Text);
+			plannedPurposeBox.Focus();
 		}
 
 		private void OnAreaFieldLeave(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace LIS
 				// moving.
 				try
 				{
-					defaultCodeInput.Text = sourceComboBox.SelectedValue.ToString();
+					originSourceBox.Text = sourceComboBox.SelectedValue.ToString();
 				}
 				catch
 				{
@@ -65,7 +65,7 @@ namespace LIS
 				// Focus goes to the extra type field only when the extra area group is shown.
 				if (grpAreaDetails.Visible)
 				{
-					classCombo.Focus();
+					purposeCombo2.Focus();
 				}
 				else
 				{
@@ -82,7 +82,7 @@ namespace LIS
 				{
 					originAreaTextBox.Text = BuildAreaReportText();
 				}
-				applicantBirthYear.Focus();
+				certificatePurposeBox2.Focus();
 			}
 		}
 
@@ -173,18 +173,18 @@ namespace LIS
 		/// </summary>
 		private string BuildLandUseCode()
 		{
-			string sLoai	= applicantName.Text.Trim();
+			string sLoai	= purposeCodeBox.Text.Trim();
 			string sResult	= sLoai;
 			if (grpAreaDetails.Visible)
 			{
-				if (classCombo.Text.Trim() != "")
+				if (purposeCombo2.Text.Trim() != "")
 				{
-					sResult	= sResult + '+' + classCombo.Text.Trim();
+					sResult	= sResult + '+' + purposeCombo2.Text.Trim();
 				}
 
-				if (courseCombo.Text.Trim() != "")
+				if (purposeCombo3.Text.Trim() != "")
 				{
-					sResult	= sResult + '+' + courseCombo.Text.Trim();
+					sResult	= sResult + '+' + purposeCombo3.Text.Trim();
 				}
 
 			}
@@ -192,25 +192,25 @@ namespace LIS
 		}
 		private string BuildLandTypeCodes()
 		{
-			string sLoai	= GetLandTypeCode(applicantName.Text.Trim());
+			string sLoai	= GetLandTypeCode(purposeCodeBox.Text.Trim());
 			string sResult	= "";
 			string s1		= "";
 			if (grpAreaDetails.Visible)
 			{
-				if (classCombo.Text.Trim() != "")
+				if (purposeCombo2.Text.Trim() != "")
 				{
-					s1	= GetLandTypeCode(classCombo.Text.Trim());
+					s1	= GetLandTypeCode(purposeCombo2.Text.Trim());
 				}
-				if (courseCombo.Text.Trim() != "")
+				if (purposeCombo3.Text.Trim() != "")
 				{
-					s1	= s1 + GetLandTypeCode(courseCombo.Text.Trim());
+					s1	= s1 + GetLandTypeCode(purposeCombo3.Text.Trim());
 				}
 
 				// When the main type differs from the first extra type, all extra codes are
 				// combined; ONT and ODT codes go after the extra codes, others before them.
-				if (applicantName.Text.Trim() != classCombo.Text.Trim())
+				if (purposeCodeBox.Text.Trim() != purposeCombo2.Text.Trim())
 				{
-					if ((applicantName.Text.Trim() == "ONT") ||(applicantName.Text.Trim() == "ODT"))
+					if ((purposeCodeBox.Text.Trim() == "ONT") ||(purposeCodeBox.Text.Trim() == "ODT"))
 					{
 						sResult	= s1 + sLoai;
 					}
@@ -220,15 +220,15 @@ namespace LIS
 					}
 
 				}
-				else if (applicantName.Text.Trim() != courseCombo.Text.Trim())
+				else if (purposeCodeBox.Text.Trim() != purposeCombo3.Text.Trim())
 				{
-					if ((applicantName.Text.Trim() == "ONT") ||(applicantName.Text.Trim() == "ODT"))
+					if ((purposeCodeBox.Text.Trim() == "ONT") ||(purposeCodeBox.Text.Trim() == "ODT"))
 					{
-						sResult	= GetLandTypeCode(courseCombo.Text.Trim()) + sLoai;
+						sResult	= GetLandTypeCode(purposeCombo3.Text.Trim()) + sLoai;
 					}
 					else
 					{
-						sResult	= sLoai + GetLandTypeCode(courseCombo.Text.Trim());
+						sResult	= sLoai + GetLandTypeCode(purposeCombo3.Text.Trim());
 					}
 
 				}
@@ -246,13 +246,13 @@ namespace LIS
 		}
 		private string BuildGcnLandUseCode()
 		{
-			string sLoai	= applicantRegNo.Text.Trim();
+			string sLoai	= certificatePurposeBox.Text.Trim();
 			string sResult	= sLoai;
 			if (grpAreaDetails.Visible)
 			{
-				if (applicantBirthYear.Text.Trim() != "")
+				if (certificatePurposeBox2.Text.Trim() != "")
 				{
-					sResult	= sResult + '+' + applicantBirthYear.Text.Trim();
+					sResult	= sResult + '+' + certificatePurposeBox2.Text.Trim();
 				}
 
 				if (certificatePurposeBox3.Text.Trim() != "")
@@ -266,13 +266,13 @@ namespace LIS
 		}
 		private string BuildLandUseDisplayName()
 		{
-			string sLoai	= applicantEmail.Text.Trim();
+			string sLoai	= detailedPurposeBox.Text.Trim();
 			string sResult	= sLoai;
 			if (grpAreaDetails.Visible)
 			{
-				if (applicantId.Text.Trim() != "")
+				if (detailedPurposeBox2.Text.Trim() != "")
 				{
-					sResult	= sResult + '+' + applicantId.Text.Trim();
+					sResult	= sResult + '+' + detailedPurposeBox2.Text.Trim();
 				}
 
 				// The check reads certificatePurposeBox3 but appends detailedPurposeBox3.
@@ -287,18 +287,18 @@ namespace LIS
 		}
 		private string BuildPurposeCombination()
 		{
-			string sLoai	= applicantIssuer.Text.Trim();
+			string sLoai	= plannedPurposeBox.Text.Trim();
 			string sResult	= sLoai;
 			if (grpAreaDetails.Visible)
 			{
-				if (applicantTaxCode.Text.Trim() != "")
+				if (plannedPurposeBox2.Text.Trim() != "")
 				{
-					sResult	= sResult + '+' + applicantTaxCode.Text.Trim();
+					sResult	= sResult + '+' + plannedPurposeBox2.Text.Trim();
 				}
 
-				if (parcelInput.Text.Trim() != "")
+				if (plannedPurposeBox3.Text.Trim() != "")
 				{
-					sResult	= sResult + '+' + parcelInput.Text.Trim();
+					sResult	= sResult + '+' + plannedPurposeBox3.Text.Trim();
 				}
 
 			}
@@ -318,7 +318,7 @@ namespace LIS
 
 			if (grpAreaDetails.Visible)
 			{
-				if (noteCheck.Checked)
+				if (sharedUseCheckBox2.Checked)
 				{
 					sResult	= sResult + "+1";
 				}
@@ -327,7 +327,7 @@ namespace LIS
 					sResult	= sResult + "+0";
 				}
 
-				if (isJointCheck.Checked)
+				if (sharedUseCheckBox3.Checked)
 				{
 					sResult	= sResult + "+1";
 				}
@@ -492,9 +492,9 @@ namespace LIS
 			double fDT6	= 0;
 
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 
 			// The total area goes wholly to one slot: index 0 when shared use is checked, index 1
 			// otherwise.
@@ -558,27 +558,27 @@ namespace LIS
 			double fDT3	= 0;
 			double fDT4	= 0;
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 			if (grpAreaDetails.Visible)
 			{
 				// The first part counts only when at least one extra area is positive.
 				if ((fDT3 > 0) ||(fDT4 > 0))
 				{
-					if ((applicantName.Text.Trim() =="ONT") ||(applicantName.Text.Trim() =="ODT"))
+					if ((purposeCodeBox.Text.Trim() =="ONT") ||(purposeCodeBox.Text.Trim() =="ODT"))
 						result	= fDT2;
 				}
 
 				if (fDT3 > 0)
 				{
-					if ((classCombo.Text.Trim() =="ONT") ||(classCombo.Text.Trim() =="ODT"))
+					if ((purposeCombo2.Text.Trim() =="ONT") ||(purposeCombo2.Text.Trim() =="ODT"))
 						result	= result+fDT3;
 				}
 
 				if (fDT4 > 0)
 				{
-					if ((courseCombo.Text.Trim() =="ONT") ||(courseCombo.Text.Trim() =="ODT"))
+					if ((purposeCombo3.Text.Trim() =="ONT") ||(purposeCombo3.Text.Trim() =="ODT"))
 						result	= result+fDT4;
 				}
 
@@ -587,15 +587,15 @@ namespace LIS
 		}
 		private string BuildAreaSummary()
 		{
-			string sResult	= GetLandTypeName(applicantName.Text.Trim());
+			string sResult	= GetLandTypeName(purposeCodeBox.Text.Trim());
 			double fDT1	= 0;
 			double fDT2	= 0;
 			double fDT3	= 0;
 			double fDT4	= 0;
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 
 			if (grpAreaDetails.Visible)
 			{
@@ -606,12 +606,12 @@ namespace LIS
 
 				if (fDT3 > 0)
 				{
-					sResult	= sResult+"; "+GetLandTypeName(classCombo.Text)+": "+fDT3+areaUnit;
+					sResult	= sResult+"; "+GetLandTypeName(purposeCombo2.Text)+": "+fDT3+areaUnit;
 				}
 
 				if (fDT4 > 0)
 				{
-					sResult	= sResult+"; "+GetLandTypeName(courseCombo.Text)+": "+fDT4+areaUnit;
+					sResult	= sResult+"; "+GetLandTypeName(purposeCombo3.Text)+": "+fDT4+areaUnit;
 				}
 
 			}
@@ -620,15 +620,15 @@ namespace LIS
 		}
 		private string BuildLandSummaryText()
 		{
-			string sResult	= applicantBank.Text.Trim();
+			string sResult	= usageTermBox1.Text.Trim();
 			double fDT1	= 0;
 			double fDT2	= 0;
 			double fDT3	= 0;
 			double fDT4	= 0;
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 
 			if (grpAreaDetails.Visible)
 			{
@@ -637,23 +637,23 @@ namespace LIS
 					// The land type prefix is added only when the summary text is not empty.
 					if (sResult != "")
 					{
-						sResult	= GetLandTypeName(applicantName.Text)+": "+sResult;
+						sResult	= GetLandTypeName(purposeCodeBox.Text)+": "+sResult;
 
 					}
 				}
 
 				if (fDT3 > 0)
 				{
-					if (applicantPhone.Text.Trim() != "")
+					if (usageTermBox2.Text.Trim() != "")
 					{
 						if (sResult != "")
 						{
-							sResult	= sResult+"; "+GetLandTypeName(classCombo.Text)+": "+applicantPhone.Text.Trim();
+							sResult	= sResult+"; "+GetLandTypeName(purposeCombo2.Text)+": "+usageTermBox2.Text.Trim();
 
 						}
 						else
 						{
-							sResult	= sResult+GetLandTypeName(classCombo.Text)+": "+applicantPhone.Text.Trim();
+							sResult	= sResult+GetLandTypeName(purposeCombo2.Text)+": "+usageTermBox2.Text.Trim();
 						}
 
 					}
@@ -666,12 +666,12 @@ namespace LIS
 					{
 						if (sResult != "")
 						{
-							sResult	= sResult+"; "+GetLandTypeName(courseCombo.Text)+": "+thirdUsageTermTextBox.Text.Trim();
+							sResult	= sResult+"; "+GetLandTypeName(purposeCombo3.Text)+": "+thirdUsageTermTextBox.Text.Trim();
 
 						}
 						else
 						{
-							sResult	= sResult+GetLandTypeName(courseCombo.Text)+": "+thirdUsageTermTextBox.Text.Trim();
+							sResult	= sResult+GetLandTypeName(purposeCombo3.Text)+": "+thirdUsageTermTextBox.Text.Trim();
 						}
 
 					}
@@ -684,15 +684,15 @@ namespace LIS
 		}
 		private string BuildDetailedAreaSummary()
 		{
-			string sResult	= applicantBank.Text.Trim();
+			string sResult	= usageTermBox1.Text.Trim();
 			double fDT1	= 0;
 			double fDT2	= 0;
 			double fDT3	= 0;
 			double fDT4	= 0;
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 
 			if (grpAreaDetails.Visible)
 			{
@@ -700,7 +700,7 @@ namespace LIS
 				{
 					if (sResult != "")
 					{
-						sResult	= applicantName.Text+": "+fDT2+areaUnit+" "+sResult;
+						sResult	= purposeCodeBox.Text+": "+fDT2+areaUnit+" "+sResult;
 
 					}
 
@@ -708,17 +708,17 @@ namespace LIS
 
 				if (fDT3 > 0)
 				{
-					if (applicantPhone.Text.Trim() != "")
+					if (usageTermBox2.Text.Trim() != "")
 					{
 						if (sResult != "")
 						{
-							sResult	= sResult+"; "+classCombo.Text+": "+fDT3+areaUnit+" (đến "+applicantPhone.Text.Trim()+") ";
+							sResult	= sResult+"; "+purposeCombo2.Text+": "+fDT3+areaUnit+" (đến "+usageTermBox2.Text.Trim()+") ";
 
 						}
 						else
 						{
-							sResult	= sResult+classCombo.Text+": "+
-								fDT3+areaUnit+" (đến "+applicantPhone.Text.Trim()+") ";
+							sResult	= sResult+purposeCombo2.Text+": "+
+								fDT3+areaUnit+" (đến "+usageTermBox2.Text.Trim()+") ";
 						}
 
 					}
@@ -731,13 +731,13 @@ namespace LIS
 					{
 						if (sResult != "")
 						{
-							sResult	= sResult+"; "+courseCombo.Text+": "+fDT4+
+							sResult	= sResult+"; "+purposeCombo3.Text+": "+fDT4+
 								areaUnit+" "+thirdUsageTermTextBox.Text.Trim();
 
 						}
 						else
 						{
-							sResult	= sResult+courseCombo.Text+": "+fDT4+
+							sResult	= sResult+purposeCombo3.Text+": "+fDT4+
 								areaUnit+" "+thirdUsageTermTextBox.Text.Trim();
 						}
 
@@ -751,15 +751,15 @@ namespace LIS
 		}
 		private string BuildLandDescriptionText()
 		{
-			string sResult	= applicantName.Text.Trim();
+			string sResult	= purposeCodeBox.Text.Trim();
 			double fDT1	= 0;
 			double fDT2	= 0;
 			double fDT3	= 0;
 			double fDT4	= 0;
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 
 			if (grpAreaDetails.Visible)
 			{
@@ -767,7 +767,7 @@ namespace LIS
 				{
 					if (sResult != "")
 					{
-						sResult	= "Đất "+applicantName.Text+": "+fDT2+areaUnit;
+						sResult	= "Đất "+purposeCodeBox.Text+": "+fDT2+areaUnit;
 
 					}
 				}
@@ -776,12 +776,12 @@ namespace LIS
 				{
 					if (sResult != "")
 					{
-						sResult	= sResult+"  ; Đất "+classCombo.Text+": "+fDT3+areaUnit;
+						sResult	= sResult+"  ; Đất "+purposeCombo2.Text+": "+fDT3+areaUnit;
 
 					}
 					else
 					{
-						sResult	= sResult+" Đất "+classCombo.Text+": "+fDT3+areaUnit;
+						sResult	= sResult+" Đất "+purposeCombo2.Text+": "+fDT3+areaUnit;
 					}
 
 				}
@@ -790,12 +790,12 @@ namespace LIS
 				{
 					if (sResult != "")
 					{
-						sResult	= sResult+"  ; Đất "+courseCombo.Text+": "+fDT4+areaUnit;
+						sResult	= sResult+"  ; Đất "+purposeCombo3.Text+": "+fDT4+areaUnit;
 
 					}
 					else
 					{
-						sResult	= sResult+" Đất "+courseCombo.Text+": "+fDT4+areaUnit;
+						sResult	= sResult+" Đất "+purposeCombo3.Text+": "+fDT4+areaUnit;
 					}
 
 				}
@@ -873,9 +873,9 @@ namespace LIS
 			double fDT3	= 0;
 			double fDT4	= 0;
 			bool bState =double.TryParse(areaBox.Text.Trim(), out fDT1);
-			bool b1 =double.TryParse(applicantFax.Text.Trim(), out fDT2);
-			bool b2 =double.TryParse(applicantAddress.Text.Trim(), out fDT3);
-			bool b3 =double.TryParse(areaTextBox4.Text.Trim(), out fDT4);
+			bool b1 =double.TryParse(purposeAreaBox.Text.Trim(), out fDT2);
+			bool b2 =double.TryParse(purposeAreaBox2.Text.Trim(), out fDT3);
+			bool b3 =double.TryParse(purposeAreaBox3.Text.Trim(), out fDT4);
 			if (grpAreaDetails.Visible)
 			{
 				if ((fDT3 > 0) ||(fDT4 > 0))
@@ -891,7 +891,7 @@ namespace LIS
 
 				if (fDT4 > 0)
 				{
-					sResult	= sResult+"; "+GetOriginName(districtSelector.Text)+": "+fDT4+" m2";
+					sResult	= sResult+"; "+GetOriginName(originSourceCombo3.Text)+": "+fDT4+" m2";
 				}
 
 			}

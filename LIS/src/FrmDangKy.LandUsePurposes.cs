@@ -50,13 +50,13 @@ namespace LIS
 				if (rowCount > 0)
 				{
 					System.Data.DataRow firstRow = purposeTable.Rows[0];
-					contactInput.Text = firstRow["MSMucDichSuDung"].ToString();
-					applicantName.Text = firstRow["MucDichSuDung"].ToString();
-					applicantRegNo.Text = firstRow["MucDichSuDungGCN"].ToString();
-					applicantIssuer.Text = firstRow["MucDichSuDungQuyHoach"].ToString();
-					applicantEmail.Text = firstRow["MucDichSuDungChiTiet"].ToString();
-					applicantBank.Text = firstRow["HanSuDung"].ToString();
-					defaultCodeInput.Text = firstRow["NguonGoc"].ToString();
+					msCodeBox1.Text = firstRow["MSMucDichSuDung"].ToString();
+					purposeCodeBox.Text = firstRow["MucDichSuDung"].ToString();
+					certificatePurposeBox.Text = firstRow["MucDichSuDungGCN"].ToString();
+					plannedPurposeBox.Text = firstRow["MucDichSuDungQuyHoach"].ToString();
+					detailedPurposeBox.Text = firstRow["MucDichSuDungChiTiet"].ToString();
+					usageTermBox1.Text = firstRow["HanSuDung"].ToString();
+					originSourceBox.Text = firstRow["NguonGoc"].ToString();
 					sharedUse = false;
 					// TryParse leaves the out value false when the text isn't "True" or "False",
 					// so DBNull or unexpected text shows as unchecked.
@@ -65,15 +65,15 @@ namespace LIS
 					mainPurpose = false;
 					bool.TryParse(firstRow["MucDichChinh"].ToString(), out mainPurpose);
 					mainPurposeCheckBox.Checked = mainPurpose;
-					applicantFax.Text = firstRow["DienTich"].ToString();
-					// Looks up the display name by the purpose code just written to applicantName,
+					purposeAreaBox.Text = firstRow["DienTich"].ToString();
+					// Looks up the display name by the purpose code just written to purposeCodeBox,
 					// so that line must stay before this one.
-					purposeNameComboBox.Text = landQueries.GetLandTypeName(dataProcessor.oConnect, applicantName.Text);
+					purposeNameComboBox.Text = landQueries.GetLandTypeName(dataProcessor.oConnect, purposeCodeBox.Text);
 					// Selects the origin by its trimmed code; the column text can carry padding
 					// that would stop SelectedValue from matching.
-					sourceComboBox.SelectedValue = defaultCodeInput.Text.Trim();
+					sourceComboBox.SelectedValue = originSourceBox.Text.Trim();
 					multiRecordLabel.Visible = false;
-					applicantFax.Visible = false;
+					purposeAreaBox.Visible = false;
 					// With a single purpose, the second and third slot controls are hidden and
 					// only the house-mode check is offered, unchecked.
 					if (rowCount == 1)
@@ -94,21 +94,21 @@ namespace LIS
 				{
 					grpAreaDetails.Visible = true;
 					multiRecordLabel.Visible = true;
-					applicantFax.Visible = true;
+					purposeAreaBox.Visible = true;
 					System.Data.DataRow row = purposeTable.Rows[1];
 					msCodeBox2.Text = row["MSMucDichSuDung"].ToString();
-					classCombo.Text = row["MucDichSuDung"].ToString();
-					applicantBirthYear.Text = row["MucDichSuDungGCN"].ToString();
-					applicantTaxCode.Text = row["MucDichSuDungQuyHoach"].ToString();
-					applicantId.Text = row["MucDichSuDungChiTiet"].ToString();
-					applicantPhone.Text = row["HanSuDung"].ToString();
+					purposeCombo2.Text = row["MucDichSuDung"].ToString();
+					certificatePurposeBox2.Text = row["MucDichSuDungGCN"].ToString();
+					plannedPurposeBox2.Text = row["MucDichSuDungQuyHoach"].ToString();
+					detailedPurposeBox2.Text = row["MucDichSuDungChiTiet"].ToString();
+					usageTermBox2.Text = row["HanSuDung"].ToString();
 					sharedUse = false;
 					bool.TryParse(row["SuDungChung"].ToString(), out sharedUse);
-					noteCheck.Checked = sharedUse;
+					sharedUseCheckBox2.Checked = sharedUse;
 					mainPurpose = false;
 					bool.TryParse(row["MucDichChinh"].ToString(), out mainPurpose);
 					mainPurposeCheckBox2.Checked = mainPurpose;
-					applicantAddress.Text = row["DienTich"].ToString();
+					purposeAreaBox2.Text = row["DienTich"].ToString();
 					originSourceCombo2.Text = row["NguonGoc"].ToString();
 					if (rowCount > 2)
 					{
@@ -117,19 +117,19 @@ namespace LIS
 						ShowHousePurposeFields();
 						row = purposeTable.Rows[2];
 						msCodeBox3.Text = row["MSMucDichSuDung"].ToString();
-						courseCombo.Text = row["MucDichSuDung"].ToString();
+						purposeCombo3.Text = row["MucDichSuDung"].ToString();
 						certificatePurposeBox3.Text = row["MucDichSuDungGCN"].ToString();
-						parcelInput.Text = row["MucDichSuDungQuyHoach"].ToString();
+						plannedPurposeBox3.Text = row["MucDichSuDungQuyHoach"].ToString();
 						detailedPurposeBox3.Text = row["MucDichSuDungChiTiet"].ToString();
 						thirdUsageTermTextBox.Text = row["HanSuDung"].ToString();
 						sharedUse = false;
 						bool.TryParse(row["SuDungChung"].ToString(), out sharedUse);
-						isJointCheck.Checked = sharedUse;
+						sharedUseCheckBox3.Checked = sharedUse;
 						mainPurpose = false;
 						bool.TryParse(row["MucDichChinh"].ToString(), out mainPurpose);
 						mainPurposeCheckBox3.Checked = mainPurpose;
-						areaTextBox4.Text = row["DienTich"].ToString();
-						districtSelector.Text = row["NguonGoc"].ToString();
+						purposeAreaBox3.Text = row["DienTich"].ToString();
+						originSourceCombo3.Text = row["NguonGoc"].ToString();
 					}
 					else
 					{

@@ -60,17 +60,17 @@ namespace LIS
                 txtNguonGoc.Text = reader["NguonGoc"].ToString();
                 
                 //MDSD
-                applicantName.Text = reader["Ma_MDSD"].ToString();
-                applicantIssuer.Text = reader["MDSDQuyHoach"].ToString();
-                applicantRegNo.Text = reader["MDSDKiemKe"].ToString();
-                applicantEmail.Text = reader["MDSDChiTiet"].ToString();
+                purposeCodeBox.Text = reader["Ma_MDSD"].ToString();
+                plannedPurposeBox.Text = reader["MDSDQuyHoach"].ToString();
+                certificatePurposeBox.Text = reader["MDSDKiemKe"].ToString();
+                detailedPurposeBox.Text = reader["MDSDChiTiet"].ToString();
                 txtMDSDCu.Text = reader["MDSDCu"].ToString();
                 txtToCu.Text = reader["ToCu"].ToString();
                 txtThuaCu.Text = reader["ThuaCu"].ToString();
                 txtIDUseBB.Text = reader["ThuaSo"].ToString();
                 txtDienTichCu.Text = reader["DienTichCu"].ToString();
-                applicantBank.Text = reader["HanSuDung"].ToString();
-                defaultCodeInput.Text = reader["NguonGocTat"].ToString();
+                usageTermBox1.Text = reader["HanSuDung"].ToString();
+                originSourceBox.Text = reader["NguonGocTat"].ToString();
                 txtHanCheQSD.Text = reader["HanCheQSDD"].ToString();
                 txtHCQSDTL.Text = reader["HanCheQSDThuaLienKe"].ToString();
                 txtSoPhatHanhCu.Text = reader["SoPhatHanhCu"].ToString();
@@ -213,15 +213,15 @@ namespace LIS
                 }
 
                 //Tên loại đất
-                purposeNameComboBox.Text = hsXuLy.GetLandTypeName(dataProcessor.oConnect, applicantName.Text);
+                purposeNameComboBox.Text = hsXuLy.GetLandTypeName(dataProcessor.oConnect, purposeCodeBox.Text);
 
-                // This must run after defaultCodeInput is filled. The split branch below sets it
+                // This must run after originSourceBox is filled. The split branch below sets it
                 // again with the first group's origin.
-                sourceComboBox.SelectedValue = defaultCodeInput.Text.Trim();
+                sourceComboBox.SelectedValue = originSourceBox.Text.Trim();
                 initialized = true;
                 // Visibility is reset to the single-use layout first, so a parcel loaded earlier
                 // with several uses doesn't leave the extra group showing.
-                multiRecordLabel.Visible = false; applicantFax.Visible = false;
+                multiRecordLabel.Visible = false; purposeAreaBox.Visible = false;
                 houseModeCheck.Checked = false;
                 houseModeCheck.Visible = true;
                 houseModeLabel.Visible = true; grpAreaDetails.Visible = false; forestModeCheck.Visible = false; forestModeLabel.Visible = false; mainPurposeCheckBox3.Visible = false; secondaryLabel.Visible = false;
@@ -342,7 +342,7 @@ namespace LIS
                         if (nTachLoaiDat > 1)//Có tách loại đất, đưa nguồn gốc vào đất ở và đất vườn (ao)
                         {
                             grpAreaDetails.Visible = true;
-                            multiRecordLabel.Visible = true; applicantFax.Visible = true;
+                            multiRecordLabel.Visible = true; purposeAreaBox.Visible = true;
                             // A value that fails to parse leaves its area at 0. The first group's
                             // area is DienTichTho, and the second gets the remainder.
                             Double.TryParse(reader["Dien_Tich"].ToString(), out dSoDo);
@@ -353,25 +353,25 @@ namespace LIS
 
                             // The first group overwrites the plain values set near the top, and
                             // takes its detail, term and origin from the DatO columns.
-                            applicantName.Text = strMaMDSD1;
-                            applicantRegNo.Text = strMaKiemKe1; applicantIssuer.Text = strMaQuyHoach1;
-                            applicantEmail.Text = reader["MDSDDatO"].ToString();
-                            applicantBank.Text = reader["HanSuDungDatO"].ToString(); defaultCodeInput.Text = reader["NguonGocDatO"].ToString();
+                            purposeCodeBox.Text = strMaMDSD1;
+                            certificatePurposeBox.Text = strMaKiemKe1; plannedPurposeBox.Text = strMaQuyHoach1;
+                            detailedPurposeBox.Text = reader["MDSDDatO"].ToString();
+                            usageTermBox1.Text = reader["HanSuDungDatO"].ToString(); originSourceBox.Text = reader["NguonGocDatO"].ToString();
 
                             sharedUseCheckBox.Checked = bl1; mainPurposeCheckBox.Checked = blSDChung;
-                            applicantFax.Text = dSoTho.ToString();
+                            purposeAreaBox.Text = dSoTho.ToString();
                             // The land type name is looked up again, because the first code
                             // replaced the full mixed code shown before.
-                            purposeNameComboBox.Text = hsXuLy.GetLandTypeName(dataProcessor.oConnect, applicantName.Text);
-                            sourceComboBox.SelectedValue = defaultCodeInput.Text.Trim();
+                            purposeNameComboBox.Text = hsXuLy.GetLandTypeName(dataProcessor.oConnect, purposeCodeBox.Text);
+                            sourceComboBox.SelectedValue = originSourceBox.Text.Trim();
                             //Đất vườn
 
-                            classCombo.Text = strMaMDSD2; applicantBirthYear.Text = strMaKiemKe2; applicantTaxCode.Text = strMaQuyHoach2;
+                            purposeCombo2.Text = strMaMDSD2; certificatePurposeBox2.Text = strMaKiemKe2; plannedPurposeBox2.Text = strMaQuyHoach2;
                             // The second group uses the parcel-level detail and term columns, not
                             // group-specific ones.
-                            applicantId.Text = reader["MDSDChiTiet"].ToString(); applicantPhone.Text = reader["HanSuDung"].ToString();
-                            noteCheck.Checked = bl2; mainPurposeCheckBox2.Checked = bl2Tho;
-                            applicantAddress.Text = dSoKq.ToString();
+                            detailedPurposeBox2.Text = reader["MDSDChiTiet"].ToString(); usageTermBox2.Text = reader["HanSuDung"].ToString();
+                            sharedUseCheckBox2.Checked = bl2; mainPurposeCheckBox2.Checked = bl2Tho;
+                            purposeAreaBox2.Text = dSoKq.ToString();
                             originSourceCombo2.Text = reader["NguonGocTat"].ToString();
 
 
@@ -380,15 +380,15 @@ namespace LIS
                             if (nTachLoaiDat > 2)//Có hơn 2 loại sử dụng
                             {
                                 ShowHousePurposeFields();
-                                courseCombo.Text = strMaMDSD3; certificatePurposeBox3.Text = strMaKiemKe3; parcelInput.Text = strMaQuyHoach3;
+                                purposeCombo3.Text = strMaMDSD3; certificatePurposeBox3.Text = strMaKiemKe3; plannedPurposeBox3.Text = strMaQuyHoach3;
                                 detailedPurposeBox3.Text = reader["MDSDChiTiet2"].ToString();
-                                isJointCheck.Checked = bl3;
+                                sharedUseCheckBox3.Checked = bl3;
                                 mainPurposeCheckBox3.Checked = bl3Tho;
                                 dSoKq = dSoDo - dSoTho - dSoLieu;
-                                applicantAddress.Text = dSoKq.ToString(); 
-                                areaTextBox4.Text = dSoLieu.ToString();
+                                purposeAreaBox2.Text = dSoKq.ToString(); 
+                                purposeAreaBox3.Text = dSoLieu.ToString();
                                 originSourceCombo2.Text = reader["NguonGocTat"].ToString();
-                                districtSelector.Text = reader["NguonGocTat2"].ToString();
+                                originSourceCombo3.Text = reader["NguonGocTat2"].ToString();
                                 thirdUsageTermTextBox.Text = reader["HanSuDung2"].ToString();
                             }
                             else

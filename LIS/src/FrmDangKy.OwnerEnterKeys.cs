@@ -238,7 +238,7 @@ namespace LIS
             }
             dataRow["NguonGoc"] = textFormatter.NVL(txtNguonGoc.Text);
             dataRow["MDSuDung"] = textFormatter.NVL(sqlQuery);
-            // Registration type "0" always leaves HanSuDung empty, whatever applicantBank
+            // Registration type "0" always leaves HanSuDung empty, whatever usageTermBox1
             // contains.
             if (cmbRegistrationType.SelectedValue.ToString() == "0")
             {
@@ -246,9 +246,9 @@ namespace LIS
             }
             else
             {
-                if (applicantBank.Text.Trim() != string.Empty)
+                if (usageTermBox1.Text.Trim() != string.Empty)
                 {
-                    dataRow["HanSuDung"] = (textFormatter.NVL(applicantBank.Text));
+                    dataRow["HanSuDung"] = (textFormatter.NVL(usageTermBox1.Text));
                 }
                 else
                 {

@@ -54,7 +54,7 @@ namespace LIS
             }
             // This branch always appends two values, for MA_MDSD and Ma_LD. When the name is blank
             // the fixed codes 'BCS' and '55' are used in place of the built codes.
-            if (this.applicantName.Text.Trim() != string.Empty)
+            if (this.purposeCodeBox.Text.Trim() != string.Empty)
             {
                 sqlQuery = sqlQuery + " ,'" + QuoteText(BuildLandUseCode()) + "'";
                 sqlQuery = sqlQuery + " ,'" + QuoteText(BuildLandTypeCodes()) + "'";
@@ -63,7 +63,7 @@ namespace LIS
             {
                 sqlQuery += ", 'BCS', '55' ";
             }
-            if (this.applicantRegNo.Text.Trim() != string.Empty)
+            if (this.certificatePurposeBox.Text.Trim() != string.Empty)
             {
                 sqlQuery = sqlQuery + " ,'" + QuoteText(BuildGcnLandUseCode()) + "'";
             }
@@ -71,7 +71,7 @@ namespace LIS
             {
                 sqlQuery += ", null ";
             }
-            if (this.applicantIssuer.Text.Trim() != string.Empty)
+            if (this.plannedPurposeBox.Text.Trim() != string.Empty)
             {
                 sqlQuery = sqlQuery + " ,'" + QuoteText(BuildPurposeCombination()) + "'";
             }
@@ -84,13 +84,13 @@ namespace LIS
             if (!this.grpAreaDetails.Visible)
             {
                 sqlQuery += ",null ";
-                sqlQuery = sqlQuery + ", '" + this.applicantEmail.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", '" + this.detailedPurposeBox.Text.Trim().Replace("'", "''") + "'";
                 sqlQuery += ",null ";
             }
             else
             {
-                sqlQuery = sqlQuery + ", '" + this.applicantEmail.Text.Trim().Replace("'", "''") + "'";
-                sqlQuery = sqlQuery + ", '" + this.applicantId.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", '" + this.detailedPurposeBox.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", '" + this.detailedPurposeBox2.Text.Trim().Replace("'", "''") + "'";
                 sqlQuery = sqlQuery + ", '" + this.detailedPurposeBox3.Text.Trim().Replace("'", "''") + "'";
             }
             // Area is stored as quoted text exactly as typed, after trimming. Unlike DienTichTho,
@@ -176,10 +176,10 @@ namespace LIS
                 }
                 // The emptiness test is on the untrimmed text while the stored value is trimmed.
                 // Whitespace-only input therefore becomes '' and not null.
-                if (this.defaultCodeInput.Text != "")
+                if (this.originSourceBox.Text != "")
                 {
 
-                    sqlQuery = sqlQuery + ",'" + this.defaultCodeInput.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery = sqlQuery + ",'" + this.originSourceBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -196,9 +196,9 @@ namespace LIS
             {
                 // Here the value is tested trimmed but appended untrimmed, so surrounding spaces
                 // are kept in the stored text.
-                if (this.applicantPhone.Text.Trim() != "")
+                if (this.usageTermBox2.Text.Trim() != "")
                 {
-                    sqlQuery = sqlQuery + ", '" + this.applicantPhone.Text.Replace("'", "''") + "'";
+                    sqlQuery = sqlQuery + ", '" + this.usageTermBox2.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -220,27 +220,27 @@ namespace LIS
                 {
                     sqlQuery += ",   null ";
                 }
-                if (this.defaultCodeInput.Text != "")
+                if (this.originSourceBox.Text != "")
                 {
                     // In this branch the value is not trimmed before it is written, unlike the
                     // hidden-group branch above.
-                    sqlQuery = sqlQuery + ",   '" + this.defaultCodeInput.Text.Replace("'", "''") + "'";
+                    sqlQuery = sqlQuery + ",   '" + this.originSourceBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
                     sqlQuery += ",   null ";
                 }
-                if (this.districtSelector.Text != "")
+                if (this.originSourceCombo3.Text != "")
                 {
-                    sqlQuery = sqlQuery + ", '" + this.districtSelector.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery = sqlQuery + ", '" + this.originSourceCombo3.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     sqlQuery += ",   null ";
                 }
-                if (this.applicantBank.Text != "")
+                if (this.usageTermBox1.Text != "")
                 {
-                    sqlQuery = sqlQuery + ",  '" + this.applicantBank.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery = sqlQuery + ",  '" + this.usageTermBox1.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -254,10 +254,10 @@ namespace LIS
                 {
                     sqlQuery += ", null";
                 }
-                if (this.applicantFax.Text.Trim() != "")
+                if (this.purposeAreaBox.Text.Trim() != "")
                 {
                     double dDienTichTho = 0;
-                    bool isDichTho = double.TryParse(this.applicantFax.Text.Trim(), out dDienTichTho);
+                    bool isDichTho = double.TryParse(this.purposeAreaBox.Text.Trim(), out dDienTichTho);
                     // If TryParse fails, dDienTichTho stays 0 and "0.0" is written. Parsing uses
                     // the current culture, but output uses the invariant culture so the decimal
                     // separator is always '.'. The value is unquoted, so it goes in as a number.
@@ -269,10 +269,10 @@ namespace LIS
                 {
                     sqlQuery += ",  0 ";
                 }
-                if (this.areaTextBox4.Text.Trim() != "")
+                if (this.purposeAreaBox3.Text.Trim() != "")
                 {
                     double dDienTichTho = 0;
-                    bool isDichTho = double.TryParse(this.areaTextBox4.Text.Trim(), out dDienTichTho);
+                    bool isDichTho = double.TryParse(this.purposeAreaBox3.Text.Trim(), out dDienTichTho);
                     sqlQuery = sqlQuery + ",  " + string.Format(CultureInfo.InvariantCulture, "{0:0.0}", dDienTichTho) + " ";
                 }
                 else

@@ -16,9 +16,9 @@ namespace LIS
             double dAreaTichRanh = 0;
             double dAreaPhapLy = 0;
             bool oke = double.TryParse(areaBox.Text.Trim(), out dAreaUpdate);
-            bool oke2 = double.TryParse(applicantFax.Text.Trim(), out dAreaGhiTau);
-            double.TryParse(applicantAddress.Text.Trim(), out dAreaBBanDo);
-            bool oke3 = double.TryParse(areaTextBox4.Text.Trim(), out dAreaTichRanh);
+            bool oke2 = double.TryParse(purposeAreaBox.Text.Trim(), out dAreaGhiTau);
+            double.TryParse(purposeAreaBox2.Text.Trim(), out dAreaBBanDo);
+            bool oke3 = double.TryParse(purposeAreaBox3.Text.Trim(), out dAreaTichRanh);
             bool oke4 = double.TryParse(txtAreaPhapLy.Text.Trim(), out dAreaPhapLy);
             dAreaUpdate = Math.Round(dAreaUpdate, 1);
             dAreaGhiTau = Math.Round(dAreaGhiTau, 1);
@@ -38,7 +38,7 @@ namespace LIS
                 sqlQuery += ",  Dia_Danh = null ";
             }
 
-            if (applicantName.Text.Trim() != "")
+            if (purposeCodeBox.Text.Trim() != "")
             {
                 sqlQuery += ", Ma_MDSD = '" + BuildLandUseCode() + "'";
                 sqlQuery += ", Ma_LD = '" + BuildLandTypeCodes() + "'";
@@ -48,7 +48,7 @@ namespace LIS
                 sqlQuery += ", Ma_MDSD = 'BCS', Ma_LD = '55'  ";
             }
 
-            if (applicantRegNo.Text.Trim() != "")
+            if (certificatePurposeBox.Text.Trim() != "")
             {
                 sqlQuery += ", MDSDKiemKe = '" + BuildGcnLandUseCode() + "'"; 
             }
@@ -57,7 +57,7 @@ namespace LIS
                 sqlQuery += ", MDSDKiemKe = null ";
             }
 
-            if (applicantIssuer.Text.Trim() != "")
+            if (plannedPurposeBox.Text.Trim() != "")
             {
                 sqlQuery += ", MDSDQuyHoach = '" + BuildPurposeCombination() + "'";
             }
@@ -68,9 +68,9 @@ namespace LIS
 
             if (grpAreaDetails.Visible == false)
             {
-                if (applicantEmail.Text.Trim() != "")
+                if (detailedPurposeBox.Text.Trim() != "")
                 {
-                    sqlQuery += ", MDSDChiTiet = '" + applicantEmail.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery += ", MDSDChiTiet = '" + detailedPurposeBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -80,9 +80,9 @@ namespace LIS
                 sqlQuery += ",  MDSDDatO = null ";
                 sqlQuery += ",  MDSDChiTiet2 = null ";
 
-                if (applicantBank.Text.Trim() != "")
+                if (usageTermBox1.Text.Trim() != "")
                 {
-                    sqlQuery += ", HanSuDung = '" + applicantBank.Text.Replace("'", "''") + "'";
+                    sqlQuery += ", HanSuDung = '" + usageTermBox1.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -98,9 +98,9 @@ namespace LIS
                     sqlQuery += ", NguonGoc = null";
                 }
 
-                if (defaultCodeInput.Text != "")
+                if (originSourceBox.Text != "")
                 {
-                    sqlQuery += ",  NguonGocTat = '" + defaultCodeInput.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery += ",  NguonGocTat = '" + originSourceBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -116,18 +116,18 @@ namespace LIS
             }
             else
             {
-                if (applicantEmail.Text.Trim() != "")
+                if (detailedPurposeBox.Text.Trim() != "")
                 {
-                    sqlQuery += ", MDSDDatO = '" + applicantEmail.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery += ", MDSDDatO = '" + detailedPurposeBox.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     sqlQuery += ", MDSDDatO = null ";
                 }
 
-                if (applicantId.Text.Trim() != "")
+                if (detailedPurposeBox2.Text.Trim() != "")
                 {
-                    sqlQuery += ", MDSDChiTiet = '" + applicantId.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery += ", MDSDChiTiet = '" + detailedPurposeBox2.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -152,9 +152,9 @@ namespace LIS
                     sqlQuery += ", NguonGoc = null";
                 }
 
-                if (defaultCodeInput.Text != "")
+                if (originSourceBox.Text != "")
                 {
-                    sqlQuery += ",  NguonGocDatO = '" + defaultCodeInput.Text.Replace("'", "''") + "'";
+                    sqlQuery += ",  NguonGocDatO = '" + originSourceBox.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -170,27 +170,27 @@ namespace LIS
                     sqlQuery += ",  NguonGocTat = null ";
                 }
 
-                if (districtSelector.Text != "")
+                if (originSourceCombo3.Text != "")
                 {
-                    sqlQuery += ",  NguonGocTat2 = '" + districtSelector.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery += ",  NguonGocTat2 = '" + originSourceCombo3.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     sqlQuery += ",  NguonGocTat2 = null ";
                 }
 
-                if (applicantBank.Text != "")
+                if (usageTermBox1.Text != "")
                 {
-                    sqlQuery += ",  HanSuDungDatO = '" + applicantBank.Text.Trim().Replace("'", "''") + "'";
+                    sqlQuery += ",  HanSuDungDatO = '" + usageTermBox1.Text.Trim().Replace("'", "''") + "'";
                 }
                 else
                 {
                     sqlQuery += ",  HanSuDungDatO = null ";
                 }
 
-                if (applicantPhone.Text.Trim() != "")
+                if (usageTermBox2.Text.Trim() != "")
                 {
-                    sqlQuery += ", HanSuDung = '" + applicantPhone.Text.Replace("'", "''") + "'";
+                    sqlQuery += ", HanSuDung = '" + usageTermBox2.Text.Replace("'", "''") + "'";
                 }
                 else
                 {
@@ -206,7 +206,7 @@ namespace LIS
                     sqlQuery += ", HanSuDung2 = null";
                 }
 
-                if (applicantFax.Text.Trim() != "")
+                if (purposeAreaBox.Text.Trim() != "")
                 {
                     sqlQuery += ", DienTichTho = " + dAreaGhiTau.ToString(CultureInfo.InvariantCulture) + " ";
                 }
@@ -215,7 +215,7 @@ namespace LIS
                     sqlQuery += ", DienTichTho = null";
                 }
 
-                if (areaTextBox4.Text.Trim() != "")
+                if (purposeAreaBox3.Text.Trim() != "")
                 {
                     sqlQuery += ", DienTich2 = " + dAreaTichRanh.ToString(CultureInfo.InvariantCulture) + " ";
                 }

@@ -26,10 +26,10 @@ namespace LIS
             double diengtt = 0;
 
             bool dt = double.TryParse(areaBox.Text.Trim(), out diengt);
-            bool dktn = double.TryParse(applicantFax.Text.Trim(), out dienktnguon);
+            bool dktn = double.TryParse(purposeAreaBox.Text.Trim(), out dienktnguon);
 
-            bool dttp = double.TryParse(applicantAddress.Text.Trim(), out diengtphu);
-            bool dtdltt = double.TryParse(areaTextBox4.Text.Trim(), out diengtt);
+            bool dttp = double.TryParse(purposeAreaBox2.Text.Trim(), out diengtphu);
+            bool dtdltt = double.TryParse(purposeAreaBox3.Text.Trim(), out diengtt);
 
             // Only areaBox decides the result. Text that doesn't parse leaves diengt at 0, which
             // fails this test. Writing the test as !(x > 0) also rejects NaN, which a plain x <= 0
@@ -62,10 +62,10 @@ namespace LIS
             double diengtt = 0;
 
             bool dt = double.TryParse(areaBox.Text.Trim(), out diengt);
-            bool dktn = double.TryParse(applicantFax.Text.Trim(), out dienktnguon);
+            bool dktn = double.TryParse(purposeAreaBox.Text.Trim(), out dienktnguon);
 
-            double.TryParse(applicantAddress.Text.Trim(), out diengtphu);
-            bool dttp = double.TryParse(areaTextBox4.Text.Trim(), out diengtt);
+            double.TryParse(purposeAreaBox2.Text.Trim(), out diengtphu);
+            bool dttp = double.TryParse(purposeAreaBox3.Text.Trim(), out diengtt);
 
             if (!(diengt > 0))
             {
@@ -86,13 +86,13 @@ namespace LIS
             double dientich = 0;
 
             // The area source depends on whether the details group is visible: areaBox when it is
-            // hidden, applicantFax when it is shown. If TryParse fails, dientich is left at 0 and
+            // hidden, purposeAreaBox when it is shown. If TryParse fails, dientich is left at 0 and
             // DienTich is written as 0.
             if (!grpAreaDetails.Visible)
                 double.TryParse(areaBox.Text.Trim(), out  dientich);
 
             else
-                double.TryParse(applicantFax.Text.Trim(), out  dientich);
+                double.TryParse(purposeAreaBox.Text.Trim(), out  dientich);
 
 
             sqlQuery = "Update MucDichSuDung Set ";
@@ -101,11 +101,11 @@ namespace LIS
             sqlQuery += ", SoThuTuThua = " + ToIntegerLiteral(parcelNumberBox.Text);
             // The check compares with "" and does not trim, so text made only of spaces counts as
             // a chosen purpose.
-            if (applicantName.Text != "")
+            if (purposeCodeBox.Text != "")
             {
-                sqlQuery += ",  MucDichSuDung = '" + applicantName.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDung = '" + purposeCodeBox.Text.Replace("'", "''") + "'";
 
-                sqlQuery += ", MaLoaiDat = '" + GetLandTypeCode(applicantName.Text) + "'";
+                sqlQuery += ", MaLoaiDat = '" + GetLandTypeCode(purposeCodeBox.Text) + "'";
 
             }
             else
@@ -113,49 +113,49 @@ namespace LIS
 
             // A certificate purpose entered by hand takes priority over one derived from the
             // purpose. If neither exists, 'BCS' is used, matching the fallback above.
-            if (applicantRegNo.Text != "")
-                sqlQuery += ",  MucDichSuDungGCN = '" + applicantRegNo.Text.Replace("'", "''") + "'";
+            if (certificatePurposeBox.Text != "")
+                sqlQuery += ",  MucDichSuDungGCN = '" + certificatePurposeBox.Text.Replace("'", "''") + "'";
             else
             {
-                if (applicantName.Text != "")
-                    sqlQuery += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(applicantName.Text.Replace("'", "''")) + "'";
+                if (purposeCodeBox.Text != "")
+                    sqlQuery += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purposeCodeBox.Text.Replace("'", "''")) + "'";
                 else
                     sqlQuery += ",  MucDichSuDungGCN = 'BCS' ";
 
             }
-            if (applicantIssuer.Text != "")
+            if (plannedPurposeBox.Text != "")
             {
-                sqlQuery += ",  MucDichSuDungQuyHoach = '" + applicantIssuer.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDungQuyHoach = '" + plannedPurposeBox.Text.Replace("'", "''") + "'";
 
             }
             else
             {
                 sqlQuery += ",  MucDichSuDungQuyHoach = null ";
             }
-            if (applicantEmail.Text != "")
+            if (detailedPurposeBox.Text != "")
             {
-                sqlQuery += ",  MucDichSuDungChiTiet = '" + applicantEmail.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDungChiTiet = '" + detailedPurposeBox.Text.Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",  MucDichSuDungChiTiet = null ";
             }
-            if (applicantBank.Text != "")
+            if (usageTermBox1.Text != "")
             {
-                sqlQuery += ",  HanSuDung = '" + applicantBank.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  HanSuDung = '" + usageTermBox1.Text.Replace("'", "''") + "'";
             }
             else
             {
                 // When no term is entered, only ONT and ODT get the fixed term literal. Every
                 // other purpose gets null. The comparison is exact and case-sensitive.
-                if (applicantName.Text != "ONT" && applicantName.Text != "ODT")
+                if (purposeCodeBox.Text != "ONT" && purposeCodeBox.Text != "ODT")
                     sqlQuery += ",  HanSuDung = null ";
                 else
                     sqlQuery += ", HanSuDung = 'L©u dµi' ";
             }
-            if (defaultCodeInput.Text != "")
+            if (originSourceBox.Text != "")
             {
-                sqlQuery += ",  NguonGoc = '" + defaultCodeInput.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  NguonGoc = '" + originSourceBox.Text.Replace("'", "''") + "'";
             }
             else
             {
@@ -166,9 +166,9 @@ namespace LIS
             sqlQuery += ",  SuDungChung =  " + sharedUseCheckBox.Checked.ToString();
             sqlQuery += ",  MucDichChinh =  " + mainPurposeCheckBox.Checked.ToString();
 
-            // Only the row whose key matches contactInput is updated. Non-integer key text throws
+            // Only the row whose key matches msCodeBox1 is updated. Non-integer key text throws
             // before the statement is returned.
-            sqlQuery += " Where MSMucDichSuDung = " + ToIntegerLiteral(contactInput.Text);
+            sqlQuery += " Where MSMucDichSuDung = " + ToIntegerLiteral(msCodeBox1.Text);
             return sqlQuery;
     
         }
@@ -190,53 +190,53 @@ namespace LIS
         {
             // Unlike the first builder, the area is written as a quoted string taken from the raw
             // text, with single quotes doubled.
-            sqlQuery = "Update MucDichSuDung Set DienTich = '" + applicantAddress.Text.Trim().Replace("'", "''") + "'";
+            sqlQuery = "Update MucDichSuDung Set DienTich = '" + purposeAreaBox2.Text.Trim().Replace("'", "''") + "'";
 
             sqlQuery += ", SoThuTuThua = " + ToIntegerLiteral(parcelNumberBox.Text);
-            if (classCombo.Text != "")
+            if (purposeCombo2.Text != "")
             {
-                sqlQuery += ",  MucDichSuDung = '" + classCombo.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDung = '" + purposeCombo2.Text.Replace("'", "''") + "'";
 
-                sqlQuery += ", MaLoaiDat = '" + GetLandTypeCode(classCombo.Text) + "'";
+                sqlQuery += ", MaLoaiDat = '" + GetLandTypeCode(purposeCombo2.Text) + "'";
 
             }
             else
                 sqlQuery += ",  MucDichSuDung = 'BCS', MaLoaiDat = '55' ";
 
-            if (applicantBirthYear.Text != "")
-                sqlQuery += ",  MucDichSuDungGCN = '" + applicantBirthYear.Text.Replace("'", "''") + "'";
+            if (certificatePurposeBox2.Text != "")
+                sqlQuery += ",  MucDichSuDungGCN = '" + certificatePurposeBox2.Text.Replace("'", "''") + "'";
             else
             {
-                if (classCombo.Text != "")
-                    sqlQuery += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(classCombo.Text.Replace("'", "''")) + "'";
+                if (purposeCombo2.Text != "")
+                    sqlQuery += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purposeCombo2.Text.Replace("'", "''")) + "'";
                 else
                     sqlQuery += ",  MucDichSuDungGCN = 'BCS' ";
 
             }
-            if (applicantTaxCode.Text != "")
+            if (plannedPurposeBox2.Text != "")
             {
-                sqlQuery += ",  MucDichSuDungQuyHoach = '" + applicantTaxCode.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDungQuyHoach = '" + plannedPurposeBox2.Text.Replace("'", "''") + "'";
 
             }
             else
             {
                 sqlQuery += ",  MucDichSuDungQuyHoach = null ";
             }
-            if (applicantId.Text != "")
+            if (detailedPurposeBox2.Text != "")
             {
-                sqlQuery += ",  MucDichSuDungChiTiet = '" + applicantId.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDungChiTiet = '" + detailedPurposeBox2.Text.Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",  MucDichSuDungChiTiet = null ";
             }
-            if (applicantPhone.Text != "")
+            if (usageTermBox2.Text != "")
             {
-                sqlQuery += ",  HanSuDung = '" + applicantPhone.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  HanSuDung = '" + usageTermBox2.Text.Replace("'", "''") + "'";
             }
             else
             {
-                if (classCombo.Text != "ONT" && classCombo.Text != "ODT")
+                if (purposeCombo2.Text != "ONT" && purposeCombo2.Text != "ODT")
                     sqlQuery += ",  HanSuDung = null ";
                 else
                     sqlQuery += ", HanSuDung = 'L©u dµi' ";
@@ -249,7 +249,7 @@ namespace LIS
             {
                 sqlQuery += ",  NguonGoc = null ";
             }
-            sqlQuery += ",  SuDungChung =  " + noteCheck.Checked.ToString();
+            sqlQuery += ",  SuDungChung =  " + sharedUseCheckBox2.Checked.ToString();
             sqlQuery += ",  MucDichChinh =  " + mainPurposeCheckBox2.Checked.ToString();
 
             sqlQuery += " Where MSMucDichSuDung = " + ToIntegerLiteral(msCodeBox2.Text);
@@ -259,18 +259,18 @@ namespace LIS
 
         /// <summary>
         /// Builds the UPDATE for the third purpose row with the same rules as the second. The area
-        /// comes from areaTextBox4 and the key from msCodeBox3.
+        /// comes from purposeAreaBox3 and the key from msCodeBox3.
         /// </summary>
         private string BuildThirdPurposeUpdateSql()
         {
-            sqlQuery = "Update MucDichSuDung Set DienTich = '" + areaTextBox4.Text.Trim().Replace("'", "''") + "'";
+            sqlQuery = "Update MucDichSuDung Set DienTich = '" + purposeAreaBox3.Text.Trim().Replace("'", "''") + "'";
 
             sqlQuery += ", SoThuTuThua = " + ToIntegerLiteral(parcelNumberBox.Text);
-            if (courseCombo.Text != "")
+            if (purposeCombo3.Text != "")
             {
-                sqlQuery += ",  MucDichSuDung = '" + courseCombo.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDung = '" + purposeCombo3.Text.Replace("'", "''") + "'";
 
-                sqlQuery += ", MaLoaiDat = '" + GetLandTypeCode(courseCombo.Text) + "'";
+                sqlQuery += ", MaLoaiDat = '" + GetLandTypeCode(purposeCombo3.Text) + "'";
 
             }
             else
@@ -280,15 +280,15 @@ namespace LIS
                 sqlQuery += ",  MucDichSuDungGCN = '" + certificatePurposeBox3.Text.Replace("'", "''") + "'";
             else
             {
-                if (courseCombo.Text != "")
-                    sqlQuery += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(courseCombo.Text.Replace("'", "''")) + "'";
+                if (purposeCombo3.Text != "")
+                    sqlQuery += ",  MucDichSuDungGCN = '" + GetLandTypeGcnCode(purposeCombo3.Text.Replace("'", "''")) + "'";
                 else
                     sqlQuery += ",  MucDichSuDungGCN = 'BCS' ";
 
             }
-            if (parcelInput.Text != "")
+            if (plannedPurposeBox3.Text != "")
             {
-                sqlQuery += ",  MucDichSuDungQuyHoach = '" + parcelInput.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  MucDichSuDungQuyHoach = '" + plannedPurposeBox3.Text.Replace("'", "''") + "'";
 
             }
             else
@@ -309,20 +309,20 @@ namespace LIS
             }
             else
             {
-                if (courseCombo.Text != "ONT" && courseCombo.Text != "ODT")
+                if (purposeCombo3.Text != "ONT" && purposeCombo3.Text != "ODT")
                     sqlQuery += ",  HanSuDung = null ";
                 else
                     sqlQuery += ", HanSuDung = 'L©u dµi' ";
             }
-            if (districtSelector.Text != "")
+            if (originSourceCombo3.Text != "")
             {
-                sqlQuery += ",  NguonGoc = '" + districtSelector.Text.Replace("'", "''") + "'";
+                sqlQuery += ",  NguonGoc = '" + originSourceCombo3.Text.Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",  NguonGoc = null ";
             }
-            sqlQuery += ",  SuDungChung =  " + isJointCheck.Checked.ToString();
+            sqlQuery += ",  SuDungChung =  " + sharedUseCheckBox3.Checked.ToString();
             sqlQuery += ",  MucDichChinh =  " + mainPurposeCheckBox3.Checked.ToString();
 
             sqlQuery += " Where MSMucDichSuDung = " + ToIntegerLiteral(msCodeBox3.Text);

@@ -464,13 +464,13 @@ namespace LIS {
             // encoding the form's inputs use.
             cboLyDo.Text = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
             sourceComboBox.Text = "C«ng nhËn QSD§ nh\u00AD giao ®Êt cã thu tiÒn sö dông ®Êt";
-            defaultCodeInput.Text = "CNQ-KTT";
+            originSourceBox.Text = "CNQ-KTT";
             txtVaoSo.Text = null;
             txtSoGCN.Text = null;
             txtNha.Text = null;
             txtNhaKhac.Text = null;
             txtMucDichSDD.Text = null;
-            applicantBank.Text = null;
+            usageTermBox1.Text = null;
             txtDTChung.Text = null;
             txtDTRieng.Text = null;
             txtCTDTCu.Text = null;

@@ -233,8 +233,8 @@ namespace LIS
             double tgdx = 0;
             double tgdos = 0;
             double tgdrs = 0;
-            double.TryParse(applicantAddress.Text.Trim(), out tgdos);
-            double.TryParse(areaTextBox4.Text.Trim(), out tgdrs);
+            double.TryParse(purposeAreaBox2.Text.Trim(), out tgdos);
+            double.TryParse(purposeAreaBox3.Text.Trim(), out tgdrs);
 
             if (!grpAreaDetails.Visible)
             {
@@ -242,10 +242,10 @@ namespace LIS
             }
             else
             {
-                bool isdouble = double.TryParse(applicantFax.Text.Trim(), out tgdx);
+                bool isdouble = double.TryParse(purposeAreaBox.Text.Trim(), out tgdx);
             }
 
-            if (contactInput.Text != "")
+            if (msCodeBox1.Text != "")
             {
                 if (tgdx > 0)
                 {
@@ -253,14 +253,14 @@ namespace LIS
                 }
                 else
                 {
-                    DeleteLandUse(contactInput.Text);
+                    DeleteLandUse(msCodeBox1.Text);
                 }
             }
             else
             {
                 if (tgdx > 0)
                 {
-                    InsertLandUse(mapSheetNumber, parcelCode, applicantFax.Text, applicantName.Text, applicantRegNo.Text, applicantIssuer.Text, applicantEmail.Text, applicantBank.Text, defaultCodeInput.Text, sharedUseCheckBox.Checked, mainPurposeCheckBox.Checked);
+                    InsertLandUse(mapSheetNumber, parcelCode, purposeAreaBox.Text, purposeCodeBox.Text, certificatePurposeBox.Text, plannedPurposeBox.Text, detailedPurposeBox.Text, usageTermBox1.Text, originSourceBox.Text, sharedUseCheckBox.Checked, mainPurposeCheckBox.Checked);
                 }
             }
 
@@ -280,7 +280,7 @@ namespace LIS
             {
                 if (tgdos > 0)
                 {
-                    InsertLandUse(mapSheetNumber, parcelCode, applicantAddress.Text, classCombo.Text, applicantBirthYear.Text, applicantTaxCode.Text, applicantId.Text, applicantPhone.Text, originSourceCombo2.Text, noteCheck.Checked, mainPurposeCheckBox2.Checked);
+                    InsertLandUse(mapSheetNumber, parcelCode, purposeAreaBox2.Text, purposeCombo2.Text, certificatePurposeBox2.Text, plannedPurposeBox2.Text, detailedPurposeBox2.Text, usageTermBox2.Text, originSourceCombo2.Text, sharedUseCheckBox2.Checked, mainPurposeCheckBox2.Checked);
                 }
             }
 
@@ -299,7 +299,7 @@ namespace LIS
             {
                 if (tgdrs > 0)
                 {
-                    InsertLandUse(mapSheetNumber, parcelCode, areaTextBox4.Text, courseCombo.Text, certificatePurposeBox3.Text, parcelInput.Text, detailedPurposeBox3.Text, thirdUsageTermTextBox.Text, districtSelector.Text, isJointCheck.Checked, mainPurposeCheckBox3.Checked);
+                    InsertLandUse(mapSheetNumber, parcelCode, purposeAreaBox3.Text, purposeCombo3.Text, certificatePurposeBox3.Text, plannedPurposeBox3.Text, detailedPurposeBox3.Text, thirdUsageTermTextBox.Text, originSourceCombo3.Text, sharedUseCheckBox3.Checked, mainPurposeCheckBox3.Checked);
                 }
             }
 

@@ -354,12 +354,12 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                // With the detail group hidden, the total area is copied into applicantFax so that
-                // field still carries a value. When the group is shown, applicantFax is left for
+                // With the detail group hidden, the total area is copied into purposeAreaBox so that
+                // field still carries a value. When the group is shown, purposeAreaBox is left for
                 // the user to fill.
                 if (!grpAreaDetails.Visible)
                 {
-                    applicantFax.Text = areaBox.Text;
+                    purposeAreaBox.Text = areaBox.Text;
                 }
                 bool focused = privateAreaBox.Focus();
             }
@@ -395,50 +395,50 @@ namespace LIS
         }
 
         /// <summary>
-        /// Both blocks test the same key, so Enter gives applicantRegNo focus twice. Only the
-        /// second block fills values. An empty applicantName leaves purposeNameComboBox and
-        /// applicantRegNo untouched.
+        /// Both blocks test the same key, so Enter gives certificatePurposeBox focus twice. Only the
+        /// second block fills values. An empty purposeCodeBox leaves purposeNameComboBox and
+        /// certificatePurposeBox untouched.
         /// </summary>
         private void FocusAndSetTextFromCodeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = applicantRegNo.Focus();
+                bool focused = certificatePurposeBox.Focus();
             }
             if (e.KeyCode == Keys.Return)
             {
-                bool refocused = applicantRegNo.Focus();
-                if (applicantName.Text != string.Empty)
+                bool refocused = certificatePurposeBox.Focus();
+                if (purposeCodeBox.Text != string.Empty)
                 {
-                    purposeNameComboBox.SelectedValue = applicantName.Text;
-                    // applicantRegNo is overwritten with the code derived from applicantName on
+                    purposeNameComboBox.SelectedValue = purposeCodeBox.Text;
+                    // certificatePurposeBox is overwritten with the code derived from purposeCodeBox on
                     // every Enter. Text typed there earlier is lost.
-                    applicantRegNo.Text = GetLandTypeGcnCode(applicantName.Text);
+                    certificatePurposeBox.Text = GetLandTypeGcnCode(purposeCodeBox.Text);
                 }
             }
         }
 
-        private void FocusApplicantRegNoOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCertificatePurposeBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                applicantRegNo.Focus();
+                certificatePurposeBox.Focus();
             }
         }
 
-        private void FocusApplicantIssuerOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusPlannedPurposeBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = applicantIssuer.Focus();
+                bool focused = plannedPurposeBox.Focus();
             }
         }
 
-        private void FocusApplicantEmailOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusDetailedPurposeBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = applicantEmail.Focus();
+                bool focused = detailedPurposeBox.Focus();
             }
         }
 
@@ -450,13 +450,13 @@ namespace LIS
             }
         }
 
-        private void FocusApplicantBankAndRecalculateAreaOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusUsageTermBox1AndRecalculateAreaOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                applicantBank.Focus();
+                usageTermBox1.Focus();
                 // The recalculation runs on every Enter, even if the area text is unchanged. Focus
-                // has already moved to applicantBank when it runs.
+                // has already moved to usageTermBox1 when it runs.
                 RecalculateAreaFromTotal();
             }
         }
@@ -466,11 +466,11 @@ namespace LIS
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusDefaultCodeInputOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusOriginSourceBoxOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = defaultCodeInput.Focus();
+                bool focused = originSourceBox.Focus();
             }
         }
 
@@ -480,19 +480,19 @@ namespace LIS
             {
                 // The typed code is applied before the report text is rebuilt, so
                 // BuildAreaReportText runs with the new source selection.
-                sourceComboBox.SelectedValue = defaultCodeInput.Text;
+                sourceComboBox.SelectedValue = originSourceBox.Text;
                 // The report text is regenerated only while chkTypeSelected is checked. Otherwise
                 // areaReportTextBox keeps its current text.
                 if (chkTypeSelected.Checked)
                 {
                     areaReportTextBox.Text = BuildAreaReportText();
                 }
-                // When grpAreaDetails is hidden, its class combo is skipped and focus goes
+                // When grpAreaDetails is hidden, its second purpose combo is skipped and focus goes
                 // straight to the report box. This must match FocusVisibleOrNextOnEnter so both
                 // paths lead to the same next field.
                 if (grpAreaDetails.Visible)
                 {
-                    bool focused = classCombo.Focus();
+                    bool focused = purposeCombo2.Focus();
                 }
                 else
                 {
@@ -507,7 +507,7 @@ namespace LIS
             {
                 if (grpAreaDetails.Visible)
                 {
-                    classCombo.Focus();
+                    purposeCombo2.Focus();
                 }
                 else
                 {
@@ -520,22 +520,22 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = applicantAddress.Focus();
-                // The derived code is filled only when classCombo shows text. An empty class
-                // leaves applicantBirthYear as it was.
-                if (classCombo.Text != string.Empty)
+                bool focused = purposeAreaBox2.Focus();
+                // The derived code is filled only when purposeCombo2 shows text. An empty class
+                // leaves certificatePurposeBox2 as it was.
+                if (purposeCombo2.Text != string.Empty)
                 {
-                    applicantBirthYear.Text = GetLandTypeGcnCode(classCombo.Text);
+                    certificatePurposeBox2.Text = GetLandTypeGcnCode(purposeCombo2.Text);
                 }
             }
         }
 
-        private void FocusApplicantPhoneAndRecalculateDeductionOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusUsageTermBox2AndRecalculateDeductionOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                applicantPhone.Focus();
-                // Enter recalculates the deduction after moving focus to applicantPhone.
+                usageTermBox2.Focus();
+                // Enter recalculates the deduction after moving focus to usageTermBox2.
                 RecalculateDeduction();
             }
         }
@@ -558,27 +558,27 @@ namespace LIS
             }
         }
 
-        private void FocusApplicantBirthYearOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusCertificatePurposeBox2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                applicantBirthYear.Focus();
+                certificatePurposeBox2.Focus();
             }
         }
 
-        private void FocusApplicantTaxCodeOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusPlannedPurposeBox2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = applicantTaxCode.Focus();
+                bool focused = plannedPurposeBox2.Focus();
             }
         }
 
-        private void FocusApplicantIdOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusDetailedPurposeBox2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = applicantId.Focus();
+                bool focused = detailedPurposeBox2.Focus();
             }
         }
 
@@ -596,12 +596,12 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = areaTextBox4.Focus();
-                // An empty courseCombo leaves certificatePurposeBox3 unchanged. Otherwise it is
+                bool focused = purposeAreaBox3.Focus();
+                // An empty purposeCombo3 leaves certificatePurposeBox3 unchanged. Otherwise it is
                 // overwritten with the derived code.
-                if (courseCombo.Text != string.Empty)
+                if (purposeCombo3.Text != string.Empty)
                 {
-                    certificatePurposeBox3.Text = GetLandTypeGcnCode(courseCombo.Text);
+                    certificatePurposeBox3.Text = GetLandTypeGcnCode(purposeCombo3.Text);
                 }
             }
         }
@@ -617,11 +617,11 @@ namespace LIS
             }
         }
 
-        private void FocusDistrictSelectorOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusOriginSourceCombo3OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = districtSelector.Focus();
+                bool focused = originSourceCombo3.Focus();
             }
         }
 

@@ -616,16 +616,16 @@ namespace LIS
 		private CheckBox checkBox7;
 		private Label label191;
 		private GroupBox groupBox13;
-		private TextBox defaultCodeInput;
+		private TextBox originSourceBox;
 		private CheckBox sharedUseCheckBox;
 		private Label label192;
-		private TextBox applicantName;
-		private TextBox applicantEmail;
-		private TextBox applicantFax;
-		private TextBox applicantRegNo;
-		private TextBox applicantBank;
+		private TextBox purposeCodeBox;
+		private TextBox detailedPurposeBox;
+		private TextBox purposeAreaBox;
+		private TextBox certificatePurposeBox;
+		private TextBox usageTermBox1;
 		private Label label193;
-		private TextBox applicantIssuer;
+		private TextBox plannedPurposeBox;
 		private Label label194;
 		private Label multiRecordLabel;
 		private Label label195;
@@ -642,36 +642,36 @@ namespace LIS
 		private TextBox textBox76;
 		private Label label202;
 		private GroupBox grpAreaDetails;
-		private CheckBox noteCheck;
+		private CheckBox sharedUseCheckBox2;
 		/// <summary>
 		/// MultiColumnComboBox comes from LIS.Components. It is not the standard ComboBox, so its
 		/// binding members may differ.
 		/// </summary>
 		private MultiColumnComboBox originSourceCombo2;
 		private Label label203;
-		private TextBox applicantAddress;
-		private TextBox applicantPhone;
+		private TextBox purposeAreaBox2;
+		private TextBox usageTermBox2;
 		private Label label204;
 		private Label label205;
 		private Label label206;
-		private TextBox applicantId;
-		private TextBox applicantBirthYear;
-		private TextBox applicantTaxCode;
+		private TextBox detailedPurposeBox2;
+		private TextBox certificatePurposeBox2;
+		private TextBox plannedPurposeBox2;
 		private Label label207;
 		private Label label208;
 		private Label label209;
 		private Label label210;
-		private MultiColumnComboBox districtSelector;
+		private MultiColumnComboBox originSourceCombo3;
 		private Label districtLabel;
-		private TextBox areaTextBox4;
+		private TextBox purposeAreaBox3;
 		private TextBox thirdUsageTermTextBox;
 		private Label wardLabel;
 		private Label villageLabel;
-		private CheckBox isJointCheck;
+		private CheckBox sharedUseCheckBox3;
 		private Label landNoLabel;
 		private TextBox detailedPurposeBox3;
 		private TextBox certificatePurposeBox3;
-		private TextBox parcelInput;
+		private TextBox plannedPurposeBox3;
 		private Label applicantIdLabel;
 		private Label applicantNameLabel;
 		private Label areaLabel;
@@ -682,13 +682,13 @@ namespace LIS
 		private TextBox textBox79;
 		private Label label212;
 		private TextBox textBox80;
-		private MultiColumnComboBox courseCombo;
-		private MultiColumnComboBox classCombo;
+		private MultiColumnComboBox purposeCombo3;
+		private MultiColumnComboBox purposeCombo2;
 		private ComboBox sourceComboBox;
 		private ComboBox purposeNameComboBox;
 		private TextBox msCodeBox3;
 		private TextBox msCodeBox2;
-		private TextBox contactInput;
+		private TextBox msCodeBox1;
 		/// <summary>
 		/// This is a second tab control, separate from mainTabControl. Tab indexes from one do not
 		/// apply to the other.
