@@ -26,7 +26,7 @@ namespace LIS
                 this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 this.dataProcessor.DoSQL(this.sqlQuery);
                 this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "+" + this.purposeCombo2.Text + "' ";
-                this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
+                this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.mapSheetNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                 this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 this.dataProcessor.DoSQL(this.sqlQuery);
             }
@@ -55,7 +55,7 @@ namespace LIS
                         num4 = num - num2;
                         this.purposeAreaBox3.Text = num4.ToString();
                         this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "+" + this.purposeCombo3.Text + "' ";
-                        this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
+                        this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.mapSheetNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                         this.sqlQuery = "update MucDichSuDung set DienTich = " + num4.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox3.Text;
@@ -67,7 +67,7 @@ namespace LIS
                         num2 = num;
                         this.purposeAreaBox2.Text = "0";
                         this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "' ";
-                        this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.docNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
+                        this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.mapSheetNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                         this.sqlQuery = "update MucDichSuDung set DienTich = " + num.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox1.Text;
@@ -102,14 +102,14 @@ namespace LIS
             {
                 double.TryParse(this.purposeAreaBox.Text.Trim(), out num3);
             }
-            this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, num3.ToString(), landUseCodeText, this.certificatePurposeBox.Text, this.plannedPurposeBox.Text, this.detailedPurposeBox.Text, this.usageTermBox1.Text, this.originSourceBox.Text, this.sharedUseCheckBox.Checked, this.mainPurposeCheckBox.Checked);
+            this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, num3.ToString(), landUseCodeText, this.certificatePurposeBox.Text, this.plannedPurposeBox.Text, this.detailedPurposeBox.Text, this.usageTermBox1.Text, this.originSourceBox.Text, this.sharedUseCheckBox.Checked, this.mainPurposeCheckBox.Checked);
             if (num > 0.0)
             {
-                this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox2.Text, this.purposeCombo2.Text, this.certificatePurposeBox2.Text, this.plannedPurposeBox2.Text, this.detailedPurposeBox2.Text, this.usageTermBox2.Text, this.originSourceCombo2.Text, this.sharedUseCheckBox2.Checked, this.mainPurposeCheckBox2.Checked);
+                this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox2.Text, this.purposeCombo2.Text, this.certificatePurposeBox2.Text, this.plannedPurposeBox2.Text, this.detailedPurposeBox2.Text, this.usageTermBox2.Text, this.originSourceCombo2.Text, this.sharedUseCheckBox2.Checked, this.mainPurposeCheckBox2.Checked);
             }
             if (num2 > 0.0)
             {
-                this.InsertLandUse(this.docNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox3.Text, this.purposeCombo3.Text, this.certificatePurposeBox3.Text, this.plannedPurposeBox3.Text, this.detailedPurposeBox3.Text, this.thirdUsageTermTextBox.Text, this.originSourceCombo3.Text, this.sharedUseCheckBox3.Checked, this.mainPurposeCheckBox3.Checked);
+                this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox3.Text, this.purposeCombo3.Text, this.certificatePurposeBox3.Text, this.plannedPurposeBox3.Text, this.detailedPurposeBox3.Text, this.thirdUsageTermTextBox.Text, this.originSourceCombo3.Text, this.sharedUseCheckBox3.Checked, this.mainPurposeCheckBox3.Checked);
             }
         }
 
@@ -136,7 +136,7 @@ namespace LIS
         private void ResetInputFocus(object sender, EventArgs e)
         {
             this.ClearForm();
-            this.docNumberBox.Focus();
+            this.mapSheetNumberBox.Focus();
             this.initialized = false;
         }
 

@@ -35,7 +35,7 @@ namespace LIS
                 // Writes the code back to the combo, keeping the text box and the selection in
                 // agreement.
                 cboLocation.SelectedValue = txtLocationCode.Text;
-                if (txtHouseNumber.Text != "")
+                if (txtSpouseName.Text != "")
                 {
                     if (cboLocation.Text != "x©m canh" && cboLocation.Text != "X©m canh" && cboLocation.Text != "X©m Canh")
                     {
@@ -43,17 +43,17 @@ namespace LIS
                         {
                             // With a second house number the address becomes "number,location,
                             // province"; otherwise it becomes "location, province".
-                            txtContactAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
+                            txtSpouseAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
                         }
                         else
-                            txtContactAddress.Text = cboLocation.Text + ", " + provinceName;
+                            txtSpouseAddress.Text = cboLocation.Text + ", " + provinceName;
                         txtNationality.Focus();
                     }
                     else
                     {
 
                         txtNationality.Focus();
-                        txtContactAddress.Text = "";
+                        txtSpouseAddress.Text = "";
 
                     }
                 }
@@ -69,7 +69,7 @@ namespace LIS
                         txtNationality.Focus();
                         
                     }
-                    txtContactAddress.Text = "";
+                    txtSpouseAddress.Text = "";
                 }
             }
             catch { }

@@ -13,7 +13,7 @@ namespace LIS
 	  private void ExportHandoverSheet()
         {
             string Ho_Ten_CSD = familyNameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
-            string strVoChong = txtHouseNumber.Text.Trim();
+            string strVoChong = txtSpouseName.Text.Trim();
             strVoChong = textFormatter.cvtConstValueToVNese(strVoChong);
             
             // The file name is copied from the name before line 38 converts it, so the converted
@@ -751,7 +751,7 @@ namespace LIS
                 str1.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>" + "Họ tên vợ (chồng):  " + "</Data></Cell>   ");
                 str1.WriteLine(" <Cell ss:StyleID='s39'/>");
                 str1.WriteLine(" <Cell ss:StyleID='s39'/>");
-                // This cell shows strVoChong, the text from txtHouseNumber after conversion.
+                // This cell shows strVoChong, the text from txtSpouseName after conversion.
                 str1.WriteLine(" <Cell ss:StyleID='s38'> <Data ss:Type='String'>" + strVoChong + "</Data></Cell>   ");
                 str1.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>" + "Sinh năm: .............</Data></Cell>   ");
                 str1.WriteLine(" <Cell ss:StyleID='s39'/>");

@@ -22,7 +22,7 @@ namespace LIS
             // The owner's full name is family name, one space, then given name, each trimmed
             // first. If the given name is empty, a trailing space is left.
             string ten = familyNameBox.Text.Trim() + " " + givenNameBox.Text.Trim();
-            string tenvo = txtHouseNumber.Text.Trim();
+            string tenvo = txtSpouseName.Text.Trim();
             
             
             tenvo = textFormatter.ConvertToUnicode(tenvo);
@@ -568,7 +568,7 @@ namespace LIS
                 iwr.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>- Vợ (chồng):  </Data></Cell>   ");
                 iwr.WriteLine(" <Cell ss:StyleID='s39'/>");
                 iwr.WriteLine(" <Cell ss:StyleID='s39'/>");
-                // tenvo comes from txtHouseNumber, converted at line 25, and it fills the spouse
+                // tenvo comes from txtSpouseName, converted at line 25, and it fills the spouse
                 // name cell.
                 iwr.WriteLine(" <Cell ss:MergeAcross='1' ss:StyleID='s38'> <Data ss:Type='String'>" + tenvo + "</Data></Cell>   ");
                 iwr.WriteLine(" <Cell ss:StyleID='s39'> <Data ss:Type='String'>Sinh ngày . . . . . tháng . . . . . năm: . . . . . </Data></Cell>   ");

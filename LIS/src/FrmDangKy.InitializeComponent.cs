@@ -411,7 +411,7 @@ namespace LIS
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.dateLabel = new System.Windows.Forms.Label();
-            this.activeCheckBox = new System.Windows.Forms.CheckBox();
+            this.chkCoOwnerIsFemale = new System.Windows.Forms.CheckBox();
             this.label5 = new System.Windows.Forms.Label();
             this.xpButton4 = new LIS.Components.MyXPButton();
             this.label6 = new System.Windows.Forms.Label();
@@ -420,7 +420,7 @@ namespace LIS
             this.label7 = new System.Windows.Forms.Label();
             this.chkIsEnterprise = new System.Windows.Forms.CheckBox();
             this.label8 = new System.Windows.Forms.Label();
-            this.txtContactAddress = new System.Windows.Forms.TextBox();
+            this.txtSpouseAddress = new System.Windows.Forms.TextBox();
             this.txtLocationCode = new System.Windows.Forms.TextBox();
             this.cboLocation = new System.Windows.Forms.ComboBox();
             this.txtNationality = new System.Windows.Forms.TextBox();
@@ -436,7 +436,7 @@ namespace LIS
             this.label13 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.textBox2 = new System.Windows.Forms.TextBox();
-            this.txtSpouseBirthYear2 = new System.Windows.Forms.TextBox();
+            this.txtSpouseBirthYear = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
             this.txtBirthYear = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
@@ -449,7 +449,7 @@ namespace LIS
             this.label18 = new System.Windows.Forms.Label();
             this.txtSpouseIdNumber = new System.Windows.Forms.TextBox();
             this.label19 = new System.Windows.Forms.Label();
-            this.txtHouseNumber = new System.Windows.Forms.TextBox();
+            this.txtSpouseName = new System.Windows.Forms.TextBox();
             this.label20 = new System.Windows.Forms.Label();
             this.txtIdIssuePlace = new System.Windows.Forms.TextBox();
             this.label21 = new System.Windows.Forms.Label();
@@ -470,7 +470,7 @@ namespace LIS
             this.districtCombo = new System.Windows.Forms.ComboBox();
             this.textBox3 = new System.Windows.Forms.TextBox();
             this.label27 = new System.Windows.Forms.Label();
-            this.docNumberBox = new System.Windows.Forms.TextBox();
+            this.mapSheetNumberBox = new System.Windows.Forms.TextBox();
             this.label28 = new System.Windows.Forms.Label();
             this.label29 = new System.Windows.Forms.Label();
             this.areaBox = new System.Windows.Forms.TextBox();
@@ -682,7 +682,7 @@ namespace LIS
             this.label125 = new System.Windows.Forms.Label();
             this.txtSpouseDeathYear = new System.Windows.Forms.TextBox();
             this.txtDeathYear = new System.Windows.Forms.TextBox();
-            this.txtPhone2 = new System.Windows.Forms.TextBox();
+            this.txtSpouseNationality = new System.Windows.Forms.TextBox();
             this.label126 = new System.Windows.Forms.Label();
             this.label127 = new System.Windows.Forms.Label();
             this.comboBox2 = new System.Windows.Forms.ComboBox();
@@ -815,7 +815,7 @@ namespace LIS
             this.label176 = new System.Windows.Forms.Label();
             this.txtEnterpriseName = new System.Windows.Forms.TextBox();
             this.txtSpouseIssuePlace = new System.Windows.Forms.TextBox();
-            this.txtSpouseBirthYear = new System.Windows.Forms.TextBox();
+            this.txtSpouseIssueDate = new System.Windows.Forms.TextBox();
             this.txtHouseholdNumber = new System.Windows.Forms.TextBox();
             this.panel4 = new System.Windows.Forms.Panel();
             this.chkConfirmed = new System.Windows.Forms.CheckBox();
@@ -1983,7 +1983,7 @@ namespace LIS
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage1.Controls.Add(this.toolbarPanel);
             this.tabPage1.Controls.Add(this.label50);
-            this.tabPage1.Controls.Add(this.docNumberBox);
+            this.tabPage1.Controls.Add(this.mapSheetNumberBox);
             this.tabPage1.Controls.Add(this.label51);
             this.tabPage1.Controls.Add(this.parcelNumberBox);
             this.tabPage1.Controls.Add(this.lblRecordTitle);
@@ -2879,19 +2879,19 @@ namespace LIS
             this.tabPage6.Controls.Add(this.label19);
             this.tabPage6.Controls.Add(this.txtHouseNumber2);
             this.tabPage6.Controls.Add(this.label20);
-            this.tabPage6.Controls.Add(this.txtHouseNumber);
+            this.tabPage6.Controls.Add(this.txtSpouseName);
             this.tabPage6.Controls.Add(this.label21);
-            this.tabPage6.Controls.Add(this.txtSpouseBirthYear2);
+            this.tabPage6.Controls.Add(this.txtSpouseBirthYear);
             this.tabPage6.Controls.Add(this.label22);
             this.tabPage6.Controls.Add(this.txtSpouseDeathYear);
             this.tabPage6.Controls.Add(this.label23);
             this.tabPage6.Controls.Add(this.txtSpouseIdNumber);
             this.tabPage6.Controls.Add(this.label24);
-            this.tabPage6.Controls.Add(this.txtSpouseBirthYear);
+            this.tabPage6.Controls.Add(this.txtSpouseIssueDate);
             this.tabPage6.Controls.Add(this.label25);
             this.tabPage6.Controls.Add(this.txtSpouseIssuePlace);
             this.tabPage6.Controls.Add(this.label26);
-            this.tabPage6.Controls.Add(this.txtPhone2);
+            this.tabPage6.Controls.Add(this.txtSpouseNationality);
             this.tabPage6.Controls.Add(this.label27);
             this.tabPage6.Controls.Add(this.txtOccupation);
             this.tabPage6.Controls.Add(this.label28);
@@ -2905,7 +2905,7 @@ namespace LIS
             this.tabPage6.Controls.Add(this.chkIsHouseholdHead);
             this.tabPage6.Controls.Add(this.maleCheckBox);
             this.tabPage6.Controls.Add(this.chkIsMarried);
-            this.tabPage6.Controls.Add(this.activeCheckBox);
+            this.tabPage6.Controls.Add(this.chkCoOwnerIsFemale);
             this.tabPage6.Controls.Add(this.chkIsEnterprise);
             this.tabPage6.Controls.Add(this.chkIsLandOwner);
             this.tabPage6.Controls.Add(this.label32);
@@ -2927,7 +2927,7 @@ namespace LIS
             this.tabPage7.Controls.Add(this.label35);
             this.tabPage7.Controls.Add(this.txtEnterpriseName);
             this.tabPage7.Controls.Add(this.label36);
-            this.tabPage7.Controls.Add(this.txtContactAddress);
+            this.tabPage7.Controls.Add(this.txtSpouseAddress);
             this.tabPage7.Controls.Add(this.label37);
             this.tabPage7.Controls.Add(this.cboEthnicity1);
             this.tabPage7.Controls.Add(this.label38);
@@ -3177,14 +3177,14 @@ namespace LIS
             this.label20.TabIndex = 100;
             this.label20.Text = "Họ tên VC";
             // 
-            // txtHouseNumber
+            // txtSpouseName
             // 
-            this.txtHouseNumber.Location = new System.Drawing.Point(346, 120);
-            this.txtHouseNumber.Name = "txtHouseNumber";
-            this.txtHouseNumber.Size = new System.Drawing.Size(130, 22);
-            this.txtHouseNumber.TabIndex = 101;
-            this.txtHouseNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseBirthYear);
+            this.txtSpouseName.Location = new System.Drawing.Point(346, 120);
+            this.txtSpouseName.Name = "txtSpouseName";
+            this.txtSpouseName.Size = new System.Drawing.Size(130, 22);
+            this.txtSpouseName.TabIndex = 101;
+            this.txtSpouseName.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MoveFocusToSpouseBirthYear);
             // 
             // label21
             // 
@@ -3194,14 +3194,14 @@ namespace LIS
             this.label21.TabIndex = 102;
             this.label21.Text = "Năm sinh VC";
             // 
-            // txtSpouseBirthYear2
+            // txtSpouseBirthYear
             // 
-            this.txtSpouseBirthYear2.Location = new System.Drawing.Point(586, 120);
-            this.txtSpouseBirthYear2.Name = "txtSpouseBirthYear2";
-            this.txtSpouseBirthYear2.Size = new System.Drawing.Size(130, 22);
-            this.txtSpouseBirthYear2.TabIndex = 103;
-            this.txtSpouseBirthYear2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseBirthYear2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseDeathYearOnEnter);
+            this.txtSpouseBirthYear.Location = new System.Drawing.Point(586, 120);
+            this.txtSpouseBirthYear.Name = "txtSpouseBirthYear";
+            this.txtSpouseBirthYear.Size = new System.Drawing.Size(130, 22);
+            this.txtSpouseBirthYear.TabIndex = 103;
+            this.txtSpouseBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseDeathYearOnEnter);
             // 
             // label22
             // 
@@ -3235,7 +3235,7 @@ namespace LIS
             this.txtSpouseIdNumber.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseIdNumber.TabIndex = 107;
             this.txtSpouseIdNumber.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseBirthYearOnEnter);
+            this.txtSpouseIdNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseIssueDateOnEnter);
             // 
             // label24
             // 
@@ -3245,14 +3245,14 @@ namespace LIS
             this.label24.TabIndex = 108;
             this.label24.Text = "Ngày cấp VC";
             // 
-            // txtSpouseBirthYear
+            // txtSpouseIssueDate
             // 
-            this.txtSpouseBirthYear.Location = new System.Drawing.Point(586, 148);
-            this.txtSpouseBirthYear.Name = "txtSpouseBirthYear";
-            this.txtSpouseBirthYear.Size = new System.Drawing.Size(130, 22);
-            this.txtSpouseBirthYear.TabIndex = 109;
-            this.txtSpouseBirthYear.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseBirthYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseIssuePlaceOnEnter);
+            this.txtSpouseIssueDate.Location = new System.Drawing.Point(586, 148);
+            this.txtSpouseIssueDate.Name = "txtSpouseIssueDate";
+            this.txtSpouseIssueDate.Size = new System.Drawing.Size(130, 22);
+            this.txtSpouseIssueDate.TabIndex = 109;
+            this.txtSpouseIssueDate.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseIssueDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseIssuePlaceOnEnter);
             // 
             // label25
             // 
@@ -3269,7 +3269,7 @@ namespace LIS
             this.txtSpouseIssuePlace.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseIssuePlace.TabIndex = 111;
             this.txtSpouseIssuePlace.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtPhone2OnEnter);
+            this.txtSpouseIssuePlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseNationalityOnEnter);
             // 
             // label26
             // 
@@ -3279,14 +3279,14 @@ namespace LIS
             this.label26.TabIndex = 112;
             this.label26.Text = "Quốc tịch VC";
             // 
-            // txtPhone2
+            // txtSpouseNationality
             // 
-            this.txtPhone2.Location = new System.Drawing.Point(346, 176);
-            this.txtPhone2.Name = "txtPhone2";
-            this.txtPhone2.Size = new System.Drawing.Size(130, 22);
-            this.txtPhone2.TabIndex = 113;
-            this.txtPhone2.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtPhone2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOccupationOnEnter);
+            this.txtSpouseNationality.Location = new System.Drawing.Point(346, 176);
+            this.txtSpouseNationality.Name = "txtSpouseNationality";
+            this.txtSpouseNationality.Size = new System.Drawing.Size(130, 22);
+            this.txtSpouseNationality.TabIndex = 113;
+            this.txtSpouseNationality.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseNationality.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtOccupationOnEnter);
             // 
             // label27
             // 
@@ -3401,14 +3401,14 @@ namespace LIS
             this.chkIsMarried.Text = "Có vợ/chồng";
             this.chkIsMarried.UseVisualStyleBackColor = true;
             // 
-            // activeCheckBox
+            // chkCoOwnerIsFemale
             // 
-            this.activeCheckBox.Location = new System.Drawing.Point(246, 260);
-            this.activeCheckBox.Name = "activeCheckBox";
-            this.activeCheckBox.Size = new System.Drawing.Size(230, 22);
-            this.activeCheckBox.TabIndex = 127;
-            this.activeCheckBox.Text = "Người đồng SD là nữ";
-            this.activeCheckBox.UseVisualStyleBackColor = true;
+            this.chkCoOwnerIsFemale.Location = new System.Drawing.Point(246, 260);
+            this.chkCoOwnerIsFemale.Name = "chkCoOwnerIsFemale";
+            this.chkCoOwnerIsFemale.Size = new System.Drawing.Size(230, 22);
+            this.chkCoOwnerIsFemale.TabIndex = 127;
+            this.chkCoOwnerIsFemale.Text = "Người đồng SD là nữ";
+            this.chkCoOwnerIsFemale.UseVisualStyleBackColor = true;
             // 
             // chkIsEnterprise
             // 
@@ -3499,7 +3499,7 @@ namespace LIS
             this.txtEnterpriseName.Size = new System.Drawing.Size(130, 22);
             this.txtEnterpriseName.TabIndex = 137;
             this.txtEnterpriseName.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtContactAddressOnEnter);
+            this.txtEnterpriseName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtSpouseAddressOnEnter);
             // 
             // label36
             // 
@@ -3509,14 +3509,14 @@ namespace LIS
             this.label36.TabIndex = 138;
             this.label36.Text = "Địa chỉ VC";
             // 
-            // txtContactAddress
+            // txtSpouseAddress
             // 
-            this.txtContactAddress.Location = new System.Drawing.Point(346, 8);
-            this.txtContactAddress.Name = "txtContactAddress";
-            this.txtContactAddress.Size = new System.Drawing.Size(130, 22);
-            this.txtContactAddress.TabIndex = 139;
-            this.txtContactAddress.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtContactAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboEthnicity1OnEnter);
+            this.txtSpouseAddress.Location = new System.Drawing.Point(346, 8);
+            this.txtSpouseAddress.Name = "txtSpouseAddress";
+            this.txtSpouseAddress.Size = new System.Drawing.Size(130, 22);
+            this.txtSpouseAddress.TabIndex = 139;
+            this.txtSpouseAddress.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtSpouseAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCboEthnicity1OnEnter);
             // 
             // label37
             // 
@@ -3884,14 +3884,14 @@ namespace LIS
             this.label50.TabIndex = 177;
             this.label50.Text = "Tờ bản đồ";
             // 
-            // docNumberBox
+            // mapSheetNumberBox
             // 
-            this.docNumberBox.Location = new System.Drawing.Point(106, 40);
-            this.docNumberBox.Name = "docNumberBox";
-            this.docNumberBox.Size = new System.Drawing.Size(130, 22);
-            this.docNumberBox.TabIndex = 178;
-            this.docNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.docNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelNumberBoxOnEnter);
+            this.mapSheetNumberBox.Location = new System.Drawing.Point(106, 40);
+            this.mapSheetNumberBox.Name = "mapSheetNumberBox";
+            this.mapSheetNumberBox.Size = new System.Drawing.Size(130, 22);
+            this.mapSheetNumberBox.TabIndex = 178;
+            this.mapSheetNumberBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.mapSheetNumberBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusParcelNumberBoxOnEnter);
             // 
             // label51
             // 

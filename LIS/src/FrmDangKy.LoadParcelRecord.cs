@@ -22,7 +22,7 @@ namespace LIS
           
             string  strMaMDSD = "";
             command = new OleDbCommand();
-            docNumberBox.Text = mapSheetNumber;
+            mapSheetNumberBox.Text = mapSheetNumber;
             parcelNumberBox.Text = parcelCode;
             // The connection stays open until the end, because the lookups below reuse it while
             // the reader is still open.

@@ -97,13 +97,13 @@ namespace LIS
                     txtHouseholdIssueDate.Text = reader["NgayCapHK"].ToString();
                     txtAddress.Text = reader["DIA_CHI"].ToString();
                     txtHouseNumber2.Text = reader["SoNha"].ToString();
-                    txtHouseNumber.Text = reader["HO_TEN(V/C)"].ToString();
-                    txtSpouseBirthYear2.Text = reader["NamSinhVC"].ToString();
+                    txtSpouseName.Text = reader["HO_TEN(V/C)"].ToString();
+                    txtSpouseBirthYear.Text = reader["NamSinhVC"].ToString();
                     txtSpouseDeathYear.Text = reader["NamMatVC"].ToString();
                     txtSpouseIdNumber.Text = reader["CMNDVC"].ToString();
-                    txtSpouseBirthYear.Text = reader["NgayCapVC"].ToString();
+                    txtSpouseIssueDate.Text = reader["NgayCapVC"].ToString();
                     txtSpouseIssuePlace.Text = reader["CapTaiVC"].ToString();
-                    txtPhone2.Text = reader["QuocTichVC"].ToString();
+                    txtSpouseNationality.Text = reader["QuocTichVC"].ToString();
                     txtOccupation.Text = reader["NgheNghiep"].ToString();
                     txtPhone.Text = reader["DienThoai"].ToString();
                     cboIdType1.Text = reader["LoaiGiayTo1"].ToString();
@@ -113,7 +113,7 @@ namespace LIS
                     chkIsHouseholdHead.Checked = System.Convert.ToBoolean(reader["CHUHO"].ToString());
                     maleCheckBox.Checked = System.Convert.ToBoolean(reader["Gioi_Tinh"].ToString());
                     chkIsMarried.Checked = System.Convert.ToBoolean(reader["VoChong"].ToString());
-                    activeCheckBox.Checked = System.Convert.ToBoolean(reader["GioiTinhDongSuDung"].ToString());
+                    chkCoOwnerIsFemale.Checked = System.Convert.ToBoolean(reader["GioiTinhDongSuDung"].ToString());
                     chkIsEnterprise.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
 
                     chkIsLandOwner.Checked = System.Convert.ToBoolean(reader["DongChuSuDung"].ToString());
@@ -135,7 +135,7 @@ namespace LIS
                         txtLocationCode.Text = string.Empty;
                         cboLocation.Text = string.Empty;
                     }
-                    txtContactAddress.Text = reader["DiaChiVC"].ToString();
+                    txtSpouseAddress.Text = reader["DiaChiVC"].ToString();
 
                     if (reader["MSDanToc1"].ToString() != string.Empty)
                     {

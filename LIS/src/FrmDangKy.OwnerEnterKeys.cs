@@ -88,9 +88,9 @@ namespace LIS
                 sqlQuery += "             ";
             }
             dataRow["ThongTinChu1"] = sqlQuery;
-            // The second owner block is only titled when txtHouseNumber has text. With it empty,
+            // The second owner block is only titled when txtSpouseName has text. With it empty,
             // TieuDeHoTen2 is an empty string, but HoTen2 and ThongTinChu2 are still filled below.
-            if (txtHouseNumber.Text.Trim() != string.Empty)
+            if (txtSpouseName.Text.Trim() != string.Empty)
             {
                 if (chkIsHouseholdHead.Checked)
                 {
@@ -109,7 +109,7 @@ namespace LIS
                 else
                 {
                     // Starts empty so that, when chkIsMarried is unchecked, only the prefix chosen
-                    // by activeCheckBox is written.
+                    // by chkCoOwnerIsFemale is written.
                     sqlQuery = "";
                     if (chkIsMarried.Checked)
                     {
@@ -123,7 +123,7 @@ namespace LIS
                             sqlQuery += "Ông ";
                         }
                     }
-                    else if (activeCheckBox.Checked)
+                    else if (chkCoOwnerIsFemale.Checked)
                     {
                         sqlQuery += "Ông ";
                     }
@@ -138,13 +138,13 @@ namespace LIS
                 sqlQuery = "";
             }
             dataRow["TieuDeHoTen2"] = sqlQuery;
-            dataRow["HoTen2"] = textFormatter.NVL(txtHouseNumber.Text).ToUpper();
+            dataRow["HoTen2"] = textFormatter.NVL(txtSpouseName.Text).ToUpper();
             // Spouse details use the same layout and 13-space padding as ThongTinChu1, so the two
             // lines align on the report.
             sqlQuery = "Sinh năm: ";
-            if (txtSpouseBirthYear2.Text.Trim() != string.Empty)
+            if (txtSpouseBirthYear.Text.Trim() != string.Empty)
             {
-                sqlQuery += txtSpouseBirthYear2.Text.Trim();
+                sqlQuery += txtSpouseBirthYear.Text.Trim();
             }
             else
             {
@@ -160,9 +160,9 @@ namespace LIS
                 sqlQuery += "             ";
             }
             sqlQuery += "    cấp ngày: ";
-            if (txtSpouseBirthYear.Text.Trim() != string.Empty)
+            if (txtSpouseIssueDate.Text.Trim() != string.Empty)
             {
-                sqlQuery += txtSpouseBirthYear.Text.Trim();
+                sqlQuery += txtSpouseIssueDate.Text.Trim();
             }
             else
             {
@@ -203,9 +203,9 @@ namespace LIS
             }
             dataRow["DiaChi1"] = textFormatter.NVL(sqlQuery);
             dataRow["DiaChiDat"] = textFormatter.NVL(districtCombo.Text + " " + address);
-            if (txtContactAddress.Text.Trim() != string.Empty)
+            if (txtSpouseAddress.Text.Trim() != string.Empty)
             {
-                dataRow["DiaChi2"] = textFormatter.NVL(txtContactAddress.Text.Trim());
+                dataRow["DiaChi2"] = textFormatter.NVL(txtSpouseAddress.Text.Trim());
             }
             else
             {
@@ -390,11 +390,11 @@ namespace LIS
             }
         }
 
-        private void FocusTxtContactAddressOnEnter(object sender, KeyEventArgs e)
+        private void FocusTxtSpouseAddressOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtContactAddress.Focus();
+                txtSpouseAddress.Focus();
             }
         }
 
@@ -430,8 +430,8 @@ namespace LIS
                     try
                     {
                         cboLocation.SelectedValue = txtLocationCode.Text;
-                        // The contact address is only rebuilt when txtHouseNumber has text.
-                        if (txtHouseNumber.Text != "")
+                        // The contact address is only rebuilt when txtSpouseName has text.
+                        if (txtSpouseName.Text != "")
                         {
                             if (cboLocation.Text != "x©m canh" && cboLocation.Text != "X©m canh" && cboLocation.Text != "X©m Canh")
                             {
@@ -439,16 +439,16 @@ namespace LIS
                                 {
                                     // The format here is "house,location, province", with no space
                                     // after the first comma.
-                                    txtContactAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
+                                    txtSpouseAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
                                 }
                                 else
                                 {
-                                    txtContactAddress.Text = cboLocation.Text + ", " + provinceName;
+                                    txtSpouseAddress.Text = cboLocation.Text + ", " + provinceName;
                                 }
                             }
                             else
                             {
-                                txtContactAddress.Text = "";
+                                txtSpouseAddress.Text = "";
                             }
                         }
                         // txtAddress is cleared for every location except the special entry, so
@@ -481,26 +481,26 @@ namespace LIS
                     try
                     {
                         cboLocation.SelectedValue = txtLocationCode.Text;
-                        if (txtHouseNumber.Text != "")
+                        if (txtSpouseName.Text != "")
                         {
                             if (cboLocation.Text != "x©m canh" && cboLocation.Text != "X©m canh" && cboLocation.Text != "X©m Canh")
                             {
                                 if (txtHouseNumber2.Text != "")
                                 {
-                                    txtContactAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
+                                    txtSpouseAddress.Text = txtHouseNumber2.Text + "," + cboLocation.Text + ", " + provinceName;
                                 }
                                 else
                                 {
-                                    txtContactAddress.Text = cboLocation.Text + ", " + provinceName;
+                                    txtSpouseAddress.Text = cboLocation.Text + ", " + provinceName;
                                 }
-                                txtContactAddress.Focus();
+                                txtSpouseAddress.Focus();
                             }
                             else
                             {
                                 // For the special entry, the user is sent to txtAddress to type
                                 // the address by hand, and the contact address is cleared.
                                 txtAddress.Focus();
-                                txtContactAddress.Text = "";
+                                txtSpouseAddress.Text = "";
                             }
                         }
                         if (cboLocation.Text.Trim() != "X©m canh" && cboLocation.Text.Trim() != "x©m canh" && cboLocation.Text.Trim() != "X©m Canh")
@@ -536,7 +536,7 @@ namespace LIS
                 txtPhone.Focus();
                 if (cboLocation.Text == "x©m canh" || cboLocation.Text == "X©m canh" || cboLocation.Text == "X©m Canh")
                 {
-                    txtContactAddress.Text = txtAddress.Text;
+                    txtSpouseAddress.Text = txtAddress.Text;
                 }
             }
         }
@@ -569,7 +569,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtHouseNumber.Focus();
+                txtSpouseName.Focus();
             }
         }
 
@@ -577,7 +577,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtSpouseBirthYear2.Focus();
+                txtSpouseBirthYear.Focus();
             }
         }
 

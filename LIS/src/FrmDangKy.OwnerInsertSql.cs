@@ -111,33 +111,33 @@ namespace LIS
             {
                 sqlQuery += ",null";
             }
-            if (this.txtHouseNumber.Text.Trim() != string.Empty)
+            if (this.txtSpouseName.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtHouseNumber.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtSpouseName.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",null";
             }
-            if (this.txtHouseNumber.Text.Trim() != string.Empty)
+            if (this.txtSpouseName.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtHouseNumber.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtSpouseName.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",null";
             }
-            if (this.txtContactAddress.Text.Trim() != string.Empty)
+            if (this.txtSpouseAddress.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtContactAddress.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtSpouseAddress.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery += ",null";
             }
-            if (this.txtSpouseBirthYear2.Text.Trim() != string.Empty)
+            if (this.txtSpouseBirthYear.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtSpouseBirthYear2.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtSpouseBirthYear.Text.Trim().Replace("'", "''") + "'";
             } 
             else
             {
@@ -159,9 +159,9 @@ namespace LIS
             {
                 sqlQuery += ",null";
             }
-            if (this.txtSpouseBirthYear.Text.Trim() != string.Empty)
+            if (this.txtSpouseIssueDate.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtSpouseBirthYear.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtSpouseIssueDate.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -216,9 +216,9 @@ namespace LIS
                 sqlQuery += ",null";
             }
 
-            if (this.txtPhone2.Text.Trim() != string.Empty)
+            if (this.txtSpouseNationality.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtPhone2.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtSpouseNationality.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -258,7 +258,7 @@ namespace LIS
             }
 
             sqlQuery = sqlQuery + " ,  " + this.chkIsMarried.Checked.ToString();
-            sqlQuery = sqlQuery + " ,  " + this.activeCheckBox.Checked.ToString();
+            sqlQuery = sqlQuery + " ,  " + this.chkCoOwnerIsFemale.Checked.ToString();
             sqlQuery = sqlQuery + " ,  " + this.chkIsEnterprise.Checked.ToString();
 
             if (this.cboEthnicity1.Text != "")

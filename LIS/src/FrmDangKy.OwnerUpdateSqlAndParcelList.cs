@@ -27,7 +27,7 @@ namespace LIS {
             sqlQuery = sqlQuery + ", Gioi_Tinh =  " + maleCheckBox.Checked.ToString();
             sqlQuery = sqlQuery + ", VoChong = " + chkIsMarried.Checked.ToString();
             sqlQuery = sqlQuery + ", DongChuSuDung =  " + chkIsLandOwner.Checked.ToString();
-            sqlQuery = sqlQuery + ", GioiTinhDongSuDung = " + activeCheckBox.Checked.ToString();
+            sqlQuery = sqlQuery + ", GioiTinhDongSuDung = " + chkCoOwnerIsFemale.Checked.ToString();
             sqlQuery = sqlQuery + ", DN = " + chkIsEnterprise.Checked.ToString();
 
             if (familyNameBox.Text.Trim() != string.Empty)
@@ -84,9 +84,9 @@ namespace LIS {
             else
                 sqlQuery = sqlQuery + ", CMNDVC = null ";
 
-            if (txtSpouseBirthYear.Text.Trim() != string.Empty)
+            if (txtSpouseIssueDate.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ", NgayCapVC = '" + txtSpouseBirthYear.Text.Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", NgayCapVC = '" + txtSpouseIssueDate.Text.Replace("'", "''") + "'";
             }
             else
                 sqlQuery = sqlQuery + ", NgayCapVC = null ";
@@ -97,9 +97,9 @@ namespace LIS {
             else
                 sqlQuery = sqlQuery + ", CapTaiVC = null ";
 
-            if (txtSpouseBirthYear2.Text.Trim() != string.Empty)
+            if (txtSpouseBirthYear.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ", NamSinhVC = '" + txtSpouseBirthYear2.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", NamSinhVC = '" + txtSpouseBirthYear.Text.Trim().Replace("'", "''") + "'";
             }
             else
                 sqlQuery = sqlQuery + ", NamSinhVC = null ";
@@ -131,27 +131,27 @@ namespace LIS {
             else
                 sqlQuery = sqlQuery + ", Dia_Chi = null ";
 
-            if (txtHouseNumber.Text.Trim() != string.Empty)
+            if (txtSpouseName.Text.Trim() != string.Empty)
             {
                 // The same text is written to two columns, so both always hold the same value.
-                sqlQuery = sqlQuery + ",  [HO_TEN(V/C)] = '" + txtHouseNumber.Text.Trim().Replace("'", "''") + "'";
-                sqlQuery = sqlQuery + ",  HoTenVoChong = '" + txtHouseNumber.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",  [HO_TEN(V/C)] = '" + txtSpouseName.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",  HoTenVoChong = '" + txtSpouseName.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
                 sqlQuery = sqlQuery + ", [HO_TEN(V/C)] = null ";
                 sqlQuery = sqlQuery + ", HoTenVoChong = null ";
             }
-            if (txtContactAddress.Text.Trim() != string.Empty)
+            if (txtSpouseAddress.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ",  DiaChiVC = '" + txtContactAddress.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",  DiaChiVC = '" + txtSpouseAddress.Text.Trim().Replace("'", "''") + "'";
             }
             else
                 sqlQuery = sqlQuery + ", DiaChiVC = null ";
 
-            if (txtPhone2.Text.Trim() != string.Empty)
+            if (txtSpouseNationality.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ",  QuocTichVC = '" + txtPhone2.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ",  QuocTichVC = '" + txtSpouseNationality.Text.Trim().Replace("'", "''") + "'";
             }
             else
                 sqlQuery = sqlQuery + ", QuocTichVC = null ";
@@ -385,16 +385,16 @@ namespace LIS {
             txtIdIssuePlace.Text = objLoadData.GetProvinceName(dataProcessor.oConnect);
             txtHouseholdNumber.Text = null;
             txtNationality.Text = "ViÖt Nam";
-            txtPhone2.Text = null;
+            txtSpouseNationality.Text = null;
             txtAddress.Text = null;
             txtHouseNumber2.Text = null;
-            txtHouseNumber.Text = null;
-            txtSpouseBirthYear2.Text = null;
+            txtSpouseName.Text = null;
+            txtSpouseBirthYear.Text = null;
             txtSpouseDeathYear.Text = null;
             txtSpouseIdNumber.Text = null;
-            txtSpouseBirthYear.Text = null;
+            txtSpouseIssueDate.Text = null;
             txtSpouseIssuePlace.Text = null;
-            txtContactAddress.Text = null;
+            txtSpouseAddress.Text = null;
             txtPhone.Text = null;
             txtOccupation.Text = null;
 
@@ -405,7 +405,7 @@ namespace LIS {
             chkIsHouseholdHead.Checked = true;
             maleCheckBox.Checked = true;
             chkIsMarried.Checked = true;
-            activeCheckBox.Checked = false;
+            chkCoOwnerIsFemale.Checked = false;
             chkIsEnterprise.Checked = true;
             chkIsLandOwner.Checked = false;
 

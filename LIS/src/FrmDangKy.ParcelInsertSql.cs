@@ -40,7 +40,7 @@ namespace LIS
             sqlQuery += " DaDangKy, KhuDanCu, MucDichChinh, SuDungChung, DuDieuKienCapGiay ) ";
             // The first three values are MA_CSD, SH_BD and Ma_Thua. The owner code goes through
             // QuoteText, so a null owner becomes an empty string rather than SQL null.
-            sqlQuery = sqlQuery + " Values( '" + QuoteText(selectedOwner) + "','" + this.docNumberBox.Text.Trim().Replace("'", "''") + "','" + this.parcelNumberBox.Text.Trim().Replace("'", "''") + "'";
+            sqlQuery = sqlQuery + " Values( '" + QuoteText(selectedOwner) + "','" + this.mapSheetNumberBox.Text.Trim().Replace("'", "''") + "','" + this.parcelNumberBox.Text.Trim().Replace("'", "''") + "'";
             sqlQuery = sqlQuery + " ,'" + QuoteText(GlobalDefining.strMaXa) + "'";
             // The text is tested and written without trimming, so whitespace-only input is stored
             // as spaces and does not become null.

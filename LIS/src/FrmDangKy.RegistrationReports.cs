@@ -457,7 +457,7 @@ namespace LIS {
         /// it sets wins over the values assigned here.
         /// </summary>
         private void ClearForm() {
-            docNumberBox.Text = null;
+            mapSheetNumberBox.Text = null;
             parcelNumberBox.Text = null;
             areaBox.Text = null;
             // The reason and source texts are the same default literal, kept in the legacy

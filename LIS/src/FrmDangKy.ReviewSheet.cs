@@ -19,8 +19,8 @@ namespace LIS
             string headOfFamiliy = causeOfIncrease;
             string khongcogiaydo = "CHỦ HỘ";
             string ChuSuDung = "sinh năm " + txtBirthYear.Text + ", CMND số " + txtIdNumber.Text;
-            string VoChong = "sinh năm " + txtSpouseBirthYear2.Text + ", CMND số " + txtSpouseIdNumber.Text;
-            string ChuHo = textFormatter.ConvertToUnicode(txtHouseNumber.Text);
+            string VoChong = "sinh năm " + txtSpouseBirthYear.Text + ", CMND số " + txtSpouseIdNumber.Text;
+            string ChuHo = textFormatter.ConvertToUnicode(txtSpouseName.Text);
             // When the spouse name is blank, the spouse birth-year and ID text is cleared too, so
             // the row is not left with a bare "sinh năm , CMND số".
             if (ChuHo.Trim() == "") VoChong = "";

@@ -28,8 +28,8 @@ namespace LIS
             string SoCMND = txtIdNumber.Text.Trim();
             string SoCMNDVC = txtSpouseIdNumber.Text.Trim();
             string NamSinh = txtBirthYear.Text.Trim();
-            string NamSinhVC = txtSpouseBirthYear2.Text.Trim();
-            string VoChong = textFormatter.ConvertText(txtHouseNumber.Text);
+            string NamSinhVC = txtSpouseBirthYear.Text.Trim();
+            string VoChong = textFormatter.ConvertText(txtSpouseName.Text);
             if (VoChong.Trim() == "")
                 NamSinhVC = "";
             double TongDienTich = 0;

@@ -135,7 +135,7 @@ namespace LIS
                             else
                             {
                                 System.Windows.Forms.DialogResult result_that_bai = MessageBox.Show("Chua cap nhat duoc, vui long lam lai." +
-                                    "\nKiem tra lai xem thua " + parcelNumberBox.Text + "(" + docNumberBox.Text + ") da co nen khong the thay the duoc! ", GlobalDefining.messCaption);
+                                    "\nKiem tra lai xem thua " + parcelNumberBox.Text + "(" + mapSheetNumberBox.Text + ") da co nen khong the thay the duoc! ", GlobalDefining.messCaption);
                             }
                         }
                     }
@@ -146,7 +146,7 @@ namespace LIS
                 try
                 {
                     command = new System.Data.OleDb.OleDbCommand();
-                    int soHieuToBanDo = int.Parse(docNumberBox.Text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
+                    int soHieuToBanDo = int.Parse(mapSheetNumberBox.Text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
                     int soThuTuThua = int.Parse(parcelNumberBox.Text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture);
                     dataProcessor.oConnect.Open();
                     sqlQuery2 = "Select * From ChuSD a, ThuaDat b" +
@@ -201,7 +201,7 @@ namespace LIS
                             if (result)
                             {
                                 SaveParcelRecords();
-                                InsertRegistration(chkConfirmed.Checked, docNumberBox.Text.Trim(), parcelNumberBox.Text.Trim(), txtNote.Text.Trim(), tbMaVach.Text.Trim());
+                                InsertRegistration(chkConfirmed.Checked, mapSheetNumberBox.Text.Trim(), parcelNumberBox.Text.Trim(), txtNote.Text.Trim(), tbMaVach.Text.Trim());
 
                                 System.Windows.Forms.DialogResult result_thanh_cong = MessageBox.Show("Đã lưu thông tin thửa đất mới này!", GlobalDefining.messCaption);
 
@@ -216,7 +216,7 @@ namespace LIS
 
                     command.Dispose(); reader.Close();
                     dataProcessor.oConnect.Close();
-                    LoadParcels(docNumberBox.Text.Trim(), parcelNumberBox.Text.Trim());
+                    LoadParcels(mapSheetNumberBox.Text.Trim(), parcelNumberBox.Text.Trim());
                 }
                 catch
                 {

@@ -67,7 +67,7 @@ namespace LIS
 						// A scan record is keyed by map sheet and parcel number. A new one is
 						// inserted only when none exists, and it is then looked up again to get
 						// its generated id.
-						hoSoQuetId = FindHoSoQuetId(docNumberBox.Text.Trim(), parcelNumberBox.Text.Trim());
+						hoSoQuetId = FindHoSoQuetId(mapSheetNumberBox.Text.Trim(), parcelNumberBox.Text.Trim());
 						if (hoSoQuetId == "")
 						{
 							string fullName = familyNameBox.Text + " " + givenNameBox.Text;
@@ -78,7 +78,7 @@ namespace LIS
 							// The column list and the values appended below must stay in the same
 							// order. Each optional field appends either a quoted value or null.
 							sqlQuery = sqlQuery + " values('" + LIS.Components.GlobalDefining.strMaXa + "'";
-							sqlQuery = sqlQuery + ", " + SqlNumber(docNumberBox.Text) + ", " + SqlNumber(parcelNumberBox.Text);
+							sqlQuery = sqlQuery + ", " + SqlNumber(mapSheetNumberBox.Text) + ", " + SqlNumber(parcelNumberBox.Text);
 
 							if (oldMapSheetBox.Text.Trim() != "")
 							{
@@ -170,7 +170,7 @@ namespace LIS
 								sqlQuery += ",null )";
 							}
 							bool inserted = dataProcessor.DoSQL(sqlQuery);
-							hoSoQuetId = FindHoSoQuetId(docNumberBox.Text.Trim(), parcelNumberBox.Text.Trim());
+							hoSoQuetId = FindHoSoQuetId(mapSheetNumberBox.Text.Trim(), parcelNumberBox.Text.Trim());
 
 						}
 
@@ -180,7 +180,7 @@ namespace LIS
 						// root\MaXa\12-345. Otherwise they go straight into the commune folder.
 						if (maleRadioButton.Checked)
 						{
-							folderPath += "\\" + docNumberBox.Text + "-" + parcelNumberBox.Text;
+							folderPath += "\\" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
 						}
 						if (!Directory.Exists(folderPath))
 						{
@@ -227,7 +227,7 @@ namespace LIS
 
 									// This fallback rebuilds the whole name rather than appending,
 									// giving MaXa-sheet-parcel-type, e.g. MaXa-12-345-GCN.
-									fileName = fileName + "-" + docNumberBox.Text + "-" + parcelNumberBox.Text;
+									fileName = fileName + "-" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
 									fileName = fileName + "-" + documentGrid.Rows[rowIndex].Cells[4].Value.ToString();
 								}
 							}
@@ -249,7 +249,7 @@ namespace LIS
 									//Theo mã đăng ký
 									fileName = LIS.Components.GlobalDefining.strMaXa;
 
-									fileName = fileName + "-" + docNumberBox.Text + "-" + parcelNumberBox.Text;
+									fileName = fileName + "-" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
 									fileName = fileName + "-" + documentGrid.Rows[rowIndex].Cells[4].Value.ToString();
 								}
 							}
@@ -274,7 +274,7 @@ namespace LIS
 							string relativePath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + fileName;
 							if (maleRadioButton.Checked)
 							{
-								relativePath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + docNumberBox.Text + "-" + parcelNumberBox.Text + "/" + fileName;
+								relativePath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text + "/" + fileName;
 							}
 							paperSql = sqlQuery + ", " + paperNumber;
 							if (documentGrid.Rows[rowIndex].Cells[4].Value.ToString().Trim() != "")
@@ -298,7 +298,7 @@ namespace LIS
 							string storedPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + fileName;
 							if (maleRadioButton.Checked)
 							{
-								storedPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + docNumberBox.Text + "-" + parcelNumberBox.Text + "/" + fileName;
+								storedPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text + "/" + fileName;
 							}
 
 							sqlQuery = "update Paper set Num = " + paperNumber;

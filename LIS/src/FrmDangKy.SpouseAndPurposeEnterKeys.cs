@@ -27,11 +27,11 @@ namespace LIS
             }
         }
 
-        private void FocusTxtSpouseBirthYearOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtSpouseIssueDateOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtSpouseBirthYear.Focus();
+                txtSpouseIssueDate.Focus();
             }
         }
 
@@ -59,11 +59,11 @@ namespace LIS
             }
         }
 
-        private void FocusTxtPhone2OnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtSpouseNationalityOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtPhone2.Focus();
+                bool focused = txtSpouseNationality.Focus();
             }
         }
 

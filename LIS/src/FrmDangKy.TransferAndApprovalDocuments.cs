@@ -152,7 +152,7 @@ namespace LIS
                 }
             }
             //**********Lưu đơn *************
-            string temp = docNumberBox.Text + "-" + parcelNumberBox.Text;
+            string temp = mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
             // Notices are filed per commune code under the startup folder, created on first use.
             if (!Directory.Exists(Application.StartupPath + @"\" + LIS.Components.GlobalDefining.strMaXa + @"\ThongBao\"))
             {
@@ -390,7 +390,7 @@ namespace LIS
             sqlQuery += " from Paper a, HoSoQuet b  ";
             // The grid is filtered by map sheet and parcel number taken from the text boxes, each
             // reduced to digits or NULL.
-            sqlQuery += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + LaySoHopLe(docNumberBox.Text) + " and SoThuTuThua = " + LaySoHopLe(parcelNumberBox.Text) ;
+            sqlQuery += " Where a.MSHoSoQuet = b.MSHoSoQuet and SoHieuToBanDo = " + LaySoHopLe(mapSheetNumberBox.Text) + " and SoThuTuThua = " + LaySoHopLe(parcelNumberBox.Text) ;
             sqlQuery +=  "  order by Num, LichSu ";
             dataProcessor.ConnectDB(sqlQuery);
             // Renaming the first table lets it be fetched by name. This assumes ConnectDB filled

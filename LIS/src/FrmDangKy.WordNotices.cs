@@ -151,7 +151,7 @@ namespace LIS
 
             // The file name is document number, a dash, then parcel number, taken as typed; the
             // same pair overwrites an earlier notice through SaveAs.
-            String strTenFile = docNumberBox.Text + "-" + parcelNumberBox.Text;
+            String strTenFile = mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
             // Notices are grouped under a folder named by the commune code beside the executable;
             // CreateDirectory also creates any missing parent folders.
             if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\ThongBao\\"))
@@ -407,7 +407,7 @@ namespace LIS
             // Reissue and purpose-change notices for the same document and parcel numbers share a
             // folder; the different suffixes, TBCapDoi and TBCMD, keep them from overwriting each
             // other.
-            String strTenFile = docNumberBox.Text + "-" + parcelNumberBox.Text;
+            String strTenFile = mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
             if (!Directory.Exists(System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\ThongBao\\"))
             {
                 DirectoryInfo d = Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\" + LIS.Components.GlobalDefining.strMaXa + "\\ThongBao\\");

@@ -138,7 +138,7 @@ namespace LIS
 		private TabPage tabPage3;
 		private TabPage tabPage4;
 		private Label dateLabel;
-		private CheckBox activeCheckBox;
+		private CheckBox chkCoOwnerIsFemale;
 		private Label label5;
 		private MyXPButton xpButton4;
 		private Label label6;
@@ -147,7 +147,7 @@ namespace LIS
 		private Label label7;
 		private CheckBox chkIsEnterprise;
 		private Label label8;
-		private TextBox txtContactAddress;
+		private TextBox txtSpouseAddress;
 		private TextBox txtLocationCode;
 		private ComboBox cboLocation;
 		private TextBox txtNationality;
@@ -164,10 +164,10 @@ namespace LIS
 		private TextBox textBox1;
 		private TextBox textBox2;
 		/// <summary>
-		/// txtSpouseBirthYear2 and txtSpouseBirthYear (further down) are separate controls, so a
+		/// txtSpouseBirthYear and txtSpouseIssueDate (further down) are separate controls, so a
 		/// value written to one does not show up in the other.
 		/// </summary>
-		private TextBox txtSpouseBirthYear2;
+		private TextBox txtSpouseBirthYear;
 		private Label label14;
 		private TextBox txtBirthYear;
 		private Label label15;
@@ -184,7 +184,7 @@ namespace LIS
 		private Label label18;
 		private TextBox txtSpouseIdNumber;
 		private Label label19;
-		private TextBox txtHouseNumber;
+		private TextBox txtSpouseName;
 		private Label label20;
 		private TextBox txtIdIssuePlace;
 		private Label label21;
@@ -205,7 +205,7 @@ namespace LIS
 		private ComboBox districtCombo;
 		private TextBox textBox3;
 		private Label label27;
-		private TextBox docNumberBox;
+		private TextBox mapSheetNumberBox;
 		private Label label28;
 		private Label label29;
 		private TextBox areaBox;
@@ -417,7 +417,7 @@ namespace LIS
 		private Label label125;
 		private TextBox txtSpouseDeathYear;
 		private TextBox txtDeathYear;
-		private TextBox txtPhone2;
+		private TextBox txtSpouseNationality;
 		private Label label126;
 		private Label label127;
 		private ComboBox comboBox2;
@@ -563,7 +563,7 @@ namespace LIS
 		private Label label176;
 		private TextBox txtEnterpriseName;
 		private TextBox txtSpouseIssuePlace;
-		private TextBox txtSpouseBirthYear;
+		private TextBox txtSpouseIssueDate;
 		private TextBox txtHouseholdNumber;
 		private Panel panel4;
 		private CheckBox chkConfirmed;

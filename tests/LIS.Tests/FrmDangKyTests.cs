@@ -68,7 +68,7 @@ namespace LIS.Tests
         private static void AddParcel(FrmDangKy form, string sheet, string number, string area)
         {
             Ui.Click(form, "clearButton");
-            Type(form, "docNumberBox", sheet);
+            Type(form, "mapSheetNumberBox", sheet);
             Type(form, "parcelNumberBox", number);
             Type(form, "areaBox", area);
             Ui.Click(form, "saveButton");
