@@ -357,9 +357,9 @@ namespace LIS
             this.statusLabel = new System.Windows.Forms.Label();
             this.mainTabControl = new System.Windows.Forms.TabControl();
             this.detailsTabPage = new System.Windows.Forms.TabPage();
-            this.nameTextBox = new System.Windows.Forms.TextBox();
-            this.addressTextBox = new System.Windows.Forms.TextBox();
-            this.phoneTextBox = new System.Windows.Forms.TextBox();
+            this.txtThua = new System.Windows.Forms.TextBox();
+            this.txtTo = new System.Windows.Forms.TextBox();
+            this.txtTen = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -1440,11 +1440,11 @@ namespace LIS
             this.filterPanel.Controls.Add(this.label2);
             this.filterPanel.Controls.Add(this.txtHo);
             this.filterPanel.Controls.Add(this.label3);
-            this.filterPanel.Controls.Add(this.phoneTextBox);
+            this.filterPanel.Controls.Add(this.txtTen);
             this.filterPanel.Controls.Add(this.label4);
-            this.filterPanel.Controls.Add(this.addressTextBox);
+            this.filterPanel.Controls.Add(this.txtTo);
             this.filterPanel.Controls.Add(this.dateLabel);
-            this.filterPanel.Controls.Add(this.nameTextBox);
+            this.filterPanel.Controls.Add(this.txtThua);
             this.filterPanel.Controls.Add(this.label5);
             this.filterPanel.Controls.Add(this.txtToCu);
             this.filterPanel.Controls.Add(this.label6);
@@ -1791,8 +1791,8 @@ namespace LIS
             this.txtHo.Size = new System.Drawing.Size(96, 22);
             this.txtHo.TabIndex = 39;
             this.txtHo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPhoneTextBoxOnEnter);
-            this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusPhoneFieldOnReturn);
+            this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtTenOnEnter);
+            this.txtHo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtTenOnEnterAgain);
             // 
             // label3
             // 
@@ -1802,13 +1802,13 @@ namespace LIS
             this.label3.TabIndex = 40;
             this.label3.Text = "Tên";
             // 
-            // phoneTextBox
+            // txtTen
             // 
-            this.phoneTextBox.Location = new System.Drawing.Point(242, 146);
-            this.phoneTextBox.Name = "phoneTextBox";
-            this.phoneTextBox.Size = new System.Drawing.Size(96, 22);
-            this.phoneTextBox.TabIndex = 41;
-            this.phoneTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtTen.Location = new System.Drawing.Point(242, 146);
+            this.txtTen.Name = "txtTen";
+            this.txtTen.Size = new System.Drawing.Size(96, 22);
+            this.txtTen.TabIndex = 41;
+            this.txtTen.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label4
             // 
@@ -1818,14 +1818,14 @@ namespace LIS
             this.label4.TabIndex = 42;
             this.label4.Text = "Tờ bản đồ";
             // 
-            // addressTextBox
+            // txtTo
             // 
-            this.addressTextBox.Location = new System.Drawing.Point(74, 172);
-            this.addressTextBox.Name = "addressTextBox";
-            this.addressTextBox.Size = new System.Drawing.Size(96, 22);
-            this.addressTextBox.TabIndex = 43;
-            this.addressTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.addressTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusNameTextBoxOnEnter);
+            this.txtTo.Location = new System.Drawing.Point(74, 172);
+            this.txtTo.Name = "txtTo";
+            this.txtTo.Size = new System.Drawing.Size(96, 22);
+            this.txtTo.TabIndex = 43;
+            this.txtTo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtTo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtThuaOnEnter);
             // 
             // dateLabel
             // 
@@ -1835,13 +1835,13 @@ namespace LIS
             this.dateLabel.TabIndex = 44;
             this.dateLabel.Text = "Thửa";
             // 
-            // nameTextBox
+            // txtThua
             // 
-            this.nameTextBox.Location = new System.Drawing.Point(242, 172);
-            this.nameTextBox.Name = "nameTextBox";
-            this.nameTextBox.Size = new System.Drawing.Size(96, 22);
-            this.nameTextBox.TabIndex = 45;
-            this.nameTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtThua.Location = new System.Drawing.Point(242, 172);
+            this.txtThua.Name = "txtThua";
+            this.txtThua.Size = new System.Drawing.Size(96, 22);
+            this.txtThua.TabIndex = 45;
+            this.txtThua.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label5
             // 

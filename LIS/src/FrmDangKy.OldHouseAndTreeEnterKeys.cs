@@ -376,11 +376,11 @@ namespace LIS
             }
         }
 
-        private void FocusPhoneFieldOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusTxtTenOnEnterAgain(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = phoneTextBox.Focus();
+                bool focused = txtTen.Focus();
             }
         }
 

@@ -267,7 +267,7 @@ namespace LIS
 			string tmpstrConDi = "";
 			// At least one criterion is required. Name criteria filter CHUSD, while the parcel and
 			// map-sheet criteria go into the second argument, which makes the lookup join ThuaDat.
-			if (txtHo.Text.Trim() == string.Empty && phoneTextBox.Text.Trim() == string.Empty && addressTextBox.Text.Trim() == string.Empty && nameTextBox.Text.Trim() == string.Empty && txtToCu.Text.Trim() == string.Empty && txtThuaCu.Text.Trim() == string.Empty && txtSoPhatHanhGCN.Text.Trim() == string.Empty)
+			if (txtHo.Text.Trim() == string.Empty && txtTen.Text.Trim() == string.Empty && txtTo.Text.Trim() == string.Empty && txtThua.Text.Trim() == string.Empty && txtToCu.Text.Trim() == string.Empty && txtThuaCu.Text.Trim() == string.Empty && txtSoPhatHanhGCN.Text.Trim() == string.Empty)
 			{
 				DialogResult ret = MessageBox.Show("Vui lòng nhập thông tin tìm kiếm!", GlobalDefining.messCaption);
 			}
@@ -277,12 +277,12 @@ namespace LIS
 					ResetForm();
 					if (txtHo.Text.Trim() != string.Empty)
 						sqlQuery = sqlQuery + " and  trim(Ho_CSD) Like '" + EscapeSql(txtHo.Text.Trim()) + "%' ";
-					if (phoneTextBox.Text.Trim() != string.Empty)
-						sqlQuery = sqlQuery + " and  trim(Ten_CSD) Like '" + EscapeSql(phoneTextBox.Text.Trim()) + "%' ";
-					if (addressTextBox.Text.Trim() != string.Empty)
-						tmpstrConDi = tmpstrConDi + " and  SH_BD = " + SqlNumber(addressTextBox.Text.Trim()) + " ";
-					if (nameTextBox.Text.Trim() != string.Empty)
-						tmpstrConDi = tmpstrConDi + " and  Ma_Thua = " + SqlNumber(nameTextBox.Text.Trim()) + " ";
+					if (txtTen.Text.Trim() != string.Empty)
+						sqlQuery = sqlQuery + " and  trim(Ten_CSD) Like '" + EscapeSql(txtTen.Text.Trim()) + "%' ";
+					if (txtTo.Text.Trim() != string.Empty)
+						tmpstrConDi = tmpstrConDi + " and  SH_BD = " + SqlNumber(txtTo.Text.Trim()) + " ";
+					if (txtThua.Text.Trim() != string.Empty)
+						tmpstrConDi = tmpstrConDi + " and  Ma_Thua = " + SqlNumber(txtThua.Text.Trim()) + " ";
 					if (txtToCu.Text.Trim() != string.Empty)
 						tmpstrConDi = tmpstrConDi + " and  ToCu = '" + EscapeSql(txtToCu.Text.Trim()) + "' ";
 					if (txtThuaCu.Text.Trim() != string.Empty)

@@ -193,11 +193,11 @@ namespace LIS
             }
         }
 
-        private void FocusNameTextBoxOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtThuaOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = nameTextBox.Focus();
+                bool focused = txtThua.Focus();
             }
         }
 
@@ -233,11 +233,11 @@ namespace LIS
             }
         }
 
-        private void FocusPhoneTextBoxOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtTenOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = phoneTextBox.Focus();
+                bool focused = txtTen.Focus();
             }
         }
 

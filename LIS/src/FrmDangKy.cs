@@ -81,9 +81,9 @@ namespace LIS
 		private Label statusLabel;
 		private TabControl mainTabControl;
 		private TabPage detailsTabPage;
-		private TextBox nameTextBox;
-		private TextBox addressTextBox;
-		private TextBox phoneTextBox;
+		private TextBox txtThua;
+		private TextBox txtTo;
+		private TextBox txtTen;
 		private Label label1;
 		private Label label2;
 		private Label label3;
