@@ -10,19 +10,19 @@ namespace LIS
     {
         private void DeleteLandUsePurpose(object sender, EventArgs e)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double.TryParse(this.areaBox.Text.Trim(), out num);
-            double.TryParse(this.purposeAreaBox.Text.Trim(), out num2);
-            double.TryParse(this.purposeAreaBox2.Text.Trim(), out num3);
-            double.TryParse(this.purposeAreaBox3.Text.Trim(), out num4);
-            if (num > 0.0)
+            double parcelArea = 0.0;
+            double area1 = 0.0;
+            double area2 = 0.0;
+            double area3 = 0.0;
+            double.TryParse(this.areaBox.Text.Trim(), out parcelArea);
+            double.TryParse(this.purposeAreaBox.Text.Trim(), out area1);
+            double.TryParse(this.purposeAreaBox2.Text.Trim(), out area2);
+            double.TryParse(this.purposeAreaBox3.Text.Trim(), out area3);
+            if (parcelArea > 0.0)
             {
-                num3 = num - num2;
-                this.purposeAreaBox2.Text = num3.ToString();
-                this.sqlQuery = "update MucDichSuDung set DienTich = " + num3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox2.Text;
+                area2 = parcelArea - area1;
+                this.purposeAreaBox2.Text = area2.ToString();
+                this.sqlQuery = "update MucDichSuDung set DienTich = " + area2.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox2.Text;
                 this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                 this.dataProcessor.DoSQL(this.sqlQuery);
                 this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "+" + this.purposeCombo2.Text + "' ";
@@ -38,39 +38,39 @@ namespace LIS
 
         private void SaveLandUseChange(object sender, EventArgs e)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double.TryParse(this.areaBox.Text.Trim(), out num);
-            double.TryParse(this.purposeAreaBox.Text.Trim(), out num2);
-            double.TryParse(this.purposeAreaBox2.Text.Trim(), out num3);
-            double.TryParse(this.purposeAreaBox3.Text.Trim(), out num4);
-            if (num > 0.0)
+            double parcelArea = 0.0;
+            double area1 = 0.0;
+            double area2 = 0.0;
+            double area3 = 0.0;
+            double.TryParse(this.areaBox.Text.Trim(), out parcelArea);
+            double.TryParse(this.purposeAreaBox.Text.Trim(), out area1);
+            double.TryParse(this.purposeAreaBox2.Text.Trim(), out area2);
+            double.TryParse(this.purposeAreaBox3.Text.Trim(), out area3);
+            if (parcelArea > 0.0)
             {
                 if (this.grpAreaDetails.Visible)
                 {
                     if (this.purposeAreaBox3.Visible)
                     {
-                        num4 = num - num2;
-                        this.purposeAreaBox3.Text = num4.ToString();
+                        area3 = parcelArea - area1;
+                        this.purposeAreaBox3.Text = area3.ToString();
                         this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "+" + this.purposeCombo3.Text + "' ";
                         this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.mapSheetNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
-                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num4.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox3.Text;
+                        this.sqlQuery = "update MucDichSuDung set DienTich = " + area3.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox3.Text;
                         this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                     }
                     else
                     {
-                        num2 = num;
+                        area1 = parcelArea;
                         this.purposeAreaBox2.Text = "0";
                         this.sqlQuery = "Update ThuaDat set Ma_MDSD = '" + this.purposeCodeBox.Text + "' ";
                         this.sqlQuery = this.sqlQuery + " Where SH_BD = " + this.mapSheetNumberBox.Text + " and Ma_Thua = " + this.parcelNumberBox.Text;
                         this.sqlQuery = this.sqlQuery + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
-                        this.sqlQuery = "update MucDichSuDung set DienTich = " + num.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox1.Text;
+                        this.sqlQuery = "update MucDichSuDung set DienTich = " + parcelArea.ToString(CultureInfo.InvariantCulture) + " Where MSMucDichSuDung = " + this.msCodeBox1.Text;
                         this.sqlQuery = this.sqlQuery + " and MSXa = '" + GlobalDefining.strMaXa + "'";
                         this.dataProcessor.DoSQL(this.sqlQuery);
                     }
@@ -84,30 +84,30 @@ namespace LIS
 
         private void SaveParcelRecords()
         {
-            double num = 0.0;
-            double num2 = 0.0;
+            double area2 = 0.0;
+            double area3 = 0.0;
             string landUseCodeText = "BCS";
             if (this.purposeCodeBox.Text.Trim() != "")
             {
                 landUseCodeText = this.purposeCodeBox.Text.Trim();
             }
-            double.TryParse(this.purposeAreaBox2.Text.Trim(), out num);
-            double.TryParse(this.purposeAreaBox3.Text.Trim(), out num2);
-            double num3 = 0.0;
+            double.TryParse(this.purposeAreaBox2.Text.Trim(), out area2);
+            double.TryParse(this.purposeAreaBox3.Text.Trim(), out area3);
+            double area1 = 0.0;
             if (!this.grpAreaDetails.Visible)
             {
-                double.TryParse(this.areaBox.Text.Trim(), out num3);
+                double.TryParse(this.areaBox.Text.Trim(), out area1);
             }
             else
             {
-                double.TryParse(this.purposeAreaBox.Text.Trim(), out num3);
+                double.TryParse(this.purposeAreaBox.Text.Trim(), out area1);
             }
-            this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, num3.ToString(), landUseCodeText, this.certificatePurposeBox.Text, this.plannedPurposeBox.Text, this.detailedPurposeBox.Text, this.usageTermBox1.Text, this.originSourceBox.Text, this.sharedUseCheckBox.Checked, this.mainPurposeCheckBox.Checked);
-            if (num > 0.0)
+            this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, area1.ToString(), landUseCodeText, this.certificatePurposeBox.Text, this.plannedPurposeBox.Text, this.detailedPurposeBox.Text, this.usageTermBox1.Text, this.originSourceBox.Text, this.sharedUseCheckBox.Checked, this.mainPurposeCheckBox.Checked);
+            if (area2 > 0.0)
             {
                 this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox2.Text, this.purposeCombo2.Text, this.certificatePurposeBox2.Text, this.plannedPurposeBox2.Text, this.detailedPurposeBox2.Text, this.usageTermBox2.Text, this.originSourceCombo2.Text, this.sharedUseCheckBox2.Checked, this.mainPurposeCheckBox2.Checked);
             }
-            if (num2 > 0.0)
+            if (area3 > 0.0)
             {
                 this.InsertLandUse(this.mapSheetNumberBox.Text, this.parcelNumberBox.Text, this.purposeAreaBox3.Text, this.purposeCombo3.Text, this.certificatePurposeBox3.Text, this.plannedPurposeBox3.Text, this.detailedPurposeBox3.Text, this.thirdUsageTermTextBox.Text, this.originSourceCombo3.Text, this.sharedUseCheckBox3.Checked, this.mainPurposeCheckBox3.Checked);
             }
