@@ -34,7 +34,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = txtSDT.Focus();
+				txtSDT.Focus();
 			}
 		}
 
@@ -42,7 +42,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = txtThuaDat.Focus();
+				txtThuaDat.Focus();
 			}
 		}
 
@@ -50,7 +50,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
- 				bool temp = txtDiaChi.Focus();
+ 				txtDiaChi.Focus();
 				// Focus moves to the address box before the lookup, so the failure branches below
 				// can pull it back to the parcel box; if this order is reversed, a bad code would
 				// leave focus on the address box.
@@ -71,14 +71,14 @@ namespace LIS
                             cboMaHuyen.Text = "";
                             cboMaHuyen.SelectedIndex = -1;
                             txtThuaDat.Text = "";
-                            bool temp1 = txtThuaDat.Focus(); 
+                            txtThuaDat.Focus(); 
                         }
 						
 					}
 					catch
 					{
 						txtThuaDat.Text = "";
-						bool temp2 = txtThuaDat.Focus(); 
+						txtThuaDat.Focus(); 
 					}
 				}
 			}
@@ -92,7 +92,7 @@ namespace LIS
 		{
 			if(e.KeyChar == 13)
 			{
- 				bool temp = txtDiaChi.Focus();
+ 				txtDiaChi.Focus();
 				// An empty parcel code skips the lookup entirely and keeps the focus on the
 				// address box.
 				if(txtThuaDat.Text != string.Empty)
@@ -107,14 +107,14 @@ namespace LIS
                             cboMaHuyen.Text = "";
                             cboMaHuyen.SelectedIndex = -1;
                             txtThuaDat.Text = "";
-                            bool temp1 = txtThuaDat.Focus(); 
+                            txtThuaDat.Focus(); 
                         }
 						
 					}
 					catch
 					{
 						txtThuaDat.Text = "";
-						bool temp2 = txtThuaDat.Focus(); 
+						txtThuaDat.Focus(); 
 					}
 				}
 			}
@@ -157,7 +157,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = txtDienGiai.Focus();
+				txtDienGiai.Focus();
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox11.Focus();
+				fieldBox11.Focus();
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox13.Focus();
+				fieldBox13.Focus();
 			}
 		}
 
@@ -209,7 +209,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox15.Focus();
+				fieldBox15.Focus();
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox16.Focus();
+				fieldBox16.Focus();
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox17.Focus();
+				fieldBox17.Focus();
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox18.Focus();
+				fieldBox18.Focus();
 			}
 		}
 
@@ -241,7 +241,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox19.Focus();
+				fieldBox19.Focus();
 			}
 		}
 
@@ -249,7 +249,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox20.Focus();
+				fieldBox20.Focus();
 			}
 		}
 
@@ -257,7 +257,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox21.Focus();
+				fieldBox21.Focus();
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox22.Focus();
+				fieldBox22.Focus();
 			}
 		}
 
@@ -273,7 +273,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox23.Focus();
+				fieldBox23.Focus();
 			}
 		}
 
@@ -281,7 +281,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox24.Focus();
+				fieldBox24.Focus();
 			}
 		}
 
@@ -296,14 +296,14 @@ namespace LIS
 		/// </summary>
 		private void FocusPreviousRecordButtonOnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			bool temp = previousRecordButton.Focus();
+			previousRecordButton.Focus();
 		}
 
 		private void FocusFieldBox26OnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox26.Focus();
+				fieldBox26.Focus();
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox28.Focus();
+				fieldBox28.Focus();
 			}
 		}
 
@@ -331,7 +331,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = fieldBox30.Focus();
+				fieldBox30.Focus();
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace LIS
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				bool temp = txtDienTich.Focus();
+				txtDienTich.Focus();
 			}
 		}
 
@@ -379,7 +379,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = txtMaHS.Focus();
+                txtMaHS.Focus();
             }
         }
 
@@ -405,7 +405,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = cmbSubjectCode.Focus();
+                cmbSubjectCode.Focus();
             }
         }
 
@@ -418,7 +418,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = txtCMND.Focus();
+                txtCMND.Focus();
             }
         }
 
@@ -440,7 +440,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = txtMaLoaiNha.Focus();
+                txtMaLoaiNha.Focus();
             }
         }
 
@@ -454,7 +454,7 @@ namespace LIS
             {
                 // Focus moves to the grade control first, so the catch below can bring it back to
                 // the code box.
-                bool temp = houseGrade.Focus();
+                houseGrade.Focus();
                 if (txtMaLoaiNha.Text != string.Empty)
                 {
                     try
@@ -478,7 +478,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = txtMaLoaiNha.Focus();
+                txtMaLoaiNha.Focus();
                 if (txtMaKetCau.Text != string.Empty)
                 {
                     try
@@ -488,7 +488,7 @@ namespace LIS
                     catch
                     {
                         MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        bool temp1 = txtMaKetCau.Focus();
+                        txtMaKetCau.Focus();
                     }
                 }
             }
@@ -498,7 +498,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = floorCount.Focus();
+                floorCount.Focus();
             }
         }
 
@@ -506,7 +506,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = buildingArea.Focus();
+                buildingArea.Focus();
             }
         }
 
@@ -514,7 +514,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = floorArea.Focus();
+                floorArea.Focus();
             }
         }
 
@@ -548,7 +548,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool temp = txtMaKetCau.Focus();
+                txtMaKetCau.Focus();
             }
         }
 

@@ -38,7 +38,7 @@ namespace LIS
             command.Parameters.AddWithValue("?", strParcelCode);
             // A null commune code is sent as an empty string, so the query then matches only rows
             // whose Ma_Xa is empty.
-            command.Parameters.AddWithValue("?", (object)LIS.Components.GlobalDefining.strMaXa ?? string.Empty);
+            command.Parameters.AddWithValue("?", LIS.Components.GlobalDefining.strMaXa ?? string.Empty);
             reader = command.ExecuteReader();
             // If no row matches, the form stays as cleared above and only the sheet and parcel
             // boxes are filled.

@@ -42,7 +42,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = ownershipTerm.Focus();
+                ownershipTerm.Focus();
             }
         }
 
@@ -50,7 +50,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldHouseAddress.Focus();
+                oldHouseAddress.Focus();
             }
         }
 
@@ -58,7 +58,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldFloorCount.Focus();
+                oldFloorCount.Focus();
             }
         }
 
@@ -66,7 +66,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldBuildingArea.Focus();
+                oldBuildingArea.Focus();
             }
         }
 
@@ -74,7 +74,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldFloorArea.Focus();
+                oldFloorArea.Focus();
             }
         }
 
@@ -97,7 +97,7 @@ namespace LIS
                 }
                 // Focus goes to the shared ownership box even when nothing was copied, so the user
                 // can still type both values by hand.
-                bool focused = oldSharedOwnershipForm.Focus();
+                oldSharedOwnershipForm.Focus();
             }
         }
 
@@ -105,7 +105,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldPrivateOwnershipForm.Focus();
+                oldPrivateOwnershipForm.Focus();
             }
         }
 
@@ -113,7 +113,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = totalTextBox.Focus();
+                totalTextBox.Focus();
             }
         }
 
@@ -135,7 +135,7 @@ namespace LIS
                         // Setting SelectedValue fires the selection handler, which writes the
                         // value back into totalTextBox. A valid typed code and the list therefore
                         // stay in step.
-                        oldStructure.SelectedValue = (string) totalTextBox.Text;
+                        oldStructure.SelectedValue = totalTextBox.Text;
                         if (oldStructure.SelectedIndex == -1)
                         {
                             throw new InvalidOperationException();
@@ -146,7 +146,7 @@ namespace LIS
                         // Any exception here is reported as an unknown structure code, whatever
                         // its real cause.
                         MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        bool refocused = totalTextBox.Focus();
+                        totalTextBox.Focus();
                     }
                 }
             }
@@ -168,12 +168,12 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldHouseGrade.Focus();
+                oldHouseGrade.Focus();
                 if (oldHouseTypeCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
-                        oldHouseType.SelectedValue = (string) oldHouseTypeCodeTextBox.Text;
+                        oldHouseType.SelectedValue = oldHouseTypeCodeTextBox.Text;
                         if (oldHouseType.SelectedIndex == -1)
                         {
                             throw new InvalidOperationException();
@@ -202,7 +202,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldCompletionYear.Focus();
+                oldCompletionYear.Focus();
             }
         }
 
@@ -210,7 +210,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = oldOwnershipTerm.Focus();
+                oldOwnershipTerm.Focus();
             }
         }
 
@@ -218,7 +218,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = forestType.Focus();
+                forestType.Focus();
             }
         }
 
@@ -247,7 +247,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = treeOrigin.Focus();
+                treeOrigin.Focus();
             }
         }
 
@@ -255,7 +255,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = treeOldCertInfo.Focus();
+                treeOldCertInfo.Focus();
             }
         }
 
@@ -263,7 +263,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = treeChangeInfo.Focus();
+                treeChangeInfo.Focus();
             }
         }
 
@@ -275,7 +275,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = refreshButton.Focus();
+                refreshButton.Focus();
             }
         }
 
@@ -324,7 +324,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = taxTextBox.Focus();
+                taxTextBox.Focus();
             }
         }
 
@@ -332,7 +332,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = valuationTextBox.Focus();
+                valuationTextBox.Focus();
             }
         }
 
@@ -340,7 +340,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = issueDateTextBox.Focus();
+                issueDateTextBox.Focus();
             }
         }
 
@@ -356,7 +356,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = noteTextBox.Focus();
+                noteTextBox.Focus();
             }
         }
 
@@ -372,7 +372,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = statusTextBox.Focus();
+                statusTextBox.Focus();
             }
         }
 
@@ -380,7 +380,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtTen.Focus();
+                txtTen.Focus();
             }
         }
 
@@ -388,7 +388,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = emailTextBox.Focus();
+                emailTextBox.Focus();
             }
         }
 
@@ -412,7 +412,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = districtTextBox.Focus();
+                districtTextBox.Focus();
             }
         }
 
@@ -523,7 +523,7 @@ namespace LIS
             }
             // As in the other validators, focus moves on before the code is checked, so the catch
             // block can bring it back.
-            bool focused = decisionContentTextBox.Focus();
+            decisionContentTextBox.Focus();
             if (registrationNoTextBox.Text != string.Empty)
             {
                 try
@@ -531,12 +531,12 @@ namespace LIS
                     // A successful assignment raises the selection change handled by
                     // MirrorDecisionCodeText. That handler rewrites registrationNoTextBox from the
                     // selected value.
-                    registrationTypeComboBox.SelectedValue = (string) registrationNoTextBox.Text;
+                    registrationTypeComboBox.SelectedValue = registrationNoTextBox.Text;
                 }
                 catch
                 {
                     DialogResult answer = MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                    bool refocused = registrationNoTextBox.Focus();
+                    registrationNoTextBox.Focus();
                 }
             }
         }
@@ -545,7 +545,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionNumberTextBox.Focus();
+                decisionNumberTextBox.Focus();
             }
         }
 
@@ -553,7 +553,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionDateTextBox.Focus();
+                decisionDateTextBox.Focus();
             }
         }
 
@@ -561,7 +561,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionAuthorityTextBox.Focus();
+                decisionAuthorityTextBox.Focus();
             }
         }
 
@@ -581,7 +581,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = registrationNoTextBox.Focus();
+                registrationNoTextBox.Focus();
             }
         }
 
@@ -589,7 +589,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionSignerTextBox.Focus();
+                decisionSignerTextBox.Focus();
             }
         }
 
@@ -597,7 +597,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = afterRegistrationFieldTextBox.Focus();
+                afterRegistrationFieldTextBox.Focus();
             }
         }
 
@@ -605,7 +605,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = agencyTextBox.Focus();
+                agencyTextBox.Focus();
             }
         }
 
@@ -613,7 +613,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = beforeAgencyFieldTextBox.Focus();
+                beforeAgencyFieldTextBox.Focus();
             }
         }
 
@@ -621,7 +621,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionSignerTextBox.Focus();
+                decisionSignerTextBox.Focus();
             }
         }
 
@@ -629,7 +629,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionFaxTextBox.Focus();
+                decisionFaxTextBox.Focus();
             }
         }
 
@@ -637,7 +637,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionWardTextBox.Focus();
+                decisionWardTextBox.Focus();
             }
         }
 
@@ -645,7 +645,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionDistrictTextBox.Focus();
+                decisionDistrictTextBox.Focus();
             }
         }
 
@@ -653,7 +653,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionProvinceTextBox.Focus();
+                decisionProvinceTextBox.Focus();
             }
         }
 
@@ -661,7 +661,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = decisionCountryTextBox.Focus();
+                decisionCountryTextBox.Focus();
             }
         }
         #endregion

@@ -162,10 +162,10 @@ namespace LIS
 			LIS.Components.ListItem item3 = new LIS.Components.ListItem("2", "BiÕn ®éng");
 			LIS.Components.ListItem item4 = new LIS.Components.ListItem("3", "CÊp míi BiÕn ®éng");
 
-			int Idx1 = cmbRegistrationType.Items.Add((object)item1);
-			int Idx2 = cmbRegistrationType.Items.Add((object)item2);
-			int Idx3 = cmbRegistrationType.Items.Add((object)item3);
-			int Idx4 = cmbRegistrationType.Items.Add((object)item4);
+			cmbRegistrationType.Items.Add(item1);
+			cmbRegistrationType.Items.Add(item2);
+			cmbRegistrationType.Items.Add(item3);
+			cmbRegistrationType.Items.Add(item4);
 
 			cmbRegistrationType.ValueMember = "ID";
 			cmbRegistrationType.DisplayMember = "Name";

@@ -15,7 +15,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = chkIsMarried.Focus();
+                chkIsMarried.Focus();
             }
         }
 
@@ -23,7 +23,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtSpouseIdNumber.Focus();
+                txtSpouseIdNumber.Focus();
             }
         }
 
@@ -39,7 +39,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtSpouseIssuePlace.Focus();
+                txtSpouseIssuePlace.Focus();
             }
         }
 
@@ -63,7 +63,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtSpouseNationality.Focus();
+                txtSpouseNationality.Focus();
             }
         }
 
@@ -87,7 +87,7 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 // Enter here jumps straight to the confirm button and skips the remaining fields.
-                bool focused = btnConfirm.Focus();
+                btnConfirm.Focus();
             }
         }
 
@@ -105,7 +105,7 @@ namespace LIS
             {
                 // Both this handler and the next send focus to cboEnterpriseIdType, so two
                 // different fields lead into the same combo.
-                bool focused = cboEnterpriseIdType.Focus();
+                cboEnterpriseIdType.Focus();
             }
         }
 
@@ -113,7 +113,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = cboEnterpriseIdType.Focus();
+                cboEnterpriseIdType.Focus();
             }
         }
 
@@ -121,7 +121,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtDecisionNo.Focus();
+                txtDecisionNo.Focus();
             }
         }
 
@@ -129,7 +129,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtDocumentDate.Focus();
+                txtDocumentDate.Focus();
             }
         }
 
@@ -137,7 +137,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtDecisionIssuer.Focus();
+                txtDecisionIssuer.Focus();
             }
         }
 
@@ -145,7 +145,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtHouseNumber22.Focus();
+                txtHouseNumber22.Focus();
             }
         }
 
@@ -153,7 +153,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtLocationCode2.Focus();
+                txtLocationCode2.Focus();
             }
         }
 
@@ -164,7 +164,7 @@ namespace LIS
                 // The location code is applied without an empty check, so an empty box is also
                 // written to cboLocation2.SelectedValue.
                 cboLocation2.SelectedValue = txtLocationCode2.Text;
-                bool focused = txtCommuneNo.Focus();
+                txtCommuneNo.Focus();
             }
         }
 
@@ -172,7 +172,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtCommuneNo.Focus();
+                txtCommuneNo.Focus();
             }
         }
 
@@ -189,7 +189,7 @@ namespace LIS
             if (e.KeyCode == Keys.Return)
             {
                 // This step also ends on btnConfirm instead of another input.
-                bool focused = btnConfirm.Focus();
+                btnConfirm.Focus();
             }
         }
 
@@ -197,7 +197,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtThua.Focus();
+                txtThua.Focus();
             }
         }
 
@@ -205,7 +205,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtOwnerIdNumber.Focus();
+                txtOwnerIdNumber.Focus();
             }
         }
 
@@ -213,7 +213,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtOwnerIssueDate.Focus();
+                txtOwnerIssueDate.Focus();
             }
         }
 
@@ -237,7 +237,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtTen.Focus();
+                txtTen.Focus();
             }
         }
 
@@ -245,7 +245,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtContactInfo.Focus();
+                txtContactInfo.Focus();
             }
         }
 
@@ -261,7 +261,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = mapSheetBox.Focus();
+                mapSheetBox.Focus();
             }
         }
 
@@ -269,7 +269,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = txtPlaceCode.Focus();
+                txtPlaceCode.Focus();
             }
         }
 
@@ -280,7 +280,7 @@ namespace LIS
                 // Focus moves to txtPlaceDetail before the code is applied, so a valid code leaves
                 // the user on the detail field. An empty code box skips the lookup and keeps the
                 // current districtCombo selection.
-                bool focused = txtPlaceDetail.Focus();
+                txtPlaceDetail.Focus();
                 if (txtPlaceCode.Text != String.Empty)
                 {
                     // Exceptions raised while assigning SelectedValue are treated as an unknown
@@ -294,7 +294,7 @@ namespace LIS
                     catch
                     {
                         DialogResult result = MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        bool refocused = txtPlaceCode.Focus();
+                        txtPlaceCode.Focus();
                     }
                 }
             }
@@ -309,7 +309,7 @@ namespace LIS
         {
             if (e.KeyChar == (char) (13))
             {
-                bool focused = txtPlaceDetail.Focus();
+                txtPlaceDetail.Focus();
                 if (txtPlaceCode.Text != String.Empty)
                 {
                     try
@@ -319,7 +319,7 @@ namespace LIS
                     catch
                     {
                         DialogResult result = MessageBox.Show("Không có mã địa danh này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        bool refocused = txtPlaceCode.Focus();
+                        txtPlaceCode.Focus();
                     }
                 }
             }
@@ -337,7 +337,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = chkConfirmed.Focus();
+                chkConfirmed.Focus();
             }
         }
 
@@ -361,7 +361,7 @@ namespace LIS
                 {
                     purposeAreaBox.Text = areaBox.Text;
                 }
-                bool focused = privateAreaBox.Focus();
+                privateAreaBox.Focus();
             }
         }
 
@@ -369,7 +369,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = commonAreaBox.Focus();
+                commonAreaBox.Focus();
             }
         }
 
@@ -382,7 +382,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = usagePurposeBox.Focus();
+                usagePurposeBox.Focus();
             }
         }
 
@@ -390,7 +390,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = usageTermBox.Focus();
+                usageTermBox.Focus();
             }
         }
 
@@ -403,11 +403,11 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = certificatePurposeBox.Focus();
+                certificatePurposeBox.Focus();
             }
             if (e.KeyCode == Keys.Return)
             {
-                bool refocused = certificatePurposeBox.Focus();
+                certificatePurposeBox.Focus();
                 if (purposeCodeBox.Text != string.Empty)
                 {
                     purposeNameComboBox.SelectedValue = purposeCodeBox.Text;
@@ -430,7 +430,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = plannedPurposeBox.Focus();
+                plannedPurposeBox.Focus();
             }
         }
 
@@ -438,7 +438,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = detailedPurposeBox.Focus();
+                detailedPurposeBox.Focus();
             }
         }
 
@@ -446,7 +446,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = sharedUseCheckBox.Focus();
+                sharedUseCheckBox.Focus();
             }
         }
 
@@ -470,7 +470,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = originSourceBox.Focus();
+                originSourceBox.Focus();
             }
         }
 
@@ -492,11 +492,11 @@ namespace LIS
                 // paths lead to the same next field.
                 if (grpAreaDetails.Visible)
                 {
-                    bool focused = purposeCombo2.Focus();
+                    purposeCombo2.Focus();
                 }
                 else
                 {
-                    bool focused = areaReportTextBox.Focus();
+                    areaReportTextBox.Focus();
                 }
             }
         }
@@ -511,7 +511,7 @@ namespace LIS
                 }
                 else
                 {
-                    bool focused = areaReportTextBox.Focus();
+                    areaReportTextBox.Focus();
                 }
             }
         }
@@ -520,7 +520,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = purposeAreaBox2.Focus();
+                purposeAreaBox2.Focus();
                 // The derived code is filled only when purposeCombo2 shows text. An empty class
                 // leaves certificatePurposeBox2 as it was.
                 if (purposeCombo2.Text != string.Empty)
@@ -554,7 +554,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = originSourceCombo2.Focus();
+                originSourceCombo2.Focus();
             }
         }
 
@@ -570,7 +570,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = plannedPurposeBox2.Focus();
+                plannedPurposeBox2.Focus();
             }
         }
 
@@ -578,7 +578,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = detailedPurposeBox2.Focus();
+                detailedPurposeBox2.Focus();
             }
         }
 
@@ -596,7 +596,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = purposeAreaBox3.Focus();
+                purposeAreaBox3.Focus();
                 // An empty purposeCombo3 leaves certificatePurposeBox3 unchanged. Otherwise it is
                 // overwritten with the derived code.
                 if (purposeCombo3.Text != string.Empty)
@@ -610,7 +610,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = thirdUsageTermTextBox.Focus();
+                thirdUsageTermTextBox.Focus();
                 // Enter recalculates RecalculateAreaB after focus leaves for
                 // thirdUsageTermTextBox.
                 RecalculateAreaB();
@@ -621,7 +621,7 @@ namespace LIS
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool focused = originSourceCombo3.Focus();
+                originSourceCombo3.Focus();
             }
         }
 

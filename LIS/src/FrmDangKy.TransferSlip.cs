@@ -24,7 +24,7 @@ namespace LIS
 			sqlQuery2 = sqlQuery2 + " and SH_BD = ? and Ma_Thua = ?";
 			command = new OleDbCommand(sqlQuery2, dataProcessor.oConnect);
 			// A null commune code is sent as an empty string rather than null.
-			command.Parameters.AddWithValue("?", (object)GlobalDefining.strMaXa ?? "");
+			command.Parameters.AddWithValue("?", GlobalDefining.strMaXa ?? "");
 			command.Parameters.AddWithValue("?", mapSheetNumber);
 			command.Parameters.AddWithValue("?", parcelCode);
 			reader = command.ExecuteReader();
