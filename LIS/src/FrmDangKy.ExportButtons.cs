@@ -37,8 +37,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// The parcel summary of province "44". Its own layout is not in the sources, so it writes
-        /// the standard handover sheet.
+        /// The parcel summary of province "44": it writes the standard handover sheet.
         /// </summary>
         private void ExportParcelSummaryToExcel()
         {
