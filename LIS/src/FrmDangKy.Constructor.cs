@@ -26,13 +26,13 @@ namespace LIS
             txtOutputPath01.Text = LIS.Components.GlobalDefining.strPaperPath;
             if (LIS.Components.GlobalDefining.strSubFolder!="" && LIS.Components.GlobalDefining.strSubFolder!="0")
             {
-                maleRadioButton.Checked = true;
-                femaleRadioButton.Checked = false;
+                folderPerParcelRadioButton.Checked = true;
+                singleFolderRadioButton.Checked = false;
             }
             else
             {
-                maleRadioButton.Checked = false;
-                femaleRadioButton.Checked = true;
+                folderPerParcelRadioButton.Checked = false;
+                singleFolderRadioButton.Checked = true;
             }            
 
         }

@@ -85,7 +85,7 @@ namespace LIS
             try
             {
                 txtLocationCode2.Text = cboLocation2.SelectedValue.ToString();
-                txtCommuneNo.Focus();
+                txtEnterprisePhone.Focus();
             }
             catch { }
 
@@ -133,18 +133,18 @@ namespace LIS
             // Kind "1" gives CH for type "0" and CS for every other type.
             if (txtKindCode.Text.Trim() != "1")
             {
-                cmbSubjectCode.Text = "CT";
+                certificateIssuerCombo.Text = "CT";
             }
             else
             {
                 if (lt == "0")
                 {
-                    cmbSubjectCode.Text = "CH";
+                    certificateIssuerCombo.Text = "CH";
                 }
                 else
                 {
 
-                    cmbSubjectCode.Text = "CS";
+                    certificateIssuerCombo.Text = "CS";
                 }
             }
         }
@@ -354,7 +354,7 @@ namespace LIS
         }
         private void FocusNoteField(object sender, EventArgs e)
         {
-            txtNote.Focus();
+            certificateSerialBox.Focus();
         }
         private void HandleEmptyEvent(object sender, EventArgs e)
         {

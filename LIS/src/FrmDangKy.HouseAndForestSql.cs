@@ -163,15 +163,15 @@ namespace LIS
         {
             this.sqlQuery = "Update ThuaDat Set ";
             this.sqlQuery += "  DienTichCoRung = " + ToSqlValue(this.forestArea.Text.Trim());
-            this.sqlQuery += ",  DienTichRungChung = " + ToSqlValue(this.beforeCopyTextBox.Text.Trim());
-            this.sqlQuery += ",  DienTichRungRieng = " + ToSqlValue(this.copyTargetTextBox.Text.Trim());
+            this.sqlQuery += ",  DienTichRungChung = " + ToSqlValue(this.forestSharedAreaTextBox.Text.Trim());
+            this.sqlQuery += ",  DienTichRungRieng = " + ToSqlValue(this.forestPrivateAreaTextBox.Text.Trim());
             this.sqlQuery += ",  ThoiHanSoHuuRung = " + ToSqlValue(this.forestOwnershipTerm.Text.Trim());
             this.sqlQuery += ",  MSTrangThaiRung = " + ToSqlValue(this.forestStatusCode.Text.Trim());
             this.sqlQuery += ",  HoSoGiaoRung = " + ToSqlValue(this.forestAssignmentFile.Text.Trim());
             this.sqlQuery += ",  NguonVonTrongRung = " + ToSqlValue(this.forestCapitalSource.Text.Trim());
             this.sqlQuery += ",  ThongTinRungTrenGCNCu = " + ToSqlValue(this.forestNoteTextBox.Text.Trim());
             this.sqlQuery += ",  ThongTinRungCoThayDoi = " + ToSqlValue(this.forestChangeInfo.Text.Trim());
-            this.sqlQuery += ",  TuTrongRung = " + (this.remarkCheckBox.Checked ? "1 " : "0 ");
+            this.sqlQuery += ",  TuTrongRung = " + (this.selfPlantedForestCheckBox.Checked ? "1 " : "0 ");
             this.sqlQuery += ",  NhaNuocGiaoKTT = " + (this.stateAssignedKtt.Checked ? "1 " : "0 ");
             this.sqlQuery += ",  NhanChuyenQuyen = " + (this.receivesTransfer.Checked ? "1 " : "0 ");
             this.sqlQuery += ",  DienTichCoCay = " + ToSqlValue(this.treeArea.Text.Trim());

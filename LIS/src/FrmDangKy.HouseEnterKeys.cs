@@ -335,10 +335,10 @@ namespace LIS
 			}
 		}
 
-		private void FocusTxtNoteOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FocusCertificateSerialBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode == Keys.Return)
-				txtNote.Focus();
+				certificateSerialBox.Focus();
 		}
 
 		private void FocusTxtDienTichOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -370,7 +370,7 @@ namespace LIS
             }
         }
 
-        private void FilterDecimalKeyPressInBeforeCopyTextBox(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInForestSharedAreaTextBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
@@ -396,16 +396,16 @@ namespace LIS
             }
         }
 
-        private void FilterDecimalKeyPressInCopyTargetTextBox(object sender, KeyPressEventArgs e)
+        private void FilterDecimalKeyPressInForestPrivateAreaTextBox(object sender, KeyPressEventArgs e)
         {
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void FocusCmbSubjectCodeOnEnter(object sender, KeyEventArgs e)
+        private void FocusCertificateIssuerComboOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                cmbSubjectCode.Focus();
+                certificateIssuerCombo.Focus();
             }
         }
 

@@ -496,7 +496,7 @@ namespace LIS
             this.textBox7 = new System.Windows.Forms.TextBox();
             this.textBox8 = new System.Windows.Forms.TextBox();
             this.textBox9 = new System.Windows.Forms.TextBox();
-            this.txtNote = new System.Windows.Forms.TextBox();
+            this.certificateSerialBox = new System.Windows.Forms.TextBox();
             this.label42 = new System.Windows.Forms.Label();
             this.toolbarPanel = new System.Windows.Forms.Panel();
             this.firstRecordButton = new LIS.Components.MyXPButton();
@@ -650,7 +650,7 @@ namespace LIS
             this.forestStatusComboBox = new System.Windows.Forms.ComboBox();
             this.receivesTransfer = new System.Windows.Forms.CheckBox();
             this.stateAssignedKtt = new System.Windows.Forms.CheckBox();
-            this.remarkCheckBox = new System.Windows.Forms.CheckBox();
+            this.selfPlantedForestCheckBox = new System.Windows.Forms.CheckBox();
             this.forestArea = new System.Windows.Forms.TextBox();
             this.label108 = new System.Windows.Forms.Label();
             this.label109 = new System.Windows.Forms.Label();
@@ -752,7 +752,7 @@ namespace LIS
             this.label157 = new System.Windows.Forms.Label();
             this.summaryPanel = new System.Windows.Forms.Panel();
             this.refreshButton = new LIS.Components.MyXPButton();
-            this.totalTextBox = new System.Windows.Forms.TextBox();
+            this.oldStructureCodeTextBox = new System.Windows.Forms.TextBox();
             this.textBox58 = new System.Windows.Forms.TextBox();
             this.oldFloorCount = new System.Windows.Forms.TextBox();
             this.textBox59 = new System.Windows.Forms.TextBox();
@@ -803,8 +803,8 @@ namespace LIS
             this.xpButton18 = new LIS.Components.MyXPButton();
             this.label171 = new System.Windows.Forms.Label();
             this.forestOwnershipTerm = new System.Windows.Forms.TextBox();
-            this.beforeCopyTextBox = new System.Windows.Forms.TextBox();
-            this.copyTargetTextBox = new System.Windows.Forms.TextBox();
+            this.forestSharedAreaTextBox = new System.Windows.Forms.TextBox();
+            this.forestPrivateAreaTextBox = new System.Windows.Forms.TextBox();
             this.label172 = new System.Windows.Forms.Label();
             this.label173 = new System.Windows.Forms.Label();
             this.label174 = new System.Windows.Forms.Label();
@@ -823,7 +823,7 @@ namespace LIS
             this.textBox68 = new System.Windows.Forms.TextBox();
             this.label178 = new System.Windows.Forms.Label();
             this.xpButton19 = new LIS.Components.MyXPButton();
-            this.cmbSubjectCode = new System.Windows.Forms.ComboBox();
+            this.certificateIssuerCombo = new System.Windows.Forms.ComboBox();
             this.textBox69 = new System.Windows.Forms.TextBox();
             this.textBox70 = new System.Windows.Forms.TextBox();
             this.label179 = new System.Windows.Forms.Label();
@@ -947,7 +947,7 @@ namespace LIS
             this.label215 = new System.Windows.Forms.Label();
             this.label216 = new System.Windows.Forms.Label();
             this.chkIsEnterprise2 = new System.Windows.Forms.CheckBox();
-            this.txtCommuneNo = new System.Windows.Forms.TextBox();
+            this.txtEnterprisePhone = new System.Windows.Forms.TextBox();
             this.label217 = new System.Windows.Forms.Label();
             this.label218 = new System.Windows.Forms.Label();
             this.label219 = new System.Windows.Forms.Label();
@@ -993,9 +993,9 @@ namespace LIS
             this.mainPurposeCheckBox2 = new System.Windows.Forms.CheckBox();
             this.label227 = new System.Windows.Forms.Label();
             this.label228 = new System.Windows.Forms.Label();
-            this.genderGroupBox = new System.Windows.Forms.GroupBox();
-            this.maleRadioButton = new System.Windows.Forms.RadioButton();
-            this.femaleRadioButton = new System.Windows.Forms.RadioButton();
+            this.folderModeGroupBox = new System.Windows.Forms.GroupBox();
+            this.folderPerParcelRadioButton = new System.Windows.Forms.RadioButton();
+            this.singleFolderRadioButton = new System.Windows.Forms.RadioButton();
             this.groupBox15 = new System.Windows.Forms.GroupBox();
             this.radioButton1 = new System.Windows.Forms.RadioButton();
             this.radioButton2 = new System.Windows.Forms.RadioButton();
@@ -1357,7 +1357,7 @@ namespace LIS
             this.grpAreaDetails.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
-            this.genderGroupBox.SuspendLayout();
+            this.folderModeGroupBox.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -2032,11 +2032,11 @@ namespace LIS
             this.tabPage1.Controls.Add(this.label73);
             this.tabPage1.Controls.Add(this.txtNgayVaoSo);
             this.tabPage1.Controls.Add(this.label74);
-            this.tabPage1.Controls.Add(this.txtNote);
+            this.tabPage1.Controls.Add(this.certificateSerialBox);
             this.tabPage1.Controls.Add(this.label75);
             this.tabPage1.Controls.Add(this.txtSoGCN);
             this.tabPage1.Controls.Add(this.label76);
-            this.tabPage1.Controls.Add(this.cmbSubjectCode);
+            this.tabPage1.Controls.Add(this.certificateIssuerCombo);
             this.tabPage1.Controls.Add(this.label77);
             this.tabPage1.Controls.Add(this.cbHinhThucSoHuu);
             this.tabPage1.Controls.Add(this.label78);
@@ -2140,7 +2140,7 @@ namespace LIS
             this.tabPage1.Controls.Add(this.label123);
             this.tabPage1.Controls.Add(this.oldHouseType);
             this.tabPage1.Controls.Add(this.label124);
-            this.tabPage1.Controls.Add(this.totalTextBox);
+            this.tabPage1.Controls.Add(this.oldStructureCodeTextBox);
             this.tabPage1.Controls.Add(this.label125);
             this.tabPage1.Controls.Add(this.oldStructure);
             this.tabPage1.Controls.Add(this.label126);
@@ -2156,9 +2156,9 @@ namespace LIS
             this.tabPage1.Controls.Add(this.label131);
             this.tabPage1.Controls.Add(this.forestArea);
             this.tabPage1.Controls.Add(this.label132);
-            this.tabPage1.Controls.Add(this.beforeCopyTextBox);
+            this.tabPage1.Controls.Add(this.forestSharedAreaTextBox);
             this.tabPage1.Controls.Add(this.label133);
-            this.tabPage1.Controls.Add(this.copyTargetTextBox);
+            this.tabPage1.Controls.Add(this.forestPrivateAreaTextBox);
             this.tabPage1.Controls.Add(this.label134);
             this.tabPage1.Controls.Add(this.forestOwnershipTerm);
             this.tabPage1.Controls.Add(this.label135);
@@ -2169,7 +2169,7 @@ namespace LIS
             this.tabPage1.Controls.Add(this.forestNoteTextBox);
             this.tabPage1.Controls.Add(this.label138);
             this.tabPage1.Controls.Add(this.forestChangeInfo);
-            this.tabPage1.Controls.Add(this.remarkCheckBox);
+            this.tabPage1.Controls.Add(this.selfPlantedForestCheckBox);
             this.tabPage1.Controls.Add(this.stateAssignedKtt);
             this.tabPage1.Controls.Add(this.receivesTransfer);
             this.tabPage1.Controls.Add(this.label139);
@@ -2310,7 +2310,7 @@ namespace LIS
             this.tabPage3.Controls.Add(this.label207);
             this.tabPage3.Controls.Add(this.txtPaperPath);
             this.tabPage3.Controls.Add(this.browseButton);
-            this.tabPage3.Controls.Add(this.genderGroupBox);
+            this.tabPage3.Controls.Add(this.folderModeGroupBox);
             this.tabPage3.Controls.Add(this.label208);
             this.tabPage3.Controls.Add(this.txtOutputPath01);
             this.tabPage3.Controls.Add(this.submitButton2);
@@ -2941,7 +2941,7 @@ namespace LIS
             this.tabPage7.Controls.Add(this.label42);
             this.tabPage7.Controls.Add(this.txtDecisionIssuer);
             this.tabPage7.Controls.Add(this.label43);
-            this.tabPage7.Controls.Add(this.txtCommuneNo);
+            this.tabPage7.Controls.Add(this.txtEnterprisePhone);
             this.tabPage7.Controls.Add(this.label44);
             this.tabPage7.Controls.Add(this.txtLandUseCode2);
             this.tabPage7.Controls.Add(this.label45);
@@ -3624,7 +3624,7 @@ namespace LIS
             this.txtDecisionIssuer.TabIndex = 151;
             this.txtDecisionIssuer.Font = new System.Drawing.Font(".VnTime", 10F);
             this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndFocusOnEnter);
-            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtCommuneNoOnEnter);
+            this.txtDecisionIssuer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtEnterprisePhoneOnEnter);
             // 
             // label43
             // 
@@ -3634,13 +3634,13 @@ namespace LIS
             this.label43.TabIndex = 152;
             this.label43.Text = "Điện thoại";
             // 
-            // txtCommuneNo
+            // txtEnterprisePhone
             // 
-            this.txtCommuneNo.Location = new System.Drawing.Point(586, 64);
-            this.txtCommuneNo.Name = "txtCommuneNo";
-            this.txtCommuneNo.Size = new System.Drawing.Size(130, 22);
-            this.txtCommuneNo.TabIndex = 153;
-            this.txtCommuneNo.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtEnterprisePhone.Location = new System.Drawing.Point(586, 64);
+            this.txtEnterprisePhone.Name = "txtEnterprisePhone";
+            this.txtEnterprisePhone.Size = new System.Drawing.Size(130, 22);
+            this.txtEnterprisePhone.TabIndex = 153;
+            this.txtEnterprisePhone.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label44
             // 
@@ -4275,7 +4275,7 @@ namespace LIS
             this.txtNgayVaoSo.Size = new System.Drawing.Size(130, 22);
             this.txtNgayVaoSo.TabIndex = 225;
             this.txtNgayVaoSo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtNgayVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtNoteOnEnter);
+            this.txtNgayVaoSo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificateSerialBoxOnEnter);
             // 
             // label74
             // 
@@ -4285,13 +4285,13 @@ namespace LIS
             this.label74.TabIndex = 226;
             this.label74.Text = "Số phát hành";
             // 
-            // txtNote
+            // certificateSerialBox
             // 
-            this.txtNote.Location = new System.Drawing.Point(346, 264);
-            this.txtNote.Name = "txtNote";
-            this.txtNote.Size = new System.Drawing.Size(130, 22);
-            this.txtNote.TabIndex = 227;
-            this.txtNote.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.certificateSerialBox.Location = new System.Drawing.Point(346, 264);
+            this.certificateSerialBox.Name = "certificateSerialBox";
+            this.certificateSerialBox.Size = new System.Drawing.Size(130, 22);
+            this.certificateSerialBox.TabIndex = 227;
+            this.certificateSerialBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label75
             // 
@@ -4308,7 +4308,7 @@ namespace LIS
             this.txtSoGCN.Size = new System.Drawing.Size(130, 22);
             this.txtSoGCN.TabIndex = 229;
             this.txtSoGCN.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCmbSubjectCodeOnEnter);
+            this.txtSoGCN.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificateIssuerComboOnEnter);
             // 
             // label76
             // 
@@ -4318,13 +4318,13 @@ namespace LIS
             this.label76.TabIndex = 230;
             this.label76.Text = "Nơi cấp GCN";
             // 
-            // cmbSubjectCode
+            // certificateIssuerCombo
             // 
-            this.cmbSubjectCode.Location = new System.Drawing.Point(106, 292);
-            this.cmbSubjectCode.Name = "cmbSubjectCode";
-            this.cmbSubjectCode.Size = new System.Drawing.Size(130, 22);
-            this.cmbSubjectCode.TabIndex = 231;
-            this.cmbSubjectCode.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.certificateIssuerCombo.Location = new System.Drawing.Point(106, 292);
+            this.certificateIssuerCombo.Name = "certificateIssuerCombo";
+            this.certificateIssuerCombo.Size = new System.Drawing.Size(130, 22);
+            this.certificateIssuerCombo.TabIndex = 231;
+            this.certificateIssuerCombo.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // label77
             // 
@@ -5193,7 +5193,7 @@ namespace LIS
             this.oldHouseType.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldHouseType.DisplayMember = "LoaiNha";
             this.oldHouseType.ValueMember = "MSLoaiNha";
-            this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTotalTextBoxOnEnter);
+            this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldStructureCodeTextBoxOnEnter);
             this.oldHouseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseCode);
             // 
             // label124
@@ -5204,14 +5204,14 @@ namespace LIS
             this.label124.TabIndex = 334;
             this.label124.Text = "Kết cấu cũ";
             // 
-            // totalTextBox
+            // oldStructureCodeTextBox
             // 
-            this.totalTextBox.Location = new System.Drawing.Point(586, 796);
-            this.totalTextBox.Name = "totalTextBox";
-            this.totalTextBox.Size = new System.Drawing.Size(130, 22);
-            this.totalTextBox.TabIndex = 335;
-            this.totalTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.totalTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeCodeOnReturn);
+            this.oldStructureCodeTextBox.Location = new System.Drawing.Point(586, 796);
+            this.oldStructureCodeTextBox.Name = "oldStructureCodeTextBox";
+            this.oldStructureCodeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.oldStructureCodeTextBox.TabIndex = 335;
+            this.oldStructureCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.oldStructureCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateStructureTypeCodeOnReturn);
             // 
             // label125
             // 
@@ -5334,7 +5334,7 @@ namespace LIS
             this.forestArea.TabIndex = 349;
             this.forestArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.forestArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInForestArea);
-            this.forestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterCopySource);
+            this.forestArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestSharedAreaAndCopyArea);
             // 
             // label132
             // 
@@ -5344,15 +5344,15 @@ namespace LIS
             this.label132.TabIndex = 350;
             this.label132.Text = "DT rừng chung";
             // 
-            // beforeCopyTextBox
+            // forestSharedAreaTextBox
             // 
-            this.beforeCopyTextBox.Location = new System.Drawing.Point(346, 880);
-            this.beforeCopyTextBox.Name = "beforeCopyTextBox";
-            this.beforeCopyTextBox.Size = new System.Drawing.Size(130, 22);
-            this.beforeCopyTextBox.TabIndex = 351;
-            this.beforeCopyTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.beforeCopyTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInBeforeCopyTextBox);
-            this.beforeCopyTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusCopyTarget);
+            this.forestSharedAreaTextBox.Location = new System.Drawing.Point(346, 880);
+            this.forestSharedAreaTextBox.Name = "forestSharedAreaTextBox";
+            this.forestSharedAreaTextBox.Size = new System.Drawing.Size(130, 22);
+            this.forestSharedAreaTextBox.TabIndex = 351;
+            this.forestSharedAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestSharedAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInForestSharedAreaTextBox);
+            this.forestSharedAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusForestPrivateArea);
             // 
             // label133
             // 
@@ -5362,15 +5362,15 @@ namespace LIS
             this.label133.TabIndex = 352;
             this.label133.Text = "DT rừng riêng";
             // 
-            // copyTargetTextBox
+            // forestPrivateAreaTextBox
             // 
-            this.copyTargetTextBox.Location = new System.Drawing.Point(586, 880);
-            this.copyTargetTextBox.Name = "copyTargetTextBox";
-            this.copyTargetTextBox.Size = new System.Drawing.Size(130, 22);
-            this.copyTargetTextBox.TabIndex = 353;
-            this.copyTargetTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.copyTargetTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInCopyTargetTextBox);
-            this.copyTargetTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestOwnershipTermOnEnter);
+            this.forestPrivateAreaTextBox.Location = new System.Drawing.Point(586, 880);
+            this.forestPrivateAreaTextBox.Name = "forestPrivateAreaTextBox";
+            this.forestPrivateAreaTextBox.Size = new System.Drawing.Size(130, 22);
+            this.forestPrivateAreaTextBox.TabIndex = 353;
+            this.forestPrivateAreaTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.forestPrivateAreaTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInForestPrivateAreaTextBox);
+            this.forestPrivateAreaTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusForestOwnershipTermOnEnter);
             // 
             // label134
             // 
@@ -5454,16 +5454,16 @@ namespace LIS
             this.forestChangeInfo.Size = new System.Drawing.Size(130, 22);
             this.forestChangeInfo.TabIndex = 363;
             this.forestChangeInfo.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.forestChangeInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusRemark);
+            this.forestChangeInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSelfPlantedForest);
             // 
-            // remarkCheckBox
+            // selfPlantedForestCheckBox
             // 
-            this.remarkCheckBox.Location = new System.Drawing.Point(486, 936);
-            this.remarkCheckBox.Name = "remarkCheckBox";
-            this.remarkCheckBox.Size = new System.Drawing.Size(230, 22);
-            this.remarkCheckBox.TabIndex = 364;
-            this.remarkCheckBox.Text = "Tự trồng rừng";
-            this.remarkCheckBox.UseVisualStyleBackColor = true;
+            this.selfPlantedForestCheckBox.Location = new System.Drawing.Point(486, 936);
+            this.selfPlantedForestCheckBox.Name = "selfPlantedForestCheckBox";
+            this.selfPlantedForestCheckBox.Size = new System.Drawing.Size(230, 22);
+            this.selfPlantedForestCheckBox.TabIndex = 364;
+            this.selfPlantedForestCheckBox.Text = "Tự trồng rừng";
+            this.selfPlantedForestCheckBox.UseVisualStyleBackColor = true;
             // 
             // stateAssignedKtt
             // 
@@ -7185,33 +7185,33 @@ namespace LIS
             this.browseButton.UseVisualStyleBackColor = true;
             this.browseButton.Click += new System.EventHandler(this.OnChooseFolderClick);
             // 
-            // genderGroupBox
+            // folderModeGroupBox
             // 
-            this.genderGroupBox.Location = new System.Drawing.Point(6, 38);
-            this.genderGroupBox.Name = "genderGroupBox";
-            this.genderGroupBox.Size = new System.Drawing.Size(400, 46);
-            this.genderGroupBox.TabIndex = 551;
-            this.genderGroupBox.Text = "Lưu file theo";
-            this.genderGroupBox.Controls.Add(this.maleRadioButton);
-            this.genderGroupBox.Controls.Add(this.femaleRadioButton);
+            this.folderModeGroupBox.Location = new System.Drawing.Point(6, 38);
+            this.folderModeGroupBox.Name = "folderModeGroupBox";
+            this.folderModeGroupBox.Size = new System.Drawing.Size(400, 46);
+            this.folderModeGroupBox.TabIndex = 551;
+            this.folderModeGroupBox.Text = "Lưu file theo";
+            this.folderModeGroupBox.Controls.Add(this.folderPerParcelRadioButton);
+            this.folderModeGroupBox.Controls.Add(this.singleFolderRadioButton);
             // 
-            // maleRadioButton
+            // folderPerParcelRadioButton
             // 
-            this.maleRadioButton.Location = new System.Drawing.Point(10, 18);
-            this.maleRadioButton.Name = "maleRadioButton";
-            this.maleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.maleRadioButton.TabIndex = 552;
-            this.maleRadioButton.Text = "Thư mục theo thửa";
-            this.maleRadioButton.UseVisualStyleBackColor = true;
+            this.folderPerParcelRadioButton.Location = new System.Drawing.Point(10, 18);
+            this.folderPerParcelRadioButton.Name = "folderPerParcelRadioButton";
+            this.folderPerParcelRadioButton.Size = new System.Drawing.Size(180, 22);
+            this.folderPerParcelRadioButton.TabIndex = 552;
+            this.folderPerParcelRadioButton.Text = "Thư mục theo thửa";
+            this.folderPerParcelRadioButton.UseVisualStyleBackColor = true;
             // 
-            // femaleRadioButton
+            // singleFolderRadioButton
             // 
-            this.femaleRadioButton.Location = new System.Drawing.Point(200, 18);
-            this.femaleRadioButton.Name = "femaleRadioButton";
-            this.femaleRadioButton.Size = new System.Drawing.Size(180, 22);
-            this.femaleRadioButton.TabIndex = 553;
-            this.femaleRadioButton.Text = "Một thư mục";
-            this.femaleRadioButton.UseVisualStyleBackColor = true;
+            this.singleFolderRadioButton.Location = new System.Drawing.Point(200, 18);
+            this.singleFolderRadioButton.Name = "singleFolderRadioButton";
+            this.singleFolderRadioButton.Size = new System.Drawing.Size(180, 22);
+            this.singleFolderRadioButton.TabIndex = 553;
+            this.singleFolderRadioButton.Text = "Một thư mục";
+            this.singleFolderRadioButton.UseVisualStyleBackColor = true;
             // 
             // label208
             // 
@@ -10580,7 +10580,7 @@ namespace LIS
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.documentGrid)).EndInit();
             this.tabPage4.ResumeLayout(false);
-            this.genderGroupBox.ResumeLayout(false);
+            this.folderModeGroupBox.ResumeLayout(false);
             this.tabPage3.ResumeLayout(false);
             this.tabPage2.ResumeLayout(false);
             this.grpAreaDetails.ResumeLayout(false);

@@ -84,9 +84,9 @@ namespace LIS
                 txtNgayDKLanDau.Text = reader["NgayDangKyLanDau"].ToString();
                 txtNgayCapGCN.Text = reader["NgayCapGCN"].ToString();
                 txtNgayVaoSo.Text = reader["NgayVaoSoDiaChinh"].ToString();
-                txtNote.Text = reader["SoPhatHanhGCN"].ToString();
+                certificateSerialBox.Text = reader["SoPhatHanhGCN"].ToString();
                 txtSoGCN.Text = reader["SoGCN"].ToString();
-                cmbSubjectCode.Text = reader["NoiCapGCN"].ToString();
+                certificateIssuerCombo.Text = reader["NoiCapGCN"].ToString();
                 cbHinhThucSoHuu.SelectedValue = reader["HinhThucSoHuu"].ToString();
                 txtCanCuPL.Text = reader["CanCuPhapLy"].ToString();
                 txtThoiDiemBD.Text = reader["ThoiDiemBienDong"].ToString();
@@ -178,7 +178,7 @@ namespace LIS
                         {
                             // The province code is left off only when landUseCode is "1" and the
                             // issuing place is "CH". Every other case puts it first.
-                            if (cmbSubjectCode.Text.Trim() == "CH")
+                            if (certificateIssuerCombo.Text.Trim() == "CH")
                             {
                                 txtMaVach.Text = LIS.Components.GlobalDefining.strMaXa + ngayHienTai.Year.ToString().Substring(2) + "xxxxxx";
                             }
@@ -461,13 +461,13 @@ namespace LIS
 
                 if (reader["KetCauCu"].ToString() != string.Empty)
                 {
-                    totalTextBox.Text = hsXuLy.GetStructureTypeCode(dataProcessor.oConnect, reader["KetCauCu"].ToString());
-                    oldStructure.SelectedValue = totalTextBox.Text;
+                    oldStructureCodeTextBox.Text = hsXuLy.GetStructureTypeCode(dataProcessor.oConnect, reader["KetCauCu"].ToString());
+                    oldStructure.SelectedValue = oldStructureCodeTextBox.Text;
 
                 }
                 else
                 {
-                    totalTextBox.Text = string.Empty;
+                    oldStructureCodeTextBox.Text = string.Empty;
                     oldStructure.Text = string.Empty;
                 }
 
@@ -479,15 +479,15 @@ namespace LIS
                 treeChangeInfo.Text = reader["ThongTinCayCoThayDoi"].ToString();
                 forestArea.Text = reader["DienTichCoRung"].ToString();
 
-                beforeCopyTextBox.Text = reader["DienTichRungChung"].ToString();
-                copyTargetTextBox.Text = reader["DienTichRungRieng"].ToString();
+                forestSharedAreaTextBox.Text = reader["DienTichRungChung"].ToString();
+                forestPrivateAreaTextBox.Text = reader["DienTichRungRieng"].ToString();
                 forestOwnershipTerm.Text = reader["ThoiHanSoHuuRung"].ToString();
                 forestAssignmentFile.Text = reader["HoSoGiaoRung"].ToString();
                 forestCapitalSource.Text = reader["NguonVonTrongRung"].ToString();
                 forestNoteTextBox.Text = reader["ThongTinRungTrenGCNCu"].ToString();
                 forestChangeInfo.Text = reader["ThongTinRungCoThayDoi"].ToString();
                 forestArea.Text = reader["DienTichCoRung"].ToString();
-                remarkCheckBox.Checked = Convert.ToBoolean(reader["TuTrongRung"].ToString());
+                selfPlantedForestCheckBox.Checked = Convert.ToBoolean(reader["TuTrongRung"].ToString());
                 stateAssignedKtt.Checked = Convert.ToBoolean(reader["NhaNuocGiaoKTT"].ToString());               
                 receivesTransfer.Checked = Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
 

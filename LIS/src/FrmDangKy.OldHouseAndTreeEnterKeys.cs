@@ -109,11 +109,11 @@ namespace LIS
             }
         }
 
-        private void FocusTotalTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusOldStructureCodeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                totalTextBox.Focus();
+                oldStructureCodeTextBox.Focus();
             }
         }
 
@@ -128,14 +128,14 @@ namespace LIS
                 oldHouseTypeCodeTextBox.Focus();
                 // An empty code box is skipped, so the user can leave the code blank and pick from
                 // the list instead.
-                if (totalTextBox.Text != string.Empty)
+                if (oldStructureCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // Setting SelectedValue fires the selection handler, which writes the
-                        // value back into totalTextBox. A valid typed code and the list therefore
+                        // value back into oldStructureCodeTextBox. A valid typed code and the list therefore
                         // stay in step.
-                        oldStructure.SelectedValue = totalTextBox.Text;
+                        oldStructure.SelectedValue = oldStructureCodeTextBox.Text;
                         if (oldStructure.SelectedIndex == -1)
                         {
                             throw new InvalidOperationException();
@@ -146,7 +146,7 @@ namespace LIS
                         // Any exception here is reported as an unknown structure code, whatever
                         // its real cause.
                         MessageBox.Show("Không có mã số loại kết cấu này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        totalTextBox.Focus();
+                        oldStructureCodeTextBox.Focus();
                     }
                 }
             }
@@ -309,14 +309,14 @@ namespace LIS
         }
 
         /// <summary>
-        /// This keeps totalTextBox in step with oldStructure. ValidateStructureTypeCodeOnReturn
+        /// This keeps oldStructureCodeTextBox in step with oldStructure. ValidateStructureTypeCodeOnReturn
         /// drives the other direction, so either side can be edited.
         /// </summary>
         private void SyncTextFromSelectedStructureCode(object sender, System.EventArgs e)
         {
             if (oldStructure.SelectedIndex != -1)
             {
-                totalTextBox.Text = oldStructure.SelectedValue.ToString();
+                oldStructureCodeTextBox.Text = oldStructure.SelectedValue.ToString();
             }
         }
 

@@ -231,7 +231,7 @@ namespace LIS
                     }
 
 
-                    txtCommuneNo.Text = reader["DienThoai"].ToString();      //số điện thoại
+                    txtEnterprisePhone.Text = reader["DienThoai"].ToString();      //số điện thoại
 
                     txtLandUseCode2.Text = reader["MA_DTSD"].ToString();        //Mã đối tượng sử dụng
 

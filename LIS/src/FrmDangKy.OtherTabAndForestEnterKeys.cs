@@ -264,14 +264,14 @@ namespace LIS
             }
         }
 
-        private void OnEnterCopySource(object sender, KeyEventArgs e)
+        private void OnEnterFocusForestSharedAreaAndCopyArea(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                beforeCopyTextBox.Focus();
+                forestSharedAreaTextBox.Focus();
                 // Copies the forest area into the target field on Enter, overwriting whatever it
                 // held. The copy happens after focus has already moved.
-                copyTargetTextBox.Text = forestArea.Text;
+                forestPrivateAreaTextBox.Text = forestArea.Text;
             }
         }
 
@@ -291,11 +291,11 @@ namespace LIS
             FilterDecimalKeyPress(sender, e);
         }
 
-        private void OnEnterFocusCopyTarget(object sender, KeyEventArgs e)
+        private void OnEnterFocusForestPrivateArea(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                copyTargetTextBox.Focus();
+                forestPrivateAreaTextBox.Focus();
             }
         }
 
@@ -315,11 +315,11 @@ namespace LIS
             }
         }
 
-        private void OnEnterFocusRemark(object sender, KeyEventArgs e)
+        private void OnEnterFocusSelfPlantedForest(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                remarkCheckBox.Focus();
+                selfPlantedForestCheckBox.Focus();
             }
         }
 

@@ -388,9 +388,9 @@ namespace LIS
             {
                 sqlQuery += ",null";
             }
-            if (this.txtCommuneNo.Text.Trim() != string.Empty)
+            if (this.txtEnterprisePhone.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtCommuneNo.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtEnterprisePhone.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {

@@ -147,9 +147,9 @@ namespace LIS
 		}
 		private void LoadLandTypes()
 		{
-			int intItem1 = cmbSubjectCode.Items.Add("CH");
-			int intItem2 = cmbSubjectCode.Items.Add("CS");
-			int intItem3 = cmbSubjectCode.Items.Add("CT");
+			int intItem1 = certificateIssuerCombo.Items.Add("CH");
+			int intItem2 = certificateIssuerCombo.Items.Add("CS");
+			int intItem3 = certificateIssuerCombo.Items.Add("CT");
 
 		}
 		/// <summary>

@@ -333,9 +333,9 @@ namespace LIS {
             }
             else
                 sqlQuery = sqlQuery + ", LoaiGiayTo1 = null ";
-            if (txtCommuneNo.Text.Trim() != string.Empty)
+            if (txtEnterprisePhone.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ", DienThoai = '" + txtCommuneNo.Text.Trim().Replace("'", "''") +
+                sqlQuery = sqlQuery + ", DienThoai = '" + txtEnterprisePhone.Text.Trim().Replace("'", "''") +
                             "'";
             }
             else
@@ -417,7 +417,7 @@ namespace LIS {
             txtDocumentDate.Text = null;
             txtDecisionIssuer.Text = null;
             chkIsEnterprise2.Checked = true;
-            txtCommuneNo.Text = null;
+            txtEnterprisePhone.Text = null;
             txtDecisionNo.Text = null;
             txtHouseNumber22.Text = null;
             txtAddress2.Text = null;

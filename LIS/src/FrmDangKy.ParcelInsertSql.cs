@@ -356,9 +356,9 @@ namespace LIS
             {
                 sqlQuery += ",null ";
             }
-            if (txtNote.Text.Trim() != string.Empty)
+            if (certificateSerialBox.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtNote.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.certificateSerialBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -400,9 +400,9 @@ namespace LIS
             {
                 sqlQuery += ",null ";
             }
-            if (this.cmbSubjectCode.Text.Trim() != string.Empty)
+            if (this.certificateIssuerCombo.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.cmbSubjectCode.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.certificateIssuerCombo.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {

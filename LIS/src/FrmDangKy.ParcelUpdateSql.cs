@@ -405,9 +405,9 @@ namespace LIS
                 sqlQuery += ", QuaTrinhThayDoi = null";
             }
 
-            if (txtNote.Text.Trim() != "")
+            if (certificateSerialBox.Text.Trim() != "")
             {
-                sqlQuery += ", SoPhatHanhGCN = '" + txtNote.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery += ", SoPhatHanhGCN = '" + certificateSerialBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -565,14 +565,14 @@ namespace LIS
                 sqlQuery += ", MSLoaiGCN = '11'";
             }
 
-            if (cmbSubjectCode.Text != "")
+            if (certificateIssuerCombo.Text != "")
             {
-                sqlQuery += ", NoiCapGCN = '" + cmbSubjectCode.Text.Replace("'", "''") + "'";
-                if (cmbSubjectCode.Text == "CH")
+                sqlQuery += ", NoiCapGCN = '" + certificateIssuerCombo.Text.Replace("'", "''") + "'";
+                if (certificateIssuerCombo.Text == "CH")
                 {
                     sqlQuery += ", DonViCap = 0 ";
                 }
-                else if (cmbSubjectCode.Text == "CT")
+                else if (certificateIssuerCombo.Text == "CT")
                 {
                     sqlQuery += ", DonViCap = 1 ";
                 }

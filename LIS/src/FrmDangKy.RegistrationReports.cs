@@ -410,7 +410,7 @@ namespace LIS {
                 // When landUseCode is "1" and the subject code is "CH", the province code is
                 // omitted, so these codes are shorter than the other branches by the length of
                 // strMaTinh.
-                if ((cmbSubjectCode.Text == "CH")) {
+                if ((certificateIssuerCombo.Text == "CH")) {
                     // Substring(2) on a four-digit year keeps its last two digits.
                     str = Components.GlobalDefining.strMaXa + date1.Year.ToString().Substring(2) + sso;
                 }
@@ -438,7 +438,7 @@ namespace LIS {
 
             //Ma
             if (landUseCode == "1") {
-                if ((cmbSubjectCode.Text == "CH")) {
+                if ((certificateIssuerCombo.Text == "CH")) {
                     str = Components.GlobalDefining.strMaXa + date1.Year.ToString().Substring(2) + sso;
                 }
                 else {
@@ -496,7 +496,7 @@ namespace LIS {
             txtCN6A.Text = null;
             txtCN7A.Text = null;
             txtCN8A.Text = null;
-            txtNote.Text = null;
+            certificateSerialBox.Text = null;
             txtCN10A.Text = null;
             txtCN8A.Text = null;
             txt01NgayCapCMND.Text = null;
@@ -509,7 +509,7 @@ namespace LIS {
             // The registration type goes back to value 0, and the subject code to "CH". The "CH"
             // value changes the code layout built by BuildRegistrationCode and BuildTemplateCode.
             cmbRegistrationType.SelectedValue = 0;
-            cmbSubjectCode.Text = "CH";
+            certificateIssuerCombo.Text = "CH";
             chkConfirmed.Checked = true;
             rbtnHo.Checked = true;
             chkNu.Checked = false;

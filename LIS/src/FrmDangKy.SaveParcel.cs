@@ -201,7 +201,7 @@ namespace LIS
                             if (result)
                             {
                                 SaveParcelRecords();
-                                InsertRegistration(chkConfirmed.Checked, mapSheetNumberBox.Text.Trim(), parcelNumberBox.Text.Trim(), txtNote.Text.Trim(), tbMaVach.Text.Trim());
+                                InsertRegistration(chkConfirmed.Checked, mapSheetNumberBox.Text.Trim(), parcelNumberBox.Text.Trim(), certificateSerialBox.Text.Trim(), tbMaVach.Text.Trim());
 
                                 System.Windows.Forms.DialogResult result_thanh_cong = MessageBox.Show("Đã lưu thông tin thửa đất mới này!", GlobalDefining.messCaption);
 
@@ -315,9 +315,9 @@ namespace LIS
                 return;
             }
             sqlQuery = "Update DangKy set DangKy = " + kq.ToString() + ", SoThuTuThua = " + soThuTuThuaMoi.ToString(CultureInfo.InvariantCulture);
-            if (txtNote.Text.Trim() != "")
+            if (certificateSerialBox.Text.Trim() != "")
             {
-                sqlQuery += ", SoPhatHanh = '" + txtNote.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery += ", SoPhatHanh = '" + certificateSerialBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {
@@ -348,9 +348,9 @@ namespace LIS
         private void UpdateRegistration(bool kq, string strSHBD, string strThua)
         {
             sqlQuery = "Update DangKy set DangKy = " + kq.ToString() + " ";
-            if (txtNote.Text.Trim() != "")
+            if (certificateSerialBox.Text.Trim() != "")
             {
-                sqlQuery += ", SoPhatHanh = '" + txtNote.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery += ", SoPhatHanh = '" + certificateSerialBox.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {

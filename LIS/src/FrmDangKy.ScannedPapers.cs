@@ -108,9 +108,9 @@ namespace LIS
 							}
 
 							// A value of "0" is treated the same as blank and stored as null.
-							if (txtNote.Text.Trim() != "" && txtNote.Text.Trim() != "0")
+							if (certificateSerialBox.Text.Trim() != "" && certificateSerialBox.Text.Trim() != "0")
 							{
-								sqlQuery = sqlQuery + ",'" + SqlText(txtNote.Text.Trim()) + "' ";
+								sqlQuery = sqlQuery + ",'" + SqlText(certificateSerialBox.Text.Trim()) + "' ";
 							}
 							else
 							{
@@ -178,7 +178,7 @@ namespace LIS
 						string folderPath = LIS.Components.GlobalDefining.strPaperPath + "\\" + LIS.Components.GlobalDefining.strMaXa;
 						// When this option is checked, files go into a per-parcel subfolder, e.g.
 						// root\MaXa\12-345. Otherwise they go straight into the commune folder.
-						if (maleRadioButton.Checked)
+						if (folderPerParcelRadioButton.Checked)
 						{
 							folderPath += "\\" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text;
 						}
@@ -210,9 +210,9 @@ namespace LIS
 						//Bổ sung, trường hợp nhập từ file xml, mã hồ sơ để đặt tên file lưu trữ lấy từ DK09, nếu không có lấy theo mã của PKG
 						if (importFromXmlCheckBox.Checked)
 						{
-							if (txtNote.Text.Trim() != "" && txtNote.Text.Trim() != "0")
+							if (certificateSerialBox.Text.Trim() != "" && certificateSerialBox.Text.Trim() != "0")
 							{
-								fileName = fileName + "-" + txtNote.Text.Trim();
+								fileName = fileName + "-" + certificateSerialBox.Text.Trim();
 							}
 							else
 							{
@@ -272,7 +272,7 @@ namespace LIS
 							// Stored paths use forward slashes and start with "/". The open and
 							// delete handlers rely on that leading "/" to add the storage root.
 							string relativePath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + fileName;
-							if (maleRadioButton.Checked)
+							if (folderPerParcelRadioButton.Checked)
 							{
 								relativePath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text + "/" + fileName;
 							}
@@ -296,7 +296,7 @@ namespace LIS
 							//Ton tai nen chi update lai thong tin, kh phat sinh ban ghi moi
 							File.Copy(documentGrid.Rows[rowIndex].Cells[3].Value.ToString().Trim(), targetPath, true);
 							string storedPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + fileName;
-							if (maleRadioButton.Checked)
+							if (folderPerParcelRadioButton.Checked)
 							{
 								storedPath = "/" + LIS.Components.GlobalDefining.strMaXa + "/" + mapSheetNumberBox.Text + "-" + parcelNumberBox.Text + "/" + fileName;
 							}
@@ -650,7 +650,7 @@ namespace LIS
 				// The subfolder flag saved with the path follows the same option that selects
 				// per-parcel folders when files are stored.
 				int subFolder = 1;
-				if (!maleRadioButton.Checked)
+				if (!folderPerParcelRadioButton.Checked)
 				{
 					subFolder = 0;
 					LIS.Components.GlobalDefining.strSubFolder = "0";

@@ -164,15 +164,15 @@ namespace LIS
                 // The location code is applied without an empty check, so an empty box is also
                 // written to cboLocation2.SelectedValue.
                 cboLocation2.SelectedValue = txtLocationCode2.Text;
-                txtCommuneNo.Focus();
+                txtEnterprisePhone.Focus();
             }
         }
 
-        private void FocusTxtCommuneNoOnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtEnterprisePhoneOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtCommuneNo.Focus();
+                txtEnterprisePhone.Focus();
             }
         }
 

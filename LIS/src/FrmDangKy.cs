@@ -231,7 +231,7 @@ namespace LIS
 		private TextBox textBox7;
 		private TextBox textBox8;
 		private TextBox textBox9;
-		private TextBox txtNote;
+		private TextBox certificateSerialBox;
 		private Label label42;
 		private Panel toolbarPanel;
 		private MyXPButton firstRecordButton;
@@ -385,7 +385,7 @@ namespace LIS
 		private ComboBox forestStatusComboBox;
 		private CheckBox receivesTransfer;
 		private CheckBox stateAssignedKtt;
-		private CheckBox remarkCheckBox;
+		private CheckBox selfPlantedForestCheckBox;
 		private TextBox forestArea;
 		private Label label108;
 		private Label label109;
@@ -500,7 +500,7 @@ namespace LIS
 		private Label label157;
 		private Panel summaryPanel;
 		private MyXPButton refreshButton;
-		private TextBox totalTextBox;
+		private TextBox oldStructureCodeTextBox;
 		private TextBox textBox58;
 		private TextBox oldFloorCount;
 		private TextBox textBox59;
@@ -551,8 +551,8 @@ namespace LIS
 		private MyXPButton xpButton18;
 		private Label label171;
 		private TextBox forestOwnershipTerm;
-		private TextBox beforeCopyTextBox;
-		private TextBox copyTargetTextBox;
+		private TextBox forestSharedAreaTextBox;
+		private TextBox forestPrivateAreaTextBox;
 		private Label label172;
 		private Label label173;
 		private Label label174;
@@ -571,7 +571,7 @@ namespace LIS
 		private TextBox textBox68;
 		private Label label178;
 		private MyXPButton xpButton19;
-		private ComboBox cmbSubjectCode;
+		private ComboBox certificateIssuerCombo;
 		private TextBox textBox69;
 		private TextBox textBox70;
 		private Label label179;
@@ -706,7 +706,7 @@ namespace LIS
 		private Label label215;
 		private Label label216;
 		private CheckBox chkIsEnterprise2;
-		private TextBox txtCommuneNo;
+		private TextBox txtEnterprisePhone;
 		private Label label217;
 		private Label label218;
 		private Label label219;
@@ -756,13 +756,12 @@ namespace LIS
 		private CheckBox mainPurposeCheckBox2;
 		private Label label227;
 		private Label label228;
-		private GroupBox genderGroupBox;
+		private GroupBox folderModeGroupBox;
 		/// <summary>
-		/// Within genderGroupBox these two radio buttons are mutually exclusive. maleCheckBox is an
-		/// independent control, so it can disagree with them.
+		/// Within folderModeGroupBox these two radio buttons are mutually exclusive.
 		/// </summary>
-		private RadioButton maleRadioButton;
-		private RadioButton femaleRadioButton;
+		private RadioButton folderPerParcelRadioButton;
+		private RadioButton singleFolderRadioButton;
 		private GroupBox groupBox15;
 		private RadioButton radioButton1;
 		private RadioButton radioButton2;
