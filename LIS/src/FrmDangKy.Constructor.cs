@@ -92,7 +92,7 @@ namespace LIS
         {
 
             LoadDocumentTypes();
-            LoadLandTypes();
+            LoadCertificateIssuers();
             tabState = GetTabIndex();
 
             BindLookupList(cboLandUseType, "Select Ma_DTSD, TEN_DTSD  From DTSD order by Ten_DTSD ");

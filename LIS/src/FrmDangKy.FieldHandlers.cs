@@ -193,7 +193,7 @@ namespace LIS
 
         }
         
-        private void SetProvinceText(object sender, EventArgs e)
+        private void SetEnterpriseKindFromSelection(object sender, EventArgs e)
         {
             txtLandUseCode2.Text = cboLandUseType2.SelectedValue.ToString();
             cboEnterpriseIdType.Focus();
@@ -229,18 +229,18 @@ namespace LIS
             }
             return type;
         }
-        private void FocusAreaField(object sender, EventArgs e)
+        private void FocusTxtDecisionNo(object sender, EventArgs e)
         {
             txtDecisionNo.Focus();
             
         }
-        private void FocusPhoneField(object sender, EventArgs e)
+        private void FocusTxtIdNumber(object sender, EventArgs e)
         {
             
             txtIdNumber.Focus();
             
         }
-        private void FocusFamilyNameField(object sender, EventArgs e)
+        private void FocusTxtSpouseIdNumber(object sender, EventArgs e)
         {
             txtSpouseIdNumber.Focus();
             
@@ -338,21 +338,21 @@ namespace LIS
         /// Moves focus on and fills the certificate code that GetLandTypeGcnCode gives for the
         /// chosen land class.
         /// </summary>
-        private void FocusAreaAndFillLabel(object sender, EventArgs e)
+        private void FocusArea2AndFillCertificatePurpose(object sender, EventArgs e)
         {
           
             purposeAreaBox2.Focus();
             certificatePurposeBox2.Text = GetLandTypeGcnCode(purposeCombo2.Text);
 
         }
-        private void FocusAreaBAndFillLabel(object sender, EventArgs e)
+        private void FocusArea3AndFillCertificatePurpose(object sender, EventArgs e)
         {
            
             purposeAreaBox3.Focus();
             certificatePurposeBox3.Text = GetLandTypeGcnCode(purposeCombo3.Text);
 
         }
-        private void FocusNoteField(object sender, EventArgs e)
+        private void FocusCertificateSerialBox(object sender, EventArgs e)
         {
             certificateSerialBox.Focus();
         }

@@ -448,7 +448,7 @@ namespace LIS
         /// Any exception while selecting the house type by its typed code shows the "no such code"
         /// message and returns focus. A blank code leaves the selection unchanged.
         /// </summary>
-        private void ValidateRoomTypeOnEnter(object sender, KeyEventArgs e)
+        private void ValidateHouseTypeOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -523,7 +523,7 @@ namespace LIS
         /// set to "0". For example, an area of "120" gives shared 0 and private 120. A blank area
         /// leaves both fields as they were.
         /// </summary>
-        private void CopyValueOnEnter(object sender, KeyEventArgs e)
+        private void CopyFloorAreaOnEnter(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

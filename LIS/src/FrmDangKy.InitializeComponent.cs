@@ -3676,7 +3676,7 @@ namespace LIS
             this.cboLandUseType2.DisplayMember = "TEN_DTSD";
             this.cboLandUseType2.ValueMember = "Ma_DTSD";
             this.cboLandUseType2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtLocationCode2OnEnter);
-            this.cboLandUseType2.SelectionChangeCommitted += new System.EventHandler(this.SetProvinceText);
+            this.cboLandUseType2.SelectionChangeCommitted += new System.EventHandler(this.SetEnterpriseKindFromSelection);
             // 
             // label46
             // 
@@ -4866,7 +4866,7 @@ namespace LIS
             this.floorArea.TabIndex = 295;
             this.floorArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.floorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInFloorArea);
-            this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyValueOnEnter);
+            this.floorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyFloorAreaOnEnter);
             // 
             // label105
             // 
@@ -5004,7 +5004,7 @@ namespace LIS
             this.oldFloorArea.TabIndex = 311;
             this.oldFloorArea.Font = new System.Drawing.Font(".VnTime", 10F);
             this.oldFloorArea.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInOldFloorArea);
-            this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyTextAndResetCodeOnReturn);
+            this.oldFloorArea.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CopyOldFloorAreaOnReturn);
             // 
             // label113
             // 
@@ -5194,7 +5194,7 @@ namespace LIS
             this.oldHouseType.DisplayMember = "LoaiNha";
             this.oldHouseType.ValueMember = "MSLoaiNha";
             this.oldHouseType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusOldStructureCodeTextBoxOnEnter);
-            this.oldHouseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedHouseCode);
+            this.oldHouseType.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedOldHouseType);
             // 
             // label124
             // 
@@ -5231,7 +5231,7 @@ namespace LIS
             this.oldStructure.DisplayMember = "LoaiKetCau";
             this.oldStructure.ValueMember = "MSLoaiKetCau";
             this.oldStructure.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTreeAreaOnEnter);
-            this.oldStructure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedStructureCode);
+            this.oldStructure.SelectedIndexChanged += new System.EventHandler(this.SyncTextFromSelectedOldStructure);
             // 
             // label126
             // 
@@ -6349,7 +6349,7 @@ namespace LIS
             this.plannedPurposeBox.Size = new System.Drawing.Size(130, 22);
             this.plannedPurposeBox.TabIndex = 464;
             this.plannedPurposeBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.plannedPurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndSetTextFromCodeOnEnter);
+            this.plannedPurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyPurposeCodeOnEnter);
             this.plannedPurposeBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBoxOnEnter);
             // 
             // label185
@@ -6519,7 +6519,7 @@ namespace LIS
             this.purposeCombo2.DisplayMember = "MDSuDung";
             this.purposeCombo2.ValueMember = "MDSuDung";
             this.purposeCombo2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBox2OnEnter);
-            this.purposeCombo2.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaAndFillLabel);
+            this.purposeCombo2.SelectionChangeCommitted += new System.EventHandler(this.FocusArea2AndFillCertificatePurpose);
             // 
             // label191
             // 
@@ -6596,7 +6596,7 @@ namespace LIS
             this.sharedUseCheckBox2.TabIndex = 492;
             this.sharedUseCheckBox2.Text = "Sử dụng chung";
             this.sharedUseCheckBox2.UseVisualStyleBackColor = true;
-            this.sharedUseCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedTextOnEnter);
+            this.sharedUseCheckBox2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillCertificatePurpose2OnEnter);
             // 
             // label195
             // 
@@ -6652,7 +6652,7 @@ namespace LIS
             this.purposeCombo3.DisplayMember = "MDSuDung";
             this.purposeCombo3.ValueMember = "MDSuDung";
             this.purposeCombo3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusCertificatePurposeBox3OnEnter);
-            this.purposeCombo3.SelectionChangeCommitted += new System.EventHandler(this.FocusAreaBAndFillLabel);
+            this.purposeCombo3.SelectionChangeCommitted += new System.EventHandler(this.FocusArea3AndFillCertificatePurpose);
             // 
             // label198
             // 
@@ -6713,7 +6713,7 @@ namespace LIS
             this.sharedUseCheckBox3.TabIndex = 505;
             this.sharedUseCheckBox3.Text = "Sử dụng chung";
             this.sharedUseCheckBox3.UseVisualStyleBackColor = true;
-            this.sharedUseCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusAndCopyTranslatedSecondOnEnter);
+            this.sharedUseCheckBox3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FillCertificatePurpose3OnEnter);
             // 
             // label201
             // 
@@ -7231,11 +7231,11 @@ namespace LIS
             this.txtOutputPath01.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSubmitButton);
             this.txtOutputPath01.Leave += new System.EventHandler(this.OnPrimaryFieldLeave);
             this.txtOutputPath01.Leave += new System.EventHandler(this.OnSecondaryFieldLeave);
-            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusAreaField);
-            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusPhoneField);
-            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusFamilyNameField);
+            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusTxtDecisionNo);
+            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusTxtIdNumber);
+            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusTxtSpouseIdNumber);
             this.txtOutputPath01.Leave += new System.EventHandler(this.FocusConfirmCheck);
-            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusNoteField);
+            this.txtOutputPath01.Leave += new System.EventHandler(this.FocusCertificateSerialBox);
             // 
             // submitButton2
             // 
@@ -7547,7 +7547,7 @@ namespace LIS
             this.unitComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.unitComboBox.DisplayMember = "TenDonViDoVe";
             this.unitComboBox.ValueMember = "MSDonViDoVe";
-            this.unitComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionDateText);
+            this.unitComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorUnitCode);
             // 
             // label210
             // 
@@ -7566,7 +7566,7 @@ namespace LIS
             this.agencyComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.agencyComboBox.DisplayMember = "TenCoQuanKiemDinh";
             this.agencyComboBox.ValueMember = "MSCoQuanKiemDinh";
-            this.agencyComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionAuthorityText);
+            this.agencyComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorAgencyCode);
             this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegistrationNoTextBoxOnEnter);
             // 
             // label211
@@ -7584,7 +7584,7 @@ namespace LIS
             this.registrationNoTextBox.Size = new System.Drawing.Size(130, 22);
             this.registrationNoTextBox.TabIndex = 594;
             this.registrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateDecisionTypeCodeOnReturn);
+            this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRegistrationTypeCodeOnReturn);
             this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionTypeCode);
             // 
             // textBox24
@@ -7665,7 +7665,7 @@ namespace LIS
             this.reviewerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.reviewerComboBox.DisplayMember = "HoTen";
             this.reviewerComboBox.ValueMember = "MSNguoiDung";
-            this.reviewerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionTypeText);
+            this.reviewerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorReviewerCode);
             // 
             // label216
             // 
@@ -7684,7 +7684,7 @@ namespace LIS
             this.handlerComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.handlerComboBox.DisplayMember = "HoTen";
             this.handlerComboBox.ValueMember = "MSNguoiDung";
-            this.handlerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionStatusText);
+            this.handlerComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorHandlerCode);
             // 
             // label217
             // 
@@ -7868,7 +7868,7 @@ namespace LIS
             this.decisionTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
             this.decisionTypeComboBox.DisplayMember = "TaiLieuDodac";
             this.decisionTypeComboBox.ValueMember = "MSTaiLieuDodac";
-            this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionNameText);
+            this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionTypeCode);
             this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionType);
             // 
             // label224
@@ -8562,7 +8562,7 @@ namespace LIS
             this.areaReportTextBox.Size = new System.Drawing.Size(130, 22);
             this.areaReportTextBox.TabIndex = 710;
             this.areaReportTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetValueFromCheckboxOnEnter);
+            this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ApplyOriginCodeOnEnter);
             this.areaReportTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusBtnCapNhatOnEnter);
             this.areaReportTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FilterDecimalKeyPressInAreaReportTextBox);
             // 
@@ -9521,7 +9521,7 @@ namespace LIS
             this.registrationTypeComboBox.Size = new System.Drawing.Size(130, 22);
             this.registrationTypeComboBox.TabIndex = 823;
             this.registrationTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.registrationTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionCodeText);
+            this.registrationTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorRegistrationTypeCode);
             // 
             // lbl_registryNumberBox
             // 
@@ -10181,7 +10181,7 @@ namespace LIS
             this.txtMaLoaiNha.Size = new System.Drawing.Size(130, 22);
             this.txtMaLoaiNha.TabIndex = 903;
             this.txtMaLoaiNha.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtMaLoaiNha.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRoomTypeOnEnter);
+            this.txtMaLoaiNha.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateHouseTypeOnEnter);
             // 
             // lbl_txtMucDichSDD
             // 

@@ -83,7 +83,7 @@ namespace LIS
         /// copies the whole area into private ownership. For example, a floor area of "120" gives
         /// shared "0" and private "120".
         /// </summary>
-        private void CopyTextAndResetCodeOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void CopyOldFloorAreaOnReturn(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -300,7 +300,7 @@ namespace LIS
             }
         }
 
-        private void SyncTextFromSelectedHouseCode(object sender, System.EventArgs e)
+        private void SyncTextFromSelectedOldHouseType(object sender, System.EventArgs e)
         {
             if (oldHouseType.SelectedIndex != -1)
             {
@@ -312,7 +312,7 @@ namespace LIS
         /// This keeps oldStructureCodeTextBox in step with oldStructure. ValidateStructureTypeCodeOnReturn
         /// drives the other direction, so either side can be edited.
         /// </summary>
-        private void SyncTextFromSelectedStructureCode(object sender, System.EventArgs e)
+        private void SyncTextFromSelectedOldStructure(object sender, System.EventArgs e)
         {
             if (oldStructure.SelectedIndex != -1)
             {
@@ -482,32 +482,32 @@ namespace LIS
         /// expect SelectedValue to be non-null when they run, since none of them checks
         /// SelectedIndex.
         /// </summary>
-        private void MirrorDecisionCodeText(System.Object sender, System.EventArgs e)
+        private void MirrorRegistrationTypeCode(System.Object sender, System.EventArgs e)
         {
             registrationNoTextBox.Text = registrationTypeComboBox.SelectedValue.ToString();
         }
 
-        private void MirrorDecisionNameText(System.Object sender, System.EventArgs e)
+        private void MirrorDecisionTypeCode(System.Object sender, System.EventArgs e)
         {
             decisionTypeTextBox.Text = decisionTypeComboBox.SelectedValue.ToString();
         }
 
-        private void MirrorDecisionDateText(System.Object sender, System.EventArgs e)
+        private void MirrorUnitCode(System.Object sender, System.EventArgs e)
         {
             unitTextBox.Text = unitComboBox.SelectedValue.ToString();
         }
 
-        private void MirrorDecisionAuthorityText(System.Object sender, System.EventArgs e)
+        private void MirrorAgencyCode(System.Object sender, System.EventArgs e)
         {
             agencyTextBox.Text = agencyComboBox.SelectedValue.ToString();
         }
 
-        private void MirrorDecisionStatusText(System.Object sender, System.EventArgs e)
+        private void MirrorHandlerCode(System.Object sender, System.EventArgs e)
         {
             handlerTextBox.Text = handlerComboBox.SelectedValue.ToString();
         }
 
-        private void MirrorDecisionTypeText(System.Object sender, System.EventArgs e)
+        private void MirrorReviewerCode(System.Object sender, System.EventArgs e)
         {
             reviewerTextBox.Text = reviewerComboBox.SelectedValue.ToString();
         }
@@ -515,7 +515,7 @@ namespace LIS
         /// <summary>
         /// This handler tests the key code first. Its body runs only for Return.
         /// </summary>
-        private void ValidateDecisionTypeCodeOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+        private void ValidateRegistrationTypeCodeOnReturn(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Return)
             {
@@ -529,7 +529,7 @@ namespace LIS
                 try
                 {
                     // A successful assignment raises the selection change handled by
-                    // MirrorDecisionCodeText. That handler rewrites registrationNoTextBox from the
+                    // MirrorRegistrationTypeCode. That handler rewrites registrationNoTextBox from the
                     // selected value.
                     registrationTypeComboBox.SelectedValue = registrationNoTextBox.Text;
                 }

@@ -145,7 +145,7 @@ namespace LIS
 			int intItem3 = cboEnterpriseIdType.Items.Add("GP§T");
 			
 		}
-		private void LoadLandTypes()
+		private void LoadCertificateIssuers()
 		{
 			int intItem1 = certificateIssuerCombo.Items.Add("CH");
 			int intItem2 = certificateIssuerCombo.Items.Add("CS");

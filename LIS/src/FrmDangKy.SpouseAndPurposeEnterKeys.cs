@@ -399,7 +399,7 @@ namespace LIS
         /// second block fills values. An empty purposeCodeBox leaves purposeNameComboBox and
         /// certificatePurposeBox untouched.
         /// </summary>
-        private void FocusAndSetTextFromCodeOnEnter(System.Object sender, KeyEventArgs e)
+        private void ApplyPurposeCodeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -474,7 +474,7 @@ namespace LIS
             }
         }
 
-        private void SetValueFromCheckboxOnEnter(System.Object sender, KeyEventArgs e)
+        private void ApplyOriginCodeOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -516,7 +516,7 @@ namespace LIS
             }
         }
 
-        private void FocusAndCopyTranslatedTextOnEnter(System.Object sender, KeyEventArgs e)
+        private void FillCertificatePurpose2OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -592,7 +592,7 @@ namespace LIS
             }
         }
 
-        private void FocusAndCopyTranslatedSecondOnEnter(System.Object sender, KeyEventArgs e)
+        private void FillCertificatePurpose3OnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
