@@ -127,29 +127,29 @@ namespace LIS
 
 		private void LoadDocumentTypes()
 		{
-			int i = cboIdType1.Items.Add("CMND");
+			cboIdType1.Items.Add("CMND");
 			cboIdType1.Items.Add("CCCD");
-			int intItem = cboIdType1.Items.Add("CMQ§");
-			int intItem2 = cboIdType1.Items.Add("GKS");
-			int intItem4 = cboIdType1.Items.Add("Hé chiÕu");
+			cboIdType1.Items.Add("CMQ§");
+			cboIdType1.Items.Add("GKS");
+			cboIdType1.Items.Add("Hé chiÕu");
 
-			int i1 = cboIdType2.Items.Add("CMND");
-			int intItem1 = cboIdType2.Items.Add("CCCD");
-			int intItem21 = cboIdType2.Items.Add("CMQ§");
-			int intItem22 = cboIdType2.Items.Add("GKS");
-			int intItem24 = cboIdType2.Items.Add("Hé chiÕu");
+			cboIdType2.Items.Add("CMND");
+			cboIdType2.Items.Add("CCCD");
+			cboIdType2.Items.Add("CMQ§");
+			cboIdType2.Items.Add("GKS");
+			cboIdType2.Items.Add("Hé chiÕu");
 
 			cboEnterpriseIdType.Items.Add("");
 			cboEnterpriseIdType.Items.Add("Q§TL");
 			cboEnterpriseIdType.Items.Add("GPKD");
-			int intItem3 = cboEnterpriseIdType.Items.Add("GP§T");
+			cboEnterpriseIdType.Items.Add("GP§T");
 			
 		}
 		private void LoadCertificateIssuers()
 		{
-			int intItem1 = certificateIssuerCombo.Items.Add("CH");
-			int intItem2 = certificateIssuerCombo.Items.Add("CS");
-			int intItem3 = certificateIssuerCombo.Items.Add("CT");
+			certificateIssuerCombo.Items.Add("CH");
+			certificateIssuerCombo.Items.Add("CS");
+			certificateIssuerCombo.Items.Add("CT");
 
 		}
 		/// <summary>
