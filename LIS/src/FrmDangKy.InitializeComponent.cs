@@ -956,7 +956,7 @@ namespace LIS
             this.txtAddress2 = new System.Windows.Forms.TextBox();
             this.txtLocationCode2 = new System.Windows.Forms.TextBox();
             this.cboLocation2 = new System.Windows.Forms.ComboBox();
-            this.txtHouseNumber22 = new System.Windows.Forms.TextBox();
+            this.txtEnterpriseHouseNumber = new System.Windows.Forms.TextBox();
             this.txtLandUseCode2 = new System.Windows.Forms.TextBox();
             this.cboLandUseType2 = new System.Windows.Forms.ComboBox();
             this.label221 = new System.Windows.Forms.Label();
@@ -2954,7 +2954,7 @@ namespace LIS
             this.tabPage7.Controls.Add(this.txtAddress2);
             this.tabPage7.Controls.Add(this.chkIsEnterprise2);
             this.tabPage7.Controls.Add(this.label49);
-            this.tabPage7.Controls.Add(this.txtHouseNumber22);
+            this.tabPage7.Controls.Add(this.txtEnterpriseHouseNumber);
             this.tabPage7.Controls.Add(this.lblOwnerName);
             // 
             // lblFullName
@@ -3739,7 +3739,7 @@ namespace LIS
             this.chkIsEnterprise2.TabIndex = 164;
             this.chkIsEnterprise2.Text = "Doanh nghiệp";
             this.chkIsEnterprise2.UseVisualStyleBackColor = true;
-            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtHouseNumber22OnEnter);
+            this.chkIsEnterprise2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusTxtEnterpriseHouseNumberOnEnter);
             // 
             // label49
             // 
@@ -3749,14 +3749,14 @@ namespace LIS
             this.label49.TabIndex = 165;
             this.label49.Text = "Số nhà";
             // 
-            // txtHouseNumber22
+            // txtEnterpriseHouseNumber
             // 
-            this.txtHouseNumber22.Location = new System.Drawing.Point(106, 148);
-            this.txtHouseNumber22.Name = "txtHouseNumber22";
-            this.txtHouseNumber22.Size = new System.Drawing.Size(130, 22);
-            this.txtHouseNumber22.TabIndex = 166;
-            this.txtHouseNumber22.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.txtHouseNumber22.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRefreshButtonOnEnter);
+            this.txtEnterpriseHouseNumber.Location = new System.Drawing.Point(106, 148);
+            this.txtEnterpriseHouseNumber.Name = "txtEnterpriseHouseNumber";
+            this.txtEnterpriseHouseNumber.Size = new System.Drawing.Size(130, 22);
+            this.txtEnterpriseHouseNumber.TabIndex = 166;
+            this.txtEnterpriseHouseNumber.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.txtEnterpriseHouseNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRefreshButtonOnEnter);
             // 
             // lblOwnerName
             // 

@@ -254,7 +254,7 @@ namespace LIS
                     }
 
                     chkIsEnterprise2.Checked = System.Convert.ToBoolean(reader["DN"].ToString());
-                    txtHouseNumber22.Text = reader["SoNha"].ToString();
+                    txtEnterpriseHouseNumber.Text = reader["SoNha"].ToString();
 
                 }
                 lblOwnerName.Text = null;

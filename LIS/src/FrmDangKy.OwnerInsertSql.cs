@@ -380,9 +380,9 @@ namespace LIS
             {
                 sqlQuery += ",null";
             }
-            if (this.txtHouseNumber22.Text.Trim() != string.Empty)
+            if (this.txtEnterpriseHouseNumber.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + " ,'" + this.txtHouseNumber22.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + " ,'" + this.txtEnterpriseHouseNumber.Text.Trim().Replace("'", "''") + "'";
             }
             else
             {

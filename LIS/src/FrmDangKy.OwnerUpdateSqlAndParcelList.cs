@@ -341,9 +341,9 @@ namespace LIS {
             else
                 sqlQuery = sqlQuery + ", DienThoai = null ";
 
-            if (txtHouseNumber22.Text.Trim() != string.Empty)
+            if (txtEnterpriseHouseNumber.Text.Trim() != string.Empty)
             {
-                sqlQuery = sqlQuery + ", SoNha = '" + txtHouseNumber22.Text.Trim().Replace("'", "''") + "'";
+                sqlQuery = sqlQuery + ", SoNha = '" + txtEnterpriseHouseNumber.Text.Trim().Replace("'", "''") + "'";
             }
             else
                 sqlQuery = sqlQuery + ", SoNha = null ";
@@ -419,7 +419,7 @@ namespace LIS {
             chkIsEnterprise2.Checked = true;
             txtEnterprisePhone.Text = null;
             txtDecisionNo.Text = null;
-            txtHouseNumber22.Text = null;
+            txtEnterpriseHouseNumber.Text = null;
             txtAddress2.Text = null;
           // An integer is assigned here, while the query builders read SelectedValue back through
           // Convert.ToString.

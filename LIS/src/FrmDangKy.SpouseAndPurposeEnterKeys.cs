@@ -141,11 +141,11 @@ namespace LIS
             }
         }
 
-        private void FocusTxtHouseNumber22OnEnter(System.Object sender, KeyEventArgs e)
+        private void FocusTxtEnterpriseHouseNumberOnEnter(System.Object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtHouseNumber22.Focus();
+                txtEnterpriseHouseNumber.Focus();
             }
         }
 

@@ -174,10 +174,6 @@ namespace LIS
 		private TextBox txtOwnerCode;
 		private Label label16;
 		private TextBox txtAddress;
-		/// <summary>
-		/// txtHouseNumber2 and txtHouseNumber22 are distinct controls. Keep their names apart when
-		/// binding fields.
-		/// </summary>
 		private TextBox txtHouseNumber2;
 		private TextBox givenNameBox;
 		private Label label17;
@@ -719,7 +715,7 @@ namespace LIS
 		private TextBox txtAddress2;
 		private TextBox txtLocationCode2;
 		private ComboBox cboLocation2;
-		private TextBox txtHouseNumber22;
+		private TextBox txtEnterpriseHouseNumber;
 		private TextBox txtLandUseCode2;
 		private ComboBox cboLandUseType2;
 		private Label label221;
