@@ -134,7 +134,7 @@ namespace LIS
             BindLookupList(handlerComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
             BindLookupList(reviewerComboBox, "Select MSNguoiDung, HoTen  From NguoiDung order by MSNguoiDung");
 
-            BindLookupList(decisionTypeComboBox, "Select MSTaiLieuDodac, TaiLieuDodac  From TaiLieuDoDac order by MSTaiLieuDoDac ");
+            BindLookupList(surveyDocumentComboBox, "Select MSTaiLieuDodac, TaiLieuDodac  From TaiLieuDoDac order by MSTaiLieuDoDac ");
 
             BindLookupList(unitComboBox, "Select MSDonViDoVe, TenDonViDoVe  From DonViDoVe order by MSDonViDoVe ");
 

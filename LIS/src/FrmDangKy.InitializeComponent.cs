@@ -546,7 +546,7 @@ namespace LIS
             this.unitComboBox = new System.Windows.Forms.ComboBox();
             this.label62 = new System.Windows.Forms.Label();
             this.agencyComboBox = new System.Windows.Forms.ComboBox();
-            this.registrationNoTextBox = new System.Windows.Forms.TextBox();
+            this.registrationTypeCodeTextBox = new System.Windows.Forms.TextBox();
             this.textBox24 = new System.Windows.Forms.TextBox();
             this.beforeHandlerTextBox = new System.Windows.Forms.TextBox();
             this.label63 = new System.Windows.Forms.Label();
@@ -583,9 +583,9 @@ namespace LIS
             this.label76 = new System.Windows.Forms.Label();
             this.label77 = new System.Windows.Forms.Label();
             this.label78 = new System.Windows.Forms.Label();
-            this.decisionTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.surveyDocumentComboBox = new System.Windows.Forms.ComboBox();
             this.label79 = new System.Windows.Forms.Label();
-            this.decisionTypeTextBox = new System.Windows.Forms.TextBox();
+            this.surveyDocumentCodeTextBox = new System.Windows.Forms.TextBox();
             this.label80 = new System.Windows.Forms.Label();
             this.textBox32 = new System.Windows.Forms.TextBox();
             this.textBox33 = new System.Windows.Forms.TextBox();
@@ -2361,7 +2361,7 @@ namespace LIS
             this.tabPage4.Controls.Add(this.label210);
             this.tabPage4.Controls.Add(this.agencyComboBox);
             this.tabPage4.Controls.Add(this.label211);
-            this.tabPage4.Controls.Add(this.registrationNoTextBox);
+            this.tabPage4.Controls.Add(this.registrationTypeCodeTextBox);
             this.tabPage4.Controls.Add(this.textBox24);
             this.tabPage4.Controls.Add(this.label212);
             this.tabPage4.Controls.Add(this.beforeHandlerTextBox);
@@ -2394,9 +2394,9 @@ namespace LIS
             this.tabPage4.Controls.Add(this.textBox31);
             this.tabPage4.Controls.Add(this.comboBox1);
             this.tabPage4.Controls.Add(this.label223);
-            this.tabPage4.Controls.Add(this.decisionTypeComboBox);
+            this.tabPage4.Controls.Add(this.surveyDocumentComboBox);
             this.tabPage4.Controls.Add(this.label224);
-            this.tabPage4.Controls.Add(this.decisionTypeTextBox);
+            this.tabPage4.Controls.Add(this.surveyDocumentCodeTextBox);
             this.tabPage4.Controls.Add(this.textBox32);
             this.tabPage4.Controls.Add(this.textBox33);
             this.tabPage4.Controls.Add(this.textBox34);
@@ -7567,7 +7567,7 @@ namespace LIS
             this.agencyComboBox.DisplayMember = "TenCoQuanKiemDinh";
             this.agencyComboBox.ValueMember = "MSCoQuanKiemDinh";
             this.agencyComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorAgencyCode);
-            this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegistrationNoTextBoxOnEnter);
+            this.agencyComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusRegistrationTypeCodeTextBoxOnEnter);
             // 
             // label211
             // 
@@ -7577,15 +7577,15 @@ namespace LIS
             this.label211.TabIndex = 593;
             this.label211.Text = "Mã loại đơn";
             // 
-            // registrationNoTextBox
+            // registrationTypeCodeTextBox
             // 
-            this.registrationNoTextBox.Location = new System.Drawing.Point(106, 316);
-            this.registrationNoTextBox.Name = "registrationNoTextBox";
-            this.registrationNoTextBox.Size = new System.Drawing.Size(130, 22);
-            this.registrationNoTextBox.TabIndex = 594;
-            this.registrationNoTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRegistrationTypeCodeOnReturn);
-            this.registrationNoTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionTypeCode);
+            this.registrationTypeCodeTextBox.Location = new System.Drawing.Point(106, 316);
+            this.registrationTypeCodeTextBox.Name = "registrationTypeCodeTextBox";
+            this.registrationTypeCodeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.registrationTypeCodeTextBox.TabIndex = 594;
+            this.registrationTypeCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.registrationTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ValidateRegistrationTypeCodeOnReturn);
+            this.registrationTypeCodeTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateSurveyDocumentCode);
             // 
             // textBox24
             // 
@@ -7859,17 +7859,17 @@ namespace LIS
             this.label223.TabIndex = 626;
             this.label223.Text = "Tài liệu đo đạc";
             // 
-            // decisionTypeComboBox
+            // surveyDocumentComboBox
             // 
-            this.decisionTypeComboBox.Location = new System.Drawing.Point(106, 512);
-            this.decisionTypeComboBox.Name = "decisionTypeComboBox";
-            this.decisionTypeComboBox.Size = new System.Drawing.Size(130, 22);
-            this.decisionTypeComboBox.TabIndex = 627;
-            this.decisionTypeComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
-            this.decisionTypeComboBox.DisplayMember = "TaiLieuDodac";
-            this.decisionTypeComboBox.ValueMember = "MSTaiLieuDodac";
-            this.decisionTypeComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorDecisionTypeCode);
-            this.decisionTypeComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterValidateDecisionType);
+            this.surveyDocumentComboBox.Location = new System.Drawing.Point(106, 512);
+            this.surveyDocumentComboBox.Name = "surveyDocumentComboBox";
+            this.surveyDocumentComboBox.Size = new System.Drawing.Size(130, 22);
+            this.surveyDocumentComboBox.TabIndex = 627;
+            this.surveyDocumentComboBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.surveyDocumentComboBox.DisplayMember = "TaiLieuDodac";
+            this.surveyDocumentComboBox.ValueMember = "MSTaiLieuDodac";
+            this.surveyDocumentComboBox.SelectionChangeCommitted += new System.EventHandler(this.MirrorSurveyDocumentCode);
+            this.surveyDocumentComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEnterFocusSurveyDocumentCode);
             // 
             // label224
             // 
@@ -7879,13 +7879,13 @@ namespace LIS
             this.label224.TabIndex = 628;
             this.label224.Text = "Mã TL đo đạc";
             // 
-            // decisionTypeTextBox
+            // surveyDocumentCodeTextBox
             // 
-            this.decisionTypeTextBox.Location = new System.Drawing.Point(346, 512);
-            this.decisionTypeTextBox.Name = "decisionTypeTextBox";
-            this.decisionTypeTextBox.Size = new System.Drawing.Size(130, 22);
-            this.decisionTypeTextBox.TabIndex = 629;
-            this.decisionTypeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
+            this.surveyDocumentCodeTextBox.Location = new System.Drawing.Point(346, 512);
+            this.surveyDocumentCodeTextBox.Name = "surveyDocumentCodeTextBox";
+            this.surveyDocumentCodeTextBox.Size = new System.Drawing.Size(130, 22);
+            this.surveyDocumentCodeTextBox.TabIndex = 629;
+            this.surveyDocumentCodeTextBox.Font = new System.Drawing.Font(".VnTime", 10F);
             // 
             // textBox32
             // 

@@ -484,12 +484,12 @@ namespace LIS
         /// </summary>
         private void MirrorRegistrationTypeCode(System.Object sender, System.EventArgs e)
         {
-            registrationNoTextBox.Text = registrationTypeComboBox.SelectedValue.ToString();
+            registrationTypeCodeTextBox.Text = registrationTypeComboBox.SelectedValue.ToString();
         }
 
-        private void MirrorDecisionTypeCode(System.Object sender, System.EventArgs e)
+        private void MirrorSurveyDocumentCode(System.Object sender, System.EventArgs e)
         {
-            decisionTypeTextBox.Text = decisionTypeComboBox.SelectedValue.ToString();
+            surveyDocumentCodeTextBox.Text = surveyDocumentComboBox.SelectedValue.ToString();
         }
 
         private void MirrorUnitCode(System.Object sender, System.EventArgs e)
@@ -524,19 +524,19 @@ namespace LIS
             // As in the other validators, focus moves on before the code is checked, so the catch
             // block can bring it back.
             decisionContentTextBox.Focus();
-            if (registrationNoTextBox.Text != string.Empty)
+            if (registrationTypeCodeTextBox.Text != string.Empty)
             {
                 try
                 {
                     // A successful assignment raises the selection change handled by
-                    // MirrorRegistrationTypeCode. That handler rewrites registrationNoTextBox from the
+                    // MirrorRegistrationTypeCode. That handler rewrites registrationTypeCodeTextBox from the
                     // selected value.
-                    registrationTypeComboBox.SelectedValue = registrationNoTextBox.Text;
+                    registrationTypeComboBox.SelectedValue = registrationTypeCodeTextBox.Text;
                 }
                 catch
                 {
                     DialogResult answer = MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                    registrationNoTextBox.Focus();
+                    registrationTypeCodeTextBox.Focus();
                 }
             }
         }
@@ -574,14 +574,14 @@ namespace LIS
         }
 
         /// <summary>
-        /// This step leads back to registrationNoTextBox, whose validation handler then runs on the
+        /// This step leads back to registrationTypeCodeTextBox, whose validation handler then runs on the
         /// next Return.
         /// </summary>
-        private void FocusRegistrationNoTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FocusRegistrationTypeCodeTextBoxOnEnter(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                registrationNoTextBox.Focus();
+                registrationTypeCodeTextBox.Focus();
             }
         }
 

@@ -35,32 +35,32 @@ namespace LIS
             }
         }
 
-        private void OnEnterValidateDecisionType(object sender, KeyEventArgs e)
+        private void OnEnterFocusSurveyDocumentCode(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 // Despite the name, this only moves focus to the decision type code box; no check
                 // is made here.
-                decisionTypeTextBox.Focus();
+                surveyDocumentCodeTextBox.Focus();
             }
         }
 
-        private void OnEnterValidateDecisionTypeCode(object sender, KeyEventArgs e)
+        private void OnEnterValidateSurveyDocumentCode(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 // Focus moves before the lookup, so the catch below can take focus again when the
                 // code is rejected.
                 afterRegistrationFieldTextBox.Focus();
-                if (decisionTypeTextBox.Text != string.Empty)
+                if (surveyDocumentCodeTextBox.Text != string.Empty)
                 {
                     try
                     {
                         // Matches the typed code against the combo's value member. If the
                         // assignment throws or selects nothing, the catch warns the user and
                         // moves focus.
-                        decisionTypeComboBox.SelectedValue = decisionTypeTextBox.Text;
-                        if (decisionTypeComboBox.SelectedIndex == -1)
+                        surveyDocumentComboBox.SelectedValue = surveyDocumentCodeTextBox.Text;
+                        if (surveyDocumentComboBox.SelectedIndex == -1)
                         {
                             throw new ArgumentException();
                         }
@@ -70,7 +70,7 @@ namespace LIS
                         // On failure the warning is shown and focus is sent to the registration
                         // number box, not to the next field.
                         MessageBox.Show("Không có mã số loại Quyết định này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        registrationNoTextBox.Focus();
+                        registrationTypeCodeTextBox.Focus();
                     }
                 }
             }
@@ -124,7 +124,7 @@ namespace LIS
                         DialogResult r = MessageBox.Show("Không có mã số đơn vị đo vẽ này, vui lòng chọn lại!", GlobalDefining.messCaption);
                         // After the warning, focus returns to the registration number box rather
                         // than staying in the unit box.
-                        registrationNoTextBox.Focus();
+                        registrationTypeCodeTextBox.Focus();
                     }
                 }
             }
@@ -150,7 +150,7 @@ namespace LIS
                     catch
                     {
                         MessageBox.Show("Không có mã số cơ quan kiểm định này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        registrationNoTextBox.Focus();
+                        registrationTypeCodeTextBox.Focus();
                     }
                 }
             }
@@ -184,7 +184,7 @@ namespace LIS
                     catch
                     {
                         MessageBox.Show("Không có mã số cán bộ thụ lý này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        registrationNoTextBox.Focus();
+                        registrationTypeCodeTextBox.Focus();
                     }
                 }
             }
@@ -226,7 +226,7 @@ namespace LIS
                     catch
                     {
                         DialogResult r = MessageBox.Show("Không có mã số cán bộ thẩm tra này, vui lòng chọn lại!", GlobalDefining.messCaption);
-                        registrationNoTextBox.Focus();
+                        registrationTypeCodeTextBox.Focus();
                     }
                 }
             }

@@ -277,7 +277,7 @@ namespace LIS
 		private ComboBox unitComboBox;
 		private Label label62;
 		private ComboBox agencyComboBox;
-		private TextBox registrationNoTextBox;
+		private TextBox registrationTypeCodeTextBox;
 		private TextBox textBox24;
 		private TextBox beforeHandlerTextBox;
 		private Label label63;
@@ -314,9 +314,9 @@ namespace LIS
 		private Label label76;
 		private Label label77;
 		private Label label78;
-		private ComboBox decisionTypeComboBox;
+		private ComboBox surveyDocumentComboBox;
 		private Label label79;
-		private TextBox decisionTypeTextBox;
+		private TextBox surveyDocumentCodeTextBox;
 		private Label label80;
 		private TextBox textBox32;
 		private TextBox textBox33;
