@@ -22,9 +22,9 @@ namespace LIS
         }
 
         /// <summary>
-        /// Syncs the location code with the chosen location and builds the contact address. The
+        /// Syncs the location code with the chosen location and builds the spouse address. The
         /// three spellings compared below are treated as one special location, which leaves the
-        /// contact address blank. Any exception, for example a null SelectedValue, is swallowed, so
+        /// spouse address blank. Any exception, for example a null SelectedValue, is swallowed, so
         /// focus and address are then left unchanged.
         /// </summary>
         private void UpdateAddressText(object sender, EventArgs e)

@@ -209,7 +209,7 @@ namespace LIS
             }
             else
             {
-                // With no contact address given, DiaChi2 falls back to the value built for
+                // With no spouse address given, DiaChi2 falls back to the value built for
                 // DiaChi1. This relies on sqlQuery not being reassigned between the two writes.
                 dataRow["DiaChi2"] = textFormatter.NVL(sqlQuery);
             }
@@ -430,7 +430,7 @@ namespace LIS
                     try
                     {
                         cboLocation.SelectedValue = txtLocationCode.Text;
-                        // The contact address is only rebuilt when txtSpouseName has text.
+                        // The spouse address is only rebuilt when txtSpouseName has text.
                         if (txtSpouseName.Text != "")
                         {
                             if (cboLocation.Text != "x©m canh" && cboLocation.Text != "X©m canh" && cboLocation.Text != "X©m Canh")
@@ -469,7 +469,7 @@ namespace LIS
 
         /// <summary>
         /// KeyPress counterpart of LookUpCommuneOnReturnKey; (char)13 is the Enter character. It
-        /// differs in where focus goes: to the contact address, or to the override address for the
+        /// differs in where focus goes: to the spouse address, or to the override address for the
         /// special entry.
         /// </summary>
         private void LookUpCommuneOnEnterPress(object sender, KeyPressEventArgs e)
@@ -498,7 +498,7 @@ namespace LIS
                             else
                             {
                                 // For the special entry, the user is sent to txtAddress to type
-                                // the address by hand, and the contact address is cleared.
+                                // the address by hand, and the spouse address is cleared.
                                 txtAddress.Focus();
                                 txtSpouseAddress.Text = "";
                             }
@@ -526,7 +526,7 @@ namespace LIS
         }
 
         /// <summary>
-        /// For the special entry, Enter copies the hand-typed txtAddress into the contact address.
+        /// For the special entry, Enter copies the hand-typed txtAddress into the spouse address.
         /// That keeps DiaChi2 in step with DiaChi1.
         /// </summary>
         private void MoveFocusAndCopyAddress(object sender, KeyEventArgs e)

@@ -163,10 +163,6 @@ namespace LIS
 		private Label label13;
 		private TextBox textBox1;
 		private TextBox textBox2;
-		/// <summary>
-		/// txtSpouseBirthYear and txtSpouseIssueDate (further down) are separate controls, so a
-		/// value written to one does not show up in the other.
-		/// </summary>
 		private TextBox txtSpouseBirthYear;
 		private Label label14;
 		private TextBox txtBirthYear;
