@@ -49,7 +49,7 @@ namespace LIS
         /// Applies the same rule as ValidateAreaInputs: only the main area box can make it return
         /// false.
         /// </summary>
-        private bool ValidateAreaInputsAlt()
+        private bool ValidateAreaInputsForNewParcel()
         {
 
             bool tt = true;

@@ -192,7 +192,7 @@ namespace LIS
                     }
                     else
                     {
-                        if (ValidateAreaInputsAlt())
+                        if (ValidateAreaInputsForNewParcel())
                         {
                             #region Update
                             bool result = dataProcessor.DoSQL(BuildThuaDatInsertSql());
