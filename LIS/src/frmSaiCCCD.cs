@@ -24,12 +24,11 @@ namespace LIS
         {
             this.InitializeComponent();
             DatabaseHelper = new LIS.Components.ProcessData();
-            // Fills the grid before the copy below runs, so this first load shows HoTenVoChong as
-            // it was before the copy.
-            this.ThucHien();
             // Copies the value of column [HO_TEN(V/C)] into HoTenVoChong on every ChuSD row, since
-            // the statement has no WHERE clause.
+            // the statement has no WHERE clause. It runs before the grid is filled, so the grid
+            // holds the copied names that a save compares against.
             bool bOK = DatabaseHelper.DoSQL("Update ChuSD set HoTenVoChong = [HO_TEN(V/C)]");
+            this.ThucHien();
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)

@@ -183,6 +183,22 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void IdCardScreenListsTheSpouseNameItCopiedOnOpenAndSavesTheCorrection()
+        {
+            TestDatabase.Create();
+            Owner("1", "A", "An");
+            TestDatabase.Exec("Update ChuSD set LoaiGiayTo1 = 'CCCD', So_CMND = '0012345678', [HO_TEN(V/C)] = 'Lê Văn Tư'");
+            using (var form = new frmSaiCCCD())
+            {
+                Assert.Equal(new[] { "Lê Văn Tư" }, Column(form, "HoTenVoChong"));
+                Grid(form).Rows[0]["SO_CMND"] = "001234567890";
+                Ui.Click(form, "btnUpdate");
+            }
+            Assert.Equal(new[] { "001234567890" }, Values("Select So_CMND from ChuSD"));
+            Assert.Equal(new[] { "Lê Văn Tư" }, Values("Select HoTenVoChong from ChuSD"));
+        }
+
+        [Fact]
         public void ParcelsWithoutAddressAreListedAndTakeTheOwnersAddress()
         {
             TestDatabase.Create();
