@@ -95,12 +95,11 @@ namespace LIS
                 txtDienTichThoCu.Text = reader["DienTichThoCu"].ToString();
                 txtHSDCu.Text = reader["HanSuDungCu"].ToString();
                 txtMaVachCu.Text = reader["MaVachCu"].ToString();
-                // Convert.ToBoolean on a string accepts only "True" or "False" (any case). An
-                // empty, "0" or "1" value throws FormatException, which skips the closing steps at
-                // the bottom.
-                ckbDuDieuKienCapGCN.Checked = Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
-                chkConfirmed.Checked = Convert.ToBoolean(reader["DaDangKy"].ToString());
-                chDuDieuKien.Checked = Convert.ToBoolean(reader["KhuDanCu"].ToString());
+                // Convert.ToBoolean on a string accepts only "True" or "False" (any case). A null
+                // flag reads as an empty string and leaves its box unticked.
+                ckbDuDieuKienCapGCN.Checked = reader["DuDieuKienCapGiay"].ToString() != string.Empty && Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
+                chkConfirmed.Checked = reader["DaDangKy"].ToString() != string.Empty && Convert.ToBoolean(reader["DaDangKy"].ToString());
+                chDuDieuKien.Checked = reader["KhuDanCu"].ToString() != string.Empty && Convert.ToBoolean(reader["KhuDanCu"].ToString());
                 textBox15.Text = reader["ChuyenMotPhanDT"].ToString();
                 txtThuaCuTach.Text = reader["ThuaCuTach"].ToString();
                 txtHSDCu.Text = reader["HanSuDungCu"].ToString();

@@ -345,6 +345,24 @@ namespace LIS.Tests
             Assert.Equal(binh, TestDatabase.Query("Select MSChu From MucDichSuDung Where SoHieuToBanDo = 3 and SoThuTuThua = 45").Rows[0][0].ToString());
         }
 
+        /// <summary>A parcel whose flags were never set (columns a database update added, empty).</summary>
+        [Fact]
+        public void SelectParcel_WithEmptyFlags_LoadsTheWholeParcel()
+        {
+            FrmDangKy form = OpenWithParcel();
+            TestDatabase.Exec("Update ThuaDat Set DuDieuKienCapGiay = Null, DaDangKy = Null, KhuDanCu = Null, TuTrongRung = Null, NhaNuocGiaoKTT = Null, NhanChuyenQuyen = Null, NguoiSDCu = ? Where SH_BD = 3 and Ma_Thua = 45", "Tran Binh");
+            TestDatabase.Exec("Insert into HoSoQuet(MSHoSoQuet, MSXa, SoHieuToBanDo, SoThuTuThua) Values(?, ?, ?, ?)", 1, "12345", 3, 45);
+            TestDatabase.Exec("Insert into Paper(MSPaper, MSHoSoQuet, MSXa, Num, FileName, FilePath, LoaiGiayTo) Values(?, ?, ?, ?, ?, ?, ?)", 1, 1, "12345", 1, "a.pdf", "/tmp/a.pdf", "GT");
+            ListView parcels = Ui.Find<ListView>(form, "parcelListView");
+            parcels.Items[0].Selected = false;
+            parcels.Items[0].Selected = true;
+
+            // Boxes filled after each group of flags, up to the papers grid at the end.
+            Assert.Equal("Tran Binh", Ui.Find<TextBox>(form, "txtNguoiSDCu").Text);
+            Assert.False(Ui.Find<CheckBox>(form, "chDuDieuKien").Checked);
+            Assert.Equal("a.pdf", Ui.Find<DataGridView>(form, "documentGrid").Rows[0].Cells[2].Value);
+        }
+
         [Fact]
         public void ScannedPapers_GridShowsThePapersOfTheParcelAndSavesEdits()
         {
