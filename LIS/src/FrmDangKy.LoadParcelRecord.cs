@@ -486,9 +486,9 @@ namespace LIS
                 forestNoteTextBox.Text = reader["ThongTinRungTrenGCNCu"].ToString();
                 forestChangeInfo.Text = reader["ThongTinRungCoThayDoi"].ToString();
                 forestArea.Text = reader["DienTichCoRung"].ToString();
-                selfPlantedForestCheckBox.Checked = Convert.ToBoolean(reader["TuTrongRung"].ToString());
-                stateAssignedKtt.Checked = Convert.ToBoolean(reader["NhaNuocGiaoKTT"].ToString());               
-                receivesTransfer.Checked = Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
+                selfPlantedForestCheckBox.Checked = reader["TuTrongRung"].ToString() != string.Empty && Convert.ToBoolean(reader["TuTrongRung"].ToString());
+                stateAssignedKtt.Checked = reader["NhaNuocGiaoKTT"].ToString() != string.Empty && Convert.ToBoolean(reader["NhaNuocGiaoKTT"].ToString());               
+                receivesTransfer.Checked = reader["NhanChuyenQuyen"].ToString() != string.Empty && Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
 
                 if (reader["MSTrangThaiRung"].ToString() != string.Empty)
                 {
