@@ -237,7 +237,7 @@ namespace LIS
                 dataRow["DienTich"] = (0);
             }
             dataRow["NguonGoc"] = textFormatter.NVL(txtNguonGoc.Text);
-            dataRow["MDSuDung"] = textFormatter.NVL(sqlQuery);
+            dataRow["MDSuDung"] = textFormatter.NVL(purposeCodeBox.Text);
             // Registration type "0" always leaves HanSuDung empty, whatever usageTermBox1
             // contains.
             if (cmbRegistrationType.SelectedValue.ToString() == "0")
