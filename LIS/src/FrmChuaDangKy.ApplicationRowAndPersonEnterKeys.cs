@@ -175,7 +175,7 @@ namespace LIS
                 else
                     registrationRow["DienTich"] = 0;
                 registrationRow["NguonGoc"] = textFormatter.Caseinput(landUseOriginTextBox.Text);
-                registrationRow["MDSuDung"] = textFormatter.Caseinput(sqlText);
+                registrationRow["MDSuDung"] = textFormatter.Caseinput(purposeCodeTextBox.Text);
                 // A selected value of "0" forces an empty usage term, even when the term box has
                 // text.
                 if (applicationTypeComboBox.SelectedValue.ToString() == "0")
