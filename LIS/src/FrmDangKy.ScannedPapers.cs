@@ -460,7 +460,7 @@ namespace LIS
 
 		}
 
-		private void SaveFileToHoSoFolder(TextBox textBox, string columnName, string fileSuffix)
+		private void SaveFileToHoSoFolder(TextBox textBox, string columnName, string recordKey)
 		{
 			string fileName = "";
 			string relativePath = "";
@@ -468,7 +468,7 @@ namespace LIS
 			{
 				string subFolder = "";
 				// subFolder is empty, so files land directly in StartupPath\HoSo and are named "-"
-				// + suffix + extension, e.g. "-GCN.pdf".
+				// + the record's MSHoSo + extension, e.g. "-12.pdf".
 				string folderPath = Application.StartupPath + "\\HoSo\\" + subFolder;
 				if (!Directory.Exists(folderPath))
 				{
@@ -482,12 +482,12 @@ namespace LIS
 					string shortName = textBox.Text.Trim().Substring(slashIndex + 1);
 					slashIndex = shortName.LastIndexOf(".");
 					string extension = shortName.Substring(slashIndex);
-					fileName = subFolder + "-" + fileSuffix + extension;
+					fileName = subFolder + "-" + recordKey + extension;
 					relativePath = "\\HoSo\\" + subFolder + "\\" + fileName;
 					fileName = folderPath + "\\" + fileName;
 					File.Copy(textBox.Text.Trim(), fileName, true);
-					sqlQuery = "Update HoSo set " + columnName + " = '" + SqlText(relativePath) + "'";
-					dataProcessor.DoSQL(sqlQuery);
+					sqlQuery = "Update HoSo set " + columnName + " = '" + SqlText(relativePath) + "' Where MSHoSo = ?";
+					LIS.Components.ParameterQuery.Execute(sqlQuery, recordKey);
 					// Shows the stored relative path, so a later call skips the copy.
 					textBox.Text = relativePath;
 				}
