@@ -96,10 +96,10 @@ namespace LIS
         oldResidentialAreaTextBox.Text = reader["DienTichThoCu"].ToString();
         oldUsePeriodTextBox.Text = reader["HanSuDungCu"].ToString();
         // Convert.ToBoolean on a string accepts only "True" or "False" in any case. A null field
-        // gives an empty string and throws FormatException, as do "0" and "1".
-        eligibleCheckBox.Checked = Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
-        registeredCheckBox.Checked = Convert.ToBoolean(reader["DaDangKy"].ToString());
-        residentialAreaCheckBox.Checked = Convert.ToBoolean(reader["KhuDanCu"].ToString());
+        // gives an empty string and leaves its box unticked.
+        eligibleCheckBox.Checked = reader["DuDieuKienCapGiay"].ToString() != string.Empty && Convert.ToBoolean(reader["DuDieuKienCapGiay"].ToString());
+        registeredCheckBox.Checked = reader["DaDangKy"].ToString() != string.Empty && Convert.ToBoolean(reader["DaDangKy"].ToString());
+        residentialAreaCheckBox.Checked = reader["KhuDanCu"].ToString() != string.Empty && Convert.ToBoolean(reader["KhuDanCu"].ToString());
         partAreaTransferTextBox.Text = reader["ChuyenMotPhanDT"].ToString();
         splitFromParcelTextBox.Text = reader["ThuaCuTach"].ToString();
         oldUsePeriodTextBox.Text = reader["HanSuDungCu"].ToString();
@@ -461,9 +461,9 @@ namespace LIS
         forestChangeInfo.Text = reader["ThongTinRungCoThayDoi"].ToString();
         forestArea.Text = reader["DienTichCoRung"].ToString();
 
-        forestSelfFundedCheck.Checked = Convert.ToBoolean(reader["TuTrongRung"].ToString());
-        stateAllocatedCheck.Checked = Convert.ToBoolean(reader["NhaNuocGiaoKTT"].ToString());
-        forestTransferredCheck.Checked = Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
+        forestSelfFundedCheck.Checked = reader["TuTrongRung"].ToString() != string.Empty && Convert.ToBoolean(reader["TuTrongRung"].ToString());
+        stateAllocatedCheck.Checked = reader["NhaNuocGiaoKTT"].ToString() != string.Empty && Convert.ToBoolean(reader["NhaNuocGiaoKTT"].ToString());
+        forestTransferredCheck.Checked = reader["NhanChuyenQuyen"].ToString() != string.Empty && Convert.ToBoolean(reader["NhanChuyenQuyen"].ToString());
 
         // With no forest status code, the selection is cleared rather than left at its previous
         // value.

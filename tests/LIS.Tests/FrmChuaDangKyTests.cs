@@ -262,6 +262,21 @@ namespace LIS.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == catalog);
         }
 
+        /// <summary>A parcel whose flags were never set (columns a database update added, empty).</summary>
+        [Fact]
+        public void SelectParcel_WithEmptyFlags_LoadsTheWholeParcel()
+        {
+            SeedOwnerAndParcel();
+            TestDatabase.Exec("UPDATE ThuaDat SET DuDieuKienCapGiay = Null, DaDangKy = Null, KhuDanCu = Null, TuTrongRung = Null, NhaNuocGiaoKTT = Null, NhanChuyenQuyen = Null");
+            TestDatabase.Exec("INSERT INTO HoSoQuet (MSHoSoQuet, SoHieuToBanDo, SoThuTuThua) VALUES (?, ?, ?)", 1, 3, 45);
+            TestDatabase.Exec("INSERT INTO Paper (MSPaper, MSHoSoQuet, Num, FileName, FilePath, LoaiGiayTo, LichSu) VALUES (?, ?, ?, ?, ?, ?, ?)", 1, 1, 1, "a.pdf", "\\a.pdf", "DON", false);
+            Open();
+
+            // The papers grid is the last thing the load fills.
+            Assert.False(Ui.Find<CheckBox>(this.form, "residentialAreaCheckBox").Checked);
+            Assert.Equal("a.pdf", Ui.Find<DataGridView>(this.form, "paperGrid").Rows[0].Cells[2].Value.ToString());
+        }
+
         [Fact]
         public void ScannedPapers_GridEditsAreSaved()
         {
