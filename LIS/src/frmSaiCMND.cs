@@ -13,10 +13,10 @@ namespace LIS
         {
             InitializeComponent();
             DatabaseHelper = new LIS.Components.ProcessData();
-            CapNhatDanhSach();
-            // Copies the spouse name into HoTenVoChong for every ChuSD row. It runs after the
-            // first list load, so the initial grid shows values read before this copy.
+            // Copies the spouse name into HoTenVoChong for every ChuSD row. It runs before the
+            // first list load, so the grid holds the copied names that a save compares against.
             bool cap  = DatabaseHelper.DoSQL("Update ChuSD set HoTenVoChong = [HO_TEN(V/C)]");
+            CapNhatDanhSach();
         }
         
         /// <summary>

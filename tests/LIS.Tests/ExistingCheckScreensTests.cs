@@ -182,8 +182,9 @@ namespace LIS.Tests
             }
         }
 
+        /// <summary>Both ID-number screens copy the spouse names when they open.</summary>
         [Fact]
-        public void IdCardScreenListsTheSpouseNameItCopiedOnOpenAndSavesTheCorrection()
+        public void IdCardScreensListTheSpouseNameTheyCopiedOnOpenAndSaveTheCorrection()
         {
             TestDatabase.Create();
             Owner("1", "A", "An");
@@ -196,6 +197,11 @@ namespace LIS.Tests
             }
             Assert.Equal(new[] { "001234567890" }, Values("Select So_CMND from ChuSD"));
             Assert.Equal(new[] { "Lê Văn Tư" }, Values("Select HoTenVoChong from ChuSD"));
+            TestDatabase.Exec("Update ChuSD set LoaiGiayTo1 = 'CMND', So_CMND = '12345678', HoTenVoChong = Null");
+            using (var form = new frmSaiCMND())
+            {
+                Assert.Equal(new[] { "Lê Văn Tư" }, Column(form, "HoTenVoChong"));
+            }
         }
 
         [Fact]
