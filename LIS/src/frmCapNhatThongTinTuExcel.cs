@@ -711,10 +711,15 @@ namespace LIS
                                     strSqlData += ", MSDanToc2 = null ";
                                 }
 
-                                strSqlData = strSqlData + " Where codeten8 = " + drData[1].ToString() + " and codeten9 = '" + drData[2].ToString() + "'";
+                                strSqlData = strSqlData + " Where codeten8 = ? and codeten9 = ?";
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                                p.DoSQL(strSqlData);
+                                // The map sheet and parcel go as parameters; as with p.DoSQL, a row whose statement fails is skipped.
+                                try
+                                {
+                                    ParameterQuery.Execute(strSqlData, drData[1].ToString(), drData[2].ToString());
+                                }
+                                catch (OleDbException) { }
 
                                 // Cap nhat cho bang ThuaDat
                                 strSqlData = "Update ThuaDat Set ";
@@ -1160,10 +1165,14 @@ namespace LIS
                                     strSqlData += ",  NghiaVuTaiChinh  = null ";
                                 }
 
-                                strSqlData = strSqlData + " Where SH_BD = " + drData[1].ToString().Trim() + " and Ma_Thua = " + drData[2].ToString().Trim();
+                                strSqlData = strSqlData + " Where SH_BD = ? and Ma_Thua = ?";
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                                                         
-                                p.DoSQL(strSqlData);
+                                try
+                                {
+                                    ParameterQuery.Execute(strSqlData, drData[1].ToString().Trim(), drData[2].ToString().Trim());
+                                }
+                                catch (OleDbException) { }
                             }
                             else
                             {
@@ -1403,7 +1412,7 @@ namespace LIS
                                     }
                                 }
 
-                                strSqlData = strSqlData + " Where codeten8 = " + drData[1].ToString() + " and codeten9 = '" + drData[2].ToString() + "'";
+                                strSqlData = strSqlData + " Where codeten8 = ? and codeten9 = ?";
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
                                 if (chkChiCNThuaChuaDK.Checked)
@@ -1411,7 +1420,11 @@ namespace LIS
                                    strSqlData += " and ABS(DN)=0 ";
                                 }                                
 
-                                p.DoSQL(strSqlData);
+                                try
+                                {
+                                    ParameterQuery.Execute(strSqlData, drData[1].ToString(), drData[2].ToString());
+                                }
+                                catch (OleDbException) { }
 
 
 
@@ -1911,10 +1924,14 @@ namespace LIS
                                         strSqlData += ", UyQuyenKy = True ";
                                     }
                                 }
-                                strSqlData = strSqlData + " Where SH_BD = " + drData[1].ToString() + " and Ma_Thua = " + drData[2].ToString();
+                                strSqlData = strSqlData + " Where SH_BD = ? and Ma_Thua = ?";
                                 strSqlData = strSqlData + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
 
-                                p.DoSQL(strSqlData);
+                                try
+                                {
+                                    ParameterQuery.Execute(strSqlData, drData[1].ToString(), drData[2].ToString());
+                                }
+                                catch (OleDbException) { }
                             }
 
                             if (prbar.Value < 100)
