@@ -321,10 +321,9 @@ namespace LIS
 				// ticked columns are written.
 				foreach (DataRow dtr in dt.Rows)
 				{
-					// Every statement starts by clearing NguonGocTaoLapCay, so each optional
-					// clause below can begin with a comma. It also means that column is set to
-					// null on every matched parcel, even when no checkbox is ticked.
-					strSQL = "Update ThuaDat set NguonGocTaoLapCay = null ";
+					// Every statement starts by setting NguonGocTaoLapCay to itself, so each
+					// optional clause below can begin with a comma and that column is kept.
+					strSQL = "Update ThuaDat set NguonGocTaoLapCay = NguonGocTaoLapCay ";
 
 					if (F5.Checked)//số phát hành
 					{

@@ -252,6 +252,8 @@ namespace LIS.Tests
             ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 5, 10, 200);
             ImportScreen.Owner("2", 5, 11, 200);
+            // A field that the sheet has no column for.
+            TestDatabase.Exec("Update ThuaDat set NguonGocTaoLapCay = 'Tu trong'");
             string xlsx = Workbook.Write(
                 new object[] { "SH_BD", "Ma_Thua", "Chu", "SoVaoSo", "SoPhatHanh", "F6", "F7", "F8", "F9", "F10", "GiayTo", "NguoiKy" },
                 new object[] { 5, 10, "An", "CH00001", "BA 123456", null, null, null, null, null, "Giay to A", "Nguoi ky B" },
@@ -267,6 +269,7 @@ namespace LIS.Tests
             DataTable t = TestDatabase.Query("Select SoGCN, SoPhatHanhGCN, GiayToVeNguonGoc, NguoiKyGCN From ThuaDat Order by Ma_Thua");
             Assert.Equal(new[] { "CH00001 BA 123456 Giay to A Nguoi ky B", "CH00002 BA 123457  " },
                 t.Rows.Cast<DataRow>().Select(r => r["SoGCN"] + " " + r["SoPhatHanhGCN"] + " " + r["GiayToVeNguonGoc"] + " " + r["NguoiKyGCN"]).ToArray());
+            Assert.Equal(new[] { "Tu trong", "Tu trong" }, TestDatabase.Query("Select NguonGocTaoLapCay From ThuaDat").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
         }
 
         [Fact]
