@@ -1451,7 +1451,8 @@ namespace LIS
                                 }
                                 else
                                 {
-                                    strSqlData += "  NghiaVuTaiChinh  = null ";
+                                    // Unticked, the column is set to itself: the clauses below begin with a comma.
+                                    strSqlData += "  NghiaVuTaiChinh  = NghiaVuTaiChinh ";
                                 }
 
                                 //Cap nhat Dien_Tich

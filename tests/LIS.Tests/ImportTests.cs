@@ -247,6 +247,23 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CapNhatThongTinTuExcel_WritesOnlyTheTickedColumns()
+        {
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 5, 10, 200);
+            TestDatabase.Exec("Update ThuaDat set NghiaVuTaiChinh = 'Da nop'");
+            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An" });
+            frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
+            ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
+            // Only the area (F4).
+            Ui.Find<CheckBox>(form, "F4").Checked = true;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataRow r = TestDatabase.Query("Select Dien_Tich, NghiaVuTaiChinh From ThuaDat").Rows[0];
+            Assert.Equal("250 Da nop", Convert.ToDouble(r["Dien_Tich"]) + " " + r["NghiaVuTaiChinh"]);
+        }
+
+        [Fact]
         public void CapNhatThongTinTuExcel2_WritesCertificateNumbersOfTheListedParcels()
         {
             ImportScreen.NewDatabase();
