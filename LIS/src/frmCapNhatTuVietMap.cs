@@ -216,6 +216,12 @@ namespace LIS
                                     strKoMo = lvwFile.Items[i].Text;
                                 }
                             }
+                            finally
+                            {
+                                // The map file is released once its work ends, whether it went well or not.
+                                if (oConnect2 != null)
+                                    oConnect2.Close();
+                            }
                         }
                     }
                     // iSoToDongY counts ticked rows, including ones whose file failed to open.

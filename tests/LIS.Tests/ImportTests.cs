@@ -413,6 +413,8 @@ namespace LIS.Tests
             Ui.Click(form, "btnChuyenThongTin");
 
             Assert.Equal(new[] { "3/10", "3/11" }, ImportScreen.Parcels());
+            // The map file is released once its work ends.
+            Assert.Equal(ConnectionState.Closed, ((System.Data.Common.DbConnection)form.GetType().GetField("oConnect2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).State);
         }
 
         [Fact]
