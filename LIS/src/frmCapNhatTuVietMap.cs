@@ -301,10 +301,10 @@ namespace LIS
                     // inserted (else branch below).
                     if (bCoThua(r["ToBD"].ToString().Trim(), r["TCT"].ToString().Trim()))
                     {
-                        // The fixed first assignment DienTichCoCay = 0 lets every optional field
-                        // below be appended as ", col = ..." with no check for a leading comma.
-                        // Every updated parcel therefore also has DienTichCoCay reset to 0.
-                        string strOut = "Update ThuaDat set DienTichCoCay = 0 ";
+                        // The fixed first assignment DienTichCoCay = DienTichCoCay lets every
+                        // optional field below be appended as ", col = ..." with no check for a
+                        // leading comma, and keeps the parcel's tree area.
+                        string strOut = "Update ThuaDat set DienTichCoCay = DienTichCoCay ";
 
                         if (chkDiaChiDat.Checked)
                         {

@@ -418,6 +418,29 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LayThongTinTuBanDo_UpdatesTheAreaOfAParcelItHasAndKeepsItsTreeArea()
+        {
+            string map = ImportScreen.Database(false,
+                "CREATE TABLE Thuadat (ToBD Integer, TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
+                "INSERT INTO Thuadat VALUES (3, 10, 'Le Van Cu', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)");
+            string dc3 = Path.Combine(Path.GetDirectoryName(map), "DC3-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Move(map, dc3);
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 3, 10, 200);
+            TestDatabase.Exec("Update ThuaDat set DienTichCoCay = 80");
+            frmCapNhatTuVietMap form = new frmCapNhatTuVietMap();
+            ListViewItem sheet = new ListViewItem(new[] { "3", Path.GetFileName(dc3), dc3 });
+            Ui.Find<ListView>(form, "lvwFile").Items.Add(sheet);
+            sheet.Checked = true;
+            Ui.Find<CheckBox>(form, "chkDienTich").Checked = true;
+            ImportScreen.Set(form, "files", new[] { dc3 });
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataRow r = TestDatabase.Query("Select Dien_Tich, DienTichCoCay From ThuaDat").Rows[0];
+            Assert.Equal("250 80", Convert.ToDouble(r["Dien_Tich"]) + " " + Convert.ToDouble(r["DienTichCoCay"]));
+        }
+
+        [Fact]
         public void TongHopTuNhieuMay_AddsTheParcelsOfTheOtherComputer()
         {
             string other = ImportScreen.Database(true,
