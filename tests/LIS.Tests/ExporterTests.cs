@@ -176,6 +176,23 @@ namespace LIS.Tests
             Assert.Contains("Tổng diện tích: 450.5 m", summary);
         }
 
+        // GridView2Excel, as frmExportExcelMellaza calls it: a grid of parcels written as a
+        // workbook that opens, a note with "&" and "<" kept as its text.
+        [Fact]
+        public void GridWorkbookKeepsANoteWithAmpersand()
+        {
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add("Ma_Thua", "Thửa");
+            grid.Columns.Add("GhiChu", "Ghi chú");
+            grid.Rows.Add(10, "Ao & vuon <2 thua>");
+
+            new GridView2Excel().ToExcel(grid, GlobalDefining.strMaXa + "ExcelMellaza.xls", "ThongTin", "DANH SÁCH CHỦ SỬ DỤNG, THỬA ĐẤT ");
+
+            string workbook = Output("ExcelMellaza.xls");
+            new System.Xml.XmlDocument().LoadXml(workbook);
+            Assert.Contains(">Ao &amp; vuon &lt;2 thua&gt;<", workbook);
+        }
+
         // frmDanhSachDuDieuKienCapGiay: a list of organisations only is written on their sheet.
         [Fact]
         public void EligibleListOfOrganisationsOnlyWritesTheirSheet()

@@ -68,7 +68,7 @@ namespace LIS.Components
         /// <summary>
         /// Writes an Excel 2003 XML spreadsheet into a subfolder of the startup path named by
         /// GlobalDefining.strMaXa. The file is written line by line as raw text, and cell values
-        /// are inserted without XML escaping.
+        /// are XML-escaped.
         /// </summary>
         public void ToExcel(DataGridView dGV, string filename, string strSheetName, string strTieuDe)
         {
@@ -242,7 +242,7 @@ namespace LIS.Components
                     // Every cell is written as a String, so numbers are not numeric in Excel.
                     string serType = "String";
                     // A null cell value becomes an empty string.
-                    string cellText = Convert.ToString(dGV.Rows[i].Cells[j].Value);
+                    string cellText = System.Security.SecurityElement.Escape(Convert.ToString(dGV.Rows[i].Cells[j].Value));
 
                     bw.WriteLine(" <Cell ss:StyleID='s70'><Data ss:Type='" + serType + "'>" + cellText + "</Data></Cell> ");
                 }
