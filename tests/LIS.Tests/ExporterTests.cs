@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using LIS.Components;
@@ -191,6 +192,26 @@ namespace LIS.Tests
             string workbook = Output("ExcelMellaza.xls");
             new System.Xml.XmlDocument().LoadXml(workbook);
             Assert.Contains(">Ao &amp; vuon &lt;2 thua&gt;<", workbook);
+        }
+
+        // The A3 land index book: a summary page that is not split and is not a volume's last page
+        // gets its page-total label, so the total and the use columns stay under their headings.
+        [Fact]
+        public void LandIndexBookA3LabelsThePageTotalOfAPageNotSplit()
+        {
+            File.Copy(Path.Combine(TestDatabase.BuildFolder, "Database", "mellaza.mdb"), database, true);
+            Insert("TrangSoMucKe (QuyenSoMucKe, ToBanDo, Trang)", 1, "3", 1);
+            Run("Create Table QueryTrangTongHopMucKe (QuyenSo Integer, TrangTongHop Integer, DoiTuongSuDung Text(10), Ten_DTSD Text(50))");
+            Insert("QueryTrangTongHopMucKe", 1, 1, "GDC", "Hé gia ®×nh, c¸ nh©n");
+            string uses = string.Join(", ", Enumerable.Range(1, 25).Select(n => "c" + n));
+            Insert("TongHopMucKe (QuyenSo, TrangTongHop, DoiTuongSuDung, TrangSo, ToBanDo, TachTrang, " + uses + ")",
+                new object[] { 1, 1, "GDC", 1, 3, 0, 250.5, 120 }.Concat(Enumerable.Repeat((object)0, 23)).ToArray());
+
+            new Data.LandSummaryExporter().ExportWorkbook(new ProgressBar(), false, false, false, "80", false, false);
+
+            string book = File.ReadAllText(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\SoMucKeA3.xls");
+            Assert.Matches("Céng trang</Data></Cell>\\s*<Cell ss:StyleID='s64'><Data ss:Type='Number'>370.5</Data></Cell>\\s*" +
+                "<Cell ss:StyleID='s64'><Data ss:Type='Number'>250.5</Data></Cell>", book);
         }
 
         // frmDanhSachDuDieuKienCapGiay: a list of organisations only is written on their sheet.

@@ -2522,13 +2522,13 @@ namespace Data
                                         GenericTable = new LIS.ExcelComponents.clXu_ly_bang("QueryDienTichTrangTongHopMucKe2", sql);
                                         //hiển thị trang tổng hợp theo từng trang sổ mục kê
                                         SW.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='20.0625' ss:StyleID='s63'>");
-                                        // When tachtrang is 1, the total row always gets the first
-                                        // label, whether or not a matching TrangCuoi row exists.
+                                        // The total row gets the first label when no matching
+                                        // TrangCuoi row exists, and always when tachtrang is 1.
                                         // When tachtrang is 0, the second label is written only
                                         // when such a row exists, and that label is the same text
                                         // the separate grand-total row uses. Both labels are
                                         // merged over columns 1 and 2.
-                                        if (GenericTable.So_dong == 0 && tachtrang == 1)
+                                        if (GenericTable.So_dong == 0)
                                         {
                                             SW.WriteLine("    <Cell ss:MergeAcross='1' ss:StyleID='m90067908'><Data ss:Type='String'>Céng trang</Data></Cell>");
                                         }
