@@ -144,6 +144,22 @@ namespace LIS.Tests
             Assert.Equal("55.5", cells[5 + 38].Groups[1].Value);
         }
 
+        // frmCacBieuVaPhuLucKhac: appendix 07 whose file is still open elsewhere is not written,
+        // and the user is told why.
+        [Fact]
+        public void Appendix07ThatCannotBeWrittenSaysWhy()
+        {
+            Directory.CreateDirectory(Application.StartupPath + "\\" + GlobalDefining.strMaXa);
+            frmCacBieuVaPhuLucKhac form = new frmCacBieuVaPhuLucKhac();
+            Ui.Find<CheckBox>(form, "chkBieu1213A16").Checked = false;
+            Ui.Find<CheckBox>(form, "chkPhuLuc07").Checked = true;
+            Ui.Messages.Clear();
+            using (File.Open(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + GlobalDefining.strMaXa + "PhuLuc07.xls", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Ui.Click(form, "btnTaoBieu");
+
+            Assert.Contains(Ui.Messages, m => m.Contains("PhuLuc07.xls"));
+        }
+
         // frmSoMucKe: a note too long for one line goes on in the row below, also where the
         // parcel has no co-owner row and no continuation row.
         [Fact]

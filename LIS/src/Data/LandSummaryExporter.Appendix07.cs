@@ -21,8 +21,8 @@ namespace Data
         /// </summary>
         public void ExportLandSummaryToExcelXml(ProgressBar progressBar, string communeName, string districtName, string provinceName)
         {
-            // Any exception from the queries, the file or the progress bar ends the export
-            // silently, and the caller is never told.
+            // Any exception from the queries, the file or the progress bar ends the export, and
+            // its message is shown.
             System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
@@ -1187,8 +1187,9 @@ namespace Data
                 {
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
