@@ -108,6 +108,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void NotAppliedList_WithoutTheCommuneFolderSaysWhy()
+        {
+            Directory.Delete(Application.StartupPath + "\\" + MaXa, true);
+            Ui.Messages.Clear();
+            using (FrmDanhSachChuaNopDon f = new FrmDanhSachChuaNopDon())
+                Ui.Click(f, "btnTaoThongTinChuaNopDon");
+            Assert.Contains(Ui.Messages, m => m.Contains("DSChuaNopDonDK.xls"));
+        }
+
+        [Fact]
         public void EligibleList_NumbersTheEligibleParcel()
         {
             Fresh("DSDuDieuKienCG.xls");

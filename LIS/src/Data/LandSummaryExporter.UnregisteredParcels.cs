@@ -10,13 +10,13 @@ namespace Data
         /// <summary>
         /// Writes the unregistered parcels of the current commune to a SpreadsheetML file, one
         /// printed block per value of the "Trang" column, and steps the progress bar once per page.
-        /// Nothing is written when the table has no rows, and every exception is swallowed, so the
-        /// caller is never told whether the file was produced.
+        /// Nothing is written when the table has no rows, and an exception ends the export with
+        /// its message shown.
         /// </summary>
         public void ExportUnregisteredParcels(ProgressBar progressBar, string communeName, string districtName, string provinceName, bool showOwnerName)
         {
             // Any failure, such as a missing commune folder, a locked file or an unexpected column
-            // value, ends the export silently here.
+            // value, ends the export here and its message is shown.
             try
             {
                 // A fresh table and converter are built on every call, so the data reflects the
@@ -660,8 +660,9 @@ namespace Data
                     writer.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
