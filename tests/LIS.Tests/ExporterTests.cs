@@ -123,6 +123,26 @@ namespace LIS.Tests
             Assert.Contains("<Data ss:Type='Number'>120</Data>", workbook);
         }
 
+        // Runs an export while its file (StartupPath\<MaXa>\<file>) is held open elsewhere and
+        // returns the messages it showed.
+        private static System.Collections.Generic.List<string> WhileOpen(string file, Action export)
+        {
+            Ui.Messages.Clear();
+            using (File.Open(Application.StartupPath + "\\" + GlobalDefining.strMaXa + "\\" + file, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Ui.Answering(export);
+            return Ui.Messages;
+        }
+
+        // The ExportExcel lists that no screen calls: one whose file cannot be written says why.
+        [Fact]
+        public void ListsThatCannotBeWrittenSayWhy()
+        {
+            Run("Create Table ChuaDangKy (Trang Integer, ToBanDo Integer, ThuaSo Integer, DienTich Double, MDSuDung Text(20), Ho Text(50), Ten Text(50), DTSuDung Text(10), DiaDanhDat Text(50))");
+            Insert("ChuaDangKy", 1, 3, 10, 250.5, "ONT", "NguyÔn V¨n", "An", "GDC", "Êp 1");
+            Assert.Contains(WhileOpen(GlobalDefining.strMaXa + "DSChuaNopDonDK.xls",
+                () => new ExportExcel().DSChuaNopDonDK(new ProgressBar(), "Mỹ An", "Tân", "Long", true)), m => m.Contains("DSChuaNopDonDK.xls"));
+        }
+
         // frmDanhSachChuaDuDieuKienCapGiay: parcels by place, each place closed by its parcel
         // count and area; the commune summary totals only places with parcels and area.
         [Fact]

@@ -17,8 +17,7 @@ namespace LIS.ExcelComponents
         /// </summary>
         public void DSChuaNopDonDK(ProgressBar prbar, string strTenXa, string strTenHuyen, string strTenTinh, bool bHienTen)
         {
-            // Every exception is discarded, so the caller cannot tell a failed export from a
-            // successful one or from one with no data.
+            // Any exception ends the export, and its message is shown.
             try
             {
                 // Creating the table object loads the parcel data. When it has no rows, nothing is
@@ -28,7 +27,7 @@ namespace LIS.ExcelComponents
                 {
                     // The file goes into a folder named by the commune code under the application
                     // folder. StreamWriter does not create that folder, so a missing folder throws
-                    // and the export silently does nothing. The writer is only closed on the
+                    // and the export ends with that message shown. The writer is only closed on the
                     // success path, so any exception after this line leaves the file open and
                     // partly written.
                     StreamWriter sw = new StreamWriter(Application.StartupPath + @"\" + GlobalDefining.strMaXa + @"\" + GlobalDefining.strMaXa + "DSChuaNopDonDK.xls");
@@ -406,8 +405,8 @@ namespace LIS.ExcelComponents
                     // both bounds. If the view is not ordered by page, the loop can start past its
                     // end and write no pages at all. The lower bound goes through int.Parse on the
                     // string form while the upper bound uses Convert.ToInt32; both throw on a null
-                    // or non-numeric page value, and the empty catch below then swallows the
-                    // exception.
+                    // or non-numeric page value, and the catch below then shows the exception's
+                    // message.
                     for (int trang = System.Convert.ToInt32(bangChuaDangKy.DefaultView[bangChuaDangKy.So_dong - 1]["Trang"]), i = int.Parse(bangChuaDangKy.DefaultView[0]["Trang"].ToString()); i <= trang; i++)
                     {
                         // Re-filters the view to the current page. After this call, So_dong and
@@ -606,7 +605,7 @@ namespace LIS.ExcelComponents
 
                         // The bar advances one step per page and wraps to 0 after reaching 100. It
                         // assumes Maximum is 100 and Value starts at or above Minimum; otherwise
-                        // setting Value throws, and the empty catch swallows that too.
+                        // setting Value throws, and the catch shows that too.
                         if (prbar.Value < 100)
                         {
                             prbar.Value++;
@@ -649,8 +648,9 @@ namespace LIS.ExcelComponents
                     sw.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
