@@ -141,6 +141,10 @@ namespace LIS.Tests
             Insert("ChuaDangKy", 1, 3, 10, 250.5, "ONT", "NguyÔn V¨n", "An", "GDC", "Êp 1");
             Assert.Contains(WhileOpen(GlobalDefining.strMaXa + "DSChuaNopDonDK.xls",
                 () => new ExportExcel().DSChuaNopDonDK(new ProgressBar(), "Mỹ An", "Tân", "Long", true)), m => m.Contains("DSChuaNopDonDK.xls"));
+            Run("Create Table TrangSoMucKe (QuyenSoMucKe Integer, ToBanDo Text(20), Trang Integer)");
+            Insert("TrangSoMucKe", 1, "3", 1);
+            Assert.Contains(WhileOpen("SoMucKeA3.xls",
+                () => new ExportExcel().XuatSoMucKeA3(new ProgressBar(), false, true, true, "80", false, false)), m => m.Contains("SoMucKeA3.xls"));
         }
 
         // frmDanhSachChuaDuDieuKienCapGiay: parcels by place, each place closed by its parcel

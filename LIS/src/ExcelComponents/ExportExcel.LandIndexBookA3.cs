@@ -22,8 +22,8 @@ namespace LIS.ExcelComponents
              // decide whose names reach the owner column. When msTinh equals "83", the change-note
              // cells on parcel lines are blanked. italic turns italics on for the body cells of
              // parcel lines. dauHaiCham puts a colon after the name prefix of GDC owners. An
-             // exception anywhere ends the export in the empty catch at the end, and nothing is
-             // reported to the caller.
+             // exception anywhere ends the export in the catch at the end, which shows its
+             // message.
              try
              {
                  // These handlers are members declared elsewhere in the class. They are replaced
@@ -2687,7 +2687,7 @@ namespace LIS.ExcelComponents
                      sw.Close();
                  }
              }
-             catch { }
+             catch (Exception ex) { MessageBox.Show(ex.Message); }
          }
     }
 }
