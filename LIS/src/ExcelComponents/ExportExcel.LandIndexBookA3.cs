@@ -2498,11 +2498,10 @@ namespace LIS.ExcelComponents
                                          // it.
                                          sw.WriteLine("   <Row ss:AutoFitHeight='0' ss:Height='20.0625' ss:StyleID='s63'>");
                                          // The label depends on the TrangCuoi match and
-                                         // flagTachTrang. No match with flag 1 and a match with
-                                         // flag 1 share one text. A match with flag 0 uses the
-                                         // text that the second totals row below also uses. No
-                                         // match with flag 0 writes no label cell.
-                                         if (BangThuaDatBieu123.So_dong == 0 && flagTachTrang == 1)
+                                         // flagTachTrang. No match, or a match with flag 1, gets
+                                         // one text. A match with flag 0 uses the text that the
+                                         // second totals row below also uses.
+                                         if (BangThuaDatBieu123.So_dong == 0)
                                          {
                                              sw.WriteLine("    <Cell ss:MergeAcross='1' ss:StyleID='m90067908'><Data ss:Type='String'>Céng trang</Data></Cell>");
                                          }
