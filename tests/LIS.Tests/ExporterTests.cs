@@ -133,7 +133,7 @@ namespace LIS.Tests
             return Ui.Messages;
         }
 
-        // The ExportExcel lists that no screen calls: one whose file cannot be written says why.
+        // The lists and books that no screen calls: one whose file cannot be written says why.
         [Fact]
         public void ListsThatCannotBeWrittenSayWhy()
         {
@@ -145,6 +145,8 @@ namespace LIS.Tests
             Insert("TrangSoMucKe", 1, "3", 1);
             Assert.Contains(WhileOpen("SoMucKeA3.xls",
                 () => new ExportExcel().XuatSoMucKeA3(new ProgressBar(), false, true, true, "80", false, false)), m => m.Contains("SoMucKeA3.xls"));
+            Assert.Contains(WhileOpen("SoMucKeA3.xls",
+                () => new Data.LandSummaryExporter().ExportWorkbook(new ProgressBar(), false, true, true, "80", false, false)), m => m.Contains("SoMucKeA3.xls"));
         }
 
         // frmDanhSachChuaDuDieuKienCapGiay: parcels by place, each place closed by its parcel

@@ -2737,8 +2737,9 @@ namespace Data
                 }
                                
             }
-            catch
-            { 
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }           
             finally
             {
