@@ -94,6 +94,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ApplicationList_ThatCannotBeWrittenSaysWhy()
+        {
+            Ui.Messages.Clear();
+            using (File.Open(Output("DSNopDonDK.xls"), FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+            using (frmDanhSachNopDon f = new frmDanhSachNopDon())
+                Ui.Click(f, "btnTaoThongTinNopDon");
+            Assert.Contains(Ui.Messages, m => m.Contains("DSNopDonDK.xls"));
+        }
+
+        [Fact]
         public void NotAppliedList_TakesTheUnregisteredParcel()
         {
             // A fresh install: the commune's folder is made by picking the commune, as LIS starts.

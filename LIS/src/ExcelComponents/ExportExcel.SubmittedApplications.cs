@@ -305,8 +305,9 @@ namespace LIS.ExcelComponents
                     sw.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
