@@ -2091,7 +2091,7 @@ namespace LIS
             prd.DoSQL(strTemp);                                                                                                                                         
             strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ";
             prd.DoSQL(strTemp);                                                                                                                                         
-            strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ";
+            strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-CTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ";
             prd.DoSQL(strTemp);                                                                                                                                    
             
             strTemp = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'NCN-CNQ-CTT'  Where NguonGocTat = 'CN-CNQ-CTT*KTT' or NguonGocTat = 'CN-KTT*NCN' ";
@@ -2993,7 +2993,7 @@ namespace LIS
             prd.DoSQL(strTemp);
             strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ";
             prd.DoSQL(strTemp);
-            strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ";
+            strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-CTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-CTT' ";
             prd.DoSQL(strTemp);
 
             strTemp = "update Thuadat set NguonGocTat = 'NCN-CNQ-KTT', NguonGoc = 'NhËn chuyÓn nh\u00ADîng ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất', NguonGocDatO = 'NCN-CNQ-CTT'  Where NguonGocTat = 'CN-CNQ-CTT*KTT' or NguonGocTat = 'CN-KTT*NCN' ";

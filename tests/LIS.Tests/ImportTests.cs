@@ -466,6 +466,27 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void TongHopTuNhieuMay_GivesGiftWithFeeOriginsTheirGiftWithFeeCode()
+        {
+            string other = ImportScreen.Database(true);
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 4, 1, 100);
+            TestDatabase.Exec("Update ThuaDat set NguonGocTat = 'TC-CNQ-CTT' Where Ma_Thua = 1");
+            frmCapNhatThongTinTuMellaza form = new frmCapNhatThongTinTuMellaza();
+            Type oleDb = form.GetType().GetField("oConnect2", BindingFlags.NonPublic | BindingFlags.Instance).FieldType;
+            object connection = Activator.CreateInstance(oleDb, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + other + " ;Persist Security Info=False");
+            oleDb.GetMethod("Open").Invoke(connection, null);
+            ImportScreen.Set(form, "oConnect2", connection);
+            // The parcels stay, though the other computer lacks them.
+            Ui.Find<CheckBox>(form, "chkXoaThua").Checked = false;
+            Ui.Click(form, "btnTongHopThongTin");
+
+            DataTable t = TestDatabase.Query("Select NguonGocTat, NguonGoc From ThuaDat Order by Ma_Thua");
+            Assert.Equal("NTC-CNQ-CTT", t.Rows[0]["NguonGocTat"]);
+            Assert.StartsWith("NhËn tÆng cho", t.Rows[0]["NguonGoc"].ToString());
+        }
+
+        [Fact]
         public void LayThongTinTuLandData_AddsTheParcelsThatTheCommuneLacks()
         {
             string landData = ImportScreen.Database(true,
