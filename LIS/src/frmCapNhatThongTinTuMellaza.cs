@@ -2087,7 +2087,7 @@ namespace LIS
             prd.DoSQL(strTemp);                                                                                                                                         
             strTemp = "update Thuadat set NguonGocTat = 'NTK-CNQ-CTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
             prd.DoSQL(strTemp);                                                                                                                                         
-            strTemp = "update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
+            strTemp = "update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-KTT' ";
             prd.DoSQL(strTemp);                                                                                                                                         
             strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ";
             prd.DoSQL(strTemp);                                                                                                                                         
@@ -2989,7 +2989,7 @@ namespace LIS
             prd.DoSQL(strTemp);
             strTemp = "update Thuadat set NguonGocTat = 'NTK-CNQ-CTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất có thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
             prd.DoSQL(strTemp);
-            strTemp = "update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-CTT' ";
+            strTemp = "update Thuadat set NguonGocTat = 'NTK-CNQ-KTT', NguonGoc = 'NhËn thõa kÕ ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TK-CNQ-KTT' ";
             prd.DoSQL(strTemp);
             strTemp = "update Thuadat set NguonGocTat = 'NTC-CNQ-KTT', NguonGoc = 'NhËn tÆng cho ®Êt ®\u00ADîc Công nhận QSDĐ như giao đất không thu tiền sử dụng đất'  Where NguonGocTat = 'TC-CNQ-KTT' ";
             prd.DoSQL(strTemp);

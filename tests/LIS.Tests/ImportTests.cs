@@ -466,12 +466,14 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void TongHopTuNhieuMay_GivesGiftWithFeeOriginsTheirGiftWithFeeCode()
+        public void TongHopTuNhieuMay_GivesGiftAndInheritanceOriginsTheirOwnCodes()
         {
             string other = ImportScreen.Database(true);
             ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 4, 1, 100);
+            ImportScreen.Owner("2", 4, 2, 100);
             TestDatabase.Exec("Update ThuaDat set NguonGocTat = 'TC-CNQ-CTT' Where Ma_Thua = 1");
+            TestDatabase.Exec("Update ThuaDat set NguonGocTat = 'TK-CNQ-KTT' Where Ma_Thua = 2");
             frmCapNhatThongTinTuMellaza form = new frmCapNhatThongTinTuMellaza();
             Type oleDb = form.GetType().GetField("oConnect2", BindingFlags.NonPublic | BindingFlags.Instance).FieldType;
             object connection = Activator.CreateInstance(oleDb, "Provider=Microsoft.Jet.OLEDB.4.0; Data Source = " + other + " ;Persist Security Info=False");
@@ -484,6 +486,7 @@ namespace LIS.Tests
             DataTable t = TestDatabase.Query("Select NguonGocTat, NguonGoc From ThuaDat Order by Ma_Thua");
             Assert.Equal("NTC-CNQ-CTT", t.Rows[0]["NguonGocTat"]);
             Assert.StartsWith("NhËn tÆng cho", t.Rows[0]["NguonGoc"].ToString());
+            Assert.Equal("NTK-CNQ-KTT", t.Rows[1]["NguonGocTat"]);
         }
 
         [Fact]
