@@ -687,10 +687,10 @@ namespace LIS
                                     strSqlData += ",DN = False ";
                                 }
 
-                                if (drData[80].ToString() != "")
+                                if (drData[79].ToString() != "")
                                 {
                                     int iDanToc1 = 1;
-                                    bool convertOk = int.TryParse(drData[80].ToString(), out iDanToc1);
+                                    bool convertOk = int.TryParse(drData[79].ToString(), out iDanToc1);
                                     strSqlData = strSqlData + ", MSDanToc1 = " + iDanToc1 + " ";
 
                                 }
@@ -699,10 +699,10 @@ namespace LIS
                                     strSqlData += ", MSDanToc1 = 1 ";
                                 }
 
-                                if (drData[81].ToString() != "")
+                                if (drData[80].ToString() != "")
                                 {
                                     int iDanToc2 = 1;
-                                    bool convertOk = int.TryParse(drData[81].ToString(), out iDanToc2);
+                                    bool convertOk = int.TryParse(drData[80].ToString(), out iDanToc2);
                                     strSqlData = strSqlData + ", MSDanToc2 = " + iDanToc2 + " ";
 
                                 }

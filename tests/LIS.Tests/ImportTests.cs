@@ -264,6 +264,22 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CapNhatThongTinTuExcel_AllColumnsReadTheEthnicityOfF80AndF81()
+        {
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 5, 10, 200);
+            // F80, F81 the ethnicity codes, F82 the signer, as the boxes of the update of ticked columns say.
+            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An", 79, 3, 80, 5, 81, "Tran Van Ky" });
+            frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
+            ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
+            Ui.Find<RadioButton>(form, "rbAll").Checked = true;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataRow r = TestDatabase.Query("Select MSDanToc1, MSDanToc2 From CHUSD").Rows[0];
+            Assert.Equal("3 5", r["MSDanToc1"] + " " + r["MSDanToc2"]);
+        }
+
+        [Fact]
         public void CapNhatThongTinTuExcel2_WritesCertificateNumbersOfTheListedParcels()
         {
             ImportScreen.NewDatabase();
