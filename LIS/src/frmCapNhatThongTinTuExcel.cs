@@ -1115,15 +1115,15 @@ namespace LIS
                                     strSqlData += ", NoiCapGCN = 'CH'";
                                 }
 
-                                if (drData[79].ToString() != "")
+                                if (drData[81].ToString() != "")
                                 {
                                     if (chkUnicode.Checked)
                                     {
-                                        strSqlData = strSqlData + ", NguoiKyGCN = '" + fc.ConvertToLegacy(drData[79].ToString()).Replace("'", "''") + "'";
+                                        strSqlData = strSqlData + ", NguoiKyGCN = '" + fc.ConvertToLegacy(drData[81].ToString()).Replace("'", "''") + "'";
                                     }
                                     else
                                     {
-                                        strSqlData = strSqlData + ", NguoiKyGCN = '" + drData[79].ToString().Replace("'", "''") + "'";
+                                        strSqlData = strSqlData + ", NguoiKyGCN = '" + drData[81].ToString().Replace("'", "''") + "'";
                                     }
                                 }
                                 else

@@ -280,6 +280,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CapNhatThongTinTuExcel_AllColumnsReadTheSignerOfF82()
+        {
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 5, 10, 200);
+            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An", 79, 3, 80, 5, 81, "Tran Van Ky" });
+            frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
+            ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
+            Ui.Find<RadioButton>(form, "rbAll").Checked = true;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal("Tran Van Ky", TestDatabase.Query("Select NguoiKyGCN From ThuaDat").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void CapNhatThongTinTuExcel2_WritesCertificateNumbersOfTheListedParcels()
         {
             ImportScreen.NewDatabase();
