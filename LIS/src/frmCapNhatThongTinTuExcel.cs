@@ -216,7 +216,7 @@ namespace LIS
         private string GetNguonGoc(string strNguonGoc)
         {
             string _ret = "C«ng nhËn quyÒn nh\u00AD giao ®Êt kh«ng thu tiÒn sö dông ®Êt";
-            strSqlData = "select MDSuDungGCN From NguonGoc Where NguonGocTat = '" + strNguonGoc.Replace("'", "''") + "'";
+            strSqlData = "select NguonGoc From NguonGoc Where NguonGocTat = '" + strNguonGoc.Replace("'", "''") + "'";
 
             p.ConnectDB(strSqlData);
 

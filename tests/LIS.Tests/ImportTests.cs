@@ -264,6 +264,23 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void CapNhatThongTinTuExcel_WritesTheOriginTextOfTheOriginCode()
+        {
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 5, 10, 200);
+            TestDatabase.Exec("Insert into NguonGoc(MSNguonGoc, NguonGocTat, NguonGoc, MDSuDungGCN) Values (1, 'CNQ-CTT', 'Cong nhan co thu tien', 'ODT')");
+            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An", 8, "CNQ-CTT" });
+            frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
+            ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
+            // Only the origin (F9).
+            Ui.Find<CheckBox>(form, "F9").Checked = true;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            DataRow r = TestDatabase.Query("Select NguonGocTat, NguonGoc From ThuaDat").Rows[0];
+            Assert.Equal("CNQ-CTT Cong nhan co thu tien", r["NguonGocTat"] + " " + r["NguonGoc"]);
+        }
+
+        [Fact]
         public void CapNhatThongTinTuExcel_AllColumnsReadTheEthnicityOfF80AndF81()
         {
             ImportScreen.NewDatabase();
