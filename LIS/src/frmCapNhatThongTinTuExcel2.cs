@@ -266,7 +266,7 @@ namespace LIS
 		private string GetNguonGocSDCuaLoaiDat(string strMDSDD)
 		{
 			string strQuery = "C«ng nhËn quyÒn sö dông ®Êt";
-			strSQL = "select MDSuDungGCN From NguonGoc Where NguonGocTat = '" + SqlText(strMDSDD) + "'";
+			strSQL = "select NguonGoc From NguonGoc Where NguonGocTat = '" + SqlText(strMDSDD) + "'";
 			clsPr.ConnectDB(strSQL);
 			if (clsPr.oDataSet.Tables.Count > 0)
 			{
