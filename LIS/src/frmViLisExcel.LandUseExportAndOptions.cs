@@ -193,7 +193,7 @@ namespace LIS
                         parcelId = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + DenNam;
                         break;
                     case "ODT*LNK*":
-                        parcelId = "§Êt ë n«ng th«n: L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + DenNam;
+                        parcelId = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y l©u n¨m ®Õn:" + DenNam;
                         break;
                     case "ODT*LNQ*":
                         parcelId = "§Êt ë t¹i ®« thÞ : L©u dµi; §Êt trång c©y ¨n qu¶ l©u n¨m ®Õn:" + DenNam;

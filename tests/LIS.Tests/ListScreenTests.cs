@@ -386,6 +386,22 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ViLisWorkbook_NotesAnUrbanHomeWithOtherPerennialsAsUrban()
+        {
+            TestDatabase.Exec("Insert into LoaiGiayCN (MSLoaiGCN, LoaiGCN, VietTatLoaiGCN) values (?, ?, ?)", 11, "GCN", "GCN");
+            TestDatabase.Exec("Update ThuaDat Set Ma_MDSD = 'ODT*LNK*', HanSuDung = '2043' Where Ma_Thua = 12");
+            TestDatabase.Exec("Insert into MucDichSuDung (SoHieuToBanDo, SoThuTuThua, MSXa, MucDichSuDung, DienTich) values (?, ?, ?, ?, ?)", 5, 12, MaXa, "ODT", 250.5);
+            Fresh("ViLis.xls");
+            using (frmViLisExcel f = new frmViLisExcel())
+            {
+                Ui.Find<CheckBox>(f, "chkMau3").Checked = true;   // layout 2, each parcel on one row
+                Ui.Find<RadioButton>(f, "optKhongTachHang").Checked = true;
+                Ui.Click(f, "btnBackUp");
+            }
+            Assert.Contains("Đất ở tại đô thị : Lâu dài; Đất trồng cây lâu năm đến:2043", Written("ViLis.xls"));
+        }
+
+        [Fact]
         public void XmlExport_WritesTheSheetsRecords()
         {
             // StartupPath\MaXa\MaXaXML\MaXa-....xml (one flat name where "\\" is no separator).
