@@ -696,6 +696,7 @@ namespace LIS
 			}
 			catch
 			{
+				DatabaseHelper.oConnect.Close();
 				MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			prbar.Visible = false;

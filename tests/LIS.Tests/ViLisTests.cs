@@ -129,6 +129,20 @@ namespace LIS.Tests
         }
     
         [Fact]
+        public void ImportFromViLisWithAWrongDatabaseNameSaysSoAgainOnASecondTry()
+        {
+            CreateMellaza();
+            CreateViLis();
+            var form = CatalogScreen.FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis", xa: "12345");
+            Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+            Ui.Find<TextBox>(form, "txtCSDL").Text = ViLisCatalog + "x";
+            int seen = Ui.Messages.Count;
+            Ui.Click(form, "btnVilLis2MellaZa");
+            Ui.Click(form, "btnVilLis2MellaZa");
+            Assert.Equal(2, Ui.Messages.Skip(seen).Count(m => m.StartsWith("Không kết nối được cơ sở dữ liệu")));
+        }
+
+        [Fact]
         public void AllAdministrativeUnitsComeFromViLis()
         {
             CreateMellaza();
