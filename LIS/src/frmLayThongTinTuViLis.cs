@@ -919,8 +919,15 @@ namespace LIS
 					{
 						strSQL += ", null ";
 					}
-					// DN is always null here and ChuHo is always True for every imported owner.
-					strSQL += ", null ";
+					if (row["DiaChi2"].ToString() != "")
+					{
+						strSQL = strSQL + ",'" + SqlText(TextConverter.ConvertToLegacy(row["DiaChi2"].ToString())) + "' ";
+					}
+					else
+					{
+						strSQL += ", null ";
+					}
+					// DN is always True for every imported owner, and ChuHo follows hoGiaDinh.
 					strSQL += ", True ";
 					if (row["hoGiaDinh"].ToString() == "1" || row["hoGiaDinh"].ToString() == "True")
 					{

@@ -129,6 +129,20 @@ namespace LIS.Tests
         }
     
         [Fact]
+        public void ImportFromViLisKeepsTheSpousesAddress()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisParcel();
+            ViLis("Update Nguoi set HoTen2 = 'Trần Văn Bình', DiaChi2 = 'Thôn Tây' Where NguoiID = 1");
+            var form = CatalogScreen.FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis", xa: "12345");
+            Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+            Ui.Click(form, "btnVilLis2MellaZa");
+            DataTable owner = TestDatabase.Query("Select DiaChiVC From ChuSD Where Ma_CSD = ?", "1");
+            Assert.Equal("Thôn Tây", new Data.FontConverter().ConvertToUnicode(owner.Rows[0]["DiaChiVC"].ToString()));
+        }
+
+        [Fact]
         public void ImportFromViLisWithAWrongDatabaseNameSaysSoAgainOnASecondTry()
         {
             CreateMellaza();
