@@ -103,14 +103,21 @@ namespace LIS
 		}
 
 		/// <summary>
-		/// Builds "Data Source=server\instance" with SQL Server login fields. The text of the
-		/// database name is used as typed, without trimming.
+		/// Builds "Data Source=server\instance" with the Windows login or the SQL Server login
+		/// fields. The text of the database name is used as typed, without trimming.
 		/// </summary>
 		private string BuildConnectionString()
 		{
 			strSQL = "Data Source= " + txtServerName.Text.Trim() + "\\" + txtSQLServer.Text.Trim();
 			strSQL = strSQL + ";Initial Catalog=" + txtCSDL.Text;
-			strSQL = strSQL + "; UID=" + txtUsername.Text.Trim() + ";PWD=" + txtPassword.Text.Trim();
+			if (rbWindows.Checked)
+			{
+				strSQL += ";Integrated Security=SSPI";
+			}
+			else
+			{
+				strSQL = strSQL + "; UID=" + txtUsername.Text.Trim() + ";PWD=" + txtPassword.Text.Trim();
+			}
 			strSQL += ";Persist Security Info=False";
 			return strSQL;
 		}
