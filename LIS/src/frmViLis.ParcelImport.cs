@@ -451,10 +451,11 @@ namespace LIS
                 MessageBox.Show("Da cập nhật xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                sqlConnection.Close();
             }
-            catch
+            catch (Exception ex)
             {
                 DropUsageTable();
-                MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Once the connection is open, the failure is in the data: its own error is shown.
+                MessageBox.Show(sqlConnection != null && sqlConnection.State == ConnectionState.Open ? ex.Message : "Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             progressBar.Visible = false;
         }

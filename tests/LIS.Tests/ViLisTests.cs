@@ -252,6 +252,23 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void UpdateToViLisThatFailsOnTheDataSaysWhyAndNotThatItCannotConnect()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLis("Insert into Xa(XaID, MaXa, TenXa) values (7, '12345', 'Xã C')");
+            MellazaParcel();
+            TestDatabase.Exec("Insert into DangKy (SoHieuToBanDo, SoThuTuThua, MSXa) values (?, ?, ?)", 3, 15, "12345");
+            // A MELLAZA database whose ThuaDat has no UyQuyenKy column.
+            TestDatabase.Exec("Alter table ThuaDat drop column UyQuyenKy");
+            var form = CatalogScreen.FromMenu<frmViLis>("MenuItemVILIS20", xa: "12345");
+            Connect(form, "serverTextBox", "instanceTextBox", "databaseTextBox");
+            int seen = Ui.Messages.Count;
+            Ui.Click(form, "updateButton");
+            Assert.Contains(Ui.Messages.Skip(seen), m => m.Contains("UyQuyenKy"));
+        }
+
+        [Fact]
         public void StageTwoWithAWrongDatabaseNameSaysSoAndHidesTheProgressBar()
         {
             CreateMellaza();
