@@ -350,12 +350,12 @@ namespace LIS
                 MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0. \n Cam on ban da su dung phan mem MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.sqlConnection.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure in any step is reported as a connection error. Rows already written
-                // by earlier steps stay written.
+                // Once the connection is open, the failure is in the data: its own error is shown.
+                // Rows already written by earlier steps stay written.
                 this.DropUsageTable();
-                DialogResult dlr = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult dlr = MessageBox.Show(this.sqlConnection != null && this.sqlConnection.State == ConnectionState.Open ? ex.Message : "Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             this.progressBar.Visible = false;
         }
@@ -388,10 +388,10 @@ namespace LIS
                 MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 lần 1, vui lòng chuyển tiếp lần 2 ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.sqlConnection.Close();
             }
-            catch
+            catch (Exception ex)
             {
                 this.DropUsageTable();
-                DialogResult dlr = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult dlr = MessageBox.Show(this.sqlConnection != null && this.sqlConnection.State == ConnectionState.Open ? ex.Message : "Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             this.progressBar.Visible = false;
         }
@@ -421,13 +421,14 @@ namespace LIS
                 MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 lần 2, vui lòng chuyển tiếp lần 3 ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.sqlConnection.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                string message = this.sqlConnection != null && this.sqlConnection.State == ConnectionState.Open ? ex.Message : "Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại";
                 if (this.sqlConnection != null)
                 {
                     this.sqlConnection.Close();
                 }
-                DialogResult dlr = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult dlr = MessageBox.Show(message, GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             this.progressBar.Visible = false;
         }
@@ -462,13 +463,14 @@ namespace LIS
                 MessageBox.Show("Da chuyen xong du lieu sang ViLis 2.0 \n Cảm ơn bạn đã sử dụng phần mềm MELLAZA. ", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.sqlConnection.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                string message = this.sqlConnection != null && this.sqlConnection.State == ConnectionState.Open ? ex.Message : "Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại";
                 if (this.sqlConnection != null)
                 {
                     this.sqlConnection.Close();
                 }
-                DialogResult dlr = MessageBox.Show("Không kết nối được cơ sở dữ liệu, vui lòng kiểm tra lại", GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                DialogResult dlr = MessageBox.Show(message, GlobalDefining.messCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             this.progressBar.Visible = false;
         }
