@@ -140,7 +140,7 @@ namespace LIS
                             int.TryParse(strFileName.Substring(2, iHangFile2).Trim(), out temp);
                             // Column 0 holds the sheet number. It is later passed to UpdateData
                             // and DeleteData as strToBD, so it decides which registry sheet gets
-                            // inserts and deletions.
+                            // deletions; inserts take each row's ToBD.
                             arrs[0] = temp.ToString();
                             arrs[1] = strFileName;
                             // Column 2 holds the full path; it is used only to build the Jet
@@ -632,10 +632,9 @@ namespace LIS
                         sql = "Insert into ThuaDat(SH_BD, Ma_Thua, Ma_CSD, Ma_Xa,   Dia_Danh,  Dien_Tich, DienTichTho, ";
                         sql += " ma_LD, Ma_MDSD,  HanSuDung,  NguonGocTat, NguonGoc, NguonGocDatO,   ";
                         sql += " MSLoaiGCN, HinhThucSoHuu, SuDungChung, MucDichChinh, DaDangKy, LoaiDon, DuDieuKienCapGiay) ";
-                        // SH_BD takes the sheet number from the file name, not the row's ToBD
-                        // column. Matching by bCoThua and DeleteData uses ToBD, so the two must
-                        // agree.
-                        sql = sql + " Values( '" + strToBD + "','";
+                        // SH_BD takes the row's ToBD column, as bCoThua and DeleteData match
+                        // it, whatever number the file name gives.
+                        sql = sql + " Values( '" + r["ToBD"].ToString().Trim().Replace("'", "''") + "','";
                         sql = sql + r["TCT"].ToString().Replace("'", "''") + "'";
                         sql = sql + " ,'" + ln + "','" + GlobalDefining.strMaXa + "'";
                         if (r["XuDong"].ToString().Trim() != "")
@@ -755,6 +754,12 @@ namespace LIS
             // always an integer string, 0 when parsing failed.
             sql = sql + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "' and SH_BD = " + strToBD + "   ";
             sql = sql + " order by SH_BD, Ma_Thua ";
+
+            // A map file that holds no row of this sheet (its name gives another number, or 0)
+            // deletes nothing from it.
+            DataSet dsTo = new DataSet();
+            new OleDbDataAdapter(new OleDbCommand("select * From ThuaDat Where Trim(ToBD) = " + strToBD + " ", oConnect2)).Fill(dsTo);
+            if (dsTo.Tables[0].Rows.Count == 0) return;
 
             prd.ConnectDB(sql);//chuyen vinalandamoi
             if (prd.oDataSet.Tables.Count > 0)

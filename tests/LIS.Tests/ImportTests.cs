@@ -488,6 +488,27 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LayThongTinTuBanDo_AddsTheRowsUnderTheirSheetWhateverTheFileName()
+        {
+            string map = ImportScreen.Database(false,
+                "CREATE TABLE Thuadat (ToBD Integer, TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
+                "INSERT INTO Thuadat VALUES (3, 10, 'Nguyen Van An', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)");
+            string dc12 = Path.Combine(Path.GetDirectoryName(map), "DC12-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Move(map, dc12);
+            ImportScreen.NewDatabase();
+            ImportScreen.Owner("1", 12, 5, 100);
+            frmCapNhatTuVietMap form = new frmCapNhatTuVietMap();
+            // The file is named for sheet 12, its rows are of sheet 3.
+            ListViewItem sheet = new ListViewItem(new[] { "12", Path.GetFileName(dc12), dc12 });
+            Ui.Find<ListView>(form, "lvwFile").Items.Add(sheet);
+            sheet.Checked = true;
+            ImportScreen.Set(form, "files", new[] { dc12 });
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "3/10", "12/5" }, ImportScreen.Parcels());
+        }
+
+        [Fact]
         public void TongHopTuNhieuMay_AddsTheParcelsOfTheOtherComputer()
         {
             string other = ImportScreen.Database(true,
