@@ -189,9 +189,13 @@ namespace LIS
                             {
                                 oConnect2 = new OleDbConnection(strc); //Them oConnect2 thay cho OleDbConnection trong OpenConnect khi chuyen vinalandamoi
                                 oConnect2.Open();
-                                // The sheet joins the reported list as soon as its file opens. An
-                                // exception later in UpdateData or DeleteData adds it to strKoMo
-                                // as well.
+                                // Update runs before delete. Parcels first added by UpdateData now
+                                // exist in the map file too, so DeleteData keeps them.
+                                UpdateData(lvwFile.Items[i].Text, oConnect2);
+                                DeleteData(lvwFile.Items[i].Text, oConnect2);
+                                // The sheet joins the reported list only once its work went
+                                // through. An exception in UpdateData or DeleteData adds it to
+                                // strKoMo instead.
                                 if (strToMo != "")
                                 {
                                     strToMo = strToMo + ", " + lvwFile.Items[i].Text;
@@ -200,10 +204,6 @@ namespace LIS
                                 {
                                     strToMo = lvwFile.Items[i].Text;
                                 }
-                                // Update runs before delete. Parcels first added by UpdateData now
-                                // exist in the map file too, so DeleteData keeps them.
-                                UpdateData(lvwFile.Items[i].Text, oConnect2);
-                                DeleteData(lvwFile.Items[i].Text, oConnect2);
                             }
                             catch
                             {
@@ -228,7 +228,8 @@ namespace LIS
                     if (iSoToDongY > 0)
                     {
 
-                            MessageBox.Show("Đã cập nhật xong thông tin từ tờ bản đồ: " + strToMo + " vào eLand", GlobalDefining.messCaption);
+                            if (strToMo != "") MessageBox.Show("Đã cập nhật xong thông tin từ tờ bản đồ: " + strToMo + " vào eLand", GlobalDefining.messCaption);
+                            if (strKoMo != "") MessageBox.Show("Lỗi khi cập nhật thông tin từ tờ bản đồ: " + strKoMo, GlobalDefining.messCaption);
                     }
                     else
                     {

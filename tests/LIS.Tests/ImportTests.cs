@@ -509,6 +509,32 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void LayThongTinTuBanDo_NamesTheSheetWhoseFileFailed()
+        {
+            string map = ImportScreen.Database(false,
+                "CREATE TABLE Thuadat (ToBD Integer, TCT Integer, TenChu Text(100), DiaChi Text(100), DienTich Double, LRD Text(20), XuDong Text(50), dtThocu Double)",
+                "INSERT INTO Thuadat VALUES (3, 10, 'Nguyen Van An', 'Thon 1', 250, 'ONT', 'Xu Dong', 0)");
+            string dc3 = Path.Combine(Path.GetDirectoryName(map), "DC3-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.Move(map, dc3);
+            string dc5 = Path.Combine(Path.GetDirectoryName(map), "DC5-" + Guid.NewGuid().ToString("N") + ".mdb");
+            File.WriteAllText(dc5, "not a database");
+            ImportScreen.NewDatabase();
+            frmCapNhatTuVietMap form = new frmCapNhatTuVietMap();
+            foreach (string[] row in new[] { new[] { "3", Path.GetFileName(dc3), dc3 }, new[] { "5", Path.GetFileName(dc5), dc5 } })
+            {
+                ListViewItem sheet = new ListViewItem(row);
+                Ui.Find<ListView>(form, "lvwFile").Items.Add(sheet);
+                sheet.Checked = true;
+            }
+            ImportScreen.Set(form, "files", new[] { dc3, dc5 });
+            int seen = Ui.Messages.Count;
+            Ui.Click(form, "btnChuyenThongTin");
+
+            Assert.Equal(new[] { "3/10" }, ImportScreen.Parcels());
+            Assert.Equal(new[] { "Đã cập nhật xong thông tin từ tờ bản đồ: 3 vào eLand", "Lỗi khi cập nhật thông tin từ tờ bản đồ: 5" }, Ui.Messages.Skip(seen).ToArray());
+        }
+
+        [Fact]
         public void TongHopTuNhieuMay_AddsTheParcelsOfTheOtherComputer()
         {
             string other = ImportScreen.Database(true,
