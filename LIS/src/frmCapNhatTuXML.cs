@@ -281,9 +281,8 @@ namespace LIS
                 int icn = 0;
                 XmlNodeList lstCaNhan = node.SelectNodes("ThongTinChu/ThongTinCaNhan/DC_CaNhan");
 
-                if (lstCaNhan.Count > 0) // neu co thong tin ve ca nhan
+                if (lstCaNhan.Count > 0) foreach (XmlNode item111 in lstCaNhan) // neu co thong tin ve ca nhan
                 {
-                    XmlNode item111 = lstCaNhan[0];
                     ch = false;
                     if (item111.SelectSingleNode("hoTen") != null) strHoTen = item111.SelectSingleNode("hoTen").InnerText.ToString();
                     if (item111.SelectSingleNode("namSinh") != null) strNamSinh = item111.SelectSingleNode("namSinh").InnerText.ToString();
@@ -298,6 +297,7 @@ namespace LIS
                         XmlNode itemAddress = lstDiaChiChuan[0];
                         if (itemAddress.SelectSingleNode("diaChiId") != null) strDiaChiId = itemAddress.SelectSingleNode("diaChiId").InnerText;
                     }
+                    strArray2 = new string[11];
                     for (int i = 0; i < 11; i++)
                     {
                         strArray2[i] = "";
@@ -318,6 +318,7 @@ namespace LIS
                         }
                     }
                     XmlNodeList lstGiayTo = item111.SelectNodes("ThongTinGiayToTuyThan/DC_GiayToTuyThan");
+                    strLoaiGiayTo = ""; strCMND = ""; strNgayCap = ""; strNoiCap = "";
                     foreach (XmlNode itemGiayTo in lstGiayTo)
                     {
                         if (itemGiayTo.SelectSingleNode("loaiGiayToTuyThan") != null) strLoaiGiayTo = itemGiayTo.SelectSingleNode("loaiGiayToTuyThan").InnerText.ToString();

@@ -196,6 +196,36 @@ namespace LIS.Tests
             Assert.Equal("3 15 250.5 ONT 03/04/2012", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NgayCapGCN from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
             Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
         }
+        /// <summary>Reads one eLIS record (a HoSoXml's content) into an empty database, as the import
+        /// screen does with a chosen and ticked file.</summary>
+        private static void ImportHoSo(string hoSo)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DanhSach><HoSoXml>" + hoSo + "</HoSoXml></DanhSach>");
+            TestDatabase.Create();
+            Commune();
+            using (var form = new frmCapNhatTuXML())
+            {
+                typeof(frmCapNhatTuXML).GetField("files", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new[] { file });
+                Ui.Find<ListView>(form, "lvwFile").Items.Add(new ListViewItem(new[] { "1", Path.GetFileName(file), file }) { Checked = true });
+                Ui.Click(form, "btngXML2Mellaza");
+            }
+        }
+
+        [Fact]
+        public void ELisImportReadsBothPersonsOfACouple()
+        {
+            ImportHoSo("<ThongTinDiaChi><DC_DiaChi><diaChiId>9</diaChiId><soNha>12</soNha></DC_DiaChi></ThongTinDiaChi>"
+                + "<ThongTinChu><ThongTinCaNhan>"
+                + "<DC_CaNhan><caNhanId>501</caNhanId><hoTen>Nguyễn Văn An</hoTen><gioiTinh>1</gioiTinh><ThongTinDiaChiChuan><DiaChiChuan><diaChiId>9</diaChiId></DiaChiChuan></ThongTinDiaChiChuan>"
+                + "<ThongTinGiayToTuyThan><DC_GiayToTuyThan><soGiayTo>301234567</soGiayTo></DC_GiayToTuyThan></ThongTinGiayToTuyThan></DC_CaNhan>"
+                + "<DC_CaNhan><caNhanId>502</caNhanId><hoTen>Trần Thị Bình</hoTen><gioiTinh>0</gioiTinh><ThongTinDiaChiChuan><DiaChiChuan /></ThongTinDiaChiChuan>"
+                + "<ThongTinGiayToTuyThan><DC_GiayToTuyThan /></ThongTinGiayToTuyThan></DC_CaNhan>"
+                + "</ThongTinCaNhan></ThongTinChu>");
+            // The wife has no ID card and no standard address: she takes neither from her husband.
+            Assert.Equal("301234567 12 Trần Thị Bình ", string.Join(" ", TestDatabase.Query("Select So_CMND, soNha1, HoTenVoChong, CMNDVC from ChuSD").Rows[0].ItemArray));
+        }
+
         [Fact]
         public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
         {
