@@ -212,7 +212,7 @@ namespace LIS
                     if (item1.SelectSingleNode("ngayCap") != null) ngayCap = item1.SelectSingleNode("ngayCap").InnerText.ToString();
                     if (item1.SelectSingleNode("soHoSoGoc") != null) soHoSoGoc = item1.SelectSingleNode("soHoSoGoc").InnerText.ToString();
                     if (item1.SelectSingleNode("canCuPhapLy") != null) canCuPhapLy = item1.SelectSingleNode("canCuPhapLy").InnerText.ToString();
-                    if (item1.SelectSingleNode("donViCap") != null) canCuPhapLy = item1.SelectSingleNode("donViCap").InnerText.ToString();
+                    if (item1.SelectSingleNode("donViCap") != null) donViCap = item1.SelectSingleNode("donViCap").InnerText.ToString();
                     if (item1.SelectSingleNode("banQuet") != null) maVach = item1.SelectSingleNode("banQuet").InnerText.ToString();
                     if (item1.SelectSingleNode("ghiChuTrang2") != null) GhiChu2 = item1.SelectSingleNode("ghiChuTrang2").InnerText.ToString();
                     if (item1.SelectSingleNode("ghiChuTrang4") != null) GhiChu4 = item1.SelectSingleNode("ghiChuTrang4").InnerText.ToString();

@@ -226,6 +226,16 @@ namespace LIS.Tests
             Assert.Equal("301234567 12 Trần Thị Bình ", string.Join(" ", TestDatabase.Query("Select So_CMND, soNha1, HoTenVoChong, CMNDVC from ChuSD").Rows[0].ItemArray));
         }
 
+        private const string Parcel = "<ThongTinTaiSan><ThongTinThuaDat><DC_ThuaDat><thuaDatId>1</thuaDatId><soHieuToBanDo>7</soHieuToBanDo><soThuTuThua>21</soThuTuThua>";
+
+        [Fact]
+        public void ELisImportKeepsTheLegalBasisAndTheIssuingUnitApart()
+        {
+            ImportHoSo("<ThongTinGiayChungNhan><DC_GiayChungNhan><soPhatHanh>AB013689</soPhatHanh><canCuPhapLy>Quyết định 12</canCuPhapLy><donViCap>2</donViCap></DC_GiayChungNhan></ThongTinGiayChungNhan>"
+                + Parcel + "</DC_ThuaDat></ThongTinThuaDat></ThongTinTaiSan>");
+            Assert.Equal("Quyết định 12 2", string.Join(" ", TestDatabase.Query("Select CanCuPhapLy, DonViCap from ThuaDat").Rows[0].ItemArray));
+        }
+
         [Fact]
         public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
         {
