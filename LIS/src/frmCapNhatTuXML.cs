@@ -1102,6 +1102,7 @@ namespace LIS
                         XmlNodeList lstNguonGoc = itemMDSD.SelectNodes("ThongTinNguonGocDat/DC_NguonGocDat");
                         nguonGoc = "";
                         nguonGoc1 = "";
+                        nguonGoc2 = "";
                         noGui = "";
                         foreach (XmlNode itemNG in lstNguonGoc)
                         {
@@ -1115,8 +1116,8 @@ namespace LIS
                             else
                             {
 
-                                nguonGoc2 = f.getTenNguonGoc( nguonGoc);
-                                if (noGui != "") nguonGoc2 = f.getTenNguonGocChuyenQuyen(noGui)+" được " + nguonGoc2;
+                                if (noGui != "") nguonGoc2 += f.getTenNguonGocChuyenQuyen(noGui)+" được ";
+                                nguonGoc2 += f.getTenNguonGoc( nguonGoc);
                             }
                             if (noGui != "") nguonGoc1 = f.getNguonGocChuyenQuyen(noGui) + "-" + nguonGoc;
                         }

@@ -237,6 +237,16 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ELisImportStoresEachLandOriginOnce()
+        {
+            ImportHoSo(Parcel + "<ThongTinMucDichSuDung>"
+                + "<DC_MucDichSuDung><maMucDichSuDung>CLN</maMucDichSuDung><ThongTinNguonGocDat><DC_NguonGocDat><nguonGoc>CNQ-KTT</nguonGoc></DC_NguonGocDat><DC_NguonGocDat><nguonGoc>DG-KTT</nguonGoc></DC_NguonGocDat></ThongTinNguonGocDat></DC_MucDichSuDung>"
+                + "<DC_MucDichSuDung><maMucDichSuDung>LUC</maMucDichSuDung><ThongTinNguonGocDat><DC_NguonGocDat><nguonGoc>DG-KTT</nguonGoc><nguonGocChiTiet>Giao đất</nguonGocChiTiet></DC_NguonGocDat></ThongTinNguonGocDat></DC_MucDichSuDung>"
+                + "</ThongTinMucDichSuDung></DC_ThuaDat></ThongTinThuaDat></ThongTinTaiSan>");
+            Assert.Equal("CNQ-KTT;DG-KTT;Giao đất", TestDatabase.Query("Select NguonGoc from ThuaDat").Rows[0][0]);
+        }
+
+        [Fact]
         public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
         {
             TestDatabase.Create();
