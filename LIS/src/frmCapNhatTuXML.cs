@@ -1119,7 +1119,7 @@ namespace LIS
                                 if (noGui != "") nguonGoc2 += f.getTenNguonGocChuyenQuyen(noGui)+" được ";
                                 nguonGoc2 += f.getTenNguonGoc( nguonGoc);
                             }
-                            if (noGui != "") nguonGoc1 = f.getNguonGocChuyenQuyen(noGui) + "-" + nguonGoc;
+                            if (noGui != "") nguonGoc1 = f.getNguonGocChuyenQuyen(noGui) + "-" + nguonGoc; else nguonGoc1 = nguonGoc;
                         }
                         if (maMucDichSuDung == "ONT" || maMucDichSuDung == "ODT")
                         {

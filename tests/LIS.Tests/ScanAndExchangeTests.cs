@@ -247,6 +247,14 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ELisImportStoresTheCodeOfAnOriginWithoutTransfer()
+        {
+            ImportHoSo(Parcel + "<ThongTinMucDichSuDung><DC_MucDichSuDung><maMucDichSuDung>CLN</maMucDichSuDung><ThongTinNguonGocDat><DC_NguonGocDat><nguonGoc>DG-CTT</nguonGoc><nguonGocChuyenQuyen /></DC_NguonGocDat></ThongTinNguonGocDat></DC_MucDichSuDung>"
+                + "</ThongTinMucDichSuDung></DC_ThuaDat></ThongTinThuaDat></ThongTinTaiSan>");
+            Assert.Equal("DG-CTT", TestDatabase.Query("Select NguonGocTat from ThuaDat").Rows[0][0]);
+        }
+
+        [Fact]
         public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
         {
             TestDatabase.Create();
