@@ -199,7 +199,7 @@ namespace LIS
                     if (item.SelectSingleNode("thoiDiemDangKyLanDau") != null) thoiDiemDangKy = item.SelectSingleNode("thoiDiemDangKyLanDau").InnerText.ToString();
                 }
                 /// TT Giay Chung Nhan DC_GiayChungNhan
-                String giayChungNhanId = "", loaiGiayChungNhan = "", soVaoSo = "", soPhatHanh = "", maVach = "", ngayCap = "", soHoSoGoc = "", canCuPhapLy = "", donViCap = "0", GhiChu2="", GhiChu4 = "";
+                String giayChungNhanId = "", loaiGiayChungNhan = "", soVaoSo = "", soPhatHanh = "", maVach = "", ngayCap = "", soHoSoGoc = "", canCuPhapLy = "", donViCap = "", GhiChu2="", GhiChu4 = "";
                 XmlNodeList lstGiayCN = node.SelectNodes("ThongTinGiayChungNhan/DC_GiayChungNhan");
                 if (lstGiayCN.Count > 0)
                 {
@@ -1363,7 +1363,7 @@ namespace LIS
                         }
                         else
                         {
-                            str += ", null ";
+                            str += ", 0 ";
                         }
                     }
                     if (canCuPhapLy != "")

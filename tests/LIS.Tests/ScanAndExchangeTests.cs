@@ -237,6 +237,15 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ELisImportTakesTheIssuingUnitFromTheRegisterEntry()
+        {
+            // As frmGMLXML writes a certificate: no donViCap, the level in front of the register number.
+            ImportHoSo("<ThongTinGiayChungNhan><DC_GiayChungNhan><soPhatHanh>AB013689</soPhatHanh><soVaoSo>CS 00042</soVaoSo></DC_GiayChungNhan></ThongTinGiayChungNhan>"
+                + Parcel + "</DC_ThuaDat></ThongTinThuaDat></ThongTinTaiSan>");
+            Assert.Equal("42 CS 2", string.Join(" ", TestDatabase.Query("Select SoGCN, NoiCapGCN, DonViCap from ThuaDat").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void ELisImportStoresEachLandOriginOnce()
         {
             ImportHoSo(Parcel + "<ThongTinMucDichSuDung>"
