@@ -240,19 +240,27 @@ namespace LIS
             // removed from the approved list fall out of the round before the list is written
             // back. The reset is limited to Ma_Xa, like the re-stamp below.
             this.sqlQuery = "Update ThuaDat set DotXetDuyet = 0 Where DotXetDuyet = " + iLanLuuTru.ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-            this.dataAccess.DoSQL(this.sqlQuery);
+            bool bOke = this.dataAccess.DoSQL(this.sqlQuery);
             // Each approved row is saved with its own UPDATE, keyed on the owner code in the first
             // column. Every parcel of that owner in the current commune takes the round number. If
-            // a statement fails partway, the earlier ones stay applied.
+            // a statement fails partway, the earlier ones stay applied and the round is reported
+            // as not saved.
             for (int i = 0; i < this.approvedList.Items.Count; i++)
             {
                 ListViewItem lv = this.approvedList.Items[i];
                 this.sqlQuery = "Update ThuaDat set DotXetDuyet = " + iLanLuuTru + " Where Ma_Xa = '" + GlobalDefining.strMaXa + "'";
                 this.sqlQuery = this.sqlQuery + " and Ma_CSD = '" + lv.SubItems[0].Text.Replace("'", "''") + "'";
-                this.dataAccess.DoSQL(this.sqlQuery);
+                bOke = this.dataAccess.DoSQL(this.sqlQuery) && bOke;
             }
             this.LoadReviewRounds();
-            System.Windows.Forms.MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
+            if (bOke)
+            {
+                System.Windows.Forms.MessageBox.Show("Đã lưu đợt xét duyệt đơn đăng ký cho những chủ sử dụng này  !", GlobalDefining.messCaption);
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show("Chưa lưu đợt xét duyệt này được, vui lòng làm lại !", GlobalDefining.messCaption);
+            }
         }
 
         private void LoadApprovedForRound(object sender, EventArgs e)

@@ -438,6 +438,24 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ReviewRound_ReportsARoundThatWasNotSaved()
+        {
+            // Another user of the shared database is saving and holds its write lock meanwhile.
+            using (System.Data.SQLite.SQLiteConnection other = new System.Data.SQLite.SQLiteConnection("Data Source=" + database))
+            {
+                other.Open();
+                new System.Data.SQLite.SQLiteCommand("BEGIN IMMEDIATE", other).ExecuteNonQuery();
+                Ui.Messages.Clear();
+                using (frmXetDuyetDonDangKy f = new frmXetDuyetDonDangKy())
+                {
+                    Ui.Find<TextBox>(f, "txtDotXetDuyet").Text = "1";
+                    Ui.Click(f, "btnDotXetDuyet");
+                }
+            }
+            Assert.Contains("Chưa lưu đợt xét duyệt này được, vui lòng làm lại !", Ui.Messages);
+        }
+
+        [Fact]
         public void ReviewProposal_CountsAnOwnerOfTwoEligibleParcelsOnce()
         {
             // Owner T1 gets a second eligible parcel, 5/15.
