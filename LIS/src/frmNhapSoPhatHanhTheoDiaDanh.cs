@@ -122,8 +122,8 @@ namespace LIS
         private void lvwDM_ItemClick(object sender, EventArgs e)
         {
             // SelectedIndexChanged also fires when the old item is deselected, with nothing
-            // selected. This guard skips that call. HoverSelection is on, so hovering over an item
-            // also selects it and reloads the grid.
+            // selected. This guard skips that call. HoverSelection is off, so resting the mouse
+            // over an item does not select it; a click or an arrow key does, and reloads the grid.
             if (lvwDiaDanh.SelectedItems.Count > 0)
             {
                 sMaCapNN = lvwDiaDanh.Items[lvwDiaDanh.SelectedIndices[0]].Text;
@@ -769,7 +769,7 @@ namespace LIS
             this.lvwDiaDanh.GridLines = true;
             this.lvwDiaDanh.HeaderStyle = ColumnHeaderStyle.None;
             this.lvwDiaDanh.HideSelection = false;
-            this.lvwDiaDanh.HoverSelection = true;
+            this.lvwDiaDanh.HoverSelection = false;
             this.lvwDiaDanh.Location = new Point(6, 14);
             this.lvwDiaDanh.MultiSelect = false;
             this.lvwDiaDanh.Name = "lvwDiaDanh";

@@ -349,6 +349,33 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void AnIssueNumberBeingEnteredStaysWhileTheMouseRestsOnAnotherPlace()
+        {
+            TestDatabase.Create();
+            Owner("1", "A", "An");
+            Owner("2", "B", "Bình");
+            TestDatabase.Exec("Update ChuSD set Dia_DanhO = 'Ấp Một' Where Ma_CSD = '1'");
+            TestDatabase.Exec("Update ChuSD set Dia_DanhO = 'Ấp Hai' Where Ma_CSD = '2'");
+            Parcel(1, "1", 1, 1);
+            Parcel(2, "2", 1, 2);
+            TestDatabase.Exec("Update ThuaDat set DuDieuKienCapGiay = ?, LoaiDon = 0", true);
+            using (var form = new frmNhapSoPhatHanhTheoDiaDanh())
+            {
+                form.Show();
+                Grid(form).Rows[0]["SoPhatHanhGCN"] = "BA000007";
+                // The mouse, on its way to the save button, rests over the other place.
+                ListView places = Ui.Find<ListView>(form, "lvwDiaDanh");
+                System.Drawing.Rectangle other = places.Items[1].Bounds;
+                Cursor.Position = places.PointToScreen(new System.Drawing.Point(other.X + 20, other.Y + other.Height / 2));
+                for (System.DateTime until = System.DateTime.Now.AddSeconds(2); System.DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(new[] { "BA000007" }, Column(form, "SoPhatHanhGCN"));
+            }
+        }
+
+        [Fact]
         public void ParcelsWithoutOwnerGoToTheBinAndOwnersWithoutParcelsAreDeleted()
         {
             TestDatabase.Create();
