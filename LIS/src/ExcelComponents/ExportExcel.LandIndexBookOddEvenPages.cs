@@ -119,8 +119,8 @@ namespace LIS.ExcelComponents
                 sr.WriteLine(" <Border ss:Position='Left' ss:LineStyle='Continuous' ss:Weight='1'/> ");
                 sr.WriteLine(" <Border ss:Position='Right' ss:LineStyle='Continuous' ss:Weight='1'/> ");
                 sr.WriteLine(" </Borders> ");
-                // In the full workbook only, province "40" drops the strike-through from s61. s61
-                // is the name cell used when ThuaSo and Ho_CSD are both filled.
+                // Province "40" drops the strike-through from s61, here and in the odd and even
+                // workbooks. s61 is the name cell used when ThuaSo and Ho_CSD are both filled.
                 if (msTinh == "40")
                 {
                     if (italic)
@@ -399,8 +399,8 @@ namespace LIS.ExcelComponents
                 sr.WriteLine(" </Style> ");
                 sr.WriteLine(" </Styles> ");
 
-                // The odd-page prolog repeats the full workbook's styles. Its s61 is written with
-                // strike-through without checking the province.
+                // The odd-page prolog repeats the full workbook's styles, s61 with the same
+                // province check.
                 srLe.WriteLine("<?xml version='1.0'?> ");
                 srLe.WriteLine(" <?mso-application progid='Excel.Sheet'?> ");
                 srLe.WriteLine(" <Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' ");
@@ -445,11 +445,11 @@ namespace LIS.ExcelComponents
                 srLe.WriteLine(" </Borders> ");
                 if (italic)
                 {
-                    srLe.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12' ss:Italic='1'  ss:Color='#000000' ss:StrikeThrough='1'/> ");
+                    srLe.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12' ss:Italic='1'  ss:Color='#000000'" + (msTinh == "40" ? "" : " ss:StrikeThrough='1'") + "/> ");
                 }
                 else
                 {
-                    srLe.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12'    ss:Color='#000000' ss:StrikeThrough='1'/> ");
+                    srLe.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12'    ss:Color='#000000'" + (msTinh == "40" ? "" : " ss:StrikeThrough='1'") + "/> ");
                 }
                 srLe.WriteLine(" </Style> ");
                 srLe.WriteLine(" <Style ss:ID='s62'> ");
@@ -748,11 +748,11 @@ namespace LIS.ExcelComponents
                 srChan.WriteLine(" </Borders> ");
                 if (italic)
                 {
-                    srChan.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12' ss:Italic='1'  ss:Color='#000000' ss:StrikeThrough='1'/> ");
+                    srChan.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12' ss:Italic='1'  ss:Color='#000000'" + (msTinh == "40" ? "" : " ss:StrikeThrough='1'") + "/> ");
                 }
                 else
                 {
-                    srChan.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12'    ss:Color='#000000' ss:StrikeThrough='1'/> ");
+                    srChan.WriteLine(" <Font ss:FontName='Times New Roman' x:Family='Swiss' ss:Size='12'    ss:Color='#000000'" + (msTinh == "40" ? "" : " ss:StrikeThrough='1'") + "/> ");
                 }
                 srChan.WriteLine(" </Style> ");
                 srChan.WriteLine(" <Style ss:ID='s62'> ");
@@ -2125,7 +2125,7 @@ namespace LIS.ExcelComponents
                                     }
 
                                     // A row with a ThuaSo and a surname uses s61, which is struck
-                                    // through unless the province is "40" in the full workbook.
+                                    // through unless the province is "40".
                                     // All other rows use s65.
                                     if (tableSoMucKe.DefaultView[k]["ThuaSo"].ToString().Trim() == "")
                                     {
