@@ -77,22 +77,22 @@ namespace UpdateDatabase
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 42 Where NguonGocTat = 'NCQ-DTC-CNQ-KTT' or NguonGocTat = 'NTC-CNQ-KTT'";
             prd.DoSQL(str);
 
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 49  Where NguonGocTat = 'NCQ-NCN-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT'";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 49  Where NguonGocTat = 'NCQ-NCN-CNQ-CTT' or NguonGocTat = 'NCN-CNQ-CTT'";
             prd.DoSQL(str);
 
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 50  Where NguonGocTat = 'NCQ-NCN-CNQ-KTT'   or NguonGocTat = 'NCN-CNQ-KTT'";
             prd.DoSQL(str);
 
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 51  Where NguonGocTat = 'NCQ-NCN-DG-CTT' or NguonGocTat = 'NCN-CNQ-CTT' ";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 51  Where NguonGocTat = 'NCQ-NCN-DG-CTT' or NguonGocTat = 'NCN-DG-CTT' ";
             prd.DoSQL(str);
 
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 52 Where NguonGocTat = 'NCQ-NCN-DG-KTT' or NguonGocTat = 'NCN-DG-KTT' ";
             prd.DoSQL(str);
 
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-KTT' ";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 45  Where NguonGocTat = 'NCQ-NTK-CNQ-CTT' or NguonGocTat = 'NTK-CNQ-CTT' ";
             prd.DoSQL(str);
 
-            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-CTT'";
+            str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 46 Where NguonGocTat = 'NCQ-NTK-CNQ-KTT' or NguonGocTat = 'NTK-CNQ-KTT'";
             prd.DoSQL(str);
 
             str = "Update NguonGoc  Set loaiNguonGocSuDungDatId = 43 Where NguonGocTat = 'NCQ-DTC-DG-CTT' or NguonGocTat = 'NTC-DG-CTT'";
