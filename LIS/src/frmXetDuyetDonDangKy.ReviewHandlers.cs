@@ -284,7 +284,11 @@ namespace LIS
                         // sets the column to null rather than 0, unlike the reset in
                         // SaveReviewRound.
                         this.sqlText = "Update ThuaDat set DotXetDuyet = null Where DotXetDuyet = " + int.Parse(this.batchComboBox.Text.Trim()).ToString() + " and Ma_Xa = '" + GlobalDefining.strMaXa + "'";
-                        dataAccess.DoSQL(this.sqlText);
+                        if (!dataAccess.DoSQL(this.sqlText))
+                        {
+                            System.Windows.Forms.MessageBox.Show("Chưa xoá đợt xét duyệt này được, vui lòng làm lại !", GlobalDefining.messCaption);
+                            return;
+                        }
                         // The UI is cleared and the owner list reloaded for all villages, so the
                         // screen matches the database after the round is gone.
                         this.approvedList.Items.Clear();

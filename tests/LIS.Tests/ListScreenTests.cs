@@ -438,7 +438,7 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void ReviewRound_ReportsARoundThatWasNotSaved()
+        public void ReviewRound_ReportsARoundThatWasNotSavedOrDeleted()
         {
             // Another user of the shared database is saving and holds its write lock meanwhile.
             using (System.Data.SQLite.SQLiteConnection other = new System.Data.SQLite.SQLiteConnection("Data Source=" + database))
@@ -450,9 +450,12 @@ namespace LIS.Tests
                 {
                     Ui.Find<TextBox>(f, "txtDotXetDuyet").Text = "1";
                     Ui.Click(f, "btnDotXetDuyet");
+                    Ui.Find<ComboBox>(f, "cboDotCongKhai").Text = "1";
+                    Ui.Click(f, "btnDelete");
                 }
             }
             Assert.Contains("Chưa lưu đợt xét duyệt này được, vui lòng làm lại !", Ui.Messages);
+            Assert.Contains("Chưa xoá đợt xét duyệt này được, vui lòng làm lại !", Ui.Messages);
         }
 
         [Fact]
