@@ -348,7 +348,7 @@ namespace LIS
             this.lvwToBanDo.FullRowSelect = true;
             this.lvwToBanDo.GridLines = true;
             this.lvwToBanDo.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-            this.lvwToBanDo.HoverSelection = true;
+            this.lvwToBanDo.HoverSelection = false;
             this.lvwToBanDo.Location = new System.Drawing.Point(6, 10);
             this.lvwToBanDo.MultiSelect = false;
             this.lvwToBanDo.Name = "lvwToBanDo";

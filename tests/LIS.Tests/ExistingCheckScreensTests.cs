@@ -358,20 +358,32 @@ namespace LIS.Tests
             TestDatabase.Exec("Update ChuSD set Dia_DanhO = 'Ấp Hai' Where Ma_CSD = '2'");
             Parcel(1, "1", 1, 1);
             Parcel(2, "2", 1, 2);
+            Parcel(3, "1", 2, 1);
             TestDatabase.Exec("Update ThuaDat set DuDieuKienCapGiay = ?, LoaiDon = 0", true);
-            using (var form = new frmNhapSoPhatHanhTheoDiaDanh())
+            // The mouse, on its way to the save button, rests over the other place or map sheet.
+            System.Action<Form, string> restOnSecondItem = delegate(Form form, string list)
             {
-                form.Show();
-                Grid(form).Rows[0]["SoPhatHanhGCN"] = "BA000007";
-                // The mouse, on its way to the save button, rests over the other place.
-                ListView places = Ui.Find<ListView>(form, "lvwDiaDanh");
+                ListView places = Ui.Find<ListView>(form, list);
                 System.Drawing.Rectangle other = places.Items[1].Bounds;
                 Cursor.Position = places.PointToScreen(new System.Drawing.Point(other.X + 20, other.Y + other.Height / 2));
                 for (System.DateTime until = System.DateTime.Now.AddSeconds(2); System.DateTime.Now < until; System.Threading.Thread.Sleep(20))
                 {
                     Application.DoEvents();
                 }
+            };
+            using (var form = new frmNhapSoPhatHanhTheoDiaDanh())
+            {
+                form.Show();
+                Grid(form).Rows[0]["SoPhatHanhGCN"] = "BA000007";
+                restOnSecondItem(form, "lvwDiaDanh");
                 Assert.Equal(new[] { "BA000007" }, Column(form, "SoPhatHanhGCN"));
+            }
+            using (var form = new frmNhapSoPhatHanhTheoToBanDo())
+            {
+                form.Show();
+                Grid(form).Rows[0]["SoPhatHanhGCN"] = "BA000008";
+                restOnSecondItem(form, "lvwToBanDo");
+                Assert.Equal("BA000008", Column(form, "SoPhatHanhGCN")[0]);
             }
         }
 
