@@ -298,6 +298,8 @@ namespace LIS
         //--------------------------------------------------------------------------
         private void btnCapNhat_Click(object sender, EventArgs e)
         {            
+            dgvThuaDat.EndEdit();
+            if (dgvThuaDat.DataSource != null) BindingContext[dgvThuaDat.DataSource].EndCurrentEdit();
             // HasChanges only decides whether to save. Once any cell has changed, every grid row
             // is written back, not just the edited ones.
             if (sqlCommand.oDataSet.HasChanges()) //nếu có sự thay đổi 

@@ -86,6 +86,8 @@ namespace LIS
         }
         private void ft_Update(object sender, EventArgs e)
         {
+            dgvThuaDat.EndEdit();
+            if (dgvThuaDat.DataSource != null) BindingContext[dgvThuaDat.DataSource].EndCurrentEdit();
             if (oProcessData.oDataSet.HasChanges())
             {
                 {

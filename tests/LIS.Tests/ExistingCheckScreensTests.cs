@@ -336,7 +336,11 @@ namespace LIS.Tests
                 // Shown as FrmMain shows it, the first place's parcels are loaded.
                 form.Show();
                 Assert.Equal(new[] { "3" }, Column(form, "Ma_Thua"));
-                Grid(form).Rows[0]["SoPhatHanhGCN"] = "BA000007";
+                // Typed into the only row's cell, which is still being edited when the user saves.
+                DataGridView grid = Ui.Find<DataGridView>(form, "dgvThuaDat");
+                grid.CurrentCell = grid.Rows[0].Cells["SoPhatHanhGCN"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "BA000007";
                 Ui.Click(form, "btnUpdate");
                 // The search finds a parcel by sheet and number whatever its place.
                 Ui.Find<TextBox>(form, "txtTToBD").Text = "1";
