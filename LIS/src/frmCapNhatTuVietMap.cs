@@ -758,8 +758,10 @@ namespace LIS
 
             // A map file that holds no row of this sheet (its name gives another number, or 0)
             // deletes nothing from it.
+            OleDbCommand toCommand = new OleDbCommand("select * From ThuaDat Where Trim(ToBD) = " + strToBD + " ", oConnect2);
+            OleDbDataAdapter toAdapter = new OleDbDataAdapter(toCommand);
             DataSet dsTo = new DataSet();
-            new OleDbDataAdapter(new OleDbCommand("select * From ThuaDat Where Trim(ToBD) = " + strToBD + " ", oConnect2)).Fill(dsTo);
+            toAdapter.Fill(dsTo);
             if (dsTo.Tables[0].Rows.Count == 0) return;
 
             prd.ConnectDB(sql);//chuyen vinalandamoi

@@ -281,7 +281,7 @@ namespace LIS.Tests
         }
 
         [Fact]
-        public void CapNhatThongTinTuExcel_AllColumnsReadTheEthnicityOfF80AndF81()
+        public void CapNhatThongTinTuExcel_AllColumnsReadTheEthnicityOfF80AndF81AndTheSignerOfF82()
         {
             ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 5, 10, 200);
@@ -294,19 +294,6 @@ namespace LIS.Tests
 
             DataRow r = TestDatabase.Query("Select MSDanToc1, MSDanToc2 From CHUSD").Rows[0];
             Assert.Equal("3 5", r["MSDanToc1"] + " " + r["MSDanToc2"]);
-        }
-
-        [Fact]
-        public void CapNhatThongTinTuExcel_AllColumnsReadTheSignerOfF82()
-        {
-            ImportScreen.NewDatabase();
-            ImportScreen.Owner("1", 5, 10, 200);
-            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An", 79, 3, 80, 5, 81, "Tran Van Ky" });
-            frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
-            ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
-            Ui.Find<RadioButton>(form, "rbAll").Checked = true;
-            Ui.Click(form, "btnChuyenThongTin");
-
             Assert.Equal("Tran Van Ky", TestDatabase.Query("Select NguoiKyGCN From ThuaDat").Rows[0][0].ToString());
         }
 

@@ -184,6 +184,14 @@ namespace LIS.Tests
             // The newest: a run with MONO_IOMAP and one without leave the same file under two names,
             // and only the one this run's mode resolves can be deleted above.
             File.Copy(ExchangeFiles().OrderByDescending(File.GetLastWriteTimeUtc).First(), file);
+            ImportFile(file);
+            Assert.Equal("3 15 250.5 ONT 03/04/2012", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NgayCapGCN from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
+            Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
+        }
+        /// <summary>Reads an exchange file into an empty database, as the import screen does with a
+        /// chosen and ticked file.</summary>
+        private static void ImportFile(string file)
+        {
             TestDatabase.Create();
             Commune();
             using (var form = new frmCapNhatTuXML())
@@ -193,23 +201,14 @@ namespace LIS.Tests
                 Ui.Find<ListView>(form, "lvwFile").Items.Add(new ListViewItem(new[] { "1", Path.GetFileName(file), file }) { Checked = true });
                 Ui.Click(form, "btngXML2Mellaza");
             }
-            Assert.Equal("3 15 250.5 ONT 03/04/2012", string.Join(" ", TestDatabase.Query("Select SH_BD, Ma_Thua, Dien_Tich, Ma_MDSD, NgayCapGCN from ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
-            Assert.Equal("Nguyễn Văn An", TestDatabase.Query("Select HO_CSD + ' ' + Ten_CSD from ChuSD").Rows[0][0]);
         }
-        /// <summary>Reads one eLIS record (a HoSoXml's content) into an empty database, as the import
-        /// screen does with a chosen and ticked file.</summary>
+
+        /// <summary>Reads one eLIS record (a HoSoXml's content) into an empty database.</summary>
         private static void ImportHoSo(string hoSo)
         {
             string file = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DanhSach><HoSoXml>" + hoSo + "</HoSoXml></DanhSach>");
-            TestDatabase.Create();
-            Commune();
-            using (var form = new frmCapNhatTuXML())
-            {
-                typeof(frmCapNhatTuXML).GetField("files", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new[] { file });
-                Ui.Find<ListView>(form, "lvwFile").Items.Add(new ListViewItem(new[] { "1", Path.GetFileName(file), file }) { Checked = true });
-                Ui.Click(form, "btngXML2Mellaza");
-            }
+            ImportFile(file);
         }
 
         [Fact]
