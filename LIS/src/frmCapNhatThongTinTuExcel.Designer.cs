@@ -364,7 +364,7 @@ namespace LIS
             this.cThua_MDSDCu.Name = "F55";
             this.cThua_MDSDCu.Size = new System.Drawing.Size(115, 17);
             this.cThua_MDSDCu.TabIndex = 552;
-            this.cThua_MDSDCu.Text = "Mục đích cũ (F55)";
+            this.cThua_MDSDCu.Text = "Mục đích cũ (F56)";
             this.cThua_MDSDCu.UseVisualStyleBackColor = true;
             // 
             // cChuSD_DN

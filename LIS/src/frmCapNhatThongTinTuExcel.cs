@@ -1652,9 +1652,9 @@ namespace LIS
                                 }
                                 if (cThua_MDSDCu.Checked == true)
                                 {
-                                    if (drData[54].ToString() != "")
+                                    if (drData[55].ToString() != "")
                                     {
-                                        strSqlData = strSqlData + ", MDSDCu = '" + drData[54].ToString() + "'";
+                                        strSqlData = strSqlData + ", MDSDCu = '" + drData[55].ToString() + "'";
                                     }
                                     else
                                     {

@@ -252,15 +252,17 @@ namespace LIS.Tests
             ImportScreen.NewDatabase();
             ImportScreen.Owner("1", 5, 10, 200);
             TestDatabase.Exec("Update ThuaDat set NghiaVuTaiChinh = 'Da nop'");
-            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An" });
+            // F55 the old residential area, F56 the old purpose, as the MELLAZA export lays them out.
+            string xlsx = Workbook.Mellaza(new object[] { 1, 5, 10, 250, "Nguyen Van An", 54, 40, 55, "LUC" });
             frmCapNhatThongTinTuExcel form = CatalogScreen.FromMenu<frmCapNhatThongTinTuExcel>("MenuCapNhatThongTinExcel");
             ImportScreen.Load(form, "txtFileName", xlsx, "GetTableExcel");
-            // Only the area (F4).
+            // Only the area (F4) and the old purpose.
             Ui.Find<CheckBox>(form, "F4").Checked = true;
+            Ui.Find<CheckBox>(form, "F55").Checked = true;
             Ui.Click(form, "btnChuyenThongTin");
 
-            DataRow r = TestDatabase.Query("Select Dien_Tich, NghiaVuTaiChinh From ThuaDat").Rows[0];
-            Assert.Equal("250 Da nop", Convert.ToDouble(r["Dien_Tich"]) + " " + r["NghiaVuTaiChinh"]);
+            DataRow r = TestDatabase.Query("Select Dien_Tich, NghiaVuTaiChinh, MDSDCu From ThuaDat").Rows[0];
+            Assert.Equal("250 Da nop LUC", Convert.ToDouble(r["Dien_Tich"]) + " " + r["NghiaVuTaiChinh"] + " " + r["MDSDCu"]);
         }
 
         [Fact]
