@@ -70,6 +70,7 @@ namespace LIS
         {
             this.f.InitialDirectory = @"c:\";
             this.f.Filter = "XML files (*.xml)| *.xml";
+            this.f.Multiselect = true;
             this.f.InitialDirectory = Application.ExecutablePath;
             int temp = 0;
             this.lvwFile.Items.Clear();

@@ -263,6 +263,28 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ELisImportListsEveryFileChosenInTheDialog()
+        {
+            TestDatabase.Create();
+            Commune();
+            string first = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            string second = Path.Combine(Path.GetTempPath(), "lis-test-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(first, "<DanhSach />");
+            File.WriteAllText(second, "<DanhSach />");
+            using (var form = new frmCapNhatTuXML())
+            {
+                // Both picked at once, as the dialog's name box lists several files. A dialog
+                // that cannot take both stays open, and is cancelled.
+                ViLisTests.AnswerFileDialog("\"" + first + "\" \"" + second + "\"");
+                var cancel = new Timer { Interval = 3000 };
+                cancel.Tick += delegate { cancel.Stop(); foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) dialog.Close(); };
+                cancel.Start();
+                Ui.Click(form, "btnOpenFileDlg");
+                Assert.Equal(new[] { first, second }, Ui.Find<ListView>(form, "lvwFile").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray());
+            }
+        }
+
+        [Fact]
         public void NamingWritesTheCertificateAndPaperFileNamesOfEachParcel()
         {
             TestDatabase.Create();

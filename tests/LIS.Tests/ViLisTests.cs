@@ -372,7 +372,7 @@ namespace LIS.Tests
         /// Answers the next file dialog with this file, as a person would: types the name into
         /// the dialog's file name box and presses its Open button.
         /// </summary>
-        private static void AnswerFileDialog(string path)
+        internal static void AnswerFileDialog(string path)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
