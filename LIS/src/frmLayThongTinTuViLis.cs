@@ -1101,9 +1101,8 @@ namespace LIS
 						parcelSql += ", '-1' ";
 					}
 					parcelSql += ", 1 ";
-					// Convert.ToBoolean throws on an empty or non-boolean string. A null DaDangKy
-					// or DuDieuKien therefore ends the whole transfer through the caller's catch.
-					if (!Convert.ToBoolean(row["DaDangKy"].ToString()))
+					// A null DaDangKy or DuDieuKien is taken as False.
+					if (row["DaDangKy"].ToString() == "" || !Convert.ToBoolean(row["DaDangKy"].ToString()))
 					{
 						parcelSql += ", False ";
 					}
@@ -1120,7 +1119,7 @@ namespace LIS
 					{
 						parcelSql += ", null ";
 					}
-					if (!Convert.ToBoolean(row["DuDieuKien"].ToString()))
+					if (row["DuDieuKien"].ToString() == "" || !Convert.ToBoolean(row["DuDieuKien"].ToString()))
 					{
 						parcelSql += ", False )";
 					}
@@ -1148,7 +1147,7 @@ namespace LIS
 					{
 						registrationSql += ", 0 ";
 					}
-					if (!Convert.ToBoolean(row["DaDangKy"].ToString()))
+					if (row["DaDangKy"].ToString() == "" || !Convert.ToBoolean(row["DaDangKy"].ToString()))
 					{
 						registrationSql += ", False ";
 					}

@@ -143,6 +143,20 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ImportFromViLisTakesAParcelWithoutRegistrationFlagsAsNotRegistered()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisParcel();
+            ViLis("Update DangKyThua set DaDangKy = null, DuDieuKien = null");
+            var form = CatalogScreen.FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis", xa: "12345");
+            Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+            Ui.Click(form, "btnVilLis2MellaZa");
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Đã chuyển xong dữ liệu từ ViLIS sang MELLAZA"));
+            Assert.Equal("False False", string.Join(" ", TestDatabase.Query("Select DaDangKy, DuDieuKienCapGiay From ThuaDat Where Ma_Xa = ?", "12345").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void ImportFromViLisWithAWrongDatabaseNameSaysSoAgainOnASecondTry()
         {
             CreateMellaza();
