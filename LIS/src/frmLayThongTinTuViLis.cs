@@ -1312,7 +1312,7 @@ namespace LIS
 								updateSql += ", MDSDChiTiet = null ";
 							}
 							updateSql = updateSql + ", SuDungChung = '" + shared[0] + "'";
-							updateSql = updateSql + " Where SH_BD = " + SqlNumber(prevSheet) + " and Ma_Thua = " + SqlNumber(prevParcel);
+							updateSql = updateSql + " Where SH_BD = " + SqlNumber(prevSheet) + " and Ma_Thua = " + SqlNumber(prevParcel) + " and Ma_Xa = '" + SqlText(dataTable.Rows[0]["MaXa"].ToString()) + "'";
 						}
 						else
 						{
@@ -1339,7 +1339,7 @@ namespace LIS
 								sharedFlags = sharedFlags + "-" + shared[2];
 							}
 							updateSql = updateSql + ", SuDungChung = '" + sharedFlags + "' ";
-							updateSql = updateSql + " Where SH_BD = " + SqlNumber(prevSheet) + " and Ma_Thua = " + SqlNumber(prevParcel);
+							updateSql = updateSql + " Where SH_BD = " + SqlNumber(prevSheet) + " and Ma_Thua = " + SqlNumber(prevParcel) + " and Ma_Xa = '" + SqlText(dataTable.Rows[0]["MaXa"].ToString()) + "'";
 						}
 						// On the first row the built statement refers to the empty previous key,
 						// so it is not run.
@@ -1754,7 +1754,7 @@ namespace LIS
 							updateSql = updateSql + " NguonGocTat = '" + SqlText(originCode) + "'";
 							updateSql = updateSql + ", nguonGoc = '" + SqlText(TextConverter.ConvertToLegacy(originName)) + "' ";
 						}
-						updateSql = updateSql + " Where SH_BD = " + SqlNumber(prevSheet) + " and Ma_Thua = " + SqlNumber(prevParcel);
+						updateSql = updateSql + " Where SH_BD = " + SqlNumber(prevSheet) + " and Ma_Thua = " + SqlNumber(prevParcel) + " and Ma_Xa = '" + SqlText(dataTable.Rows[0]["MaXa"].ToString()) + "'";
 						// The first row has no previous group, so nothing is written for it.
 						if (rowCount > 0)
 						{

@@ -157,6 +157,19 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ImportFromViLisLeavesTheSameParcelOfAnotherCommuneAlone()
+        {
+            CreateMellaza();
+            CreateViLis();
+            ViLisParcel();
+            TestDatabase.Exec("Insert into ThuaDat(Ma_Xa, Ma_CSD, SH_BD, Ma_Thua, Ma_MDSD, NguonGocTat) values (?, ?, ?, ?, ?, ?)", "54321", "9", 3, 15, "LUC", "DG-KTT");
+            var form = CatalogScreen.FromMenu<frmLayThongTinTuViLis>("MenuItemlayThongTinTuViLis", xa: "12345");
+            Connect(form, "txtServerName", "txtSQLServer", "txtCSDL");
+            Ui.Click(form, "btnVilLis2MellaZa");
+            Assert.Equal("LUC DG-KTT", string.Join(" ", TestDatabase.Query("Select Ma_MDSD, NguonGocTat From ThuaDat Where Ma_Xa = ?", "54321").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void ImportFromViLisWithAWrongDatabaseNameSaysSoAgainOnASecondTry()
         {
             CreateMellaza();
