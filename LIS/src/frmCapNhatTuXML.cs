@@ -189,7 +189,7 @@ namespace LIS
             {
                 this.escapeQuotes(node);
                 ///Đăng ký DC_TinhHinhDangKy
-                String maXa = "", tinhHinhDangKyId = "", thoiDiemDangKy = "";
+                String maXa = "", tinhHinhDangKyId = "", thoiDiemDangKy = "", thoiDiemDangKyLanDau = "";
                 XmlNodeList lstTinhHinhDangKy = node.SelectNodes("DC_TinhHinhDangKy");
                 if (lstTinhHinhDangKy.Count > 0)
                 {
@@ -197,7 +197,7 @@ namespace LIS
                     if (item.SelectSingleNode("maXa") != null) maXa = item.SelectSingleNode("maXa").InnerText.ToString();
                     if (item.SelectSingleNode("tinhHinhDangKyId") != null) tinhHinhDangKyId = item.SelectSingleNode("tinhHinhDangKyId").InnerText.ToString();
                     if (item.SelectSingleNode("thoiDiemDangKy") != null) thoiDiemDangKy = item.SelectSingleNode("thoiDiemDangKy").InnerText.ToString();
-                    if (item.SelectSingleNode("thoiDiemDangKyLanDau") != null) thoiDiemDangKy = item.SelectSingleNode("thoiDiemDangKyLanDau").InnerText.ToString();
+                    if (item.SelectSingleNode("thoiDiemDangKyLanDau") != null) thoiDiemDangKyLanDau = item.SelectSingleNode("thoiDiemDangKyLanDau").InnerText.ToString();
                 }
                 /// TT Giay Chung Nhan DC_GiayChungNhan
                 String giayChungNhanId = "", loaiGiayChungNhan = "", soVaoSo = "", soPhatHanh = "", maVach = "", ngayCap = "", soHoSoGoc = "", canCuPhapLy = "", donViCap = "", GhiChu2="", GhiChu4 = "";
@@ -1423,9 +1423,9 @@ namespace LIS
                     {
                         str += ", null ";
                     }
-                    if (strNgayCap1 != "")
+                    if (thoiDiemDangKyLanDau != "")
                     {
-                        str = str + ", '" + strNgayCap1 + "'";
+                        str = str + ", '" + thoiDiemDangKyLanDau + "'";
                     }
                     else
                     {

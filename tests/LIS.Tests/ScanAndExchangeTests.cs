@@ -263,6 +263,14 @@ namespace LIS.Tests
         }
 
         [Fact]
+        public void ELisImportKeepsTheChangeDateAndTheFirstRegistrationDateApart()
+        {
+            ImportHoSo("<DC_TinhHinhDangKy><thoiDiemDangKy>01/06/2015</thoiDiemDangKy><thoiDiemDangKyLanDau>10/02/2003</thoiDiemDangKyLanDau></DC_TinhHinhDangKy>"
+                + Parcel + "</DC_ThuaDat></ThongTinThuaDat></ThongTinTaiSan>");
+            Assert.Equal("01/06/2015 10/02/2003", string.Join(" ", TestDatabase.Query("Select ThoiDiemBienDong, NgayDangKyLanDau from ThuaDat").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void ELisImportListsEveryFileChosenInTheDialog()
         {
             TestDatabase.Create();
